@@ -1,0 +1,827 @@
+using App.Dialogs;
+using App.FileTree;
+using Resources;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace Explorer
+{
+	public partial class NodeHelper : DockForm
+	{
+		/// <summary>
+		/// Subclasses a child window of the tree so that IME status can be read and set on that
+		/// window.
+		/// </summary>
+		private class FolderCache : NativeWindow
+		{
+			private bool hasImeMessage;
+
+			private ImeMode cachedImeMode;
+
+			[DllImport("user32.dll", SetLastError = true)]
+			private static extern IntPtr FindWindowEx(IntPtr hwndParent, IntPtr hwndChildAfter, string lpszClass, string lpszWindow);
+
+			private FolderCache()
+			{
+			}
+
+			/// <summary>
+			/// Returns null when the tree has no child window of the class given by
+			/// StringTable.ayR(), so callers must check the result. Only the first such child is
+			/// attached.
+			/// </summary>
+			public static FolderCache CreateForTree(TreeView treeView)
+			{
+				IntPtr hwndParent = FindWindowEx(treeView.Handle, IntPtr.Zero, StringTable.ayR(), null);
+				FolderCache folderCache = null;
+				if (hwndParent != IntPtr.Zero)
+				{
+					folderCache = new FolderCache();
+					folderCache.AssignHandle(hwndParent);
+				}
+				return folderCache;
+			}
+
+			protected override void WndProc(ref System.Windows.Forms.Message message)
+			{
+				// Once message 8 has arrived, the mode read at that moment is cached and returned
+				// by GetImeMode from then on. Nothing here clears hasImeMessage. The read happens
+				// before base.WndProc handles the message.
+				if (message.Msg == 8)
+				{
+					cachedImeMode = GetImeMode();
+					hasImeMessage = true;
+				}
+				base.WndProc(ref message);
+			}
+
+			[SpecialName]
+			public ImeMode GetImeMode()
+			{
+				if (hasImeMessage)
+				{
+					return cachedImeMode;
+				}
+				return ImeContext.GetImeMode(base.Handle);
+			}
+
+			[SpecialName]
+			public void SetImeMode(ImeMode mode)
+			{
+				ImeContext.SetImeStatus(mode, base.Handle);
+			}
+		}
+
+		private sealed class FilePathMatcher
+		{
+			public string nodeName;
+
+			/// <summary>
+			/// The match ignores case and uses the full path. node.Tag must be a TreeItem, or the
+			/// cast throws.
+			/// </summary>
+			internal bool MatchesName(TreeNode node)
+			{
+				return ((TreeItem)node.Tag).FullPath.Equals(nodeName, StringComparison.OrdinalIgnoreCase);
+			}
+		}
+
+		private sealed class FolderNodeHolder
+		{
+			public string searchText;
+
+			internal bool MatchesText(TreeNode node)
+			{
+				return ((TreeItem)node.Tag).FullPath.Equals(searchText, StringComparison.OrdinalIgnoreCase);
+			}
+		}
+
+		private sealed class ChildNodeMatcher
+		{
+			public TreeNode referenceNode;
+
+			internal bool MatchesReference(TreeNode node)
+			{
+				// The reference path is read on every call, so renaming referenceNode between
+				// calls changes the result.
+				return ((TreeItem)node.Tag).FullPath.Equals(((TreeItem)referenceNode.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+			}
+		}
+
+		/// <summary>
+		/// These are single-bit values, so they can be combined and tested with &amp;.
+		/// </summary>
+		public static int ExtendedScanMask = 1;
+
+		public static int ArchiveScanMask = 2;
+
+		public static int AltSourceFlag = 4;
+
+		public static Color BlueHighlightColor = Color.Blue;
+
+		public static Color BlackTextColor = Color.Black;
+
+		public static Color DarkOrangeMarkColor = Color.DarkOrange;
+
+		public static Color DarkGreenMarkColor = Color.DarkGreen;
+
+		public static Color GrayHintColor = Color.Gray;
+
+		public static Color SlateBlueAccentColor = Color.SlateBlue;
+
+		public static Color RedErrorColor = Color.Red;
+
+		public static Color LightYellowNoteColor = Color.LightYellow;
+
+		public static Color WhiteShadeOne = Color.White;
+
+		public static Color WhiteShadeTwo = Color.White;
+
+		public static Color WhiteShadeThree = Color.White;
+
+		public static Color WhiteShadeFour = Color.White;
+
+		public static Color WhiteShadeFive = Color.White;
+
+		public static Color WhiteShadeSix = Color.White;
+
+		public static Color WhiteShadeSeven = Color.White;
+
+		public static Color WhiteShadeEight = Color.White;
+
+		public static Color WhiteShadeNine = Color.White;
+
+		public static Color VioletHoverColor = Color.Violet;
+
+		public static Color DefaultColor = Color.FromArgb(254, 254, 254);
+
+		public static Color GrayBorderColor = Color.Gray;
+
+		public static Color DarkChromeColor = Color.FromArgb(45, 45, 48);
+
+		public static Color DeepChromeColor = Color.FromArgb(27, 27, 28);
+
+		public static Color ChromeColor = Color.FromArgb(36, 36, 38);
+
+		public static Color RaisedChromeColor = Color.FromArgb(62, 62, 64);
+
+		public static Color LightBlueSelectColor = Color.LightBlue;
+
+		public static Color WhiteTextColor = Color.White;
+
+		public static Color OrangeWarnColor = Color.Orange;
+
+		public static Color LightGreenOkColor = Color.LightGreen;
+
+		public static Color GrayDisabledColor = Color.Gray;
+
+		public static Color LightYellowDropColor = Color.LightYellow;
+
+		public static Color RedDenyColor = Color.Red;
+
+		/// <summary>
+		/// Static initializers run in declaration order, so these copy DeepChromeColor only because
+		/// it is declared above them. Declared earlier, they would hold an empty Color. Reassigning
+		/// DeepChromeColor later does not change them.
+		/// </summary>
+		public static Color ChromeTint1 = DeepChromeColor;
+
+		public static Color ChromeTint2 = DeepChromeColor;
+
+		public static Color ChromeTint3 = DeepChromeColor;
+
+		public static Color ChromeTint4 = DeepChromeColor;
+
+		public static Color ChromeTint5 = DeepChromeColor;
+
+		public static Color ChromeTint6 = DeepChromeColor;
+
+		public static Color ChromeTint7 = DeepChromeColor;
+
+		public static Color ChromeTint8 = DeepChromeColor;
+
+		public static Color ChromeTint9 = DeepChromeColor;
+
+		public static Color ChromeTint10 = DeepChromeColor;
+
+		public static Color WhiteTint1 = Color.White;
+
+		public static Color ChromeTint11 = DeepChromeColor;
+
+		public static Color WhiteTint2 = Color.White;
+
+		public static Color ChromeTint12 = DeepChromeColor;
+
+		public static Color VioletSelectColor = Color.Violet;
+
+		public static Color LightestColor = Color.FromArgb(254, 254, 254);
+
+		public static Color GrayLinkColor = Color.Gray;
+
+		[DllImport("user32.dll", EntryPoint = "GetWindowLong")]
+		internal static extern uint GetWindowLong(IntPtr hWnd, int index);
+
+		[DllImport("user32.dll", EntryPoint = "SetWindowLong")]
+		internal static extern uint SetWindowLong(IntPtr hWnd, int index, uint value);
+
+		[DllImport("user32.dll", EntryPoint = "SendMessage")]
+		private static extern int SendMessage(IntPtr hWnd, uint message, int wParam, int lParam);
+
+		/// <summary>
+		/// On every drag-over event this recomputes the effect and the cursor state bP (0 refused,
+		/// 1 default cursors, 2 custom cursor). It also recomputes the flags OnDragDrop reads: cmm
+		/// and cmn for menu items 0 and 1, cmo for items 3 and 4, cmp, and the insert mode cml.
+		/// </summary>
+		private void OnDragOver(object sender, DragEventArgs e)
+		{
+			TreeNode treeNode = null;
+			Point point = TreeView.PointToClient(new Point(e.X, e.Y));
+			// These are cleared first so that no permission from an earlier event survives while
+			// the pointer is over empty space.
+			fenbeTix.fenbeTix.cmo = (fenbeTix.fenbeTix.cmm = (fenbeTix.fenbeTix.cmn = false));
+			fenbeTix.fenbeTix.cpi = null;
+			bool canReorder = fenbeTix.fenbeTix.cqo.a();
+			bool hasDragData = fenbeTix.fenbeTix.cqo.dmo.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop) || e.Data.GetDataPresent(typeof(ListView)) || e.Data.GetData(StringTable.GetString6237()) != null;
+			if (hasDragData)
+			{
+				treeNode = TreeView.GetNodeAt(point.X, point.Y);
+				// With the pointer in the lower half, the next visible node is scrolled into view;
+				// in the upper half, the previous one. With Height 280 and Y 200 the distance is
+				// 80, under 140, so the tree scrolls down. At exactly Y 140 neither branch runs.
+				int distanceFromBottom = TreeView.Height - point.Y;
+				if (distanceFromBottom < TreeView.Height / 2 && distanceFromBottom > 0)
+				{
+					TreeNode nodeAt;
+					if ((nodeAt = TreeView.GetNodeAt(point.X, point.Y)) != null)
+					{
+						nodeAt.NextVisibleNode?.EnsureVisible();
+					}
+				}
+				if (distanceFromBottom > TreeView.Height / 2 && distanceFromBottom < TreeView.Height)
+				{
+					TreeNode nodeAbove;
+					if ((nodeAbove = TreeView.GetNodeAt(point.X, point.Y)) != null)
+					{
+						nodeAbove.PrevVisibleNode?.EnsureVisible();
+					}
+				}
+			}
+			// Moving to another node drops any insert mode chosen over the previous one.
+			if (fenbeTix.fenbeTix.cpd != null && fenbeTix.fenbeTix.cpd != treeNode)
+			{
+				fenbeTix.fenbeTix.cml = 0;
+			}
+			if (treeNode == null)
+			{
+				e.Effect = DragDropEffects.None;
+				fenbeTix.fenbeTix.bP = 0;
+			}
+			else
+			{
+				Rectangle bounds = treeNode.Bounds;
+				bool copyAllowed = false;
+				bool moveAllowed = false;
+				bool insertBetween = false;
+				fenbeTix.fenbeTix.cqy = true;
+				fenbeTix.fenbeTix.cmn = (fenbeTix.fenbeTix.cmm = true);
+				if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.cqz)
+				{
+					// In KeyState, bit 1 is the left mouse button and bit 2 the right one. With
+					// cra set, a left-button drag of catalogue entries is refused outright.
+					if ((e.KeyState & 1) != 0 && fenbeTix.fenbeTix.cra)
+					{
+						fenbeTix.fenbeTix.cmp = (fenbeTix.fenbeTix.cmm = (fenbeTix.fenbeTix.cmn = false));
+						fenbeTix.fenbeTix.bP = 0;
+						e.Effect = DragDropEffects.None;
+					}
+					else
+					{
+						// Only TreeNode entries are checked, and the flags end up reflecting the
+						// last one. The first entry with no target, or with an invalid target,
+						// stops the loop and refuses the drop.
+						foreach (object item in fenbeTix.fenbeTix.cqo.dmo)
+						{
+							if (!(item is TreeNode draggedNode))
+							{
+								continue;
+							}
+							// Copy is offered with the right button or when the item has
+							// ExpandableFlag. Such items are never offered a move (see cmn below).
+							copyAllowed = ((e.KeyState & 2) != 0) | ((((TreeItem)draggedNode.Tag).Created & ExpandableFlag) != 0);
+							moveAllowed = false;
+							TreeNode parent = treeNode;
+							if (canReorder)
+							{
+								// Inserting between nodes is only tried when reordering is
+								// possible. In that case the parent of the hovered node becomes
+								// the container.
+								if (insertBetween = IsDropAllowed(HitTestDropZone(point, bounds), treeNode, draggedNode))
+								{
+									parent = GetVisibleParent(treeNode);
+								}
+							}
+							TreeNode target = ResolveDropTarget(parent, draggedNode, insertBetween, true, ref copyAllowed, ref moveAllowed);
+							if (target == null)
+							{
+								fenbeTix.fenbeTix.cmn = (fenbeTix.fenbeTix.cmm = false);
+								fenbeTix.fenbeTix.bP = 0;
+								e.Effect = DragDropEffects.None;
+								break;
+							}
+							if (!IsValidDropTarget(draggedNode, target))
+							{
+								fenbeTix.fenbeTix.cmn = (fenbeTix.fenbeTix.cmm = false);
+								fenbeTix.fenbeTix.bP = 0;
+								e.Effect = DragDropEffects.None;
+								break;
+							}
+							fenbeTix.fenbeTix.cmn = (moveAllowed && (((TreeItem)draggedNode.Tag).Created & ExpandableFlag) == 0);
+							fenbeTix.fenbeTix.cmm = copyAllowed;
+							// This tells OnDragDrop that ResolveDropTarget picked a node other
+							// than the one under the pointer. Permissions are then resolved again
+							// there, and menu items 10 and 11 can be enabled.
+							fenbeTix.fenbeTix.cmp = (parent != target);
+							fenbeTix.fenbeTix.bP = 1;
+							e.Effect = DragDropEffects.Copy;
+						}
+						// With the right button, a positive cqo.A check allows the drop even when
+						// the loop above refused it.
+						if ((e.KeyState & 2) != 0 && fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.gvy, null, true, false, false, false))
+						{
+							fenbeTix.fenbeTix.cmo = true;
+							fenbeTix.fenbeTix.bP = 1;
+							e.Effect = DragDropEffects.Copy;
+						}
+					}
+				}
+				else if (e.Data.GetDataPresent(DataFormats.FileDrop))
+				{
+					TreeView.Focus();
+					// A null source only asks whether the hovered node can take files. A
+					// left-button file drop uses the custom cursor (bP 2). The right button uses
+					// bP 1, which later opens the menu.
+					if (ResolveDropTarget(treeNode, null, false, false, ref copyAllowed, ref moveAllowed) != null)
+					{
+						if ((e.KeyState & 2) != 0)
+						{
+							e.Effect = DragDropEffects.Copy;
+							fenbeTix.fenbeTix.bP = 1;
+						}
+						else
+						{
+							e.Effect = DragDropEffects.Copy;
+							fenbeTix.fenbeTix.bP = 2;
+						}
+					}
+					else if ((e.KeyState & 2) != 0)
+					{
+						// Clearing cmn makes the right-button block below refuse the drop unless
+						// linking is possible. When a target was found, cmn is still true, so Copy
+						// survives a failed link check.
+						fenbeTix.fenbeTix.cmn = false;
+					}
+					else
+					{
+						e.Effect = DragDropEffects.None;
+						fenbeTix.fenbeTix.bP = 0;
+					}
+					if ((e.KeyState & 2) != 0)
+					{
+						// Linking also requires IsNotProtected on the hovered node.
+						bool canLink = (fenbeTix.fenbeTix.cmo = fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.gvy, e.Data, true, false, false, false) && IsNotProtected(treeNode));
+						if (canLink)
+						{
+							e.Effect = DragDropEffects.Copy;
+							fenbeTix.fenbeTix.bP = 1;
+						}
+						else if (!fenbeTix.fenbeTix.cmn)
+						{
+							e.Effect = DragDropEffects.None;
+							fenbeTix.fenbeTix.bP = 0;
+						}
+					}
+				}
+				else
+				{
+					e.Effect = DragDropEffects.None;
+					fenbeTix.fenbeTix.bP = 0;
+				}
+				// On the first event over a new node, cml stays 0 because it was reset above. The
+				// insert zone is chosen from the next event on.
+				if (fenbeTix.fenbeTix.cpd == treeNode || e.Effect == DragDropEffects.None)
+				{
+					// With bounds.Bottom 100: Y 86 to 94 drops into the node, Y 95 and up inserts
+					// after it (cml 1), and Y 85 and below inserts before it (cml 2). Without
+					// insert mode, the node is always a drop-into target.
+					if (!insertBetween || point.Y < bounds.Bottom - 5 && point.Y > bounds.Bottom - 15)
+					{
+						fenbeTix.fenbeTix.cml = 0;
+						// Kind 2 nodes never accept a drop into themselves, and OnDragDrop skips
+						// them as well.
+						if (e.Effect == DragDropEffects.None || ((TreeItem)treeNode.Tag).Kind == 2)
+						{
+							e.Effect = DragDropEffects.None;
+							fenbeTix.fenbeTix.bP = 0;
+						}
+					}
+					else if (canReorder && e.Effect != DragDropEffects.None)
+					{
+						if (point.Y >= bounds.Bottom - 5)
+						{
+							fenbeTix.fenbeTix.cml = 1;
+						}
+						else
+						{
+							fenbeTix.fenbeTix.cml = 2;
+						}
+						_ = fenbeTix.fenbeTix.ExtensionRegistry.ese;
+					}
+					else
+					{
+						fenbeTix.fenbeTix.cml = 0;
+					}
+				}
+				if (fenbeTix.fenbeTix.cpd != treeNode)
+				{
+					fenbeTix.fenbeTix.cpd = treeNode;
+				}
+			}
+			// A refused drop leaves no target, so OnDragDrop then does nothing.
+			if (fenbeTix.fenbeTix.bP == 0)
+			{
+				fenbeTix.fenbeTix.cpd = null;
+			}
+			TreeView.Refresh();
+		}
+
+		/// <summary>
+		/// This acts only when drag-over left a target in cpd. cog is false while the drop is
+		/// handled and true again afterwards.
+		/// </summary>
+		private void OnDragDrop(object sender, DragEventArgs e)
+		{
+			fenbeTix.fenbeTix.cog = false;
+			if (fenbeTix.fenbeTix.cpd != null)
+			{
+				TreeNode treeNode;
+				// The first dragged entry is the source when it is a TreeNode. Otherwise the
+				// target itself stands in for the source.
+				if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.cqy)
+				{
+					if (fenbeTix.fenbeTix.cqo.dmo[0].GetType() == typeof(TreeNode))
+					{
+						treeNode = (TreeNode)fenbeTix.fenbeTix.cqo.dmo[0];
+					}
+					else
+					{
+						treeNode = fenbeTix.fenbeTix.cpd;
+					}
+				}
+				else
+				{
+					treeNode = fenbeTix.fenbeTix.cpd;
+				}
+				TreeNode treeNode2 = fenbeTix.fenbeTix.cpd;
+				int insertIndex;
+				// cml 1 inserts after the hovered node and cml 2 before it, and the container
+				// becomes its visible parent. For a hovered node at index 3, the index is 4 or 3.
+				if (fenbeTix.fenbeTix.cml != 0)
+				{
+					if (fenbeTix.fenbeTix.cml == 1)
+					{
+						insertIndex = treeNode2.Index + 1;
+					}
+					else
+					{
+						insertIndex = treeNode2.Index;
+					}
+					if (GetVisibleParent(treeNode2) != null)
+					{
+						treeNode2 = GetVisibleParent(treeNode2);
+					}
+				}
+				else if ((insertIndex = treeNode2.GetNodeCount(includeSubTrees: false)) != 0)
+				{
+					if (fenbeTix.fenbeTix.ExtensionRegistry.eop)
+					{
+						insertIndex = treeNode2.FirstNode.Index;
+					}
+					else
+					{
+						insertIndex = treeNode2.LastNode.Index + 1;
+					}
+				}
+				if (((TreeItem)treeNode2.Tag).Kind != 2)
+				{
+					// Both parts test bit 4: the target must have it without 0x20000000, and the
+					// source must lack it. A target Created of 0x20000004 masks to 0x20000004, not
+					// 4, so flag is false. flag controls menu items 5 to 11.
+					bool flag = ((((TreeItem)treeNode2.Tag).Created & 0x20000004L) == 4) && (((TreeItem)treeNode.Tag).Created & 4) == 0;
+					if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.cqy)
+					{
+						// Only the first entry's type is checked.
+						if (fenbeTix.fenbeTix.cqo.dmo[0].GetType() == typeof(TreeNode) && IsValidDropTarget(treeNode, treeNode2))
+						{
+							fenbeTix.fenbeTix.cph = GetVisibleParent(treeNode);
+							fenbeTix.fenbeTix.cpi = treeNode2;
+							fenbeTix.fenbeTix.cpj = treeNode2;
+							fenbeTix.fenbeTix.cpn = true;
+							fenbeTix.fenbeTix.cpq = false;
+							fenbeTix.fenbeTix.cpr = false;
+							fenbeTix.fenbeTix.cpp = true;
+							fenbeTix.fenbeTix.CZ = insertIndex;
+							fenbeTix.fenbeTix.cpu = null;
+							// When dmn is set, the drop goes straight to UiStyle.ba without a
+							// menu.
+							if (!fenbeTix.fenbeTix.cqo.dmn)
+							{
+								bool copyAllowed = true;
+								bool moveAllowed = false;
+								// With cmp set, permissions are resolved again for the final
+								// target, starting from copy true and move false. Otherwise the
+								// values from the last drag-over are used.
+								if (fenbeTix.fenbeTix.cmp)
+								{
+									ResolveDropTarget(treeNode2, treeNode, false, false, ref copyAllowed, ref moveAllowed);
+								}
+								else
+								{
+									copyAllowed = fenbeTix.fenbeTix.cmm;
+									moveAllowed = fenbeTix.fenbeTix.cmn;
+								}
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[0].Enabled = copyAllowed;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[0].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[1].Enabled = moveAllowed;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[1].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[3].Enabled = fenbeTix.fenbeTix.cmo;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[3].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[4].Enabled = fenbeTix.fenbeTix.cmo;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[4].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[5].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[6].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[6].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[7].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[7].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[8].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[8].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[9].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[9].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[10].Visible = flag;
+								// Items 10 and 11 need a target other than the hovered node (cmp)
+								// plus copy or move permission respectively.
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[10].Enabled = flag && fenbeTix.fenbeTix.cmp && fenbeTix.fenbeTix.cmm;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[10].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[11].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[11].Enabled = flag && fenbeTix.fenbeTix.cmp && fenbeTix.fenbeTix.cmn;
+								fenbeTix.fenbeTix.UiStyle.dbd.Items[11].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.dbd.Tag = sender;
+								// e.X and e.Y are screen coordinates, so the menu opens 2 pixels
+								// right of and below the drop point.
+								fenbeTix.fenbeTix.UiStyle.dbd.Show(e.X + 2, e.Y + 2);
+							}
+							else
+							{
+								fenbeTix.fenbeTix.UiStyle.ba(sender, e);
+							}
+						}
+					}
+					else if (e.Data.GetDataPresent(DataFormats.FileDrop) && e.Data.GetData(DataFormats.FileDrop, autoConvert: false) != null)
+					{
+						fenbeTix.fenbeTix.cph = GetVisibleParent(treeNode);
+						fenbeTix.fenbeTix.cpi = treeNode2;
+						fenbeTix.fenbeTix.cpj = treeNode2;
+						fenbeTix.fenbeTix.cpn = true;
+						fenbeTix.fenbeTix.cpq = false;
+						fenbeTix.fenbeTix.cpr = false;
+						fenbeTix.fenbeTix.cpp = true;
+						fenbeTix.fenbeTix.CZ = insertIndex;
+						// The dropped data is kept in cpu for whatever handles the drop after this
+						// event.
+						fenbeTix.fenbeTix.cpu = e.Data;
+						// bP 1 shows the menu, with item 0 enabled only when flag is false and cmn
+						// is set. Any other state restarts dle with a 10 ms interval; Stop first
+						// resets a countdown already running.
+						if (fenbeTix.fenbeTix.bP == 1)
+						{
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[0].Enabled = !flag && fenbeTix.fenbeTix.cmn;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[0].Tag = sender;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[1].Enabled = false;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[1].Tag = sender;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[3].Enabled = fenbeTix.fenbeTix.cmo;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[3].Tag = sender;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[4].Enabled = fenbeTix.fenbeTix.cmo;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[4].Tag = sender;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[5].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[6].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[7].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[8].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[9].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[10].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.dbd.Items[11].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.dbd.Show(e.X, e.Y);
+						}
+						else
+						{
+							fenbeTix.fenbeTix.UiStyle.dle.Stop();
+							fenbeTix.fenbeTix.UiStyle.dle.Interval = 10;
+							fenbeTix.fenbeTix.UiStyle.dle.Start();
+						}
+					}
+				}
+				// Cleared so that a later drop without a drag-over does nothing.
+				fenbeTix.fenbeTix.cpd = null;
+			}
+			fenbeTix.fenbeTix.cml = 0;
+			fenbeTix.fenbeTix.cog = true;
+		}
+
+		/// <summary>
+		/// Saves the selection in cpc so OnDragLeave can restore it, and clears the target and
+		/// insert mode left from any earlier drag.
+		/// </summary>
+		private void OnDragEnter(object sender, DragEventArgs e)
+		{
+			fenbeTix.fenbeTix.cpd = null;
+			fenbeTix.fenbeTix.cml = 0;
+			fenbeTix.fenbeTix.cpc = TreeView.SelectedNode;
+			fenbeTix.fenbeTix.cqy = true;
+			if (e.Data.GetDataPresent(DataFormats.FileDrop))
+			{
+				e.Effect = DragDropEffects.Copy;
+				fenbeTix.fenbeTix.bP = 1;
+			}
+			else if (fenbeTix.fenbeTix.cqn.dmo.Count != 0)
+			{
+				e.Effect = DragDropEffects.Copy;
+				fenbeTix.fenbeTix.bP = 1;
+			}
+			else
+			{
+				e.Effect = DragDropEffects.None;
+				fenbeTix.fenbeTix.bP = 0;
+			}
+		}
+
+		private void OnDragLeave(object sender, EventArgs e)
+		{
+			fenbeTix.fenbeTix.cml = 0;
+			// bP 1 returns OnGiveFeedback to the default cursors once the pointer has left.
+			fenbeTix.fenbeTix.bP = 1;
+			fenbeTix.fenbeTix.cpd = null;
+			TreeView.SelectedNode = fenbeTix.fenbeTix.cpc;
+			fenbeTix.fenbeTix.cqy = false;
+			TreeView.Refresh();
+		}
+
+		private void OnGiveFeedback(object sender, GiveFeedbackEventArgs e)
+		{
+			// Values other than 0, 1 and 2 leave the cursor as it is.
+			switch (fenbeTix.fenbeTix.bP)
+			{
+			default:
+				return;
+			case 0:
+				Cursor.Current = fenbeTix.fenbeTix.cmw;
+				e.UseDefaultCursors = false;
+				break;
+			case 1:
+				Cursor.Current = fenbeTix.fenbeTix.cmv;
+				e.UseDefaultCursors = true;
+				break;
+			case 2:
+				Cursor.Current = fenbeTix.fenbeTix.cmu;
+				e.UseDefaultCursors = false;
+				break;
+			}
+		}
+
+		/// <summary>
+		/// A node can never be dropped onto itself or onto any node below it, and a null on either
+		/// side is refused.
+		/// </summary>
+		public bool IsValidDropTarget(TreeNode source, TreeNode target)
+		{
+			if (target == null || source == null)
+			{
+				return false;
+			}
+			if (target == source)
+			{
+				return false;
+			}
+			if (GetVisibleParent(target) == source)
+			{
+				return false;
+			}
+			if (IsSelfOrAncestor(target, source))
+			{
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// This walks upward through GetVisibleParent, not TreeNode.Parent, and counts the node
+		/// itself as a match.
+		/// </summary>
+		public bool IsSelfOrAncestor(TreeNode node, TreeNode ancestor)
+		{
+			for (TreeNode treeNode = node; treeNode != null; treeNode = GetVisibleParent(treeNode))
+			{
+				if (treeNode == ancestor)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		private void OnMouseHover(object sender, EventArgs e)
+		{
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			// components2 owns the tooltip, so the tooltip is released here too.
+			if (disposing && components2 != null)
+			{
+				components2.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent2()
+		{
+			components2 = new System.ComponentModel.Container();
+			TreeNode treeNode = new TreeNode(StringTable.FV());
+			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(NodeHelper));
+			TreeView = new NodeTreeView();
+			toolTip = new ToolTip(components2);
+			SuspendLayout();
+			TreeView.AllowDrop = true;
+			// Anchored on all four sides, so the tree resizes with the form.
+			TreeView.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom;
+			TreeView.BorderStyle = BorderStyle.None;
+			TreeView.HideSelection = false;
+			TreeView.LabelEdit = true;
+			TreeView.Location = new Point(0, 0);
+			TreeView.Margin = new Padding(0);
+			TreeView.Name = StringTable.GetString6238();
+			treeNode.Name = StringTable.GetString0();
+			treeNode.Text = StringTable.FV();
+			TreeView.Nodes.AddRange(new TreeNode[1] { treeNode });
+			TreeView.Size = new Size(304, 280);
+			TreeView.TabIndex = 3;
+			TreeView.BeforeLabelEdit += new NodeLabelEditEventHandler(HandleLabelEdit);
+			TreeView.AfterLabelEdit += new NodeLabelEditEventHandler(OnLabelEdited);
+			TreeView.BeforeCollapse += new TreeViewCancelEventHandler(OnNodeExpanding);
+			TreeView.AfterCollapse += new TreeViewEventHandler(OnNodeCollapsed);
+			TreeView.BeforeExpand += new TreeViewCancelEventHandler(OnNodeCollapsing);
+			TreeView.AfterExpand += new TreeViewEventHandler(OnNodeExpanded);
+			TreeView.DrawNode += new DrawTreeNodeEventHandler(DrawNode);
+			TreeView.ItemDrag += new ItemDragEventHandler(HandleItemDrag);
+			TreeView.AfterSelect += new TreeViewEventHandler(OnNodeSelect);
+			TreeView.NodeMouseClick += new TreeNodeMouseClickEventHandler(HandleNodeMouseClick);
+			TreeView.EnabledChanged += new EventHandler(HandlePendingFocus);
+			TreeView.VisibleChanged += new EventHandler(HandleFocusRequest);
+			TreeView.DragDrop += new DragEventHandler(OnDragDrop);
+			TreeView.DragEnter += new DragEventHandler(OnDragEnter);
+			TreeView.DragOver += new DragEventHandler(OnDragOver);
+			TreeView.DragLeave += new EventHandler(OnDragLeave);
+			TreeView.DoubleClick += new EventHandler(OnFormDeactivated);
+			TreeView.Enter += new EventHandler(OnFormDeactivatedFromHost);
+			TreeView.KeyDown += new KeyEventHandler(HandleKeyDown);
+			TreeView.Leave += new EventHandler(HandleLoadEmpty);
+			TreeView.MouseDown += new MouseEventHandler(OnTreeMouseIdle);
+			TreeView.MouseLeave += new EventHandler(ResetPanelWidths);
+			TreeView.MouseHover += new EventHandler(OnMouseHover);
+			TreeView.MouseMove += new MouseEventHandler(HandleMouseMove);
+			TreeView.MouseUp += new MouseEventHandler(HandleMouseUp);
+			TreeView.ImeModeChanged += new EventHandler(HandleUnused);
+			// Tooltips appear without delay and disappear after 5000 ms.
+			toolTip.AutoPopDelay = 5000;
+			toolTip.InitialDelay = 0;
+			toolTip.ReshowDelay = 10;
+			AllowSplit = false;
+			NeverDock = false;
+			// With no auto-scaling, the pixel sizes set here are not rescaled for DPI or font.
+			base.AutoScaleMode = AutoScaleMode.None;
+			base.ClientSize = new Size(303, 278);
+			base.Controls.Add(TreeView);
+			WindowType = DisplayMode.a;
+			base.FormBorderStyle = FormBorderStyle.Sizable;
+			base.Icon = (Icon)componentResourceManager.GetObject(StringTable.rj());
+			base.IsOpen = true;
+			Name = StringTable.GetString6239();
+			base.Activated += new EventHandler(SyncSelection);
+			base.FormClosing += new FormClosingEventHandler(ConfirmClose);
+			base.FormClosed += new FormClosedEventHandler(HandleClosed);
+			base.Load += new EventHandler(OnFormLoad);
+			ResumeLayout(performLayout: false);
+		}
+	}
+}

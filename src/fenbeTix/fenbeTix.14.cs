@@ -1,0 +1,1051 @@
+namespace fenbeTix
+{
+    using System;
+    using Explorer;
+    using System.IO;
+    using App.Ui;
+    using App.FileTree;
+    using App.Dialogs;
+    using System.Runtime.CompilerServices;
+    using System.Drawing;
+    using System.Collections.Generic;
+    using Microsoft.VisualBasic;
+    using System.Linq;
+    using System.Windows.Forms;
+
+
+    public partial class fenbeTix : System.Windows.Forms.Form
+    {
+    
+        // Methods
+        public void RefreshNode2(object da, System.EventArgs db)
+        {
+            // The previous IsBusy value is saved and restored at the end, so this handler can be
+            // nested inside another without leaving the flag changed.
+            bool flag = this.IsBusy;
+            this.IsBusy = false;
+            // The node is captured before the refresh so it can be reselected in gri afterwards,
+            // but only if gri still has focus.
+            TreeNode node = this.CurrentNode;
+            NodeHelper f = NodeHelper.g(this.RootNode);
+            f.grf = new ActionContext(Resources.StringTable.CachedString934(), f.gpe, cqt.eqh != 0, this.CurrentNode);
+            // The true/false pair of grf.A calls brackets the work between C() and c(). Both calls
+            // use the node returned by H for CurrentNode.
+            f.grf.A(Resources.StringTable.CachedString934(), f.gpe, true, NodeHelper.H(this.CurrentNode));
+            Cursor current = Cursor.Current;
+            Cursor.Current = Cursors.WaitCursor;
+            // The calls C() and c() enclose the tree change. Every handler here keeps that order,
+            // with the wait cursor restored after c().
+            f.C();
+            this.cng.MoveNodeToStart(this.CurrentNode);
+            f.c();
+            Cursor.Current = current;
+            f.grf.A(Resources.StringTable.CachedString934(), f.gpe, false, NodeHelper.H(this.CurrentNode));
+            f.A(f.grf.A(f.gpe, false));
+            if (f.gri.Focused)
+            {
+                f.gri.SelectedNode = node;
+            }
+            this.A(this.RootNode, (TreeNode)null);
+            this.CloseAllWindows();
+            this.IsBusy = flag;
+        }
+        
+        public void ConfirmReload(object da, System.EventArgs db)
+        {
+            bool flag = this.IsBusy;
+            this.IsBusy = false;
+            // The dialog is disposed right after ShowDialog and only its result is kept. The same
+            // pattern is used for every MessageDialog below.
+            MessageDialog p = new MessageDialog(Resources.StringTable.CachedString935(), Resources.StringTable.CachedString936(), Resources.StringTable.CachedString937(), this.Font, System.Drawing.SystemIcons.Question, 2, DialogResult.None, DialogResult.Yes, DialogResult.No);
+            p.ShowInTaskbar = this.ShowInTaskbar;
+            DialogResult result = p.ShowDialog();
+            p.Dispose();
+            if (result == DialogResult.Yes)
+            {
+                NodeHelper f = NodeHelper.g(this.RootNode);
+                f.grf = new ActionContext(Resources.StringTable.CachedString938(), f.gpe, cqt.eqh != 0, this.RootNode);
+                Cursor current = Cursor.Current;
+                Cursor.Current = Cursors.WaitCursor;
+                f.C();
+                this.cng.ArrangeChildren();
+                f.c();
+                Cursor.Current = current;
+                
+                f.A(f.grf.A(f.gpe, false));
+                this.B(f);
+                this.CloseAllWindows();
+            }
+            this.IsBusy = flag;
+        }
+        
+        public void NavigateNode(object da, System.EventArgs db)
+        {
+            bool flag = this.IsBusy;
+            this.IsBusy = false;
+            // node2 is H of the current node. When it is null, no navigation happens, but A(true,
+            // false) still runs and IsBusy is restored.
+            TreeNode node = this.cng.CurrentNode;
+            TreeNode node2 = NodeHelper.H(this.cng.CurrentNode);
+            NodeHelper f = NodeHelper.g(this.RootNode);
+            if (node2 != null)
+            {
+                // In tree mode, CurrentNode, RootNode and cng.CurrentNode all move to node2 before
+                // loading, so LoadNode and the queued refresh see the new root. In the other mode,
+                // cpb is cleared and f.a does the navigation.
+                if (this.cng.InTreeMode)
+                {
+                    this.CurrentNode = node2;
+                    this.RootNode = node2;
+                    this.cng.CurrentNode = node2;
+                    this.cng.LoadNode(node2, node, false, false, true, true);
+                    this.cng.QueueRefresh(true, false, null);
+                }
+                else
+                {
+                    this.cpb = null;
+                    f.a(true, node2, node, true, true);
+                }
+            }
+            this.A(true, false);
+            this.IsBusy = flag;
+        }
+        
+        private void TransferItems(object da, System.EventArgs db)
+        {
+            // IsBusy is cleared on entry and set to true on exit, so every path out of this
+            // handler leaves the form marked busy. Unlike RefreshNode2, the value held before
+            // entry is not restored.
+            this.IsBusy = false;
+            DialogResult cancel = DialogResult.Cancel;
+            List<TreeNode> selectedItems = new List<TreeNode>();
+            NodeHelper f = NodeHelper.g(this.RootNode);
+            f.grf = new ActionContext(Resources.StringTable.CachedString939(), f.gpe, cqt.eqh != 0, this.CurrentNode);
+            f.grf.A(Resources.StringTable.CachedString939(), f.gpe, true, this.CurrentNode);
+            if (f.gri.Focused)
+            {
+                // A tree node whose TreeItem has Kind 2 is never passed on, and cancel then stays
+                // Cancel. The same applies when neither the tree nor the list has focus.
+                if (((TreeItem) this.CurrentNode.Tag).Kind != 2)
+                {
+                    selectedItems.Add(this.CurrentNode);
+                    cancel = f.A(selectedItems);
+                }
+            }
+            else if (this.cng.ItemList.Focused)
+            {
+                f.gqg = new List<TreeNode>();
+                // With no list selection, the current node stands in as the only item.
+                if (this.cng.ItemList.SelectedItems.Count != 0)
+                {
+                    foreach (ListViewItem item in this.cng.ItemList.SelectedItems)
+                    {
+                        selectedItems.Add((TreeNode) item.Tag);
+                    }
+                }
+                else
+                {
+                    selectedItems.Add(this.CurrentNode);
+                }
+                cancel = this.cng.ChooseSelectionAction(selectedItems);
+            }    
+            f.grf.A(Resources.StringTable.CachedString939(), f.gpe, false, this.CurrentNode);
+           
+            f.A(f.grf.A(f.gpe, false));
+            // Only OK leads to showing the result in cnk[2]. Any other result calls be and f.d()
+            // before B(f).
+            if (cancel == DialogResult.OK)
+            {
+                this.B(f);
+                this.cnk[2].ActivateView(true);
+                this.SetFormEnabled(f, true);
+                this.CloseAllWindows();
+            }
+            else
+            {
+                this.be(da, db);
+                f.d();
+                this.B(f);
+                this.CloseAllWindows();
+            }
+            this.IsBusy = true;
+        }
+        
+        private void ImportFolder(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cws.Description = Resources.StringTable.CachedString940();
+            this.cws.ShowNewFolderButton = false;
+            // Nothing runs unless a folder is picked. csx is rebuilt for each import so that
+            // timestamps from an earlier run are not reused.
+            if (this.cws.ShowDialog() == DialogResult.OK)
+            {
+                List<TreeNode> selectedItems = new List<TreeNode>();
+                List<string> list2 = new List<string>();
+                list2.Add(this.cws.SelectedPath);
+                List<string> extraTargetPaths = list2;
+                DialogResult result = DialogResult.Cancel;
+                this.csx = new Dictionary<TreeNode, TimestampCache>();
+                NodeHelper f = NodeHelper.g(this.RootNode);
+                // A tree node of Kind 2, or a list with no selection, leaves the result as Cancel,
+                // so the import stops silently.
+                if (f.gri.Focused)
+                {
+                    if (((TreeItem) this.CurrentNode.Tag).Kind != 2)
+                    {
+                        selectedItems.Add(this.CurrentNode);
+                        result = this.cnd.A(selectedItems, extraTargetPaths, this.csx);
+                    }
+                }
+                else if (this.cng.ItemList.Focused && (this.cng.ItemList.SelectedItems.Count != 0))
+                {
+                    foreach (ListViewItem item in this.cng.ItemList.SelectedItems)
+                    {
+                        selectedItems.Add((TreeNode) item.Tag);
+                    }
+                    result = this.cng.ShowConflictDialog(selectedItems, extraTargetPaths, this.csx);
+                }
+                // The FileSelectionDialog opens only after the conflict step returns OK. Because
+                // of the && short-circuit, its result is checked only in that case.
+                if ((result == DialogResult.OK) && (new FileSelectionDialog(this.cws.SelectedPath, this.csx).ShowDialog() == DialogResult.OK))
+                {
+                    f.gqg = selectedItems;
+                    this.cnk[2].ResetItemSource(selectedItems, Resources.StringTable.GetString0());
+                    this.B(f);
+                    this.cnk[2].ActivateView(true);
+                    this.CloseAllWindows();
+                }
+            }
+            this.IsBusy = true;
+        }
+        
+        private void RenameItem(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            NodeHelper f = NodeHelper.g(this.RootNode);
+            f.grf = new ActionContext(Resources.StringTable.CachedString941(), f.gpe, cqt.eqh != 0, this.CurrentNode);
+            f.grf.A(Resources.StringTable.CachedString941(), f.gpe, true, this.CurrentNode);
+            // CX is post-incremented, so ExportNode receives the value from before the increment,
+            // and CX goes up by one whether or not the export succeeds.
+            if (this.ExportNode(this.CurrentNode, true, this.CX++))
+            {
+                f.grf.A(Resources.StringTable.CachedString941(), f.gpe, false, this.CurrentNode);
+                
+                f.A(f.grf.A(f.gpe, false, this.CurrentNode));
+                this.B(f);
+                this.CloseAllWindows();
+            }
+            else
+            {
+                // On failure, only the closing grf.A call runs. Neither f.A nor B(f) is called,
+                // and windows stay open.
+                f.grf.A(f.gpe, false);
+            }
+            this.IsBusy = true;
+        }
+        
+        private void ExpandNode(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.SaveNodeAs(this.CurrentNode);
+            this.IsBusy = true;
+        }
+        private void DeleteItems(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            TreeNode currentNode = this.CurrentNode;
+            NodeHelper f = NodeHelper.g(this.RootNode);
+            string str2 = Resources.StringTable.CachedString808();
+            List<ListViewItem> selectedItems = new List<ListViewItem>();
+            if (f.gri.Focused)
+            {
+                str2 = Resources.StringTable.FP() + currentNode.Text + Resources.StringTable.CachedString901();
+            }
+            else if (this.cng.ItemList.Focused && (this.cng.ItemList.SelectedItems.Count != 0))
+            {
+                // The selected items are copied before the modal dialog opens, so the set that was
+                // confirmed is the set that gets processed even if focus or selection changes
+                // meanwhile.
+                selectedItems = this.cng.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
+            }
+            
+            MessageDialog p = new MessageDialog(str2 + Resources.StringTable.CachedString942(), Resources.StringTable.CachedString943(), Resources.StringTable.CachedString944(), this.Font, System.Drawing.SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No);
+            p.ShowInTaskbar = this.ShowInTaskbar;
+            DialogResult result = p.ShowDialog();
+            p.Dispose();
+            if (result == DialogResult.Yes)
+            {
+                Cursor current = Cursor.Current;
+                Cursor.Current = Cursors.WaitCursor;
+                f.C();
+                // gqf is cleared so that only this deletion's nodes reach cnk[0]. Nodes from an
+                // earlier call are not carried over.
+                f.gqf.Clear();
+                // Focus is checked again after the dialog closes. If neither the tree nor the list
+                // has focus at that point, gqf stays empty and an empty list is passed to
+                // PopulateItems.
+                if (f.gri.Focused)
+                {
+                    f.gqf.Add(this.CurrentNode);
+                }
+                else if (this.cng.ItemList.Focused)
+                {
+                    if (selectedItems.Count != 0)
+                    {
+                        foreach (ListViewItem item2 in selectedItems)
+                        {
+                            f.gqf.Add((TreeNode) item2.Tag);
+                        }
+                    }
+                    else
+                    {
+                        f.gqf.Add(this.CurrentNode);
+                    }
+                }
+                Cursor.Current = current;
+                f.c();
+                this.cnk[0].PopulateItems(f.gqf, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
+            }
+            this.IsBusy = true;
+        }
+        
+        private void ReloadTree(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            TreeNode currentNode = this.CurrentNode;
+            NodeHelper f = NodeHelper.g(this.RootNode);
+            string str2 = Resources.StringTable.CachedString808();
+            List<ListViewItem> selectedItems = new List<ListViewItem>();
+            if (f.gri.Focused)
+            {
+                str2 = Resources.StringTable.FP() + currentNode.Text + Resources.StringTable.CachedString901();
+            }
+            else if (this.cng.ItemList.Focused && (this.cng.ItemList.SelectedItems.Count != 0))
+            {
+                selectedItems = this.cng.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
+            }
+
+            MessageDialog p = new MessageDialog(str2 + Resources.StringTable.CachedString945(), Resources.StringTable.CachedString946(), Resources.StringTable.CachedString947(), this.Font, System.Drawing.SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No);
+            p.ShowInTaskbar = this.ShowInTaskbar;
+            DialogResult result = p.ShowDialog();
+            p.Dispose();
+            if (result == DialogResult.Yes)
+            {
+                
+                f.grf = new ActionContext(Resources.StringTable.CachedString948(), f.gpe, cqt.eqh != 0, this.CurrentNode);
+                Cursor current = Cursor.Current;
+                Cursor.Current = Cursors.WaitCursor;
+                f.C();
+                if (f.gri.Focused)
+                {
+                    TreeNode node2;
+                    // The tree's selected node is adopted only when the sender is not dlx. When
+                    // the sender is dlx, the existing CurrentNode is kept.
+                    if ((da != this.dlx) && (f.gri.SelectedNode != null))
+                    {
+                        this.CurrentNode = f.gri.SelectedNode;
+                    }
+                    TreeNode nodeA = this.CurrentNode;
+                    // The walk starts at CurrentNode and asks NodeHelper.A for the next node after
+                    // nodeA, still scoped to CurrentNode. It ends when A returns null, so the loop
+                    // body runs at least once even if there is no next node.
+                    do
+                    {
+                        node2 = NodeHelper.A(this.CurrentNode, true, true, true, false, true, nodeA);
+                        nodeA = node2;
+                    }
+                    while (node2 != null);
+                    // Bit 1 of gpe is set after the walk, whether or not any node was visited.
+                    f.gpe |= 1;
+                }
+                f.c();
+                Cursor.Current = current;
+       
+                f.A(f.grf.A(f.gpe, false));
+            }
+            this.A(this.RootNode, (TreeNode)null);
+            this.CloseAllWindows();
+            this.IsBusy = true;
+        }
+        
+        private void SyncNodeNames(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            TreeNode currentNode = this.CurrentNode;
+            NodeHelper f = NodeHelper.g(this.RootNode);
+            string str2 = Resources.StringTable.CachedString808();
+            List<ListViewItem> selectedItems = new List<ListViewItem>();
+            if (f.gri.Focused)
+            {
+                str2 = Resources.StringTable.FP() + currentNode.Text + Resources.StringTable.CachedString901();
+            }
+            else if (this.cng.ItemList.Focused && (this.cng.ItemList.SelectedItems.Count != 0))
+            {
+                selectedItems = this.cng.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
+            }
+            MessageDialog p = new MessageDialog(str2 + Resources.StringTable.CachedString949(), Resources.StringTable.CachedString946(), Resources.StringTable.CachedString950(), this.Font, System.Drawing.SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No);
+            p.ShowInTaskbar = this.ShowInTaskbar;
+            DialogResult result = p.ShowDialog();
+            p.Dispose();
+            if (result == DialogResult.Yes)
+            {
+                f.grf = new ActionContext(Resources.StringTable.CachedString951(), f.gpe, cqt.eqh != 0, this.CurrentNode);
+                Cursor current = Cursor.Current;
+                Cursor.Current = Cursors.WaitCursor;
+                f.C();
+                TreeNode node = this.CurrentNode;
+                if (f.gri.Focused)
+                {
+                    // The walk is do-while, so the starting node is always checked. The next node
+                    // comes from NodeHelper.A scoped to CurrentNode and the loop stops when it
+                    // returns null.
+                    do
+                    {
+                        // A node is renamed only when Q gives a non-empty value and its text
+                        // differs from the file name part of its FullPath. Nodes that already
+                        // match are skipped and leave no ActionContext entries.
+                        if ((NodeHelper.Q(node) != Resources.StringTable.GetString0()) && (node.Text != Path.GetFileName(((TreeItem) node.Tag).FullPath)))
+                        {
+                            // Each rename is bracketed by a true/false pair of grf.A calls around
+                            // the text change, with bit 1 of gpe set between them. The same order
+                            // is repeated in the list branch below.
+                            f.grf.A(Resources.StringTable.CachedString951(), f.gpe, true, node);
+                            node.Text = Path.GetFileName(((TreeItem) node.Tag).FullPath);
+                            f.gpe |= 1;
+                            f.a(node, false, false);
+                            f.grf.A(Resources.StringTable.CachedString951(), f.gpe, false, node);
+                        }
+                        TreeNode node2 = NodeHelper.A(this.CurrentNode, true, true, true, false, true, node);
+                        node = node2;
+                    }
+                    while (node != null);
+                }
+                else if (this.cng.ItemList.Focused)
+                {
+                    // In the list branch, only items captured before the dialog are processed.
+                    // When the list had focus but nothing was selected, nothing is renamed.
+                    foreach (ListViewItem item2 in selectedItems)
+                    {
+                        node = (TreeNode) item2.Tag;
+                        if ((NodeHelper.Q(node) != Resources.StringTable.GetString0()) && (node.Text != Path.GetFileName(((TreeItem) node.Tag).FullPath)))
+                        {
+                            f.grf.A(Resources.StringTable.CachedString951(), f.gpe, true, node);
+                            node.Text = Path.GetFileName(((TreeItem) node.Tag).FullPath);
+                            f.gpe |= 1;
+                            f.a(node, false, false);
+                            f.grf.A(Resources.StringTable.CachedString951(), f.gpe, false, node);
+                        }
+                    }
+                }
+                f.c();
+                Cursor.Current = current;
+                f.A(f.grf.A(f.gpe, false));
+                this.B(f);
+                this.CloseAllWindows();
+            }
+            this.IsBusy = true;
+        }
+        
+        private void ToggleHidden(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            // This acts only when the list has focus with at least one selection and the cnd tree
+            // does not have focus. Otherwise the handler only toggles IsBusy.
+            if (!this.cnd.gri.Focused && (this.cng.ItemList.Focused && (this.cng.ItemList.SelectedItems.Count != 0)))
+            {
+                // The selection is copied to a list first, because removing nodes from RootNode
+                // may change the ListView's live SelectedItems while it is being iterated.
+                List<ListViewItem> list = this.cng.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
+                foreach (ListViewItem item in list)
+                {
+                    TreeNode node = (TreeNode) item.Tag;
+                    // Bit 0x100000 of Created works as a toggle flag. When it is set, the flag is
+                    // cleared (-1048577 is the complement of 0x100000) and the node is detached
+                    // from RootNode if it is a direct child. When it is clear, the flag is set and
+                    // the node is handed to NodeHelper.A under RootNode.
+                    if ((((TreeItem)node.Tag).Created & 0x100000L) != 0L)
+                    {
+                        ((TreeItem)node.Tag).Created &= -1048577L;
+                        if (this.RootNode.Nodes.Contains(node))
+                        {
+                            this.RootNode.Nodes.Remove(node);
+                        }
+                    }
+                    else
+                    {
+                        ((TreeItem)node.Tag).Created |= 0x100000L;
+                        NodeHelper.g(this.RootNode).A(this.RootNode, node);
+                    }
+                }
+            }
+			this.IsBusy = true;
+        }
+        
+        private void UpdateMenuChecks(object da, System.ComponentModel.CancelEventArgs db)
+        {
+            this.IsBusy = false;
+            this.dgv.Checked = this.cnb.IsOpen;
+            this.dct.Checked = ((DockForm)this.cng).IsOpen;
+            this.dcu.Checked = ((DockForm)this.cnh).IsOpen;
+            this.ddr.Checked = ((DockForm)this.cni).IsOpen;
+            this.dds.Checked = ((DockForm)this.cnj).IsOpen;
+            this.dcv.Checked = this.cnk[0].IsOpen;
+            this.dcw.Checked = ((DockForm)this.cno).IsOpen;
+            this.dcx.Checked = this.cnk[2].IsOpen;
+            this.dcy.Checked = this.cnk[1].IsOpen;
+            this.dcz.Checked = this.cnk[3].IsOpen;
+            this.dda.Checked = this.cnk[4].IsOpen;
+            this.ddd.Checked = this.cnk[5].IsOpen;
+            this.dgx.Checked = this.cnk[6].IsOpen;
+            this.dgo.Checked = ((DockForm)this.cnp).IsOpen;
+            this.IsBusy = true;
+        }
+
+        private void ShowFavorites(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnb.A(true);
+            this.cnb.eac.k_.o_.k();
+            this.A(true, false);
+            this.IsBusy = true;
+        }
+        
+        private void FocusListView(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cng.SetActive(true);
+            this.cng.ItemList.Focus();
+            this.A(true, false);
+            this.IsBusy = true;
+        }
+        
+        private void ShowSearchPanel(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnh.A(true);
+            this.IsBusy = true;
+        }
+        
+        private void ShowHistoryPanel(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cni.A(true);
+            this.IsBusy = true;
+        }
+        
+        private void ShowBookmarksPanel(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnj.A(true);
+            this.IsBusy = true;
+        }
+        
+        private void ActivateTab0(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnk[0].ActivateView(true);
+            this.cnk[0].ItemList.Focus();
+            this.A(true, false);
+            this.IsBusy = true;
+        }
+
+        private void ShowNotes(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cno.A(true);
+            this.IsBusy = true;
+        }
+        
+        private void ActivateTab2(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnk[2].ActivateView(true);
+            this.cnk[2].ItemList.Focus();
+            this.A(true, false);
+            this.IsBusy = true;
+        }
+        
+        private void ActivateTab3(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnk[3].ActivateView(true);
+            this.cnk[3].ItemList.Focus();
+            this.A(true, false);
+            this.IsBusy = true;
+        }
+        
+        private void ActivateTab1(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnk[1].ActivateView(true);
+            this.cnk[1].ItemList.Focus();
+            this.A(true, false);
+            this.IsBusy = true;
+        }
+        
+        private void ActivateTab4(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnk[4].ActivateView(true);
+            this.cnk[4].ItemList.Focus();
+            this.A(true, false);
+            this.IsBusy = true;
+        }
+        
+        private void ActivateTab5(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnk[5].ActivateView(true);
+            this.cnk[5].ItemList.Focus();
+            this.A(true, false);
+            this.IsBusy = true;
+        }
+        
+        private void ActivateTab6(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnk[6].ActivateView(true);
+            this.cnk[6].ItemList.Focus();
+            this.A(true, false);
+            this.IsBusy = true;
+        }
+        
+        private void SelectRootNode(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.cnp.B(true);
+            // If gpk is null, the tree's first root node is used instead. That requires gri to
+            // have at least one node.
+            this.cnp.A(true, true, true, new List<TreeNode>(new TreeNode[] { this.cnd.gpk ?? this.cnd.gri.Nodes[0] }));
+            this.IsBusy = true;
+        }
+        
+        private void PaintStatus(object da, PaintEventArgs db)
+        {
+            this.cwq.Text = this.TruncateToWidth(db.Graphics, this.csf);
+        }
+        private void ContextMenuOpening(object da, System.ComponentModel.CancelEventArgs db)
+        {
+            this.IsBusy = false;
+            try
+            {
+                this.cng.DelayTimer.Stop();
+                NodeHelper.g(this.RootNode);
+                // A right-click on a tree with no selected node cancels the menu. The finally
+                // block still sets IsBusy to true.
+                TreeView sourceControl = ((ContextMenuStrip) da).SourceControl as TreeView;
+                if (sourceControl != null)
+                {
+                    if (sourceControl.SelectedNode == null)
+                    {
+                        db.Cancel = true;
+                        return;
+                    }
+                    this.CurrentNode = sourceControl.SelectedNode;
+                    // cpb is set only if empty, so an earlier value is kept. For a ListView
+                    // source, cpb instead becomes the matching ExplorerView in cnf and is left
+                    // unchanged if none matches.
+                    if (this.cpb == null && this.CurrentNode != null)
+                    {
+                        this.cpb = this.CurrentNode;
+                    }
+                    this.RefreshState(true, false, false);
+                }
+                else
+                {
+                    ListView view = ((ContextMenuStrip) da).SourceControl as ListView;
+                    if (view != null)
+                    {
+                        foreach (ExplorerView c in this.cnf)
+                        {
+                            if (view == c.ItemList)
+                            {
+                                this.cpb = c;
+                                break;
+                            }
+                        }
+                        
+                        this.RefreshState(true, false, false);
+                    }
+                }
+            }
+            finally 
+            {
+                this.IsBusy = true;
+            }
+        }
+        
+        private void ContextMenuClosing(object da, ToolStripDropDownClosingEventArgs db)
+        {
+            this.IsBusy = false;
+            if (((ContextMenuStrip) da).SourceControl is TreeView)
+            {
+                // Refresh happens only when the menu closes because the user clicked elsewhere in
+                // the app. Closing by choosing an item or pressing Escape does not refresh.
+                if (db.CloseReason == ToolStripDropDownCloseReason.AppClicked)
+                {
+                    this.A(true, false);
+                }
+            }
+            else if ((((ContextMenuStrip) da).SourceControl is ListView) && (db.CloseReason == ToolStripDropDownCloseReason.AppClicked))
+            {
+                this.A(true, false);
+            }
+            this.IsBusy = true;
+        }
+        
+        private void ToolItemClicked(object da, ToolStripItemClickedEventArgs db)
+        {
+            this.IsBusy = false;
+            if (this.cnd.gri.Focused)
+            {
+                // With no selection, an error is shown and CurrentNode falls back to the first
+                // root node, but RootNode is left unchanged.
+                if (this.cnd.gri.SelectedNode == null)
+                {
+                    MessageDialog p = new MessageDialog(Resources.StringTable.CachedString952(), Resources.StringTable.GetString0(), Resources.StringTable.FQ(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                    p.ShowInTaskbar = this.ShowInTaskbar;
+                    p.ShowDialog();
+                    p.Dispose();
+                    this.CurrentNode = this.cnd.gri.Nodes[0];
+                }
+                else
+                {
+                    this.CurrentNode = this.cnd.gri.SelectedNode;
+                    this.RootNode = this.cnd.gri.SelectedNode;
+                }
+            }
+            this.IsBusy = true;
+        }
+        
+        private void ResetLayout(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.ShowHelpTopic(this.cF);
+            this.IsBusy = true;
+        }
+        
+        private void ShowFontDialog(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            AboutForm l = new AboutForm();
+            if (this.cou != null)
+            {
+                l.Font = this.cou;
+            }
+            l.NameLabel.Text = this.byu;
+            l.VersionLabel.Text = this.byw;
+            l.ProductLabel.Text = this.byx;
+            l.CompanyLabel.Text = this.byv;
+            l.ShowDialog();
+            l.Dispose();
+            this.IsBusy = true;
+        }
+        private void DoNothing(object da, System.EventArgs db)
+        {
+        }
+
+        private void ApplyOptions(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            // eon and eqy are saved before the dialog so the code can tell whether icons or font
+            // size changed. The image lists and fonts are rebuilt only when they did.
+            bool eon = cqt.eon;
+            int eqy = cqt.eqy;
+            this.cqt.ShowDialog();
+            Cursor current = Cursor.Current;
+            Cursor.Current = Cursors.WaitCursor;
+            // bd decides whether any settings are applied. When it is false, only the cursor and
+            // IsBusy are restored.
+            if (cqt.bd)
+            {
+                try
+                {
+                    foreach (ExplorerView c2 in this.cnf)
+                    {
+                        c2.ItemList.BackColor = cqt.esf;
+                        c2.ItemList.FullRowSelect = cqt.eoz;
+                        c2.ApplyToolTipDelay();
+                    }
+                    this.cnk[0].ItemList.BackColor = cqt.esg;
+                    this.cnk[0].ConfigureTooltipDelay();
+                    this.cnk[2].ItemList.BackColor = cqt.esh;
+                    this.cnk[2].ConfigureTooltipDelay();
+                    this.cnk[1].ItemList.BackColor = cqt.esi;
+                    this.cnk[1].ConfigureTooltipDelay();
+                    this.cnk[3].ItemList.BackColor = cqt.esj;
+                    this.cnk[3].ConfigureTooltipDelay();
+                    this.cnk[4].ItemList.BackColor = cqt.esk;
+                    this.cnk[4].ConfigureTooltipDelay();
+                    this.cnk[5].ItemList.BackColor = cqt.esl;
+                    this.cnk[5].ConfigureTooltipDelay();
+                    this.cnk[6].ItemList.BackColor = cqt.esm;
+                    this.cnk[6].ConfigureTooltipDelay();
+                    foreach (NodeListForm e2 in this.cnl.Keys)
+                    {
+                        e2.ItemList.BackColor = cqt.esf;
+                        e2.ItemList.BackgroundImage = null;
+                        e2.ConfigureTooltipDelay();
+                    }
+                    // dictionary holds the global exh entries. Each tree gets its own copy with
+                    // its gpv, gpw and gpx entries added, so one tree's entries do not leak into
+                    // another's.
+                    Dictionary<ulong, List<ClassDataControl.NodeEntry>> dictionary = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
+                    this.A(dictionary, cqt.exh, false);
+                    this.SetViewIcon();
+                    if (eqy != cqt.eqy)
+                    {
+                        // The bold font is rebuilt from cou's family with the size found in cov at
+                        // index eqy. This needs cou to be non-null and eqy to be within cov's
+                        // range.
+                        this.cqj = new Font(this.cou.Name, (float) this.cov[cqt.eqy], FontStyle.Bold);
+                    }
+                    // csy is false while the trees are reworked and set back to true after the
+                    // loop.
+                    this.csy = false;
+                    // The trees are visited from last to first. Each one has C() called first and
+                    // c() called near the end, which keeps the same bracketing used in the
+                    // handlers above.
+                    for (int i = this.cnc.Count - 1; i >= 0; i--)
+                    {
+                        this.cnc[i].C();
+                        if (this.cnc[i].gri.BackColor != cqt.ese)
+                        {
+                            this.cnc[i].gri.BackColor = cqt.ese;
+                        }
+                        this.cnc[i].gri.FullRowSelect = cqt.eoy;
+                        // FullRowSelect and ShowLines are always opposite to each other.
+                        this.cnc[i].gri.ShowLines = !cqt.eoy;
+                        if (eon != cqt.eon)
+                        {
+                            this.cnc[i].gri.ImageList = cqt.eon ? this.crt : this.cns.A();
+                            this.cnc[i].gri.DrawMode = cqt.eon ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+                            this.cnc[i].A();
+                        }
+                        else if (eqy != cqt.eqy)
+                        {
+                            this.cnc[i].A();
+                        }
+                        // Node entries are rebuilt only when bE is set and the tree's gpp has no
+                        // gjm bits. After that, gpv is reset to a copy of exh.
+                        if (cqt.bE && ((this.cnc[i].gpp & NodeHelper.gjm) == 0L))
+                        {
+                            Dictionary<ulong, List<ClassDataControl.NodeEntry>> dictionary2 = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(dictionary);
+                            this.A(dictionary2, this.cnc[i].gpv, true);
+                            this.A(dictionary2, this.cnc[i].gpw, false);
+                            this.A(dictionary2, this.cnc[i].gpx, false);
+                            this.cnc[i].A(false, dictionary2, this.cnc[i].gri.Nodes[0], true);
+                            this.cnc[i].gpv = new List<ClassDataControl.NodeEntry>(cqt.exh);
+                        }
+                        this.cnc[i].B();
+                        this.cnc[i].c(this.cnc[i].gri.Nodes[0], false, true);
+                        this.cnc[i].c();
+                        // D() is called on each tree only when eqh is 0. The same value sets the
+                        // last ActionContext argument to false in the handlers above.
+                        if (cqt.eqh == 0)
+                        {
+                            this.cnc[i].D();
+                        }
+                    }
+                    this.csy = true;
+                    this.cwt.InitialDirectory = this.cwp.InitialDirectory = System.Windows.Forms.Application.StartupPath;
+                    // Cx is 1 when bc is set and 0 otherwise. The button's Tag holds the opposite
+                    // value.
+                    this.Cx = cqt.bc ? 1 : 0;
+                    this.djl.Text = this.com[this.Cx];
+                    this.djl.Tag = cqt.bc ? 0 : 1;
+                    this.cno.D();
+                    // All 16 button and menu slots are blanked before being filled again, so slots
+                    // left over from earlier settings are emptied.
+                    for (int j = 0; j < 0x10; j++)
+                    {
+                        this.SetButton(j, Resources.StringTable.GetString0(), false);
+                    }
+                    this.LoadRecentButtons();
+                    for (int k = 0; k < 0x10; k++)
+                    {
+                        this.SetMenuItem(k, Resources.StringTable.GetString0(), false, false);
+                    }
+                    this.LoadSearchButtons();
+                    this.RefreshFileButtons();
+                    this.RefreshHistoryButtons();
+                    this.RefreshFavoriteButtons();
+                    this.M();
+                    this.cnh.A();
+                    this.OpenItem(this.cnh.fot, this.cnh, this.cnh.fmr, this.cnh.fmv);
+                    this.cni.A();
+                    this.OpenItem(this.cni.fot, this.cni, this.cni.fmr, this.cni.fmv);
+                    this.cnj.A();
+                    this.OpenItem(this.cnj.fot, this.cnj, this.cnj.fmr, this.cnj.fmv);
+                    this.cno.B();
+                    this.cnp.a();
+                    // A panel failure here is logged and skipped, so column sizing and the
+                    // remaining steps still run. Errors outside this inner block go to the outer
+                    // handler, which logs and shows an error.
+                    try
+                    {
+                        foreach (BrowserForm e3 in this.cnn)
+                        {
+                            if (((DockForm)e3)?.ParentHost != null)
+                            {
+                                e3.A();
+                                this.OpenItem(e3.fot, e3, e3.fmr, e3.fmv);
+                            }
+                        }
+                    }
+                    catch (Exception exception)
+                    {
+                        this.LogMessage(0, true, Resources.StringTable.CachedString953() + exception.Message);
+                        this.LogMessage(0, false, exception.StackTrace);
+                    }
+                    this.ResizeColumn(this.cng.ItemList, 10, cqt.era);
+                    // Seven tab views are resized, using cnk indices 0 to 6, with column 9. The
+                    // main list uses column 10.
+                    for (int m = 0; m < 7; m++)
+                    {
+                        this.ResizeColumn(this.cnk[m].ItemList, 9, cqt.era);
+                    }
+                    
+                    cnr.eal = cqt.ewy;
+                    cnr.eam = cqt.ewz;
+                    // A notice appears when erm and erl differ after the dialog.
+                    if (cqt.erm != cqt.erl)
+                    {
+                        MessageDialog p = new MessageDialog(Resources.StringTable.CachedString954(), Resources.StringTable.GetString0(), Resources.StringTable.CachedString955(), this.Font, System.Drawing.SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                        p.ShowDialog();
+                        p.Dispose();
+                    }
+                }
+                catch (Exception exception2)
+                {
+                    this.LogMessage(0, true, Resources.StringTable.CachedString956() + exception2.Message);
+                    this.LogMessage(0, false, exception2.StackTrace);
+                    MessageDialog p2 = new MessageDialog(Resources.StringTable.CachedString957(), Resources.StringTable.GetString0(), Resources.StringTable.CachedString958(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                    p2.ShowDialog();
+                    p2.Dispose();
+                }
+            }
+            Cursor.Current = current;
+            this.IsBusy = true;
+        }
+        
+        private void ChangeStoragePath(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            InputDialog p = new InputDialog(Resources.StringTable.CachedString959(), Resources.StringTable.CachedString960(), Resources.StringTable.GetString0(), Resources.StringTable.CachedString961(), Resources.StringTable.CachedString962());
+            if (p.ShowDialog() == DialogResult.OK)
+            {
+                // The input is accepted only if it equals csu or csv. Anything else shows an error
+                // and leaves eyn unchanged.
+                if ((p.InputBox.Text != this.csu) && (p.InputBox.Text != this.csv))
+                {
+                    MessageDialog p2 = new MessageDialog(Resources.StringTable.CachedString963(), Resources.StringTable.GetString0(), Resources.StringTable.CachedString959(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                    p2.ShowInTaskbar = this.ShowInTaskbar;
+                    p2.ShowDialog();
+                    p2.Dispose();
+                }
+                else
+                {
+                    // After a new value is stored, cvr is disabled for the rest of this run, so
+                    // the change cannot be made again.
+                    cqt.eyn = p.InputBox.Text;
+                    this.cvr.Enabled = false;
+                    MessageDialog p3 = new MessageDialog(Resources.StringTable.CachedString964(), Resources.StringTable.GetString0(), Resources.StringTable.CachedString959(), this.Font, System.Drawing.SystemIcons.Application, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                    p3.ShowInTaskbar = this.ShowInTaskbar;
+                    p3.ShowDialog();
+                    p3.Dispose();
+                }
+            }
+            p.Dispose();
+            this.IsBusy = true;
+        }
+        
+        private void SetViewMode(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            // The menu item's Tag must hold a boxed int, or the cast fails.
+            this.UpdateViewChecks((int) ((App.FileTree.MenuItem)da).Tag);
+            this.IsBusy = true;
+        }
+        
+        private void ToggleOption1(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            // The setting is toggled and the menu check mark is set to the new value in one
+            // assignment, so the two always match. The other toggle handlers follow the same
+            // pattern.
+            this.ddt.Checked = cqt.eoe = !cqt.eoe;
+            this.IsBusy = true;
+        }
+        
+        private void ToggleOption2(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.ddl.Checked = cqt.eoc = !cqt.eoc;
+            this.IsBusy = true;
+        }
+        
+        private void ToggleOption3(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.dec.Checked = cqt.eod = !cqt.eod;
+            this.IsBusy = true;
+        }
+        
+        private void ToggleOption4(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            // dfl and ddz are enabled only while eof is on, because they depend on that option.
+            bool flag = this.ddy.Checked = cqt.eof = !cqt.eof;
+            this.dfl.Enabled = flag;
+            this.ddz.Enabled = flag;
+            this.IsBusy = true;
+        }
+        
+        private void ToggleOption5(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.dfi.Checked = cqt.eoj = !cqt.eoj;
+            this.IsBusy = true;
+        }
+        
+        private void ToggleOption6(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.dfj.Checked = cqt.eol = !cqt.eol;
+            this.IsBusy = true;
+        }
+        
+        private void ToggleOption7(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            // Turning eog off disables dfk, ddw and dec in one chain. Their own settings are kept.
+            bool flag = this.ddv.Checked = cqt.eog = !cqt.eog;
+            bool flag2 = this.dfk.Enabled = flag;
+            bool flag3 = this.ddw.Enabled = flag2;
+            this.dec.Enabled = flag3;
+            this.IsBusy = true;
+        }
+        
+        private void ToggleOption8(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.ddz.Checked = cqt.eoh = !cqt.eoh;
+            this.IsBusy = true;
+        }
+        
+        private void ToggleOption9(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.ddw.Checked = cqt.eok = !cqt.eok;
+            this.IsBusy = true;
+        }
+        
+        private void ToggleOption10(object da, System.EventArgs db)
+        {
+            this.IsBusy = false;
+            this.dfk.Checked = cqt.eom = !cqt.eom;
+            this.IsBusy = true;
+        }
+    }
+}

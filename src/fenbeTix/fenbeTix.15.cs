@@ -1,0 +1,1014 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using App.Dialogs;
+using App.Ui;
+using Explorer;
+using Resources;
+using FileTree = App.FileTree;
+
+namespace fenbeTix
+{
+public partial class fenbeTix : Form
+{
+	private void ToggleEoiOption(object sender, EventArgs e)
+	{
+		// IsBusy is lowered around each handler and raised again at the end. Code that runs in
+		// between sees the form as not busy.
+		this.IsBusy = false;
+		this.jumpToFoldersMenuItem.Checked = AppSettings.JumpToFolders = !AppSettings.JumpToFolders;
+		this.IsBusy = true;
+	}
+
+	private void ToggleEspOption(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		this.keepPositionMenuItem.Checked = AppSettings.KeepWindowPosition = !AppSettings.KeepWindowPosition;
+		// Both menu copies must show the same check.
+		this.keepPositionMenuItem2.Checked = AppSettings.KeepWindowPosition;
+		this.UpdateLayout();
+		this.CloseAllWindows();
+		if(AppSettings.TreeVisible)
+		{
+			this.ItemCatalog.Tree.Refresh();
+		}
+		this.IsBusy = true;
+	}
+
+	private void ToggleErrOption(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		this.minimizeToTrayMenuItem.Checked = AppSettings.MinimizeToTray = !AppSettings.MinimizeToTray;
+		this.IsBusy = true;
+	}
+
+	private void ToggleErsOption(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		this.confirmOnCloseMenuItem.Checked = AppSettings.ConfirmOnClose = !AppSettings.ConfirmOnClose;
+		this.IsBusy = true;
+	}
+
+	private void ToggleEqsOption(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		this.alternateLayoutMenuItem.Checked = AppSettings.AlternateLayout = !AppSettings.AlternateLayout;
+		this.IsBusy = true;
+	}
+
+	private void UpdateSortMenuChecks(object sender, CancelEventArgs e)
+	{
+		this.IsBusy = false;
+		this.sortAscendingMenuItem.Checked = AppSettings.SortMode == 0 && AppSettings.SortDirection == SortOrder.Ascending;
+		this.sortDescendingMenuItem.Checked = AppSettings.SortMode == 0 && AppSettings.SortDirection == SortOrder.Descending;
+		this.sortNoneMenuItem.Checked = AppSettings.SortMode == - 1;
+		this.foldersFirstMenuItem.Checked = AppSettings.FoldersFirst;
+		this.IsBusy = true;
+	}
+
+	private void ToggleErnOption(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		AppSettings.FoldersFirst = !AppSettings.FoldersFirst;
+		this.IsBusy = true;
+	}
+
+	private void SetSortOrder(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		// Each assignment sets the menu check and tests it, so exactly the clicked sort item ends
+		// up checked.
+		if(this.sortAscendingMenuItem.Checked = sender == (object)this.sortAscendingMenuItem)
+		{
+			AppSettings.SortMode = 0;
+			AppSettings.SortDirection = SortOrder.Ascending;
+		}
+		if(this.sortDescendingMenuItem.Checked = sender == (object)this.sortDescendingMenuItem)
+		{
+			AppSettings.SortMode = 0;
+			AppSettings.SortDirection = SortOrder.Descending;
+		}
+		// The else branch also runs for ascending and descending and re-sorts the list under the
+		// last clicked item across its full index range.
+		if(this.sortNoneMenuItem.Checked = sender == (object)this.sortNoneMenuItem)
+		{
+			AppSettings.SortMode = - 1;
+			AppSettings.SortDirection = SortOrder.None;
+		}
+		else
+		{
+			ExplorerView view = this.lastClickedItem?.ListView?.Parent as ExplorerView;
+			if(view != null)
+			{
+				view.Sorter.Order = sender == (object)this.sortAscendingMenuItem?SortOrder.Ascending:SortOrder.Descending;
+				view.SortItems(AppSettings.SortMode,false,0,view.ItemList.Items.Count - 1);
+			}
+		}
+		// All three docked views get the new sort and then a refresh, so every view shows the same
+		// order.
+		this.ViewDefaults.SetSortMode(AppSettings.SortMode,AppSettings.SortDirection);
+		this.ListViewWriter.SetSortMode(AppSettings.SortMode,AppSettings.SortDirection);
+		this.ViewerLauncher.SetSortMode(AppSettings.SortMode,AppSettings.SortDirection);
+		this.ViewDefaults.RefreshContents();
+		this.ListViewWriter.RefreshContents();
+		this.ViewerLauncher.RefreshContents();
+		this.IsBusy = true;
+	}
+
+	private void ShowPreviewScaleDialog(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		// The preview scale is limited to 1..5. A cancelled dialog keeps the old value.
+		NumberInputDialog dialog = new NumberInputDialog(){Text=StringTable.CachedString965(),MinValue=1,MaxValue=5,CurrentValue=AppSettings.PreviewScale,ShowInTaskbar=this.ShowInTaskbar};
+		if(dialog.ShowDialog() == DialogResult.OK)
+		{
+			AppSettings.PreviewScale = dialog.CurrentValue;
+		}
+		dialog.Dispose();
+		this.IsBusy = true;
+	}
+
+	private void ShowPreviewSizeDialog(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		// The preview size is limited to 1..100.
+		NumberInputDialog dialog = new NumberInputDialog(){Text=StringTable.CachedString966(),MinValue=1,MaxValue=100,CurrentValue=AppSettings.PreviewSize,ShowInTaskbar=this.ShowInTaskbar};
+		if(dialog.ShowDialog() == DialogResult.OK)
+		{
+			AppSettings.PreviewSize = dialog.CurrentValue;
+		}
+		dialog.Dispose();
+		this.IsBusy = true;
+	}
+
+	private void ToggleErePanel(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		this.showPanelMenuItem.Checked = AppSettings.ShowPanel = !AppSettings.ShowPanel;
+		this.IsBusy = true;
+	}
+
+	private void UpdateMenuLabels(object sender, CancelEventArgs e)
+	{
+		this.IsBusy = false;
+		this.previewScaleMenuItem.Text = StringTable.CachedString967() + AppSettings.PreviewScale.ToString();
+		this.previewSizeMenuItem.Text = StringTable.CachedString968() + AppSettings.PreviewSize.ToString();
+		this.useCurrentFolderMenuItem.Checked = AppSettings.UseCurrentFolder;
+		this.useTempFolderMenuItem.Checked = AppSettings.UseTempFolder;
+		this.IsBusy = true;
+	}
+
+	private void IgnoreClick(object sender, EventArgs e)
+	{
+	}
+
+	private void SetClipChildrenStyle(IntPtr handle)
+	{
+		uint style = GetWindowLong(handle, HitCode.Minus20);
+		style |= 134217728u;
+		SetWindowLong(handle, HitCode.Minus20, style);
+	}
+
+	private static void ApplyFrameStyle(Form form)
+	{
+		ShowWindow(form.Handle, 4);
+		SetWindowPos(form.Handle.ToInt32(), -1, form.Left, form.Top, form.Width, form.Height, 16u);
+		UpdateWindow(form.Handle);
+	}
+
+	private void StartResponseTimer()
+	{
+		this.responseTimer = new System.Windows.Forms.Timer(){Interval=1000};
+		this.responseTimer.Tick+=new EventHandler(this.CheckProcessResponding);
+		this.responseTimer.Start();
+	}
+
+	private void CheckProcessResponding(object sender, EventArgs e)
+	{
+		Process process = Process.GetCurrentProcess();
+		if(!process.Responding)
+		{
+			this.wasNotResponding = true;
+			return;
+		}
+		if(this.wasNotResponding)
+		{
+			bool stillResponding = process.Responding;
+		}
+	}
+
+	public void RestoreWindowState()
+	{
+		ShowWindow(this.Handle, 8);
+	}
+
+	private void RunPeriodicRefresh(object sender, EventArgs e)
+	{
+		// The watch must have run for at least one second after StartFolderWatch before a refresh
+		// happens.
+		if(!this.isWatching || DateTime.Now < this.watchStartTime.AddSeconds(1))
+		{
+			return;
+		}
+		Cursor previousCursor = Cursor.Current;
+		try
+		{
+			this.isRefreshing = true;
+			NodeHelper catalog = this.ItemCatalog;
+			this.SetFormEnabled(this.ItemCatalog,this.treeEnabled);
+			if(this.isExiting)
+			{
+				this.doEventsPending = false;
+				this.IsBusy = true;
+				DockHelper.LastClosedTime = default(DateTime);
+			}
+			else
+			{
+				Cursor.Current = Cursors.WaitCursor;
+				if(!this.wasNotResponding && AppSettings.BringToFrontOnRefresh)
+				{
+					// TimeSpan.Seconds is only the seconds component and ignores minutes. A gap of
+					// 61 seconds reads as 1 and does not bring the window forward.
+					if((DateTime.Now - DockHelper.LastClosedTime).Seconds>1)
+					{
+						this.TopMost = true;
+						this.PruneClosedForms();
+					}
+				}
+				// A docked view is refreshed only when it is open, nested in a pane, and hosted
+				// inside this form.
+				if(((DockForm)this.ViewDefaults).IsOpen && ((DockForm)this.ViewDefaults).IsNestedInPane && ((DockForm)this.ViewDefaults).Content.TopLevelControl is fenbeTix)
+				{
+					this.ViewDefaults.RefreshContents();
+				}
+				if(((DockForm)this.ListViewWriter).IsOpen && ((DockForm)this.ListViewWriter).IsNestedInPane && ((DockForm)this.ListViewWriter).Content.TopLevelControl is fenbeTix)
+				{
+					this.ListViewWriter.RefreshContents();
+				}
+				if(((DockForm)this.ViewerLauncher).IsOpen && ((DockForm)this.ViewerLauncher).IsNestedInPane && ((DockForm)this.ViewerLauncher).Content.TopLevelControl is fenbeTix)
+				{
+					this.ViewerLauncher.RefreshContents();
+				}
+				this.refreshCompleted = true;
+				DockHelper.LastClosedTime = DateTime.Now;
+				if(this.doEventsPending)
+				{
+					Application.DoEvents();
+				}
+				// DoEvents can let the catalog be replaced and disposed. The catalog is then
+				// rebuilt from the first explorer view's current node.
+				if(this.ItemCatalog != catalog && this.ItemCatalog.IsDisposed)
+				{
+					this.ItemCatalog = NodeHelper.FromNode(this.explorerViews[0].CurrentNode);
+				}
+				if(this.doEventsPending)
+				{
+					Application.DoEvents();
+				}
+				this.TreeController = this.explorerViews[0];
+				if(this.TreeController.IsSelectionPending || this.contextState.RefreshAll)
+				{
+					this.TreeController.ScheduleSelection(100,false);
+				}
+			}
+		}
+		catch(Exception ex)
+		{
+			this.LogMessage(0,true,StringTable.CachedString969() + ex.Message);
+			this.LogMessage(0,false,ex.StackTrace);
+		}
+		finally
+		{
+			// While exiting, the cursor, TopMost and state are left alone, because the form is
+			// going away.
+			if(!this.isExiting)
+			{
+				this.doEventsPending = false;
+				this.TopMost = false;
+				this.RefreshState(true,false);
+				Cursor.Current = previousCursor;
+			}
+			// The not-responding flag is cleared on every exit path, so a single hang affects only
+			// one refresh.
+			this.wasNotResponding = false;
+		}
+	}
+
+	private void StartFolderWatch(object sender, EventArgs e)
+	{
+		uint message = RegisterWindowMessage(StringTable.CachedString970());
+		this.isRefreshing = false;
+		this.refreshCompleted = false;
+		this.watchStartTime = DateTime.Now;
+		UIntPtr result;
+		// isWatching is true only when the registered message got a reply within 1000 ms.
+		// SendMessageTimeout returns zero on timeout or failure.
+		if(this.isWatching = SendMessageTimeout(this.Handle, message, UIntPtr.Zero, IntPtr.Zero, NodeFlags.Bit1, 1000u, out result) != IntPtr.Zero)
+		{
+			this.SetFormEnabled(this.ItemCatalog,true);
+			this.TreeController.editingNode = null;
+		}
+	}
+
+	private void ActivateOnMouseDown(object sender, MouseEventArgs e)
+	{
+		if(!this.MinimizeBox)
+		{
+			this.Activate();
+		}
+	}
+
+	private void ShowPropertiesDialog(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		NodeHelper helper = NodeHelper.FromNode(this.RootNode);
+		bool treeFocused = helper.Tree.Focused;
+		bool listFocused = this.TreeController.ItemList.Focused;
+		// The export covers the current tree node when the tree has focus, otherwise the list. The
+		// picker starts in the root folder's parent directory.
+		FolderPickerForm picker = new FolderPickerForm(treeFocused?this.CurrentNode.Text + StringTable.CachedString972():StringTable.CachedString971(),treeFocused,true,Path.GetDirectoryName(NodeHelper.ResolvePath(((FileTree.TreeItem)this.RootNode.Tag).FullPath))){Owner = this,ShowInTaskbar=this.ShowInTaskbar};
+		if(picker.ShowDialog() == DialogResult.OK)
+		{
+			this.statusDialog = new StatusDialog(){TopLevel = true,StartPosition = FormStartPosition.CenterParent,Owner = this,ShowInTaskbar=false};
+			string message = StringTable.GetString0();
+			int count = 0;
+			bool cancelled = false;
+			this.treeEnabled = false;
+			this.SetControlsEnabled(helper,false);
+			this.SetFormEnabled(helper,false);
+			if(treeFocused)
+			{
+				helper.ExportTree(picker.OptionChecked,((FileTree.TreeItem)this.CurrentNode.Tag).FullPath,picker.SelectedPath,ref message,ref count,ref cancelled);
+			}
+			else if(listFocused)
+			{
+				this.TreeController.RunBatchOperation(picker.SelectedPath);
+			}
+			// About half a second of pumping, 10 × 50 ms, lets queued UI work finish before the
+			// controls are enabled again.
+			for(int i = 0; i < 10; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			this.treeEnabled = true;
+			this.SetFormEnabled(helper,true);
+			this.SetControlsEnabled(helper,true);
+			this.statusDialog.Close();
+			this.statusDialog = null;
+			// The chosen path is saved only when the default path was not picked.
+			if(!(AppSettings.UseDefaultPath = picker.UseDefaultPath))
+			{
+				AppSettings.SaveDefaultPath(picker.SelectedPath);
+			}
+			this.RefreshState(true,false);
+		}
+		picker.Dispose();
+		this.IsBusy = true;
+	}
+
+	private void HandleBlankEvent(object sender, EventArgs e)
+	{
+	}
+
+	private void NavigateBackward(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		int index = this.ItemCatalog.HistoryIndex;
+		try
+		{
+			do
+			{
+				// HistoryIndex is 1-based, so index 1 is the oldest entry. Reaching it without
+				// finding a usable entry disables Back and leaves the position unchanged.
+				if(index <= 1)
+				{
+					this.backButton.Enabled = false;
+					return;
+				}
+				index--;
+			}
+			while(!(this.ItemCatalog.IsNodeAvailable(this.ItemCatalog.History[index - 1].Node) & this.TreeController.AddNodesRecursive(false,this.ItemCatalog.History[index - 1].ParentNode,null,new List<TreeNode>(){this.ItemCatalog.History[index - 1].Node})));
+			this.ItemCatalog.HistoryIndex = index;
+			TreeNode parent = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].ParentNode;
+			TreeNode node = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].Node;
+			// A null node, or a node equal to its parent, navigates to the folder itself rather
+			// than to an item inside it.
+			this.ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
+		}
+		finally
+		{
+			this.IsBusy = true;
+		}
+	}
+
+	private void NavigateForward(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		int index = this.ItemCatalog.HistoryIndex;
+		try
+		{
+			do
+			{
+				// Forward stops silently at the newest entry. HistoryIndex is committed only after
+				// a usable entry is found.
+				if(this.ItemCatalog.History.Count == index)
+				{
+					return;
+				}
+				index++;
+			}
+			while(!(this.ItemCatalog.IsNodeAvailable(this.ItemCatalog.History[index - 1].Node) & this.TreeController.AddNodesRecursive(false,this.ItemCatalog.History[index - 1].ParentNode,null,new List<TreeNode>(){this.ItemCatalog.History[index - 1].Node})));
+			this.ItemCatalog.HistoryIndex = index;
+			TreeNode parent = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].ParentNode;
+			TreeNode node = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].Node;
+			this.ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
+		}
+		finally
+		{
+			this.IsBusy = true;
+		}
+	}
+
+	private void RebuildDropDownMenu(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		FileTree.ContextMenu menu = new FileTree.ContextMenu();
+		// Listed newest first. Tag keeps the 1-based history index that OnHistoryItemClicked
+		// writes back into HistoryIndex.
+		for(int i = this.ItemCatalog.History.Count; i != 0; i--)
+		{
+			if(this.ItemCatalog.History[i - 1].Node != null)
+			{
+				// Building this menu calls AddNodesRecursive for each entry, the same check the
+				// Back and Forward walks use.
+				bool available = this.ItemCatalog.IsNodeAvailable(this.ItemCatalog.History[i - 1].Node) & this.TreeController.AddNodesRecursive(false,this.ItemCatalog.History[i - 1].ParentNode,null,new List<TreeNode>(){this.ItemCatalog.History[i - 1].Node});
+				string text = available?StringTable.GetString0():StringTable.CachedString973();
+				try
+				{
+					if(available && AppSettings.ShortHistoryNames)
+					{
+						text += this.ItemCatalog.History[i - 1].ParentNode != null?this.ItemCatalog.History[i - 1].ParentNode.Text + StringTable.GetString20() + this.ItemCatalog.History[i - 1].Node.Text:this.ItemCatalog.History[i - 1].Node.Text;
+					}
+					else
+					{
+						text += this.ItemCatalog.History[i - 1].ParentNode != null?this.ItemCatalog.History[i - 1].ParentNode.FullPath + StringTable.GetString20() + this.ItemCatalog.History[i - 1].Node.Text:this.ItemCatalog.History[i - 1].Node.FullPath;
+					}
+				}
+				catch(Exception ex)
+				{
+					this.LogMessage(0,false,StringTable.CachedString974() + ex.Message);
+					this.LogMessage(0,false,ex.StackTrace);
+					// If a path cannot be built, the entry stays listed but disabled, marked with
+					// the unavailable prefix.
+					available = false;
+					text = StringTable.CachedString973() + this.ItemCatalog.History[i - 1].Node.Text;
+				}
+				ToolStripItem item = menu.Items.Add(text.Replace(StringTable.GetString539(),StringTable.GetString540()));
+				item.Tag = i;
+				// Only enabled entries get a click handler, so an unavailable history step can
+				// never be navigated to.
+				if(item.Enabled = available)
+				{
+					item.Click += new EventHandler(this.OnHistoryItemClicked);
+				}
+				item.Image = AppSettings.UseSystemIcons?IconCache.GetImageList().Images[this.ItemCatalog.History[i - 1].Node.ImageIndex]:this.ItemCatalog.Tree.ImageList.Images[this.ItemCatalog.History[i - 1].Node.ImageIndex];
+				// The current position is highlighted. Other entries take the node's own colour
+				// only when ColorHistoryItems is on.
+				if(i == this.ItemCatalog.HistoryIndex)
+				{
+					item.BackColor = AppSettings.DarkMode?Color.Black:Color.Cyan;
+				}
+				else if(AppSettings.ColorHistoryItems)
+				{
+					item.ForeColor = this.ItemCatalog.History[i - 1].Node.ForeColor;
+				}
+			}
+		}
+		// One menu instance is shared by three owners, so it is rebuilt rather than copied.
+		this.backButton.DropDown = menu;
+		this.historyButton.DropDown = menu;
+		this.historyMenuItem.DropDown = menu;
+		this.IsBusy = true;
+	}
+
+	private void OnHistoryItemClicked(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		this.ItemCatalog.HistoryIndex = (int)((ToolStripItem)sender).Tag;
+		TreeNode parent = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].ParentNode;
+		TreeNode node = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].Node;
+		this.ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
+		this.IsBusy = true;
+	}
+
+	private void BuildBackMenu(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		FileTree.ContextMenu menu = new FileTree.ContextMenu(){Tag = -1};
+		for(int i = this.ItemCatalog.UndoPosition; i != 0; i--)
+		{
+			ToolStripItem item = menu.Items.Add(this.ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.GetString539(),StringTable.GetString540()));
+			// The undo menu tags each entry with its 0-based index. NavigateToHistoryItem then
+			// undoes down to that index, inclusive.
+			item.Tag = i - 1;
+			item.Click += new EventHandler(this.NavigateToHistoryItem);
+		}
+		this.undoButton.DropDown = menu;
+		this.IsBusy = true;
+	}
+
+	private void BuildForwardMenu(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		FileTree.ContextMenu menu = new FileTree.ContextMenu(){Tag = -1};
+		for(int i = this.ItemCatalog.UndoPosition; i != this.ItemCatalog.UndoCount; i++)
+		{
+			ToolStripItem item = menu.Items.Add(this.ItemCatalog.UndoHistory[i].Description.Replace(StringTable.GetString539(),StringTable.GetString540()));
+			// Redo tags are 0-based too. NavigateToHistoryItem adds one, so the chosen entry
+			// itself gets redone.
+			item.Tag = i;
+			item.Click += new EventHandler(this.NavigateToHistoryItem);
+		}
+		this.redoButton.DropDown = menu;
+		this.IsBusy = true;
+	}
+
+	private void BuildNavigationMenu(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		bool fromMenuItem = sender == (object)this.undoHistoryMenuItem;
+		bool fromUndoButton = sender == (object)this.undoButton;
+		FileTree.ContextMenu menu = new FileTree.ContextMenu();
+		// In the menu-item view the offset starts at 0, so entries above the current position
+		// carry their own 1-based index. After the current entry is reached, the rest use index -
+		// 1, like the button menus.
+		int offset = fromMenuItem?0:1;
+		for(int i = this.ItemCatalog.UndoCount; i != 0; i--)
+		{
+			// The menu item lists every step. The undo button lists only steps at or before
+			// UndoPosition. Any other sender, which is the redo button, lists only steps after it.
+			if(fromMenuItem || (fromUndoButton && i <= this.ItemCatalog.UndoPosition || !fromUndoButton && i > this.ItemCatalog.UndoPosition))
+			{
+				FileTree.MenuItem item = new FileTree.MenuItem(this.ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.GetString539(),StringTable.GetString540())){Tag = i - offset,DarkMode = AppSettings.DarkMode};
+				menu.Items.Add(item);
+				if(fromMenuItem && i == this.ItemCatalog.UndoPosition)
+				{
+					// XOR with 0xFFFFFF flips the red, green and blue bits and keeps alpha, so the
+					// current entry shows in inverted colours; for example white 0xFFFFFFFF
+					// becomes 0xFF000000, black.
+					item.BackColor = Color.FromArgb(item.BackColor.ToArgb() ^ 16777215);
+					item.ForeColor = Color.FromArgb(item.ForeColor.ToArgb() ^ 16777215);
+					item.Select();
+					// Entries below the current one come from later in the loop. They get Tag = i
+					// - 1, so the first click handler treats them as undo targets, while entries
+					// above it keep Tag = i.
+					offset = 1;
+				}
+				else
+				{
+					item.Click += new EventHandler(this.NavigateToHistoryItem);
+				}
+			}
+		}
+		this.undoHistoryMenuItem.DropDown = menu;
+		this.redoButton.DropDown = menu;
+		this.undoButton.DropDown = menu;
+		this.IsBusy = true;
+	}
+
+	private void NavigateToHistoryItem(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		int target = (int)((ToolStripItem)sender).Tag;
+		// A target at or past UndoPosition is a redo. The loop must stop one past the target's
+		// index, because redoing entry k leaves UndoPosition at k + 1. For example, from position
+		// 2 a tag of 4 redoes entries 2, 3 and 4 and ends at 5.
+		bool forward = target >= this.ItemCatalog.UndoPosition;
+		bool changed = false;
+		if(forward)
+		{
+			target++;
+		}
+		this.ItemCatalog.BeginUpdate();
+		// IsReplaying and IsUndoing are set while history is replayed. They are cleared before the
+		// final refresh, and CurrentAction is replaced with a fresh context so the next user edit
+		// starts clean.
+		this.ItemCatalog.CurrentAction.IsReplaying = true;
+		this.ItemCatalog.IsUndoing = true;
+		TreeNode node = null;
+		// Each pass applies exactly one entry and moves the position by one, so the loop ends only
+		// if the target lies in the range 0..UndoCount.
+		while(this.ItemCatalog.UndoPosition != target)
+		{
+			if(forward)
+			{
+				// Redo reads the entry at UndoPosition before the increment. Undo reads the entry
+				// at UndoPosition - 1 before the decrement. Swapping either order would replay the
+				// wrong entry.
+				this.ItemCatalog.Snapshot = this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition].Redo(ref changed);
+				node = (TreeNode)this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition].RedoTarget;
+				this.ItemCatalog.UndoPosition++;
+			}
+			else
+			{
+				this.ItemCatalog.Snapshot = this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition - 1].Undo(ref changed);
+				node = (TreeNode)this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition - 1].UndoTarget;
+				this.ItemCatalog.UndoPosition--;
+			}
+			// Each changed node is refreshed during the replay. Only the last touched node decides
+			// the final selection.
+			this.ItemCatalog.RefreshNode(node,false,false);
+		}
+		this.ItemCatalog.IsUndoing = false;
+		this.ItemCatalog.CurrentAction = new ActionContext();
+		if(node != null)
+		{
+			// A file node selects its folder instead, so the tree always lands on a folder.
+			this.ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
+		}
+		this.ItemCatalog.Tree.Refresh();
+		this.ItemCatalog.EndUpdate();
+		// The order matters: repair node references first, then close the windows whose file or
+		// folder no longer exists, then rebuild the views with the accumulated changed flag.
+		this.RepairNodeReferences();
+		this.CloseOrphanedFileWindows();
+		this.CloseOrphanedFolderWindows();
+		this.UpdateViews(this.ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
+		this.CloseAllWindows();
+		this.IsBusy = true;
+	}
+
+	private IEnumerable<string> EnumerateCategories()
+	{
+		return new ReversePathEnumerator(-2);
+	}
+
+	private IEnumerable<string> EnumerateLabels()
+	{
+		return new PathEnumerator(-2);
+	}
+
+	private void GoBackSteps(int steps)
+	{
+		// steps must not exceed UndoPosition. Otherwise the target is never reached and the index
+		// drops below zero.
+		int target = this.ItemCatalog.UndoPosition - steps;
+		bool changed = false;
+		Cursor previousCursor = Cursor.Current;
+		Cursor.Current = Cursors.WaitCursor;
+		this.ItemCatalog.BeginUpdate();
+		this.ItemCatalog.CurrentAction.IsReplaying = true;
+		TreeNode node = null;
+		while(this.ItemCatalog.UndoPosition != target)
+		{
+			// Undo the entry just before the position, then step down. For example, position 3
+			// with 2 steps undoes entries 2 and 1 and ends at 1.
+			this.ItemCatalog.Snapshot = this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition - 1].Undo(ref changed);
+			node = (TreeNode)this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition - 1].UndoTarget;
+			this.ItemCatalog.RefreshNode(node,false,false);
+			this.ItemCatalog.UndoPosition--;
+		}
+		// Only IsReplaying is reset here; CurrentAction itself is kept. GoForwardSteps replaces it
+		// instead.
+		this.ItemCatalog.CurrentAction.IsReplaying = false;
+		if(node != null)
+		{
+			this.ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
+		}
+		this.ItemCatalog.Tree.Refresh();
+		this.ItemCatalog.EndUpdate();
+		Cursor.Current = previousCursor;
+		this.RepairNodeReferences();
+		this.CloseOrphanedFileWindows();
+		this.CloseOrphanedFolderWindows();
+		this.UpdateViews(this.ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
+		this.CloseAllWindows();
+	}
+
+	private void GoForwardSteps(int steps)
+	{
+		// steps + UndoPosition must not exceed UndoCount, or the entry read runs past the history.
+		int target = steps + this.ItemCatalog.UndoPosition;
+		bool changed = false;
+		Cursor previousCursor = Cursor.Current;
+		Cursor.Current = Cursors.WaitCursor;
+		this.ItemCatalog.BeginUpdate();
+		this.ItemCatalog.CurrentAction.IsReplaying = true;
+		TreeNode node = null;
+		while(this.ItemCatalog.UndoPosition != target)
+		{
+			this.ItemCatalog.Snapshot = this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition].Redo(ref changed);
+			node = (TreeNode)this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition].RedoTarget;
+			this.ItemCatalog.RefreshNode(node,false,false);
+			this.ItemCatalog.UndoPosition++;
+		}
+		this.ItemCatalog.CurrentAction = new ActionContext();
+		if(node != null)
+		{
+			this.ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
+		}
+		this.ItemCatalog.Tree.Refresh();
+		this.ItemCatalog.EndUpdate();
+		Cursor.Current = previousCursor;
+		this.RepairNodeReferences();
+		this.CloseOrphanedFileWindows();
+		this.CloseOrphanedFolderWindows();
+		this.UpdateViews(this.ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
+		this.CloseAllWindows();
+	}
+
+	private void ShowListDropDown(ToolStripSplitButton button, string template, IEnumerable<string> items, SelectionCallback callback)
+	{
+		PopupContext popup = new PopupContext();
+		popup.Callback = callback;
+		popup.CountTemplate = template;
+		int width = 208;
+		int listHeight = 181;
+		int labelHeight = 29;
+		Panel panel = new Panel(){Size = new Size(width, labelHeight + listHeight),Padding = new Padding(0),Margin = new Padding(0),BorderStyle = BorderStyle.FixedSingle};
+		// The label sits below the list, 2 px up, so the two borders overlap.
+		popup.CountLabel = new Label(){Size = new Size(width, labelHeight),Location = new Point(1, listHeight - 2),TextAlign = ContentAlignment.MiddleCenter,Text = string.Format(StringTable.CachedString975(), popup.CountTemplate),Padding = new Padding(0),Margin = new Padding(0)};
+		popup.ItemList = new ListBox(){Size = new Size(width, listHeight),Location = new Point(1, 1),SelectionMode = SelectionMode.MultiSimple,ScrollAlwaysVisible = true,Padding = new Padding(0),Margin = new Padding(0),BorderStyle = BorderStyle.None,Font = this.listFont};
+		foreach(string item in items)
+		{
+			popup.ItemList.Items.Add(item);
+		}
+		// With no items the popup is never shown, and the panel and label are left unused.
+		if(popup.ItemList.Items.Count == 0)
+		{
+			return;
+		}
+		popup.ItemList.SelectedIndex = 0;
+		ToolStripControlHost host = new ToolStripControlHost(panel){Size = panel.Size,Margin = new Padding(0)};
+		popup.DropDown = new ToolStripDropDown(){Padding = new Padding(0)};
+		popup.DropDown.Items.Add(host);
+		panel.Controls.Add(popup.ItemList);
+		panel.Controls.Add(popup.CountLabel);
+		if(AppSettings.DarkMode)
+		{
+			SetWindowTheme(panel.Handle, StringTable.CachedString976(), null);
+			panel.BackColor = NodeHelper.DarkBackColor;
+			ShellUtils.ContextMenuBlocker blocker = new ShellUtils.ContextMenuBlocker();
+			blocker.AssignHandle(popup.ItemList.Handle);
+			SetWindowTheme(popup.ItemList.Handle, StringTable.CachedString976(), null);
+			popup.ItemList.BackColor = NodeHelper.DarkListBackColor;
+			popup.ItemList.ForeColor = SystemColors.Control;
+			SetWindowTheme(popup.DropDown.Handle, StringTable.CachedString976(), null);
+			popup.DropDown.ForeColor = SystemColors.Control;
+		}
+		// The position is built from the button bounds plus its owner's offset, so the popup opens
+		// just under the button in form coordinates.
+		popup.DropDown.Show(this, new Point(button.Bounds.Left + button.Owner.Left, button.Bounds.Bottom + button.Owner.Top));
+		popup.ChosenCount = 1;
+		popup.LastCount = 1;
+		popup.ItemList.Click += new EventHandler(popup.ConfirmSelection);
+		popup.ItemList.MouseMove += new MouseEventHandler(popup.UpdateSelection);
+		popup.ItemList.LostFocus += new EventHandler(popup.CancelSelection);
+		popup.ItemList.Focus();
+	}
+
+	private void ShowNodeMessages(TreeNode node)
+	{
+		MessageBox.Show(node.Text);
+		foreach(TreeNode child in node.Nodes)
+		{
+			this.ShowNodeMessages(child);
+		}
+	}
+
+	private void OnNoOpEvent(object sender, EventArgs e)
+	{
+	}
+
+	private void OnUnusedEvent(object sender, EventArgs e)
+	{
+	}
+
+	private void RunWithFlagSet(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		this.nodeDragDrop.IsCut = true;
+		this.PerformRun(sender, e);
+		this.IsBusy = true;
+	}
+
+	public void PerformRun(object sender, EventArgs e)
+	{
+	}
+
+	private void RunWithAlternateFlag(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		this.nodeDragDrop.IsCut = true;
+		this.ReloadTreeAndList(sender, e);
+		this.IsBusy = true;
+	}
+
+	public void ReloadTreeAndList(object sender, EventArgs e)
+	{
+		// The previous busy state is restored, not forced to true, because CreateFolderFromMenu
+		// and other callers nest this call.
+		bool wasBusy = this.IsBusy;
+		this.IsBusy = false;
+		bool fromReloadItem = sender == (object)this.reloadTreeMenuItem || sender == (object)this.reloadListMenuItem;
+		NodeHelper helper = NodeHelper.FromNode(this.contextNode);
+		helper.CurrentAction = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (this.nodeDragDrop.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.Snapshot,AppSettings.UndoLimit != 0,NodeHelper.GetFolder(this.dropTargetNode));
+		List<object> added = new List<object>();
+		this.nodeDragDrop.PasteNodes(this.clipboardData,this.contextNode,(TreeNode)this.contextListItem?.Tag,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,fromReloadItem,added);
+		// Undo is pushed after the paste so the recorded snapshot includes the pasted nodes.
+		helper.PushUndo(helper.CurrentAction.Complete(helper.Snapshot,false,this.contextNode));
+		// When the root node is detached, the view follows the first added node. It falls back to
+		// the context node when a list item was targeted or nothing was added.
+		if(this.RootNode.Parent == null && ((FileTree.TreeItem)this.RootNode.Tag).Kind != 0)
+		{
+			this.RootNode = this.contextListItem != null || added.Count == 0?this.contextNode:(TreeNode)added[0];
+		}
+		else if(this.contextParentNode == null)
+		{
+			this.RootNode = this.explorerViews[0].CurrentNode;
+		}
+		else if(this.contextParentNode.TreeView == null)
+		{
+			if(this.RootNode == this.contextParentNode)
+			{
+				this.RootNode = added.Count == 0?this.contextNode:(TreeNode)added[0];
+			}
+			else if(this.RootNode == this.contextNode)
+			{
+				this.RootNode = added.Count == 0?this.contextNode:(TreeNode)added[0];
+				helper.SelectNode(this.RootNode);
+				helper.UpdateView();
+			}
+		}
+		// Context state is cleared before refocusing so later handlers do not reuse a stale
+		// target.
+		this.contextNode = null;
+		this.contextPending = false;
+		this.contextListItem = null;
+		this.contextParentNode = null;
+		object target = sender;
+		ListView listView = null;
+		bool focusList = true;
+		FileTree.MenuItem menuItem = sender as FileTree.MenuItem;
+		if(menuItem != null)
+		{
+			// A menu item carries its target control in Tag. Keyboard focus stays put in that
+			// case.
+			target = menuItem.Tag;
+			focusList = false;
+		}
+		ListView targetList = target as ListView;
+		if(targetList != null)
+		{
+			listView = targetList;
+			listView.Refresh();
+			if(focusList)
+			{
+				listView.Focus();
+			}
+		}
+		else
+		{
+			TreeView targetTree = target as TreeView;
+			if(targetTree != null)
+			{
+				helper.SelectNode(this.RootNode);
+				helper.UpdateView();
+				targetTree.Refresh();
+				listView = this.TreeController.ItemList;
+			}
+		}
+		this.RepairNodeReferences();
+		this.UpdateLayout();
+		this.CloseAllWindows();
+		this.nodeDragDrop.Reset();
+		this.SelectListItems(listView, added);
+		this.IsBusy = wasBusy;
+	}
+
+	private void CreateNewFolder(object sender, EventArgs e)
+	{
+		bool wasBusy = this.IsBusy;
+		this.IsBusy = false;
+		NodeHelper helper = NodeHelper.FromNode(this.contextNode);
+		helper.CurrentAction = new ActionContext(StringTable.CachedString982(),helper.Snapshot,AppSettings.UndoLimit != 0,this.contextNode);
+		this.nodeDragDrop.PasteNodes(this.clipboardData,this.contextNode,null,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,false,new List<object>());
+		helper.PushUndo(helper.CurrentAction.Complete(helper.Snapshot,false));
+		helper.UpdateView();
+		this.RepairNodeReferences();
+		this.UpdateLayout();
+		this.CloseAllWindows();
+		this.nodeDragDrop.Reset();
+		this.IsBusy = wasBusy;
+	}
+
+	private void RenameSelectedItem(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		NodeHelper helper = NodeHelper.FromNode(this.renameTargetNode);
+		helper.CurrentAction = new ActionContext(StringTable.CachedString983(),helper.Snapshot,AppSettings.UndoLimit != 0,this.contextNode);
+		bool applyToAll = true;
+		if(this.nodeDragDrop.ConfirmPaste(helper,this.renameTargetNode,this.clipboardData,StringTable.CachedString984(),((FileTree.TreeItem)this.renameTargetNode.Tag).Context.Entries,-1,true,true,true,true,true,ref applyToAll,true,sender == (object)this.renameMenuItem,true,new List<object>()) == DialogResult.Yes)
+		{
+			helper.PushUndo(helper.CurrentAction.Complete(helper.Snapshot,false));
+			helper.SelectNode(this.CurrentNode = this.RootNode);
+		}
+		this.contextNode = null;
+		this.contextPending = false;
+		this.contextListItem = null;
+		this.contextParentNode = null;
+		this.UpdateLayout();
+		this.CloseAllWindows();
+		this.nodeDragDrop.Reset();
+		this.IsBusy = true;
+	}
+
+	public void CreateFolderFromMenu(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		this.pasteCreateFolder = true;
+		// The "with all" item turns on both files and subfolders.
+		this.pasteIncludeFiles = sender == (object)this.newFolderWithFilesMenuItem || sender == (object)this.newFolderWithAllMenuItem;
+		this.pasteIncludeSubfolders = sender == (object)this.newFolderWithSubfoldersMenuItem || sender == (object)this.newFolderWithAllMenuItem;
+		this.CreateNewFolder(sender, e);
+		this.IsBusy = true;
+	}
+
+	private void OnContextMenuClosed(object sender, ToolStripDropDownClosedEventArgs e)
+	{
+		this.IsBusy = false;
+		// Context state is dropped only when the menu closed without a click; a clicked item still
+		// needs it.
+		if(e.CloseReason != ToolStripDropDownCloseReason.ItemClicked)
+		{
+			this.contextNode = null;
+			this.contextPending = false;
+			this.contextParentNode = null;
+			this.contextListItem = null;
+			this.nodeDragDrop.Reset();
+			ListView listView = ((ContextMenuStrip)sender).Tag as ListView;
+			if(listView != null)
+			{
+				listView.Refresh();
+			}
+			else
+			{
+				TreeView tree = ((ContextMenuStrip)sender).Tag as TreeView;
+				if(tree != null)
+				{
+					tree.SelectedNode = this.CurrentNode = this.RootNode;
+					tree.Refresh();
+				}
+			}
+		}
+		this.contextMenuOpen = false;
+		this.IsBusy = true;
+	}
+
+	private void OnContextMenuOpening(object sender, EventArgs e)
+	{
+		this.IsBusy = false;
+		this.contextMenuOpen = true;
+		this.IsBusy = true;
+	}
+
+	private void ConfirmAndDelete(object sender, EventArgs e)
+	{
+		bool wasBusy = this.IsBusy;
+		this.IsBusy = false;
+		DialogResult result = DialogResult.Yes;
+		// The prompt is skipped only when suppressed and not in alternate mode. The result then
+		// stays Yes.
+		if(!AppSettings.SuppressPrompt || AppSettings.AlternateMode)
+		{
+			MessageDialog dialog = new MessageDialog(this.appTitle + (AppSettings.AlternateMode?StringTable.CachedString985():StringTable.GetString21()) + StringTable.CachedString986(),StringTable.CachedString987(),this.appTitle + (AppSettings.AlternateMode?StringTable.CachedString985():StringTable.GetString21()) + StringTable.CachedString988(),this.Font,
+				SystemIcons.Question,
+				this.dialogContext,3,DialogResult.Abort,StringTable.CachedString812(),DialogResult.Yes,StringTable.GetString0(),DialogResult.No,StringTable.GetString0(),StringTable.GetString0(),StringTable.GetString0(),false,this.appTitle + StringTable.CachedString989(),StringTable.CachedString990(),AppSettings.SuppressPrompt || AppSettings.AlternateMode,StringTable.GetString0(),StringTable.GetString0(),false,StringTable.GetString0(),StringTable.GetString0(),false){ShowInTaskbar = this.ShowInTaskbar};
+			if((result = dialog.ShowDialog()) == DialogResult.Yes)
+			{
+				// The suppress choice is saved only when the user confirms.
+				AppSettings.SuppressPrompt = dialog.SecondOptionChecked;
+			}
+			dialog.Dispose();
+		}
+		if(result == DialogResult.Yes)
+		{
+			if(!this.CheckForUpdates(sender == (object)this.alternateSourceMenuItem?this.alternateSource:this.primarySource,this.currentVersion,sender == (object)this.alternateSourceMenuItem || AppSettings.AlternateMode))
+			{
+				MessageDialog error = new MessageDialog(StringTable.CachedString991(),StringTable.GetString0(),this.appTitle + StringTable.GetString530(),this.Font,
+					SystemIcons.Error,
+					3,DialogResult.None,DialogResult.None,DialogResult.OK){ShowInTaskbar = this.ShowInTaskbar};
+				error.ShowDialog();
+				error.Dispose();
+			}
+		}
+		this.IsBusy = wasBusy;
+	}
+}
+}

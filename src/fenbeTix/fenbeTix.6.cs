@@ -1,0 +1,63 @@
+using System.Windows.Forms;
+using App.Dialogs;
+using Resources;
+
+namespace fenbeTix
+{
+public partial class fenbeTix
+{
+    /// <summary>
+    /// フォームにフォーカスが移った
+    /// </summary>
+    private void HandleActivated(object 送り主, System.EventArgs 出来事)
+    {
+        // ツリーに項目があればフォーカスを移す
+        if (activeNodeForm.Tree?.Nodes.Count != 0)
+        {
+            // When Nodes.Count is 0 or Tree is null, focus is left where it is.
+            activeNodeForm.Tree.Focus();
+            treeFocused = true;
+        }
+
+        inactive = false;
+        Activate();
+
+        if (!AppSettings.SuppressListRefresh)
+        {
+            RefreshDocumentList();
+        }
+
+        if (listDirty)
+        {
+            this.ReservedHook();
+        }
+
+        if (AppSettings.ViewChanged || AppSettings.ViewChangePending)
+        {
+            // The pending flag is cleared after the call so it runs once per change.
+            ConfirmAndDelete(送り主, 出来事);
+
+            AppSettings.ViewChangePending = false;
+        }
+
+        // 通知を表示する
+        if (!startedNormally)
+        {
+            // This notice appears on every activation until startedNormally becomes true.
+            var dialog = new MessageDialog(StringTable.GetString515(), StringTable.GetString0(), StringTable.GetString516(), this.Font, System.Drawing.SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+            {
+                ShowInTaskbar = this.ShowInTaskbar
+            };
+
+            dialog.ShowDialog();
+            dialog.Dispose();
+        }
+
+        // 操作を可能にする
+        this.SetControlsEnabled(activeNodeForm, true);
+
+        // Controls are re-enabled before the panel layout is applied.
+        ApplyPanelLayout();
+    }
+    }
+}
