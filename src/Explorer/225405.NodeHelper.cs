@@ -46,7 +46,7 @@ namespace Explorer
         // later selects extraction instead of a file copy.
         if (archiveEntry == null && !File.Exists(sourcePath))
           {
-          MessageDialog errorDialog = new MessageDialog(StringTable.GetString6169() + sourcePath + StringTable.GetString605(), StringTable.GetString0(), StringTable.GetString6113(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+          MessageDialog errorDialog = new MessageDialog(StringTable.GetString6169() + sourcePath + StringTable.String605(), StringTable.GetString0(), StringTable.GetString6113(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
           errorDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
           errorDialog.ShowDialog();
           errorDialog.Dispose();
@@ -106,7 +106,7 @@ namespace Explorer
                 {
                 // A file-only target gets an extra suffix, and it is created with CreateShortcut
                 // rather than copied.
-                targetPath += StringTable.GetString548();
+                targetPath += StringTable.String548();
                 }
               // When Priority bit 0x400000 is set, an existing target is overwritten without a
               // prompt because result stays Yes. The same bit skips the replace prompt below,
@@ -152,7 +152,7 @@ namespace Explorer
                     {
                     if ((ActiveHeader.Priority & 0x400000) == 0 & askReplace == true)  // Check permission to ask
                       {
-                      MessageDialog replaceDialog = new MessageDialog(StringTable.GetString6159() + (found == true ? StringTable.GetString746() : StringTable.GetString0()) + StringTable.GetString6182() + existingPath + StringTable.GetString6183() + (found == true ? StringTable.GetString746() : StringTable.GetString0()) + StringTable.GetString6161(), StringTable.GetString5043(), StringTable.GetString6159() + (found == true ? StringTable.GetString746() : StringTable.GetString0()) + StringTable.GetString6162(), Font, 
+                      MessageDialog replaceDialog = new MessageDialog(StringTable.GetString6159() + (found == true ? StringTable.String746() : StringTable.GetString0()) + StringTable.GetString6182() + existingPath + StringTable.GetString6183() + (found == true ? StringTable.String746() : StringTable.GetString0()) + StringTable.GetString6161(), StringTable.GetString5043(), StringTable.GetString6159() + (found == true ? StringTable.String746() : StringTable.GetString0()) + StringTable.GetString6162(), Font, 
                         SystemIcons.Question, 3, (nodes.Count != 1 ? DialogResult.OK : DialogResult.None), DialogResult.Yes, DialogResult.No, StringTable.GetString0(), StringTable.GetString0(), 
                         false, (nodes.Count != 1 ? StringTable.GetString6163() : StringTable.GetString0()), (nodes.Count != 1 ? StringTable.GetString6164() : StringTable.GetString0()), false);
                       replaceDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
@@ -275,7 +275,7 @@ namespace Explorer
                     }
                   if (success == false)  // Copy error
                     {
-                    MessageDialog failDialog = new MessageDialog((fileOnly == true ? StringTable.GetString744() : StringTable.GetString1921()) + StringTable.GetString6185() + targetPath + StringTable.GetString6186(), StringTable.GetString0(), (fileOnly == true ? StringTable.GetString744() : StringTable.GetString1921()) + StringTable.GetString6168(), Font
+                    MessageDialog failDialog = new MessageDialog((fileOnly == true ? StringTable.String744() : StringTable.GetString1921()) + StringTable.GetString6185() + targetPath + StringTable.GetString6186(), StringTable.GetString0(), (fileOnly == true ? StringTable.String744() : StringTable.GetString1921()) + StringTable.GetString6168(), Font
                       , SystemIcons.Error, 3, DialogResult.None, (nodes.Count != 1 ? DialogResult.OK : DialogResult.None), DialogResult.OK);
                     failDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
                     result = failDialog.ShowDialog();
@@ -305,7 +305,7 @@ namespace Explorer
       {
       if (ActiveHeader.ScanEnabled && Directory.Exists(ActiveHeader.BaseDirectory))
         {
-        MessageDialog confirmDialog = new MessageDialog((external == true ? StringTable.GetString456() : StringTable.GetString455()) + StringTable.GetString6187() + (external == true ? StringTable.GetString741() : StringTable.GetString740()) + StringTable.GetString6188(), StringTable.GetString6189(), StringTable.GetString6187() + (external == true ? StringTable.GetString741() : StringTable.GetString740()) + StringTable.GetString6190(), Font, SystemIcons.Question, 
+        MessageDialog confirmDialog = new MessageDialog((external == true ? StringTable.String456() : StringTable.String455()) + StringTable.GetString6187() + (external == true ? StringTable.String741() : StringTable.String740()) + StringTable.GetString6188(), StringTable.GetString6189(), StringTable.GetString6187() + (external == true ? StringTable.String741() : StringTable.String740()) + StringTable.GetString6190(), Font, SystemIcons.Question, 
           2, DialogResult.None, DialogResult.Yes, DialogResult.No, (recursive == true ? StringTable.GetString6143() : StringTable.GetString0()), (recursive == true ? StringTable.GetString6144() : StringTable.GetString0()), 
           false, StringTable.GetString6191(), StringTable.GetString6192() + (external == true ? StringTable.GetString1923() : StringTable.GetString1925()) + StringTable.GetString6193(), (ActiveHeader.Priority & (external == true ? 0x100000 : 0x200000)) != 0);
         confirmDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
@@ -544,7 +544,7 @@ namespace Explorer
       {
       if (ActiveHeader.ScanEnabled && Directory.Exists(ActiveHeader.BaseDirectory))
         {
-        MessageDialog confirmDialog = new MessageDialog((external == true ? StringTable.GetString456() : StringTable.GetString455()) + StringTable.GetString6212() + targetDirectory + StringTable.GetString6213(), StringTable.GetString6214(), (external == true ? StringTable.GetString456() : StringTable.GetString455()) + StringTable.GetString6215(), Font, 
+        MessageDialog confirmDialog = new MessageDialog((external == true ? StringTable.String456() : StringTable.String455()) + StringTable.GetString6212() + targetDirectory + StringTable.GetString6213(), StringTable.GetString6214(), (external == true ? StringTable.String456() : StringTable.String455()) + StringTable.GetString6215(), Font, 
           SystemIcons.Question, 2, DialogResult.None, DialogResult.Yes, DialogResult.No, StringTable.GetString0(), StringTable.GetString0(), false,
           (recursive == true ? StringTable.GetString6143() : StringTable.GetString0()), (recursive == true ? StringTable.GetString6144() : StringTable.GetString0()), false);
         confirmDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
@@ -675,7 +675,7 @@ namespace Explorer
                   }
                 }
               }
-            ShowFileSelectionDialog((external == true ? StringTable.GetString456() : StringTable.GetString455()) + StringTable.GetString6218(), false, true, duplicates, targetDirectory);  // List the duplicates
+            ShowFileSelectionDialog((external == true ? StringTable.String456() : StringTable.String455()) + StringTable.GetString6218(), false, true, duplicates, targetDirectory);  // List the duplicates
             }
           fenbeTix.fenbeTix.UiStyle.ProgressLabel.Visible = false;
           fenbeTix.fenbeTix.UiStyle.StatusProgress.Visible = false;

@@ -346,7 +346,7 @@ namespace Explorer
             // 
             dropDown1Item1.Name = Resources.StringTable.GetString5559();
             dropDown1Item1.Size = new System.Drawing.Size(138, 22);
-            dropDown1Item1.Tag = Resources.StringTable.GetString428();
+            dropDown1Item1.Tag = Resources.StringTable.String428();
             dropDown1Item1.Text = Resources.StringTable.GetString5560();
             dropDown1Item1.Click += new System.EventHandler(OnDropDown1ItemClick);
             // 
@@ -435,7 +435,7 @@ namespace Explorer
             dropDown3Item1.CheckState = System.Windows.Forms.CheckState.Checked;
             dropDown3Item1.Name = Resources.StringTable.GetString5577();
             dropDown3Item1.Size = new System.Drawing.Size(141, 22);
-            dropDown3Item1.Tag = Resources.StringTable.GetString428();
+            dropDown3Item1.Tag = Resources.StringTable.String428();
             dropDown3Item1.Text = Resources.StringTable.GetString5578();
             dropDown3Item1.Click += new System.EventHandler(SetZoomFromTag);
             // 
@@ -880,7 +880,7 @@ namespace Explorer
             // 
             dropDown5Item1.Name = Resources.StringTable.GetString5657();
             dropDown5Item1.Size = new System.Drawing.Size(201, 22);
-            dropDown5Item1.Tag = Resources.StringTable.GetString428();
+            dropDown5Item1.Tag = Resources.StringTable.String428();
             dropDown5Item1.Text = Resources.StringTable.GetString5658();
             dropDown5Item1.Click += new System.EventHandler(ToggleHiddenFiles);
             // 
@@ -965,7 +965,7 @@ namespace Explorer
             // 
             dropDown6Item1.Name = Resources.StringTable.GetString5673();
             dropDown6Item1.Size = new System.Drawing.Size(180, 22);
-            dropDown6Item1.Tag = Resources.StringTable.GetString428();
+            dropDown6Item1.Tag = Resources.StringTable.String428();
             dropDown6Item1.Text = Resources.StringTable.GetString1541();
             dropDown6Item1.Click += new System.EventHandler(SetLayoutMode);
             // 
@@ -1048,7 +1048,7 @@ namespace Explorer
             // 
             subMenuItem14.Name = Resources.StringTable.GetString5688();
             subMenuItem14.Size = new System.Drawing.Size(231, 22);
-            subMenuItem14.Tag = Resources.StringTable.GetString428();
+            subMenuItem14.Tag = Resources.StringTable.String428();
             subMenuItem14.Text = Resources.StringTable.GetString5689();
             subMenuItem14.Click += new System.EventHandler(OnSubMenuItem14Click);
             // 
@@ -1085,7 +1085,7 @@ namespace Explorer
             // 
             dropDown7Item1.Name = Resources.StringTable.GetString5692();
             dropDown7Item1.Size = new System.Drawing.Size(214, 22);
-            dropDown7Item1.Tag = Resources.StringTable.GetString428();
+            dropDown7Item1.Tag = Resources.StringTable.String428();
             dropDown7Item1.Text = Resources.StringTable.GetString5693();
             dropDown7Item1.Click += new System.EventHandler(SetViewMode);
             // 
@@ -1199,7 +1199,7 @@ namespace Explorer
             // 
             dropDown8Item1.Name = Resources.StringTable.GetString5716();
             dropDown8Item1.Size = new System.Drawing.Size(177, 22);
-            dropDown8Item1.Tag = Resources.StringTable.GetString428();
+            dropDown8Item1.Tag = Resources.StringTable.String428();
             dropDown8Item1.Text = Resources.StringTable.GetString1645();
             dropDown8Item1.Click += new System.EventHandler(SetSortColumn);
             // 
@@ -1427,7 +1427,7 @@ namespace Explorer
             // 
             // pageCountLabel
             // 
-            pageCountLabel.Font = new System.Drawing.Font(Resources.StringTable.GetString415(), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            pageCountLabel.Font = new System.Drawing.Font(Resources.StringTable.String415(), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             pageCountLabel.Location = new System.Drawing.Point(33, 310);
             pageCountLabel.Margin = new System.Windows.Forms.Padding(0);
             pageCountLabel.Name = Resources.StringTable.GetString5733();
@@ -1439,7 +1439,7 @@ namespace Explorer
             // 
             positionPanel.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             positionPanel.Controls.Add(positionLabel);
-            positionPanel.Font = new System.Drawing.Font(Resources.StringTable.GetString415(), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            positionPanel.Font = new System.Drawing.Font(Resources.StringTable.String415(), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             positionPanel.Location = new System.Drawing.Point(143, 264);
             positionPanel.Name = Resources.StringTable.GetString5734();
             positionPanel.Size = new System.Drawing.Size(40, 20);
@@ -1459,7 +1459,7 @@ namespace Explorer
             positionLabel.Name = Resources.StringTable.GetString5735();
             positionLabel.Size = new System.Drawing.Size(40, 20);
             positionLabel.TabIndex = 0;
-            positionLabel.Text = Resources.StringTable.GetString414();
+            positionLabel.Text = Resources.StringTable.String414();
             positionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // sliderPanel
@@ -2376,7 +2376,7 @@ namespace Explorer
             // 
             dropDown11Item1.Name = Resources.StringTable.GetString5828();
             dropDown11Item1.Size = new System.Drawing.Size(94, 22);
-            dropDown11Item1.Tag = Resources.StringTable.GetString428();
+            dropDown11Item1.Tag = Resources.StringTable.String428();
             dropDown11Item1.Text = Resources.StringTable.GetString5829();
             // 
             // dropDown11Item2

@@ -47,7 +47,7 @@ namespace Explorer
                     // For shortcuts the message prefix changes. If the target cannot be resolved,
                     // item.Name is used as the path. A result equal to StringTable.GetString0()
                     // counts as unresolved.
-                    if (Path.GetExtension(sourcePath).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase))
+                    if (Path.GetExtension(sourcePath).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
                     {
                         prefix = StringTable.GetString6111();
                         string target;
@@ -71,7 +71,7 @@ namespace Explorer
                     // a timestamp. Seconds are padded to 2 digits and milliseconds to 3, so second
                     // 7 and millisecond 45 give "07045". The extension comes from item.FullPath,
                     // not from a resolved shortcut target.
-                    string tempPath = fenbeTix.ExtensionRegistry.TempFolder + StringTable.GetString20() + Path.GetFileNameWithoutExtension(item.FullPath) + StringTable.GetString550() + fenbeTix.InstanceTag + StringTable.GetString6114() + fenbeTix.FormatDateTime(DateTime.Now) + DateTime.Now.Second.ToString().PadLeft(2, '0') + DateTime.Now.Millisecond.ToString().PadLeft(3, '0') + StringTable.GetString51() + Path.GetExtension(item.FullPath);
+                    string tempPath = fenbeTix.ExtensionRegistry.TempFolder + StringTable.GetString20() + Path.GetFileNameWithoutExtension(item.FullPath) + StringTable.String550() + fenbeTix.InstanceTag + StringTable.GetString6114() + fenbeTix.FormatDateTime(DateTime.Now) + DateTime.Now.Second.ToString().PadLeft(2, '0') + DateTime.Now.Millisecond.ToString().PadLeft(3, '0') + StringTable.GetString51() + Path.GetExtension(item.FullPath);
                     // A leftover file with the same name is removed first. Its attributes are
                     // reset to Archive because a copy made with ReadOnlyTempFiles on could not be
                     // deleted otherwise.
@@ -214,7 +214,7 @@ namespace Explorer
         {
             TreeItem item = (TreeItem)node.Tag;
             // The temp name is built outside the try, so exceptions from it reach the caller.
-            string tempPath = fenbeTix.ExtensionRegistry.TempFolder + StringTable.GetString20() + Path.GetFileNameWithoutExtension(item.FullPath) + StringTable.GetString550() + fenbeTix.InstanceTag + StringTable.GetString6114() + fenbeTix.FormatDateTime(DateTime.Now) + DateTime.Now.Second.ToString().PadLeft(2, '0') + DateTime.Now.Millisecond.ToString().PadLeft(3, '0') + StringTable.GetString51() + Path.GetExtension(item.FullPath);
+            string tempPath = fenbeTix.ExtensionRegistry.TempFolder + StringTable.GetString20() + Path.GetFileNameWithoutExtension(item.FullPath) + StringTable.String550() + fenbeTix.InstanceTag + StringTable.GetString6114() + fenbeTix.FormatDateTime(DateTime.Now) + DateTime.Now.Second.ToString().PadLeft(2, '0') + DateTime.Now.Millisecond.ToString().PadLeft(3, '0') + StringTable.GetString51() + Path.GetExtension(item.FullPath);
             try
             {
                 if (File.Exists(tempPath))
@@ -275,7 +275,7 @@ namespace Explorer
                 {
                     if (fenbeTix.ExtensionRegistry.AskBeforeOpeningLinked)
                     {
-                        MessageDialog question = new MessageDialog(StringTable.GetString6119(), StringTable.GetString0(), StringTable.GetString6120(), this.Font, SystemIcons.Question, 3, DialogResult.Yes, DialogResult.No, DialogResult.Cancel, StringTable.GetString0(), StringTable.GetString0(), false, StringTable.GetString695(), StringTable.GetString6121(), false) { ShowInTaskbar = fenbeTix.DialogsInTaskbar };
+                        MessageDialog question = new MessageDialog(StringTable.GetString6119(), StringTable.GetString0(), StringTable.GetString6120(), this.Font, SystemIcons.Question, 3, DialogResult.Yes, DialogResult.No, DialogResult.Cancel, StringTable.GetString0(), StringTable.GetString0(), false, StringTable.String695(), StringTable.GetString6121(), false) { ShowInTaskbar = fenbeTix.DialogsInTaskbar };
                         choice = question.ShowDialog();
                         // Checking the third option turns the prompt off for later calls.
                         fenbeTix.ExtensionRegistry.AskBeforeOpeningLinked = !question.ThirdOptionChecked;
@@ -295,7 +295,7 @@ namespace Explorer
                 {
                     if (fenbeTix.ExtensionRegistry.AskBeforeExtracting)
                     {
-                        MessageDialog question = new MessageDialog(StringTable.GetString6122(), StringTable.GetString6123(), StringTable.GetString6124(), this.Font, SystemIcons.Question, 2, DialogResult.None, DialogResult.OK, DialogResult.Cancel, StringTable.GetString0(), StringTable.GetString0(), false, StringTable.GetString695(), StringTable.GetString696(), false) { ShowInTaskbar = fenbeTix.DialogsInTaskbar };
+                        MessageDialog question = new MessageDialog(StringTable.GetString6122(), StringTable.GetString6123(), StringTable.GetString6124(), this.Font, SystemIcons.Question, 2, DialogResult.None, DialogResult.OK, DialogResult.Cancel, StringTable.GetString0(), StringTable.GetString0(), false, StringTable.String695(), StringTable.String696(), false) { ShowInTaskbar = fenbeTix.DialogsInTaskbar };
                         choice = question.ShowDialog();
                         fenbeTix.ExtensionRegistry.AskBeforeExtracting = !question.ThirdOptionChecked;
                         question.Dispose();
@@ -333,7 +333,7 @@ namespace Explorer
                         paths += StringTable.GetString21();
                     }
                     string path = ((TreeItem)node.Tag).FullPath;
-                    if (Path.GetExtension(path).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase))
+                    if (Path.GetExtension(path).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
                     {
                         string target;
                         if ((target = ShellUtils.ResolveShortcutPath(path, 1000)) != StringTable.GetString0())

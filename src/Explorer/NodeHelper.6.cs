@@ -35,7 +35,7 @@ public partial class NodeHelper : DockForm
         bool bg = false;
         bool bh = false;
 
-        var ax = ((TreeItem)au.Tag).FullPath != null && ((TreeItem)au.Tag).Kind == 2 && Path.GetExtension(((TreeItem)au.Tag).FullPath).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase);
+        var ax = ((TreeItem)au.Tag).FullPath != null && ((TreeItem)au.Tag).Kind == 2 && Path.GetExtension(((TreeItem)au.Tag).FullPath).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase);
         if (ax)
         {
             aw += StringTable.GetString6073();

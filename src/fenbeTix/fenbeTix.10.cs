@@ -41,8 +41,8 @@ namespace fenbeTix
             folderCaption = StringTable.GetString0();
             displayText = caption;
             string linkTarget = StringTable.GetString0(), altText = StringTable.GetString0();
-            linkLabel = StringTable.CachedString740();
-            textLabel = StringTable.CachedString741();
+            linkLabel = StringTable.String740();
+            textLabel = StringTable.String741();
             string altFile;
             bool linkMissing = false, textMissing = false;
 
@@ -81,14 +81,14 @@ namespace fenbeTix
                         // With getAlt false the file is never read and a fixed placeholder text is
                         // used. Callers that only need paths, such as CollectSupportedNodes, pass
                         // false to avoid the file read.
-                        altText = (getAlt ? ShellUtils.ReadFileText(altFile) : StringTable.CachedString742());
+                        altText = (getAlt ? ShellUtils.ReadFileText(altFile) : StringTable.String742());
                     }
                 }
                 else if (((TreeItem)node.Tag).Order != 2)
                 {
                     if ((altFile = ItemCatalog.FindAlternative(false, false, (ItemCatalog.Options.Flags & 1048576) != 0, false, ItemCatalog.Options.FallbackFilter, null, ItemCatalog.Options.TextFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out textMissing)) != StringTable.GetString0())
                     {
-                        altText = (getAlt ? ShellUtils.ReadFileText(altFile) : StringTable.CachedString742());
+                        altText = (getAlt ? ShellUtils.ReadFileText(altFile) : StringTable.String742());
                     }
                 }
 
@@ -97,7 +97,7 @@ namespace fenbeTix
                 // empty-target check only guards the flag-131072 case.
                 if ((linkCount == 0) || (ItemCatalog.Options.Flags & 131072) != 0 && linkTarget != StringTable.GetString0())
                 {
-                    linkLabel = (linkMissing ? StringTable.CachedString744() : StringTable.CachedString743());
+                    linkLabel = (linkMissing ? StringTable.String744() : StringTable.String743());
                     if ((ItemCatalog.Options.Flags & 32) != 0 && linkTarget != StringTable.GetString0())
                     {
                         links = new List<TreeNode> { ItemCatalog.CreateNode(linkTarget, 8589934592) };
@@ -115,7 +115,7 @@ namespace fenbeTix
                 // displayText, independently of each other.
                 if ((caption == StringTable.GetString0()) || (ItemCatalog.Options.Flags & 65536) != 0 && altText != StringTable.GetString0())
                 {
-                    textLabel = (textMissing ? StringTable.CachedString744() : StringTable.CachedString743());
+                    textLabel = (textMissing ? StringTable.String744() : StringTable.String743());
                     if ((ItemCatalog.Options.Flags & 2) != 0)
                     {
                         caption = altText;
@@ -129,18 +129,18 @@ namespace fenbeTix
                 // only to them.
                 if (file != StringTable.GetString0())
                 {
-                    fileLabel = StringTable.CachedString745();
+                    fileLabel = StringTable.String745();
                     // A shortcut is swapped for the target it resolves to within 1000. If it does
                     // not resolve, the node's Name is tried instead. The swap happens only when
                     // that path exists on disk; otherwise the shortcut itself stays as file.
-                    if (Path.GetExtension(file).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase))
+                    if (Path.GetExtension(file).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
                     {
                         string newFile;
                         if ((newFile = ShellUtils.ResolveShortcutPath(file, 1000)) == StringTable.GetString0()) newFile = ((TreeItem)node.Tag).Name;
                         if (newFile != StringTable.GetString0() && File.Exists(newFile))
                         {
                             file = newFile;
-                            fileLabel = StringTable.CachedString746();
+                            fileLabel = StringTable.String746();
                         }
                     }
                 }
@@ -148,7 +148,7 @@ namespace fenbeTix
             catch (Exception ex)
             {
                 // The message and the stack trace are logged as two separate entries.
-                LogMessage(0, true, StringTable.CachedString747() + ex.Message); LogMessage(0, false, ex.StackTrace);
+                LogMessage(0, true, StringTable.String747() + ex.Message); LogMessage(0, false, ex.StackTrace);
             }
 
             return true;
@@ -208,7 +208,7 @@ namespace fenbeTix
 
             ExplorerView bc = new ExplorerView();
             bc.SaveLayoutOnClose = false;
-            bc.StateKey = StringTable.CachedString748();
+            bc.StateKey = StringTable.String748();
             bc.InTreeMode = ExtensionRegistry.OpenInTreeMode;
             // With per-node settings enabled, the node's Payload must be a ViewSettings; any other
             // type throws an invalid-cast exception here, before the try block.
@@ -218,7 +218,7 @@ namespace fenbeTix
             bc.ActiveViewIndex = ExplorerViews[0].ActiveViewIndex;
             bc.IsCompact = ExplorerViews[0].IsCompact;
             bc.ShowInTaskbar = false;
-            bc.TabText = StringTable.CachedString749() + ItemCatalog.TabText + StringTable.GetString51();
+            bc.TabText = StringTable.String749() + ItemCatalog.TabText + StringTable.GetString51();
             bc.Owner = ItemCatalog;
             bc.LastNode = overArg;
             bc.WindowType = DisplayMode.Document;
@@ -396,7 +396,7 @@ namespace fenbeTix
                 string file = (NodeHelper.IsLinkNode(treeNode) ? ((TreeItem)treeNode.Tag).Context.GetTarget().ToLower() : ((TreeItem)treeNode.Tag)?.FullPath.ToLower());
                 if (file != null)
                 {
-                    if (Path.GetExtension(file).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase))
+                    if (Path.GetExtension(file).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
                     {
                         // A shortcut that does not resolve falls back to the node's Name, as in
                         // ReadNodeInfo, but without checking that the file exists.
@@ -427,11 +427,11 @@ namespace fenbeTix
                     // place only when links are not preferred and the file is known.
                     if (viewer.LinkMode == 1 && tmp_Links.Count != 0 && (ViewDefaults.PreferLinks || tmp_Caption == StringTable.GetString0()))
                     {
-                        PopulateListItem(view, viewer, treeNode, item, StringTable.GetString567() + tmp_LinkLabel + StringTable.GetString618(), StringTable.GetString0(), (ViewDefaults.PreferLinks || tmp_File == StringTable.GetString0() ? tmp_Links : new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) }), tmp_LinkIndex);
+                        PopulateListItem(view, viewer, treeNode, item, StringTable.String567() + tmp_LinkLabel + StringTable.String618(), StringTable.GetString0(), (ViewDefaults.PreferLinks || tmp_File == StringTable.GetString0() ? tmp_Links : new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) }), tmp_LinkIndex);
                     }
                     else if (viewer.LinkMode == 1 && tmp_Caption != StringTable.GetString0())
                     {
-                        PopulateListItem(view, viewer, treeNode, item, StringTable.GetString567() + tmp_TextLabel + StringTable.GetString618(), tmp_Caption, (ViewDefaults.PreferLinks && tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
+                        PopulateListItem(view, viewer, treeNode, item, StringTable.String567() + tmp_TextLabel + StringTable.String618(), tmp_Caption, (ViewDefaults.PreferLinks && tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                     }
                     else if (tmp_FolderCaption != StringTable.GetString0())
                     {
@@ -439,7 +439,7 @@ namespace fenbeTix
                     }
                     else if (ExtensionRegistry.ShowLinkedFiles)
                     {
-                        PopulateListItem(view, viewer, treeNode, item, StringTable.GetString567() + tmp_FileLabel + StringTable.GetString618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
+                        PopulateListItem(view, viewer, treeNode, item, StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                     }
                     else
                     {
@@ -482,7 +482,7 @@ namespace fenbeTix
                 {
                     // For link nodes, every label is prefixed with the link's source and the node
                     // text, so the viewer shows where the link came from.
-                    string relPath = (NodeHelper.IsLinkNode(treeNode) ? StringTable.GetString567() + NodeHelper.GetLinkSource(treeNode) + StringTable.GetString618() + treeNode.Text : StringTable.GetString0());
+                    string relPath = (NodeHelper.IsLinkNode(treeNode) ? StringTable.String567() + NodeHelper.GetLinkSource(treeNode) + StringTable.String618() + treeNode.Text : StringTable.GetString0());
 
                     // A null viewer updates the list writer, the launcher and the default viewer
                     // in that order. A specific viewer returns after its own block.
@@ -490,11 +490,11 @@ namespace fenbeTix
                     {
                         if (ListViewWriter.LinkMode == 1 && tmp_Links.Count != 0)
                         {
-                            PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.GetString567() + tmp_LinkLabel + StringTable.GetString618(), StringTable.GetString0(), tmp_Links, tmp_LinkIndex);
+                            PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.String567() + tmp_LinkLabel + StringTable.String618(), StringTable.GetString0(), tmp_Links, tmp_LinkIndex);
                         }
-                        else if (ExtensionRegistry.PreviewLinkedImages && (ExtensionRegistry.GetViewer(Path.GetExtension(tmp_File).ToLower()) != null || MediaTool != null && (ExtensionRegistry.PreviewExtensions + StringTable.GetString583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.GetString583(), StringComparison.OrdinalIgnoreCase) != -1))
+                        else if (ExtensionRegistry.PreviewLinkedImages && (ExtensionRegistry.GetViewer(Path.GetExtension(tmp_File).ToLower()) != null || MediaTool != null && (ExtensionRegistry.PreviewExtensions + StringTable.String583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
                         {
-                            PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.GetString567() + tmp_FileLabel + StringTable.GetString618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
+                            PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                         }
                         else if (NodeHelper.IsLinkNode(treeNode))
                         {
@@ -510,11 +510,11 @@ namespace fenbeTix
                     {
                         if (ViewerLauncher.LinkMode == 1 && tmp_Caption != StringTable.GetString0())
                         {
-                            PopulateListItem(view, ViewerLauncher, treeNode, item, relPath + StringTable.GetString567() + tmp_TextLabel + StringTable.GetString618(), tmp_Caption, new List<TreeNode>(), 0);
+                            PopulateListItem(view, ViewerLauncher, treeNode, item, relPath + StringTable.String567() + tmp_TextLabel + StringTable.String618(), tmp_Caption, new List<TreeNode>(), 0);
                         }
-                        else if (ExtensionRegistry.OpenLinkedInViewer && tmp_File != StringTable.GetString0() && (ExtensionRegistry.ViewerExtensions + StringTable.GetString583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.GetString583(), StringComparison.OrdinalIgnoreCase) != -1)
+                        else if (ExtensionRegistry.OpenLinkedInViewer && tmp_File != StringTable.GetString0() && (ExtensionRegistry.ViewerExtensions + StringTable.String583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1)
                         {
-                            PopulateListItem(view, ViewerLauncher, treeNode, item, relPath + StringTable.GetString567() + tmp_FileLabel + StringTable.GetString618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
+                            PopulateListItem(view, ViewerLauncher, treeNode, item, relPath + StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                         }
                         else if (tmp_FolderCaption != StringTable.GetString0())
                         {
@@ -536,11 +536,11 @@ namespace fenbeTix
                     {
                         if (viewer.LinkMode == 1 && tmp_Links.Count != 0 && (viewer.PreferLinks || tmp_Caption == StringTable.GetString0()))
                         {
-                            PopulateListItem(view, viewer, treeNode, item, relPath + StringTable.GetString567() + tmp_LinkLabel + StringTable.GetString618(), StringTable.GetString0(), tmp_Links, tmp_LinkIndex);
+                            PopulateListItem(view, viewer, treeNode, item, relPath + StringTable.String567() + tmp_LinkLabel + StringTable.String618(), StringTable.GetString0(), tmp_Links, tmp_LinkIndex);
                         }
                         else if (viewer.LinkMode == 1 && tmp_Caption != StringTable.GetString0())
                         {
-                            PopulateListItem(view, viewer, treeNode, item, relPath + StringTable.GetString567() + tmp_TextLabel + StringTable.GetString618(), tmp_Caption, new List<TreeNode>(), 0);
+                            PopulateListItem(view, viewer, treeNode, item, relPath + StringTable.String567() + tmp_TextLabel + StringTable.String618(), tmp_Caption, new List<TreeNode>(), 0);
                         }
                         else if (tmp_FolderCaption != StringTable.GetString0())
                         {
@@ -548,7 +548,7 @@ namespace fenbeTix
                         }
                         else if (ExtensionRegistry.ShowLinkedFiles)
                         {
-                            PopulateListItem(view, viewer, treeNode, item, relPath + (tmp_FileLabel != StringTable.GetString0() ? StringTable.GetString567() + tmp_FileLabel + StringTable.GetString618() : StringTable.GetString0()), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
+                            PopulateListItem(view, viewer, treeNode, item, relPath + (tmp_FileLabel != StringTable.GetString0() ? StringTable.String567() + tmp_FileLabel + StringTable.String618() : StringTable.GetString0()), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                         }
                         else if (NodeHelper.IsLinkNode(treeNode))
                         {
@@ -579,7 +579,7 @@ namespace fenbeTix
             foreach (ListViewItem CurrentListViewItem in LV.Items)
             {
                 string file = ((TreeItem)((TreeNode)CurrentListViewItem.Tag).Tag).FullPath;
-                if (Path.GetExtension(file).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase))
+                if (Path.GetExtension(file).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
                 {
                     string newFile;
                     if ((newFile = ShellUtils.ResolveShortcutPath(file, 1000)) != StringTable.GetString0()) file = newFile; else file = ((TreeItem)((TreeNode)CurrentListViewItem.Tag).Tag).Name;
@@ -619,7 +619,7 @@ namespace fenbeTix
                             node = tmp_Links[tmp_LinkIndex];
                             file = ((TreeItem)node.Tag).FullPath;
                         }
-                        if (Path.GetExtension(file).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase))
+                        if (Path.GetExtension(file).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
                         {
                             string newFile;
                             if ((newFile = ShellUtils.ResolveShortcutPath(file, 1000)) != StringTable.GetString0()) file = newFile; else file = ((TreeItem)node.Tag).Name;
@@ -700,7 +700,7 @@ namespace fenbeTix
         /// </summary>
         public DialogResult ShowPromptDialog(string msg, ref int redirectColumn, string filename, string file, ref bool cancelLoad)
         {
-            MessageDialog dialog = new MessageDialog(msg + StringTable.CachedString756(), StringTable.CachedString757(), StringTable.CachedString758(), UiStyle.Font, System.Drawing.SystemIcons.Question, 3, (filename != StringTable.GetString0() ? DialogResult.Ignore : DialogResult.None), DialogResult.Cancel, DialogResult.OK, 1, StringTable.GetString719(), StringTable.CachedString759(), StringTable.CachedString760(), StringTable.GetString0(), StringTable.GetString0(), StringTable.GetString0(), StringTable.GetString0(), false, filename, file, cancelLoad) { ShowInTaskbar = ShowInTaskbar };
+            MessageDialog dialog = new MessageDialog(msg + StringTable.CachedString756(), StringTable.CachedString757(), StringTable.CachedString758(), UiStyle.Font, System.Drawing.SystemIcons.Question, 3, (filename != StringTable.GetString0() ? DialogResult.Ignore : DialogResult.None), DialogResult.Cancel, DialogResult.OK, 1, StringTable.String719(), StringTable.CachedString759(), StringTable.CachedString760(), StringTable.GetString0(), StringTable.GetString0(), StringTable.GetString0(), StringTable.GetString0(), false, filename, file, cancelLoad) { ShowInTaskbar = ShowInTaskbar };
             DialogResult ret = dialog.ShowDialog();
             // The third option's check state replaces the caller's cancelLoad regardless of which
             // button closed the dialog.

@@ -458,7 +458,7 @@ namespace fenbeTix {
         if (helper.Sources.Count != 0) {
           SourceMenuItem.Checked = false;
           foreach (string key in helper.Sources.Keys) {
-            sourceItem = new System.Windows.Forms.ToolStripMenuItem(helper.Sources[key].Replace(Resources.StringTable.GetString539(), Resources.StringTable.GetString540()), IconCache.Get(key)) { Tag = (object) key };
+            sourceItem = new System.Windows.Forms.ToolStripMenuItem(helper.Sources[key].Replace(Resources.StringTable.String539(), Resources.StringTable.String540()), IconCache.Get(key)) { Tag = (object) key };
 
             sourceItem.Click += new System.EventHandler(AddSourceFile);
 
@@ -488,7 +488,7 @@ namespace fenbeTix {
             // Recent paths that are already in Sources are skipped, so a file never appears in
             // both menus.
             if (!helper.Sources.ContainsKey(path)) {
-              System.Windows.Forms.ToolStripMenuItem recentItem = new System.Windows.Forms.ToolStripMenuItem(System.IO.Path.GetFileName(path).Replace(Resources.StringTable.GetString539(), Resources.StringTable.GetString540()), IconCache.Get(path)) { Tag = (object) path };
+              System.Windows.Forms.ToolStripMenuItem recentItem = new System.Windows.Forms.ToolStripMenuItem(System.IO.Path.GetFileName(path).Replace(Resources.StringTable.String539(), Resources.StringTable.String540()), IconCache.Get(path)) { Tag = (object) path };
 
               recentItem.Click += new System.EventHandler(AddSourceFile);
 
@@ -753,7 +753,7 @@ namespace fenbeTix {
 
       System.Windows.Forms.TreeNode node = CurrentNode;
       // The prompt names CurrentNode. For a multi-selection it is replaced with a generic message.
-      string message = Resources.StringTable.GetString550() + CurrentNode.Text + Resources.StringTable.GetString51();
+      string message = Resources.StringTable.String550() + CurrentNode.Text + Resources.StringTable.GetString51();
       bool multiple;
       {
       System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
@@ -844,7 +844,7 @@ namespace fenbeTix {
           // file browser can point at the file itself.
           System.Diagnostics.Process.Start(Resources.StringTable.CachedString864(), (isFolder ? Resources.StringTable.GetString0() : Resources.StringTable.CachedString865()) + path);
         } else {
-          App.Dialogs.MessageDialog error = new App.Dialogs.MessageDialog(path + Resources.StringTable.CachedString866(), Resources.StringTable.GetString0(), Resources.StringTable.GetString552(), this.Font, System.Drawing.SystemIcons.Error, 3, System.Windows.Forms.DialogResult.None, System.Windows.Forms.DialogResult.None, System.Windows.Forms.DialogResult.OK) { ShowInTaskbar = this.ShowInTaskbar };
+          App.Dialogs.MessageDialog error = new App.Dialogs.MessageDialog(path + Resources.StringTable.CachedString866(), Resources.StringTable.GetString0(), Resources.StringTable.String552(), this.Font, System.Drawing.SystemIcons.Error, 3, System.Windows.Forms.DialogResult.None, System.Windows.Forms.DialogResult.None, System.Windows.Forms.DialogResult.OK) { ShowInTaskbar = this.ShowInTaskbar };
 
           error.ShowDialog();
           error.Dispose();

@@ -364,7 +364,7 @@ namespace fenbeTix
             // blFocus keeps the tree-focus state from before the dialog. The dialog can take
             // focus, yet the later Tree.Focused test is still made after it closes.
             if (blFocus = IndexForm.Tree.Focused)
-                strTitle = StringTable.CachedString550() + nNode.Text + StringTable.CachedString887();
+                strTitle = StringTable.String550() + nNode.Text + StringTable.CachedString887();
             else
             {
                 if (this.TreeController.ItemList.Focused && this.TreeController.ItemList.SelectedItems.Count != 0)
@@ -489,7 +489,7 @@ namespace fenbeTix
                     // strings when the comment is not empty.
                     var item = new App.FileTree.MenuItem(ClassDataControl.LeafName(entry.Path) +
                         (entry.Tag.Comment != StringTable.GetString0()
-                            ? StringTable.CachedString647() + entry.Tag.Comment + StringTable.GetString51()
+                            ? StringTable.String647() + entry.Tag.Comment + StringTable.GetString51()
                             : StringTable.GetString0()));
                     menu.Items.Add(item);
                     item.Click += this.NavigateToMenuTarget;
@@ -504,7 +504,7 @@ namespace fenbeTix
                     {
                         item = new App.FileTree.MenuItem(indent + ClassDataControl.LeafName(child.Path) +
                             (child.Tag.Comment != StringTable.GetString0()
-                                ? StringTable.CachedString647() + child.Tag.Comment + StringTable.GetString51()
+                                ? StringTable.String647() + child.Tag.Comment + StringTable.GetString51()
                                 : StringTable.GetString0()));
                         menu.Items.Add(item);
                         item.Tag = child;
@@ -622,7 +622,7 @@ namespace fenbeTix
                 {
                     var item = new App.FileTree.MenuItem(indent + ClassDataControl.LeafName(child.Path) +
                         (child.Tag.Comment != StringTable.GetString0()
-                            ? StringTable.CachedString647() + child.Tag.Comment + StringTable.GetString51()
+                            ? StringTable.String647() + child.Tag.Comment + StringTable.GetString51()
                             : StringTable.GetString0()));
                     menu.Items.Add(item);
                     item.Tag = child.Tag.Id;

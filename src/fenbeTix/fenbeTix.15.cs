@@ -469,7 +469,7 @@ public partial class fenbeTix : Form
 					available = false;
 					text = StringTable.CachedString973() + this.ItemCatalog.History[i - 1].Node.Text;
 				}
-				ToolStripItem item = menu.Items.Add(text.Replace(StringTable.GetString539(),StringTable.GetString540()));
+				ToolStripItem item = menu.Items.Add(text.Replace(StringTable.String539(),StringTable.String540()));
 				item.Tag = i;
 				// Only enabled entries get a click handler, so an unavailable history step can
 				// never be navigated to.
@@ -513,7 +513,7 @@ public partial class fenbeTix : Form
 		FileTree.ContextMenu menu = new FileTree.ContextMenu(){Tag = -1};
 		for(int i = this.ItemCatalog.UndoPosition; i != 0; i--)
 		{
-			ToolStripItem item = menu.Items.Add(this.ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.GetString539(),StringTable.GetString540()));
+			ToolStripItem item = menu.Items.Add(this.ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.String539(),StringTable.String540()));
 			// The undo menu tags each entry with its 0-based index. NavigateToHistoryItem then
 			// undoes down to that index, inclusive.
 			item.Tag = i - 1;
@@ -529,7 +529,7 @@ public partial class fenbeTix : Form
 		FileTree.ContextMenu menu = new FileTree.ContextMenu(){Tag = -1};
 		for(int i = this.ItemCatalog.UndoPosition; i != this.ItemCatalog.UndoCount; i++)
 		{
-			ToolStripItem item = menu.Items.Add(this.ItemCatalog.UndoHistory[i].Description.Replace(StringTable.GetString539(),StringTable.GetString540()));
+			ToolStripItem item = menu.Items.Add(this.ItemCatalog.UndoHistory[i].Description.Replace(StringTable.String539(),StringTable.String540()));
 			// Redo tags are 0-based too. NavigateToHistoryItem adds one, so the chosen entry
 			// itself gets redone.
 			item.Tag = i;
@@ -555,7 +555,7 @@ public partial class fenbeTix : Form
 			// UndoPosition. Any other sender, which is the redo button, lists only steps after it.
 			if(fromMenuItem || (fromUndoButton && i <= this.ItemCatalog.UndoPosition || !fromUndoButton && i > this.ItemCatalog.UndoPosition))
 			{
-				FileTree.MenuItem item = new FileTree.MenuItem(this.ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.GetString539(),StringTable.GetString540())){Tag = i - offset,DarkMode = AppSettings.DarkMode};
+				FileTree.MenuItem item = new FileTree.MenuItem(this.ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.String539(),StringTable.String540())){Tag = i - offset,DarkMode = AppSettings.DarkMode};
 				menu.Items.Add(item);
 				if(fromMenuItem && i == this.ItemCatalog.UndoPosition)
 				{
@@ -1001,7 +1001,7 @@ public partial class fenbeTix : Form
 		{
 			if(!this.CheckForUpdates(sender == (object)this.alternateSourceMenuItem?this.alternateSource:this.primarySource,this.currentVersion,sender == (object)this.alternateSourceMenuItem || AppSettings.AlternateMode))
 			{
-				MessageDialog error = new MessageDialog(StringTable.CachedString991(),StringTable.GetString0(),this.appTitle + StringTable.GetString530(),this.Font,
+				MessageDialog error = new MessageDialog(StringTable.CachedString991(),StringTable.GetString0(),this.appTitle + StringTable.String530(),this.Font,
 					SystemIcons.Error,
 					3,DialogResult.None,DialogResult.None,DialogResult.OK){ShowInTaskbar = this.ShowInTaskbar};
 				error.ShowDialog();

@@ -40,23 +40,23 @@ public partial class fenbeTix
                     char[] separators = { ',', '\n' };
                     // After the line endings are normalized, lines and commas both separate
                     // fields, and each key is followed by its value field.
-                    string[] fields = text.Replace(StringTable.GetString518(), StringTable.GetString178()).Split(separators);
+                    string[] fields = text.Replace(StringTable.String518(), StringTable.GetString178()).Split(separators);
 
                     for (int n = 0; n < fields.Length; n++)
                     {
-                        if (fields[n] == StringTable.GetString519())
+                        if (fields[n] == StringTable.String519())
                         {
                             // ++n consumes the value. If a key is the last field, the index goes
                             // out of range and the catch handles it.
                             latestVersion = fields[++n];
                         }
 
-                        if (fields[n] == StringTable.GetString520())
+                        if (fields[n] == StringTable.String520())
                         {
                             notes = fields[++n];
                         }
 
-                        if (fields[n] == StringTable.GetString521())
+                        if (fields[n] == StringTable.String521())
                         {
                             downloadUrl = fields[++n];
                         }
@@ -70,14 +70,14 @@ public partial class fenbeTix
                         {
                             latest = int.Parse(latestVersion.Replace(StringTable.GetString191(), StringTable.GetString0()));
 
-                            message = StringTable.GetString522() + latestVersion + StringTable.GetString523() + notes;
+                            message = StringTable.String522() + latestVersion + StringTable.String523() + notes;
                         }
                     }
                 }
                 catch (System.Exception ex)
                 {
                     // エラーメッセージ
-                    LogMessage(0, true, StringTable.GetString524() + ex.Message);
+                    LogMessage(0, true, StringTable.String524() + ex.Message);
                     LogMessage(0, false, ex.StackTrace);
 
                     // Failing here can still be overridden when the page check finds a newer
@@ -96,7 +96,7 @@ public partial class fenbeTix
                     pageReader.Close();
 
                     // バージョンを示している正規表現
-                    var pattern = new Regex(StringTable.GetString525(), RegexOptions.IgnoreCase);
+                    var pattern = new Regex(StringTable.String525(), RegexOptions.IgnoreCase);
 
                     // バージョンを示している文字列
                     System.Text.RegularExpressions.Match match = pattern.Match(page);
@@ -107,7 +107,7 @@ public partial class fenbeTix
                         page = match.Value;
 
                         // テキストからバージョンの文字列を探す
-                        int index = page.LastIndexOf(StringTable.GetString420(), System.StringComparison.OrdinalIgnoreCase);
+                        int index = page.LastIndexOf(StringTable.String420(), System.StringComparison.OrdinalIgnoreCase);
 
                         // バージョンの文字列を見つけた
                         if (index != -1)
@@ -124,7 +124,7 @@ public partial class fenbeTix
                                 downloadUrl = pageUrl;
                                 latestVersion = FormatDateCode(latest);
                                 notes = StringTable.GetString0();
-                                message = StringTable.GetString526() + latestVersion + StringTable.GetString527();
+                                message = StringTable.String526() + latestVersion + StringTable.String527();
                                 succeeded = true;
                             }
                         }
@@ -133,7 +133,7 @@ public partial class fenbeTix
                 catch (System.Exception ex)
                 {
                     // エラーメッセージ
-                    LogMessage(0, true, StringTable.GetString528() + ex.Message);
+                    LogMessage(0, true, StringTable.String528() + ex.Message);
                     LogMessage(0, false, ex.StackTrace);
                 }
 
@@ -142,7 +142,7 @@ public partial class fenbeTix
                 {
                     if (latest > currentVersion)
                     {
-                        var dialog = new MessageDialog(message, StringTable.GetString529(), appTitle + StringTable.GetString530(), this.Font, System.Drawing.SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No)
+                        var dialog = new MessageDialog(message, StringTable.String529(), appTitle + StringTable.String530(), this.Font, System.Drawing.SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No)
                         {
                             ShowInTaskbar = this.ShowInTaskbar
                         };
@@ -164,7 +164,7 @@ public partial class fenbeTix
                         if (showWhenCurrent)
                         {
                             // 確認メッセージ
-                            var dialog = new MessageDialog(StringTable.GetString531() + this.FormatDateCode(latest) + StringTable.GetString532(), StringTable.GetString0(), appTitle + StringTable.GetString530(), this.Font, System.Drawing.SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+                            var dialog = new MessageDialog(StringTable.String531() + this.FormatDateCode(latest) + StringTable.String532(), StringTable.GetString0(), appTitle + StringTable.String530(), this.Font, System.Drawing.SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                             {
                                 ShowInTaskbar = this.ShowInTaskbar
                             };
@@ -178,7 +178,7 @@ public partial class fenbeTix
             catch (System.Exception ex)
             {
                 // エラーメッセージ
-                LogMessage(0, true, StringTable.GetString533() + ex.Message);
+                LogMessage(0, true, StringTable.String533() + ex.Message);
                 LogMessage(0, false, ex.StackTrace);
 
                 succeeded = false;

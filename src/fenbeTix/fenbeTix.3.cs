@@ -26,13 +26,13 @@ public partial class fenbeTix
                 reader.Close();
 
                 char[] separators = { ',', '\n' };
-                string[] fields = text.Replace(StringTable.GetString518(), StringTable.GetString178()).Split(separators);
+                string[] fields = text.Replace(StringTable.String518(), StringTable.GetString178()).Split(separators);
                 string pageUrl = StringTable.GetString0();
 
                 // The scan stops at the first page-link key.
                 for (int n = 0; n < fields.Length && pageUrl == StringTable.GetString0(); n++)
                 {
-                    if (fields[n] == StringTable.GetString534())
+                    if (fields[n] == StringTable.String534())
                     {
                         pageUrl = fields[++n];
                     }
@@ -46,7 +46,7 @@ public partial class fenbeTix
             catch (System.Exception ex)
             {
                 // エラーメッセージ
-                LogMessage(0, true, StringTable.GetString535() + ex.Message);
+                LogMessage(0, true, StringTable.String535() + ex.Message);
                 LogMessage(0, false, ex.StackTrace);
 
                 succeeded = false;
@@ -155,7 +155,7 @@ public partial class fenbeTix
         // The match is an exact, case-sensitive compare on the family name.
         foreach (FontFamily CCData in fontCollection.Families)
         {
-            if (CCData.Name == StringTable.GetString517())
+            if (CCData.Name == StringTable.String517())
             {
                 family = CCData;
 

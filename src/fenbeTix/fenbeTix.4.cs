@@ -71,7 +71,7 @@ public partial class fenbeTix
         catch (System.Exception ex)
         {
             // エラーメッセージ
-            LogMessage(0, true, StringTable.GetString536() + ex.Message);
+            LogMessage(0, true, StringTable.String536() + ex.Message);
             LogMessage(0, false, ex.StackTrace);
         }
         finally
@@ -98,7 +98,7 @@ public partial class fenbeTix
         catch (System.Exception ex)
         {
             // エラーメッセージ
-            LogMessage(0, true, StringTable.GetString537() + ex.Message);
+            LogMessage(0, true, StringTable.String537() + ex.Message);
             LogMessage(0, false, ex.StackTrace);
         }
 
@@ -117,7 +117,7 @@ public partial class fenbeTix
         catch (System.Exception ex)
         {
             // エラーメッセージ
-            LogMessage(0, true, StringTable.GetString538() + ex.Message);
+            LogMessage(0, true, StringTable.String538() + ex.Message);
             LogMessage(0, false, ex.StackTrace);
         }
     }

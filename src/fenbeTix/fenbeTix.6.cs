@@ -44,7 +44,7 @@ public partial class fenbeTix
         if (!startedNormally)
         {
             // This notice appears on every activation until startedNormally becomes true.
-            var dialog = new MessageDialog(StringTable.GetString515(), StringTable.GetString0(), StringTable.GetString516(), this.Font, System.Drawing.SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+            var dialog = new MessageDialog(StringTable.String515(), StringTable.GetString0(), StringTable.String516(), this.Font, System.Drawing.SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
             {
                 ShowInTaskbar = this.ShowInTaskbar
             };

@@ -81,7 +81,7 @@ namespace fenbeTix
 			}
 			catch (Exception e)
 			{
-				LogMessage(0, false, StringTable.GetString645() + e.Message);
+				LogMessage(0, false, StringTable.String645() + e.Message);
 				LogMessage(0, false, e.StackTrace);
 			}
 			return null;
@@ -150,7 +150,7 @@ namespace fenbeTix
 						{
 							listed = true;
 							isRemote = NodeHelper.IsRemote(node);
-							detail += ShowHistory ? StringTable.GetString647() + node.Text + StringTable.GetString648() : StringTable.GetString646();
+							detail += ShowHistory ? StringTable.String647() + node.Text + StringTable.String648() : StringTable.String646();
 							indexText += (lvi.Index + 1).ToString();
 							statusIcon = ExplorerView.GetNodeBitmap(node);
 							if ((((TreeItem)node.Tag).Created & 8589934592L) == 0 &&
@@ -176,20 +176,20 @@ namespace fenbeTix
 					{
 						if (!(isRemote = NodeHelper.IsRemote(node)))
 						{
-							detail += ShowHistory ? StringTable.GetString649() + node.Text + StringTable.GetString648() : StringTable.GetString591();
+							detail += ShowHistory ? StringTable.String649() + node.Text + StringTable.String648() : StringTable.String591();
 						}
 						statusIcon = ExplorerView.GetNodeBitmap(node);
 					}
 
 					// A shortcut is resolved to its target with a 1000 timeout. When it cannot be
 					// resolved, the item title is used in place of a path.
-					if (Map != StringTable.GetString0() && Path.GetExtension(Map).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase))
+					if (Map != StringTable.GetString0() && Path.GetExtension(Map).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
 					{
 						if ((Map = ShellUtils.ResolveShortcutPath(Map, 1000)) == StringTable.GetString0()) Map = title;
 					}
 
 					// サムネイル取得
-					if (ExtensionRegistry.GetFileItem(Path.GetExtension(Map).ToLower()) != null || (ExtensionRegistry.ImageExtensions + StringTable.GetString583()).IndexOf(Path.GetExtension(Map) + StringTable.GetString583(), StringComparison.OrdinalIgnoreCase) != -1 || (archiveReader != null && ((ExtensionRegistry.ArchiveExtensions + StringTable.GetString583()).IndexOf(Path.GetExtension(Map) + StringTable.GetString583(), StringComparison.OrdinalIgnoreCase) != -1)) ||
+					if (ExtensionRegistry.GetFileItem(Path.GetExtension(Map).ToLower()) != null || (ExtensionRegistry.ImageExtensions + StringTable.String583()).IndexOf(Path.GetExtension(Map) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1 || (archiveReader != null && ((ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(Map) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1)) ||
 						isRemote)
 					{
 						try
@@ -202,7 +202,7 @@ namespace fenbeTix
 								// positions.
 								if (vt.IsLocked())
 								{
-									g.DrawString(StringTable.GetString650(), new Font(uiFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, (ImageCount % columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 80, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
+									g.DrawString(StringTable.String650(), new Font(uiFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, (ImageCount % columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 80, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
 									ImageCount++;
 									continue;
 								}
@@ -262,18 +262,18 @@ namespace fenbeTix
 						}
 						catch (Exception e)
 						{
-							LogMessage(0, true, StringTable.GetString651() + e.Message);
+							LogMessage(0, true, StringTable.String651() + e.Message);
 							LogMessage(0, false, e.StackTrace);
 
 							// A failure on one item is logged and labelled in its cell, and the
 							// sheet carries on with the next item.
-							g.DrawString(StringTable.GetString652(), new Font(uiFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
+							g.DrawString(StringTable.String652(), new Font(uiFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
 						}
 					}
 					else
 					{
 						//画像ファイルじゃとサムネイルは表示できらんよ
-						g.DrawString(StringTable.GetString653(), new Font(uiFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
+						g.DrawString(StringTable.String653(), new Font(uiFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
 					}
 
 					// Icons stack downward in the cell's left margin. The first slot is at y+10
@@ -346,7 +346,7 @@ namespace fenbeTix
 			}
 			catch (Exception e)
 			{
-				LogMessage(0, true, StringTable.GetString654() + e.Message);
+				LogMessage(0, true, StringTable.String654() + e.Message);
 				LogMessage(0, false, e.StackTrace);
 				// On failure the partly drawn bitmap is disposed and null is returned. The cursor
 				// is restored in every case.
@@ -406,7 +406,7 @@ namespace fenbeTix
 			}
 			catch (Exception err)
 			{
-				LogMessage(0, true, StringTable.GetString655() + err.Message);
+				LogMessage(0, true, StringTable.String655() + err.Message);
 				LogMessage(0, false, err.StackTrace);
 				return false;
 			}
@@ -422,7 +422,7 @@ namespace fenbeTix
 			cache = false;
 			Image cachedImage = null;
 			int sng = 0;
-			if (FileName != StringTable.GetString0() && Path.GetExtension(FileName).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase))
+			if (FileName != StringTable.GetString0() && Path.GetExtension(FileName).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
 			{
 				FileName = ShellUtils.ResolveShortcutPath(FileName, 1000);
 			}
@@ -433,7 +433,7 @@ namespace fenbeTix
 				// archive extension. The || stops evaluating before the assignment when a file
 				// item exists.
 				if (ExtensionRegistry.GetFileItem(Path.GetExtension(FileName).ToLower()) != null ||
-					(cache = archiveReader != null && (ExtensionRegistry.ArchiveExtensions + StringTable.GetString583()).IndexOf(Path.GetExtension(FileName) + StringTable.GetString583(), StringComparison.OrdinalIgnoreCase) != -1))
+					(cache = archiveReader != null && (ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(FileName) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
 				{
 					try
 					{
@@ -464,7 +464,7 @@ namespace fenbeTix
 					}
 					catch (Exception e)
 					{
-						LogMessage(0, true, StringTable.GetString656() + e.Message);
+						LogMessage(0, true, StringTable.String656() + e.Message);
 						LogMessage(0, false, e.StackTrace);
 						try
 						{
@@ -472,16 +472,16 @@ namespace fenbeTix
 						}
 						catch (Exception err)
 						{
-							LogMessage(1, true, StringTable.GetString657() + err.Message);
+							LogMessage(1, true, StringTable.String657() + err.Message);
 							LogMessage(1, false, err.StackTrace);
 						}
 						cachedImage = null;
-						msg = StringTable.GetString658();
+						msg = StringTable.String658();
 					}
 					return cachedImage;
 				}
 			}
-			msg = StringTable.GetString659();
+			msg = StringTable.String659();
 			return cachedImage;
 		}
 
@@ -489,7 +489,7 @@ namespace fenbeTix
 		{
 			int sng = 0;
 			MemoryStream mm = null;
-			if (FileName != StringTable.GetString0() && Path.GetExtension(FileName).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase))
+			if (FileName != StringTable.GetString0() && Path.GetExtension(FileName).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
 			{
 				FileName = ShellUtils.ResolveShortcutPath(FileName, 1000);
 			}
@@ -497,7 +497,7 @@ namespace fenbeTix
 			if (FileName != StringTable.GetString0())
 			{
 				if (ExtensionRegistry.GetFileItem(Path.GetExtension(FileName).ToLower()) != null ||
-					(archiveReader != null && (ExtensionRegistry.ArchiveExtensions + StringTable.GetString583()).IndexOf(Path.GetExtension(FileName) + StringTable.GetString583(), StringComparison.OrdinalIgnoreCase) != -1))
+					(archiveReader != null && (ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(FileName) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
 				{
 					try
 					{
@@ -528,16 +528,16 @@ namespace fenbeTix
 					}
 					catch (Exception e)
 					{
-						LogMessage(0, true, StringTable.GetString660() + e.Message);
+						LogMessage(0, true, StringTable.String660() + e.Message);
 						LogMessage(0, false, e.StackTrace);
 						mm?.Dispose();
 						mm = null;
-						msg = StringTable.GetString658();
+						msg = StringTable.String658();
 					}
 					return mm;
 				}
 			}
-			msg = StringTable.GetString659();
+			msg = StringTable.String659();
 			return mm;
 		}
 
@@ -576,7 +576,7 @@ namespace fenbeTix
 			}
 			catch (Exception e)
 			{
-				LogMessage(0, true, StringTable.GetString661() + e.Message);
+				LogMessage(0, true, StringTable.String661() + e.Message);
 				LogMessage(0, false, e.StackTrace);
 				return null;
 			}
@@ -786,7 +786,7 @@ namespace fenbeTix
 			}
 			catch (Exception e)
 			{
-				LogMessage(0, true, StringTable.GetString662() + e.Message);
+				LogMessage(0, true, StringTable.String662() + e.Message);
 				LogMessage(0, false, e.StackTrace);
 			}
 			return null;
@@ -801,7 +801,7 @@ namespace fenbeTix
 			{
 				bool cache;
 				string filename = ((TreeItem)nodes[Startnum].Tag).FullPath;
-				if (Path.GetExtension(filename).Equals(StringTable.GetString548(), StringComparison.OrdinalIgnoreCase))
+				if (Path.GetExtension(filename).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
 				{
 					string fn;
 					if ((fn = ShellUtils.ResolveShortcutPath(filename, 1000)) != StringTable.GetString0()) filename = fn;
@@ -850,7 +850,7 @@ namespace fenbeTix
 				{
 					// Only names with this one extension are opened. Each one takes the next
 					// openCount value.
-					if (Path.GetExtension(FileData[i]) == StringTable.GetString496())
+					if (Path.GetExtension(FileData[i]) == StringTable.String496())
 					{
 						this.OpenDocument(FileData[i], openCount++);
 					}
@@ -902,7 +902,7 @@ namespace fenbeTix
 			}
 			catch (Exception err)
 			{
-				LogMessage(0, true, StringTable.GetString663() + err.Message);
+				LogMessage(0, true, StringTable.String663() + err.Message);
 				LogMessage(0, false, err.StackTrace);
 			}
 			finally
@@ -969,7 +969,7 @@ namespace fenbeTix
 				}
 				catch (Exception err)
 				{
-					LogMessage(0, true, StringTable.GetString664() + err.Message);
+					LogMessage(0, true, StringTable.String664() + err.Message);
 					LogMessage(0, false, err.StackTrace);
 					rslt = false;
 				}

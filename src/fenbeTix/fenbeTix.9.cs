@@ -96,7 +96,7 @@ namespace fenbeTix
 			// The existence check runs first, so no process is started for a path that has gone.
 			if(!exists)
 				{
-				MessageDialog missingDialog = new MessageDialog(path + Resources.StringTable.GetString665(), Resources.StringTable.GetString0(), Resources.StringTable.GetString666(), UiStyle.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
+				MessageDialog missingDialog = new MessageDialog(path + Resources.StringTable.String665(), Resources.StringTable.GetString0(), Resources.StringTable.String666(), UiStyle.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 				missingDialog.ShowDialog();
 				missingDialog.Dispose();
 				}
@@ -116,9 +116,9 @@ namespace fenbeTix
 					}
 				catch(Exception programError)
 					{
-					LogMessage(0, true, Resources.StringTable.GetString667() + programError.Message);
+					LogMessage(0, true, Resources.StringTable.String667() + programError.Message);
 					LogMessage(0, false, programError.StackTrace);
-					MessageDialog programDialog = new MessageDialog(GetFileName(path) + Resources.StringTable.GetString668(), Resources.StringTable.GetString0(), Resources.StringTable.GetString669(), UiStyle.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
+					MessageDialog programDialog = new MessageDialog(GetFileName(path) + Resources.StringTable.String668(), Resources.StringTable.GetString0(), Resources.StringTable.String669(), UiStyle.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 					programDialog.ShowDialog();
 					programDialog.Dispose();
 					result = false;
@@ -140,9 +140,9 @@ namespace fenbeTix
 					}
 				catch(Exception pathError)
 					{
-					LogMessage(0, true, Resources.StringTable.GetString670() + pathError.Message);
+					LogMessage(0, true, Resources.StringTable.String670() + pathError.Message);
 					LogMessage(0, false, pathError.StackTrace);
-					MessageDialog pathDialog = new MessageDialog(GetFileName(path) + Resources.StringTable.GetString671(), Resources.StringTable.GetString0(), Resources.StringTable.GetString666(), UiStyle.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
+					MessageDialog pathDialog = new MessageDialog(GetFileName(path) + Resources.StringTable.String671(), Resources.StringTable.GetString0(), Resources.StringTable.String666(), UiStyle.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 					pathDialog.ShowDialog();
 					pathDialog.Dispose();
 					result = false;
@@ -174,9 +174,9 @@ namespace fenbeTix
 			else
 				{
 				ItemCatalog.IsDocking = false;
-				LogMessage(0, true, Resources.StringTable.GetString672());
+				LogMessage(0, true, Resources.StringTable.String672());
 				ItemCatalog = previous;
-				MessageDialog errorDialog = new MessageDialog(Resources.StringTable.GetString673(), Resources.StringTable.GetString0(), Resources.StringTable.GetString674(), UiStyle.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
+				MessageDialog errorDialog = new MessageDialog(Resources.StringTable.String673(), Resources.StringTable.GetString0(), Resources.StringTable.String674(), UiStyle.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 				errorDialog.ShowDialog();
 				errorDialog.Dispose();
 				return false;
@@ -192,7 +192,7 @@ namespace fenbeTix
 			bool result = true;
 			OpenDialog.FileName = Resources.StringTable.GetString0();
 			OpenDialog.FilterIndex = 1;
-			OpenDialog.Filter = FileFilter + Resources.StringTable.GetString675();
+			OpenDialog.Filter = FileFilter + Resources.StringTable.String675();
 
 			if(OpenDialog.ShowDialog() == DialogResult.OK && OpenDocument(OpenDialog.FileName, mode))
 				{
@@ -211,7 +211,7 @@ namespace fenbeTix
 			bool proceed = true;
 			if(ItemCatalog.ChangeFlags != 0)
 				{
-				MessageDialog questionDialog = new MessageDialog(GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + Resources.StringTable.GetString676(), Resources.StringTable.GetString677(), Resources.StringTable.GetString678(), Font, SystemIcons.Question, 3, DialogResult.Yes, DialogResult.No, DialogResult.Cancel) { ShowInTaskbar = ShowInTaskbar };
+				MessageDialog questionDialog = new MessageDialog(GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + Resources.StringTable.String676(), Resources.StringTable.String677(), Resources.StringTable.String678(), Font, SystemIcons.Question, 3, DialogResult.Yes, DialogResult.No, DialogResult.Cancel) { ShowInTaskbar = ShowInTaskbar };
 				DialogResult answer = questionDialog.ShowDialog();
 				questionDialog.Dispose();
 				if(answer == DialogResult.Yes)
@@ -238,7 +238,7 @@ namespace fenbeTix
 					{
 					// When listing on save is on, the list view is reset to the root node before
 					// the tree content is replaced.
-					NodeLists[2].ResetItemSource(new List<TreeNode>() { ItemCatalog.Tree.Nodes[0] }, Resources.StringTable.GetString567() + NodeHelper.GetNodeKey(ItemCatalog.Tree.Nodes[0]) + Resources.StringTable.GetString679() + ItemCatalog.Tree.Nodes[0].Text);
+					NodeLists[2].ResetItemSource(new List<TreeNode>() { ItemCatalog.Tree.Nodes[0] }, Resources.StringTable.String567() + NodeHelper.GetNodeKey(ItemCatalog.Tree.Nodes[0]) + Resources.StringTable.String679() + ItemCatalog.Tree.Nodes[0].Text);
 					ItemCatalog.ListedNodes = new List<TreeNode>() { ItemCatalog.Tree.Nodes[0] };
 					}
 				if(result = ItemCatalog.ReadFile(path, null, asNew, mode))
@@ -261,7 +261,7 @@ namespace fenbeTix
 						if(!Directory.Exists(ItemCatalog.AutoExport.Folder))
 
 							{
-							MessageDialog warningDialog = new MessageDialog(path + Resources.StringTable.GetString680(), Resources.StringTable.GetString681(), Resources.StringTable.GetString682(), Font, SystemIcons.Warning, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
+							MessageDialog warningDialog = new MessageDialog(path + Resources.StringTable.String680(), Resources.StringTable.String681(), Resources.StringTable.String682(), Font, SystemIcons.Warning, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 							warningDialog.ShowDialog();
 							warningDialog.Dispose();
 							ItemCatalog.AutoExport.Enabled = false;
@@ -270,7 +270,7 @@ namespace fenbeTix
 					}
 				else
 					{
-					MessageDialog errorDialog = new MessageDialog(path + Resources.StringTable.GetString683(), Resources.StringTable.GetString0(), Resources.StringTable.GetString684(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
+					MessageDialog errorDialog = new MessageDialog(path + Resources.StringTable.String683(), Resources.StringTable.GetString0(), Resources.StringTable.String684(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 					errorDialog.ShowDialog();
 					errorDialog.Dispose();
 					}
@@ -321,7 +321,7 @@ namespace fenbeTix
 						DocumentCounter++;
 						if(ItemCatalog.ShowOpenNotice)
 							{
-							MessageDialog noticeDialog = new MessageDialog(Resources.StringTable.GetString685() + ItemCatalog.Text + Resources.StringTable.GetString686(), Resources.StringTable.GetString0(), Resources.StringTable.GetString687(), Font, SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false) { ShowInTaskbar = ShowInTaskbar };
+							MessageDialog noticeDialog = new MessageDialog(Resources.StringTable.String685() + ItemCatalog.Text + Resources.StringTable.String686(), Resources.StringTable.GetString0(), Resources.StringTable.String687(), Font, SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false) { ShowInTaskbar = ShowInTaskbar };
 							noticeDialog.ShowDialog();
 							noticeDialog.Dispose();
 							}
@@ -363,7 +363,7 @@ namespace fenbeTix
 			{
 			if(!File.Exists(path))
 				{
-				MessageDialog errorDialog = new MessageDialog(path + Resources.StringTable.GetString688(), Resources.StringTable.GetString0(), Resources.StringTable.GetString684(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
+				MessageDialog errorDialog = new MessageDialog(path + Resources.StringTable.String688(), Resources.StringTable.GetString0(), Resources.StringTable.String684(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 				errorDialog.ShowDialog();
 				errorDialog.Dispose();
 				return false;
@@ -549,10 +549,10 @@ namespace fenbeTix
 				{
 				OpenDialog.InitialDirectory = GetDirectoryName(((TreeItem)node.Tag).FullPath);
 				OpenDialog.FileName = GetFileName(((TreeItem)node.Tag).FullPath);
-				OpenDialog.Title = Resources.StringTable.GetString689() + GetFileName(((TreeItem)node.Tag).FullPath) + Resources.StringTable.GetString51();
+				OpenDialog.Title = Resources.StringTable.String689() + GetFileName(((TreeItem)node.Tag).FullPath) + Resources.StringTable.GetString51();
 				OpenDialog.Multiselect = false;
 				OpenDialog.FilterIndex = 1;
-				OpenDialog.Filter = Resources.StringTable.GetString690();
+				OpenDialog.Filter = Resources.StringTable.String690();
 				OpenDialog.RestoreDirectory = true;
 
 				// A same path, compared ignoring case, is treated as no change.
@@ -564,15 +564,15 @@ namespace fenbeTix
 						{
 						// The linked check runs before the external-reference check, and the
 						// second only runs while the answer is still Yes.
-						answer = ItemCatalog.ConfirmLinkedChange(ref askLinked, Resources.StringTable.GetString691(), OpenDialog.FileName, false, false, false, true, null);
+						answer = ItemCatalog.ConfirmLinkedChange(ref askLinked, Resources.StringTable.String691(), OpenDialog.FileName, false, false, false, true, null);
 						}
 					if(checkReferences && answer == DialogResult.Yes)
 						{
-						answer = ItemCatalog.ConfirmExternalChange(ref askExternal, Resources.StringTable.GetString691(), OpenDialog.FileName, false, checkFiles, checkFolders, false, NodeHelper.GetRootNode(node));
+						answer = ItemCatalog.ConfirmExternalChange(ref askExternal, Resources.StringTable.String691(), OpenDialog.FileName, false, checkFiles, checkFolders, false, NodeHelper.GetRootNode(node));
 						}
 					if(answer == DialogResult.Yes)
 						{
-						ItemCatalog.History.Record(Resources.StringTable.GetString692(), ItemCatalog.ChangeFlags, true, node);
+						ItemCatalog.History.Record(Resources.StringTable.String692(), ItemCatalog.ChangeFlags, true, node);
 						((TreeItem)node.Tag).FullPath = OpenDialog.FileName;
 						ItemCatalog.ChangeFlags |= 1;
 						ItemCatalog.UpdateNode(node, true, false, true, 0);
@@ -580,7 +580,7 @@ namespace fenbeTix
 						((TreeItem)node.Tag).Total &= ~1L;
 						((TreeItem)node.Tag).Created |= 4611686018427387904L;
 						ItemCatalog.RefreshItem(node, false, false);
-						ItemCatalog.History.Record(Resources.StringTable.GetString692(), ItemCatalog.ChangeFlags, false, node);
+						ItemCatalog.History.Record(Resources.StringTable.String692(), ItemCatalog.ChangeFlags, false, node);
 						changed = true;
 						}
 					}
@@ -590,7 +590,7 @@ namespace fenbeTix
 				{
 				if(ExtensionRegistry.ShowRelinkHint)
 					{
-					MessageDialog hintDialog = new MessageDialog(Resources.StringTable.GetString693(), Resources.StringTable.GetString0(), Resources.StringTable.GetString694(), Font, SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false, Resources.StringTable.GetString695(), Resources.StringTable.GetString696(), false) { ShowInTaskbar = ShowInTaskbar };
+					MessageDialog hintDialog = new MessageDialog(Resources.StringTable.String693(), Resources.StringTable.GetString0(), Resources.StringTable.String694(), Font, SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false, Resources.StringTable.String695(), Resources.StringTable.String696(), false) { ShowInTaskbar = ShowInTaskbar };
 					hintDialog.ShowDialog();
 					// Ticking the third option in the hint dialog stops the hint from showing
 					// again.
@@ -600,16 +600,16 @@ namespace fenbeTix
 				DirectoryPickerForm picker = new DirectoryPickerForm(node) { ShowInTaskbar = ShowInTaskbar };
 				if(changed = picker.ShowDialog() == DialogResult.OK)
 					{
-					ItemCatalog.History.Record(Resources.StringTable.GetString697(), ItemCatalog.ChangeFlags, true, node);
+					ItemCatalog.History.Record(Resources.StringTable.String697(), ItemCatalog.ChangeFlags, true, node);
 					ItemCatalog.ChangeFlags |= 1;
 					((TreeItem)node.Tag).Total |= 32768;
 					ItemCatalog.RefreshItem(node, false, false);
-					ItemCatalog.History.Record(Resources.StringTable.GetString697(), ItemCatalog.ChangeFlags, false, node);
+					ItemCatalog.History.Record(Resources.StringTable.String697(), ItemCatalog.ChangeFlags, false, node);
 					}
 				}
 			else if((((TreeItem)node.Tag).Created & (4)) == 0)
 				{
-				FolderDialog.Description = Resources.StringTable.GetString698();
+				FolderDialog.Description = Resources.StringTable.String698();
 				FolderDialog.SelectedPath = ((TreeItem)node.Tag).FullPath;
 				FolderDialog.ShowNewFolderButton = false;
 				if(FolderDialog.ShowDialog() == DialogResult.OK
@@ -625,11 +625,11 @@ namespace fenbeTix
 						}
 					if ((ItemCatalog.Features & NodeHelper.ExternalFeature) != 0 && ExtensionRegistry.CheckLinks)
 						{
-						answer = ItemCatalog.ConfirmLinkedChange(ref askLinked, Resources.StringTable.GetString691(), selectedPath, false, true, false, true, null);
+						answer = ItemCatalog.ConfirmLinkedChange(ref askLinked, Resources.StringTable.String691(), selectedPath, false, true, false, true, null);
 						}
 					if(checkReferences && answer == DialogResult.Yes)
 						{
-						answer = ItemCatalog.ConfirmExternalChange(ref askExternal, Resources.StringTable.GetString691(), selectedPath, true, checkFiles, checkFolders, false, NodeHelper.GetRootNode(node));
+						answer = ItemCatalog.ConfirmExternalChange(ref askExternal, Resources.StringTable.String691(), selectedPath, true, checkFiles, checkFolders, false, NodeHelper.GetRootNode(node));
 						}
 					if(answer == DialogResult.Yes)
 						{
@@ -647,7 +647,7 @@ namespace fenbeTix
 									{
 									if(answer == DialogResult.Cancel)
 										{
-										MessageDialog relinkDialog = new MessageDialog(Resources.StringTable.GetString699() + GetFileName(newPath) + Resources.StringTable.GetString700(), Resources.StringTable.GetString701(), Resources.StringTable.GetString702(), Font, SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No) { ShowInTaskbar = ShowInTaskbar };
+										MessageDialog relinkDialog = new MessageDialog(Resources.StringTable.String699() + GetFileName(newPath) + Resources.StringTable.String700(), Resources.StringTable.String701(), Resources.StringTable.String702(), Font, SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No) { ShowInTaskbar = ShowInTaskbar };
 										answer = relinkDialog.ShowDialog();
 										relinkDialog.Dispose();
 										}
@@ -661,13 +661,13 @@ namespace fenbeTix
 							// the new location.
 							node.Nodes.Clear();
 							}
-						ItemCatalog.History.Record(Resources.StringTable.GetString703(), ItemCatalog.ChangeFlags, true, node);
+						ItemCatalog.History.Record(Resources.StringTable.String703(), ItemCatalog.ChangeFlags, true, node);
 						ItemCatalog.ChangeFlags |= 1;
 						((TreeItem)node.Tag).FullPath = FolderDialog.SelectedPath;
 						ItemCatalog.UpdateNode(node, true, false, true, 0);
 						((TreeItem)node.Tag).Total |= 32768;
 						ItemCatalog.RefreshItem(node, false, false);
-						ItemCatalog.History.Record(Resources.StringTable.GetString703(), ItemCatalog.ChangeFlags, false, node);
+						ItemCatalog.History.Record(Resources.StringTable.String703(), ItemCatalog.ChangeFlags, false, node);
 						changed = true;
 						}
 					}
@@ -687,11 +687,11 @@ namespace fenbeTix
 			bool result = true;
 			OpenDialog.FileName = Resources.StringTable.GetString0();
 			OpenDialog.FilterIndex = 1;
-			OpenDialog.Title = Resources.StringTable.GetString704();
-			OpenDialog.Filter = FileFilter + Resources.StringTable.GetString675();
+			OpenDialog.Title = Resources.StringTable.String704();
+			OpenDialog.Filter = FileFilter + Resources.StringTable.String675();
 			if(OpenDialog.ShowDialog() == DialogResult.OK)
 				{
-				MessageDialog questionDialog = new MessageDialog(Resources.StringTable.GetString705() + node.Text + Resources.StringTable.GetString706() + GetFileName(OpenDialog.FileName) + Resources.StringTable.GetString707(), Resources.StringTable.GetString708(), Resources.StringTable.GetString704(), Font, SystemIcons.Question, 2, DialogResult.None, DialogResult.Yes, DialogResult.No)
+				MessageDialog questionDialog = new MessageDialog(Resources.StringTable.String705() + node.Text + Resources.StringTable.String706() + GetFileName(OpenDialog.FileName) + Resources.StringTable.String707(), Resources.StringTable.String708(), Resources.StringTable.String704(), Font, SystemIcons.Question, 2, DialogResult.None, DialogResult.Yes, DialogResult.No)
 					{ ShowInTaskbar = ShowInTaskbar
 					};
 				DialogResult answer = questionDialog.ShowDialog();
@@ -700,7 +700,7 @@ namespace fenbeTix
 					{
 					if(!(result = ItemCatalog.ReadFile(OpenDialog.FileName, node, merge, mode)))
 						{
-						MessageDialog errorDialog = new MessageDialog(OpenDialog.FileName + Resources.StringTable.GetString709(), Resources.StringTable.GetString0(), Resources.StringTable.GetString710(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
+						MessageDialog errorDialog = new MessageDialog(OpenDialog.FileName + Resources.StringTable.String709(), Resources.StringTable.GetString0(), Resources.StringTable.String710(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 						errorDialog.ShowDialog();
 						errorDialog.Dispose();
 						}
@@ -714,8 +714,8 @@ namespace fenbeTix
 		/// </summary>
 		public bool SaveDocumentAs()
 			{
-			SaveDialog.DefaultExt = Resources.StringTable.GetString711();
-			SaveDialog.Title = Resources.StringTable.GetString712() + GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + Resources.StringTable.GetString51();
+			SaveDialog.DefaultExt = Resources.StringTable.String711();
+			SaveDialog.Title = Resources.StringTable.String712() + GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + Resources.StringTable.GetString51();
 			// Kind 0 marks a document never saved to disk, which starts in the application folder.
 			if(((TreeItem)ItemCatalog.Tree.Tag).Kind != 0)
 				{
@@ -727,7 +727,7 @@ namespace fenbeTix
 				}
 			SaveDialog.FileName = GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath);
 			SaveDialog.FilterIndex = 1;
-			SaveDialog.Filter = FileFilter + Resources.StringTable.GetString675();
+			SaveDialog.Filter = FileFilter + Resources.StringTable.String675();
 
 			if(SaveDialog.ShowDialog() == DialogResult.OK)
 				{
@@ -743,7 +743,7 @@ namespace fenbeTix
 						&& GetDirectoryName(((TreeItem)ItemCatalog.Tree.Tag).FullPath).ToLower() != GetDirectoryName(SaveDialog.FileName).ToLower())
 						{
 						DialogResult answer = DialogResult.Yes;
-						MessageDialog questionDialog = new MessageDialog(Resources.StringTable.GetString713(), Resources.StringTable.GetString677(), Resources.StringTable.GetString714(), Font, SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No)
+						MessageDialog questionDialog = new MessageDialog(Resources.StringTable.String713(), Resources.StringTable.String677(), Resources.StringTable.String714(), Font, SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No)
 							{
 							ShowInTaskbar = ShowInTaskbar
 							};
@@ -790,7 +790,7 @@ namespace fenbeTix
 				PendingNodePath = Resources.StringTable.GetString0();
 				if(!(saved = ItemCatalog.WriteFile(((TreeItem)ItemCatalog.Tree.Tag).FullPath, null, true)))
 					{
-					MessageDialog errorDialog = new MessageDialog(GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + Resources.StringTable.GetString715(), Resources.StringTable.GetString0(), Resources.StringTable.GetString716(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
+					MessageDialog errorDialog = new MessageDialog(GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + Resources.StringTable.String715(), Resources.StringTable.GetString0(), Resources.StringTable.String716(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 					errorDialog.ShowDialog();
 					errorDialog.Dispose();
 					}
@@ -809,18 +809,18 @@ namespace fenbeTix
 		/// </summary>
 		public bool SaveNodeAs(TreeNode node)
 			{
-			SaveDialog.Title = Resources.StringTable.GetString717();
-			SaveDialog.DefaultExt = Resources.StringTable.GetString711();
+			SaveDialog.Title = Resources.StringTable.String717();
+			SaveDialog.DefaultExt = Resources.StringTable.String711();
 			SaveDialog.InitialDirectory = GetDirectoryName(((TreeItem)ItemCatalog.Tree.Tag).FullPath);
-			SaveDialog.FileName = Resources.StringTable.GetString718();
+			SaveDialog.FileName = Resources.StringTable.String718();
 			SaveDialog.FilterIndex = 1;
-			SaveDialog.Filter = FileFilter + Resources.StringTable.GetString675();
+			SaveDialog.Filter = FileFilter + Resources.StringTable.String675();
 			if(SaveDialog.ShowDialog() == DialogResult.OK)
 				{
 				NodeHelper existing = FindTreeForPath(SaveDialog.FileName, ItemCatalog);
 				if(existing == null)
 					{
-					MessageDialog questionDialog = new MessageDialog(Resources.StringTable.GetString719() + node.Text + Resources.StringTable.GetString720() + GetFileName(SaveDialog.FileName) + Resources.StringTable.GetString721(), Resources.StringTable.GetString722(), Resources.StringTable.GetString717(), Font, SystemIcons.Question, 2, DialogResult.None, DialogResult.Yes, DialogResult.No) 
+					MessageDialog questionDialog = new MessageDialog(Resources.StringTable.String719() + node.Text + Resources.StringTable.String720() + GetFileName(SaveDialog.FileName) + Resources.StringTable.String721(), Resources.StringTable.String722(), Resources.StringTable.String717(), Font, SystemIcons.Question, 2, DialogResult.None, DialogResult.Yes, DialogResult.No) 
 						{ ShowInTaskbar = ShowInTaskbar };
 					DialogResult answer = questionDialog.ShowDialog();
 					questionDialog.Dispose();
@@ -849,13 +849,13 @@ namespace fenbeTix
 			{
 			TreeNode added = null;
 			OpenDialog.FileName = Resources.StringTable.GetString0();
-			OpenDialog.Title = Resources.StringTable.GetString723();
+			OpenDialog.Title = Resources.StringTable.String723();
 			OpenDialog.Multiselect = true;
 			OpenDialog.FilterIndex = 1;
 			// Turning off DereferenceLinks keeps shortcut files as they are instead of their
 			// targets.
 			OpenDialog.DereferenceLinks = false;
-			OpenDialog.Filter = Resources.StringTable.GetString690();
+			OpenDialog.Filter = Resources.StringTable.String690();
 			if(OpenDialog.ShowDialog() == DialogResult.OK)
 				{
 				Dictionary<ulong, List<ClassDataControl.NodeEntry>> entriesById = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
@@ -893,26 +893,26 @@ namespace fenbeTix
 		/// </summary>
 		public TreeNode AddFolder(TreeNode parent, List<ulong> ids, int mode)
 			{
-			FolderDialog.Description = Resources.StringTable.GetString724();
+			FolderDialog.Description = Resources.StringTable.String724();
 			FolderDialog.ShowNewFolderButton = false;
 			if(FolderDialog.ShowDialog() == DialogResult.OK
-				&& ConfirmOutsideFolder(FolderDialog.SelectedPath, Resources.StringTable.GetString725(), true, false) != -1)
+				&& ConfirmOutsideFolder(FolderDialog.SelectedPath, Resources.StringTable.String725(), true, false) != -1)
 				{
 
-				int historyId = ItemCatalog.History.Record(Resources.StringTable.GetString726(), ItemCatalog.ChangeFlags, true, parent).Id;
+				int historyId = ItemCatalog.History.Record(Resources.StringTable.String726(), ItemCatalog.ChangeFlags, true, parent).Id;
 				int previousFlags = ItemCatalog.ChangeFlags;
 				List<string> paths = new List<string>();
 				List<TreeNode> parents = new List<TreeNode>();
 				paths.Add(FolderDialog.SelectedPath);
 				parents.Add(parent);
-				if(ShowModalChoice(0, parents, ExtensionRegistry.IncludeSubfolders ? 0 : -1, true, paths, Resources.StringTable.GetString727(), Resources.StringTable.GetString728(), false, null, ids, mode) == DialogResult.Cancel)
+				if(ShowModalChoice(0, parents, ExtensionRegistry.IncludeSubfolders ? 0 : -1, true, paths, Resources.StringTable.String727(), Resources.StringTable.String728(), false, null, ids, mode) == DialogResult.Cancel)
 					{
 					ItemCatalog.ChangeFlags = previousFlags;
 					ItemCatalog.History.Restore(historyId);
 					}
 				else
 					{
-					ItemCatalog.History.Record(Resources.StringTable.GetString726(), ItemCatalog.ChangeFlags, false, parent);
+					ItemCatalog.History.Record(Resources.StringTable.String726(), ItemCatalog.ChangeFlags, false, parent);
 					}
 				return parent;
 				}

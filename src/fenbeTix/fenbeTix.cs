@@ -33,33 +33,33 @@ namespace fenbeTix
                 {
                     // Arguments are told apart by file extension or by an exact, case-sensitive
                     // string match. An argument matching none of these is ignored in this pass.
-                    if (Path.GetExtension(args[index]) == StringTable.GetString480())
+                    if (Path.GetExtension(args[index]) == StringTable.String480())
                     {
                         AppSettings.DatabasePath = args[index];
                     }
-                    else if (Path.GetExtension(args[index]) == StringTable.GetString481())
+                    else if (Path.GetExtension(args[index]) == StringTable.String481())
                     {
                         commandLineImport = args[index];
                     }
-                    else if (args[index] == StringTable.GetString482())
+                    else if (args[index] == StringTable.String482())
                     {
                         commandLineSwitch = true;
                     }
-                    else if (args[index] == StringTable.GetString483())
+                    else if (args[index] == StringTable.String483())
                     {
                         Bootstrap.ShowDialogs = true;
                     }
-                    else if (args[index] == StringTable.GetString484())
+                    else if (args[index] == StringTable.String484())
                     {
                         Bootstrap.ReservedFlag = true;
                     }
-                    else if (args[index] == StringTable.GetString485())
+                    else if (args[index] == StringTable.String485())
                     {
                         Bootstrap.LoggingEnabled = true;
                         // The log line reads ReservedFlag and ShowDialogs at the moment this
                         // switch is parsed, so flags placed after it on the command line are not
                         // reflected in the message.
-                        Bootstrap.WriteLog(Bootstrap.ShowDialogs, appTitle + StringTable.GetString486() + (Bootstrap.ReservedFlag ? StringTable.GetString487() : StringTable.GetString0()) + StringTable.GetString488(), false);
+                        Bootstrap.WriteLog(Bootstrap.ShowDialogs, appTitle + StringTable.String486() + (Bootstrap.ReservedFlag ? StringTable.String487() : StringTable.GetString0()) + StringTable.String488(), false);
                     }
                 }
             }
@@ -112,7 +112,7 @@ namespace fenbeTix
             // the saved layout so the default layout is loaded further down.
             if (AppSettings.Version <= 21700)
             {
-                MessageDialog dialog = new MessageDialog(StringTable.GetString489(), StringTable.GetString490(), StringTable.GetString491(), Font, SystemIcons.Warning, 2, DialogResult.None, DialogResult.Abort, DialogResult.Yes);
+                MessageDialog dialog = new MessageDialog(StringTable.String489(), StringTable.String490(), StringTable.String491(), Font, SystemIcons.Warning, 2, DialogResult.None, DialogResult.Abort, DialogResult.Yes);
                 if (dialog.ShowDialog() == DialogResult.Abort)
                 {
                     Environment.Exit(0);
@@ -146,7 +146,7 @@ namespace fenbeTix
             // path is not checked again.
             if (!Directory.Exists(AppSettings.DataFolder))
             {
-                MessageDialog dialog = new MessageDialog(StringTable.GetString492() + AppSettings.DataFolder + StringTable.GetString493(), StringTable.GetString0(), StringTable.GetString494(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+                MessageDialog dialog = new MessageDialog(StringTable.String492() + AppSettings.DataFolder + StringTable.String493(), StringTable.GetString0(), StringTable.String494(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                 {
                     ShowInTaskbar = ShowInTaskbar
                 };
@@ -225,16 +225,16 @@ namespace fenbeTix
             pathRegistry.ClearAll();
             if (args.Length > 1)
             {
-                statusDialog.SetTitle(StringTable.GetString495());
+                statusDialog.SetTitle(StringTable.String495());
                 for (int index = 1; index < args.Length; index++)
                 {
-                    if (Path.GetExtension(args[index]) == StringTable.GetString496())
+                    if (Path.GetExtension(args[index]) == StringTable.String496())
                     {
                         // Duplicates are caught only by exact string equality, so the same file
                         // written with a different path spelling is not detected.
                         if (firstFile == args[index] || extraSources.ContainsKey(args[index]))
                         {
-                            MessageDialog dialog = new MessageDialog(Path.GetFileName(args[index]) + StringTable.GetString497(), StringTable.GetString0(), StringTable.GetString498(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+                            MessageDialog dialog = new MessageDialog(Path.GetFileName(args[index]) + StringTable.String497(), StringTable.GetString0(), StringTable.String498(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                             {
                                 ShowInTaskbar = ShowInTaskbar
                             };
@@ -287,12 +287,12 @@ namespace fenbeTix
             // the list is saved again.
             if (AppSettings.ReopenFiles && !anyLoaded)
             {
-                statusDialog.SetTitle(StringTable.GetString499());
+                statusDialog.SetTitle(StringTable.String499());
                 foreach (string file in AppSettings.OpenFiles)
                 {
                     if (firstFile == file || extraSources.ContainsKey(file))
                     {
-                        MessageDialog dialog = new MessageDialog(Path.GetFileName(file) + StringTable.GetString497(), StringTable.GetString0(), StringTable.GetString498(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+                        MessageDialog dialog = new MessageDialog(Path.GetFileName(file) + StringTable.String497(), StringTable.GetString0(), StringTable.String498(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                         {
                             ShowInTaskbar = ShowInTaskbar
                         };
@@ -375,9 +375,9 @@ namespace fenbeTix
             // reported to the user and then treated as empty.
             if (AppSettings.LayoutXml != StringTable.GetString0())
             {
-                if (AppSettings.LayoutXml == StringTable.GetString500())
+                if (AppSettings.LayoutXml == StringTable.String500())
                 {
-                    MessageDialog dialog = new MessageDialog(StringTable.GetString501(), StringTable.GetString0(), StringTable.GetString502(), Font, SystemIcons.Exclamation, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+                    MessageDialog dialog = new MessageDialog(StringTable.String501(), StringTable.GetString0(), StringTable.String502(), Font, SystemIcons.Exclamation, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                     {
                         ShowInTaskbar = ShowInTaskbar
                     };
@@ -656,7 +656,7 @@ namespace fenbeTix
             // program shows the database path and exits.
             if (!AppSettings.Verify())
             {
-                MessageDialog dialog = new MessageDialog(AppSettings.DatabasePath + StringTable.GetString503(), StringTable.GetString504(), StringTable.GetString505(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+                MessageDialog dialog = new MessageDialog(AppSettings.DatabasePath + StringTable.String503(), StringTable.String504(), StringTable.String505(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                 {
                     ShowInTaskbar = ShowInTaskbar
                 };
@@ -718,7 +718,7 @@ namespace fenbeTix
         /// </summary>
         public static void EnableDoubleBuffering(System.Windows.Forms.Control control)
         {
-            (control).GetType().InvokeMember(StringTable.GetString506(), System.Reflection.BindingFlags.SetProperty | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, control, new object[] { true });
+            (control).GetType().InvokeMember(StringTable.String506(), System.Reflection.BindingFlags.SetProperty | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, control, new object[] { true });
         }
         /// <summary>
         /// Maps a saved pair of layout keys to the live window. Both keys must match exactly, and

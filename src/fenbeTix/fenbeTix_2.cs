@@ -112,7 +112,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
 
         // Tag holds the slot index so a handler can tell which entry was chosen. Indexes outside 0
         // to 15 are ignored.
-        item.Text = text.Replace(StringTable.GetString539(), StringTable.GetString540());
+        item.Text = text.Replace(StringTable.String539(), StringTable.String540());
         item.Visible = visible;
         item.Tag = index;
     }
@@ -266,7 +266,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
         }
 
         // Indexes outside 0 to 19 are ignored. The image may be null for a hidden slot.
-        item.Text = text.Replace(StringTable.GetString539(), StringTable.GetString540());
+        item.Text = text.Replace(StringTable.String539(), StringTable.String540());
         item.Visible = visible;
         item.Enabled = enabled;
         item.Image = image;
@@ -316,7 +316,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             }
         } catch (System.Exception ex) {
             // ログファイルにエラーを出力する
-            LogMessage(0, true, (StringTable.GetString541() + ex.Message));
+            LogMessage(0, true, (StringTable.String541() + ex.Message));
             LogMessage(0, false, ex.StackTrace);
             // On any failure the view is not returned; the caller receives null.
             return null;
@@ -340,7 +340,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
                 }
             } catch (System.Exception ex) {
                 // ログファイルにエラーを出力する
-                LogMessage(0, true, (StringTable.GetString542() + ex.Message));
+                LogMessage(0, true, (StringTable.String542() + ex.Message));
                 LogMessage(0, false, ex.StackTrace);
             }
         }
@@ -359,7 +359,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
                 if (i < AppSettings.FileCount) {
                     // ファイルが存在しない場合エラーメッセージを表示する
                     if (!(exists = System.IO.File.Exists(AppSettings.FilePaths[i]))) {
-                        MessageDialog dialog = new MessageDialog((StringTable.GetString543() + System.IO.Path.GetFileName(AppSettings.FilePaths[i]) + StringTable.GetString544()), StringTable.GetString0(), StringTable.GetString545(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                        MessageDialog dialog = new MessageDialog((StringTable.String543() + System.IO.Path.GetFileName(AppSettings.FilePaths[i]) + StringTable.String544()), StringTable.GetString0(), StringTable.String545(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                         dialog.ShowInTaskbar = ShowInTaskbar;
                         dialog.ShowDialog();
                         dialog.Dispose();
@@ -374,7 +374,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             }
             // With no files, slot 0 is reused to show a disabled placeholder text.
             if (AppSettings.FileCount == 0) {
-                this.SetToolButton(0, StringTable.GetString546(), null, true, false);
+                this.SetToolButton(0, StringTable.String546(), null, true, false);
             }
         }
     }
@@ -488,7 +488,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             }
         }
 
-        item.Text = text.Replace(StringTable.GetString539(), StringTable.GetString540());
+        item.Text = text.Replace(StringTable.String539(), StringTable.String540());
         item.Visible = visible;
         item.Enabled = enabled;
         item.Image = image;
@@ -604,7 +604,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             }
         }
 
-        item.Text = text.Replace(StringTable.GetString539(), StringTable.GetString540());
+        item.Text = text.Replace(StringTable.String539(), StringTable.String540());
         item.Visible = visible;
         item.Enabled = enabled;
         item.Image = image;
@@ -615,11 +615,11 @@ public partial class fenbeTix : System.Windows.Forms.Form
         // The extension is lower-cased, so the comparisons below ignore case. A path with no
         // extension yields an empty string.
         string extension = System.IO.Path.GetExtension(path).ToLower();
-        if (((extension == StringTable.GetString547()) || (extension == StringTable.GetString312()) || (extension == StringTable.GetString548()) || (extension == StringTable.GetString549()))) {
+        if (((extension == StringTable.String547()) || (extension == StringTable.GetString312()) || (extension == StringTable.String548()) || (extension == StringTable.String549()))) {
             return System.IO.Path.GetFileName(path);
         }
         // ファイルの種類名と拡張子を結合して返す
-        return (GetFileTypeName(path) + StringTable.GetString550() + extension + StringTable.GetString51());
+        return (GetFileTypeName(path) + StringTable.String550() + extension + StringTable.GetString51());
     }
 
     public string GetClipboardPath() {
@@ -638,7 +638,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
                         return paths[0];
                     }
                 } else if (!(quietMode)) {
-                    MessageDialog dialog = new MessageDialog(StringTable.GetString551(), StringTable.GetString0(), StringTable.GetString552(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                    MessageDialog dialog = new MessageDialog(StringTable.String551(), StringTable.GetString0(), StringTable.String552(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                     dialog.ShowInTaskbar = ShowInTaskbar;
                     dialog.ShowDialog();
                     dialog.Dispose();
@@ -646,10 +646,10 @@ public partial class fenbeTix : System.Windows.Forms.Form
             }
         } catch (System.Exception ex) {
             // ログファイルにエラーを出力する
-            LogMessage(0, true, (StringTable.GetString553() + ex.Message));
+            LogMessage(0, true, (StringTable.String553() + ex.Message));
             LogMessage(0, false, ex.StackTrace);
             if (!(quietMode)) {
-                MessageDialog dialog = new MessageDialog((StringTable.GetString554() + ex.Message), StringTable.GetString0(), StringTable.GetString552(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                MessageDialog dialog = new MessageDialog((StringTable.String554() + ex.Message), StringTable.GetString0(), StringTable.String552(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                 dialog.ShowInTaskbar = ShowInTaskbar;
                 dialog.ShowDialog();
                 dialog.Dispose();
@@ -674,7 +674,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             return image;
         } catch (System.Exception ex) {
             // ログファイルにエラーを出力する
-            LogMessage(0, true, (StringTable.GetString555() + ex.Message));
+            LogMessage(0, true, (StringTable.String555() + ex.Message));
         }
         return null;
     }
@@ -773,7 +773,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             return image;
         } catch (System.Exception ex) {
             // ログファイルにエラーを出力する
-            LogMessage(0, true, (StringTable.GetString556() + ex.Message));
+            LogMessage(0, true, (StringTable.String556() + ex.Message));
         }
         return null;
     }
@@ -790,7 +790,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             info.Refresh();
             // The time part is padded on the left to 6 characters with '0', so every time has the
             // same width.
-            return ((StringTable.GetString557() + info.LastWriteTime.ToShortDateString().Replace(StringTable.GetString19(), StringTable.GetString0()) + StringTable.GetString558() + info.LastWriteTime.ToLongTimeString().Replace(StringTable.GetString559(), StringTable.GetString0()).PadLeft(6, '0') + StringTable.GetString560() + info.Length.ToString() + StringTable.GetString20() + System.IO.Path.GetFileName(path).ToLower()));
+            return ((StringTable.String557() + info.LastWriteTime.ToShortDateString().Replace(StringTable.GetString19(), StringTable.GetString0()) + StringTable.String558() + info.LastWriteTime.ToLongTimeString().Replace(StringTable.String559(), StringTable.GetString0()).PadLeft(6, '0') + StringTable.String560() + info.Length.ToString() + StringTable.GetString20() + System.IO.Path.GetFileName(path).ToLower()));
         }
         return StringTable.GetString0();
     }
@@ -822,7 +822,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             }
         // 未登録の場合
         } else {
-            this.SetHistoryButton(0, StringTable.GetString546(), null, true, false);
+            this.SetHistoryButton(0, StringTable.String546(), null, true, false);
         }
     }
 
@@ -918,7 +918,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             }
         }
 
-        item.Text = text.Replace(StringTable.GetString539(), StringTable.GetString540());
+        item.Text = text.Replace(StringTable.String539(), StringTable.String540());
         item.Visible = visible;
         item.Enabled = enabled;
         item.Tag = index;
@@ -1076,10 +1076,10 @@ public partial class fenbeTix : System.Windows.Forms.Form
                     node.Remove();
                 }
             }
-            title = (StringTable.GetString561() + pageNumber.ToString() + StringTable.GetString496());
+            title = (StringTable.String561() + pageNumber.ToString() + StringTable.String496());
             ItemCatalog.Tree.PathSeparator = StringTable.GetString20();
             ItemCatalog.Tree.Tag = ItemCatalog.CreateTag(null, nodeId, 0, 0, 1, 33554432, new ViewSettings(), 0, title, DateTime.Now.ToBinary(), 0, StringTable.GetString0(), System.IO.FileAttributes.Normal, ItemCatalog, null, 0, StringTable.GetString0());
-            ItemCatalog.Tree.Nodes[0].Text = StringTable.GetString562();
+            ItemCatalog.Tree.Nodes[0].Text = StringTable.String562();
             ItemCatalog.Tree.Nodes[0].Tag = ItemCatalog.CreateTag(ItemCatalog.Tree.Nodes[0], nodeId, 0, 0, 0, 33554432, new ViewSettings(), 0, StringTable.GetString0(), 0, 0, StringTable.GetString0(), System.IO.FileAttributes.Normal, null, null, 0, StringTable.GetString0());
             ItemCatalog.Tree.Nodes[0].ForeColor = AppSettings.RootNodeColor;
             System.Windows.Forms.TreeNode rootNode = ItemCatalog.Tree.Nodes[0];
@@ -1094,7 +1094,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             ItemCatalog.Tree.ShowLines = !((ItemCatalog.Tree.FullRowSelect = AppSettings.FullRowSelect));
             ItemCatalog.Tree.DrawMode = AppSettings.OwnerDrawTree ? System.Windows.Forms.TreeViewDrawMode.OwnerDrawText : System.Windows.Forms.TreeViewDrawMode.Normal;
             ItemCatalog.Tree.BackColor = AppSettings.TreeBackColor;
-            ((DockForm)ItemCatalog).TabText = ItemCatalog.Text = (StringTable.GetString561() + pageNumber.ToString());
+            ((DockForm)ItemCatalog).TabText = ItemCatalog.Text = (StringTable.String561() + pageNumber.ToString());
             ItemCatalog.ScrollPosition = 0;
             ItemCatalog.VisitedNodes.Clear();
             ItemCatalog.MarkedNodes.Clear();
@@ -1140,7 +1140,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             // The path comparison ignores case. The first matching page other than excluded is
             // returned after a dialog is shown.
             if (string.Equals(((TreeItem)page.Tree.Tag).FullPath, path, System.StringComparison.OrdinalIgnoreCase) && (page != excluded)) {
-                MessageDialog dialog = new MessageDialog((System.IO.Path.GetFileName(path) + StringTable.GetString563()), StringTable.GetString0(), StringTable.GetString564(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                MessageDialog dialog = new MessageDialog((System.IO.Path.GetFileName(path) + StringTable.String563()), StringTable.GetString0(), StringTable.String564(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                 dialog.ShowInTaskbar = ShowInTaskbar;
                 dialog.ShowDialog();
                 dialog.Dispose();
@@ -1223,18 +1223,18 @@ public partial class fenbeTix : System.Windows.Forms.Form
         // The replacements run in this order and each one sees the output of the ones before it.
         // The step that produces GetString191 comes after the step that rewrites GetString191, so
         // its output survives. Reordering these lines changes the result.
-        text = text.Replace(StringTable.GetString550(), StringTable.GetString565());
-        text = text.Replace(StringTable.GetString51(), StringTable.GetString566());
-        text = text.Replace(StringTable.GetString567(), StringTable.GetString568());
-        text = text.Replace(StringTable.GetString569(), StringTable.GetString570());
-        text = text.Replace(StringTable.GetString571(), StringTable.GetString572());
-        text = text.Replace(StringTable.GetString573(), StringTable.GetString574());
-        text = text.Replace(StringTable.GetString575(), StringTable.GetString576());
-        text = text.Replace(StringTable.GetString577(), StringTable.GetString578());
-        text = text.Replace(StringTable.GetString191(), StringTable.GetString579());
-        text = text.Replace(StringTable.GetString580(), StringTable.GetString581());
-        text = text.Replace(StringTable.GetString582(), StringTable.GetString191());
-        text = text.Replace(StringTable.GetString583(), StringTable.GetString577());
+        text = text.Replace(StringTable.String550(), StringTable.String565());
+        text = text.Replace(StringTable.GetString51(), StringTable.String566());
+        text = text.Replace(StringTable.String567(), StringTable.String568());
+        text = text.Replace(StringTable.String569(), StringTable.String570());
+        text = text.Replace(StringTable.String571(), StringTable.String572());
+        text = text.Replace(StringTable.String573(), StringTable.String574());
+        text = text.Replace(StringTable.String575(), StringTable.String576());
+        text = text.Replace(StringTable.String577(), StringTable.String578());
+        text = text.Replace(StringTable.GetString191(), StringTable.String579());
+        text = text.Replace(StringTable.String580(), StringTable.String581());
+        text = text.Replace(StringTable.String582(), StringTable.GetString191());
+        text = text.Replace(StringTable.String583(), StringTable.String577());
         return text;
     }
 
@@ -1255,7 +1255,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
         }
         // The wrapping strings are added after normalization, so NormalizeSearchText never
         // rewrites them, even when raw is false.
-        pattern = StringTable.GetString550() + pattern + StringTable.GetString51();
+        pattern = StringTable.String550() + pattern + StringTable.GetString51();
         try {
             // The result is true when either test differs from invert. With invert false, it is
             // true if the regex matches or the input equals the wrapped pattern. With invert true,
@@ -1265,7 +1265,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             return ((MatchWithTimeout(input, pattern, options) != invert || string.Compare(input, pattern, (options == RegexOptions.IgnoreCase)) == 0 != invert));
         } catch (System.Exception ex) {
             // ログファイルにエラーを出力する
-            LogMessage(0, true, (StringTable.GetString584() + ex.Message));
+            LogMessage(0, true, (StringTable.String584() + ex.Message));
             LogMessage(0, false, ex.StackTrace);
         }
         return false;
@@ -1304,7 +1304,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
     /// <param name="maxPower">単位の最大段数</param>
     /// <returns>文字列</returns>
     public static string FormatFileSize(float size, int divisor, string format, int maxPower) {
-        string[] units = new string[] { StringTable.GetString0(), StringTable.GetString42(), StringTable.GetString44(), StringTable.GetString46(), StringTable.GetString585(), StringTable.GetString586(), StringTable.GetString587(), StringTable.GetString588(), StringTable.GetString589() };
+        string[] units = new string[] { StringTable.GetString0(), StringTable.GetString42(), StringTable.GetString44(), StringTable.GetString46(), StringTable.String585(), StringTable.String586(), StringTable.String587(), StringTable.String588(), StringTable.String589() };
         int power = 0;
         // The do-while always divides at least once, so power is at least 1 and units[0] is never
         // used. For example, size 1536, divisor 1024 and maxPower 8 give 1.5 with units[1]. A size
@@ -1318,7 +1318,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             size = 1;
         }
         // A power beyond the unit table falls back to GetString591 instead of going out of range.
-        return string.Format(StringTable.GetString590(), size.ToString(format), (power < units.Length ? units[power] : StringTable.GetString591()));
+        return string.Format(StringTable.String590(), size.ToString(format), (power < units.Length ? units[power] : StringTable.String591()));
     }
 
     public static char IntToChar(int value) {
@@ -1356,17 +1356,17 @@ public partial class fenbeTix : System.Windows.Forms.Form
                 key = Registry.ClassesRoot.OpenSubKey(extension);
                 // 登録がない場合は拡張子から名前を作る
                 if (key == null || (className = (string)key.GetValue(StringTable.GetString0())) == null) {
-                    return extension.Substring(1).ToUpper() + StringTable.GetString592();
+                    return extension.Substring(1).ToUpper() + StringTable.String592();
                 }
                 // A class name with no subkey or no default value uses the same fallback as a
                 // missing extension.
                 if ((typeName = (string)Registry.ClassesRoot.OpenSubKey(className)?.GetValue(StringTable.GetString0())) == null) {
-                    return extension.Substring(1).ToUpper() + StringTable.GetString592();
+                    return extension.Substring(1).ToUpper() + StringTable.String592();
                 }
                 return typeName;
             } catch (System.Exception ex) {
                 // ログファイルにエラーを出力する
-                LogMessage(0, true, (StringTable.GetString593() + ex.Message));
+                LogMessage(0, true, (StringTable.String593() + ex.Message));
                 LogMessage(0, false, ex.StackTrace);
             }
         }

@@ -59,7 +59,7 @@ public partial class fenbeTix
                 catch (System.Exception ex)
                 {
                     // エラーメッセージ
-                    LogMessage(0, true, StringTable.GetString507() + ex.Message);
+                    LogMessage(0, true, StringTable.String507() + ex.Message);
                     // Removing the entry after a failure keeps the loop from retrying the same
                     // explorer forever.
                     LogMessage(0, false, ex.StackTrace);
@@ -100,7 +100,7 @@ public partial class fenbeTix
                 catch (System.Exception ex)
                 {
                     // エラーメッセージ
-                    LogMessage(0, true, StringTable.GetString508() + ex.Message);
+                    LogMessage(0, true, StringTable.String508() + ex.Message);
                     LogMessage(0, false, ex.StackTrace);
 
                     // コレクションに残っていれば削除する
@@ -139,7 +139,7 @@ public partial class fenbeTix
                 catch (System.Exception ex)
                 {
                     // エラーメッセージ
-                    LogMessage(0, true, StringTable.GetString509() + ex.Message);
+                    LogMessage(0, true, StringTable.String509() + ex.Message);
                     LogMessage(0, false, ex.StackTrace);
 
                     // コレクションに残っていれば削除する
@@ -245,7 +245,7 @@ public partial class fenbeTix
                 // ウィンドウの数が減っていなければ、エラー
                 if (remaining == nodeForms.Count)
                 {
-                    var dialog = new MessageDialog(StringTable.GetString510(), StringTable.GetString0(), StringTable.GetString502(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+                    var dialog = new MessageDialog(StringTable.String510(), StringTable.GetString0(), StringTable.String502(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                     {
                         ShowInTaskbar = this.ShowInTaskbar
                     };
@@ -580,7 +580,7 @@ public partial class fenbeTix
                 }
                 else
                 {
-                    AppSettings.LayoutXml = StringTable.GetString500();
+                    AppSettings.LayoutXml = StringTable.String500();
                 }
 
                 AppSettings.SessionValue = sessionValue;
@@ -611,7 +611,7 @@ public partial class fenbeTix
                         catch (System.Exception ex)
                         {
                             // エラーメッセージ
-                            LogMessage(0, true, StringTable.GetString511() + ex.Message);
+                            LogMessage(0, true, StringTable.String511() + ex.Message);
                             LogMessage(0, false, ex.StackTrace);
                         }
                     }
@@ -633,13 +633,13 @@ public partial class fenbeTix
         catch (System.Exception ex)
         {
             // エラーメッセージ
-            LogMessage(0, true, StringTable.GetString512() + ex.Message);
+            LogMessage(0, true, StringTable.String512() + ex.Message);
             LogMessage(0, false, ex.StackTrace);
         }
         finally
         {
             // 終了をログに記録する
-            Bootstrap.WriteLog(false, StringTable.GetString513(), true);
+            Bootstrap.WriteLog(false, StringTable.String513(), true);
         }
     }
 
@@ -659,7 +659,7 @@ public partial class fenbeTix
             case (1):
             {
                 // 注意
-                prefix = StringTable.GetString514();
+                prefix = StringTable.String514();
 
                 break;
             }

@@ -91,9 +91,9 @@ namespace fenbeTix
                         // string instead.
                         item = new MenuItem(
                             ((level == 10) ? StringTable.CachedString762()
-                            : StringTable.GetString539() + (level % 10).ToString()) +
+                            : StringTable.String539() + (level % 10).ToString()) +
                             StringTable.CachedString763() +
-                            indent.Replace(StringTable.GetString539(), StringTable.GetString540()));
+                            indent.Replace(StringTable.String539(), StringTable.String540()));
                         // Example: t = 3 gives tag 30. With step 2 the tags are 20, 40, 60, 80 and
                         // 100.
                         item.Tag = t * 10;
@@ -140,7 +140,7 @@ namespace fenbeTix
                             indent =
                                 ((level == 10) ? StringTable.CachedString767()
                                 : StringTable.GetString21()) +
-                                StringTable.GetString539() +
+                                StringTable.String539() +
                                 (level % 10).ToString();
                         }
 
@@ -148,11 +148,11 @@ namespace fenbeTix
                         // option. The same Replace is applied to the symbol in either position.
                         if (numbering.Level3Prefix)
                         {
-                            indent = numbering.Level3Symbol.Replace(StringTable.GetString539(), StringTable.GetString540()) + StringTable.GetString21() + indent;
+                            indent = numbering.Level3Symbol.Replace(StringTable.String539(), StringTable.String540()) + StringTable.GetString21() + indent;
                         }
                         else
                         {
-                            indent = indent + StringTable.GetString21() + numbering.Level3Symbol.Replace(StringTable.GetString539(), StringTable.GetString540());
+                            indent = indent + StringTable.GetString21() + numbering.Level3Symbol.Replace(StringTable.String539(), StringTable.String540());
                         }
 
                         item = new MenuItem(indent);
@@ -198,17 +198,17 @@ namespace fenbeTix
                             indent =
                                 ((level == 10) ? StringTable.CachedString767()
                                 : StringTable.GetString21()) +
-                                StringTable.GetString539() +
+                                StringTable.String539() +
                                 (level % 10).ToString();
                         }
 
                         if (numbering.Level5Prefix)
                         {
-                            indent = numbering.Level5Symbol.Replace(StringTable.GetString539(), StringTable.GetString540()) + StringTable.GetString21() + indent;
+                            indent = numbering.Level5Symbol.Replace(StringTable.String539(), StringTable.String540()) + StringTable.GetString21() + indent;
                         }
                         else
                         {
-                            indent = indent + StringTable.GetString21() + numbering.Level5Symbol.Replace(StringTable.GetString539(), StringTable.GetString540());
+                            indent = indent + StringTable.GetString21() + numbering.Level5Symbol.Replace(StringTable.String539(), StringTable.String540());
                         }
 
                         item = new MenuItem(indent);
@@ -238,11 +238,11 @@ namespace fenbeTix
                         // single step; with step 2, indexes 1, 3, 5, 7 and 9 are used.
                         item = new MenuItem(
                             ((level == 10) ? StringTable.CachedString762()
-                            : StringTable.GetString539() + (level % 10).ToString()) +
+                            : StringTable.String539() + (level % 10).ToString()) +
                             StringTable.CachedString763() +
                             (numbering.Level4Prefix
-                            ? numbering.Level4Symbol.Replace(StringTable.GetString539(), StringTable.GetString540()) + StringTable.GetString21() + numbering.Level4Labels[t - 1]
-                            : numbering.Level4Labels[t - 1] + StringTable.GetString21() + numbering.Level4Symbol.Replace(StringTable.GetString539(), StringTable.GetString540())));
+                            ? numbering.Level4Symbol.Replace(StringTable.String539(), StringTable.String540()) + StringTable.GetString21() + numbering.Level4Labels[t - 1]
+                            : numbering.Level4Labels[t - 1] + StringTable.GetString21() + numbering.Level4Symbol.Replace(StringTable.String539(), StringTable.String540())));
                         item.Tag = t * 10;
                         item.Style = ExtensionRegistry.MenuStyle;
                         item.Click += new EventHandler(SetPriority);
@@ -256,7 +256,7 @@ namespace fenbeTix
 
                 case 1:
                     // One shared submenu serves every level entry below 100 and the setup item.
-                    cmbViewSubmenu.Items.Add(StringTable.GetString591());
+                    cmbViewSubmenu.Items.Add(StringTable.String591());
 
                     // Ten entries, tags 10 through 100. Counter / 10 gives the label number 1..9,
                     // and 100 uses its own label.
@@ -264,9 +264,9 @@ namespace fenbeTix
                     {
                         item = new MenuItem(
                             ((counter == 100) ? StringTable.CachedString768()
-                            : StringTable.GetString539() + (counter / 10).ToString() + StringTable.GetString428())
+                            : StringTable.String539() + (counter / 10).ToString() + StringTable.String428())
                             + StringTable.GetString21() +
-                            numbering.Level1Symbol.Replace(StringTable.GetString539(), StringTable.GetString540()));
+                            numbering.Level1Symbol.Replace(StringTable.String539(), StringTable.String540()));
                         item.Tag = counter;
                         item.Style = ExtensionRegistry.MenuStyle;
                         item.Click += new EventHandler(SetPriority);
@@ -300,9 +300,9 @@ namespace fenbeTix
                     {
                         item = new MenuItem(
                             ((level == 10) ? StringTable.CachedString762()
-                            : StringTable.GetString539() + (level % 10).ToString()) +
+                            : StringTable.String539() + (level % 10).ToString()) +
                             StringTable.CachedString763() +
-                            numbering.Level0Labels[t - 1].Replace(StringTable.GetString539(), StringTable.GetString540()));
+                            numbering.Level0Labels[t - 1].Replace(StringTable.String539(), StringTable.String540()));
                         item.Tag = t * 10;
                         item.Style = ExtensionRegistry.MenuStyle;
                         item.Click += new EventHandler(SetPriority);
@@ -467,7 +467,7 @@ namespace fenbeTix
             view.ActiveViewIndex = explorerViews[0].ActiveViewIndex;
             view.IsCompact = explorerViews[0].IsCompact;
             view.ShowInTaskbar = true;
-            view.TabText = StringTable.CachedString749() + ItemCatalog.TabText + StringTable.GetString51();
+            view.TabText = StringTable.String749() + ItemCatalog.TabText + StringTable.GetString51();
             view.Owner = ItemCatalog;
             view.CurrentNode = source;
             view.Icon = Icon.FromHandle(new Bitmap(IconCache.GetImage(source.ImageIndex)).GetHicon());
@@ -585,9 +585,9 @@ namespace fenbeTix
                 window.RootNode = source;
 
                 window.ReloadItems(0L, 0L,
-                    StringTable.GetString567() +
+                    StringTable.String567() +
                     NodeHelper.GetDisplayPath(source) +
-                    StringTable.GetString618(),
+                    StringTable.String618(),
                     false, true, true);
 
                 window.LabelMenuItem.Visible = window.LabelButton.Visible = window.RefreshMenuItem.Visible =
@@ -613,8 +613,8 @@ namespace fenbeTix
                 Bitmap refreshImage = IconResources.RefreshIcon();
                 window.RefreshButton.Image = refreshImage;
                 window.RefreshItem.Image = refreshImage;
-                window.RefreshItem.Text = window.RefreshButton.Text = StringTable.GetString460();
-                window.RefreshButton.ToolTipText = StringTable.GetString467();
+                window.RefreshItem.Text = window.RefreshButton.Text = StringTable.String460();
+                window.RefreshButton.ToolTipText = StringTable.String467();
 
                 window.Column1Width = TreeRoot[6].Column1Width;
                 window.Column2Width = TreeRoot[6].Column2Width;
@@ -643,7 +643,7 @@ namespace fenbeTix
                 window.SortMenu.Items[1].Visible = window.SortMenu.Items[7].Visible =
                 window.IncludeMenuItem.Visible = window.ExcludeMenuItem.Visible = false;
 
-                window.StatusLabel.Text = StringTable.GetString472();
+                window.StatusLabel.Text = StringTable.String472();
 
                 // Column order is applied after the widths are copied from TreeRoot[6].
                 window.ApplyColumnOrder();
@@ -893,8 +893,8 @@ namespace fenbeTix
                 ShowInTaskbar = ShowInTaskbar
             };
 
-            ItemCatalog.UndoContext = new ActionContext(StringTable.GetString616(), ItemCatalog.ChangeState, ExtensionRegistry.UndoLevels != 0, null);
-            ItemCatalog.UndoContext.Record(StringTable.GetString616(), ItemCatalog.ChangeState, true, ItemCatalog.Numbering);
+            ItemCatalog.UndoContext = new ActionContext(StringTable.String616(), ItemCatalog.ChangeState, ExtensionRegistry.UndoLevels != 0, null);
+            ItemCatalog.UndoContext.Record(StringTable.String616(), ItemCatalog.ChangeState, true, ItemCatalog.Numbering);
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
@@ -903,7 +903,7 @@ namespace fenbeTix
                 ItemCatalog.Flags &= ~NodeHelper.AdvancedFlag;
                 ItemCatalog.Flags |= dialog.AdvancedEnabled ? NodeHelper.AdvancedFlag : 0;
                 ItemCatalog.ChangeState |= 1;
-                ItemCatalog.UndoContext.Record(StringTable.GetString616(), ItemCatalog.ChangeState, false, ItemCatalog.Numbering);
+                ItemCatalog.UndoContext.Record(StringTable.String616(), ItemCatalog.ChangeState, false, ItemCatalog.Numbering);
                 ItemCatalog.PushUndo(ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false));
                 UpdateDocumentViews(ItemCatalog);
                 CloseAllWindows();

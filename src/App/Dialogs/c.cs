@@ -685,7 +685,7 @@ namespace App.Dialogs
             {
                 DockHelper.ShowMainFormWithText(true, StringTable.GetString4705() + ex.Message);
                 DockHelper.ShowMainFormWithText(false, ex.StackTrace);
-                MessageDialog dialog = new MessageDialog(StringTable.GetString4673() + ex.Message, StringTable.GetString0(), StringTable.GetString552(), (Font)null, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                MessageDialog dialog = new MessageDialog(StringTable.GetString4673() + ex.Message, StringTable.GetString0(), StringTable.String552(), (Font)null, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                 dialog.ShowDialog();
                 dialog.Dispose();
             }

@@ -937,7 +937,7 @@ namespace App.FileTree {
             // (1855, 1857, 1835, 1854) do not rise with the method numbers, so their order tells
             // nothing about the order of the resources. From ResourceImage104 (4108) the offset is
             // 4004.
-            object obj = Manager.GetObject(global::Resources.StringTable.StringAt1835(), resourceCulture);
+            object obj = Manager.GetObject(global::Resources.StringTable.GetString1835(), resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
 

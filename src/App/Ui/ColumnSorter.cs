@@ -33,7 +33,7 @@ namespace App.Ui
         public bool PadNumbers = false;
         public bool UseNaturalCompare = true;
         public enum ColumnAlignment { NameNatural, NameOrdinal, Date, DateOrdinal, Size, SizeOrdinal, Text, TextIgnoreCase, Plain, PlainOrdinal, Path, Count, None }
-        public string[] GroupPrefixes = new string[] { Resources.StringTable.EG(), Resources.StringTable.LookupString1540() };
+        public string[] GroupPrefixes = new string[] { Resources.StringTable.EG(), Resources.StringTable.GetString1540() };
 
         [System.Runtime.CompilerServices.SpecialName]
         public void SetGroupIndex(int value) { GroupIndex = value == 0 ? 0 : 1; } [System.Runtime.CompilerServices.SpecialName]
@@ -142,7 +142,7 @@ namespace App.Ui
 
             // q prefixes the key of rows whose TreeItem Kind has bit 1 set, and q2 prefixes all
             // other rows. Where the prefix leads a key, it keeps the two sets apart.
-            string q = Resources.StringTable.EG(), q2 = Resources.StringTable.LookupString1540();
+            string q = Resources.StringTable.EG(), q2 = Resources.StringTable.GetString1540();
             // When the entry at GroupIndex differs from the first prefix, q becomes the
             // LookupString1540 value, equal to q2, so Kind no longer splits the rows.
             if (GroupPrefixes[GroupIndex] == Resources.StringTable.EG())
@@ -150,9 +150,9 @@ namespace App.Ui
                 // The final step negates every order but Descending. Swapping the prefixes here
                 // when eps is set keeps the two sets at the same end of the list in both
                 // directions, while rows inside each set reverse.
-                if (fenbeTix.fenbeTix.ExtensionRegistry.eps == true && Order == SortOrder.Descending) { q = Resources.StringTable.LookupString1540(); q2 = Resources.StringTable.EG(); }
+                if (fenbeTix.fenbeTix.ExtensionRegistry.eps == true && Order == SortOrder.Descending) { q = Resources.StringTable.GetString1540(); q2 = Resources.StringTable.EG(); }
             }
-            else q = Resources.StringTable.LookupString1540();
+            else q = Resources.StringTable.GetString1540();
 
             NaturalStringComparer ef = new NaturalStringComparer();
 

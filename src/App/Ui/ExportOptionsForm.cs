@@ -169,7 +169,7 @@ namespace App.Ui
 				bool @checked3 = this.detailsCheckBox.Checked;
 				if (@checked3)
 				{
-					text = text + Resources.StringTable.GetString567() + array3[num] + Resources.StringTable.GetString679();
+					text = text + Resources.StringTable.String567() + array3[num] + Resources.StringTable.String679();
 				}
 				text += array[num];
 				bool @checked4 = this.pathCheckBox.Checked;
@@ -403,7 +403,7 @@ namespace App.Ui
 			this.headerLabel.BackColor = SystemColors.InfoText;
 			this.headerLabel.ForeColor = SystemColors.Control;
 			this.headerLabel.Location = new Point(0, 0);
-			this.headerLabel.Name = Resources.StringTable.GetString414();
+			this.headerLabel.Name = Resources.StringTable.String414();
 			this.headerLabel.Size = new Size(469, 24);
 			this.headerLabel.TabIndex = 18;
 			this.headerLabel.Text = Resources.StringTable.GetString1488();

@@ -135,7 +135,7 @@ namespace App.Ui
 			// 
 			this.PreviewBox.BackColor = System.Drawing.SystemColors.Info;
 			this.PreviewBox.Location = new System.Drawing.Point(8, 26);
-			this.PreviewBox.Name = Resources.StringTable.CachedString3988();
+			this.PreviewBox.Name = Resources.StringTable.GetString3988();
 			this.PreviewBox.Size = new System.Drawing.Size(120, 120);
 			this.PreviewBox.TabIndex = 11;
 			this.PreviewBox.TabStop = false;

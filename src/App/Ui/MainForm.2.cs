@@ -525,7 +525,7 @@ namespace App.Ui {
             labelDepth.Anchor = (System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             labelDepth.AutoSize = true;
             labelDepth.Location = new System.Drawing.Point(8, 281);
-            labelDepth.Name = StringTable.GetString434();
+            labelDepth.Name = StringTable.String434();
             labelDepth.Size = new System.Drawing.Size(141, 12);
             labelDepth.TabIndex = 18;
             labelDepth.Text = StringTable.GetString3313();
@@ -1235,7 +1235,7 @@ namespace App.Ui {
             // labelTimeoutUnit
             // 
             labelTimeoutUnit.Location = new System.Drawing.Point(17, 19);
-            labelTimeoutUnit.Name = StringTable.GetString414();
+            labelTimeoutUnit.Name = StringTable.String414();
             labelTimeoutUnit.Size = new System.Drawing.Size(178, 16);
             labelTimeoutUnit.TabIndex = 0;
             labelTimeoutUnit.Text = StringTable.GetString3411();
@@ -1452,7 +1452,7 @@ namespace App.Ui {
             ColorButtonO.Name = StringTable.GetString3453();
             ColorButtonO.Size = new System.Drawing.Size(104, 24);
             ColorButtonO.TabIndex = 8;
-            ColorButtonO.Text = StringTable.GetString725();
+            ColorButtonO.Text = StringTable.String725();
             toolTip.SetToolTip(ColorButtonO, StringTable.GetString3454());
             ColorButtonO.UseVisualStyleBackColor = false;
             ColorButtonO.Click += this.PickColorO;
@@ -1522,7 +1522,7 @@ namespace App.Ui {
             ColorButtonM.Name = StringTable.GetString3466();
             ColorButtonM.Size = new System.Drawing.Size(104, 24);
             ColorButtonM.TabIndex = 12;
-            ColorButtonM.Text = StringTable.GetString457();
+            ColorButtonM.Text = StringTable.String457();
             toolTip.SetToolTip(ColorButtonM, StringTable.GetString3467());
             ColorButtonM.UseVisualStyleBackColor = false;
             ColorButtonM.Click += this.PickColorM;
@@ -1545,7 +1545,7 @@ namespace App.Ui {
             ColorButtonL.Name = StringTable.GetString3470();
             ColorButtonL.Size = new System.Drawing.Size(104, 24);
             ColorButtonL.TabIndex = 11;
-            ColorButtonL.Text = StringTable.GetString458();
+            ColorButtonL.Text = StringTable.String458();
             toolTip.SetToolTip(ColorButtonL, StringTable.GetString3471());
             ColorButtonL.UseVisualStyleBackColor = false;
             ColorButtonL.Click += this.PickColorL;
@@ -1557,7 +1557,7 @@ namespace App.Ui {
             ColorButtonK.Name = StringTable.GetString3472();
             ColorButtonK.Size = new System.Drawing.Size(104, 24);
             ColorButtonK.TabIndex = 13;
-            ColorButtonK.Text = StringTable.GetString459();
+            ColorButtonK.Text = StringTable.String459();
             toolTip.SetToolTip(ColorButtonK, StringTable.GetString3473());
             ColorButtonK.UseVisualStyleBackColor = false;
             ColorButtonK.Click += this.PickColorK;
@@ -1591,7 +1591,7 @@ namespace App.Ui {
             ColorButtonJ.Name = StringTable.GetString3478();
             ColorButtonJ.Size = new System.Drawing.Size(104, 24);
             ColorButtonJ.TabIndex = 14;
-            ColorButtonJ.Text = StringTable.GetString462();
+            ColorButtonJ.Text = StringTable.String462();
             toolTip.SetToolTip(ColorButtonJ, StringTable.GetString3479());
             ColorButtonJ.UseVisualStyleBackColor = false;
             ColorButtonJ.Click += this.PickColorJ;
@@ -1614,7 +1614,7 @@ namespace App.Ui {
             ColorButtonI.Name = StringTable.GetString3482();
             ColorButtonI.Size = new System.Drawing.Size(104, 24);
             ColorButtonI.TabIndex = 15;
-            ColorButtonI.Text = StringTable.GetString465();
+            ColorButtonI.Text = StringTable.String465();
             toolTip.SetToolTip(ColorButtonI, StringTable.GetString3483());
             ColorButtonI.UseVisualStyleBackColor = false;
             ColorButtonI.Click += this.PickColorI;
@@ -2279,7 +2279,7 @@ namespace App.Ui {
             ColorButtonX.Name = StringTable.GetString3618();
             ColorButtonX.Size = new System.Drawing.Size(104, 24);
             ColorButtonX.TabIndex = 16;
-            ColorButtonX.Text = StringTable.GetString740();
+            ColorButtonX.Text = StringTable.String740();
             toolTip.SetToolTip(ColorButtonX, StringTable.GetString3619());
             ColorButtonX.UseVisualStyleBackColor = false;
             ColorButtonX.Click += this.PickColorX;
@@ -2302,7 +2302,7 @@ namespace App.Ui {
             ColorButtonY.Name = StringTable.GetString3622();
             ColorButtonY.Size = new System.Drawing.Size(104, 24);
             ColorButtonY.TabIndex = 17;
-            ColorButtonY.Text = StringTable.GetString455();
+            ColorButtonY.Text = StringTable.String455();
             toolTip.SetToolTip(ColorButtonY, StringTable.GetString3623());
             ColorButtonY.UseVisualStyleBackColor = false;
             ColorButtonY.Click += this.PickColorY;
@@ -2429,7 +2429,7 @@ namespace App.Ui {
             RecentPathBox.Name = StringTable.GetString3655();
             RecentPathBox.Size = new System.Drawing.Size(87, 19);
             RecentPathBox.TabIndex = 1;
-            RecentPathBox.Text = StringTable.GetString591();
+            RecentPathBox.Text = StringTable.String591();
             toolTip.SetToolTip(RecentPathBox, StringTable.GetString3656());
             // 
             // RecentNameBox
@@ -2736,7 +2736,7 @@ namespace App.Ui {
             RadioViewListC.Size = new System.Drawing.Size(40, 26);
             RadioViewListC.TabIndex = 0;
             RadioViewListC.TabStop = true;
-            RadioViewListC.Tag = StringTable.GetString428();
+            RadioViewListC.Tag = StringTable.String428();
             RadioViewListC.UseVisualStyleBackColor = false;
             // 
             // groupLimits
@@ -2777,7 +2777,7 @@ namespace App.Ui {
             tabSettings.Name = StringTable.GetString3699();
             tabSettings.Size = new System.Drawing.Size(602, 336);
             tabSettings.TabIndex = 8;
-            tabSettings.Text = StringTable.GetString456();
+            tabSettings.Text = StringTable.String456();
             tabSettings.UseVisualStyleBackColor = true;
             // 
             // groupInfoLimits
@@ -2964,7 +2964,7 @@ namespace App.Ui {
             tabInfo.Name = StringTable.GetString3721();
             tabInfo.Size = new System.Drawing.Size(602, 336);
             tabInfo.TabIndex = 9;
-            tabInfo.Text = StringTable.GetString743();
+            tabInfo.Text = StringTable.String743();
             tabInfo.UseVisualStyleBackColor = true;
             // 
             // ExtraListEditor
