@@ -19,13 +19,6 @@ namespace Explorer
     #region OverloadedFunctions
       #region Extended
 
-      [DllImport("user32.dll")]
-      internal static extern UInt32 GetWindowLong(IntPtr hWnd, int index);
-      [DllImport("user32.dll")]
-      internal static extern UInt32 SetWindowLong(IntPtr hWnd, int index, UInt32 value);
-      [DllImport("user32.dll")]
-      static extern int SendMessage(IntPtr hWnd, uint message, int wParam, int lParam);
-
       #endregion Extended
 
     #endregion OverloadedFunctions

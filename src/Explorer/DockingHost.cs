@@ -871,7 +871,7 @@ namespace Explorer
         /// Writes this host as one element tagged with its parent's type name; LoadLayout matches
         /// hosts by that name, so two hosts under parents of the same type cannot be told apart.
         /// </summary>
-        internal override void WriteLayout(XmlTextWriter writer)
+        internal override void WriteXml(XmlTextWriter writer)
         {
             #region ˅
 
@@ -906,9 +906,9 @@ namespace Explorer
             #endregion
         }
 
-        internal override void ReadLayout(XmlReader reader)
+        internal override void ReadXml(XmlReader reader)
         {
-            base.ReadLayout(reader);
+            base.ReadXml(reader);
         }
 
         public static Collection<DockContent> GetAllTabs()

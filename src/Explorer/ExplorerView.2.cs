@@ -968,19 +968,9 @@ namespace Explorer
             }
         }
 
-        [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        private static extern int SendMessage(IntPtr hWnd, uint msg, int wParam, int lParam);
 
-        [DllImport("user32.dll", EntryPoint = "ShowWindow")]
-        private static extern int ShowWindow(IntPtr hWnd, uint command);
 
-        [DllImport("user32.dll", EntryPoint = "PostMessage")]
-        public static extern IntPtr PostMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam);
 
-        [DllImport("user32.dll", EntryPoint = "SendInput")]
-        private static extern uint SendInput(uint count, InputItem[] inputs, int size);
 
-        [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Ansi)]
-        public static extern IntPtr SendMessage(IntPtr hWnd, int msg, int wParam, IntPtr lParam);
     }
 }

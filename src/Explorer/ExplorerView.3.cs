@@ -15,20 +15,10 @@ namespace Explorer
 {
 	public partial class ExplorerView : DockForm
 	{
-		[DllImport("user32.dll")]
-		private static extern int SendMessage(IntPtr hWnd, uint Msg, int wParam, int lParam);
 
-		[DllImport("user32.dll")]
-		private static extern int ShowWindow(IntPtr hWnd, uint Msg);
 
-		[DllImport("user32.dll")]
-		public static extern IntPtr PostMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
 
-		[DllImport("user32.dll")]
-		private static extern uint SendInput(uint nInputs, InputItem[] pInputs, int cbSize);
 
-		[DllImport("user32.dll", CharSet = CharSet.Ansi)]
-		public static extern IntPtr SendMessage(IntPtr hWnd, int Msg, int wParam, IntPtr lParam);
 
 		public void ApplyListItemChanges(List<ListViewItem> ac, bool ad, bool ae, bool af, bool ag, long ah, long ai)
 		{

@@ -13,16 +13,6 @@ using Resources;
 
 namespace Explorer {
 	public partial class ExplorerView : DockForm {
-		[DllImport("user32.dll")]
-		static extern int SendMessage(IntPtr hWnd, uint Msg, int wParam, int lParam);
-		[DllImport("user32.dll")]
-		static extern int ShowWindow(IntPtr hWnd, uint Msg);
-		[DllImport("user32.dll")]
-		public static extern IntPtr PostMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam);
-		[DllImport("user32.dll")]
-		private static extern uint SendInput(uint inputCount, ExplorerView.InputItem[] inputs, int size);
-		[DllImport("user32.dll", CharSet = CharSet.Ansi)]
-		public static extern IntPtr SendMessage(IntPtr hWnd, int msg, int wParam, IntPtr lParam);
 
 		/// <summary>
 		/// Returns the item whose Tag is the node itself, or else one whose path matches the node's

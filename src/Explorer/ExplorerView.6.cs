@@ -13,26 +13,7 @@ namespace Explorer
     public partial class ExplorerView : DockForm
     {
         #region DLLImport
-        [DllImport("user32.dll")]
-        static extern int SendMessage(IntPtr hWnd, uint Msg, int wParam, int lParam);
-        [DllImport("user32.dll", CharSet = CharSet.Ansi)]
-        public static extern IntPtr SendMessage(
-           IntPtr hWnd,       // handle to destination window
-           int Msg,           // message
-           int wParam,        // first message parameter
-           IntPtr lParam);    // second message parameter
-        [DllImport("user32.dll")]
-        public static extern IntPtr PostMessage(
-           IntPtr hWnd,      // handle to destination window
-           uint Msg,         // message
-           IntPtr wParam,    // first message parameter
-           IntPtr lParam     // second message parameter
-        );
-        [DllImport("user32.dll")]
-        static extern int ShowWindow(IntPtr hwnd, uint nCmdShow);
 
-        [DllImport("user32.dll")]
-        static extern uint SendInput(uint nInputs, InputItem[] pInputs, int cbSize);
 
         #endregion
 

@@ -12,20 +12,9 @@ namespace Explorer
 {
 	public partial class ExplorerView : DockForm
 	{
-		[DllImport("user32.dll")]
-		private static extern int SendMessage(IntPtr hWnd, uint msg, int wParam, int lParam);
 
-		[DllImport("user32.dll")]
-		private static extern int ShowWindow(IntPtr hWnd, uint command);
 
-		[DllImport("user32.dll")]
-		public extern static IntPtr PostMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam);
 
-		[DllImport("user32.dll")]
-		private static extern uint SendInput(uint count, InputItem[] inputs, int size);
-
-		[DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Ansi)]
-		public static extern IntPtr SendMessage(IntPtr hWnd, int msg, int wParam, IntPtr lParam);
 
 		/// <summary>
 		/// Runs once per delayed selection. The timer's Tag holds either a TreeNode from the tree

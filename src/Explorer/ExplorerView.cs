@@ -34,6 +34,10 @@ namespace Explorer
         public static extern IntPtr PostMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
         [DllImport("user32.dll", SetLastError = true)]
         private static extern uint SendInput(uint numberOfInputs, InputItem[] inputs, int sizeOfInputStructure);
+        [StructLayout(LayoutKind.Sequential)]
+        public struct InputItem
+        {
+        }
         public List<Int32> ItemIndexes = new List<Int32>();
 
         [DllImport("user32.dll", SetLastError = true, CharSet = CharSet.Ansi)]

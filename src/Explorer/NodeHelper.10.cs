@@ -23,14 +23,8 @@ namespace Explorer
 
     public partial class NodeHelper : DockForm
     {
-        [DllImport("user32.dll")]
-        internal static extern uint GetWindowLong(IntPtr hwnd, int index);
 
-        [DllImport("user32.dll")]
-        internal static extern uint SetWindowLong(IntPtr hwnd, int index, uint dwNewLong);
 
-        [DllImport("user32.dll")]
-        private static extern int SendMessage(IntPtr hWnd, uint wMsg, int wParam, int lParam);
 
         public bool ExportNode(TreeNode node, string application)
         {

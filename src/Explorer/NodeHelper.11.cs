@@ -15,14 +15,8 @@ namespace Explorer
 {
 	public partial class NodeHelper : DockForm
 	{
-		[DllImport("user32.dll", EntryPoint = "GetWindowLong")]
-		internal static extern uint GetWindowLong(IntPtr hWnd, int index);
 
-		[DllImport("user32.dll", EntryPoint = "SetWindowLong")]
-		internal static extern uint SetWindowLong(IntPtr hWnd, int index, uint value);
 
-		[DllImport("user32.dll", EntryPoint = "SendMessage")]
-		private static extern int SendMessage(IntPtr hWnd, uint message, int wParam, int lParam);
 
 		public bool SaveWorkspace(string path, TreeNode rootNode, bool keepBackup)
 		{

@@ -9,14 +9,8 @@ namespace Explorer
 {
     public partial class NodeHelper : App.Dialogs.DockForm
     {
-        [DllImport("user32.dll")]
-        internal static extern uint GetWindowLong(IntPtr handle, int index);
 
-        [DllImport("user32.dll")]
-        internal static extern uint SetWindowLong(IntPtr handle, int index, uint dwNew);
 
-        [DllImport("user32.dll")]
-        private static extern int SendMessage(IntPtr handle, uint msg, int wParam, int lParam);
 
         public void IndexSelectedNodes(List<TreeNode> nodes, bool searchTertiary, bool searchQuaternary, bool onlyDuplicates, bool followNext)
         {

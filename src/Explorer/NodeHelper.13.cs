@@ -222,14 +222,8 @@ namespace Explorer
 
 		public static Color GrayLinkColor = Color.Gray;
 
-		[DllImport("user32.dll", EntryPoint = "GetWindowLong")]
-		internal static extern uint GetWindowLong(IntPtr hWnd, int index);
 
-		[DllImport("user32.dll", EntryPoint = "SetWindowLong")]
-		internal static extern uint SetWindowLong(IntPtr hWnd, int index, uint value);
 
-		[DllImport("user32.dll", EntryPoint = "SendMessage")]
-		private static extern int SendMessage(IntPtr hWnd, uint message, int wParam, int lParam);
 
 		/// <summary>
 		/// On every drag-over event this recomputes the effect and the cursor state bP (0 refused,

@@ -16,14 +16,8 @@ namespace Explorer
 {
     public partial class NodeHelper : DockForm
     {
-        [DllImport("user32.dll", EntryPoint = "GetWindowLong")]
-        internal static extern uint GetWindowLong(IntPtr hWnd, int nIndex);
 
-        [DllImport("user32.dll", EntryPoint = "SetWindowLong")]
-        internal static extern uint SetWindowLong(IntPtr hWnd, int nIndex, uint dwNewLong);
 
-        [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        private static extern int SendMessage(IntPtr hWnd, uint msg, int wParam, int lParam);
 
         public bool CopyTree(bool apponefolder, string rootdir, string mndxdir, ref string clctmessage, ref int clctfilecount, ref bool clctisnetwork)
         {

@@ -13,14 +13,8 @@ namespace Explorer {
 
         #region private Win API 
 
-        [DllImport("user32.dll", EntryPoint="GetWindowLong")]
-        internal static extern UInt32 GetWindowLong(IntPtr hwnd, Int32 nIndex);
 
-        [DllImport("user32.dll", EntryPoint="SetWindowLong")]
-        internal static extern UInt32 SetWindowLong(IntPtr hwnd, Int32 nIndex, UInt32 dwNewLong);
 
-        [DllImport("user32.dll", EntryPoint="SendMessage")]
-        private static extern int SendMessage(IntPtr hWnd, UInt32 msg, int wParam, int lParam);
 
         #endregion
 

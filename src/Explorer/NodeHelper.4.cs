@@ -12,14 +12,8 @@ using Resources;
 namespace Explorer {
 public partial class NodeHelper : DockForm
 {
-	[DllImport("user32.dll")]
-	internal static extern uint GetWindowLong(IntPtr hWnd, int index);
 
-	[DllImport("user32.dll")]
-	internal static extern uint SetWindowLong(IntPtr hWnd, int index, uint value);
 
-	[DllImport("user32.dll")]
-	private static extern int SendMessage(IntPtr hWnd, uint message, int wParam, int lParam);
 
 	/// <summary>
 	/// Kind 0 is never confirmed; with ask set it only shows an error dialog. Kinds 1 and 2 are

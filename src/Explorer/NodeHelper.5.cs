@@ -15,15 +15,6 @@ namespace Explorer
 {
     public partial class NodeHelper : DockForm
     {
-        [DllImport("user32.dll", EntryPoint = "GetWindowLong")]
-        internal static extern uint GetWindowLong(nint hWnd, int index);
-
-        [DllImport("user32.dll", EntryPoint = "SetWindowLong")]
-        internal static extern uint SetWindowLong(nint hWnd, int index, uint value);
-
-        [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        private static extern int SendMessage(nint hWnd, uint msg, int wParam, int lParam);
-
         /// <summary>
         /// Clipboard file drops take priority, and cut nodes are used only when the clipboard holds
         /// no file list. Any rejected entry makes the whole call return an empty list and leaves

@@ -14,14 +14,8 @@ using Resources;
 
 public partial class NodeHelper : DockForm
 {
-    [DllImport("user32.dll")]
-    internal static extern uint GetWindowLong(IntPtr hWnd, Int32 nIndex);
 
-    [DllImport("user32.dll")]
-    internal static extern uint SetWindowLong(IntPtr hWnd, Int32 nIndex, UInt32 dwNewLong);
 
-    [DllImport("user32.dll", CharSet = CharSet.Auto)]
-    private static extern Int32 SendMessage(IntPtr hWnd, uint msg, int wParam, int lParam);
 
     /// <summary>
     /// Builds a suffix from the item's state bits, one fragment per true condition in fixed order,

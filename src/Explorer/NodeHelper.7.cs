@@ -17,14 +17,8 @@ namespace Explorer
 
         #region Win32 calls and wrappers
 
-        [DllImport("user32.dll")]
-        internal static extern uint GetWindowLong(IntPtr hWnd, int nIndex);
 
-        [DllImport("user32.dll")]
-        internal static extern uint SetWindowLong(IntPtr hWnd, int nIndex, uint dwNewLong);
 
-        [DllImport("user32.dll")]
-        private static extern int SendMessage(IntPtr hWnd, uint Msg, int wParam, int lParam);
 
         #endregion
         #endregion

@@ -15,15 +15,6 @@ namespace Explorer
 {
     public partial class NodeHelper : DockForm
     {
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "GetWindowLong")]
-        internal static extern uint GetWindowLong(IntPtr PARAM_hWnd, int PARAM_nIndex);
-        
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetWindowLong")]
-        internal static extern uint SetWindowLong(IntPtr PARAM_hWnd, int PARAM_nIndex, uint PARAM_dwNewLong);
-        
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SendMessage")]
-        private static extern int SendMessage(IntPtr PARAM_hWnd, uint PARAM_wMsg, int PARAM_wParam, int PARAM_lParam);
-
         // ファイル一覧を表示する関数（再帰的に呼ばれる）
         public bool AddNodes(
             object reader,                            // ファイルストリーム

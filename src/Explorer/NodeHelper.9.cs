@@ -12,12 +12,6 @@ namespace Explorer
 {
   public partial class NodeHelper : DockForm
   {
-    [DllImport( "user32.dll" , EntryPoint = "GetWindowLong" )]
-    internal static extern UInt32 GetWindowLong( IntPtr hWnd , Int32 index );
-    [DllImport( "user32.dll" , EntryPoint = "SetWindowLong" )]
-    internal static extern UInt32 SetWindowLong( IntPtr hWnd , Int32 index , UInt32 value );
-    [DllImport( "user32.dll" , EntryPoint = "SendMessage" )]
-    private static extern Int32 SendMessage( IntPtr hWnd , UInt32 msg , Int32 wParam , Int32 lParam );
     /// <summary>
     /// Groups all three catalogue lists by id, then keys every collected id by extension.
     /// </summary>

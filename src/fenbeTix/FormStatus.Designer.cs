@@ -3,12 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace fenbeTix
+namespace Explorer
 {
-	partial class FormStatus
+	partial class NodeListForm
 	{
 		private System.ComponentModel.IContainer components;
-		public ht RecordListView;
+		public App.FileTree.ItemListView RecordListView;
 		public ColumnHeader Column0;
 		public ColumnHeader Column5;
 		public ColumnHeader Column6;
@@ -128,7 +128,7 @@ namespace fenbeTix
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
-			var resources = new System.ComponentModel.ComponentResourceManager(typeof(FormStatus));
+			var resources = new System.ComponentModel.ComponentResourceManager(typeof(NodeListForm));
 			RecordListView = new ht();
 			Column0 = new ColumnHeader();
 			Column1 = new ColumnHeader();

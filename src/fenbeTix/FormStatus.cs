@@ -8,9 +8,9 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-namespace fenbeTix
+namespace Explorer
 {
-	public sealed partial class FormStatus : k
+	public sealed partial class NodeListForm : App.Dialogs.DockForm
 	{
 		/// <summary>
 		/// Selects per-kind behaviour throughout the form; the shown code branches on 0 to 6, and
@@ -78,14 +78,14 @@ namespace fenbeTix
 		public bool ColumnVisible8 = true;
 		public bool OptionFlag;
 		public int OptionValue;
-		public n ThumbnailImageList;
-		public em ItemSorter;
+		public App.Dialogs.IconCache ThumbnailImageList;
+		public App.Ui.ColumnSorter ItemSorter;
 		public OrderedDictionary Settings = new OrderedDictionary();
 		/// <summary>
 		/// pId becomes FrameKind. Kind 6 starts sorted ascending on column 1 rather than the
 		/// sorter's default.
 		/// </summary>
-		public FormStatus(string pPathLayout, int pId)
+		public NodeListForm(string pPathLayout, int pId)
 		{
 			InitializeComponent();
 			PerformLayout();

@@ -80,12 +80,12 @@ namespace App.Dialogs {
 			public string DisplayName = StringTable.GetString0();
 			public string FileName = StringTable.GetString0();
 			public string Description = StringTable.GetString0();
-			public B Loader = null;
+			public SUSIE_CONTOL.SusiePlugin Loader = null;
 			public bool UseBitmap = false;
 			public EventHandler Changed = null;
 			public FileItem() { }
 
-			public FileItem(B c, bool b1, string sa, string sb, string sc, bool b2, EventHandler ev) {
+			public FileItem(SUSIE_CONTOL.SusiePlugin c, bool b1, string sa, string sb, string sc, bool b2, EventHandler ev) {
 				this.Loader = c;
 				this.IsEnabled = b1;
 				this.DisplayName = sa;
@@ -2404,7 +2404,7 @@ namespace App.Dialogs {
 		/// and rejected when animated. Archive entries that report o() are rejected; the same test
 		/// selects password extraction elsewhere.
 		/// </summary>
-		public static Image LoadImage(A loader, FileItem z, string s, ArchiveEntry entry, out string re) {
+		public static Image LoadImage(SUSIE_CONTOL.SusieMain loader, FileItem z, string s, ArchiveEntry entry, out string re) {
 			Image image = null;
 			try {
 				if(z != null) {

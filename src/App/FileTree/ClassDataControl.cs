@@ -132,9 +132,9 @@ namespace App.FileTree
         public SplitContainer treeSplit;
         private Button removeAttributeButton;
         private Button addAttributeButton;
-        private q nodeTextBox;
+        private TextBox nodeTextBox;
         private ColumnHeader attributeNameColumn;
-        private Z flagCheckBox;
+        private CheckBox flagCheckBox;
         private SplitContainer lowerTreeSplit;
         private ToolStripSeparator checkSeparator;
         private MenuItem cutMenuItem;
@@ -3037,7 +3037,7 @@ namespace App.FileTree
             this.attributeListView = new ItemListView();
             this.attributeNameColumn = new System.Windows.Forms.ColumnHeader();
             this.attributeSpareColumn = new System.Windows.Forms.ColumnHeader();
-            this.flagCheckBox = new Z();
+            this.flagCheckBox = new CheckBox();
             this.itemListView = new ItemListView();
             this.pathColumn = new System.Windows.Forms.ColumnHeader();
             this.attributeColumn = new System.Windows.Forms.ColumnHeader();
@@ -3059,7 +3059,7 @@ namespace App.FileTree
             this.nextLinkedMenuItem = new MenuItem();
             this.selectMergeMenuItem = new MenuItem();
             this.mainSplit = new System.Windows.Forms.SplitContainer();
-            this.nodeTextBox = new q();
+            this.nodeTextBox = new TextBox();
             this.attributeLabel = new System.Windows.Forms.Label();
             this.treeSplit = new System.Windows.Forms.SplitContainer();
             this.primaryTree = new NodeTreeView();

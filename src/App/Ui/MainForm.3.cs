@@ -82,7 +82,7 @@ namespace App.Ui
 			/// Entries whose b() value equals GetString0() are skipped; otherwise only the first
 			/// line of hjw() becomes the item's text.
 			/// </summary>
-			internal void Register(App.Dialogs.B entry)
+			internal void Register(SUSIE_CONTOL.SusiePlugin entry)
 			{
 				if (entry.b() != Resources.StringTable.GetString0())
 				{

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace App.FileTree
+{
+    public class ComboBoxEx : ComboBox
+    {
+    }
+}

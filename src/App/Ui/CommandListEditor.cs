@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace App.Ui
+{
+    public class CommandListEditor : UserControl
+    {
+    }
+}

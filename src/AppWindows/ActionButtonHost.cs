@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace AppWindows
+{
+    public class ActionButtonHost : Panel
+    {
+    }
+}
