@@ -86,7 +86,7 @@ namespace AppWindows
                 bool isDialog;
                 // The buttons are visible only in dialog mode. When docked, the tree events are
                 // wired up instead and the help button takes the apply button's place.
-                applyButton.Visible = isDialog = closeButton.Visible = WindowType == DisplayMode.Dialog;
+                applyButton.Visible = isDialog = closeButton.Visible = WindowType == DisplayMode.Standalone;
                 if (!isDialog)
                 {
                     HelpButton.Location = new Point(applyButton.Location.X, applyButton.Location.Y);
@@ -104,7 +104,7 @@ namespace AppWindows
                 NodeTree.SetPathMappings(fenbeTix.fenbeTix.cqe, fenbeTix.fenbeTix.cqf);
 
                 // The calls with 1 and -1 bracket the theme block and must stay paired.
-                Content?.A(1);
+                Content?.AdjustLock(1);
 
                 if (IsCustomDrawn)
                 {
@@ -164,21 +164,21 @@ namespace AppWindows
                                 continue;
                             }
 
-                            menuItem.hgr = true;
+                            menuItem.ShowCheckMark = true;
                         }
                     }
 
                     fileMenu.RenderMode = ToolStripRenderMode.ManagerRenderMode;
                 }
 
-                Content?.A(-1);
+                Content?.AdjustLock(-1);
 
                 try
                 {
                     // コントロールとコンテキストメニューのハンドルを作成してリソースを作る
-                    NodeTree.treeMenu.Show(fenbeTix.fenbeTix.cC, fenbeTix.fenbeTix.cC);
+                    NodeTree.treeMenu.Show(fenbeTix.fenbeTix.OffscreenPosition, fenbeTix.fenbeTix.OffscreenPosition);
                     NodeTree.treeMenu.Close();
-                    NodeTree.listMenu.Show(fenbeTix.fenbeTix.cC, fenbeTix.fenbeTix.cC);
+                    NodeTree.listMenu.Show(fenbeTix.fenbeTix.OffscreenPosition, fenbeTix.fenbeTix.OffscreenPosition);
                     NodeTree.listMenu.Close();
                 }
                 catch (Exception ex)
@@ -1463,6 +1463,7 @@ namespace AppWindows
             HeaderPanel.TabStop = false;
             HeaderPanel.Text = "ドメインの情報";
             HeaderPanel.Visible = false;
+            HeaderPanel.Paint += new PaintEventHandler(PaintGroupBox);
             // 
             // ContextMenuFile
             // 

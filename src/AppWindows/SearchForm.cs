@@ -230,13 +230,13 @@ namespace AppWindows
             ApplyFont();
 
             // The context menu is shown and closed once, before the rest of the refresh.
-            contextMenu.Show(fenbeTix.fenbeTix.cC, fenbeTix.fenbeTix.cC);
+            contextMenu.Show(fenbeTix.fenbeTix.OffscreenPosition, fenbeTix.fenbeTix.OffscreenPosition);
             contextMenu.Close();
             contextMenu.Close();
 
             UpdateControlStates();
 
-            base.Content?.A(1);
+            base.Content?.AdjustLock(1);
 
             // Both combo boxes get a fresh text menu each refresh, built with the same registry
             // flag that picks the colour scheme below.
@@ -254,7 +254,7 @@ namespace AppWindows
                 toolBar.Renderer = new ToolStripProfessionalRenderer { RoundedEdges = false };
             }
 
-            base.Content?.A(-1);
+            base.Content?.AdjustLock(-1);
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace AppWindows
         /// </summary>
         public void AddResultNode(TreeNode topNode, Int64 typeOptions, UInt64 advKeywordOption, Int64 advNegativeOption, bool defTypeOpts, bool defAdvOpts)
         {
-            fenbeTix.fenbeTix.cnk[1].a(Results, StringTable.aXK() + String.Format(StringTable.aXk(), advKeywordOption) + StringTable.GetString51() + (topNode != null ? StringTable.Fx() + NodeHelper.B(topNode) + StringTable.gb() + topNode.Text + StringTable.CachedString870() : StringTable.aXL()));
+            fenbeTix.fenbeTix.TreeRoot[1].a(Results, StringTable.aXK() + String.Format(StringTable.aXk(), advKeywordOption) + StringTable.GetString51() + (topNode != null ? StringTable.Fx() + NodeHelper.B(topNode) + StringTable.gb() + topNode.Text + StringTable.CachedString870() : StringTable.aXL()));
 
             // The last argument is true when useSubtreeCheck is clear, so a node that meets only
             // some of the chosen filters is still listed.
@@ -449,14 +449,14 @@ namespace AppWindows
 
             string statusText = StringTable.aXl();
 
-            if (fenbeTix.fenbeTix.cnk[1].gjh() != 0) { statusText = fenbeTix.fenbeTix.cnk[1].gjh() + StringTable.aXM(); }
+            if (fenbeTix.fenbeTix.TreeRoot[1].gjh() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].gjh() + StringTable.aXM(); }
 
-            fenbeTix.fenbeTix.cnk[1].A(statusText);
-            fenbeTix.fenbeTix.cnk[1].A(true);
+            fenbeTix.fenbeTix.TreeRoot[1].A(statusText);
+            fenbeTix.fenbeTix.TreeRoot[1].A(true);
             // The empty BeginUpdate and EndUpdate pair makes the list redraw once with the new
             // hits.
-            fenbeTix.fenbeTix.cnk[1].gfa.BeginUpdate();
-            fenbeTix.fenbeTix.cnk[1].gfa.EndUpdate();
+            fenbeTix.fenbeTix.TreeRoot[1].gfa.BeginUpdate();
+            fenbeTix.fenbeTix.TreeRoot[1].gfa.EndUpdate();
         }
 
         /// <summary>
@@ -541,7 +541,7 @@ namespace AppWindows
                             {
                                 Boolean flag = false;
 
-                                fenbeTix.fenbeTix.cnk[1].A(duplicateNode, fenbeTix.fenbeTix.ItemCatalog.A(duplicateNode, ref flag));
+                                fenbeTix.fenbeTix.TreeRoot[1].A(duplicateNode, fenbeTix.fenbeTix.ItemCatalog.A(duplicateNode, ref flag));
                             }
                         }
                     }
@@ -677,7 +677,7 @@ namespace AppWindows
                     else
                     {
                         Boolean flag = false;
-                        fenbeTix.fenbeTix.cnk[1].A(currentNode,
+                        fenbeTix.fenbeTix.TreeRoot[1].A(currentNode,
                             fenbeTix.fenbeTix.ItemCatalog.A(currentNode, ref flag));
                     }
                 }
@@ -1232,20 +1232,20 @@ namespace AppWindows
 
             AddToHistory();
 
-            fenbeTix.fenbeTix.cnk[1].a(Results,
+            fenbeTix.fenbeTix.TreeRoot[1].a(Results,
                 startNode != null ? StringTable.Fx() + NodeHelper.B(startNode) + StringTable.gb() + startNode.Text + StringTable.CachedString870() : StringTable.aXL());
 
             RunSearch(startNode, true, false);
 
             string statusText = StringTable.aXl();
 
-            if (fenbeTix.fenbeTix.cnk[0x1].gjh() != 0) { statusText = fenbeTix.fenbeTix.cnk[1].gjh() + StringTable.aXM(); }
+            if (fenbeTix.fenbeTix.TreeRoot[0x1].gjh() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].gjh() + StringTable.aXM(); }
 
-            fenbeTix.fenbeTix.cnk[0x1].A(statusText);
-            fenbeTix.fenbeTix.cnk[0x1].A(true);
+            fenbeTix.fenbeTix.TreeRoot[0x1].A(statusText);
+            fenbeTix.fenbeTix.TreeRoot[0x1].A(true);
 
-            fenbeTix.fenbeTix.cnk[0x1].gfa.BeginUpdate();
-            fenbeTix.fenbeTix.cnk[0x1].gfa.EndUpdate();
+            fenbeTix.fenbeTix.TreeRoot[0x1].gfa.BeginUpdate();
+            fenbeTix.fenbeTix.TreeRoot[0x1].gfa.EndUpdate();
 
             fenbeTix.fenbeTix.cog = true;
         }
@@ -2178,7 +2178,7 @@ namespace AppWindows
             ClientSize = new System.Drawing.Size(441, 517);
             Controls.Add(toolBar);
             Controls.Add(resultsPanel);
-            WindowType = DisplayMode.B;
+            WindowType = DisplayMode.Docked;
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
             ShowCloseButton = true;
             Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.rj())));

@@ -40,7 +40,7 @@ namespace Explorer
         if (archiveEntry == null && !File.Exists(sourcePath))
           {
           MessageDialog errorDialog = new MessageDialog(StringTable.GetString6169() + sourcePath + StringTable.String605(), StringTable.GetString0(), StringTable.GetString6113(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
-          errorDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+          errorDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
           errorDialog.ShowDialog();
           errorDialog.Dispose();
           return;
@@ -56,7 +56,7 @@ namespace Explorer
           (showOptions == true ? StringTable.GetString6175() + (external == true ? StringTable.GetString6147() : StringTable.GetString6146()) + StringTable.GetString6148() : StringTable.GetString0()), (showOptions == true ? StringTable.GetString6176() + (external == true ? StringTable.GetString6147() : StringTable.GetString6146()) + StringTable.GetString6150() : StringTable.GetString0()), 
           (ActiveHeader.Priority & (external == true ? 0x10000 : 0x20000)) == 0, (archiveEntry != null ? StringTable.GetString0() : (external == true ? StringTable.GetString6171() : StringTable.GetString6170()) + StringTable.GetString6177()), (archiveEntry != null ? StringTable.GetString0() : StringTable.GetString6178()), 
           (archiveEntry == null && (ActiveHeader.Priority & (external == true ? 0x100000 : 0x200000)) != 0));
-        confirmDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+        confirmDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
         DialogResult result = confirmDialog.ShowDialog();
         bool clearOrder = confirmDialog.SecondOptionChecked;
         Boolean fileOnly = confirmDialog.ThirdOptionChecked;
@@ -111,7 +111,7 @@ namespace Explorer
                   MessageDialog overwriteDialog = new MessageDialog(StringTable.GetString6180() + Path.GetFileName(targetPath) + StringTable.GetString6155(), StringTable.GetString5043(), StringTable.GetString6181(), Font, 
                     SystemIcons.Question, 3, (nodes.Count != 1 ? DialogResult.OK : DialogResult.None), DialogResult.Yes, DialogResult.No, StringTable.GetString0(), StringTable.GetString0(), 
                     false, (nodes.Count != 1 ? StringTable.GetString6163() : StringTable.GetString0()), (nodes.Count != 1 ? StringTable.GetString6164() : StringTable.GetString0()), false);
-                  overwriteDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+                  overwriteDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                   // The answer is kept in overwriteResult. Ticking the third option turns off
                   // further prompts, and later clashing nodes reuse this answer.
                   overwriteResult = result = overwriteDialog.ShowDialog();
@@ -148,7 +148,7 @@ namespace Explorer
                       MessageDialog replaceDialog = new MessageDialog(StringTable.GetString6159() + (found == true ? StringTable.String746() : StringTable.GetString0()) + StringTable.GetString6182() + existingPath + StringTable.GetString6183() + (found == true ? StringTable.String746() : StringTable.GetString0()) + StringTable.GetString6161(), StringTable.GetString5043(), StringTable.GetString6159() + (found == true ? StringTable.String746() : StringTable.GetString0()) + StringTable.GetString6162(), Font, 
                         SystemIcons.Question, 3, (nodes.Count != 1 ? DialogResult.OK : DialogResult.None), DialogResult.Yes, DialogResult.No, StringTable.GetString0(), StringTable.GetString0(), 
                         false, (nodes.Count != 1 ? StringTable.GetString6163() : StringTable.GetString0()), (nodes.Count != 1 ? StringTable.GetString6164() : StringTable.GetString0()), false);
-                      replaceDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+                      replaceDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                       replaceResult = result = replaceDialog.ShowDialog();
                       askReplace = !replaceDialog.ThirdOptionChecked;
                       replaceDialog.Dispose();
@@ -170,7 +170,7 @@ namespace Explorer
                     {
                     if (archiveEntry != null)
                       {
-                      archiveEntry.Extract(Direction.Option2);
+                      archiveEntry.SetMode(Direction.Option2);
                       if (archiveEntry.IsEncrypted() == true)
                         {
                         // Loops until extraction succeeds or the password dialog is cancelled. A
@@ -185,8 +185,8 @@ namespace Explorer
                             0, 
                             true, true, false, 
                             Font);
-                          passwordDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
-                          passwordDialog.SetCallback(new DialogHost(fenbeTix.fenbeTix.ShowHelpTopic), fenbeTix.fenbeTix.HelpTopicId);
+                          passwordDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
+                          passwordDialog.SetCallback(new DialogHost(fenbeTix.fenbeTix.ShowHelpTopic), fenbeTix.fenbeTix.PasswordHelpTopic);
                           success = (passwordDialog.ShowDialog() == DialogResult.OK);
                           password = passwordDialog.Password;
                           passwordDialog.Dispose();
@@ -203,7 +203,7 @@ namespace Explorer
                               fenbeTix.fenbeTix.LogMessage(0, false, extractError.StackTrace);
                               MessageDialog exceptionDialog = new MessageDialog(extractError.Message, StringTable.GetString0(), StringTable.GetString5966(), Font
                                 , SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
-                              exceptionDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+                              exceptionDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                               exceptionDialog.ShowDialog();
                               exceptionDialog.Dispose();
                               continue;
@@ -270,7 +270,7 @@ namespace Explorer
                     {
                     MessageDialog failDialog = new MessageDialog((fileOnly == true ? StringTable.String744() : StringTable.GetString1921()) + StringTable.GetString6185() + targetPath + StringTable.GetString6186(), StringTable.GetString0(), (fileOnly == true ? StringTable.String744() : StringTable.GetString1921()) + StringTable.GetString6168(), Font
                       , SystemIcons.Error, 3, DialogResult.None, (nodes.Count != 1 ? DialogResult.OK : DialogResult.None), DialogResult.OK);
-                    failDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+                    failDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                     result = failDialog.ShowDialog();
                     failDialog.Dispose();
                     }
@@ -301,7 +301,7 @@ namespace Explorer
         MessageDialog confirmDialog = new MessageDialog((external == true ? StringTable.String456() : StringTable.String455()) + StringTable.GetString6187() + (external == true ? StringTable.String741() : StringTable.String740()) + StringTable.GetString6188(), StringTable.GetString6189(), StringTable.GetString6187() + (external == true ? StringTable.String741() : StringTable.String740()) + StringTable.GetString6190(), Font, SystemIcons.Question, 
           2, DialogResult.None, DialogResult.Yes, DialogResult.No, (recursive == true ? StringTable.GetString6143() : StringTable.GetString0()), (recursive == true ? StringTable.GetString6144() : StringTable.GetString0()), 
           false, StringTable.GetString6191(), StringTable.GetString6192() + (external == true ? StringTable.GetString1923() : StringTable.GetString1925()) + StringTable.GetString6193(), (ActiveHeader.Priority & (external == true ? 0x100000 : 0x200000)) != 0);
-        confirmDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+        confirmDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
         DialogResult result = confirmDialog.ShowDialog();
         // The dialog's checkboxes override the recursive argument.
         recursive = confirmDialog.SecondOptionChecked;
@@ -421,7 +421,7 @@ namespace Explorer
                 2, DialogResult.None, DialogResult.Yes, DialogResult.No, StringTable.GetString0(), StringTable.GetString0(), 
                 false, (hasOrder == true ? StringTable.GetString6198() : StringTable.GetString0()), (hasOrder == true ? StringTable.GetString6199() : StringTable.GetString0()), 
                 (ActiveHeader.Priority & 0x10000) == 0, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.TertiaryTokens, 2);
-              optionsDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+              optionsDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
               result = optionsDialog.ShowDialog();
               clearOrder = optionsDialog.ThirdOptionChecked;
               tokenIndex = optionsDialog.SavedComboIndex;
@@ -452,7 +452,7 @@ namespace Explorer
                   MessageDialog replaceDialog = new MessageDialog(StringTable.GetString6200() + (nodes.Count != 1 ? StringTable.GetString6201() + existingPath + StringTable.GetString21() : StringTable.GetString0()) + StringTable.GetString6202(), StringTable.GetString6203(), StringTable.GetString6204(), Font, 
                     SystemIcons.Question, 3, (nodes.Count != 1 ? DialogResult.OK : DialogResult.None), DialogResult.Yes, DialogResult.No, StringTable.GetString0(), StringTable.GetString0(), 
                     false, (nodes.Count != 1 ? StringTable.GetString6205() : StringTable.GetString0()), (nodes.Count != 1 ? StringTable.GetString6206() : StringTable.GetString0()), false);
-                  replaceDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+                  replaceDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                   replaceResult = result = replaceDialog.ShowDialog();
                   askReplace = !replaceDialog.ThirdOptionChecked;
                   replaceDialog.Dispose();
@@ -480,7 +480,7 @@ namespace Explorer
                   orderText = ((TreeItem)node.Tag).Context.ExternalOrder;
                   }
                 PropertiesDialog propertiesDialog = new PropertiesDialog((nodes.Count > 1), StringTable.GetString6207() + targetPath, orderText);
-                propertiesDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+                propertiesDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                 if (propertiesDialog.ShowDialog() != DialogResult.OK)
                   {
                   // Cancelling the properties dialog stops all remaining nodes, not just this one.
@@ -510,7 +510,7 @@ namespace Explorer
                 {
                 MessageDialog errorDialog = new MessageDialog(StringTable.GetString6209() + targetPath + StringTable.GetString6210(), StringTable.GetString0(), StringTable.GetString6211(), Font
                   , SystemIcons.Error, 3, DialogResult.None, (nodes.Count != 1 ? DialogResult.OK : DialogResult.None), DialogResult.OK);
-                errorDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+                errorDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                 result = errorDialog.ShowDialog();
                 errorDialog.Dispose();
                 }
@@ -540,7 +540,7 @@ namespace Explorer
         MessageDialog confirmDialog = new MessageDialog((external == true ? StringTable.String456() : StringTable.String455()) + StringTable.GetString6212() + targetDirectory + StringTable.GetString6213(), StringTable.GetString6214(), (external == true ? StringTable.String456() : StringTable.String455()) + StringTable.GetString6215(), Font, 
           SystemIcons.Question, 2, DialogResult.None, DialogResult.Yes, DialogResult.No, StringTable.GetString0(), StringTable.GetString0(), false,
           (recursive == true ? StringTable.GetString6143() : StringTable.GetString0()), (recursive == true ? StringTable.GetString6144() : StringTable.GetString0()), false);
-        confirmDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowInTaskbarSetting;
+        confirmDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
         DialogResult result = confirmDialog.ShowDialog();
         // Here the recursive choice comes from the third checkbox, not the second as in the batch
         // rename.

@@ -370,7 +370,7 @@ namespace Explorer {
                             zoomDropDown.Enabled = (zoomInToggle.Enabled = (zoomOutDropDown.Enabled = (rotateDropDown.Enabled = (fitMenuItem.Enabled = (fitWindowMenuItem.Enabled = (zoomMenuItem.Enabled = (zoomInMenuItem.Enabled = (zoomOutMenuItem.Enabled = (actualSizeMenuItem.Enabled = false)))))))));
                             imageShown = (copyMenuItem.Enabled = false);
                             shownPath = StringTable.GetString0();
-                            textBox.Text = StringTable.LoadErrorPrefix() + (num == 10 ? details : fenbeTix.fenbeTix.LoadErrorMessages[num]) + StringTable.LoadErrorSuffix();
+                            textBox.Text = StringTable.LoadErrorPrefix() + (num == 10 ? details : fenbeTix.fenbeTix.cmb[num]) + StringTable.LoadErrorSuffix();
                             textBox.Show();
                             pictureBox.Hide();
                         }

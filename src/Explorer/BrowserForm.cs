@@ -261,17 +261,17 @@ namespace Explorer
 			if (children.Count != 0 && fenbeTix.fenbeTix.UiStyle.PreviewDelay != 0)
 			{
 				int width = 0, height = 0, columns = 0, rows = 0;
-				fenbeTix.fenbeTix.PreviewPopup.Dismiss(50);
-				fenbeTix.fenbeTix.PreviewPopup.ThumbWidth = fenbeTix.fenbeTix.ExtensionRegistry.PopupWidth;
-				fenbeTix.fenbeTix.PreviewPopup.ThumbHeight = fenbeTix.fenbeTix.ExtensionRegistry.PopupHeight;
-				if (!fenbeTix.fenbeTix.PreviewPopup.Show((TreeNode)null, location.X, location.Y, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true, true, true, true, isFolder, count, node, children, caption, thumbnail, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref width, ref height, ref columns, ref rows))
+				fenbeTix.fenbeTix.cnq.Dismiss(50);
+				fenbeTix.fenbeTix.cnq.ThumbWidth = fenbeTix.fenbeTix.ExtensionRegistry.PopupWidth;
+				fenbeTix.fenbeTix.cnq.ThumbHeight = fenbeTix.fenbeTix.ExtensionRegistry.PopupHeight;
+				if (!fenbeTix.fenbeTix.cnq.Show((TreeNode)null, location.X, location.Y, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true, true, true, true, isFolder, count, node, children, caption, thumbnail, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref width, ref height, ref columns, ref rows))
 				{
-					fenbeTix.fenbeTix.PreviewPopup.Dismiss(50);
+					fenbeTix.fenbeTix.cnq.Dismiss(50);
 				}
 			}
 			else
 			{
-				fenbeTix.fenbeTix.PreviewPopup.Dismiss(50);
+				fenbeTix.fenbeTix.cnq.Dismiss(50);
 			}
 		}
 
@@ -491,7 +491,7 @@ namespace Explorer
 				// opposite order.
 				lock (pageIndex)
 				{
-					OrderedDictionary cache = fenbeTix.fenbeTix.ThumbnailCache;
+					OrderedDictionary cache = fenbeTix.fenbeTix.thumbnailCache;
 					lock (cache)
 					{
 						// PageIndex is keyed by node; a hit whose Path matches the current key is
@@ -518,7 +518,7 @@ namespace Explorer
 						bool isIcon = false;
 						// The shared cache is keyed by the lower-cased key so paths differing only
 						// in case share one entry.
-						ImageSource shared = fenbeTix.fenbeTix.ThumbnailCache[(object)key.ToLower()] as ImageSource;
+						ImageSource shared = fenbeTix.fenbeTix.thumbnailCache[(object)key.ToLower()] as ImageSource;
 						if (shared != null)
 						{
 							source = shared;
@@ -661,7 +661,7 @@ namespace Explorer
 			OrderedDictionary pageIndex = PageIndex;
 			lock (pageIndex)
 			{
-				OrderedDictionary cache = fenbeTix.fenbeTix.ThumbnailCache;
+				OrderedDictionary cache = fenbeTix.fenbeTix.thumbnailCache;
 				lock (cache)
 				{
 					ImageSource cached = PageIndex.Contains(source) ? PageIndex[(object)source] as ImageSource : null;
@@ -700,7 +700,7 @@ namespace Explorer
 						graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
 						graphics.DrawImage(icon, margin, margin, iconSize, iconSize);
 						offsetY += iconSize;
-						int index = ItemFinder.IndexOf(ItemNodes, NodeHelper.IsVirtual(source) ? ((TreeItem)source.Tag).Context.GetKey() : ((TreeItem)source.Tag).FullPath, true, false, false, -1, 1, true);
+						int index = ItemFinder.SearchIndex(ItemNodes, NodeHelper.IsVirtual(source) ? ((TreeItem)source.Tag).Context.GetKey() : ((TreeItem)source.Tag).FullPath, true, false, false, -1, 1, true);
 						Image linkIcon, stateIcon, badgeIcon;
 						if (index != -1 && fenbeTix.fenbeTix.LoadNodeIcons(NodeHelper.IsVirtual(source), true, ItemNodes[index], out linkIcon, out stateIcon, out badgeIcon))
 						{
@@ -820,7 +820,7 @@ namespace Explorer
 						OrderedDictionary pageIndex = PageIndex;
 						lock (pageIndex)
 						{
-							OrderedDictionary cache = fenbeTix.fenbeTix.ThumbnailCache;
+							OrderedDictionary cache = fenbeTix.fenbeTix.thumbnailCache;
 							lock (cache)
 							{
 								bool created;
@@ -953,7 +953,7 @@ namespace Explorer
 							}
 							VisibleItems.Add(item);
 							TreeNode container = NodeHelper.GetOwnerNode((TreeNode)item.Tag);
-							if (ItemFinder.IndexOf(container != null ? ((TreeItem)container.Tag).Context.Items : ItemNodes, (TreeNode)item.Tag, true, true, false, false, -1, 1, true) != -1)
+							if (ItemFinder.FindSiblingIndex(container != null ? ((TreeItem)container.Tag).Context.Items : ItemNodes, (TreeNode)item.Tag, true, true, false, false, -1, 1, true) != -1)
 							{
 								MatchIndices.Add(index);
 							}

@@ -72,7 +72,7 @@ namespace Explorer
         private static readonly System.Collections.ArrayList hosts =
             new System.Collections.ArrayList();
         /// <summary>
-        /// Multicast delegate built from each registered pane's hom handler; InvokePaneEvents
+        /// Multicast delegate built from each registered pane's layoutRefresher handler; InvokePaneEvents
         /// raises it for every pane at once.
         /// </summary>
         private static PaneEventHandler paneEvents;
@@ -112,9 +112,9 @@ namespace Explorer
 
             #region
 
-            a = DisplayMode.a;
-            hor = false;
-            hom = new PaneEventHandler(A);
+            Mode = DisplayMode.Document;
+            removeWhenEmpty = false;
+            layoutRefresher = new PaneEventHandler(TryDock);
             // Every host registers itself here; SaveLayout, SaveLayoutFile and the load methods
             // iterate this static list, so hosts in other forms are written and read as well.
             RegisterHost(this);
@@ -188,7 +188,7 @@ namespace Explorer
 
         /// <summary>
         /// Paints the tabs of collapsed panes in the four margins and records each tab's hit
-        /// rectangle in n_, which OnMouseMove relies on; hit testing works only after a paint pass.
+        /// rectangle in LayoutBounds, which OnMouseMove relies on; hit testing works only after a paint pass.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -200,23 +200,23 @@ namespace Explorer
 
             // With no direct contents the centre area between the margins is filled as an empty
             // client area; otherwise the base draws it.
-            if (hpk.Count == 0)
+            if (tabs.Count == 0)
             {
                 _graphics.Clear(DarkTheme ? DarkBackground : SystemColors.Control);
-                var rect = new Rectangle(hpq, hpr, Width - hpq - hps,
-                    Height - hpr - hpt);
+                var rect = new Rectangle(paddingLeft, paddingTop, Width - paddingLeft - paddingRight,
+                    Height - paddingTop - paddingBottom);
                 _graphics.FillRectangle(DarkTheme ? SystemBrushes.ControlDarkDark : SystemBrushes.ControlDark, rect);
             }
             else base.OnPaint(e);
 
             // Tabs start 3 pixels past the left margin width so that top and bottom tabs do not
             // overlap the left edge strip.
-            frmLocation = 3 + hpq;
+            frmLocation = 3 + paddingLeft;
             foreach (DockHost pane in topPanes)
             {
-                foreach (DockContent content in pane.hpk)
+                foreach (DockContent content in pane.tabs)
                 {
-                    frmSize = _graphics.MeasureString(content.o_.TabText, Font);
+                    frmSize = _graphics.MeasureString(content.Window.TabText, Font);
                     // Each tab is the text width plus 18 pixels for the icon. For text measuring
                     // 50 pixels starting at 3, the tab runs from 3 to 71 and the next starts at
                     // 71.
@@ -225,13 +225,13 @@ namespace Explorer
                     // The font name compared against comes from the string table; a match switches
                     // to plain anti-aliasing instead of ClearType.
                     _graphics.TextRenderingHint = Font.Name.Equals(Resources.StringTable.EQ(), StringComparison.OrdinalIgnoreCase) ? TextRenderingHint.AntiAlias : TextRenderingHint.ClearTypeGridFit;
-                    _graphics.DrawString(content.o_.TabText, Font, DarkTheme ? SystemBrushes.Control : SystemBrushes.ControlDarkDark, frmLocation + 18, 3);
+                    _graphics.DrawString(content.Window.TabText, Font, DarkTheme ? SystemBrushes.Control : SystemBrushes.ControlDarkDark, frmLocation + 18, 3);
                     // A bad icon is logged through the main form and the rest of the tab is still
                     // drawn, so one broken icon does not abort painting.
-                    if (content.o_.Icon != null)
+                    if (content.Window.Icon != null)
                         try
                         {
-                            using (var icon = new Icon(content.o_.Icon, 16, 16))
+                            using (var icon = new Icon(content.Window.Icon, 16, 16))
                                 _graphics.DrawIcon(icon, new Rectangle(frmLocation + 3, 2, 16, 16));
                         }
                         catch (Exception ex)
@@ -251,7 +251,7 @@ namespace Explorer
                     frmSize.Width += 18.0f;
                     // The hit rectangle spans the whole top margin height, not just the 20-pixel
                     // drawn tab.
-                    content.n_ = new RectangleF(frmLocation, 0.0f, frmSize.Width, hpr);
+                    content.LayoutBounds = new RectangleF(frmLocation, 0.0f, frmSize.Width, paddingTop);
                     frmLocation += (int)frmSize.Width;
                 }
 
@@ -259,24 +259,24 @@ namespace Explorer
                 frmLocation += 16;
             }
 
-            frmLocation = 3 + hpq;
+            frmLocation = 3 + paddingLeft;
             // Bottom tabs are drawn upward from the host's bottom edge, so y offsets are
             // subtracted from top.
             top = Height;
             foreach (DockHost pane in BottomPanes)
             {
-                foreach (DockContent content in pane.hpk)
+                foreach (DockContent content in pane.tabs)
                 {
-                    frmSize = _graphics.MeasureString(content.o_.TabText, Font);
+                    frmSize = _graphics.MeasureString(content.Window.TabText, Font);
                     frmWidth = frmLocation + (int)frmSize.Width + 18;
 
                     _graphics.TextRenderingHint = Font.Name.Equals(Resources.StringTable.EQ(), StringComparison.OrdinalIgnoreCase) ? TextRenderingHint.AntiAlias : TextRenderingHint.ClearTypeGridFit;
-                    _graphics.DrawString(content.o_.TabText, Font, DarkTheme ? SystemBrushes.Control : SystemBrushes.ControlDarkDark, frmLocation + 18, top - 3 - frmSize.Height);
-                    if (content.o_.Icon != null)
+                    _graphics.DrawString(content.Window.TabText, Font, DarkTheme ? SystemBrushes.Control : SystemBrushes.ControlDarkDark, frmLocation + 18, top - 3 - frmSize.Height);
+                    if (content.Window.Icon != null)
                         try
                         {
-                            using (var icon = new Icon(content.o_.Icon, 16, 16))
-                                _graphics.DrawIcon(icon, new Rectangle(frmLocation + 3, Height - hpt + 5, 16, 16));
+                            using (var icon = new Icon(content.Window.Icon, 16, 16))
+                                _graphics.DrawIcon(icon, new Rectangle(frmLocation + 3, Height - paddingBottom + 5, 16, 16));
                         }
                         catch (Exception ex)
                         {
@@ -291,7 +291,7 @@ namespace Explorer
                     _graphics.DrawLine(DarkTheme ? SystemPens.ControlDarkDark : SystemPens.ControlDark, frmWidth, top, frmWidth, top - 17.0f);
                     frmSize.Height = 20.0f;
                     frmSize.Width += 18.0f;
-                    content.n_ = new RectangleF(frmLocation, Height - frmSize.Height - 2f, frmSize.Width, hpt + 2);
+                    content.LayoutBounds = new RectangleF(frmLocation, Height - frmSize.Height - 2f, frmSize.Width, paddingBottom + 2);
                     frmLocation += (int)frmSize.Width;
                 }
 
@@ -304,20 +304,20 @@ namespace Explorer
 
             // Side tabs start below the top margin height, which mirrors the horizontal start at 3
             // plus the left margin.
-            frmLocation = 3 + hpr;
+            frmLocation = 3 + paddingTop;
             foreach (DockHost pane in leftPanes)
             {
-                foreach (DockContent content in pane.hpk)
+                foreach (DockContent content in pane.tabs)
                 {
-                    frmSize = _graphics.MeasureString(content.o_.TabText, Font);
+                    frmSize = _graphics.MeasureString(content.Window.TabText, Font);
                     frmWidth = frmLocation + (int)frmSize.Width + 18;
 
                     _graphics.TextRenderingHint = Font.Name.Equals(Resources.StringTable.EQ(), StringComparison.OrdinalIgnoreCase) ? TextRenderingHint.AntiAlias : TextRenderingHint.ClearTypeGridFit;
-                    _graphics.DrawString(content.o_.TabText, Font, DarkTheme ? SystemBrushes.Control : SystemBrushes.ControlDarkDark, frmLocation + 18, -frmSize.Height);
-                    if (content.o_.Icon != null)
+                    _graphics.DrawString(content.Window.TabText, Font, DarkTheme ? SystemBrushes.Control : SystemBrushes.ControlDarkDark, frmLocation + 18, -frmSize.Height);
+                    if (content.Window.Icon != null)
                         try
                         {
-                            using (var icon = new Icon(content.o_.Icon, 16, 16))
+                            using (var icon = new Icon(content.Window.Icon, 16, 16))
                                 _graphics.DrawIcon(icon, new Rectangle(2, frmLocation + 3, 16, 16));
                         }
                         catch (Exception ex)
@@ -335,29 +335,29 @@ namespace Explorer
                     frmSize.Width += 18.0f;
                     // Hit rectangles are stored in unrotated client coordinates, so x and y are
                     // swapped relative to the drawing calls.
-                    content.n_ = new RectangleF(0.0f, frmLocation, hpq, frmSize.Width);
+                    content.LayoutBounds = new RectangleF(0.0f, frmLocation, paddingLeft, frmSize.Width);
                     frmLocation += (int)frmSize.Width;
                 }
 
                 frmLocation += 16;
             }
 
-            frmLocation = 3 + hpr;
+            frmLocation = 3 + paddingTop;
             top = -Width;
             foreach (DockHost pane in rightPanes)
             {
-                foreach (DockContent content in pane.hpk)
+                foreach (DockContent content in pane.tabs)
                 {
-                    frmSize = _graphics.MeasureString(content.o_.TabText, Font);
+                    frmSize = _graphics.MeasureString(content.Window.TabText, Font);
                     frmWidth = frmLocation + (int)frmSize.Width + 18;
                     _graphics.TextRenderingHint = Font.Name.Equals(Resources.StringTable.EQ(), StringComparison.OrdinalIgnoreCase) ? TextRenderingHint.AntiAlias : TextRenderingHint.ClearTypeGridFit;
-                    _graphics.DrawString(content.o_.TabText, Font, DarkTheme ? SystemBrushes.Control : SystemBrushes.ControlDarkDark, frmLocation + 18, top + 3);
+                    _graphics.DrawString(content.Window.TabText, Font, DarkTheme ? SystemBrushes.Control : SystemBrushes.ControlDarkDark, frmLocation + 18, top + 3);
 
-                    if (content.o_.Icon != null)
+                    if (content.Window.Icon != null)
                         try
                         {
-                            using (var icon = new Icon(content.o_.Icon, 16, 16))
-                                _graphics.DrawIcon(icon, new Rectangle(Width - hps + 5, frmLocation + 3, 16, 16));
+                            using (var icon = new Icon(content.Window.Icon, 16, 16))
+                                _graphics.DrawIcon(icon, new Rectangle(Width - paddingRight + 5, frmLocation + 3, 16, 16));
                         }
                         catch (Exception ex)
                         {
@@ -372,7 +372,7 @@ namespace Explorer
                     _graphics.DrawLine(DarkTheme ? SystemPens.ControlDarkDark : SystemPens.ControlDark, frmWidth, top, frmWidth, top + 17.0f);
                     frmSize.Height = 20.0f;
                     frmSize.Width += 18.0f;
-                    content.n_ = new RectangleF(Width - frmSize.Height - 2f, frmLocation, hps, frmSize.Width + 2);
+                    content.LayoutBounds = new RectangleF(Width - frmSize.Height - 2f, frmLocation, paddingRight, frmSize.Width + 2);
                     frmLocation += (int)frmSize.Width;
                 }
 
@@ -396,35 +396,35 @@ namespace Explorer
             switch (dockStyle)
             {
                 case DockStyle.Left:
-                    pane.A = docked ? dockStyle : DockStyle.None;
-                    // The margin fields hpq, hpr, hps and hpt (left, top, right, bottom) are 22
+                    pane.RestoreDock = docked ? dockStyle : DockStyle.None;
+                    // The margin fields paddingLeft, paddingTop, paddingRight and paddingBottom (left, top, right, bottom) are 22
                     // while the edge holds any pane and 0 otherwise; OnPaint and the slide-out
                     // placement both read them.
-                    hpq = UpdateDockList(pane, docked, leftPanes);
+                    paddingLeft = UpdateDockList(pane, docked, leftPanes);
                     break;
                 case DockStyle.Top:
-                    pane.A = docked ? dockStyle : DockStyle.None;
-                    hpr = UpdateDockList(pane, docked, topPanes);
+                    pane.RestoreDock = docked ? dockStyle : DockStyle.None;
+                    paddingTop = UpdateDockList(pane, docked, topPanes);
                     break;
                 case DockStyle.Right:
-                    pane.A = docked ? dockStyle : DockStyle.None;
-                    hps = UpdateDockList(pane, docked, rightPanes);
+                    pane.RestoreDock = docked ? dockStyle : DockStyle.None;
+                    paddingRight = UpdateDockList(pane, docked, rightPanes);
                     break;
                 case DockStyle.Bottom:
-                    pane.A = docked ? dockStyle : DockStyle.None;
-                    hpt = UpdateDockList(pane, docked, BottomPanes);
+                    pane.RestoreDock = docked ? dockStyle : DockStyle.None;
+                    paddingBottom = UpdateDockList(pane, docked, BottomPanes);
                     break;
                 default:
-                    pane.A = DockStyle.None;
-                    hpq = UpdateDockList(pane, false, leftPanes);
-                    hpr = UpdateDockList(pane, false, topPanes);
-                    hps = UpdateDockList(pane, false, rightPanes);
-                    hpt = UpdateDockList(pane, false, BottomPanes);
+                    pane.RestoreDock = DockStyle.None;
+                    paddingLeft = UpdateDockList(pane, false, leftPanes);
+                    paddingTop = UpdateDockList(pane, false, topPanes);
+                    paddingRight = UpdateDockList(pane, false, rightPanes);
+                    paddingBottom = UpdateDockList(pane, false, BottomPanes);
                     break;
             }
 
             // Called after every change so the new margins take effect.
-            j();
+            UpdateLayout();
             #endregion
         }
 
@@ -489,47 +489,47 @@ namespace Explorer
 
             base.OnMouseMove(e);
 
-            // While the active pane reports how, hover handling is suspended so the pane is not
+            // While the active pane is animating, hover handling is suspended so the pane is not
             // swapped out underneath it.
             if (activePane != null &&
-                activePane.how)
+                activePane.isAnimating)
                 return;
 
             foreach (DockHost pane in leftPanes)
             {
-                foreach (DockContent content in pane.hpk)
+                foreach (DockContent content in pane.tabs)
                 {
                     // Hit testing uses the screen mouse position rather than e.Location, so the
                     // stored client rectangle is converted to screen coordinates.
-                    var rect = new Rectangle((int)content.n_.Left,
-                        (int)content.n_.Top, (int)content.n_.Width,
-                        (int)content.n_.Height);
+                    var rect = new Rectangle((int)content.LayoutBounds.Left,
+                        (int)content.LayoutBounds.Top, (int)content.LayoutBounds.Width,
+                        (int)content.LayoutBounds.Height);
                     var rect2 = RectangleToScreen(rect);
 
                     if (rect2.Contains(MousePosition.X, MousePosition.Y))
                     {
-                        // A second click on the tab that is already showing calls m on the pane.
+                        // A second click on the tab that is already showing slides the pane back in.
                         if (mouseHeld &&
                             activePane == pane &&
-                            pane.k_ == content)
+                            pane.ActiveTab == content)
                         {
                             Focus();
-                            pane.m();
+                            pane.BeginSlideIn();
                         }
 
                         // Hover alone switches tabs only when docking is allowed; otherwise a
                         // click is required.
                         if (AllowDocking ||
                             mouseHeld)
-                            pane.k_ = content;
+                            pane.ActiveTab = content;
 
                         if (pane != activePane && (AllowDocking || mouseHeld))
                         {
-                            // hop and hoq are raised around the swap so the pane can tell a
+                            // isLoading and isRemoving are raised around the swap so the pane can tell a
                             // programmatic relayout from user sizing; the previous pane is
                             // collapsed first.
-                            activePane?.b(true);
-                            hop = hoq = true;
+                            activePane?.EndSlide(true);
+                            isLoading = isRemoving = true;
                             Controls.Remove(activePane);
                             activePane = pane;
                             var size = pane.Size;
@@ -537,19 +537,19 @@ namespace Explorer
                             // The slid-out pane keeps its width, sits inside the margins and fills
                             // the height between the top and bottom strips; the anchor keeps it
                             // stretched on resize.
-                            pane.Location = new Point(hpq, hpr);
-                            pane.Size = new Size(size.Width, Height - hpr - hpt);
+                            pane.Location = new Point(paddingLeft, paddingTop);
+                            pane.Size = new Size(size.Width, Height - paddingTop - paddingBottom);
                             pane.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
                             Controls.Add(pane);
-                            pane.N();
-                            hop = hoq = false;
+                            pane.BeginSlideSwap();
+                            isLoading = isRemoving = false;
                         }
                         else
                             mouseHeld = false;
 
                         if (!ReferenceEquals(hoveredContent, content))
                         {
-                            toolTip.SetToolTip(this, content.o_.Text);
+                            toolTip.SetToolTip(this, content.Window.Text);
                             toolTip.Active = true;
                             hoveredContent = content;
                         }
@@ -561,49 +561,49 @@ namespace Explorer
 
             foreach (DockHost pane in rightPanes)
             {
-                foreach (DockContent content in pane.hpk)
+                foreach (DockContent content in pane.tabs)
                 {
-                    var rect = new Rectangle((int)content.n_.Left,
-                        (int)content.n_.Top, (int)content.n_.Width,
-                        (int)content.n_.Height);
+                    var rect = new Rectangle((int)content.LayoutBounds.Left,
+                        (int)content.LayoutBounds.Top, (int)content.LayoutBounds.Width,
+                        (int)content.LayoutBounds.Height);
                     var rect2 = RectangleToScreen(rect);
 
                     if (rect2.Contains(MousePosition.X, MousePosition.Y))
                     {
                         if (mouseHeld &&
                             activePane == pane &&
-                            pane.k_ == content)
+                            pane.ActiveTab == content)
                         {
                             Focus();
-                            pane.m();
+                            pane.BeginSlideIn();
                         }
 
-                        if (AllowDocking || mouseHeld) pane.k_ = content;
+                        if (AllowDocking || mouseHeld) pane.ActiveTab = content;
 
                         if (pane != activePane && (AllowDocking || mouseHeld))
                         {
-                            activePane?.b(true);
-                            hop = hoq = true;
+                            activePane?.EndSlide(true);
+                            isLoading = isRemoving = true;
                             Controls.Remove(activePane);
                             activePane = pane;
                             var size = pane.Size;
                             pane.Dock = DockStyle.None;
                             // Right panes are placed flush against the right margin, so x is the
                             // width less the pane width and the right strip.
-                            pane.Location = new Point(Width - size.Width - hps, hpr);
-                            pane.Size = new Size(size.Width, Height - hpr - hpt);
+                            pane.Location = new Point(Width - size.Width - paddingRight, paddingTop);
+                            pane.Size = new Size(size.Width, Height - paddingTop - paddingBottom);
                             pane.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
 
                             Controls.Add(pane);
-                            pane.N();
-                            hop = hoq = false;
+                            pane.BeginSlideSwap();
+                            isLoading = isRemoving = false;
                         }
                         else
                             mouseHeld = false;
 
                         if (!ReferenceEquals(hoveredContent, content))
                         {
-                            toolTip.SetToolTip(this, content.o_.Text);
+                            toolTip.SetToolTip(this, content.Window.Text);
                             toolTip.Active = true;
                             hoveredContent = content;
                         }
@@ -614,50 +614,50 @@ namespace Explorer
 
             foreach (DockHost pane in topPanes)
             {
-                foreach (DockContent content in pane.hpk)
+                foreach (DockContent content in pane.tabs)
                 {
-                    var rect = new Rectangle((int)content.n_.Left,
-                        (int)content.n_.Top, (int)content.n_.Width,
-                        (int)content.n_.Height);
+                    var rect = new Rectangle((int)content.LayoutBounds.Left,
+                        (int)content.LayoutBounds.Top, (int)content.LayoutBounds.Width,
+                        (int)content.LayoutBounds.Height);
                     var rect2 = RectangleToScreen(rect);
 
                     if (rect2.Contains(MousePosition.X, MousePosition.Y))
                     {
                         if (mouseHeld &&
                             activePane == pane &&
-                            pane.k_ == content)
+                            pane.ActiveTab == content)
                         {
                             Focus();
-                            pane.m();
+                            pane.BeginSlideIn();
                         }
 
                         if (AllowDocking || mouseHeld)
-                            pane.k_ = content;
+                            pane.ActiveTab = content;
 
                         if (pane != activePane && (AllowDocking || mouseHeld))
                         {
-                            activePane?.b(true);
-                            hop = hoq = true;
+                            activePane?.EndSlide(true);
+                            isLoading = isRemoving = true;
                             Controls.Remove(activePane);
                             activePane = pane;
                             var size = pane.Size;
                             pane.Dock = DockStyle.None;
-                            pane.Location = new Point(hpq, hpr);
+                            pane.Location = new Point(paddingLeft, paddingTop);
                             // Top and bottom panes keep their height and stretch across the width
                             // between the side margins.
-                            pane.Size = new Size(Width - hpq - hps, size.Height);
+                            pane.Size = new Size(Width - paddingLeft - paddingRight, size.Height);
                             pane.Anchor =
                                 AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                             Controls.Add(pane);
-                            pane.N();
-                            hop = hoq = false;
+                            pane.BeginSlideSwap();
+                            isLoading = isRemoving = false;
                         }
                         else
                             mouseHeld = false;
 
                         if (!ReferenceEquals(hoveredContent, content))
                         {
-                            toolTip.SetToolTip(this, content.o_.Text);
+                            toolTip.SetToolTip(this, content.Window.Text);
                             toolTip.Active = true;
                             hoveredContent = content;
                         }
@@ -668,48 +668,48 @@ namespace Explorer
 
             foreach (DockHost pane in BottomPanes)
             {
-                foreach (DockContent content in pane.hpk)
+                foreach (DockContent content in pane.tabs)
                 {
-                    var rect = new Rectangle((int)content.n_.Left,
-                        (int)content.n_.Top, (int)content.n_.Width,
-                        (int)content.n_.Height);
+                    var rect = new Rectangle((int)content.LayoutBounds.Left,
+                        (int)content.LayoutBounds.Top, (int)content.LayoutBounds.Width,
+                        (int)content.LayoutBounds.Height);
                     var rect2 = RectangleToScreen(rect);
 
                     if (rect2.Contains(MousePosition.X, MousePosition.Y))
                     {
                         if (mouseHeld &&
                             activePane == pane &&
-                            pane.k_ == content)
+                            pane.ActiveTab == content)
                         {
                             Focus();
-                            pane.m();
+                            pane.BeginSlideIn();
                         }
 
                         if (AllowDocking || mouseHeld)
-                            pane.k_ = content;
+                            pane.ActiveTab = content;
 
                         if (pane != activePane && (AllowDocking || mouseHeld))
                         {
-                            activePane?.b(true);
-                            hop = hoq = true;
+                            activePane?.EndSlide(true);
+                            isLoading = isRemoving = true;
                             Controls.Remove(activePane);
                             activePane = pane;
                             var size = pane.Size;
                             pane.Dock = DockStyle.None;
-                            pane.Location = new Point(hpq, Height - size.Height - hpt);
-                            pane.Size = new Size(Width - hpq - hps, size.Height);
+                            pane.Location = new Point(paddingLeft, Height - size.Height - paddingBottom);
+                            pane.Size = new Size(Width - paddingLeft - paddingRight, size.Height);
                             pane.Anchor =
                                 AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                             Controls.Add(pane);
-                            pane.N();
-                            hop = hoq = false;
+                            pane.BeginSlideSwap();
+                            isLoading = isRemoving = false;
                         }
                         else
                             mouseHeld = false;
 
                         if (!ReferenceEquals(hoveredContent, content))
                         {
-                            toolTip.SetToolTip(this, content.o_.Text);
+                            toolTip.SetToolTip(this, content.Window.Text);
                             toolTip.Active = true;
                             hoveredContent = content;
                         }
@@ -718,14 +718,14 @@ namespace Explorer
                 }
             }
 
-            // Pressing outside the slid-out pane while no tab was hit calls m on it.
+            // Pressing outside the slid-out pane while no tab was hit slides it back in.
             if (activePane != null)
             {
                 var rect = activePane.RectangleToScreen(activePane.ClientRectangle);
 
                 if (!rect.Contains(MousePosition.X, MousePosition.Y) &&
                     mouseHeld)
-                    activePane.m();
+                    activePane.BeginSlideIn();
             }
 
             // The press is consumed here, so a held button counts only for the first move after
@@ -748,7 +748,7 @@ namespace Explorer
             if (activePane == null)
                 return;
 
-            if (activePane.how)
+            if (activePane.isAnimating)
                 return;
 
             var rect = activePane.RectangleToScreen(activePane.ClientRectangle);
@@ -781,8 +781,8 @@ namespace Explorer
             if (Parent is Form)
             {
                 var parent = Parent as Form;
-                parent.KeyDown += A;
-                parent.KeyUp += a;
+                parent.KeyDown += ForwardKeyDown;
+                parent.KeyUp += ForwardKeyUp;
                 parent.Deactivate += OnPaneDeactivate;
                 parent.Activated += OnPaneActivate;
             }
@@ -804,14 +804,14 @@ namespace Explorer
             {
                 foreach (var content in GetPrimaryTabs())
                 {
-                    var parentHost = content.o_.ParentHost;
+                    var parentHost = content.Window.ParentHost;
 
                     if (parentHost != null &&
-                        parentHost.k_ == content &&
+                        parentHost.ActiveTab == content &&
                         parentHost.ContainsFocus)
                     {
                         lastActiveContent = content;
-                        content.A(false);
+                        content.RaiseOpenClose(false);
                         break;
                     }
                 }
@@ -821,8 +821,8 @@ namespace Explorer
                     var host = form.ParentHost;
 
                     if (host != null &&
-                        host.A != DockStyle.None)
-                        form.ParentHost.b(true);
+                        host.RestoreDock != DockStyle.None)
+                        form.ParentHost.EndSlide(true);
                 }
             }
             catch (Exception ex)
@@ -849,7 +849,7 @@ namespace Explorer
 
             try
             {
-                lastActiveContent?.A(true);
+                lastActiveContent?.RaiseOpenClose(true);
             }
             catch (Exception ex)
             {
@@ -877,29 +877,29 @@ namespace Explorer
 
             writer.WriteStartElement(Resources.StringTable.GetString6246());
             writer.WriteAttributeString(Resources.StringTable.GetString6247(), Parent.GetType().FullName);
-            foreach (DockHost pane in hpj)
+            foreach (DockHost pane in childPanels)
                 if (pane.Dock != DockStyle.None)
                 {
                     // Child panes are switched to DockStyle.None before being written, which
                     // changes their live state, not only the output.
-                    pane.A = DockStyle.None;
-                    pane.WriteLayout(writer);
+                    pane.RestoreDock = DockStyle.None;
+                    pane.WriteXml(writer);
                 }
 
-            foreach (var t in hpk)
-                ((DockContent)t).A(writer);
+            foreach (var t in tabs)
+                ((DockContent)t).WriteXml(writer);
 
             foreach (DockHost pane in topPanes)
-                pane.WriteLayout(writer);
+                pane.WriteXml(writer);
 
             foreach (DockHost pane in BottomPanes)
-                pane.WriteLayout(writer);
+                pane.WriteXml(writer);
 
             foreach (DockHost pane in rightPanes)
-                pane.WriteLayout(writer);
+                pane.WriteXml(writer);
 
             foreach (DockHost pane in leftPanes)
-                pane.WriteLayout(writer);
+                pane.WriteXml(writer);
 
             writer.WriteEndElement();
 
@@ -1012,7 +1012,7 @@ namespace Explorer
             // when disposed.
             pane.Disposed += OnMemberDisposed;
             panes.Add(pane);
-            paneEvents += pane.hom;
+            paneEvents += pane.layoutRefresher;
 
             #endregion
         }
@@ -1023,7 +1023,7 @@ namespace Explorer
             if (!panes.Contains(pane))
                 return;
 
-            paneEvents -= pane.hom;
+            paneEvents -= pane.layoutRefresher;
             panes.Remove(pane);
 
             #endregion
@@ -1147,13 +1147,13 @@ namespace Explorer
             form.Disposed += OnMemberDisposed;
             allTabs.Add(form.Content);
 
-            if (form.WindowType == DisplayMode.a)
+            if (form.WindowType == DisplayMode.Document)
             {
                 primaryTabs.Add(form.Content);
                 return;
             }
 
-            if (form.WindowType == DisplayMode.B)
+            if (form.WindowType == DisplayMode.Docked)
                 secondaryTabs.Add(form.Content);
             #endregion
         }
@@ -1169,13 +1169,13 @@ namespace Explorer
 
             allTabs.Remove(form.Content);
 
-            if (form.WindowType == DisplayMode.a)
+            if (form.WindowType == DisplayMode.Document)
             {
                 primaryTabs.Remove(form.Content);
                 return;
             }
 
-            if (form.WindowType == DisplayMode.B)
+            if (form.WindowType == DisplayMode.Docked)
                 secondaryTabs.Remove(form.Content);
             #endregion
         }
@@ -1219,7 +1219,7 @@ namespace Explorer
 
         /// <summary>
         /// Broadcasts to every registered pane, then hides the preview unless some handler marked
-        /// the event through C.
+        /// the event through SetPreviewShown.
         /// </summary>
         internal static void InvokePaneEvents(object sender, PaneEventArgs e)
         {
@@ -1227,7 +1227,7 @@ namespace Explorer
             if (paneEvents != null)
                 paneEvents(sender, e);
 
-            if (!e.C())
+            if (!e.GetPreviewShown())
                 HidePreview();
 
             #endregion
@@ -1251,10 +1251,10 @@ namespace Explorer
 
             if (preview == null)
                 preview = new DockPreview();
-            else if (preview.a() != pane)
+            else if (preview.GetContainer() != pane)
                 preview.Visible = false;
 
-            preview.A(pane);
+            preview.SetContainer(pane);
             preview.Size = pane.Size;
 
             if (!preview.Visible) preview.Show();
@@ -1268,14 +1268,14 @@ namespace Explorer
 
             preview.BringToFront();
 
-            var dockTarget = preview.A(e.A());
+            var dockTarget = preview.GetDockAtPoint(e.GetPosition());
 
             if (dockTarget != DockStyle.None)
-                e.A(pane.a(dockTarget));
+                e.SetPosition(pane.GetDockAnchor(dockTarget));
             else
-                e.A(true);
+                e.SetHandled(true);
 
-            e.a(true);
+            e.SetPreviewShown(true);
             #endregion
         }
 
@@ -1300,9 +1300,9 @@ namespace Explorer
             xmltextWriter.WriteStartDocument(true);
             xmltextWriter.WriteStartElement(Resources.StringTable.GetString6251());
             foreach (var t in hosts)
-                ((DockingHost)t).WriteLayout(xmltextWriter);
+                ((DockingHost)t).WriteXml(xmltextWriter);
             foreach (var t in toolWindows)
-                ((FloatWindow)t).A(xmltextWriter);
+                ((FloatWindow)t).WriteXml(xmltextWriter);
             xmltextWriter.WriteEndElement();
             xmltextWriter.WriteEndDocument();
             xmltextWriter.Close();
@@ -1321,15 +1321,15 @@ namespace Explorer
             xmltextWriter.WriteStartElement(Resources.StringTable.GetString6251());
 
             foreach (var t in hosts)
-                ((DockingHost)t).WriteLayout(xmltextWriter);
+                ((DockingHost)t).WriteXml(xmltextWriter);
 
             // Unlike SaveLayout, only float windows whose contents set SaveLayoutOnClose are
             // written.
             foreach (FloatWindow window in toolWindows)
             {
                 // Null anywhere in the chain counts as false.
-                if ((bool?)window.C()?.l_?.k_?.o_?.SaveLayoutOnClose == true)
-                    window.A(xmltextWriter);
+                if ((bool?)window.GetDockContainer()?.RootPanel?.ActiveTab?.Window?.SaveLayoutOnClose == true)
+                    window.WriteXml(xmltextWriter);
             }
 
             xmltextWriter.WriteEndElement();
@@ -1370,12 +1370,12 @@ namespace Explorer
                                 Opacity = 0.0
                             };
 
-                            floatWindow.A(xmltextReader.ReadSubtree());
+                            floatWindow.ReadXml(xmltextReader.ReadSubtree());
                             floatWindow.Show();
 
                             // A window that comes back empty after loading is closed rather than
                             // shown.
-                            if (floatWindow.C().E())
+                            if (floatWindow.GetDockContainer().IsEmpty())
                             {
                                 floatWindow.Close();
                                 continue;
@@ -1395,14 +1395,14 @@ namespace Explorer
                                     // Several hosts can share a parent type; each is handed a
                                     // fresh subtree reader over the same element.
                                     if (host.Parent.GetType().FullName == attribute)
-                                        host.ReadLayout(xmltextReader.ReadSubtree());
+                                        host.ReadXml(xmltextReader.ReadSubtree());
                                 }
                             }
                         }
                     }
 
-                // hor is set only after the whole document has been read; an exception skips it.
-                hor = true;
+                // removeWhenEmpty is set only after the whole document has been read; an exception skips it.
+                removeWhenEmpty = true;
             }
             finally
             {
@@ -1447,7 +1447,7 @@ namespace Explorer
                                 Opacity = 0.0
                             };
 
-                            form.A(xmltextReader.ReadSubtree());
+                            form.ReadXml(xmltextReader.ReadSubtree());
                             form.Show();
                             // Unlike LoadLayout, empty windows are not closed here.
                             form.Opacity = 1.0;
@@ -1458,11 +1458,11 @@ namespace Explorer
                             if ((attribute = xmltextReader.GetAttribute(Resources.StringTable.GetString6247())) != null)
                                 foreach (DockingHost host in hosts)
                                     if (host.Parent.GetType().FullName == attribute)
-                                        host.ReadLayout(xmltextReader.ReadSubtree());
+                                        host.ReadXml(xmltextReader.ReadSubtree());
                         }
                     }
 
-                hor = true;
+                removeWhenEmpty = true;
             }
             finally
             {

@@ -89,7 +89,7 @@ namespace Explorer
 											// Returns -1 when no match is found in gvy; the
 											// overlay source then falls back to the node's own
 											// context.
-											int num = ItemFinder.A(gvy, NodeHelper.P(treeNode) ? ((TreeItem)(flag ? treeNode3 : treeNode).Tag).Context.A() : ((((TreeItem)treeNode.Tag).Context.gvy.Count != 0) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath), true, false, false, -1, 1, true);
+											int num = ItemFinder.SearchIndex(gvy, NodeHelper.P(treeNode) ? ((TreeItem)(flag ? treeNode3 : treeNode).Tag).Context.A() : ((((TreeItem)treeNode.Tag).Context.gvy.Count != 0) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath), true, false, false, -1, 1, true);
 											Image image2;
 											Image image3;
 											Image image4;

@@ -97,9 +97,9 @@ namespace Explorer
                 {
                     // IconCache.IndexOf is looked up by the alias Target, not by the Owner key
                     // itself.
-                    return fenbeTix.fenbeTix.IconCache.GetImageList().Images[fenbeTix.fenbeTix.IconCache.IndexOf(fenbeTix.fenbeTix.ExtensionRegistry.IconAliases[((TreeItem)node.Tag).Owner].Target)];
+                    return fenbeTix.fenbeTix.IconLookup.GetImageList().Images[fenbeTix.fenbeTix.IconLookup.IndexOf(fenbeTix.fenbeTix.ExtensionRegistry.IconAliases[((TreeItem)node.Tag).Owner].Target)];
                 }
-                return fenbeTix.fenbeTix.IconCache.GetImageList().Images[fenbeTix.fenbeTix.IconCache.IndexOf(((TreeItem)node.Tag).Owner)];
+                return fenbeTix.fenbeTix.IconLookup.GetImageList().Images[fenbeTix.fenbeTix.IconLookup.IndexOf(((TreeItem)node.Tag).Owner)];
             }
             return fallback;
         }
@@ -286,7 +286,7 @@ namespace Explorer
                 {
                     // Only a plain file asks the shell for its icon by path; a null result leaves
                     // icon null so UnknownIcon is used below.
-                    System.Drawing.Bitmap iconBitmap = ShellThumbnails.GetIcon(((TreeItem)node.Tag).FullPath, NativeMethods.FileInfoFlags.LargeIcon)?.ToBitmap();
+                    System.Drawing.Bitmap iconBitmap = ShellThumbnails.GetIconWithFlags(((TreeItem)node.Tag).FullPath, NativeMethods.FileInfoFlags.LargeIcon)?.ToBitmap();
                     // The shell bitmap is returned as is and skips the Silver transparency applied
                     // to the resource icons.
                     if (iconBitmap != null) return iconBitmap;
@@ -471,7 +471,7 @@ namespace Explorer
                 NodeHelper.PrepareNode(currentNode);
                 // ItemCatalog is replaced with the helper for myTreeNode, so every call below, and
                 // the ShowContent call, goes to the new helper.
-                fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.TreeControllers[0];
+                fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0];
                 fenbeTix.fenbeTix.ItemCatalog = NodeHelper.FindHelper(myTreeNode);
                 // IsActive holds the action value only while LoadNode runs, and is set to true
                 // once the load has finished.
@@ -860,7 +860,7 @@ namespace Explorer
         public void ShowNodeMenu(System.Windows.Forms.TreeNode node)
         {
             // DropAtStart selects position 0; otherwise -1 is passed.
-            fenbeTix.fenbeTix.TransferManager.Begin((System.Windows.Forms.IDataObject)null, node, (System.Windows.Forms.TreeNode)null, fenbeTix.fenbeTix.ExtensionRegistry.DropAtStart ? 0 : -1, false, false, true, false, false, false, false, new List<object>());
+            fenbeTix.fenbeTix.cqn.Begin((System.Windows.Forms.IDataObject)null, node, (System.Windows.Forms.TreeNode)null, fenbeTix.fenbeTix.ExtensionRegistry.DropAtStart ? 0 : -1, false, false, true, false, false, false, false, new List<object>());
         }
 
         public void ConfirmDelete(List<System.Windows.Forms.ListViewItem> items)
@@ -871,7 +871,7 @@ namespace Explorer
                 // CanRemove are skipped silently.
                 MessageDialog dialog = new MessageDialog(Resources.StringTable.DeleteConfirmText(), Resources.StringTable.GetString0(), Resources.StringTable.DeleteConfirmTitle(), this.Font, System.Drawing.SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No)
                 {
-                    ShowInTaskbar = fenbeTix.fenbeTix.ShowDialogsInTaskbar
+                    ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar
                 };
                 DialogResult dialogResult = dialog.ShowDialog();
                 dialog.Dispose();

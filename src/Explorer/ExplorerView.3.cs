@@ -47,7 +47,7 @@ namespace Explorer
 					// When ai is 549755813888 and the entry cannot be found in the parent's list,
 					// ah is forced to 17179869184. The change is kept for later items in the same
 					// call.
-					if (ai == 549755813888L && ItemFinder.A(((TreeItem)treeNode2.Tag).Context.gvy, NodeHelper.P(treeNode) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath, true, false, false, -1, 1, true) == -1)
+					if (ai == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.gvy, NodeHelper.P(treeNode) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath, true, false, false, -1, 1, true) == -1)
 					{
 						ah = 17179869184L;
 					}
@@ -71,7 +71,7 @@ namespace Explorer
 
 					// The entry is looked up again after the dialog because the dialog may have
 					// changed the list; attribute values of -1 mean leave that field unchanged.
-					int idx = ItemFinder.A(((TreeItem)treeNode2.Tag).Context.gvy, NodeHelper.P((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
+					int idx = ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.gvy, NodeHelper.P((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
 					if (idx != -1)
 					{
 						if (ah != -1L)
@@ -109,7 +109,7 @@ namespace Explorer
 					f.e(treeNode);
 					list.Add(treeNode);
 				}
-				if (aj == 549755813888L && ItemFinder.A(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.P(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true) == -1)
+				if (aj == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.P(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true) == -1)
 				{
 					ai = 17179869184L;
 				}
@@ -129,7 +129,7 @@ namespace Explorer
 				}
 				f.A(treeNode, NodeListForm.B(((TreeItem)treeNode.Tag).Context.gvy, pathName));
 
-				int idx = ItemFinder.A(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.P(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
+				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.P(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
 				if (idx != -1)
 				{
 					if (ai != -1L)
@@ -155,7 +155,7 @@ namespace Explorer
 				TreeNode treeNode = NodeHelper.H((TreeNode)current.Tag);
 				NodeHelper f = NodeHelper.g(treeNode);
 
-				int idx = ItemFinder.A(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.P((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)NodeHelper.R((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
+				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.P((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)NodeHelper.R((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
 				if (idx != -1)
 				{
 					f.a(treeNode, ((TreeItem)treeNode.Tag).Context.gvy[idx]);
@@ -172,7 +172,7 @@ namespace Explorer
 
 			NodeHelper f = NodeHelper.g(ac);
 
-			int idx = ItemFinder.A(((TreeItem)ac.Tag).Context.gvy, NodeHelper.P(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
+			int idx = ItemFinder.SearchIndex(((TreeItem)ac.Tag).Context.gvy, NodeHelper.P(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
 			if (idx != -1)
 			{
 				f.a(ac, ((TreeItem)ac.Tag).Context.gvy[idx]);
@@ -658,7 +658,7 @@ namespace Explorer
 					this.editingNode = (TreeNode)this.ItemList.Items[ac.Index].Tag;
 					fenbeTix.fenbeTix.con = true;
 					this.ItemList.hha = true;
-					this.BoundItems.AddImeHandler(new ShellUtils.ImeAwareTextBox.ImeTextHandler(this.CommitRename));
+					this.BoundItems.AddImeHandler(new ShellUtils.ImeAwareTextBox.ImeTextHandler(this.HandleItemLayout));
 					this.BoundItems.Show();
 					this.BoundItems.Focus();
 					return true;

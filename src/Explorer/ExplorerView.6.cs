@@ -262,7 +262,7 @@ namespace Explorer
                     {
                         NodeHelper ai = NodeHelper.FromNode(CurrentNode);
                         ai.PendingAction = new ActionContext(
-                            StringTable.RenameActionName(), ai.RootNode,
+                            StringTable.RenameActionName(), ai.ChangeFlags,
                             fenbeTix.fenbeTix.Settings.RenameMode != 0,
                             (TreeNode)ItemList.Items[ad.Item].Tag);
                     }

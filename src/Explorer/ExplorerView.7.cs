@@ -272,7 +272,7 @@ namespace Explorer
 			// The lookup key is the context key for containers, for items with the 8589934592 bit,
 			// and for items with children. Any other item is looked up by full path. When nothing
 			// is found (-1), the row's own node is drawn, with no active or source highlighting.
-			if (sourceDir != null && (nodeSourceDirIndex = ItemFinder.Find(((TreeItem)sourceDir.Tag).Context.Items, NodeHelper.IsContainer(itemNode) ? ((TreeItem)itemNode.Tag).Context.GetKey() : (((TreeItem)itemNode.Tag).Created & 8589934592L) != 0L || ((TreeItem)itemNode.Tag).Context.Items.Count != 0 ? ((TreeItem)itemNode.Tag).Context.GetKey() : ((TreeItem)itemNode.Tag).FullPath, true, false, false, -1, 1, true)) != -1)
+			if (sourceDir != null && (nodeSourceDirIndex = ItemFinder.SearchIndex(((TreeItem)sourceDir.Tag).Context.Items, NodeHelper.IsContainer(itemNode) ? ((TreeItem)itemNode.Tag).Context.GetKey() : (((TreeItem)itemNode.Tag).Created & 8589934592L) != 0L || ((TreeItem)itemNode.Tag).Context.Items.Count != 0 ? ((TreeItem)itemNode.Tag).Context.GetKey() : ((TreeItem)itemNode.Tag).FullPath, true, false, false, -1, 1, true)) != -1)
 			{
 				item = ((TreeItem)sourceDir.Tag).Context.Items[nodeSourceDirIndex];
 				// A row is marked as the active position when its index in the source context
@@ -410,7 +410,7 @@ namespace Explorer
 			}
 			this.ContextMenuTree.Items.Add(new System.Windows.Forms.ToolStripSeparator());
 			MenuItem sortItem = new MenuItem(Resources.StringTable.SortSelectionText());
-			sortItem.Themed = fenbeTix.fenbeTix.ExtensionRegistry.ThemedUi;
+			sortItem.ShowCheckMark = fenbeTix.fenbeTix.ExtensionRegistry.ThemedUi;
 			sortItem.Image = IconResources.SortIcon();
 			sortItem.ImageTransparentColor = System.Drawing.Color.Silver;
 			// Sorting a selection needs two or more rows that form one unbroken run. For example,

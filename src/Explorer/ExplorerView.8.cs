@@ -273,7 +273,7 @@ namespace Explorer
           // The selected item is matched among the current node's children by key for virtual
           // nodes and by full path otherwise. A result of -1 means no match and falls through to
           // the defaults below.
-          if((index = ItemFinder.FindIndex(((TreeItem)this.CurrentNode.Tag).Context.Children, NodeHelper.IsVirtual(tag2) ? ((TreeItem)tag2.Tag).Context.GetKey() : ((TreeItem)tag2.Tag).FullPath, true, false, false, -1, 1, true)) != -1)
+          if((index = ItemFinder.SearchIndex(((TreeItem)this.CurrentNode.Tag).Context.Children, NodeHelper.IsVirtual(tag2) ? ((TreeItem)tag2.Tag).Context.GetKey() : ((TreeItem)tag2.Tag).FullPath, true, false, false, -1, 1, true)) != -1)
           {
             this.MoveButton.Checked = (((TreeItem)((TreeItem)this.CurrentNode.Tag).Context.Children[index].Tag).Created & 17179869184L) == 0;
 

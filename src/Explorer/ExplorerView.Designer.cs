@@ -310,7 +310,7 @@ namespace Explorer
             this.viewListItem.Tag = "rm";
             this.viewListItem.Text = "Collapse All";
             this.viewListItem.ToolTipText = "Collapse All";
-            this.viewListItem.Click += new System.EventHandler(this.OnGroupByClick);
+            this.viewListItem.Click += new System.EventHandler(this.OnViewModeClick);
             // 
             // smallIconsItem
             // 
@@ -322,7 +322,7 @@ namespace Explorer
             this.smallIconsItem.Tag = "ALBUMKEY";
             this.smallIconsItem.Text = "Expand All";
             this.smallIconsItem.ToolTipText = "Expand All";
-            this.smallIconsItem.Click += new System.EventHandler(this.OnGroupByClick);
+            this.smallIconsItem.Click += new System.EventHandler(this.OnViewModeClick);
             // 
             // viewLargeButton
             // 
@@ -340,7 +340,7 @@ namespace Explorer
             this.viewLargeButton.Text = "&Artist";
             this.viewLargeButton.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.viewLargeButton.ToolTipText = "Group by";
-            this.viewLargeButton.ButtonClick += new System.EventHandler(this.OnGroupByClick);
+            this.viewLargeButton.ButtonClick += new System.EventHandler(this.OnViewModeClick);
             // 
             // contextMenuList
             // 
@@ -356,7 +356,7 @@ namespace Explorer
             this.contextMenuList.OwnerItem = this.viewLargeButton;
             this.contextMenuList.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
             this.contextMenuList.Size = new System.Drawing.Size(93, 158);
-            this.contextMenuList.Opening += new System.ComponentModel.CancelEventHandler(this.OnGroupMenuOpening);
+            this.contextMenuList.Opening += new System.ComponentModel.CancelEventHandler(this.OnViewModeMenuOpening);
             // 
             // menuItemVerify
             // 
@@ -373,7 +373,7 @@ namespace Explorer
             this.menuListCut.Tag = "directory";
             this.menuListCut.Text = "Directory";
             this.menuListCut.Visible = false;
-            this.menuListCut.Click += new System.EventHandler(this.OnGroupByClick);
+            this.menuListCut.Click += new System.EventHandler(this.OnViewModeClick);
             // 
             // menuListCopy
             // 
@@ -381,7 +381,7 @@ namespace Explorer
             this.menuListCopy.Size = new System.Drawing.Size(92, 22);
             this.menuListCopy.Tag = "artist";
             this.menuListCopy.Text = "Artist";
-            this.menuListCopy.Click += new System.EventHandler(this.OnGroupByClick);
+            this.menuListCopy.Click += new System.EventHandler(this.OnViewModeClick);
             // 
             // menuListPaste
             // 
@@ -389,7 +389,7 @@ namespace Explorer
             this.menuListPaste.Size = new System.Drawing.Size(92, 22);
             this.menuListPaste.Tag = "alartist";
             this.menuListPaste.Text = "Album Artist";
-            this.menuListPaste.Click += new System.EventHandler(this.OnGroupByClick);
+            this.menuListPaste.Click += new System.EventHandler(this.OnViewModeClick);
             // 
             // menuListDelete
             // 
@@ -397,7 +397,7 @@ namespace Explorer
             this.menuListDelete.Size = new System.Drawing.Size(92, 22);
             this.menuListDelete.Tag = "ALBUMKEY";
             this.menuListDelete.Text = "&Artist";
-            this.menuListDelete.Click += new System.EventHandler(this.OnGroupByClick);
+            this.menuListDelete.Click += new System.EventHandler(this.OnViewModeClick);
             // 
             // menuItemBackup
             // 
@@ -405,7 +405,7 @@ namespace Explorer
             this.menuItemBackup.Size = new System.Drawing.Size(92, 22);
             this.menuItemBackup.Tag = "al";
             this.menuItemBackup.Text = "Album";
-            this.menuItemBackup.Click += new System.EventHandler(this.OnGroupByClick);
+            this.menuItemBackup.Click += new System.EventHandler(this.OnViewModeClick);
             // 
             // menuItemRestore
             // 
@@ -414,7 +414,7 @@ namespace Explorer
             this.menuItemRestore.Tag = "ge";
             this.menuItemRestore.Text = "Genre";
             this.menuItemRestore.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.menuItemRestore.Click += new System.EventHandler(this.OnGroupByClick);
+            this.menuItemRestore.Click += new System.EventHandler(this.OnViewModeClick);
             // 
             // GroupSeparator
             // 
@@ -433,7 +433,7 @@ namespace Explorer
             this.FilterCheckItem.Text = "Cut";
             this.FilterCheckItem.ToolTipText = "Cut";
             this.FilterCheckItem.Visible = false;
-            this.FilterCheckItem.Click += new System.EventHandler(this.ShowSelectedDetails);
+            this.FilterCheckItem.Click += new System.EventHandler(this.OnCutCopyClick);
             // 
             // GroupCheckItem
             // 
@@ -446,7 +446,7 @@ namespace Explorer
             this.GroupCheckItem.Text = "Copy";
             this.GroupCheckItem.ToolTipText = "Copy";
             this.GroupCheckItem.Visible = false;
-            this.GroupCheckItem.Click += new System.EventHandler(this.RenameSelected);
+            this.GroupCheckItem.Click += new System.EventHandler(this.OnCutCopyClick);
             // 
             // HideCheckItem
             // 
@@ -459,7 +459,7 @@ namespace Explorer
             this.HideCheckItem.Text = "Paste";
             this.HideCheckItem.ToolTipText = "Paste";
             this.HideCheckItem.Visible = false;
-            this.HideCheckItem.Click += new System.EventHandler(this.DeleteSelectedItem);
+            this.HideCheckItem.Click += new System.EventHandler(this.OnPasteIntoClick);
             // 
             // filterSeparator
             // 
@@ -491,7 +491,7 @@ namespace Explorer
             this.ContextMenuBackground.OwnerItem = this.AddressBox;
             this.ContextMenuBackground.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
             this.ContextMenuBackground.Size = new System.Drawing.Size(128, 136);
-            this.ContextMenuBackground.Opening += new System.ComponentModel.CancelEventHandler(this.OnFilterMenuOpening);
+            this.ContextMenuBackground.Opening += new System.ComponentModel.CancelEventHandler(this.OnScaleMenuOpening);
             // 
             // NewFolderItem
             // 
@@ -499,7 +499,7 @@ namespace Explorer
             this.NewFolderItem.Size = new System.Drawing.Size(127, 22);
             this.NewFolderItem.Tag = "directory";
             this.NewFolderItem.Text = "Directory";
-            this.NewFolderItem.Click += new System.EventHandler(this.OnFilterItemClick);
+            this.NewFolderItem.Click += new System.EventHandler(this.OnScaleClick);
             // 
             // NewFileItem
             // 
@@ -507,7 +507,7 @@ namespace Explorer
             this.NewFileItem.Size = new System.Drawing.Size(127, 22);
             this.NewFileItem.Tag = "ALBUMKEY";
             this.NewFileItem.Text = "Album Artist";
-            this.NewFileItem.Click += new System.EventHandler(this.OnFilterItemClick);
+            this.NewFileItem.Click += new System.EventHandler(this.OnScaleClick);
             // 
             // NewLinkItem
             // 
@@ -515,7 +515,7 @@ namespace Explorer
             this.NewLinkItem.Size = new System.Drawing.Size(127, 22);
             this.NewLinkItem.Tag = "artist";
             this.NewLinkItem.Text = "Track Artist";
-            this.NewLinkItem.Click += new System.EventHandler(this.OnFilterItemClick);
+            this.NewLinkItem.Click += new System.EventHandler(this.OnScaleClick);
             // 
             // renameItem
             // 
@@ -523,7 +523,7 @@ namespace Explorer
             this.renameItem.Size = new System.Drawing.Size(127, 22);
             this.renameItem.Tag = "al";
             this.renameItem.Text = "Album";
-            this.renameItem.Click += new System.EventHandler(this.OnFilterItemClick);
+            this.renameItem.Click += new System.EventHandler(this.OnScaleClick);
             // 
             // ZoomInItem
             // 
@@ -531,7 +531,7 @@ namespace Explorer
             this.ZoomInItem.Size = new System.Drawing.Size(127, 22);
             this.ZoomInItem.Tag = "ge";
             this.ZoomInItem.Text = "Genre";
-            this.ZoomInItem.Click += new System.EventHandler(this.OnFilterItemClick);
+            this.ZoomInItem.Click += new System.EventHandler(this.OnScaleClick);
             // 
             // ZoomOutItem
             // 
@@ -539,7 +539,7 @@ namespace Explorer
             this.ZoomOutItem.Size = new System.Drawing.Size(127, 22);
             this.ZoomOutItem.Tag = "co";
             this.ZoomOutItem.Text = "Comment";
-            this.ZoomOutItem.Click += new System.EventHandler(this.OnFilterItemClick);
+            this.ZoomOutItem.Click += new System.EventHandler(this.OnScaleClick);
             // 
             // DropDownButton
             // 
@@ -789,7 +789,7 @@ namespace Explorer
             this.sortButton.Size = new System.Drawing.Size(32, 20);
             this.sortButton.Text = "&View";
             this.sortButton.ToolTipText = "Select list";
-            this.sortButton.ButtonClick += new System.EventHandler(this.CycleViewMode);
+            this.sortButton.ButtonClick += new System.EventHandler(this.OnNextFontSizeClick);
             // 
             // contextMenuSearch
             // 
@@ -804,7 +804,7 @@ namespace Explorer
             this.contextMenuSearch.OwnerItem = this.sortButton;
             this.contextMenuSearch.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
             this.contextMenuSearch.Size = new System.Drawing.Size(96, 136);
-            this.contextMenuSearch.Opening += new System.ComponentModel.CancelEventHandler(this.UpdateViewModeChecks);
+            this.contextMenuSearch.Opening += new System.ComponentModel.CancelEventHandler(this.OnFontSizeMenuOpening);
             // 
             // menuSearchFind
             // 
@@ -812,7 +812,7 @@ namespace Explorer
             this.menuSearchFind.Size = new System.Drawing.Size(95, 22);
             this.menuSearchFind.Tag = "artist";
             this.menuSearchFind.Text = "Artist";
-            this.menuSearchFind.Click += new System.EventHandler(this.SelectViewMode);
+            this.menuSearchFind.Click += new System.EventHandler(this.OnFontSizeClick);
             // 
             // menuSearchNext
             // 
@@ -820,7 +820,7 @@ namespace Explorer
             this.menuSearchNext.Size = new System.Drawing.Size(95, 22);
             this.menuSearchNext.Tag = "alartist";
             this.menuSearchNext.Text = "Album Artist";
-            this.menuSearchNext.Click += new System.EventHandler(this.SelectViewMode);
+            this.menuSearchNext.Click += new System.EventHandler(this.OnFontSizeClick);
             // 
             // menuSearchPrev
             // 
@@ -828,7 +828,7 @@ namespace Explorer
             this.menuSearchPrev.Size = new System.Drawing.Size(95, 22);
             this.menuSearchPrev.Tag = "directory";
             this.menuSearchPrev.Text = "Directory";
-            this.menuSearchPrev.Click += new System.EventHandler(this.SelectViewMode);
+            this.menuSearchPrev.Click += new System.EventHandler(this.OnFontSizeClick);
             // 
             // menuSearchClear
             // 
@@ -836,7 +836,7 @@ namespace Explorer
             this.menuSearchClear.Size = new System.Drawing.Size(95, 22);
             this.menuSearchClear.Tag = "ALBUMKEY";
             this.menuSearchClear.Text = "Artist";
-            this.menuSearchClear.Click += new System.EventHandler(this.SelectViewMode);
+            this.menuSearchClear.Click += new System.EventHandler(this.OnFontSizeClick);
             // 
             // menuSearchCase
             // 
@@ -844,7 +844,7 @@ namespace Explorer
             this.menuSearchCase.Size = new System.Drawing.Size(95, 22);
             this.menuSearchCase.Tag = "ge";
             this.menuSearchCase.Text = "Genre";
-            this.menuSearchCase.Click += new System.EventHandler(this.SelectViewMode);
+            this.menuSearchCase.Click += new System.EventHandler(this.OnFontSizeClick);
             // 
             // menuSearchRegex
             // 
@@ -852,7 +852,7 @@ namespace Explorer
             this.menuSearchRegex.Size = new System.Drawing.Size(95, 22);
             this.menuSearchRegex.Tag = "al";
             this.menuSearchRegex.Text = "Album";
-            this.menuSearchRegex.Click += new System.EventHandler(this.SelectViewMode);
+            this.menuSearchRegex.Click += new System.EventHandler(this.OnFontSizeClick);
             // 
             // ContextMenuDrop
             // 
@@ -994,7 +994,7 @@ namespace Explorer
             this.ViewFilterItem.Size = new System.Drawing.Size(313, 22);
             this.ViewFilterItem.Tag = "gb";
             this.ViewFilterItem.Text = "Play with";
-            this.ViewFilterItem.Click += new System.EventHandler(this.OnPlayWithClick);
+            this.ViewFilterItem.Click += new System.EventHandler(this.OnPasteIntoClick);
             // 
             // ViewSortItem
             // 
@@ -1004,7 +1004,7 @@ namespace Explorer
             this.ViewSortItem.Size = new System.Drawing.Size(313, 22);
             this.ViewSortItem.Tag = "bi";
             this.ViewSortItem.Text = "Playback Control";
-            this.ViewSortItem.Click += new System.EventHandler(this.OnPlaybackControlClick);
+            this.ViewSortItem.Click += new System.EventHandler(this.OnUnlinkClick);
             // 
             // spacerSeparator
             // 
@@ -1269,8 +1269,8 @@ namespace Explorer
             this.ContextMenuSelection.Name = "HS";
             this.ContextMenuSelection.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
             this.ContextMenuSelection.Size = new System.Drawing.Size(201, 70);
-            this.ContextMenuSelection.Closed += new System.Windows.Forms.ToolStripDropDownClosedEventHandler(this.OnSelectionMenuClosed);
-            this.ContextMenuSelection.Opened += new System.EventHandler(this.OnSelectionMenuOpened);
+            this.ContextMenuSelection.Closed += new System.Windows.Forms.ToolStripDropDownClosedEventHandler(this.HandleMenuClosed);
+            this.ContextMenuSelection.Opened += new System.EventHandler(this.MarkMenuClosed);
             // 
             // SelectAllItem
             // 
@@ -1278,14 +1278,14 @@ namespace Explorer
             this.SelectAllItem.Name = "shh";
             this.SelectAllItem.Size = new System.Drawing.Size(200, 22);
             this.SelectAllItem.Text = "Album Panel";
-            this.SelectAllItem.Click += new System.EventHandler(this.RefreshView);
+            this.SelectAllItem.Click += new System.EventHandler(this.ClearCurrentNode);
             // 
             // InvertSelectionItem
             // 
             this.InvertSelectionItem.Name = "HSt";
             this.InvertSelectionItem.Size = new System.Drawing.Size(200, 22);
             this.InvertSelectionItem.Text = "Theme Preview";
-            this.InvertSelectionItem.Click += new System.EventHandler(this.RefreshViewForced);
+            this.InvertSelectionItem.Click += new System.EventHandler(this.OnToggleTreeClick);
             // 
             // deselectItem
             // 
@@ -1334,7 +1334,7 @@ namespace Explorer
             this.Controls.Add(this.ItemList);
             this.Controls.Add(this.ProgressView);
             this.Controls.Add(this.StatusPanel);
-            this.WindowType = global::App.Dialogs.DisplayMode.B;
+            this.WindowType = global::App.Dialogs.DisplayMode.Docked;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.IsOpen = true;
@@ -1362,5 +1362,121 @@ namespace Explorer
             this.PerformLayout();
 
         }
+
+        private System.ComponentModel.IContainer components;
+        public System.Windows.Forms.ToolStrip MainToolStrip;
+        private App.FileTree.AddressBox ViewDropDown;
+        private System.Windows.Forms.ContextMenuStrip contextMenuMain;
+        private App.FileTree.MenuItem NameMenuItem;
+        private App.FileTree.MenuItem PrimaryMenuItem;
+        private App.FileTree.MenuItem NinthMenuItem;
+        private App.FileTree.MenuItem SixthMenuItem;
+        private App.FileTree.MenuItem SecondaryMenuItem;
+        private App.FileTree.MenuItem EighthMenuItem;
+        private App.FileTree.MenuItem ThirdMenuItem;
+        private App.FileTree.MenuItem SeventhMenuItem;
+        private App.FileTree.MenuItem FourthMenuItem;
+        private App.FileTree.MenuItem FifthMenuItem;
+        private App.FileTree.ToggleItem viewListItem;
+        private App.FileTree.ToggleItem smallIconsItem;
+        private App.FileTree.DropDownButton viewLargeButton;
+        private System.Windows.Forms.ContextMenuStrip contextMenuList;
+        private App.FileTree.MenuItem menuItemVerify;
+        private App.FileTree.MenuItem menuListCut;
+        private App.FileTree.MenuItem menuListCopy;
+        private App.FileTree.MenuItem menuListPaste;
+        private App.FileTree.MenuItem menuListDelete;
+        private App.FileTree.MenuItem menuItemBackup;
+        private App.FileTree.MenuItem menuItemRestore;
+        private System.Windows.Forms.ToolStripSeparator GroupSeparator;
+        private App.FileTree.ToggleItem FilterCheckItem;
+        private App.FileTree.ToggleItem GroupCheckItem;
+        private App.FileTree.ToggleItem HideCheckItem;
+        private System.Windows.Forms.ToolStripSeparator filterSeparator;
+        private System.Windows.Forms.ContextMenuStrip ContextMenuBackground;
+        private App.FileTree.MenuItem NewFolderItem;
+        private App.FileTree.MenuItem NewFileItem;
+        private App.FileTree.MenuItem NewLinkItem;
+        private App.FileTree.MenuItem renameItem;
+        private App.FileTree.MenuItem ZoomInItem;
+        private App.FileTree.MenuItem ZoomOutItem;
+        private App.FileTree.DropDownButton DropDownButton;
+        private App.FileTree.ToggleItem viewCheckItem;
+        private App.FileTree.DropDownButton ViewButton;
+        private App.FileTree.ToggleItem ShowFoldersItem;
+        private App.FileTree.ToggleItem ToolbarToggle;
+        private App.FileTree.DropDownButton LayoutButton;
+        private System.Windows.Forms.ContextMenuStrip contextMenuFolder;
+        private App.FileTree.MenuItem menuFolderOpen;
+        private App.FileTree.MenuItem ExpandMenuItem;
+        private System.Windows.Forms.ToolStripSeparator SearchSeparator;
+        private App.FileTree.ToggleItem pinItem;
+        private App.FileTree.ToggleItem ShowFilesItem;
+        private App.FileTree.ToggleItem ShowHiddenItem;
+        private App.FileTree.ToggleItem ExpandAllItem;
+        private App.FileTree.ToggleItem CollapseAllItem;
+        private App.FileTree.ToggleItem RefreshItem;
+        private System.Windows.Forms.ToolStripSeparator mainSeparator;
+        private App.FileTree.ToggleItem FocusMenuItem;
+        private App.FileTree.ToggleItem CopyItem;
+        private App.FileTree.ToggleItem ShowLinesItem;
+        private App.FileTree.AddressBox detailsMenu;
+        private System.Windows.Forms.ContextMenuStrip ContextMenuTree;
+        private App.FileTree.ToggleItem GridMenuItem;
+        private App.FileTree.DropDownButton sortButton;
+        private System.Windows.Forms.ContextMenuStrip contextMenuSearch;
+        private App.FileTree.MenuItem menuSearchFind;
+        private App.FileTree.MenuItem menuSearchNext;
+        private App.FileTree.MenuItem menuSearchPrev;
+        private App.FileTree.MenuItem menuSearchClear;
+        private App.FileTree.MenuItem menuSearchCase;
+        private App.FileTree.MenuItem menuSearchRegex;
+        private System.Windows.Forms.ContextMenuStrip ContextMenuDrop;
+        private App.FileTree.MenuItem DropCopyItem;
+        private App.FileTree.MenuItem DropMoveItem;
+        private App.FileTree.MenuItem ExportItem;
+        private App.FileTree.MenuItem PrintItem;
+        private System.Windows.Forms.ToolStripSeparator dropSeparator;
+        private App.FileTree.MenuItem DropLinkItem;
+        private App.FileTree.MenuItem DropCancelItem;
+        private App.FileTree.MenuItem ImportItem;
+        private App.FileTree.MenuItem ShareItem;
+        private System.Windows.Forms.ToolStripSeparator headerSeparator;
+        private App.FileTree.MenuItem ExportButton;
+        private App.FileTree.MenuItem ViewFilterItem;
+        private App.FileTree.MenuItem ViewSortItem;
+        private System.Windows.Forms.ToolStripSeparator spacerSeparator;
+        private App.FileTree.MenuItem ViewHiddenItem;
+        private System.Windows.Forms.ContextMenuStrip contextMenuExtra;
+        private App.FileTree.MenuItem OpenButton;
+        private App.FileTree.MenuItem pasteButton;
+        private App.FileTree.MenuItem MoveButton;
+        private System.Windows.Forms.ToolStripSeparator trailingSeparator;
+        private App.FileTree.MenuItem BackButton;
+        private App.FileTree.MenuItem ForwardButton;
+        private App.FileTree.MenuItem PropertiesButton;
+        private App.FileTree.MenuItem ShareButton;
+        private App.FileTree.MenuItem ItemMenu;
+        private App.FileTree.MenuItem refreshButton;
+        private System.Windows.Forms.ColumnHeader NameColumn;
+        private System.Windows.Forms.ColumnHeader PrimaryColumn;
+        private System.Windows.Forms.ColumnHeader NinthColumn;
+        private System.Windows.Forms.ColumnHeader ModifiedColumn;
+        private System.Windows.Forms.ColumnHeader DateColumn;
+        private System.Windows.Forms.ColumnHeader EighthColumn;
+        private System.Windows.Forms.ColumnHeader ThirdColumn;
+        private System.Windows.Forms.ColumnHeader CountColumn;
+        private System.Windows.Forms.ColumnHeader FourthColumn;
+        private System.Windows.Forms.ColumnHeader AuthorColumn;
+        private System.Windows.Forms.ColumnHeader AnchorColumn;
+        private System.Windows.Forms.ToolTip HelpTip;
+        public System.Windows.Forms.Timer DelayTimer;
+        private System.Windows.Forms.Timer hoverTimer;
+        private System.Windows.Forms.ContextMenuStrip ContextMenuSelection;
+        private App.FileTree.MenuItem SelectAllItem;
+        private App.FileTree.MenuItem InvertSelectionItem;
+        private App.FileTree.MenuItem deselectItem;
+        private App.FileTree.ProgressSlider StatusPanel;
+        private App.FileTree.LabelControl ProgressView;
     }
 }

@@ -45,7 +45,76 @@ namespace Explorer
 
         public ViewSettings ColumnSettings;
         public string[] SortLabels;
-        public static int[] SortColumns;
+        public static int[] SortColumns = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+        // ViewMode is 0 for the detail list, 2 for the detail list with thumbnails and 4 for the
+        // thumbnail tiles; PreviousViewMode holds the tile size step and ActiveViewIndex the index
+        // of the list font size.
+        public int ViewMode;
+        public int PreviousViewMode;
+        public int ActiveViewIndex;
+        public bool IsUpdating;
+        public bool IsSelectionPending;
+        public bool IsColumnResizing;
+        public bool IsResizingColumns;
+        public bool IsExpanded;
+        public int HoverX;
+        public int ColumnCount;
+        public int ThumbnailSize;
+        public int ThumbnailHeight;
+        public string[] ColumnTitles;
+        public object LastSelection;
+        public ListViewItem FirstItem;
+        public List<ListViewItem> PendingItems;
+        public TreeNode editingNode;
+        public TreeNode lastSelectedNode;
+        public ShellUtils.ImeAwareTextBox BoundItems;
+        public App.Dialogs.IconCache IconCache;
+        public ItemRefreshQueue DragState = new ItemRefreshQueue();
+        private Cursor savedCursor;
+        private int hotColumn = -1;
+
+        public ExplorerView()
+        {
+            InitializeComponent();
+            Sorter = new ColumnSorter();
+            ColumnSettings = new ViewSettings();
+            // The thumbnail views draw their pictures themselves; this list only gives the rows
+            // and tiles their size.
+            IconCache = new App.Dialogs.IconCache(components, NativeMethods.FileInfoFlags.LargeIcon);
+            IconCache.Images().ImageSize = new Size(128, 128);
+            IconCache.Images().ColorDepth = ColorDepth.Depth32Bit;
+            DropDownButton.DropDown = ContextMenuDrop;
+            // RefreshColumnHeaders restores these titles before it marks the sorted column.
+            ColumnTitles = new string[ItemList.Columns.Count];
+            for (int i = 0; i < ColumnTitles.Length; i++)
+            {
+                ColumnTitles[i] = ItemList.Columns[i].Text;
+            }
+            // The handlers read the menu tags back: the column items as boxed column numbers, the
+            // scale, font size and tile size items as numbers in strings. The scale items' texts
+            // are the labels shown in AddressBox.
+            for (int i = 0; i < contextMenuMain.Items.Count; i++)
+            {
+                contextMenuMain.Items[i].Tag = i;
+            }
+            SortLabels = new string[ContextMenuBackground.Items.Count];
+            for (int i = 0; i < SortLabels.Length; i++)
+            {
+                ContextMenuBackground.Items[i].Tag = i.ToString();
+                SortLabels[i] = ContextMenuBackground.Items[i].Text;
+            }
+            for (int i = 0; i < contextMenuSearch.Items.Count; i++)
+            {
+                contextMenuSearch.Items[i].Tag = i.ToString();
+            }
+            // The two hidden entries of the tile size menu keep their tags; the visible ones are
+            // the sizes 0 to 4.
+            for (int i = 2; i < contextMenuList.Items.Count; i++)
+            {
+                contextMenuList.Items[i].Tag = (i - 2).ToString();
+            }
+            viewLargeButton.Tag = PreviousViewMode.ToString();
+        }
 
         //Method for showing the directory contents
         public bool LoadNode(TreeNode thisNode, TreeNode activeNode, bool skipSort, bool messages, bool waitCursor, bool showErrors)
@@ -790,27 +859,642 @@ namespace Explorer
 
             if (nbr != 0)
             {
-                switch (efm.SizeMode)
+                switch (efm.Kind)
                 {
                     case 0:
                         // Mode 0 repeats the unit once per count, so a value of 3 gives three
                         // units.
                         for (int es = 0; es < nbr; es++)
                         {
-                            resu += efm.Unit;
+                            resu += efm.Level2Mark;
                         }
                         break;
                     // Mode 1 rounds up to blocks of 20: 1 to 20 give 1, 21 gives 2, and 40 gives
                     // 2.
-                    case 1: resu = ((nbr - 1) / 20 + 1).ToString() + StringTable.GetString21() + efm.BlockUnit; break;
-                    case 2: resu = nbr.ToString() + StringTable.GetString21() + efm.ItemUnit; break;
+                    case 1: resu = ((nbr - 1) / 20 + 1).ToString() + StringTable.GetString21() + efm.Level3Symbol; break;
+                    case 2: resu = nbr.ToString() + StringTable.GetString21() + efm.Level1Symbol; break;
                     // Mode 3 picks one label per band of 10: 1 to 10 give index 0 and 11 gives
                     // index 1, so Labels needs an entry for every band that can occur.
-                    case 3: resu = efm.Labels[(nbr - 1) / 10]; break;
+                    case 3: resu = efm.Level0Labels[(nbr - 1) / 10]; break;
                 }
             }
 
             return resu;
+        }
+
+        /// <summary>
+        /// Runs the refresh workers of QueueRefresh on the thread pool and keeps each job with its
+        /// finished signal, so a cancel can wait for the running ones.
+        /// </summary>
+        public class ItemRefreshQueue
+        {
+            private readonly List<KeyValuePair<RefreshJobHolder, System.Threading.AutoResetEvent>> jobs = new List<KeyValuePair<RefreshJobHolder, System.Threading.AutoResetEvent>>();
+
+            /// <summary>
+            /// Counts the jobs queued since the last cancel, finished ones included.
+            /// </summary>
+            public int A()
+            {
+                return jobs.Count;
+            }
+
+            /// <summary>
+            /// Asks every job to stop, resumes paused ones and waits until each has finished.
+            /// </summary>
+            public void a()
+            {
+                foreach (KeyValuePair<RefreshJobHolder, System.Threading.AutoResetEvent> job in jobs)
+                {
+                    job.Key.A.A = true;
+                    job.Key.A.a = false;
+                    job.Value.WaitOne();
+                }
+                jobs.Clear();
+            }
+
+            /// <summary>
+            /// The first argument must be the RefreshJobHolder that the callback gets.
+            /// </summary>
+            public void A(System.Threading.WaitCallback callback, params object[] args)
+            {
+                RefreshJobHolder holder = (RefreshJobHolder)args[0];
+                System.Threading.AutoResetEvent done = new System.Threading.AutoResetEvent(false);
+                jobs.Add(new KeyValuePair<RefreshJobHolder, System.Threading.AutoResetEvent>(holder, done));
+                System.Threading.ThreadPool.QueueUserWorkItem(delegate
+                {
+                    try
+                    {
+                        callback(holder);
+                    }
+                    finally
+                    {
+                        done.Set();
+                    }
+                });
+            }
+        }
+
+        /// <summary>
+        /// One refresh job: A stops it (the worker also sets it when it ends), a pauses it, ekc
+        /// holds the rows to redraw, ekd the thumbnail width and eke the UI style it was queued
+        /// under.
+        /// </summary>
+        public class ItemFormatter
+        {
+            public volatile bool A;
+            public volatile bool a;
+            public List<ListViewItem> ekc;
+            public int ekd;
+            public object eke;
+        }
+
+        public class RefreshJobHolder
+        {
+            public RefreshJobHolder(ItemFormatter job)
+            {
+                A = job;
+            }
+
+            public ItemFormatter A;
+        }
+
+        public void BeginBulkUpdate()
+        {
+            ItemList.BeginUpdate();
+        }
+
+        /// <summary>
+        /// Bulk updates nest; the list redraws when the outermost one ends.
+        /// </summary>
+        public void EndBulkUpdate()
+        {
+            ItemList.EndUpdate();
+        }
+
+        /// <summary>
+        /// Reloads node, or the current node when node is null, keeping the selected rows.
+        /// </summary>
+        public void ReloadNode(TreeNode node)
+        {
+            LoadNode(node, null, false, false, true, true);
+        }
+
+        /// <summary>
+        /// Throwaway file nodes are built anew on every load, so a row is matched with NodeList
+        /// by its full path, case ignored.
+        /// </summary>
+        public bool ContainsNode(TreeNode node)
+        {
+            foreach (TreeNode listed in NodeList)
+            {
+                if (((TreeItem)listed.Tag).FullPath.Equals(((TreeItem)node.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Sorts the rows first to last by column, in the sorter's order and with its column
+        /// kinds; an empty list gives 0 to -1, which sorts nothing. With arrange set the tree then
+        /// takes the new row order through ArrangeChildren.
+        /// </summary>
+        public void SortItems(int column, bool arrange, int first, int last)
+        {
+            // The sorter compares on its own column, so it is pointed at column for this sort.
+            int sortColumn = Sorter.SortColumn;
+            Sorter.SortColumn = column;
+            System.Collections.ArrayList rows = new System.Collections.ArrayList(ItemList.Items);
+            rows.Sort(first, last - first + 1, Sorter);
+            Sorter.SortColumn = sortColumn;
+            List<ListViewItem> selected = new List<ListViewItem>();
+            foreach (ListViewItem item in ItemList.SelectedItems)
+            {
+                selected.Add(item);
+            }
+            BeginBulkUpdate();
+            ItemList.Items.Clear();
+            ItemList.Items.AddRange((ListViewItem[])rows.ToArray(typeof(ListViewItem)));
+            foreach (ListViewItem item in selected)
+            {
+                item.Selected = true;
+            }
+            EndBulkUpdate();
+            if (arrange)
+            {
+                ArrangeChildren();
+            }
+        }
+
+        /// <summary>
+        /// Keeps the sort where LoadNode reads it back: Gap is the sorted column's position in
+        /// SortColumns and Compact marks a descending order.
+        /// </summary>
+        public void SaveSortState()
+        {
+            ColumnSettings.Gap = Array.IndexOf(SortColumns, Sorter.GetColumn());
+            ColumnSettings.Compact = Sorter.Order == SortOrder.Descending;
+        }
+
+        /// <summary>
+        /// The name column keeps one width for the detail list and one for the thumbnail detail
+        /// list; columns 1 to 9 keep theirs in the fields that OnColumnToggleClick restores.
+        /// </summary>
+        public void SaveColumnWidth(int column, int width)
+        {
+            switch (column)
+            {
+                case 0:
+                    if (ViewMode == 2)
+                    {
+                        ColumnSettings.Quality = width;
+                    }
+                    else
+                    {
+                        ColumnSettings.Margin = width;
+                    }
+                    break;
+                case 1: ColumnSettings.Brightness = width; break;
+                case 2: ColumnSettings.Contrast = width; break;
+                case 3: ColumnSettings.Saturation = width; break;
+                case 4: ColumnSettings.Tint = width; break;
+                case 5: ColumnSettings.Sharpness = width; break;
+                case 6: ColumnSettings.Warmth = width; break;
+                case 7: ColumnSettings.Clarity = width; break;
+                case 8: ColumnSettings.Vibrance = width; break;
+                case 9: ColumnSettings.Exposure = width; break;
+            }
+        }
+
+        /// <summary>
+        /// Visible columns take the display positions in column order and hidden ones go to the
+        /// end with no width; the name column keeps at least 128 pixels, and column 10 is left at
+        /// 0 for ResizeColumn to fill.
+        /// </summary>
+        public void ApplyColumnOrder()
+        {
+            bool[] visible = { true, ColumnSettings.ShowSizes, ColumnSettings.ShowDates, ColumnSettings.ShowHidden, ColumnSettings.ShowThumbs, ColumnSettings.ShowFolders, ColumnSettings.ShowExtensions, ColumnSettings.ShowStatus, ColumnSettings.ShowPreviews, ColumnSettings.ShowToolbar };
+            int[] widths = { ViewMode == 2 ? ColumnSettings.Quality : ColumnSettings.Margin, ColumnSettings.Brightness, ColumnSettings.Contrast, ColumnSettings.Saturation, ColumnSettings.Tint, ColumnSettings.Sharpness, ColumnSettings.Warmth, ColumnSettings.Clarity, ColumnSettings.Vibrance, ColumnSettings.Exposure };
+            int position = 0;
+            for (int i = 0; i < visible.Length; i++)
+            {
+                ItemList.Columns[i].DisplayIndex = visible[i] ? position++ : ItemList.Columns.Count - 1;
+            }
+            for (int i = 0; i < visible.Length; i++)
+            {
+                ItemList.Columns[i].Width = visible[i] ? widths[i] : 0;
+            }
+            if (NameColumn.Width < 128)
+            {
+                NameColumn.Width = 128;
+            }
+            AnchorColumn.Width = 0;
+        }
+
+        /// <summary>
+        /// Mode 0 shows the detail list with the node icons, mode 2 the detail list with
+        /// thumbnails as tall as the name column allows, mode 4 the tiles of ThumbnailSizes[size].
+        /// The size is kept in PreviousViewMode and the tile button's Tag; compact draws the grid
+        /// lines of the detail list and the separators of the thumbnail views.
+        /// </summary>
+        public void ApplyViewMode(int mode, int size, bool compact)
+        {
+            ViewMode = mode;
+            PreviousViewMode = size;
+            IsCompact = compact;
+            viewListItem.Checked = mode == 0;
+            smallIconsItem.Checked = mode == 2;
+            GridMenuItem.Checked = compact;
+            viewLargeButton.Tag = size.ToString();
+            sortButton.Enabled = mode == 0;
+            ItemList.BeginUpdate();
+            switch (mode)
+            {
+                case 2:
+                    // The view goes through LargeIcon so that the rows take the new image height.
+                    ItemList.View = View.LargeIcon;
+                    ItemList.GridLines = false;
+                    ItemList.LabelWrap = false;
+                    int imageSize = fenbeTix.fenbeTix.ClampSize(ColumnSettings.Quality, ItemList.ClientSize.Height);
+                    IconCache.Images().ImageSize = new Size(imageSize, imageSize);
+                    ItemList.SmallImageList = ItemList.LargeImageList = IconCache.Images();
+                    NameColumn.Width = ColumnSettings.Quality;
+                    ItemList.View = View.Details;
+                    break;
+                case 4:
+                    ItemList.GridLines = false;
+                    ItemList.LabelWrap = true;
+                    IconCache.Images().ImageSize = new Size(fenbeTix.fenbeTix.ThumbnailSizes[size], fenbeTix.fenbeTix.ThumbnailSizes[size]);
+                    ItemList.LargeImageList = IconCache.Images();
+                    ItemList.View = View.LargeIcon;
+                    break;
+                default:
+                    ItemList.View = View.LargeIcon;
+                    ItemList.GridLines = compact;
+                    ItemList.LabelWrap = false;
+                    ItemList.SmallImageList = ItemList.LargeImageList = fenbeTix.fenbeTix.IconCache.GetImageList();
+                    NameColumn.Width = ColumnSettings.Margin;
+                    ItemList.View = View.Details;
+                    break;
+            }
+            ItemList.EndUpdate();
+        }
+
+        /// <summary>
+        /// The icon and thumbnail views are painted whole by PaintItem, so only the detail list
+        /// lets the cells draw themselves, and not during a bulk change.
+        /// </summary>
+        public void PaintSubItem(object sender, DrawListViewSubItemEventArgs e, bool skipDraw, ColumnSorter sorter, int viewMode, bool drawSeparator, int fontSizeIndex)
+        {
+            if (viewMode != 2 && viewMode != 4 && !skipDraw)
+            {
+                e.DrawDefault = true;
+            }
+        }
+
+        /// <summary>
+        /// Sets the list font to FontSizes[index]; without a shell font the list keeps its font.
+        /// </summary>
+        public void SetFontSize(int index)
+        {
+            ActiveViewIndex = index;
+            if (fenbeTix.fenbeTix.ShellFont != null)
+            {
+                ItemList.Font = new Font(fenbeTix.fenbeTix.ShellFont.FontFamily, fenbeTix.fenbeTix.FontSizes[index], FontStyle.Regular);
+            }
+        }
+
+        /// <summary>
+        /// Lays out a view from its settings before the first load: font size, view mode and
+        /// columns.
+        /// </summary>
+        public void ResetLayout()
+        {
+            SetFontSize(ActiveViewIndex);
+            ApplyViewMode(ColumnSettings.Layout, ColumnSettings.Padding, IsCompact);
+            ApplyColumnOrder();
+        }
+
+        /// <summary>
+        /// Sends TTM_SETDELAYTIME (1048) with TTDT_AUTOMATIC (0) to the native window of HelpTip,
+        /// read through its non-public handle property; a configured delay of 0 gives 9999 ms.
+        /// </summary>
+        public void ApplyToolTipDelay()
+        {
+            SendMessage((IntPtr)typeof(ToolTip).InvokeMember(StringTable.ToolTipHandleName(), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty, null, HelpTip, null),
+                1048U, 0, fenbeTix.fenbeTix.ExtensionRegistry.ToolTipDelay != 0 ? fenbeTix.fenbeTix.ExtensionRegistry.ToolTipDelay : 9999);
+        }
+
+        /// <summary>
+        /// A floating view that was closed is opened again before its content is activated.
+        /// </summary>
+        public void SetActive(bool active)
+        {
+            if (active)
+            {
+                if (!IsNestedInPane & !IsOpen)
+                {
+                    IsOpen = true;
+                }
+                ActivateContent();
+            }
+        }
+
+        /// <summary>
+        /// Returns true when the view is open and activation was asked for. A view inside the main
+        /// window is left as it is; otherwise its hosting form is shown without activation (8 is
+        /// SW_SHOWNA), or the content is focused or activated when there is no hosting form.
+        /// </summary>
+        public bool TryFocusActive(bool active)
+        {
+            if (IsOpen & active)
+            {
+                if (IsNestedInPane)
+                {
+                    if (Content.TopLevelControl is fenbeTix.fenbeTix)
+                    {
+                        return true;
+                    }
+                    if (Content.FindForm() != null)
+                    {
+                        ShowWindow(Content.FindForm().Handle, 8u);
+                    }
+                    else
+                    {
+                        Content.Focus();
+                    }
+                }
+                else if (Content.FindForm() != null)
+                {
+                    ShowWindow(Content.FindForm().Handle, 8u);
+                }
+                else
+                {
+                    ActivateContent();
+                }
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Switches the per-folder view settings and reloads the list with the settings that now
+        /// apply.
+        /// </summary>
+        public void SetTreeVisible(bool perFolder)
+        {
+            fenbeTix.fenbeTix.ExtensionRegistry.PerFolderViews = perFolder;
+            ReloadNode(null);
+        }
+
+        /// <summary>
+        /// Keeps the selected rows in PendingItems, to be selected again once the view is back.
+        /// </summary>
+        public void SaveSelection()
+        {
+            PendingItems = new List<ListViewItem>();
+            foreach (ListViewItem item in ItemList.SelectedItems)
+            {
+                PendingItems.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// Restarts the selection timer, so OnSelectionTimerTick handles the selected row, or the
+        /// current node when nothing is selected, after interval ms; with reopen set, the node
+        /// opened last is opened again.
+        /// </summary>
+        public void ScheduleSelection(int interval, bool reopen)
+        {
+            if (reopen)
+            {
+                fenbeTix.fenbeTix.LastOpenedNode = null;
+            }
+            DelayTimer.Stop();
+            DelayTimer.Interval = interval;
+            DelayTimer.Tag = ItemList.SelectedItems.Count != 0 ? (object)ItemList.SelectedItems[0] : CurrentNode;
+            DelayTimer.Enabled = true;
+            DelayTimer.Start();
+        }
+
+        /// <summary>
+        /// Shared by the button that opens the item menu and by the menu's items. The first group
+        /// of items picks the default action kept in the extension registry; the mark and group
+        /// items change the selected entries in the current node's list the way the main window's
+        /// context items do, the current-entry item makes the selected entry the current one, and
+        /// the icon item applies the entries' icons.
+        /// </summary>
+        private void ApplyFileAction(object sender, EventArgs e)
+        {
+            fenbeTix.fenbeTix.EventsEnabled = false;
+            long mark = -1L;
+            long group = -1L;
+            if (sender == MoveButton)
+            {
+                // MoveButton is checked while the mark bit is clear, so a click sets it.
+                mark = MoveButton.Checked ? 17179869184L : 0L;
+            }
+            else if (sender == OpenButton)
+            {
+                mark = 0L;
+            }
+            else if (sender == pasteButton)
+            {
+                mark = 17179869184L;
+            }
+            else if (sender == BackButton)
+            {
+                group = 68719476736L;
+            }
+            else if (sender == ForwardButton)
+            {
+                group = 137438953472L;
+            }
+            else if (sender == PropertiesButton)
+            {
+                group = 206158430208L;
+            }
+            else if (sender == ShareButton)
+            {
+                group = 274877906944L;
+            }
+            else if (sender == ItemMenu)
+            {
+                group = 549755813888L;
+            }
+            else if (sender == refreshButton)
+            {
+                group = 0L;
+            }
+            List<ListViewItem> items = new List<ListViewItem>();
+            foreach (ListViewItem item in ItemList.SelectedItems)
+            {
+                items.Add(item);
+            }
+            if (sender == DropDownButton)
+            {
+                DropDownButton.ShowDropDown();
+            }
+            else if (sender == ExportButton)
+            {
+                UpdateNodeImages(items);
+                ReloadNode(null);
+            }
+            else if (sender == homeButton || mark != -1L || group != -1L)
+            {
+                ApplyListItemChanges(items, false, sender == homeButton, false, false, mark, group);
+                ReloadNode(null);
+            }
+            else
+            {
+                fenbeTix.fenbeTix.ExtensionRegistry.DefaultAction = (string)((ToolStripItem)sender).Tag;
+            }
+            fenbeTix.fenbeTix.UiStyle.UpdateToolbar(true, false);
+            fenbeTix.fenbeTix.EventsEnabled = true;
+        }
+
+        /// <summary>
+        /// Toolbar cut and copy of the selected rows.
+        /// </summary>
+        private void OnCutCopyClick(object sender, EventArgs e)
+        {
+            fenbeTix.fenbeTix.EventsEnabled = false;
+            CopyNodes(sender == FilterCheckItem);
+            fenbeTix.fenbeTix.UiStyle.UpdateToolbar(true, false);
+            fenbeTix.fenbeTix.EventsEnabled = true;
+        }
+
+        private void OnNextFontSizeClick(object sender, EventArgs e)
+        {
+            // The index wraps back to the first size after the last.
+            SetFontSize((ActiveViewIndex + 1) % fenbeTix.fenbeTix.FontSizes.Length);
+        }
+
+        private void OnFontSizeClick(object sender, EventArgs e)
+        {
+            SetFontSize(int.Parse((string)((ToolStripItem)sender).Tag));
+        }
+
+        private void OnFontSizeMenuOpening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            foreach (ToolStripMenuItem item in contextMenuSearch.Items)
+            {
+                item.Checked = int.Parse((string)item.Tag) == ActiveViewIndex;
+            }
+        }
+
+        private void OnEditBoxClick(object sender, EventArgs e)
+        {
+            // The inline editor opens only over a focused list.
+            if (ItemList.SelectedItems.Count == 1)
+            {
+                ItemList.Focus();
+                BeginEditItem(ItemList.SelectedItems[0]);
+            }
+        }
+
+        /// <summary>
+        /// Starts a drag of the selected rows. When they resolve to files or folders on disk the
+        /// drag carries their paths as a file drop; otherwise the nodes in DragSource are dropped
+        /// inside the program.
+        /// </summary>
+        private void BeginItemDrag(object sender, ItemDragEventArgs e)
+        {
+            if (Control.MouseButtons != MouseButtons.None && ItemList.SelectedItems.Count != 0)
+            {
+                List<ListViewItem> items = new List<ListViewItem>();
+                fenbeTix.fenbeTix.DragSourceNode = CurrentNode;
+                fenbeTix.fenbeTix.DragSource.Items.Clear();
+                foreach (ListViewItem item in ItemList.SelectedItems)
+                {
+                    items.Add(item);
+                    fenbeTix.fenbeTix.DragSource.Items.Add((TreeNode)item.Tag);
+                }
+                DataObject data = ChooseSelectionAction(items) ? new DataObject(DataFormats.FileDrop, fenbeTix.fenbeTix.ClipboardPaths.ToArray()) : new DataObject(DataFormats.Locale, fenbeTix.fenbeTix.DragSource.Items);
+                ItemList.DoDragDrop(data, DragDropEffects.Copy);
+                fenbeTix.fenbeTix.IsInternalDrag = false;
+                // While the drop menu is open its items still need the dragged nodes.
+                if (!fenbeTix.fenbeTix.MainUi.DropMenu.Visible)
+                {
+                    fenbeTix.fenbeTix.DragSource.Items.Clear();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The row under the pointer becomes the drop target; the effect is the one given on
+        /// entering the list.
+        /// </summary>
+        private void HandleDragOver(object sender, DragEventArgs e)
+        {
+            Point point = ItemList.PointToClient(new Point(e.X, e.Y));
+            fenbeTix.fenbeTix.DropTargetItem = ItemList.GetItemAt(ViewMode == 4 ? point.X : 0, point.Y);
+            e.Effect = fenbeTix.fenbeTix.DragSource.Items.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        private void OnKeyDownDelete(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete && ItemList.SelectedItems.Count != 0)
+            {
+                fenbeTix.fenbeTix.EventsEnabled = false;
+                List<ListViewItem> items = new List<ListViewItem>();
+                foreach (ListViewItem item in ItemList.SelectedItems)
+                {
+                    items.Add(item);
+                }
+                ConfirmDelete(items);
+                ReloadNode(null);
+                fenbeTix.fenbeTix.EventsEnabled = true;
+            }
+        }
+
+        /// <summary>
+        /// Enter opens the selected row as a double click does, Backspace goes up to the parent.
+        /// </summary>
+        private void OnKeyDownNavigate(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && ItemList.SelectedItems.Count != 0)
+            {
+                OpenItems(new List<ListViewItem>() { ItemList.SelectedItems[0] }, false, StringTable.GetString0());
+            }
+            else if (e.KeyCode == Keys.Back)
+            {
+                OpenItem(sender, e);
+            }
+        }
+
+        private void OnKeyPressIgnored(object sender, KeyPressEventArgs e)
+        {
+            // Enter is handled on key up; taking its key press keeps the list from beeping.
+            if (e.KeyChar == (char)Keys.Return)
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void OnEnterFocus(object sender, EventArgs e)
+        {
+            if (!ItemList.Focused)
+            {
+                ItemList.Focus();
+            }
+            fenbeTix.fenbeTix.UiStyle.UpdateToolbar(true, false);
+        }
+
+        private void OnFocusIdle(object sender, EventArgs e)
+        {
+        }
+
+        private void OnViewRefreshed(object sender, EventArgs e)
+        {
+            // Selected rows are painted differently with and without focus.
+            ItemList.Refresh();
+        }
+
+        private void OnRefreshRequested(object sender, EventArgs e)
+        {
+            ResetLayout();
         }
     }
 }

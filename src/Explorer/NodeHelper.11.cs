@@ -51,7 +51,7 @@ namespace Explorer
 				binaryWriter.Write(fenbeTix.fenbeTix.byq.ToString());
 				binaryWriter.Write(flags);
 				string basePath = ((flags & ExtendedScanMask) != 0) ? fenbeTix.fenbeTix.GetParentPath(((TreeItem)TreeView.Tag).FullPath) : StringTable.GetString6129();
-				WriteEntries(binaryWriter, gpu, StringTable.GetString0());
+				WriteEntries(binaryWriter, PrimaryEntries, StringTable.GetString0());
 				WriteEntries(binaryWriter, SecondaryItems, StringTable.GetString0());
 				WriteEntries(binaryWriter, Entries, StringTable.GetString0());
 				binaryWriter.Write(DefaultView.ScanEnabled);
@@ -156,37 +156,37 @@ namespace Explorer
 						binaryWriter.Write(Path.GetFileName(key));
 					}
 				}
-				binaryWriter.Write(Progress.igr);
-				binaryWriter.Write(Progress.igs);
-				binaryWriter.Write(Progress.a);
-				binaryWriter.Write(Progress.igu);
-				binaryWriter.Write(Progress.igt);
-				binaryWriter.Write(Progress.B);
-				binaryWriter.Write(Progress.b);
-				binaryWriter.Write(Progress.igv);
-				binaryWriter.Write(Progress.igw);
-				binaryWriter.Write(Progress.C);
-				binaryWriter.Write(Progress.igx);
-				binaryWriter.Write(Progress.c);
-				binaryWriter.Write(Progress.D);
+				binaryWriter.Write(Progress.Kind);
+				binaryWriter.Write(Progress.Level2Mark);
+				binaryWriter.Write(Progress.Value2);
+				binaryWriter.Write(Progress.Level2SingleStep);
+				binaryWriter.Write(Progress.Level2BreakFlag);
+				binaryWriter.Write(Progress.Level2Break);
+				binaryWriter.Write(Progress.Level3Symbol);
+				binaryWriter.Write(Progress.Level3SingleStep);
+				binaryWriter.Write(Progress.Level3Prefix);
+				binaryWriter.Write(Progress.Level3Halves);
+				binaryWriter.Write(Progress.Level4Symbol);
+				binaryWriter.Write(Progress.Level4SingleStep);
+				binaryWriter.Write(Progress.Level4Prefix);
 				// Both arrays are written as exactly ten entries. A reader expects that fixed
 				// length.
 				for (int index = 0; index < 10; index++)
 				{
-					binaryWriter.Write(Progress.igy[index]);
+					binaryWriter.Write(Progress.Level4Labels[index]);
 				}
-				binaryWriter.Write(Progress.igz);
-				binaryWriter.Write(Progress.d);
-				binaryWriter.Write(Progress.E);
-				binaryWriter.Write(Progress.e);
-				binaryWriter.Write(Progress.iha);
-				binaryWriter.Write(Progress.ihb);
-				binaryWriter.Write(Progress.F);
-				binaryWriter.Write(Progress.f);
-				binaryWriter.Write(Progress.G);
+				binaryWriter.Write(Progress.Level5Symbol);
+				binaryWriter.Write(Progress.Level5SingleStep);
+				binaryWriter.Write(Progress.Level5Prefix);
+				binaryWriter.Write(Progress.Level5Halves);
+				binaryWriter.Write(Progress.Level5HalfMark);
+				binaryWriter.Write(Progress.Level1Symbol);
+				binaryWriter.Write(Progress.Value19);
+				binaryWriter.Write(Progress.Value20);
+				binaryWriter.Write(Progress.Level0SingleStep);
 				for (int index = 0; index < 10; index++)
 				{
-					binaryWriter.Write(Progress.ihc[index]);
+					binaryWriter.Write(Progress.Level0Labels[index]);
 				}
 				binaryWriter.Close();
 				fileStream.Close();

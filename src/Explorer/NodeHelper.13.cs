@@ -806,7 +806,7 @@ namespace Explorer
 			base.AutoScaleMode = AutoScaleMode.None;
 			base.ClientSize = new Size(303, 278);
 			base.Controls.Add(TreeView);
-			WindowType = DisplayMode.a;
+			WindowType = DisplayMode.Document;
 			base.FormBorderStyle = FormBorderStyle.Sizable;
 			base.Icon = (Icon)componentResourceManager.GetObject(StringTable.rj());
 			base.IsOpen = true;

@@ -399,20 +399,20 @@ namespace Explorer
                 // ContainsValue scans every entry.
                 if ((flags & ChildrenChangedFlag) != 0L)
                 {
-                    if (!gps.ContainsValue(finder))
+                    if (!FindersByKey.ContainsValue(finder))
                     {
-                        if (gps.ContainsKey(key))
+                        if (FindersByKey.ContainsKey(key))
                         {
-                            return gps[key];
+                            return FindersByKey[key];
                         }
-                        gps.Add(key, finder);
+                        FindersByKey.Add(key, finder);
                     }
                 }
-                else if (gps.ContainsValue(finder))
+                else if (FindersByKey.ContainsValue(finder))
                 {
                     // Without the flag, a registered finder yields a new ItemFinder built from the
                     // one stored under this name.
-                    return new ItemFinder(gps[key]);
+                    return new ItemFinder(FindersByKey[key]);
                 }
             }
             return finder;
@@ -436,7 +436,7 @@ namespace Explorer
 
         public void NotifyChanged()
         {
-            base.ParentHost.a(base.Content);
+            base.ParentHost.RefreshTab(base.Content);
         }
 
         public static string GetNodeLabel(TreeNode node)
@@ -922,7 +922,7 @@ namespace Explorer
 
                     ClassDataControl.NodeEntry pimage;
 
-                    if ((pimage = ClassDataControl.FindEntryById(tnumb, gpu)) != null || (pimage = ClassDataControl.FindEntryById(tnumb, SecondaryItems)) != null)
+                    if ((pimage = ClassDataControl.FindEntryById(tnumb, PrimaryEntries)) != null || (pimage = ClassDataControl.FindEntryById(tnumb, SecondaryItems)) != null)
                     {
                         directory = pimage.Path;
                     }

@@ -44,7 +44,7 @@ namespace Explorer {
                 // With ExpandableFlag clear, the candidate targets are the context's gvy list;
                 // with it set, the item itself is the only target. The next block assigns targets
                 // and hasTargets again from gvy whatever this one found.
-                if ((hasTargets = (ItemFinder.A(targets = (((TreeItem)item.Tag).Created & ExpandableFlag) == 0L ? ((TreeItem)item.Tag).Context.gvy : new List<TreeNode>() {item}, false, true) != 0))) {
+                if ((hasTargets = (ItemFinder.CountVisible(targets = (((TreeItem)item.Tag).Created & ExpandableFlag) == 0L ? ((TreeItem)item.Tag).Context.gvy : new List<TreeNode>() {item}, false, true) != 0))) {
                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                         targetImage = IconResources.CN();
 
@@ -60,7 +60,7 @@ namespace Explorer {
                 else if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                     targetImage = IconResources.bI();
 
-                if ((hasTargets = (ItemFinder.A(targets = ((TreeItem)item.Tag).Context.gvy, false, true) != 0))) {
+                if ((hasTargets = (ItemFinder.CountVisible(targets = ((TreeItem)item.Tag).Context.gvy, false, true) != 0))) {
                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                         targetImage = IconResources.CN();
 
@@ -242,7 +242,7 @@ namespace Explorer {
 
                 targetIndex = ((TreeItem)item.Tag).Context.gvw;
                 // Folder targets come only from gvy, with no ExpandableFlag case.
-                if ((hasTargets = (ItemFinder.A(targets = ((TreeItem)item.Tag).Context.gvy, false, true) != 0))) {
+                if ((hasTargets = (ItemFinder.CountVisible(targets = ((TreeItem)item.Tag).Context.gvy, false, true) != 0))) {
                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                         targetImage = IconResources.CN();
 
@@ -351,7 +351,7 @@ namespace Explorer {
             // mode 0 returns GetString0() without calling the formatter.
             if (mode != 0) {
                 return(
-                    LabelFormatter.A(mode, value, item.igs, item.a, item.igu, item.B, item.b, item.igv, item.igw, item.C, item.igx, item.c, item.D, item.igy, item.igz, item.d, item.E, item.e, item.iha, item.ihb, item.F, item.f, item.G, item.ihc)
+                    ValueFormatter.Format(mode, value, item.Level2Mark, item.Value2, item.Level2SingleStep, item.Level2Break, item.Level3Symbol, item.Level3SingleStep, item.Level3Prefix, item.Level3Halves, item.Level4Symbol, item.Level4SingleStep, item.Level4Prefix, item.Level4Labels, item.Level5Symbol, item.Level5SingleStep, item.Level5Prefix, item.Level5Halves, item.Level5HalfMark, item.Level1Symbol, item.Value19, item.Value20, item.Level0SingleStep, item.Level0Labels)
                 );
             }
 
@@ -598,11 +598,11 @@ namespace Explorer {
             // not be null on this branch.
             if ((flags & ChildrenChangedFlag) != 0L) {
                 string key = path.ToLower();
-                if (gps.ContainsKey(key))    // reference existing, shared context
-                    result = new TreeItem(node, kind, id, order, rank, flags, data, path, created, modified, name, attributes, extra, extra2, index, text, gps[key]);
+                if (FindersByKey.ContainsKey(key))    // reference existing, shared context
+                    result = new TreeItem(node, kind, id, order, rank, flags, data, path, created, modified, name, attributes, extra, extra2, index, text, FindersByKey[key]);
                 else {                                      // create a new item with its own context
                     result = new TreeItem(node, kind, id, order, rank, flags, data, path, created, modified, name, attributes, extra, extra2, index, text, contextId);
-                    gps.Add(key, result.Context);
+                    FindersByKey.Add(key, result.Context);
                 }
             }
             else {                                          // create a new item with its own context
@@ -622,11 +622,11 @@ namespace Explorer {
             // source.Created.
             if ((source.Created & ChildrenChangedFlag) != 0L) {
                 string key = source.FullPath.ToLower();
-                if (gps.ContainsKey(key))    // reference existing, shared context
-                    result = new TreeItem(node, source, gps[key]);
+                if (FindersByKey.ContainsKey(key))    // reference existing, shared context
+                    result = new TreeItem(node, source, FindersByKey[key]);
                 else {                                      // copy fields as well as the context to a fresh reference
                     result = new TreeItem(node, source);
-                    gps.Add(key, result.Context);
+                    FindersByKey.Add(key, result.Context);
                 }
             }
             else {                                          // copy fields as well as the context to a fresh reference

@@ -224,7 +224,7 @@ public partial class NodeHelper : DockForm
         // The id index is built only when the item has hashes; otherwise bb stays empty.
         if (az)
         {
-            fenbeTix.fenbeTix.IndexEntries(ba, fenbeTix.fenbeTix.ItemCatalog.gpu, false);
+            fenbeTix.fenbeTix.IndexEntries(ba, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, false);
             fenbeTix.fenbeTix.IndexEntries(ba, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, false);
             fenbeTix.fenbeTix.IndexEntries(ba, fenbeTix.fenbeTix.ItemCatalog.Entries, false);
             bb = fenbeTix.fenbeTix.MapKeysByExtension(ba, ((TreeItem)au.Tag).Hashes);
@@ -688,7 +688,7 @@ public partial class NodeHelper : DockForm
     /// </summary>
     public static Dictionary<ulong, List<ClassDataControl.NodeEntry>> CollectIndexEntries(NodeHelper au, Dictionary<ulong, List<ClassDataControl.NodeEntry>> av, bool aw)
     {
-        fenbeTix.fenbeTix.IndexEntries(av, au.gpu, aw);
+        fenbeTix.fenbeTix.IndexEntries(av, au.PrimaryEntries, aw);
         if ((au.SavedFlags & ArchiveScanMask) != 0)
         {
             fenbeTix.fenbeTix.IndexEntries(av, au.LoadedEntries, aw);

@@ -640,15 +640,15 @@ namespace Explorer
                             {
                                 if ((headerFlags & ArchiveScanMask) != 0)
                                 {
-                                    gpu = fileEntries;
+                                    PrimaryEntries = fileEntries;
                                     listMode = 2;
                                 }
                                 else
-                                    fenbeTix.fenbeTix.A(entriesById, gpu, false);
+                                    fenbeTix.fenbeTix.A(entriesById, PrimaryEntries, false);
                             }
                             else
                             {
-                                fenbeTix.fenbeTix.A(entriesById, gpu, false);
+                                fenbeTix.fenbeTix.A(entriesById, PrimaryEntries, false);
                                 fenbeTix.fenbeTix.A(entriesById, SecondaryItems, false);
                                 fenbeTix.fenbeTix.A(entriesById, Entries, false);
                             }
@@ -838,43 +838,43 @@ namespace Explorer
                             // On reindex, the settings are read into a throwaway object so the
                             // stream stays aligned without changing Progress.
                             CommandMenuItem menuItem = isReindex ? new CommandMenuItem() : Progress;
-                            menuItem.igr = ReadInt322(reader, isBinary);
-                            menuItem.igs = ReadString2(reader, isBinary);
-                            menuItem.a = ReadString2(reader, isBinary);
-                            menuItem.igu = ReadBoolean2(reader, isBinary);
+                            menuItem.Kind = ReadInt322(reader, isBinary);
+                            menuItem.Level2Mark = ReadString2(reader, isBinary);
+                            menuItem.Value2 = ReadString2(reader, isBinary);
+                            menuItem.Level2SingleStep = ReadBoolean2(reader, isBinary);
 
                             if (version >= 22000)
                             {
-                                menuItem.igt = ReadBoolean2(reader, isBinary);
-                                menuItem.B = ReadString2(reader, isBinary);
+                                menuItem.Level2BreakFlag = ReadBoolean2(reader, isBinary);
+                                menuItem.Level2Break = ReadString2(reader, isBinary);
                             }
 
-                            menuItem.b = ReadString2(reader, isBinary);
-                            menuItem.igv = ReadBoolean2(reader, isBinary);
-                            menuItem.igw = ReadBoolean2(reader, isBinary);
-                            menuItem.C = ReadBoolean2(reader, isBinary);
-                            menuItem.igx = ReadString2(reader, isBinary);
-                            menuItem.c = ReadBoolean2(reader, isBinary);
-                            menuItem.D = ReadBoolean2(reader, isBinary);
+                            menuItem.Level3Symbol = ReadString2(reader, isBinary);
+                            menuItem.Level3SingleStep = ReadBoolean2(reader, isBinary);
+                            menuItem.Level3Prefix = ReadBoolean2(reader, isBinary);
+                            menuItem.Level3Halves = ReadBoolean2(reader, isBinary);
+                            menuItem.Level4Symbol = ReadString2(reader, isBinary);
+                            menuItem.Level4SingleStep = ReadBoolean2(reader, isBinary);
+                            menuItem.Level4Prefix = ReadBoolean2(reader, isBinary);
 
                             for (int i = 0; i < 10; i++)
-                                menuItem.igy[i] = ReadString2(reader, isBinary);
+                                menuItem.Level4Labels[i] = ReadString2(reader, isBinary);
 
-                            menuItem.igz = ReadString2(reader, isBinary);
+                            menuItem.Level5Symbol = ReadString2(reader, isBinary);
 
-                            menuItem.d = ReadBoolean2(reader, isBinary);
-                            menuItem.E = ReadBoolean2(reader, isBinary);
+                            menuItem.Level5SingleStep = ReadBoolean2(reader, isBinary);
+                            menuItem.Level5Prefix = ReadBoolean2(reader, isBinary);
 
-                            menuItem.e = ReadBoolean2(reader, isBinary);
-                            menuItem.iha = ReadString2(reader, isBinary);
-                            menuItem.ihb = ReadString2(reader, isBinary);
+                            menuItem.Level5Halves = ReadBoolean2(reader, isBinary);
+                            menuItem.Level5HalfMark = ReadString2(reader, isBinary);
+                            menuItem.Level1Symbol = ReadString2(reader, isBinary);
 
-                            menuItem.F = ReadBoolean2(reader, isBinary);
-                            menuItem.f = ReadBoolean2(reader, isBinary);
-                            menuItem.G = ReadBoolean2(reader, isBinary);
+                            menuItem.Value19 = ReadBoolean2(reader, isBinary);
+                            menuItem.Value20 = ReadBoolean2(reader, isBinary);
+                            menuItem.Level0SingleStep = ReadBoolean2(reader, isBinary);
 
                             for (int i = 0; i < 10; i++)
-                                menuItem.ihc[i] = ReadString2(reader, isBinary);
+                                menuItem.Level0Labels[i] = ReadString2(reader, isBinary);
                         }
 
                         // Only a full load reads extra roots. It does so when data remains, until
@@ -902,7 +902,7 @@ namespace Explorer
 
                             // LoadedEntries gets a copy of gpu unless ArchiveScanMask is set.
                             if ((headerFlags & ArchiveScanMask) == 0)
-                                LoadedEntries = new List<ClassDataControl.NodeEntry>(gpu);
+                                LoadedEntries = new List<ClassDataControl.NodeEntry>(PrimaryEntries);
 
                             ((TreeItem)TreeView.Tag).Modified = lastWrite;
 
@@ -986,7 +986,7 @@ namespace Explorer
             )
         {
             List<ClassDataControl.NodeEntry> matches;
-            if ((matches = ClassDataControl.FilterEntriesByPath(path, fenbeTix.fenbeTix.ItemCatalog.gpu)).Count != 0 ||
+            if ((matches = ClassDataControl.FilterEntriesByPath(path, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries)).Count != 0 ||
                 (matches = ClassDataControl.FilterEntriesByPath(path, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems)).Count != 0)
                 foreach (ClassDataControl.NodeEntry entry in matches)
                 {

@@ -18,7 +18,7 @@ namespace Explorer
     public Dictionary<String , List<ulong>> BuildIndexMap()
     {
       Dictionary<ulong , List<ClassDataControl.NodeEntry>> byId = new Dictionary<ulong , List<ClassDataControl.NodeEntry>>();
-      fenbeTix.fenbeTix.GroupEntriesById( byId , fenbeTix.fenbeTix.ItemCatalog.PrimaryItems , false );
+      fenbeTix.fenbeTix.GroupEntriesById( byId , fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries , false );
       fenbeTix.fenbeTix.GroupEntriesById( byId , fenbeTix.fenbeTix.ItemCatalog.SecondaryItems , false );
       fenbeTix.fenbeTix.GroupEntriesById( byId , fenbeTix.fenbeTix.ItemCatalog.Entries , false );
       List<ulong> ids = new List<ulong>( byId.Keys );
@@ -495,7 +495,7 @@ namespace Explorer
         // Both phases test SavedFlags, so it must not change between them or the before and after
         // snapshots will not pair up.
         if ( ( SavedFlags & ArchiveScanMask ) != 0 )
-          ActiveEntry.AddObject( label , ChangeCount , true , PrimaryItems );
+          ActiveEntry.AddObject( label , ChangeCount , true , PrimaryEntries );
         ActiveEntry.AddObject( label , ChangeCount , true , SecondaryItems );
         ActiveEntry.AddObject( label , ChangeCount , true , Entries );
       }
@@ -503,7 +503,7 @@ namespace Explorer
       {
         ChangeCount |= 1;
         if ( ( SavedFlags & ArchiveScanMask ) != 0 )
-          ActiveEntry.AddObject( label , ChangeCount , false , PrimaryItems );
+          ActiveEntry.AddObject( label , ChangeCount , false , PrimaryEntries );
         ActiveEntry.AddObject( label , ChangeCount , false , SecondaryItems );
         ActiveEntry.AddObject( label , ChangeCount , false , Entries );
         if ( newAction )
@@ -568,12 +568,12 @@ namespace Explorer
           // Only the first linked id drives the sync.
           ulong id = ( (TreeItem)node.Tag ).Context.LinkedIds[ 0 ];
           ClassDataControl.NodeEntry entry;
-          if ( ( entry = ClassDataControl.FindEntryById( id , fenbeTix.fenbeTix.ItemCatalog.PrimaryItems ) ) != null || ( entry = ClassDataControl.FindEntryById( id , fenbeTix.fenbeTix.ItemCatalog.SecondaryItems ) ) != null )
+          if ( ( entry = ClassDataControl.FindEntryById( id , fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries ) ) != null || ( entry = ClassDataControl.FindEntryById( id , fenbeTix.fenbeTix.ItemCatalog.SecondaryItems ) ) != null )
           {
             List<ClassDataControl.NodeEntry> matches;
             // Primary matches are used when there are any; secondary items are searched only if
             // primary gives none, so the two are never mixed.
-            if ( ( matches = ClassDataControl.FilterEntriesByPath( entry.Path , fenbeTix.fenbeTix.ItemCatalog.PrimaryItems ) ).Count != 0 || ( matches = ClassDataControl.FilterEntriesByPath( entry.Path , fenbeTix.fenbeTix.ItemCatalog.SecondaryItems ) ).Count != 0 )
+            if ( ( matches = ClassDataControl.FilterEntriesByPath( entry.Path , fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries ) ).Count != 0 || ( matches = ClassDataControl.FilterEntriesByPath( entry.Path , fenbeTix.fenbeTix.ItemCatalog.SecondaryItems ) ).Count != 0 )
             {
               foreach ( ClassDataControl.NodeEntry match in matches )
               {

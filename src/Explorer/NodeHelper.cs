@@ -735,7 +735,7 @@ namespace Explorer {
             if (f != null) {
                 // The overwrite question only arises for a file entry whose target already exists.
                 if (!f.IsDirectory() && File.Exists(str)) {
-                    f.Extract(Direction.Option2);
+                    f.SetMode(Direction.Option2);
                     string file_enc = StringTable.GetString0();
                     // Once apply-to-all was chosen, flagAddhist is true and the stored
                     // methodDecodec is used without asking.

@@ -533,7 +533,7 @@ namespace Explorer
                     // sets DirtyFlag. With bit 2 set, the first id alone decides.
                     foreach (ulong id in item.Context.LinkedIds)
                     {
-                        if (ClassDataControl.FindEntryById(id, PrimaryItems) != null ||
+                        if (ClassDataControl.FindEntryById(id, PrimaryEntries) != null ||
                             ClassDataControl.FindEntryById(id, SecondaryItems) != null ||
                             ClassDataControl.FindEntryById(id, Entries) != null)
                         {

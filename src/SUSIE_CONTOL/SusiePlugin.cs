@@ -6,6 +6,7 @@ using System.Text;
 using System.Runtime.InteropServices;
 
 using COMMON_LIB;
+using App.Dialogs;
 
 namespace SUSIE_CONTOL
 {
@@ -115,8 +116,8 @@ namespace SUSIE_CONTOL
             {
                 // Locks both native handles to get pointers; the finally block unlocks and frees
                 // them even when Bitmap construction throws.
-                IntPtr pBInfo = Win32.hcc(hBInfo);
-                IntPtr pData = Win32.hcc(hBm);
+                IntPtr pBInfo = NativeMethods.LocalLock(hBInfo);
+                IntPtr pData = NativeMethods.LocalLock(hBm);
 
                 /* 変数をセットしよ */
                 this.SetFileHeader(pBInfo);
@@ -148,10 +149,10 @@ namespace SUSIE_CONTOL
             }
             finally
             {
-                Win32.esx(hBInfo);
-                Win32.hcd(hBInfo);
-                Win32.esx(hBm);
-                Win32.hcd(hBm);
+                NativeMethods.LocalUnlock(hBInfo);
+                NativeMethods.LocalFree(hBInfo);
+                NativeMethods.LocalUnlock(hBm);
+                NativeMethods.LocalFree(hBm);
             }
         }
 
@@ -175,8 +176,8 @@ namespace SUSIE_CONTOL
 
             try
             {
-                IntPtr pBInfo = Win32.hcc(hBInfo);
-                IntPtr pData = Win32.hcc(hBm);
+                IntPtr pBInfo = NativeMethods.LocalLock(hBInfo);
+                IntPtr pData = NativeMethods.LocalLock(hBm);
 
                 this.SetFileHeader(pBInfo);
                 byte[] tmpData = new byte[dMem.etb];
@@ -202,10 +203,10 @@ namespace SUSIE_CONTOL
             }
             finally
             {
-                Win32.esx(hBInfo);
-                Win32.hcd(hBInfo);
-                Win32.esx(hBm);
-                Win32.hcd(hBm);
+                NativeMethods.LocalUnlock(hBInfo);
+                NativeMethods.LocalFree(hBInfo);
+                NativeMethods.LocalUnlock(hBm);
+                NativeMethods.LocalFree(hBm);
             }
         }
         #region impleDelegate
@@ -265,11 +266,11 @@ namespace SUSIE_CONTOL
 
             // Null means the module could not be loaded; on any later null return the module
             // handle stays loaded.
-            if ((sPi.hModule = Win32.esu(plugin_Path)) == IntPtr.Zero) return null;
+            if ((sPi.hModule = NativeMethods.LoadLibrary(plugin_Path)) == IntPtr.Zero) return null;
 
             IntPtr fAdd;
 
-            if ((fAdd = Win32.esu(sPi.hModule, al.agl(-1211994515))) == IntPtr.Zero) return null;
+            if ((fAdd = NativeMethods.GetProcAddress(sPi.hModule, al.agl(-1211994515))) == IntPtr.Zero) return null;
             sPi.GetPluginInfo = (GetPluginInfoDelegate)Marshal.GetDelegateForFunctionPointer(fAdd, typeof(GetPluginInfoDelegate));
 
             StringBuilder sb = new StringBuilder(256);
@@ -302,11 +303,11 @@ namespace SUSIE_CONTOL
             // The filter text is lower-cased and two substrings are removed before it is stored.
             sPi.strFilter = builder.ToString().ToLower().Replace(al.agl(-1212102886), String.Empty).Replace(al.agl(-1212106526), String.Empty);
 
-            fAdd = Win32.esu(sPi.hModule, al.agl(-1211994559));
+            fAdd = NativeMethods.GetProcAddress(sPi.hModule, al.agl(-1211994559));
             if (fAdd == IntPtr.Zero) return null;
             sPi.IsSupported = (IsSupportedDelegateA)Marshal.GetDelegateForFunctionPointer(fAdd, typeof(IsSupportedDelegateA));
 
-            fAdd = Win32.esu(sPi.hModule, al.agl(-1211994189));
+            fAdd = NativeMethods.GetProcAddress(sPi.hModule, al.agl(-1211994189));
             // GetFile is optional; a plugin without it still loads.
             if (fAdd != IntPtr.Zero) sPi.GetFile = (GetFileDelegateA)Marshal.GetDelegateForFunctionPointer(fAdd, typeof(GetFileDelegateA));
 
@@ -314,7 +315,7 @@ namespace SUSIE_CONTOL
             // without it; any other version rejects the plugin.
             if (sPi.infoApi == al.agl(-1211994198))
             {
-                fAdd = Win32.esu(sPi.hModule, al.agl(-1211994219));
+                fAdd = NativeMethods.GetProcAddress(sPi.hModule, al.agl(-1211994219));
                 if (fAdd == IntPtr.Zero) return null;
                 sPi.GetPicture = (GetPictureDelegateA)Marshal.GetDelegateForFunctionPointer(fAdd, typeof(GetPictureDelegateA));
             }
@@ -337,23 +338,23 @@ namespace SUSIE_CONTOL
 
         private void SetFileHeader(IntPtr sMem)
         {
-            Win32.BITMAPINFOHEADER info = (Win32.BITMAPINFOHEADER)Marshal.PtrToStructure(sMem, typeof(Win32.BITMAPINFOHEADER));
+            NativeMethods.BitmapInfoHeader info = (NativeMethods.BitmapInfoHeader)Marshal.PtrToStructure(sMem, typeof(NativeMethods.BitmapInfoHeader));
 
             // Row stride is padded to a 4-byte boundary; for example width 10 at 24 bits gives
             // (240+31)>>3 = 33, rounded down to a multiple of 4 = 32. This negative height stays
             // unsigned.
-            dMem.etb = (uint)(((info.biWidth * info.biBitCount + 31) >> 3 & ~3) * info.biHeight);
+            dMem.etb = (uint)(((info.Width * info.BitCount + 31) >> 3 & ~3) * info.Height);
             dMem.ete = (uint)(Marshal.SizeOf(dMem) + Marshal.SizeOf(info));
 
-            if (info.biBitCount <= 8)
+            if (info.BitCount <= 8)
             {
-                UInt32 pal = info.biClrUsed;
+                UInt32 pal = info.ColorsUsed;
 
                 // A zero colour count means a full palette: 2 to the power of the bit depth, so
                 // 256 entries at 8 bits.
                 if (pal == 0)
                 {
-                    pal = (1u << info.biBitCount);
+                    pal = (1u << info.BitCount);
                 }
 
                 // Each palette entry takes 4 bytes, so the pixel offset moves by entries times 4.
@@ -376,7 +377,7 @@ namespace SUSIE_CONTOL
             // Clearing the handle after freeing makes a second Dispose do nothing.
             if (hModule != IntPtr.Zero)
             {
-                Win32.esw(hModule);
+                NativeMethods.FreeLibrary(hModule);
                 hModule = IntPtr.Zero;
             }
         }

@@ -95,9 +95,9 @@ namespace Explorer
 			// One sort type per data column 0 to 8. The mouse-move tooltip indexes this array by
 			// subitem, so it must stay in step with the column count.
 			ItemSorter.cyz(new em.fa[] { em.fa.cym, em.fa.cyn, em.fa.cys, em.fa.cym, em.fa.cym, em.fa.cym, em.fa.cym, em.fa.cym, em.fa.cym });
-			ThumbnailImageList = new n(components, COMMON_LIB.Win32.ki.cvs);
-			ThumbnailImageList.vr().ImageSize = new Size(128, 128);
-			ThumbnailImageList.vr().ColorDepth = ColorDepth.Depth32Bit;
+			ThumbnailImageList = new App.Dialogs.IconCache(components, App.Dialogs.NativeMethods.FileInfoFlags.LargeIcon);
+			ThumbnailImageList.Images().ImageSize = new Size(128, 128);
+			ThumbnailImageList.Images().ColorDepth = ColorDepth.Depth32Bit;
 			// The sorter is attached here and during fills; BeginFill detaches it so that added
 			// items are not re-sorted one by one.
 			RecordListView.ListViewItemSorter = ItemSorter;
@@ -565,7 +565,7 @@ namespace Explorer
 					RecordListView.GridLines = pGridLines;
 					RecordListView.LabelEdit = false;
 					RecordListView.LabelWrap = false;
-					RecordListView.SmallImageList = RecordListView.LargeImageList = fenbeTix.exg.vr();
+					RecordListView.SmallImageList = RecordListView.LargeImageList = fenbeTix.exg.Images();
 					RecordListView.Columns[0].Width = NameColumnWidth;
 					RecordListView.View = View.Details;
 					DetailsViewButton.Checked = true;
@@ -579,8 +579,8 @@ namespace Explorer
 					// In icon view the image height is derived from the name column width and the
 					// client height, so it follows both.
 					int zSizeIconHeight = fenbeTix.hdk(NameColumnWidthIcons, RecordListView.ClientSize.Height);
-					ThumbnailImageList.vr().ImageSize = new Size(zSizeIconHeight, zSizeIconHeight);
-					RecordListView.SmallImageList = RecordListView.LargeImageList = ThumbnailImageList.vr();
+					ThumbnailImageList.Images().ImageSize = new Size(zSizeIconHeight, zSizeIconHeight);
+					RecordListView.SmallImageList = RecordListView.LargeImageList = ThumbnailImageList.Images();
 					RecordListView.Columns[0].Width = NameColumnWidthIcons;
 					RecordListView.View = View.Details;
 					IconsViewButton.Checked = true;
@@ -590,8 +590,8 @@ namespace Explorer
 					RecordListView.GridLines = false;
 					RecordListView.LabelEdit = false;
 					RecordListView.LabelWrap = true;
-					ThumbnailImageList.vr().ImageSize = new Size(zSize, zSize);
-					RecordListView.LargeImageList = ThumbnailImageList.vr();
+					ThumbnailImageList.Images().ImageSize = new Size(zSize, zSize);
+					RecordListView.LargeImageList = ThumbnailImageList.Images();
 					RecordListView.View = View.LargeIcon;
 					ThumbnailSizeButton.BackgroundImage = fg.dfu();
 					ThumbnailSizeButton.Tag = pThumbnailsSize.ToString();
@@ -840,7 +840,7 @@ namespace Explorer
 		}
 		private void ClearAll_Click(object sender, EventArgs e)
 		{
-			var zQuestionDialog = new q(al.agl(-1212104308) + (FrameKind == 4 ? al.agl(-1212081470) : al.agl(-1212098233)) + al.agl(-1212081615), string.Empty, al.agl(-1212081624), Font, SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No) { ShowInTaskbar = false };
+			var zQuestionDialog = new App.Dialogs.MessageDialog(al.agl(-1212104308) + (FrameKind == 4 ? al.agl(-1212081470) : al.agl(-1212098233)) + al.agl(-1212081615), string.Empty, al.agl(-1212081624), Font, SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No) { ShowInTaskbar = false };
 			DialogResult zDialogResult = zQuestionDialog.ShowDialog();
 			zQuestionDialog.Dispose();
 			if (zDialogResult == DialogResult.Yes)
@@ -1200,12 +1200,12 @@ namespace Explorer
 					if (zLVHitTest.Item != null)
 					{
 						int zWidth = 0;
-						var zScroll = new COMMON_LIB.Win32.jx();
+						var zScroll = new App.Dialogs.NativeMethods.ScrollInfo();
 						// The structure size must be set before the call; the field that follows
 						// selects what the call fills in.
-						zScroll.etm = (uint)Marshal.SizeOf(zScroll);
-						zScroll.etn = 23u;
-						COMMON_LIB.Win32.esu(zForm.Handle, 0, ref zScroll);
+						zScroll.Size = (uint)Marshal.SizeOf(zScroll);
+						zScroll.Mask = 23u;
+						App.Dialogs.NativeMethods.GetScrollInfo(zForm.Handle, 0, ref zScroll);
 						for (var zSubItem = 0; zSubItem < zSubItems; zSubItem++)
 						{
 							// With no subitem, as in icon-style views, the width used is the image
@@ -1245,17 +1245,17 @@ namespace Explorer
 										// The column's right edge is measured against the visible
 										// area so that text clipped by the scroll edge also gets a
 										// tooltip.
-										int zExceedWidth = zWidth + zColWidth - zScroll.etr;
+										int zExceedWidth = zWidth + zColWidth - zScroll.Position;
 										if (zExceedWidth > zForm.Bounds.Width)
 										{
-											zTextByLineCount -= (zForm.Bounds.Width - zWidth - zColWidth + zScroll.etr);
+											zTextByLineCount -= (zForm.Bounds.Width - zWidth - zColWidth + zScroll.Position);
 										}
-										else if ((zWidth + zTextByLineCount + 2) < zScroll.etr)
+										else if ((zWidth + zTextByLineCount + 2) < zScroll.Position)
 										{
 											em.fa zType = ItemSorter.cyx[zSubItem];
 											if (zType == em.fa.cyq || zType == em.fa.cys)
 											{
-												zTextByLineCount += (zScroll.etr - zWidth);
+												zTextByLineCount += (zScroll.Position - zWidth);
 											}
 											else
 											{
@@ -1287,7 +1287,7 @@ namespace Explorer
 						fenbeTix.exf.anp(50);
 						fenbeTix.exf.anj = fenbeTix.fbc.bjb;
 						fenbeTix.exf.ani = fenbeTix.fbc.bjc;
-						if (fenbeTix.exf.anp(zPosX, zPosY, fenbeTix.fbc.biz, fenbeTix.fbc.bne, zMessage, fenbeTix.fbc.bgo || zMessage == string.Empty ? null : fenbeTix.exg.vr().Images[zNode.ImageIndex], zColorName, zColor, fenbeTix.fbc.bgs || zColor == string.Empty ? null : zIcon, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
+						if (fenbeTix.exf.anp(zPosX, zPosY, fenbeTix.fbc.biz, fenbeTix.fbc.bne, zMessage, fenbeTix.fbc.bgo || zMessage == string.Empty ? null : fenbeTix.exg.Images().Images[zNode.ImageIndex], zColorName, zColor, fenbeTix.fbc.bgs || zColor == string.Empty ? null : zIcon, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
 						{
 							fenbeTix.exf.anp(50);
 						}
@@ -1501,7 +1501,7 @@ namespace Explorer
                     if (ViewBy == 2)
                     {
                         int zSizeIconHeight = fenbeTix.hdk(e.NewWidth, RecordListView.ClientSize.Height);
-                        ThumbnailImageList.vr().ImageSize = new Size(zSizeIconHeight, zSizeIconHeight);
+                        ThumbnailImageList.Images().ImageSize = new Size(zSizeIconHeight, zSizeIconHeight);
                     }
                 }
             }
@@ -1528,7 +1528,7 @@ namespace Explorer
                         if (ViewBy == 2)
                         {
                             int zSizeIconHeight = fenbeTix.hdk(zWidth, RecordListView.ClientSize.Height);
-                            ThumbnailImageList.vr().ImageSize = new Size(zSizeIconHeight, zSizeIconHeight);
+                            ThumbnailImageList.Images().ImageSize = new Size(zSizeIconHeight, zSizeIconHeight);
                         }
                     }
                     StoreColumnWidth(e.ColumnIndex, zWidth);
@@ -1789,7 +1789,7 @@ namespace Explorer
                 }
                 else
                 {
-                    var zErrorDialog = new q(zFilePath + al.agl(-1212119135), string.Empty, al.agl(-1212101192), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = false };
+                    var zErrorDialog = new App.Dialogs.MessageDialog(zFilePath + al.agl(-1212119135), string.Empty, al.agl(-1212101192), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = false };
                     zErrorDialog.ShowDialog();
                     zErrorDialog.Dispose();
                 }

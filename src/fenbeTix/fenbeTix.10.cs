@@ -35,7 +35,7 @@ namespace fenbeTix
             }
             // The count is taken before the try block, from the stored or synthetic links.
             // Replacing the list later at flag 32 does not change this count.
-            int linkCount = ItemFinder.CountExisting(links, false, true);
+            int linkCount = ItemFinder.CountVisible(links, false, true);
             linkIndex = ((TreeItem)node.Tag).Context.SelectedIndex;
             caption = ((TreeItem)node.Tag).Context.Caption;
             folderCaption = StringTable.GetString0();
@@ -212,7 +212,7 @@ namespace fenbeTix
             bc.InTreeMode = ExtensionRegistry.OpenInTreeMode;
             // With per-node settings enabled, the node's Payload must be a ViewSettings; any other
             // type throws an invalid-cast exception here, before the try block.
-            bc.SettingsBackup = ExtensionRegistry.UseNodeSettings ? (ViewSettings)((TreeItem)RootNodeT.Tag).Payload : ExtensionRegistry.DefaultSettings;
+            bc.ColumnSettings = ExtensionRegistry.UseNodeSettings ? (ViewSettings)((TreeItem)RootNodeT.Tag).Payload : ExtensionRegistry.DefaultSettings;
             // Copies the active view and compact mode from the first open explorer view, so at
             // least one must exist.
             bc.ActiveViewIndex = ExplorerViews[0].ActiveViewIndex;
@@ -665,7 +665,7 @@ namespace fenbeTix
             // the subfolder entries.
             ContextMenu tssi = new ContextMenu() { Text = Path.GetFileName(file), Tag = clickHandler };
             tssi.Opening += PopulateDropDown;
-            MenuItem X = new MenuItem() { Text = Path.GetFileName(file), Tag = file, ItemStyle = ExtensionRegistry.MenuStyle };
+            MenuItem X = new MenuItem() { Text = Path.GetFileName(file), Tag = file, ShowCheckMark = ExtensionRegistry.MenuStyle };
             X.Click += clickHandler;
             X.Image = IconResources.Folder(); X.ImageTransparentColor = Color.Silver;
             tssi.Items.Add(X);
@@ -676,7 +676,7 @@ namespace fenbeTix
 
                 foreach (DirectoryInfo Dep in dirs)
                 {
-                    MenuItem X2 = new MenuItem() { Text = StringTable.CachedString755() + Dep.Name, Tag = Dep.FullName, ItemStyle = ExtensionRegistry.MenuStyle };
+                    MenuItem X2 = new MenuItem() { Text = StringTable.CachedString755() + Dep.Name, Tag = Dep.FullName, ShowCheckMark = ExtensionRegistry.MenuStyle };
                     tssi.Items.Add(X2);
                 }
 

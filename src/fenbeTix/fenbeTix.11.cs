@@ -60,7 +60,7 @@ namespace fenbeTix
             // Looks up the target in cpm's list. A folder-like node is matched by Context.A(), any
             // other node by its full path.
             if (target != null)
-            { int index = ItemFinder.A(((TreeItem)cpm?.Tag).Context.gvy, NodeHelper.P(target) ? ((TreeItem)target?.Tag).Context.A() : ((TreeItem)target?.Tag).FullPath, true, false, false, -1, 1, true);
+            { int index = ItemFinder.SearchIndex(((TreeItem)cpm?.Tag).Context.gvy, NodeHelper.P(target) ? ((TreeItem)target?.Tag).Context.A() : ((TreeItem)target?.Tag).FullPath, true, false, false, -1, 1, true);
 
                 // Bit 34 (17179869184) is the mark being toggled. If it is clear on the found
                 // entry, the toggle value is that bit; if it is set, the toggle value is 0.
@@ -80,7 +80,7 @@ namespace fenbeTix
 
                     // A node that has children in gvy is matched by Context.A(), the same as a
                     // folder-like node. Only a childless plain node is matched by its full path.
-                    index = ItemFinder.A(((TreeItem)RootNode.Tag).Context.gvy, NodeHelper.P(selected) ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).Context.gvy.Count != 0 ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).FullPath, true, false, false, -1, 1, true);
+                    index = ItemFinder.SearchIndex(((TreeItem)RootNode.Tag).Context.gvy, NodeHelper.P(selected) ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).Context.gvy.Count != 0 ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).FullPath, true, false, false, -1, 1, true);
 
                     if (index != -1)
                     { toggledFlag = (((TreeItem)((TreeItem)RootNode.Tag).Context.gvy[index]?.Tag).Created & 17179869184L) == 0 ? 17179869184L : 0L; } }
@@ -438,7 +438,7 @@ namespace fenbeTix
 
             // A Tag of 0 means "no rating". Every other entry stores its rating value, from 1 to
             // 100, in Tag.
-            MenuItem noneItem = new MenuItem(StringTable.CachedString761()) { Checked = targetItem.Context.gvt == 0, Tag = 0, hgr = ExtensionRegistry.erl }; noneItem.Click += SetPriority;
+            MenuItem noneItem = new MenuItem(StringTable.CachedString761()) { Checked = targetItem.Context.gvt == 0, Tag = 0, ShowCheckMark = ExtensionRegistry.erl }; noneItem.Click += SetPriority;
 
             ddn.Items.Add(noneItem);
 
@@ -450,7 +450,7 @@ namespace fenbeTix
             // step 2 gives 5 entries at 20, 40 … 100. step 1 gives 10 entries at 10 … 100. Each
             // entry is inserted at index 0, so the highest rating ends up at the top and the
             // "none" item at the bottom.
-            case 2: number = 1; step = labels.igu ? 1 : 2; span = step * 10;
+            case 2: number = 1; step = labels.Level2SingleStep ? 1 : 2; span = step * 10;
 
                     // The label grows by one symbol per entry, and after the fifth entry another
                     // symbol is added first, so the entries get visibly longer as the rating
@@ -458,21 +458,21 @@ namespace fenbeTix
                     for (int value = step; value <= 10; value += step)
                     {
 
-                        if (number == 6) { label += labels.B; }
+                        if (number == 6) { label += labels.Level2Break; }
 
-                        label += labels.igs;
+                        label += labels.Level2Mark;
 
                         MenuItem entry = new MenuItem((number == 10 ? StringTable.CachedString762() : StringTable.Fj() + number % 10) + StringTable.CachedString763() +
 
                                           label.Replace(StringTable.Fj(), StringTable.FK()))
 
-                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, hgr = ExtensionRegistry.erl };
+                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
 
                     } break;
 
-            case 3: number = 1; step = labels.igv ? 1 : 2; span = step * 10;
+            case 3: number = 1; step = labels.Level3SingleStep ? 1 : 2; span = step * 10;
 
                     for (int value = step; value <= 10; value += step)
                     {
@@ -480,7 +480,7 @@ namespace fenbeTix
                         // With half steps and the C option on, odd numbers get one suffix and even
                         // numbers the other, so ten entries read as five whole steps with halves
                         // between them.
-                        if (labels.igv && labels.C)
+                        if (labels.Level3SingleStep && labels.Level3Halves)
                         { if (number % 2 != 0) { label = (number / 2) + StringTable.CachedString764(); }
 
                           else { label = (number / 2) + StringTable.CachedString765(); }
@@ -489,13 +489,13 @@ namespace fenbeTix
 
                         else { label = (number == 10 ? StringTable.CachedString767() : StringTable.GetString21()) + StringTable.Fj() + number % 10; }
 
-                        if (labels.igw) { label = labels.b.Replace(StringTable.Fj(), StringTable.FK()) + StringTable.GetString21() + label; }
+                        if (labels.Level3Prefix) { label = labels.Level3Symbol.Replace(StringTable.Fj(), StringTable.FK()) + StringTable.GetString21() + label; }
 
-                        else { label = label + StringTable.GetString21() + labels.b.Replace(StringTable.Fj(), StringTable.FK()); }
+                        else { label = label + StringTable.GetString21() + labels.Level3Symbol.Replace(StringTable.Fj(), StringTable.FK()); }
 
                         MenuItem entry = new MenuItem(label)
 
-                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, hgr = ExtensionRegistry.erl };
+                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
 
@@ -503,45 +503,45 @@ namespace fenbeTix
 
             // This style adds entries after "none" in ascending loop order. The tags fall instead:
             // with step 2 the tags are 100, 80, 60, 40 and 20.
-            case 5: number = 1; step = labels.d ? 1 : 2; span = step * 10;
+            case 5: number = 1; step = labels.Level5SingleStep ? 1 : 2; span = step * 10;
 
                     for (int value = step; value <= 10; value += step)
-                    { if (labels.d && labels.e) { if (number % 2 != 0) { label = (number / 2 + 1).ToString(); }
+                    { if (labels.Level5SingleStep && labels.Level5Halves) { if (number % 2 != 0) { label = (number / 2 + 1).ToString(); }
 
-                                            else { label = labels.iha + (number / 2).ToString(); }
+                                            else { label = labels.Level5HalfMark + (number / 2).ToString(); }
 
                                             label = label + StringTable.CachedString766() + number % 10 + StringTable.GetString51(); } else
 
                       { label = (number == 10 ? StringTable.CachedString767() : StringTable.GetString21()) + StringTable.Fj() + number % 10; }
 
-                      if (labels.E) { label = labels.igz.Replace(StringTable.Fj(), StringTable.FK()) + StringTable.GetString21() + label; }
+                      if (labels.Level5Prefix) { label = labels.Level5Symbol.Replace(StringTable.Fj(), StringTable.FK()) + StringTable.GetString21() + label; }
 
-                      else { label = label + StringTable.GetString21() + labels.igz.Replace(StringTable.Fj(), StringTable.FK()); }
+                      else { label = label + StringTable.GetString21() + labels.Level5Symbol.Replace(StringTable.Fj(), StringTable.FK()); }
 
                       MenuItem entry = new MenuItem(label)
 
-                      { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == 100 - (value - step) * 10, Tag = 100 - (value - step) * 10, hgr = ExtensionRegistry.erl };
+                      { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == 100 - (value - step) * 10, Tag = 100 - (value - step) * 10, ShowCheckMark = ExtensionRegistry.erl };
 
                       entry.Click += SetPriority; ddn.Items.Add(entry); number++;
 
                     } break;
 
-            case 4: number = 1; step = labels.c ? 1 : 2; span = step * 10;
+            case 4: number = 1; step = labels.Level4SingleStep ? 1 : 2; span = step * 10;
 
                     for (int value = step; value <= 10; value += step)
                     {
 
                         MenuItem entry = new MenuItem((number == 10 ? StringTable.CachedString762() : StringTable.Fj() + number % 10) + StringTable.CachedString763() +
 
-                                          (labels.D ? labels.igx.Replace(StringTable.Fj(), StringTable.FK()) + StringTable.GetString21() +
+                                          (labels.Level4Prefix ? labels.Level4Symbol.Replace(StringTable.Fj(), StringTable.FK()) + StringTable.GetString21() +
 
-                                                   labels.igy[value - 1]
+                                                   labels.Level4Labels[value - 1]
 
-                                                 : labels.igy[value - 1] + StringTable.GetString21() +
+                                                 : labels.Level4Labels[value - 1] + StringTable.GetString21() +
 
-                                                   labels.igx.Replace(StringTable.Fj(), StringTable.FK())))
+                                                   labels.Level4Symbol.Replace(StringTable.Fj(), StringTable.FK())))
 
-                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, hgr = ExtensionRegistry.erl };
+                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
 
@@ -556,11 +556,11 @@ namespace fenbeTix
 
                         MenuItem entry = new MenuItem((value == 100 ? StringTable.CachedString768() : StringTable.Fj() + (value / 10) + StringTable.EG()) + StringTable.GetString21() +
 
-                                          labels.ihb.Replace(StringTable.Fj(), StringTable.FK()) +
+                                          labels.Level1Symbol.Replace(StringTable.Fj(), StringTable.FK()) +
 
                                           (value == 100 ? StringTable.GetString0() : StringTable.CachedString840()))
 
-                        { Checked = targetItem.Context.gvt != 0 && targetItem.Context.gvt == value, Tag = value, hgr = ExtensionRegistry.erl };
+                        { Checked = targetItem.Context.gvt != 0 && targetItem.Context.gvt == value, Tag = value, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; if (value != 100) { entry.DropDown = dgw; } ddn.Items.Insert(0, entry);
 
@@ -575,28 +575,28 @@ namespace fenbeTix
 
                         // This entry shows the exact stored rating and sets that same value again
                         // when clicked.
-                        MenuItem currentItem = new MenuItem(StringTable.CachedString843() + targetItem.Context.gvt + StringTable.GetString21() + labels.ihb.Replace(StringTable.Fj(), StringTable.FK()) + StringTable.GetString10())
+                        MenuItem currentItem = new MenuItem(StringTable.CachedString843() + targetItem.Context.gvt + StringTable.GetString21() + labels.Level1Symbol.Replace(StringTable.Fj(), StringTable.FK()) + StringTable.GetString10())
 
-                               { Tag = targetItem.Context.gvt, a = true, hgr = ExtensionRegistry.erl };
+                               { Tag = targetItem.Context.gvt, PromptForValue = true, ShowCheckMark = ExtensionRegistry.erl };
 
                                ddn.Items.Add(currentItem); currentItem.Click += SetPriority; break;
 
-            case 0: number = 1; step = labels.G ? 1 : 2; span = step * 10;
+            case 0: number = 1; step = labels.Level0SingleStep ? 1 : 2; span = step * 10;
 
                     for (int value = step; value <= 10; value += step)
                     {
 
                         MenuItem entry = new MenuItem((number == 10 ? StringTable.CachedString762() : StringTable.Fj() + number % 10) + StringTable.CachedString763() +
 
-                                          labels.ihc[value - 1].Replace(StringTable.Fj(), StringTable.FK()))
+                                          labels.Level0Labels[value - 1].Replace(StringTable.Fj(), StringTable.FK()))
 
-                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, hgr = ExtensionRegistry.erl };
+                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
 
                     } break;
 
-            } ddn.Items.Add(new ToolStripSeparator()); MenuItem otherItem = new MenuItem(StringTable.CachedString770()) { hgr = ExtensionRegistry.erl }; otherItem.Click += ChangeCategory; otherItem.Enabled = ExtensionRegistry.esp;
+            } ddn.Items.Add(new ToolStripSeparator()); MenuItem otherItem = new MenuItem(StringTable.CachedString770()) { ShowCheckMark = ExtensionRegistry.erl }; otherItem.Click += ChangeCategory; otherItem.Enabled = ExtensionRegistry.esp;
 
             ddn.Items.Add(otherItem); IsBusy = true; }
 
@@ -616,9 +616,9 @@ namespace fenbeTix
             for (int digit = 1; digit < 10; digit++)
             { MenuItem entry = new MenuItem((baseValue / 10) + StringTable.Fj() + digit + StringTable.GetString21() +
 
-                               labels.ihb.Replace(StringTable.Fj(), StringTable.FK()))
+                               labels.Level1Symbol.Replace(StringTable.Fj(), StringTable.FK()))
 
-                       { Checked = ((TreeItem)target?.Tag).Context.gvt == baseValue + digit, Tag = baseValue + digit, hgr = ExtensionRegistry.erl };
+                       { Checked = ((TreeItem)target?.Tag).Context.gvt == baseValue + digit, Tag = baseValue + digit, ShowCheckMark = ExtensionRegistry.erl };
 
                        entry.Click += SetPriority; dgw.Items.Insert(0, entry); } IsBusy = true; }
       #endregion

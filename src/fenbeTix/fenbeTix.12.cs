@@ -14,10 +14,10 @@ namespace fenbeTix {
       System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
       // Multi-selection mode applies only when the list has focus and more than one item is
       // selected. With a single item selected, CurrentNode is the target instead.
-      bool manySelected = TreeController.List.Focused && TreeController.List.SelectedItems.Count > 1;
+      bool manySelected = TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1;
       multiple = manySelected;
       if (manySelected) {
-        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.List.SelectedItems));
+        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         node = ListNode;
       } else {
         node = CurrentNode;
@@ -115,15 +115,15 @@ namespace fenbeTix {
       // The assignment inside the condition records whether the list had focus. That flag later
       // selects between per-item remapping and the tree walk, and sets the dialog's initial check
       // state.
-      if (fromList = TreeController.List.Focused) {
-        if (TreeController.List.SelectedItems.Count != 0) {
-          items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.List.SelectedItems));
+      if (fromList = TreeController.ItemList.Focused) {
+        if (TreeController.ItemList.SelectedItems.Count != 0) {
+          items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         }
 
         node = ListNode;
         // With more than one list item selected, a generic title is used in place of a single
         // node's text. The suffix string is appended in both cases.
-        title = TreeController.List.SelectedItems.Count > 1 ? Resources.StringTable.CachedString846() : node.Text;
+        title = TreeController.ItemList.SelectedItems.Count > 1 ? Resources.StringTable.CachedString846() : node.Text;
         // Scale is read from RootNode when coming from the list, but from the top node of RootNode
         // when coming from the tree.
         scaleNode = RootNode;
@@ -181,7 +181,7 @@ namespace fenbeTix {
               // Only scored nodes whose top node uses the same scale as the chosen command are
               // remapped. Nodes under a differently scaled top node keep their value, because
               // their bucket boundaries differ.
-              if (((App.FileTree.TreeItem) node.Tag).Context.Value != 0 && ((App.FileTree.ViewSettings) ((App.FileTree.TreeItem) global::Explorer.NodeHelper.GetTopNode(node).Tag).Payload).Scale == command.Scale) {
+              if (((App.FileTree.TreeItem) node.Tag).Context.Value != 0 && ((App.FileTree.ViewSettings) ((App.FileTree.TreeItem) global::Explorer.NodeHelper.GetTopNode(node).Tag).Payload).Scale == command.Kind) {
                 helper.Action.Record(Resources.StringTable.CachedString845(), helper.State, true, node);
                 ((App.FileTree.TreeItem) node.Tag).Created |= 4611686018427387904L;
                 ((App.FileTree.TreeItem) node.Tag).Context.Value = scores[10 - (((App.FileTree.TreeItem) node.Tag).Context.Value + 9) / 10];
@@ -224,8 +224,8 @@ namespace fenbeTix {
       // multi-selection in the list does nothing here.
       if (helper.Tree.Focused) {
         helper.RemoveNode(CurrentNode);
-      } else if (TreeController.List.Focused && TreeController.List.SelectedItems.Count == 1) {
-        TreeController.RemoveItem(TreeController.List.SelectedItems[0]);
+      } else if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count == 1) {
+        TreeController.RemoveItem(TreeController.ItemList.SelectedItems[0]);
       }
       this.RefreshState(true, false);
 
@@ -260,8 +260,8 @@ namespace fenbeTix {
         // The menu item's Tag indexes ExtensionRegistry.Ratings, so it must be a valid index into
         // that list.
         helper.ApplyRating(new System.Collections.Generic.List<System.Windows.Forms.TreeNode>() { CurrentNode }, ExtensionRegistry.Ratings[(int)((App.FileTree.MenuItem)sender).Tag]);
-      } else if (TreeController.List.Focused && TreeController.List.SelectedItems.Count != 0) {
-        System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.List.SelectedItems));
+      } else if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count != 0) {
+        System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         TreeController.ApplyRating(items, false, ExtensionRegistry.Ratings[(int)((App.FileTree.MenuItem)sender).Tag]);
       }
       this.RefreshState(true, false);
@@ -281,9 +281,9 @@ namespace fenbeTix {
       string path = ExtensionRegistry.LabelEntries[index].IsBuiltIn ? BuiltInPaths[ExtensionRegistry.LabelEntries[index].Index] : ExtensionRegistry.LabelEntries[index].Path;
 
       System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
-      bool manySelected = TreeController.List.Focused && TreeController.List.SelectedItems.Count > 1;
+      bool manySelected = TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1;
       if (manySelected) {
-        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.List.SelectedItems));
+        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         node = ListNode;
       } else {
         node = CurrentNode;
@@ -326,10 +326,10 @@ namespace fenbeTix {
       {
       int index = (int)((App.FileTree.MenuItem)sender).Tag;
       System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
-      bool manySelected = TreeController.List.Focused && TreeController.List.SelectedItems.Count > 1;
+      bool manySelected = TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1;
       multiple = manySelected;
       if (manySelected) {
-        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.List.SelectedItems));
+        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         node = ListNode;
       } else {
         node = CurrentNode;
@@ -397,7 +397,7 @@ namespace fenbeTix {
     private void RefreshMenuChecks(object sender, System.ComponentModel.CancelEventArgs e) {
       IsBusy = false;
 
-      System.Windows.Forms.TreeNode node = TreeController.List.Focused && TreeController.List.SelectedItems.Count > 1 ? ListNode : CurrentNode;
+      System.Windows.Forms.TreeNode node = TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1 ? ListNode : CurrentNode;
 
       bool afterSeparator = false;
 
@@ -520,9 +520,9 @@ namespace fenbeTix {
       string path = (string)((System.Windows.Forms.ToolStripItem)sender).Tag;
 
       System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
-      bool manySelected = TreeController.List.Focused && TreeController.List.SelectedItems.Count > 1;
+      bool manySelected = TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1;
       if (manySelected) {
-        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.List.SelectedItems));
+        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         node = ListNode;
       } else {
         node = CurrentNode;
@@ -567,9 +567,9 @@ namespace fenbeTix {
       System.Windows.Forms.TreeNode node;
       {
       System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
-      bool manySelected = TreeController.List.Focused && TreeController.List.SelectedItems.Count > 1;
+      bool manySelected = TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1;
       if (manySelected) {
-        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.List.SelectedItems));
+        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         node = ListNode;
       } else {
         node = CurrentNode;
@@ -612,10 +612,10 @@ namespace fenbeTix {
       bool multiple;
       {
       System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
-      bool manySelected = TreeController.List.Focused && TreeController.List.SelectedItems.Count > 1;
+      bool manySelected = TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1;
       multiple = manySelected;
       if (manySelected) {
-        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.List.SelectedItems));
+        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         node = ListNode;
       } else {
         node = CurrentNode;
@@ -699,8 +699,8 @@ namespace fenbeTix {
 
       helper.BeginUpdate();
 
-      if (TreeController.List.Focused) {
-        foreach (System.Windows.Forms.ListViewItem item in TreeController.List.SelectedItems) {
+      if (TreeController.ItemList.Focused) {
+        foreach (System.Windows.Forms.ListViewItem item in TreeController.ItemList.SelectedItems) {
           nodes.Add((System.Windows.Forms.TreeNode) item.Tag);
         }
       } else {
@@ -757,10 +757,10 @@ namespace fenbeTix {
       bool multiple;
       {
       System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
-      bool manySelected = TreeController.List.Focused && TreeController.List.SelectedItems.Count > 1;
+      bool manySelected = TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1;
       multiple = manySelected;
       if (manySelected) {
-        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.List.SelectedItems));
+        items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         node = ListNode;
         message = Resources.StringTable.CachedString808();
       }
@@ -822,7 +822,7 @@ namespace fenbeTix {
     private void ActivateSelection(object sender, System.EventArgs e) {
       IsBusy = false;
 
-      if (TreeController.List.SelectedItems.Count != 0) {
+      if (TreeController.ItemList.SelectedItems.Count != 0) {
         TreeController.ActivateSelected();
       }
 

@@ -496,7 +496,7 @@ namespace fenbeTix
                     item.Tag = entry;
                     item.Image = IconResources.LinkIcon();
                     item.ImageTransparentColor = Color.Silver;
-                    item.Theme = this.ExtensionRegistry.MenuTheme;
+                    item.ShowCheckMark = this.ExtensionRegistry.MenuTheme;
                     // The entry itself comes first and is clickable, then a separator, then its
                     // children.
                     menu.Items.Add(new ToolStripSeparator());
@@ -508,7 +508,7 @@ namespace fenbeTix
                                 : StringTable.GetString0()));
                         menu.Items.Add(item);
                         item.Tag = child;
-                        item.Theme = this.ExtensionRegistry.MenuTheme;
+                        item.ShowCheckMark = this.ExtensionRegistry.MenuTheme;
                         if (bRecursive)
                         {
                             // Child menus are built eagerly and recursively, with the indent
@@ -522,7 +522,7 @@ namespace fenbeTix
                                 item.DropDown.Opening += this.OnDropDownOpening;
                                 item.Image = IconResources.FolderIcon();
                                 item.ImageTransparentColor = Color.Silver;
-                                item.Theme = this.ExtensionRegistry.MenuTheme;
+                                item.ShowCheckMark = this.ExtensionRegistry.MenuTheme;
                             }
                         }
                     }
@@ -627,7 +627,7 @@ namespace fenbeTix
                     menu.Items.Add(item);
                     item.Tag = child.Tag.Id;
                     item.Click += this.NavigateToMenuTarget;
-                    item.Theme = this.ExtensionRegistry.MenuTheme;
+                    item.ShowCheckMark = this.ExtensionRegistry.MenuTheme;
                     // Returns from inside the loop, so the call always returns after handling the
                     // first child.
                     return this.BuildDropDown(item, child.Path, indent + StringTable.CachedString755());

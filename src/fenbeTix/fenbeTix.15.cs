@@ -555,7 +555,7 @@ public partial class fenbeTix : Form
 			// UndoPosition. Any other sender, which is the redo button, lists only steps after it.
 			if(fromMenuItem || (fromUndoButton && i <= this.ItemCatalog.UndoPosition || !fromUndoButton && i > this.ItemCatalog.UndoPosition))
 			{
-				FileTree.MenuItem item = new FileTree.MenuItem(this.ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.String539(),StringTable.String540())){Tag = i - offset,DarkMode = AppSettings.DarkMode};
+				FileTree.MenuItem item = new FileTree.MenuItem(this.ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.String539(),StringTable.String540())){Tag = i - offset,ShowCheckMark = AppSettings.DarkMode};
 				menu.Items.Add(item);
 				if(fromMenuItem && i == this.ItemCatalog.UndoPosition)
 				{

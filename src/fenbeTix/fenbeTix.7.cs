@@ -180,7 +180,7 @@ namespace fenbeTix
                     {
                         try
                         {
-                            Image tmp2d = cnw.hiy(tmp.Loader,
+                            Image tmp2d = cnw.gjg(tmp.Loader,
                                                   path);
 
                             if(tmp2d == null)
@@ -382,17 +382,17 @@ namespace fenbeTix
 
                             if(stream == null)
                             {
-                                tmp2d = cnw.hiy(item.Loader, path);
+                                tmp2d = cnw.gjg(item.Loader, path);
                             }
                             else if(isFileStream)
                             {
                                 // isFileStream chooses the cast. A stream of the other kind throws
                                 // InvalidCastException, which the catch below turns into status 5.
-                                tmp2d = cnw.hiy(item.Loader, (FileStream)stream);
+                                tmp2d = cnw.gjg(item.Loader, (FileStream)stream);
                             }
                             else
                             {
-                                tmp2d = cnw.hiy(item.Loader, (MemoryStream)stream);
+                                tmp2d = cnw.gjg(item.Loader, (MemoryStream)stream);
                             }
 
                             if(tmp2d == null)

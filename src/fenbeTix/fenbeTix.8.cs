@@ -122,7 +122,7 @@ namespace fenbeTix
 				for (; (Startnum < nodes.Count) && (ImageCount < columns * rows); Startnum++)
 				{
 					TreeItem item = (TreeItem)nodes[Startnum].Tag;
-					int BookMemoIdx = ItemFinder.FindIndex(fullpath_nodes, NodeHelper.IsRemote(nodes[Startnum]) ? item.Context.GetPath() : ((item.Created & 8589934592L) != 0 ? item.FullPath : (item.Context.Entries.Count != 0 ? item.Context.GetPath() : item.FullPath)), true, false, false, -1, 1, true);
+					int BookMemoIdx = ItemFinder.SearchIndex(fullpath_nodes, NodeHelper.IsRemote(nodes[Startnum]) ? item.Context.GetPath() : ((item.Created & 8589934592L) != 0 ? item.FullPath : (item.Context.Entries.Count != 0 ? item.Context.GetPath() : item.FullPath)), true, false, false, -1, 1, true);
 
 					string Map;
 					ResolveIndexNode(nodes[Startnum], mylistcomment, lineFeedLength, maxLine, isnotice, out Map);
@@ -632,7 +632,7 @@ namespace fenbeTix
 							thumb = new ImageSource();
 						}
 
-						int BookMemoIdx = indexNode != null ? ItemFinder.FindIndex(fullpath_nodes, ((TreeItem)indexNode.Tag).FullPath, true, false, false, -1, 1, true) : -1;
+						int BookMemoIdx = indexNode != null ? ItemFinder.SearchIndex(fullpath_nodes, ((TreeItem)indexNode.Tag).FullPath, true, false, false, -1, 1, true) : -1;
 
 						if (HistoryCacheList.Count == 0)
 						{

@@ -93,7 +93,7 @@ namespace fenbeTix
                         App.FileTree.MenuItem menuItem = menuObject as App.FileTree.MenuItem;
                         if (menuItem != null)
                         {
-                            menuItem.DarkMode = true;
+                            menuItem.ShowCheckMark = true;
                         }
                     }
                 }

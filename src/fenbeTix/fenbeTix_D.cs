@@ -179,7 +179,7 @@ public partial class fenbeTix
             DockHost host = dockManager.ActivePane.GetHost();
             // When the active pane has a host, its contents count drives the loop; otherwise the
             // nodeForms list does.
-            int remaining = host != null ? host.Contents.Count : nodeForms.Count;
+            int remaining = host != null ? host.tabs.Count : nodeForms.Count;
             NodeHelper nodeForm;
 
             while (remaining != 0)
@@ -190,7 +190,7 @@ public partial class fenbeTix
 
                 if (host != null)
                 {
-                    nodeForm = ((DockContent)host.Contents[0]).HostedForm as NodeHelper;
+                    nodeForm = ((DockContent)host.tabs[0]).Window as NodeHelper;
                 }
 
                 if (nodeForm == null)
@@ -258,7 +258,7 @@ public partial class fenbeTix
 
                 // The count is read again because the host's contents may shrink along with the
                 // form list.
-                remaining = host != null ? host.Contents.Count : nodeForms.Count;
+                remaining = host != null ? host.tabs.Count : nodeForms.Count;
             }
 
             // 終了をやめる場合

@@ -56,7 +56,7 @@ namespace fenbeTix
             MenuItem setupItem = new MenuItem(StringTable.CachedString761());
             // Tag 0 marks the setup entry. The level entries below carry tags 10 to 100.
             setupItem.Tag = 0;
-            setupItem.Style = ExtensionRegistry.MenuStyle;
+            setupItem.ShowCheckMark = ExtensionRegistry.MenuStyle;
             setupItem.Click += new EventHandler(SetPriority);
             menu.Items.Add(setupItem);
 
@@ -97,7 +97,7 @@ namespace fenbeTix
                         // Example: t = 3 gives tag 30. With step 2 the tags are 20, 40, 60, 80 and
                         // 100.
                         item.Tag = t * 10;
-                        item.Style = ExtensionRegistry.MenuStyle;
+                        item.ShowCheckMark = ExtensionRegistry.MenuStyle;
                         item.Click += new EventHandler(SetPriority);
                         // Inserting at 0 puts the highest tag at the top of the menu.
                         menu.Items.Insert(0, item);
@@ -157,7 +157,7 @@ namespace fenbeTix
 
                         item = new MenuItem(indent);
                         item.Tag = t * 10;
-                        item.Style = ExtensionRegistry.MenuStyle;
+                        item.ShowCheckMark = ExtensionRegistry.MenuStyle;
                         item.Click += new EventHandler(SetPriority);
                         cmbView.Items.Insert(0, item);
 
@@ -215,7 +215,7 @@ namespace fenbeTix
                         // Tags run downward here. With step 1, t = 1 gives 100 and t = 10 gives
                         // 10. With step 2, t = 2 gives 100 and t = 10 gives 20.
                         item.Tag = 100 - (t - step) * 10;
-                        item.Style = ExtensionRegistry.MenuStyle;
+                        item.ShowCheckMark = ExtensionRegistry.MenuStyle;
                         item.Click += new EventHandler(SetPriority);
                         // Items are appended rather than inserted at 0. Because the tags already
                         // descend, the highest tag still comes first.
@@ -244,7 +244,7 @@ namespace fenbeTix
                             ? numbering.Level4Symbol.Replace(StringTable.String539(), StringTable.String540()) + StringTable.GetString21() + numbering.Level4Labels[t - 1]
                             : numbering.Level4Labels[t - 1] + StringTable.GetString21() + numbering.Level4Symbol.Replace(StringTable.String539(), StringTable.String540())));
                         item.Tag = t * 10;
-                        item.Style = ExtensionRegistry.MenuStyle;
+                        item.ShowCheckMark = ExtensionRegistry.MenuStyle;
                         item.Click += new EventHandler(SetPriority);
                         cmbView.Items.Insert(0, item);
 
@@ -268,7 +268,7 @@ namespace fenbeTix
                             + StringTable.GetString21() +
                             numbering.Level1Symbol.Replace(StringTable.String539(), StringTable.String540()));
                         item.Tag = counter;
-                        item.Style = ExtensionRegistry.MenuStyle;
+                        item.ShowCheckMark = ExtensionRegistry.MenuStyle;
                         item.Click += new EventHandler(SetPriority);
 
                         // The top entry (tag 100) gets no submenu. All the others open the shared
@@ -286,7 +286,7 @@ namespace fenbeTix
                     // The heading is inserted last at index 0, so it sits above every level entry.
                     // Its click goes to OnSetValueClick, not SetPriority.
                     MenuItem heading = new MenuItem(StringTable.CachedString769());
-                    heading.Style = ExtensionRegistry.MenuStyle;
+                    heading.ShowCheckMark = ExtensionRegistry.MenuStyle;
                     cmbView.Items.Insert(0, heading);
                     heading.Click += new EventHandler(OnSetValueClick);
                     break;
@@ -304,7 +304,7 @@ namespace fenbeTix
                             StringTable.CachedString763() +
                             numbering.Level0Labels[t - 1].Replace(StringTable.String539(), StringTable.String540()));
                         item.Tag = t * 10;
-                        item.Style = ExtensionRegistry.MenuStyle;
+                        item.ShowCheckMark = ExtensionRegistry.MenuStyle;
                         item.Click += new EventHandler(SetPriority);
                         cmbView.Items.Insert(0, item);
 
@@ -321,7 +321,7 @@ namespace fenbeTix
             // The category item is enabled only when per-node settings are on, matching the
             // condition that picks a per-node scale above.
             MenuItem categoryItem = new MenuItem(StringTable.CachedString770());
-            categoryItem.Style = ExtensionRegistry.MenuStyle;
+            categoryItem.ShowCheckMark = ExtensionRegistry.MenuStyle;
             categoryItem.Click += new EventHandler(ChangeCategory);
             categoryItem.Enabled = ExtensionRegistry.PerNodeSettings;
 
@@ -399,7 +399,7 @@ namespace fenbeTix
             // try with attribute 20 on the content's host window.
             if (DwmSetWindowAttribute(browser.Handle, 19, new int[] { 1 }, 4) != 0)
             {
-                DwmSetWindowAttribute(browser.Content.HostWindow.Handle, 20, new int[] { 1 }, 4);
+                DwmSetWindowAttribute(browser.Content.TopLevelControl.Handle, 20, new int[] { 1 }, 4);
             }
 
             browser.ThumbnailStrip.Visible = true;
@@ -463,7 +463,7 @@ namespace fenbeTix
             view.InTreeMode = ExtensionRegistry.TreeModeDefault;
             // With per-node settings, source.Tag must be a TreeItem whose Payload is a
             // ViewSettings.
-            view.SettingsBackup = ExtensionRegistry.PerNodeSettings ? (ViewSettings)((TreeItem)source.Tag).Payload : ExtensionRegistry.DefaultViewSettings;
+            view.ColumnSettings = ExtensionRegistry.PerNodeSettings ? (ViewSettings)((TreeItem)source.Tag).Payload : ExtensionRegistry.DefaultViewSettings;
             view.ActiveViewIndex = explorerViews[0].ActiveViewIndex;
             view.IsCompact = explorerViews[0].IsCompact;
             view.ShowInTaskbar = true;
@@ -938,18 +938,18 @@ namespace fenbeTix
                 UpdateSettings settings = new UpdateSettings();
                 // The dialog's settings go into a scratch object first, so that scanning can be
                 // checked before the catalog is changed.
-                dialog.FolderTree.SaveTo(settings);
+                dialog.FolderTree.SaveSettings(settings);
 
                 // Asks about a rescan only when scanning is enabled, the document is pending, and
                 // confirmation is configured. In every other case the answer stays Yes.
                 if (settings.ScanEnabled && (ItemCatalog.Flags & NodeHelper.PendingFlag) != 0 && ExtensionRegistry.ConfirmRescan)
                 {
-                    answer = ItemCatalog.AskRescan(ref rescan, StringTable.CachedString786(), dialog.FolderTree.PathBox.Text, true, true, false, true, null);
+                    answer = ItemCatalog.AskRescan(ref rescan, StringTable.CachedString786(), dialog.FolderTree.PathTextBox.Text, true, true, false, true, null);
                 }
 
                 if (answer == DialogResult.Yes)
                 {
-                    dialog.FolderTree.SaveTo(ItemCatalog.FolderUpdate);
+                    dialog.FolderTree.SaveSettings(ItemCatalog.FolderUpdate);
                     ItemCatalog.FolderUpdate.NormalizeEntries();
 
                     // ActiveUpdate is recorded before and after the change, and the overload with

@@ -1,10 +1,15 @@
 namespace App.Dialogs
 {
-    /// <summary>How a dock window shows: a is a document (tabbed), B a tool window, A a plain undocked window.</summary>
+    /// <summary>
+    /// How a dock window shows. A Document pane draws its tabs in a strip above the content and
+    /// takes only documents; a Docked tool window has a title bar, its tabs at the bottom, and
+    /// floats, docks or slides in from the host's edges; a Standalone window is an ordinary window
+    /// that never docks.
+    /// </summary>
     public enum DisplayMode
     {
-        a,
-        B,
-        A
+        Document,
+        Docked,
+        Standalone
     }
 }

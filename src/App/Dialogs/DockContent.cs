@@ -23,6 +23,7 @@ namespace App.Dialogs
         private PaintEventHandler paintHandler;
         private EventHandler openHandler;
         private EventHandler closeHandler;
+        private int lockCount;
         [Browsable(false)]
         public RectangleF LayoutBounds
         {
@@ -48,7 +49,7 @@ namespace App.Dialogs
             }
         }
         [Browsable(false)]
-        public Size RestoreSize
+        public Size MinimumContentSize
         {
             get
             {
@@ -60,7 +61,7 @@ namespace App.Dialogs
             }
         }
         [Browsable(false)]
-        public Size FloatingSize
+        public Size MaximumContentSize
         {
             get
             {
@@ -266,7 +267,7 @@ namespace App.Dialogs
                             form.LoadState(reader);
                             // A floating window that is not open is shown once with ShowAfterFloat
                             // off, then the flag is restored.
-                            if (form.IsOpen == false && form.WindowType == DisplayMode.Floating)
+                            if (form.IsOpen == false && form.WindowType == DisplayMode.Docked)
                             {
                                 form.ShowAfterFloat = false;
                                 form.Show();
@@ -287,6 +288,23 @@ namespace App.Dialogs
                 MessageDialog dialog = new MessageDialog(StringTable.GetString4673() + ex.Message, StringTable.GetString0(), StringTable.String552(), (Font)null, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                 dialog.ShowDialog();
                 dialog.Dispose();
+            }
+        }
+        /// <summary>
+        /// Calls with 1 and -1 bracket a restyling of the window: layout stays suspended while the
+        /// count is above 0, and resumes with a repaint when it comes back to 0.
+        /// </summary>
+        public void AdjustLock(int delta)
+        {
+            if (this.lockCount == 0 && delta > 0)
+            {
+                base.SuspendLayout();
+            }
+            this.lockCount += delta;
+            if (this.lockCount == 0)
+            {
+                base.ResumeLayout(true);
+                base.Invalidate(true);
             }
         }
         public void DockToParent()

@@ -56,7 +56,7 @@ private bool wasDocked;
 /// <summary>ロックされているかどうか</summary>
 private readonly bool isLocked;
 /// <summary>コンテナ</summary>
-private readonly System.ComponentModel.Container components;
+protected System.ComponentModel.IContainer components;
 
 public int DefaultLeft;
 public int DefaultTop;
@@ -80,10 +80,10 @@ public string StateKeyAlt = global::Resources.StringTable.aTs();
 				Opacity = 0;
 				ShowInTaskbar = false;
 
-				content.o_ = this;
+				content.Window = this;
 				content.Resize += new EventHandler(OnContentResize);
-				content.A(new EventHandler(OnFormActivated));
-				content.B(new EventHandler(OnContentDeactivate));
+				content.AddOpenHandler(new EventHandler(OnFormActivated));
+				content.AddCloseHandler(new EventHandler(OnContentDeactivate));
 			}
 			// Attribute 19 is tried first; a nonzero result means it was rejected, so attribute 20
 			// is tried with the same value.
@@ -212,8 +212,8 @@ return null;
 }
 }
 		/// <summary>
-		/// True when the content lives in a pane that holds other items. A pane that passes d() and
-		/// holds exactly one hpk entry and no hpj entries counts as not nested.
+		/// True when the content lives in a pane that holds other items. A pane in a float window that
+		/// holds exactly one tab and no child panels counts as not nested.
 		/// </summary>
 		[System.ComponentModel.Browsable(false)]
 		public bool IsNestedInPane{
@@ -227,7 +227,7 @@ if (parent is DockHost is false) {
 return false;
 }
 DockHost host = parent as DockHost;
-if (host.d() & host.hpk.Count == 1 & host.hpj.Count == 0) {
+if (host.IsInFloatingWindow() & host.tabs.Count == 1 & host.childPanels.Count == 0) {
 return false;
 }
 return true;
@@ -256,9 +256,9 @@ return true;
 				if (IsOpen == false) {
 					return false;
 				}
-				// Focus means this content is the pane's current k_ item, not Win32 keyboard focus
+				// Focus means this content is the pane's current ActiveTab item, not Win32 keyboard focus
 				// on the form.
-				if (content.Parent is DockHost && (content.Parent as DockHost).k_ == content) {
+				if (content.Parent is DockHost && (content.Parent as DockHost).ActiveTab == content) {
 					return true;
 				}
 				return false;
@@ -290,9 +290,9 @@ return Visible;
 					Visible = value;
 				}
 				DockHost host = content.Parent as DockHost;
-				// Runs host.n() before hiding when the pane reports e().
-				if (value == false && host != null && host.e()) {
-					host.n();
+				// Runs host.CompleteSlideDock() before hiding when the pane reports e().
+				if (value == false && host != null && host.IsDetached()) {
+					host.CompleteSlideDock();
 				}
 				if (value) {
 					// Reopening prefers the pane the content was in before hiding, and returns
@@ -300,7 +300,7 @@ return Visible;
 					if (lastHost != null){
 						// 非表示にする前のペインが残っていればそこへ戻す
 						if (lastHost.IsDisposed == false) {
-							lastHost.A(this, System.Windows.Forms.DockStyle.Fill);
+							lastHost.DockContent(this, System.Windows.Forms.DockStyle.Fill);
 							return;
 						}
 						// The old pane was disposed, so it is dropped and a new float window is
@@ -333,7 +333,7 @@ return Visible;
 					// Without a close button, hiding removes the content from its pane and then
 					// raises closing.
 					if (IsNestedInPane) {
-						host.A(this);
+						host.DetachContent(this);
 					}
 					OnClosing(new System.ComponentModel.CancelEventArgs());
 				}
@@ -364,7 +364,7 @@ if (Modal) {
 			// controls into the content and shows them in a new float window while this form stays
 			// transparent.
 			if (IsNestedInPane is false & !DesignMode) {
-				if (windowType == DisplayMode.A) {
+				if (windowType == DisplayMode.Standalone) {
 					Opacity = 1;
 				} else {
 					Opacity = 0;
@@ -399,15 +399,15 @@ internal void ConfigureFloatWindow(FloatWindow p)
 	p.Location = Location;
 	p.Size     = Size;
 
-	p.C().Controls.Add(content);
-	p.C().a = WindowType;
+	p.GetDockContainer().Controls.Add(content);
+	p.GetDockContainer().Mode = WindowType;
 
 	ApplyFloatWindowStyle(p);
 }
 
 internal void ApplyFloatWindowStyle(FloatWindow p)
 {
-	p.A(allowDocking);
+	p.SetIsDockEnabled(allowDocking);
 	p.FormBorderStyle = FormBorderStyle;
 	p.Icon = Icon;
 	p.Text = Text;
@@ -439,19 +439,19 @@ public void EmbedContent()
 			Opacity = 0;
 			ShowInTaskbar = false;
 
-			content.o_ = this;
+			content.Window = this;
 			content.Resize += new EventHandler(OnContentResize);
-			content.A(new EventHandler(OnFormActivated));
-			content.B(new EventHandler(OnContentDeactivate));
+			content.AddOpenHandler(new EventHandler(OnFormActivated));
+			content.AddCloseHandler(new EventHandler(OnContentDeactivate));
 		}
 		// The frame size is the window size minus the client size. For example, 266x250 outer and
 		// 256x228 client gives 10x22, so a 300x200 minimum becomes 290x178 for the content.
 		Size size = Size.Subtract(Size, ClientSize);
 		if (MinimumSize.IsEmpty == false) {
-			content.p_ = Size.Subtract(MinimumSize, size);
+			content.MinimumContentSize = Size.Subtract(MinimumSize, size);
 		}
 		if (MaximumSize.IsEmpty == false) {
-			content.q_ = Size.Subtract(MaximumSize, size);
+			content.MaximumContentSize = Size.Subtract(MaximumSize, size);
 		}
 	}
 
@@ -473,7 +473,7 @@ public void EmbedContent()
 
 		internal void RegisterWithHost()
 		{
-			(content.Parent as DockHost)?.A(this);
+			(content.Parent as DockHost)?.DetachContent(this);
 		}
 
 /// <summary>
@@ -483,8 +483,8 @@ public void EmbedContent()
 		protected override void OnTextChanged(EventArgs e)
 		{
 			base.OnTextChanged(e);			
-			// Asks the pane to redraw its caption or tab text with B(false).
-			ParentHost?.B(false);
+			// Asks the pane to redraw its caption or tab text with RefreshTabState(false).
+			ParentHost?.RefreshTabState(false);
 		}
 
 		protected override void OnLayout(LayoutEventArgs levent)
@@ -529,7 +529,7 @@ public void EmbedContent()
 			if (Visible && !DesignMode){
 				// Any non-A form that becomes visible is hidden again, so only its float window or
 				// pane shows.
-				if (windowType != DisplayMode.A) {
+				if (windowType != DisplayMode.Standalone) {
 					Visible = false;
 				}
 			}
@@ -545,7 +545,7 @@ public void EmbedContent()
 			}
 			// For docked or floating content, closing just hides it. With a close button the close
 			// is cancelled so the form can be reopened; otherwise IsOpen already raised closing.
-			if (DesignMode == false & IsOpen & windowType != DisplayMode.A) {
+			if (DesignMode == false & IsOpen & windowType != DisplayMode.Standalone) {
 				IsOpen = false;
 				if (showCloseButton) {
 					e.Cancel = true;
@@ -565,7 +565,7 @@ public void EmbedContent()
 				return Focus();
 			}
 			if (IsNestedInPane) {
-				content.D();
+				content.DockToParent();
 			}
 			else {
 				content.TopLevelControl?.Focus();

@@ -95,14 +95,14 @@ public void ActivateHoveredContent(DockHost pane)
 		return;
 	}
 	fenbeTix.fenbeTix.cpz = null;
-	global::Explorer.NodeListForm listForm = pane?.k_?.o_ as global::Explorer.NodeListForm;
+	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
 		if (listForm != fenbeTix.fenbeTix.coo) {
 			listForm.gdc = true;
 			fenbeTix.fenbeTix.coo = listForm;
 		}
 	}
-	global::Explorer.ExplorerView view = pane?.k_?.o_ as global::Explorer.ExplorerView;
+	global::Explorer.ExplorerView view = pane?.ActiveTab?.Window as global::Explorer.ExplorerView;
 	if (view != null) {
 		view.IsSelectionPending = true;
 		// Selection refresh is delayed by 500 ms so quick focus changes do not trigger it
@@ -110,7 +110,7 @@ public void ActivateHoveredContent(DockHost pane)
 		view.ScheduleSelection(500, false);
 		fenbeTix.fenbeTix.coo = view;
 	}
-	global::Explorer.NodeHelper helper = pane?.k_?.o_ as global::Explorer.NodeHelper;
+	global::Explorer.NodeHelper helper = pane?.ActiveTab?.Window as global::Explorer.NodeHelper;
 	if (helper != null) {
 		if (helper != fenbeTix.fenbeTix.coo) {
 			if (fenbeTix.fenbeTix.ExtensionRegistry.ers & helper != fenbeTix.fenbeTix.ItemCatalog) {
@@ -119,16 +119,16 @@ public void ActivateHoveredContent(DockHost pane)
 			fenbeTix.fenbeTix.coo = helper;
 		}
 	}
-	global::Explorer.BrowserForm browser = pane?.k_?.o_ as global::Explorer.BrowserForm;
+	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null && fenbeTix.fenbeTix.coh == false) {
 		browser.J();
 	}
-	global::AppWindows.NodeOptionsDialog dialog = pane?.k_?.o_ as global::AppWindows.NodeOptionsDialog;
+	global::AppWindows.NodeOptionsDialog dialog = pane?.ActiveTab?.Window as global::AppWindows.NodeOptionsDialog;
 	if (dialog != null) {
 		fenbeTix.fenbeTix.coo = dialog;
 		dialog.RebuildKeyMap(false);
 	}
-	global::AppWindows.HostForm host = pane?.k_?.o_ as global::AppWindows.HostForm;
+	global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
 	if (host != null) {
 		host.IsDirty = true;
 		// ItemCatalog is made active and focused only long enough to schedule the first view's
@@ -143,15 +143,15 @@ public void ActivateHoveredContent(DockHost pane)
 public void ClearHoverState(DockHost pane)
 {
 	lastClickedItem = null;
-	global::Explorer.ExplorerView view = pane?.k_?.o_ as global::Explorer.ExplorerView;
+	global::Explorer.ExplorerView view = pane?.ActiveTab?.Window as global::Explorer.ExplorerView;
 	if (view != null) {
 		view.IsSelectionPending = false;
 	}
-	global::Explorer.NodeListForm listForm = pane?.k_?.o_ as global::Explorer.NodeListForm;
+	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
 		listForm.gdc = false;
 	}
-	global::AppWindows.HostForm host = pane?.k_?.o_ as global::AppWindows.HostForm;
+	global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
 	if (host != null) {
 		host.IsDirty = false;
 	}
@@ -192,7 +192,7 @@ public static void ClickHoveredToolStripItem(ToolStrip toolStrip)
 
 public void ActivateAndTrackForm(DockHost pane, bool p1)
 {
-	Form form = pane?.k_?.o_;
+	Form form = pane?.ActiveTab?.Window;
 	if (form == null) {
 		form = pane?.Parent?.FindForm();
 	}
@@ -210,7 +210,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 		return;
 	}
 	fenbeTix.fenbeTix.cpz = null;
-	global::Explorer.BrowserForm browser = pane?.k_?.o_ as global::Explorer.BrowserForm;
+	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null) {
 		if (fenbeTix.fenbeTix.coh == false) {
 			browser.J();
@@ -223,7 +223,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 		}
 	} else {
 		// When the pane's own form is not a browser, the pane from l() is checked for one.
-		global::Explorer.BrowserForm browser2 = pane?.l()?.k_?.o_ as global::Explorer.BrowserForm;
+		global::Explorer.BrowserForm browser2 = pane?.GetTopPanel()?.ActiveTab?.Window as global::Explorer.BrowserForm;
 		if (browser2 != null) {
 			if (fenbeTix.fenbeTix.coh == false) {
 				browser2.J();
@@ -235,7 +235,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 				return;
 			}
 		} else {
-			global::Explorer.ExplorerView view = pane?.k_?.o_ as global::Explorer.ExplorerView;
+			global::Explorer.ExplorerView view = pane?.ActiveTab?.Window as global::Explorer.ExplorerView;
 			if (view != null) {
 				fenbeTix.fenbeTix.TreeController = view;
 				view.IsSelectionPending = true;
@@ -262,14 +262,14 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 				ClickHoveredToolStripItem(view.MainToolStrip);
 				return;
 			}
-			global::Explorer.NodeListForm listForm = pane?.k_?.o_ as global::Explorer.NodeListForm;
+			global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 			if (listForm != null) {
 				listForm.gdc = true;
 				fenbeTix.fenbeTix.coo = listForm;
 				ClickHoveredToolStripItem(listForm.MainToolStrip);
 				return;
 			}
-			global::AppWindows.HostForm host = pane?.k_?.o_ as global::AppWindows.HostForm;
+			global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
 			if (host != null && fenbeTix.fenbeTix.crd) {
 				host.IsDirty = true;
 				fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.ItemCatalog;
@@ -280,17 +280,17 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 			}
 			// Reached only when the earlier checks for an ExplorerView and NodeListForm did not
 			// match, so with the same form this branch cannot match.
-			global::Explorer.ExplorerView view2 = pane?.k_?.o_ as global::Explorer.ExplorerView;
+			global::Explorer.ExplorerView view2 = pane?.ActiveTab?.Window as global::Explorer.ExplorerView;
 			if (view2 != null) {
 				ClickHoveredToolStripItem(view2.MainToolStrip);
 				return;
 			}
-			global::Explorer.NodeListForm listForm2 = pane?.k_?.o_ as global::Explorer.NodeListForm;
+			global::Explorer.NodeListForm listForm2 = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 			if (listForm2 != null) {
 				ClickHoveredToolStripItem(listForm2.MainToolStrip);
 				return;
 			}
-			global::AppWindows.NodeOptionsDialog dialog = pane?.k_?.o_ as global::AppWindows.NodeOptionsDialog;
+			global::AppWindows.NodeOptionsDialog dialog = pane?.ActiveTab?.Window as global::AppWindows.NodeOptionsDialog;
 			if (dialog != null) {
 				dialog.RebuildKeyMap(false);
 			}
@@ -300,7 +300,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 
 public void AddFormToOrder(DockHost pane)
 {
-	Form form = pane?.k_?.o_;
+	Form form = pane?.ActiveTab?.Window;
 	if (form != null) {
 		if (fenbeTix.fenbeTix.cna.Contains(form)) {
 			fenbeTix.fenbeTix.cna.Remove(form);
@@ -311,7 +311,7 @@ public void AddFormToOrder(DockHost pane)
 
 public void RaiseContentEvent(DockHost pane)
 {
-	global::Explorer.BrowserForm browser = pane?.k_?.o_ as global::Explorer.BrowserForm;
+	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null) {
 		browser.aG(browser, new EventArgs());
 	}
@@ -340,7 +340,7 @@ public static Control GetDeepActiveControl(IContainerControl p)
 
 public void DeactivateContent(DockHost pane)
 {
-	Form form = pane?.k_?.o_;
+	Form form = pane?.ActiveTab?.Window;
 	if (form == null) {
 		form = pane?.Parent?.FindForm();
 	}
@@ -349,26 +349,26 @@ public void DeactivateContent(DockHost pane)
 		LastClosedTime = DateTime.Now;
 	}
 	lastClickedItem = null;
-	global::Explorer.ExplorerView view = pane?.k_?.o_ as global::Explorer.ExplorerView;
+	global::Explorer.ExplorerView view = pane?.ActiveTab?.Window as global::Explorer.ExplorerView;
 	if (view != null) {
 		view.IsSelectionPending = false;
 	}
-	global::Explorer.NodeListForm listForm = pane?.k_?.o_ as global::Explorer.NodeListForm;
+	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
 		listForm.gdc = false;
 	}
-	global::AppWindows.HostForm host = pane?.k_?.o_ as global::AppWindows.HostForm;
+	global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
 	if (host != null) {
 		host.IsDirty = false;
 	}
-	global::Explorer.BrowserForm browser = pane?.k_?.o_ as global::Explorer.BrowserForm;
+	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null) {
 		if (fenbeTix.fenbeTix.UiStyle.dhn.Visible) {
 			fenbeTix.fenbeTix.UiStyle.dhn.Close();
 		}
 		browser.fmi = false;
 	} else {
-		global::Explorer.BrowserForm browser2 = pane?.l()?.k_?.o_ as global::Explorer.BrowserForm;
+		global::Explorer.BrowserForm browser2 = pane?.GetTopPanel()?.ActiveTab?.Window as global::Explorer.BrowserForm;
 		if (browser2 != null) {
 			if (fenbeTix.fenbeTix.UiStyle.dhn.Visible) {
 				fenbeTix.fenbeTix.UiStyle.dhn.Close();
@@ -389,13 +389,13 @@ public void RemoveFromLists(DockHost pane)
 		}
 	}
 	if (pane?.Tag is global::Explorer.NodeListForm) {
-		if (fenbeTix.fenbeTix.cnl.ContainsKey(pane?.Tag as global::Explorer.NodeListForm)) {
-			fenbeTix.fenbeTix.cnl.Remove((global::Explorer.NodeListForm)pane?.Tag);
+		if (fenbeTix.fenbeTix.nodeLists.ContainsKey(pane?.Tag as global::Explorer.NodeListForm)) {
+			fenbeTix.fenbeTix.nodeLists.Remove((global::Explorer.NodeListForm)pane?.Tag);
 			return;
 		}
 	}
-	if (pane?.Tag is global::Explorer.BrowserForm && fenbeTix.fenbeTix.cnn.Contains(pane?.Tag as global::Explorer.BrowserForm)) {
-		fenbeTix.fenbeTix.cnn.Remove((global::Explorer.BrowserForm)pane?.Tag);
+	if (pane?.Tag is global::Explorer.BrowserForm && fenbeTix.fenbeTix.browsers.Contains(pane?.Tag as global::Explorer.BrowserForm)) {
+		fenbeTix.fenbeTix.browsers.Remove((global::Explorer.BrowserForm)pane?.Tag);
 	}
 }
 

@@ -204,25 +204,25 @@ namespace App.Dialogs {
         /// </summary>
         internal bool AllTabsClosable() {
             foreach (object item in tabs) {
-                if (!((DockContent)item).o_.AllowSplit) { return false; }
+                if (!((DockContent)item).Window.AllowSplit) { return false; }
             }
             return true;
         }
         internal bool AllTabsFloatable() {
             foreach (object item in tabs) {
-                if (!((DockContent)item).o_.AllowDocking) { return false; }
+                if (!((DockContent)item).Window.AllowDocking) { return false; }
             }
             return true;
         }
         internal bool AllTabsDraggable() {
             foreach (object item in tabs) {
-                if (!((DockContent)item).o_.AllowDrag) { return false; }
+                if (!((DockContent)item).Window.AllowDrag) { return false; }
             }
             return true;
         }
         internal bool AllTabsPinnable() {
             foreach (object item in tabs) {
-                if (!((DockContent)item).o_.NeverDock) { return false; }
+                if (!((DockContent)item).Window.NeverDock) { return false; }
             }
             return true;
         }
@@ -251,9 +251,9 @@ namespace App.Dialogs {
                 detached = value;
                 DockHost top = this;
                 // The loop climbs to the highest DockHost below the DockingHost, or below a
-                // DisplayMode.a parent. That panel's Dock is kept as the original side.
+                // DisplayMode.Document parent. That panel's Dock is kept as the original side.
                 for (; top.Parent != null; top = top.Parent as DockHost) {
-                    if (top.Parent is DockingHost | !(top.Parent is DockHost) || (top.Parent as DockHost).Mode == DisplayMode.a) {
+                    if (top.Parent is DockingHost | !(top.Parent is DockHost) || (top.Parent as DockHost).Mode == DisplayMode.Document) {
                         break;
                     }
                 }
@@ -370,20 +370,20 @@ namespace App.Dialogs {
             set {
                 if (activeTab == value) { return; }
 
-                // The previous tab is hidden and told A(false) before the new one is shown.
+                // The previous tab is hidden and told RaiseOpenClose(false) before the new one is shown.
                 // Setting null only hides it.
                 for (int index = 0; index < tabs.Count; index++) {
                     DockContent tab = tabs[index] as DockContent;
                     if (activeTab != null & tab != value) {
                         activeTab.Hide();
-                        activeTab.A(false);
+                        activeTab.RaiseOpenClose(false);
                     }
                 }
                 activeTab = value;
                 if (activeTab != null) {
                     activeTab.Show();
                     activeTab.BringToFront();
-                    activeTab.A(true);
+                    activeTab.RaiseOpenClose(true);
                     UpdateButtons();
                     RefreshTabState(true);
                 }
@@ -450,27 +450,27 @@ namespace App.Dialogs {
                 Rectangle area = new Rectangle(paddingLeft, paddingTop, Width - paddingLeft - paddingRight, Height - paddingTop - paddingBottom);
                 g.FillRectangle(SystemBrushes.ControlDark, area);
             }
-            else if (displayMode == DisplayMode.B) {
+            else if (displayMode == DisplayMode.Docked) {
                 DrawToolWindow(g, forePen, backPen, ref left, ref offset, ref depth, ref baseline, format);
             }
-            else if (displayMode == DisplayMode.a) {
+            else if (displayMode == DisplayMode.Document) {
                 DrawDocumentTabs(g, forePen, backPen, ref left, ref offset, ref depth, ref baseline, format);
             }
         }
 
         /// <summary>
         /// Draws the tab strip 26 pixels above the content and records each tab's hit rectangle in
-        /// n_. Drawing stops after the first tab that does not fit.
+        /// LayoutBounds. Drawing stops after the first tab that does not fit.
         /// </summary>
         private void DrawDocumentTabs(Graphics g, Pen forePen, Pen backPen, ref float left, ref int offset, ref int depth, ref int baseline, StringFormat format) {
-            // For example, with the 23-pixel top padding UpdateLayout uses for DisplayMode.a,
+            // For example, with the 23-pixel top padding UpdateLayout uses for DisplayMode.Document,
             // baseline is -3.
             baseline = DockPadding.Top - 26;
             BackColor = DockingHost.DarkTheme ? SystemColors.ControlDarkDark : SystemColors.Control;
             g.Clear(DockingHost.DarkTheme ? DockingHost.DarkBackground : SystemColors.Control);
 
             format.Alignment = StringAlignment.Center;
-            // This sets the field itself, so after one DisplayMode.a paint, MeasureTab and
+            // This sets the field itself, so after one DisplayMode.Document paint, MeasureTab and
             // DrawToolWindow also stop adding icons for this panel.
             showIcons = false;
 
@@ -489,14 +489,14 @@ namespace App.Dialogs {
             // The right end of the strip is kept clear for the buttons. For example, a width of
             // 400 with close allowed gives a limit of 364.
             int limit = this.Width - 8;
-            if (activeTab != null && activeTab.o_.AllowClose) { limit -= 28; }
+            if (activeTab != null && activeTab.Window.AllowClose) { limit -= 28; }
             //Usado para calcular se os items estao cabendo na regiao
             tabsOverflow = false;
             g.DrawLine(DockingHost.DarkTheme ? SystemPens.ControlDarkDark : SystemPens.ControlDark, left, baseline + 26 - 4, Width, baseline + 26 - 4);
             for (int index = 0; index < tabs.Count; index++) {
                 DockContent tab = tabs[index] as DockContent;
                 if (index < firstVisibleTab) {
-                    tab.n_ = RectangleF.Empty;
+                    tab.LayoutBounds = RectangleF.Empty;
                     continue;
                 }
 
@@ -522,7 +522,7 @@ namespace App.Dialogs {
                 //O objeto "area" e para retangular a regiao que a aba ocupa
                 GraphicsPath area = outline.Clone() as GraphicsPath;
                 area.AddLine(left, baseline + 26 - 3, left + size.Width + 6, baseline + 26 - 3);
-                tab.n_ = area.GetBounds();
+                tab.LayoutBounds = area.GetBounds();
 
                 //Desenho de fundo da aba
                 if (tab == activeTab) {
@@ -543,7 +543,7 @@ namespace App.Dialogs {
                 textBrush = new SolidBrush(DockingHost.DarkTheme ? Color.White : Color.Black);
                 RectangleF textBounds = new RectangleF(left + 12, baseline + offset - 3 + (24 - size.Height) / 2, size.Width - 10, size.Height);
                 g.TextRenderingHint = Font.Name.Equals(StringTable.EQ(), StringComparison.OrdinalIgnoreCase) ? TextRenderingHint.AntiAlias : TextRenderingHint.ClearTypeGridFit;
-                g.DrawString(tab.o_.TabText, font, textBrush, textBounds, format);
+                g.DrawString(tab.Window.TabText, font, textBrush, textBounds, format);
 
                 // left advances without the 6-pixel slant, so each tab overlaps the next one's
                 // left edge.
@@ -599,9 +599,9 @@ namespace App.Dialogs {
                 pinButton.Invalidate();
 
                 if (activeTab != null) {
-                    textHeight = g.MeasureString(activeTab.o_.Text, Font).Height;
+                    textHeight = g.MeasureString(activeTab.Window.Text, Font).Height;
                     g.TextRenderingHint = Font.Name.Equals(StringTable.EQ(), StringComparison.OrdinalIgnoreCase) ? TextRenderingHint.AntiAlias : TextRenderingHint.ClearTypeGridFit;
-                    g.DrawString(activeTab.o_.Text, Font, textBrush, new RectangleF(DockPadding.Left - 1 + 2, baseline + (titleHeight - textHeight) / 2, width - 46, textHeight), format);
+                    g.DrawString(activeTab.Window.Text, Font, textBrush, new RectangleF(DockPadding.Left - 1 + 2, baseline + (titleHeight - textHeight) / 2, width - 46, textHeight), format);
                 }
             }
 
@@ -631,12 +631,12 @@ namespace App.Dialogs {
 
                 foreach (DockContent tab in tabs) {
                     SizeF size = MeasureTab(tab, g, true, Font, Width);
-                    tab.n_ = new Rectangle((int)left + 1, Height - DockPadding.Bottom + 2, (int)size.Width - 2, 22);
+                    tab.LayoutBounds = new Rectangle((int)left + 1, Height - DockPadding.Bottom + 2, (int)size.Width - 2, 22);
 
                     int right = (int)(left + size.Width) - 1;
 
                     if (tab == activeTab) {
-                        g.FillRectangle(new SolidBrush(DockingHost.DarkTheme ? Color.Black : Color.White), tab.n_);
+                        g.FillRectangle(new SolidBrush(DockingHost.DarkTheme ? Color.Black : Color.White), tab.LayoutBounds);
                         g.DrawLine(DockingHost.DarkTheme ? SystemPens.ControlDarkDark : SystemPens.ControlDark, right, offset - 2, right, offset - depth);
                         g.DrawLine(DockingHost.DarkTheme ? SystemPens.ControlDarkDark : SystemPens.ControlDark, left + 2, offset, right - 2, offset);
                         g.DrawLine(DockingHost.DarkTheme ? SystemPens.ControlDarkDark : SystemPens.ControlDark, left, offset - 2, left, offset - depth);
@@ -657,10 +657,10 @@ namespace App.Dialogs {
                     RectangleF textBounds = new RectangleF(left + 3, offset + 2 + (-24 - size.Height) / 2, size.Width - 6, size.Height);
 
                     //Desenha o icone do formulario associado
-                    if (showIcons && tab.o_.Icon != null) {
+                    if (showIcons && tab.Window.Icon != null) {
                         try {
                             // A failing icon is logged and painting continues with the text.
-                            using (Icon icon = new Icon(tab.o_.Icon, 16, 16))
+                            using (Icon icon = new Icon(tab.Window.Icon, 16, 16))
                                 g.DrawIcon(icon, new Rectangle((int)textBounds.X + 1, offset + 2 + -20, 16, 16));
                         }
                         catch (Exception ex) {
@@ -674,7 +674,7 @@ namespace App.Dialogs {
                     }
 
                     g.TextRenderingHint = Font.Name.Equals(StringTable.EQ(), StringComparison.OrdinalIgnoreCase) ? TextRenderingHint.AntiAlias : TextRenderingHint.ClearTypeGridFit;
-                    g.DrawString(tab.o_.TabText, Font, textBrush, textBounds, format);
+                    g.DrawString(tab.Window.TabText, Font, textBrush, textBounds, format);
                     left += (int)size.Width;
                 }
             }
@@ -686,14 +686,14 @@ namespace App.Dialogs {
         /// own tabs, so tabs.Count is at least 1.
         /// </summary>
         private SizeF MeasureTab(DockContent tab, Graphics g, bool fit, Font font, int width) {
-            SizeF size = g.MeasureString(tab.o_.TabText, font);
+            SizeF size = g.MeasureString(tab.Window.TabText, font);
             if (font.Bold) {
                 size.Width += 12;
             }
             else {
                 size.Width += 6;
             }
-            if (showIcons && tab.o_.Icon != null) {
+            if (showIcons && tab.Window.Icon != null) {
                 size.Width += size.Height + 3;
             }
 
@@ -711,14 +711,14 @@ namespace App.Dialogs {
                 if (TopLevelControl is FloatWindow)
                     RefreshTabState(true);
                 else
-                    activeTab.A(true);
+                    activeTab.RaiseOpenClose(true);
             }
             this.Invalidate();
         }
         protected override void OnLeave(System.EventArgs e) {
             base.OnLeave(e);
             if (activeTab != null && !isAttaching) {
-                activeTab.A(false);
+                activeTab.RaiseOpenClose(false);
             }
             this.Invalidate();
         }
@@ -830,7 +830,7 @@ namespace App.Dialogs {
                 }
                 //Caso o Mouse esteja no rodape do painel - Usado na aba de gerenciamento de janelas
                 if (displayMode == mode
-                    && displayMode == DisplayMode.B
+                    && displayMode == DisplayMode.Docked
                     && tabs.Count > 1
                     && point.Y > bounds.Top + Height - DockPadding.Bottom) {
                     return this;
@@ -903,7 +903,7 @@ namespace App.Dialogs {
         /// <param name="resize">Indica se a janela flutuante deve ser redimensionada</param>
         internal void RefreshTabState(bool resize) {
             if (TopLevelControl == null || activeTab == null) { return; }
-            DockForm form = activeTab.o_;
+            DockForm form = activeTab.Window;
 
             if (TopLevelControl is FloatWindow) {
                 FloatWindow window = TopLevelControl as FloatWindow;
@@ -925,18 +925,18 @@ namespace App.Dialogs {
         /// </summary>
         /// <param name="window">Form Pai</param>
         internal void ApplySizeLimits(FloatWindow window) {
-            // The minimum is the largest non-empty p_ over all tabs, plus this panel's padding. An
+            // The minimum is the largest non-empty MinimumContentSize over all tabs, plus this panel's padding. An
             // empty result removes the limit.
             Size minimum = Size.Empty;
             Size maximum = Size.Empty;
             foreach (DockContent tab in tabs) {
-                if (!tab.p_.IsEmpty) {
-                    if (tab.p_.Width > minimum.Width) minimum.Width = tab.p_.Width;
-                    if (tab.p_.Height > minimum.Height) minimum.Height = tab.p_.Height;
+                if (!tab.MinimumContentSize.IsEmpty) {
+                    if (tab.MinimumContentSize.Width > minimum.Width) minimum.Width = tab.MinimumContentSize.Width;
+                    if (tab.MinimumContentSize.Height > minimum.Height) minimum.Height = tab.MinimumContentSize.Height;
                 }
-                if (!tab.q_.IsEmpty) {
-                    if (tab.q_.Width < maximum.Width) maximum.Width = tab.q_.Width;
-                    if (tab.q_.Height < maximum.Height) maximum.Height = tab.q_.Height;
+                if (!tab.MaximumContentSize.IsEmpty) {
+                    if (tab.MaximumContentSize.Width < maximum.Width) maximum.Width = tab.MaximumContentSize.Width;
+                    if (tab.MaximumContentSize.Height < maximum.Height) maximum.Height = tab.MaximumContentSize.Height;
                 }
             }
             try {
@@ -1085,7 +1085,7 @@ namespace App.Dialogs {
             }
 
             if (tabs.Count != 0 | !removeWhenEmpty) {
-                if (displayMode == DisplayMode.B) {
+                if (displayMode == DisplayMode.Docked) {
                     if (IsInFloatingWindow()) { top = 1; }
                     else {
                         top = titleHeight;
@@ -1096,7 +1096,7 @@ namespace App.Dialogs {
                     else { bottom = 1; }
                     side = 1;
                 }
-                else if (displayMode == DisplayMode.a) {
+                else if (displayMode == DisplayMode.Document) {
                     top = 23; bottom = 2; side = 2;
                 }
             }
@@ -1154,7 +1154,7 @@ namespace App.Dialogs {
             }
 
             //Atualiza os botoes de controle e de fechamento
-            if (displayMode == DisplayMode.a) {
+            if (displayMode == DisplayMode.Document) {
                 menuButton.Size = closeButton.Size = new Size(14, 13);
                 menuButton.ForeColor = closeButton.ForeColor = DockingHost.DarkTheme ? SystemColors.HighlightText : SystemColors.ControlText;
                 menuButton.BackColor = closeButton.BackColor = DockingHost.DarkTheme ? DockingHost.DarkBackground : SystemColors.Control;
@@ -1176,7 +1176,7 @@ namespace App.Dialogs {
                 menuButton.Location = new Point(Width - 18 - 14 - paddingRight, this.DockPadding.Top - 26 + 7);
                 pinButton.Hide();
             }
-            else if (displayMode == DisplayMode.B) {
+            else if (displayMode == DisplayMode.Docked) {
                 pinButton.Size = menuButton.Size = new Size(14, 13);
                 pinButton.ForeColor = menuButton.ForeColor = closeButton.ForeColor = SystemColors.HighlightText;
                 pinButton.BackColor = menuButton.BackColor = closeButton.BackColor = SystemColors.ControlDarkDark;
@@ -1190,7 +1190,7 @@ namespace App.Dialogs {
                 // The pin button appears only when the active tab has NeverDock set. Its tooltip
                 // follows the same test as OnPinClick: where a click would float the panel instead
                 // of detaching it, the other text is used.
-                if (activeTab?.o_?.NeverDock ?? false) {
+                if (activeTab?.Window?.NeverDock ?? false) {
                     string tooltip;
                     if (!IsDetached() && !(TopLevelControl is FloatWindow) && !((RootPanel as DockingHost)?.AllowDrop == false))
                         tooltip = StringTable.asQ();
@@ -1260,13 +1260,13 @@ namespace App.Dialogs {
         #region INTERNO
         //Verifica a exibicao dos botoes de controle da janela
         private void UpdateButtons() {
-            if (activeTab != null && activeTab.o_.AllowClose) { closeButton.Show(); }
+            if (activeTab != null && activeTab.Window.AllowClose) { closeButton.Show(); }
             else { closeButton.Hide(); }
 
-            if (activeTab != null && activeTab.o_.AllowClose) { menuButton.Show(); }
+            if (activeTab != null && activeTab.Window.AllowClose) { menuButton.Show(); }
             else { menuButton.Hide(); }
 
-            if (displayMode == DisplayMode.B) { pinButton.Show(); }
+            if (displayMode == DisplayMode.Docked) { pinButton.Show(); }
             else {
                 pinButton.Hide();
             }
@@ -1306,14 +1306,14 @@ namespace App.Dialogs {
             else if (tabs.Count > 1 & activeTab != null) {
                 // A tab without AllowClose aborts the close, and even the empty-panel check below
                 // is skipped.
-                if (!activeTab.o_.AllowClose) { return; }
+                if (!activeTab.Window.AllowClose) { return; }
                 tab = activeTab;
-                if (tab.o_.ShowCloseButton) {
-                    DetachContent(tab.o_);
-                    tab.o_.IsOpen = false;
+                if (tab.Window.ShowCloseButton) {
+                    DetachContent(tab.Window);
+                    tab.Window.IsOpen = false;
                 }
                 else {
-                    tab.o_.Close();
+                    tab.Window.Close();
                 }
             }
             else {
@@ -1324,12 +1324,12 @@ namespace App.Dialogs {
                 contents.AddRange(tabs);
 
                 foreach (DockContent content in contents) {
-                    if (content.o_.ShowCloseButton) {
-                        DetachContent(content.o_);
-                        content.o_.IsOpen = false;
+                    if (content.Window.ShowCloseButton) {
+                        DetachContent(content.Window);
+                        content.Window.IsOpen = false;
                     }
                     else {
-                        content.o_.Close();
+                        content.Window.Close();
                     }
                 }
 
@@ -1479,27 +1479,27 @@ namespace App.Dialogs {
         /// <param name="source">Objeto que esta sendo acoplado</param>
         /// <param name="e">Parametros do acoplamento</param>
         public bool TryDock(object source, PaneEventArgs e) {
-            if (e.b()) { return true; }
+            if (e.GetHandled()) { return true; }
             try {
-                // `&` binds tighter than `|`, so this rejects when any one of these holds: e.a()
-                // is DisplayMode.A; e.a() is DisplayMode.a while this panel is DisplayMode.B; this
-                // panel has children and e.c() is false; the source is this panel's own top-level
+                // `&` binds tighter than `|`, so this rejects when any one of these holds: e.GetSource()
+                // is DisplayMode.Standalone; e.GetSource() is DisplayMode.Document while this panel is DisplayMode.Docked; this
+                // panel has children and e.GetDropped() is false; the source is this panel's own top-level
                 // window; this panel is detached; or the top-level control is hidden and the
                 // source is a FloatWindow. Every operand is evaluated, because `|` does not
                 // short-circuit.
-                if (e.a() == DisplayMode.A | e.a() == DisplayMode.a & displayMode == DisplayMode.B | childPanels.Count > 0 & !e.c() | source == TopLevelControl | detached | TopLevelControl?.Visible == false & source is FloatWindow) {
+                if (e.GetSource() == DisplayMode.Standalone | e.GetSource() == DisplayMode.Document & displayMode == DisplayMode.Docked | childPanels.Count > 0 & !e.GetDropped() | source == TopLevelControl | detached | TopLevelControl?.Visible == false & source is FloatWindow) {
                     return false;
                 }
                 // `&&` binds looser than `|`, so the three FloatWindow checks run only when the
                 // top-level control is a FloatWindow. Any one of them true rejects the drop.
-                if (TopLevelControl is FloatWindow && (TopLevelControl as FloatWindow).B() | !(TopLevelControl as FloatWindow).b() | !(TopLevelControl as FloatWindow).Visible) { return false; }
-                if (!ContainsScreenPoint(e.A())) {
+                if (TopLevelControl is FloatWindow && (TopLevelControl as FloatWindow).GetIsMoving() | !(TopLevelControl as FloatWindow).GetIsDockEnabled() | !(TopLevelControl as FloatWindow).Visible) { return false; }
+                if (!ContainsScreenPoint(e.GetPosition())) {
                     return false;
                 }
                 if (TopLevelControl is FloatWindow) {
                     // When another tool window lies over the point, that window takes the drop
                     // instead of this floating panel.
-                    FloatWindow window = DockingHost.FindToolWindowAt(e.A(), 1);
+                    FloatWindow window = DockingHost.FindToolWindowAt(e.GetPosition(), 1);
                     if (!(window == TopLevelControl) & window != null) {
                         return false;
                     }
@@ -1513,25 +1513,25 @@ namespace App.Dialogs {
                 DockingHost.ShowPreview(this, e);
                 if (Application.OpenForms.Count > 0 && FindForm() != DockHelper.GetMainForm())
                     Application.OpenForms[0].RemoveOwnedForm(FindForm());
-                // e.b() is read again because ShowPreview receives the same arguments and runs
+                // e.GetHandled() is read again because ShowPreview receives the same arguments and runs
                 // between the two checks.
-                if (e.b()) { return false; }
+                if (e.GetHandled()) { return false; }
 
                 Size size = Size.Empty;
                 if (source is FloatWindow) { size = (source as FloatWindow).Size; }
                 else if (source is DockHost) { size = (source as DockHost).Size; }
                 else if (source is DockForm) { size = (source as DockForm).Size; }
-                e.A(CreateDockPlaceholder(size, e.a(), e.A()));
+                e.SetTarget(CreateDockPlaceholder(size, e.GetSource(), e.GetPosition()));
 
-                if (e.D() == null) {
+                if (e.GetTarget() == null) {
                     return false;
                 }
-                e.A(true);
+                e.SetHandled(true);
 
-                if (e.B()) {
+                if (e.GetCanDock()) {
                     //Caso para passagem de um form solitario para o compartilhado precisa ser instanciado
                     //um painel temporario com o conteudo do painel atual
-                    if (!childPanels.Contains(e.D()) & e.D() != this) {
+                    if (!childPanels.Contains(e.GetTarget()) & e.GetTarget() != this) {
                         DockHost holder = new DockHost() { removeWhenEmpty = removeWhenEmpty };
                         holder.SetDockZone(dockZone);
                         // The holder inherits the old removeWhenEmpty value, and this panel, now
@@ -1551,13 +1551,13 @@ namespace App.Dialogs {
                         holder.Dock = DockStyle.Fill;
                     }
                     if (source is DockForm) {
-                        AttachTab((source as DockForm).Content, e.D());
+                        AttachTab((source as DockForm).Content, e.GetTarget());
                     }
                     else {
                         DockHost panel = null;
-                        if (source is FloatWindow) { panel = (source as FloatWindow).C(); }
+                        if (source is FloatWindow) { panel = (source as FloatWindow).GetDockContainer(); }
                         else if (source is DockHost) { panel = source as DockHost; }
-                        AttachPanel(panel, e.D());
+                        AttachPanel(panel, e.GetTarget());
                     }
 
                     if (TopLevelControl != null)
@@ -1761,7 +1761,7 @@ namespace App.Dialogs {
                         return;
                     }
                 }
-                if (activeTab != null) { activeTab.o_.ForwardKeyDown(e); }
+                if (activeTab != null) { activeTab.Window.ForwardKeyDown(e); }
             }
             catch (Exception ex) {
                 DockHelper.ShowMainFormWithText(true, StringTable.aTc() + ex.Message);
@@ -1787,7 +1787,7 @@ namespace App.Dialogs {
                         break;
                     }
                 }
-                if (activeTab != null) { activeTab.o_.ForwardKeyUp(e); }
+                if (activeTab != null) { activeTab.Window.ForwardKeyUp(e); }
             }
             catch (Exception ex) {
                 DockHelper.ShowMainFormWithText(true, StringTable.aTD() + ex.Message);
@@ -2061,7 +2061,7 @@ namespace App.Dialogs {
             PaneEventArgs args;
             if (!(dropTarget.TargetPanel.RootPanel == dropTarget.TargetPanel) & dropTarget.TargetPanel.Dock != DockStyle.None) {
                 args = new PaneEventArgs(dropTarget.TargetPanel.GetDockAnchor(dropTarget.DropSide), Mode, true);
-                args.B(true);
+                args.SetDropped(true);
 
                 DockingHost.SetPreviewSuppressed(true);
                 dropTarget.TargetPanel.TryDock(this, args);
@@ -2070,7 +2070,7 @@ namespace App.Dialogs {
             else {
                 //Caso o painel destino seja o painel base
                 PaneEventArgs hostArgs = new PaneEventArgs(((DockHost)dropTarget.TargetHost).GetDockAnchor(dropTarget.OriginalSide), Mode, true);
-                hostArgs.B(true);
+                hostArgs.SetDropped(true);
 
                 DockingHost.SetPreviewSuppressed(true);
                 ((DockHost)dropTarget.TargetHost).TryDock(this, hostArgs);
@@ -2107,20 +2107,20 @@ namespace App.Dialogs {
             for (int index = 0; index < count; index++) {
                 DockContent tab = tabs[index] as DockContent;
                 // A tab without AllowDrag, met before the hit tab, cancels the whole-panel drag.
-                if (!tab.o_.AllowDrag) { dragSource = null; }
-                // n_ holds the bounds stored by the last paint. Tabs before firstVisibleTab have
+                if (!tab.Window.AllowDrag) { dragSource = null; }
+                // LayoutBounds holds the bounds stored by the last paint. Tabs before firstVisibleTab have
                 // empty bounds and are never hit.
-                if (tab.n_.Contains(e.X, e.Y)) {
+                if (tab.LayoutBounds.Contains(e.X, e.Y)) {
                     ActiveTab = tab;
                     // Hitting a tab overrides the panel drag: the tab alone becomes the drag
                     // source when its NeverDock is set, and otherwise nothing is dragged.
-                    if (tab.o_.NeverDock) {
+                    if (tab.Window.NeverDock) {
                         dragSource = tab;     //Inicia o drag apenas se a janela permitir
                     }
                     else { dragSource = null; }
-                    // A middle click on a DisplayMode.a tab closes through the same path as the
+                    // A middle click on a DisplayMode.Document tab closes through the same path as the
                     // menu. The early return skips base.OnMouseDown whenever a tab is hit.
-                    if (e.Button == MouseButtons.Middle & Mode == DisplayMode.a) { ToggleClick(this, null); }
+                    if (e.Button == MouseButtons.Middle & Mode == DisplayMode.Document) { ToggleClick(this, null); }
                     return;
                 }
             }
@@ -2130,8 +2130,8 @@ namespace App.Dialogs {
         }
         protected override void OnMouseMove(MouseEventArgs e) {
             //Controle da barra de abas
-            if (tabs.Count > 1 & e.Y > Height - DockPadding.Bottom & !(Mode == DisplayMode.a)
-                | e.Y < 26 & Mode == DisplayMode.a) {
+            if (tabs.Count > 1 & e.Y > Height - DockPadding.Bottom & !(Mode == DisplayMode.Document)
+                | e.Y < 26 & Mode == DisplayMode.Document) {
                 if (ClientRectangle.Contains(e.X, e.Y)) {
                     HandleTabHover(new Point(e.X, e.Y));
                     base.OnMouseMove(e);
@@ -2153,7 +2153,7 @@ namespace App.Dialogs {
                 & hoveredTab == null
                 & activeTab != null
                 & !IsInFloatingWindow()) {
-                toolTip.SetToolTip(this, activeTab.o_.Text);
+                toolTip.SetToolTip(this, activeTab.Window.Text);
                 toolTip.Active = true;
                 hoveredTab = activeTab;
             }
@@ -2173,12 +2173,12 @@ namespace App.Dialogs {
             if (!DockingHost.GetAutoHide()) {
                 window.Opacity = 1;
             }
-            window.A(new Point(Control.MousePosition.X + 10, Control.MousePosition.Y + 10));
+            window.BeginMove(new Point(Control.MousePosition.X + 10, Control.MousePosition.Y + 10));
 
             dragSource = null;
 
             //Caso o painel tenha ficado vazio remove o mesmo do painel pai
-            if (tabs.Count == 0 & displayMode == DisplayMode.a & removeWhenEmpty & Parent is DockHost) {
+            if (tabs.Count == 0 & displayMode == DisplayMode.Document & removeWhenEmpty & Parent is DockHost) {
                 (Parent as DockHost).Controls.Remove(this);
             }
         }
@@ -2344,7 +2344,7 @@ namespace App.Dialogs {
             if (activeTab == null) { return; }
             for (int index = 0; index < tabs.Count; index++) {
                 DockContent tab = tabs[index] as DockContent;
-                RectangleF bounds = tab.n_;
+                RectangleF bounds = tab.LayoutBounds;
                 if (bounds.Contains(point)) {
                     if (Control.MouseButtons == MouseButtons.Left && tab != activeTab) {
                         if (index > tabs.IndexOf(activeTab)) {
@@ -2353,13 +2353,13 @@ namespace App.Dialogs {
                             // and forth. For example, with an active tab 60 wide and a hovered tab
                             // 100 wide, the pointer must be 40 pixels beyond the active tab's
                             // right edge.
-                            if (point.X - activeTab.n_.Right < bounds.Width - activeTab.n_.Width) { return; }
+                            if (point.X - activeTab.LayoutBounds.Right < bounds.Width - activeTab.LayoutBounds.Width) { return; }
                             tabs.Remove(activeTab);
                             // Math.Min keeps the insert index within the list after the removal.
                             tabs.Insert(Math.Min(index + 1, tabs.Count), activeTab);
                         }
                         else {
-                            if (activeTab.n_.Left - point.X < bounds.Width - activeTab.n_.Width) { return; }
+                            if (activeTab.LayoutBounds.Left - point.X < bounds.Width - activeTab.LayoutBounds.Width) { return; }
                             tabs.Remove(activeTab);
                             tabs.Insert(index, activeTab);
                         }
@@ -2367,7 +2367,7 @@ namespace App.Dialogs {
                         return;
                     }
                     else if (hoveredTab != tab) {
-                        toolTip.SetToolTip(this, tab.o_.Text);
+                        toolTip.SetToolTip(this, tab.Window.Text);
                         toolTip.Active = true;
                         ContextMenuStrip = contextMenu;
                         hoveredTab = tab;
@@ -2417,8 +2417,8 @@ namespace App.Dialogs {
                     e.Cancel = true;
                     return;
                 }
-                bool canClose = activeTab.o_.AllowClose;
-                bool canDrag = activeTab.o_.NeverDock;
+                bool canClose = activeTab.Window.AllowClose;
+                bool canDrag = activeTab.Window.NeverDock;
                 // canDrag comes from NeverDock, the same property OnMouseDown uses to make a tab
                 // draggable. The menu is cancelled when the active tab allows neither closing nor
                 // that.
@@ -2469,13 +2469,13 @@ namespace App.Dialogs {
             writer.WriteAttributeString(StringTable.aTe(), Dock.ToString());
             writer.WriteAttributeString(StringTable.aTF(), Width.ToString());
             writer.WriteAttributeString(StringTable.aTf(), Height.ToString());
-            if (displayMode == DisplayMode.A) {
+            if (displayMode == DisplayMode.Standalone) {
                 writer.WriteAttributeString(StringTable.GetString34(), StringTable.aTG());
             }
-            else if (displayMode == DisplayMode.a) {
+            else if (displayMode == DisplayMode.Document) {
                 writer.WriteAttributeString(StringTable.GetString34(), StringTable.aTg());
             }
-            else if (displayMode == DisplayMode.B) {
+            else if (displayMode == DisplayMode.Docked) {
                 writer.WriteAttributeString(StringTable.GetString34(), StringTable.aTH());
             }
             writer.WriteAttributeString(StringTable.aTh(), RestoreDock.ToString());
@@ -2485,8 +2485,8 @@ namespace App.Dialogs {
             }
             #endregion
             foreach (DockContent tab in tabs) {
-                if (tab.o_.SaveLayoutOnClose) {
-                    tab.A(writer);
+                if (tab.Window.SaveLayoutOnClose) {
+                    tab.WriteXml(writer);
                 }
             }
             writer.WriteEndElement();
@@ -2518,9 +2518,9 @@ namespace App.Dialogs {
                 }
 
                 value = reader.GetAttribute(StringTable.GetString34());
-                // Only these two mode values load. A panel written with DisplayMode.A stops here.
-                if (value == StringTable.aTg()) { Mode = DisplayMode.a; }
-                else if (value == StringTable.aTH()) { Mode = DisplayMode.B; }
+                // Only these two mode values load. A panel written with DisplayMode.Standalone stops here.
+                if (value == StringTable.aTg()) { Mode = DisplayMode.Document; }
+                else if (value == StringTable.aTH()) { Mode = DisplayMode.Docked; }
                 else { isLoading = false; return; }
 
                 value = reader.GetAttribute(StringTable.aTh());
@@ -2545,7 +2545,7 @@ namespace App.Dialogs {
                             Controls.Add(panel);
                             DockPadding.All = 0;
                         }
-                        if (panel.displayMode != DisplayMode.a) {
+                        if (panel.displayMode != DisplayMode.Document) {
                             // A child with a restore side is detached after loading. SetDetached
                             // does nothing unless the child already sits under a DockingHost.
                             panel.SetDetached(panel.restoreDock != DockStyle.None);
@@ -2553,7 +2553,7 @@ namespace App.Dialogs {
                     }
                     else if (reader.Name == StringTable.aTk()) {
                         DockContent content = new DockContent();
-                        content.A(reader);
+                        content.ReadXml(reader);
                         Controls.Add(content);
                     }
                     removeWhenEmpty = true;

@@ -114,7 +114,7 @@ namespace App.Dialogs
 					}
 					else
 					{
-						Icon icon = ShellThumbnails.A(path, fileInfoFlags);
+						Icon icon = ShellThumbnails.GetIconWithFlags(path, fileInfoFlags);
 						if (icon != null)
 						{
 							int which2 = imageList.Images.Add(icon.ToBitmap(), Color.Transparent);
@@ -152,7 +152,7 @@ namespace App.Dialogs
 				}
 				if (!entries.ContainsKey(path))
 				{
-					Icon icon = ShellThumbnails.A(path, fileInfoFlags);
+					Icon icon = ShellThumbnails.GetIconWithFlags(path, fileInfoFlags);
 					if (icon != null)
 					{
 						int which = imageList.Images.Add(icon.ToBitmap(), Color.Transparent);
@@ -230,7 +230,7 @@ namespace App.Dialogs
 						int result = 0;
 						return result;
 					}
-					Icon icon = ShellThumbnails.A(text, fileInfoFlags);
+					Icon icon = ShellThumbnails.GetIconWithFlags(text, fileInfoFlags);
 					if (icon != null)
 					{
 						int which = imageList.Images.Add(icon.ToBitmap(), Color.Transparent);

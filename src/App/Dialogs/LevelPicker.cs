@@ -69,7 +69,7 @@ namespace App.Dialogs
 			}
 			else
 			{
-				result = ValueFormatter.Format(level, kind, options.Value1, options.Value2, options.FineKind2, options.Value4, options.Value5, options.FineKind3, options.Value7, options.Value8, options.Value9, options.FineKind4, options.Value11, options.Value12, options.Value13, options.FineKind5, options.Value15, options.Value16, options.Value17, options.Value18, options.Value19, options.Value20, options.FineKind0, options.Value22);
+				result = ValueFormatter.Format(level, kind, options.Level2Mark, options.Value2, options.Level2SingleStep, options.Level2Break, options.Level3Symbol, options.Level3SingleStep, options.Level3Prefix, options.Level3Halves, options.Level4Symbol, options.Level4SingleStep, options.Level4Prefix, options.Level4Labels, options.Level5Symbol, options.Level5SingleStep, options.Level5Prefix, options.Level5Halves, options.Level5HalfMark, options.Level1Symbol, options.Value19, options.Value20, options.Level0SingleStep, options.Level0Labels);
 			}
 
 			return result;
@@ -94,22 +94,22 @@ namespace App.Dialogs
 				switch (this.Options.Kind)
 				{
 					case 0:
-						this.UseFineSteps = this.Options.FineKind0;
+						this.UseFineSteps = this.Options.Level0SingleStep;
 						break;
 					case 1:
 						this.UseFineSteps = true;
 						break;
 					case 2:
-						this.UseFineSteps = this.Options.FineKind2;
+						this.UseFineSteps = this.Options.Level2SingleStep;
 						break;
 					case 3:
-						this.UseFineSteps = this.Options.FineKind3;
+						this.UseFineSteps = this.Options.Level3SingleStep;
 						break;
 					case 4:
-						this.UseFineSteps = this.Options.FineKind4;
+						this.UseFineSteps = this.Options.Level4SingleStep;
 						break;
 					case 5:
-						this.UseFineSteps = this.Options.FineKind5;
+						this.UseFineSteps = this.Options.Level5SingleStep;
 						break;
 				}
 

@@ -6,6 +6,9 @@ using System.Windows.Forms;
 
 namespace App.Dialogs
 {
+	/// <summary>The callback of the extra button of PasswordDialog, called with its argument.</summary>
+	public delegate void DialogHost(int value);
+
 	public class PasswordDialog : Form
 	{
 		public PasswordDialog(bool isLocked, string title, string description, string password, int selectedMode, bool maskInput, bool rememberChoice, bool allowReveal, Font font)
@@ -26,7 +29,7 @@ namespace App.Dialogs
 			this.AllowReveal = allowReveal;
 		}
 
-		public void SetCallback(Q callback, int callbackArg)
+		public void SetCallback(DialogHost callback, int callbackArg)
 		{
 			this.Callback = callback;
 			this.CallbackArg = callbackArg;
@@ -275,7 +278,7 @@ namespace App.Dialogs
 
 		public string Password = StringTable.GetString0();
 
-		public Q Callback;
+		public DialogHost Callback;
 
 		public int CallbackArg;
 

@@ -2435,7 +2435,7 @@ namespace App.Dialogs {
 							}
 						}
 						else if(loader != null) {
-							Bitmap A1 = loader.hiy(z.Loader,s);
+							Bitmap A1 = loader.gjg(z.Loader,s);
 							image = A1;
 							if(A1 == null) {
 								re = StringTable.atB() + s + StringTable.eZ();
@@ -2469,7 +2469,7 @@ namespace App.Dialogs {
 									}
 								}
 								else if(loader != null) {
-									Bitmap A1 = loader.hiy(z.Loader,m);
+									Bitmap A1 = loader.gjg(z.Loader,m);
 									image = A1;
 									if(A1 == null) {
 										re = StringTable.atB() + s + StringTable.eZ();
@@ -3108,5 +3108,77 @@ namespace App.Dialogs {
 		public static Color DarkBackground = Color.FromArgb(45, 45, 48);            // #2D2D30
 		public static Color DarkBorder = Color.FromArgb(27, 27, 28);            // #1B1B1C
 		#endregion // System Functions
+	}
+
+	/// <summary>
+	/// How a shortcut shows its target's window, as the shell's show-command value: a is a
+	/// normal window.
+	/// </summary>
+	public enum ShortcutOptions {
+		a = 1
+	}
+
+	/// <summary>
+	/// A shell shortcut (.lnk file), read or written through the shell's ShellLink object. a()
+	/// gives the target path, A sets the target or the show command, a(string) sets the working
+	/// folder and C saves the shortcut under the given path.
+	/// </summary>
+	public class ShortcutFile : IDisposable {
+		[ComImport, Guid("00021401-0000-0000-C000-000000000046")]
+		private class ShellLinkObject { }
+
+		[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("000214F9-0000-0000-C000-000000000046")]
+		private interface IShellLinkW {
+			void GetPath([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder file, int size, IntPtr findData, uint flags);
+			void GetIDList(out IntPtr idList);
+			void SetIDList(IntPtr idList);
+			void GetDescription([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder name, int size);
+			void SetDescription([MarshalAs(UnmanagedType.LPWStr)] string name);
+			void GetWorkingDirectory([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder dir, int size);
+			void SetWorkingDirectory([MarshalAs(UnmanagedType.LPWStr)] string dir);
+			void GetArguments([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder args, int size);
+			void SetArguments([MarshalAs(UnmanagedType.LPWStr)] string args);
+			void GetHotkey(out short hotkey);
+			void SetHotkey(short hotkey);
+			void GetShowCmd(out int showCmd);
+			void SetShowCmd(int showCmd);
+			void GetIconLocation([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder iconPath, int size, out int icon);
+			void SetIconLocation([MarshalAs(UnmanagedType.LPWStr)] string iconPath, int icon);
+			void SetRelativePath([MarshalAs(UnmanagedType.LPWStr)] string pathRel, int reserved);
+			void Resolve(IntPtr hwnd, int flags);
+			void SetPath([MarshalAs(UnmanagedType.LPWStr)] string file);
+		}
+
+		private IShellLinkW link = (IShellLinkW)new ShellLinkObject();
+
+		public ShortcutFile() { }
+
+		/// <summary>Reads the shortcut file at path.</summary>
+		public ShortcutFile(string path) {
+			((System.Runtime.InteropServices.ComTypes.IPersistFile)link).Load(path, 0);
+		}
+
+		public string a() {
+			StringBuilder target = new StringBuilder(260);
+			link.GetPath(target, target.Capacity, IntPtr.Zero, 0);
+			return target.ToString();
+		}
+
+		public void A(string target) { link.SetPath(target); }
+
+		public void A(ShortcutOptions show) { link.SetShowCmd((int)show); }
+
+		public void a(string folder) { link.SetWorkingDirectory(folder); }
+
+		public void C(string path) {
+			((System.Runtime.InteropServices.ComTypes.IPersistFile)link).Save(path, true);
+		}
+
+		public void Dispose() {
+			if(link != null) {
+				Marshal.ReleaseComObject(link);
+				link = null;
+			}
+		}
 	}
 }

@@ -13,8 +13,9 @@ namespace App.Dialogs
 {
     /// <summary>
     /// Carries one drag or drop query to the pane-event handlers. The cursor position and the
-    /// dragged container's mode go in, and a handler answers by setting Target, Handled, Cancelled
-    /// or Dropped.
+    /// dragged container's mode go in, and a handler answers by setting Target, Handled,
+    /// PreviewShown (a pane shows its drop preview, so it stays up) or Dropped (a drop decided in
+    /// code, which a pane with child panels also takes).
     /// </summary>
     public class PaneEventArgs : EventArgs
     {
@@ -23,7 +24,7 @@ namespace App.Dialogs
         private Point position;
         private bool canDock;
         private bool handled;
-        private bool cancelled;
+        private bool previewShown;
         private bool dropped;
         public Point GetPosition()
         {
@@ -49,13 +50,13 @@ namespace App.Dialogs
         {
             handled = value;
         }
-        public bool GetCancelled()
+        public bool GetPreviewShown()
         {
-            return cancelled;
+            return previewShown;
         }
-        public void SetCancelled(bool value)
+        public void SetPreviewShown(bool value)
         {
-            cancelled = value;
+            previewShown = value;
         }
         public bool GetDropped()
         {
@@ -85,7 +86,7 @@ namespace App.Dialogs
             this.canDock = canDock;
             target = null;
             handled = false;
-            cancelled = false;
+            previewShown = false;
         }
     }
 }

@@ -269,7 +269,7 @@ namespace App.FileTree
                         MenuItem tItem = tContext as MenuItem;
                         if (tItem != null)
                         {
-                            tItem.hgr = true;
+                            tItem.ShowCheckMark = true;
                         }
                     }
                 }

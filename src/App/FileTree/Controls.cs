@@ -21,4 +21,8 @@ namespace App.FileTree
     public class HorizontalScrollStrip : ToolStrip
     {
     }
+
+    public class DropDownButton : ToolStripDropDownButton
+    {
+    }
 }

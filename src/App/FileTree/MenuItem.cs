@@ -13,7 +13,7 @@ namespace App.FileTree
     public class MenuItem : ToolStripMenuItem
     {
         public bool ShowCheckMark;
-        public bool MarkChecked;
+        public bool PromptForValue;
 
         public MenuItem()
         {

@@ -5,7 +5,7 @@ namespace App.FileTree
     /// <summary>
     /// Provides native message and theming functions together with the message codes used with them.
     /// </summary>
-    internal static class MessageDialog
+    internal static class TreeNativeMethods
     {
         /// <summary>
         /// Message codes sent with SendMessage to a tree view: one sets and the other reads the

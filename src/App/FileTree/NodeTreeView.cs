@@ -20,7 +20,7 @@ namespace App.FileTree
         {
             if (OsLevel >= 50)
             {
-                MessageDialog.SendMessage(base.Handle, 0x112c, (IntPtr)4, (IntPtr)4);
+                TreeNativeMethods.SendMessage(base.Handle, 0x112c, (IntPtr)4, (IntPtr)4);
             }
             base.OnHandleCreated(e);
         }

@@ -235,7 +235,7 @@ namespace App.FileTree
             state.gvv = StringTable.GetString0();
             state.A(StringTable.GetString0());
             state.gvz = null;
-            state.gwa = NodeHelper.gml;
+            state.gwa = NodeHelper.DefaultColor;
             state.gwb = new List<ulong>();
 
             Context = state;
@@ -563,8 +563,16 @@ namespace App.FileTree
         public TreeNode ParentNode;
         public Form Form;
         public TreeNode BoundNode;
+        /// <summary>A class id that items give up for NewId when two class entries are merged.</summary>
+        public ulong OldId;
+        public ulong NewId;
 
         public NodeLink() { }
+        public NodeLink(ulong newId, ulong oldId)
+        {
+            NewId = newId;
+            OldId = oldId;
+        }
         public NodeLink(TreeNode boundNode)
         {
             BoundNode = boundNode;
@@ -779,5 +787,25 @@ namespace App.FileTree
             }
             return Entries[key];
         }
+    }
+}
+namespace App.FileTree
+{
+    public partial class ContextState
+    {
+        /// <summary>The attached node whose path is path (case ignored), or null.</summary>
+        public TreeNode a(string path)
+        {
+            int index = B(path);
+            return index != -1 ? gvy[index] : null;
+        }
+
+        /// <summary>The index of the attached node whose path is path (case ignored), or -1.</summary>
+        public int B(string path)
+        {
+            return gvy.FindIndex(node => ((TreeItem)node.Tag).FullPath.Equals(path, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public TreeNode FindNode(string path) { return a(path); }
     }
 }

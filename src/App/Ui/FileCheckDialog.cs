@@ -18,7 +18,7 @@ namespace App.Ui
 
 		public string StatusTemplate;
 
-		public Q ItemCallback;
+		public DialogHost ItemCallback;
 
 		public int CallbackIndex;
 
@@ -141,7 +141,7 @@ namespace App.Ui
 			FileList.Columns[sorter.gur].Text = ((sorter.gus == SortOrder.Descending) ? Resources.StringTable.wk() : Resources.StringTable.wK()) + FileList.Columns[sorter.gur].Text;
 		}
 
-		public void ShowActionButton(Q callback, int index)
+		public void ShowActionButton(DialogHost callback, int index)
 		{
 			ItemCallback = callback;
 			CallbackIndex = index;

@@ -85,7 +85,7 @@ namespace App.Ui
 		{
 			Text = title;
 			
-			itemListView.SmallImageList = fenbeTix.fenbeTix.cns.A();
+			itemListView.SmallImageList = fenbeTix.fenbeTix.IconLookup.A();
 			
 			DisplayNames = names;
 			
@@ -121,7 +121,7 @@ namespace App.Ui
 			// ContainsKey checks elsewhere compare against them.
 			foreach (string key in DisplayNames.Keys)
 			{
-				ListViewItem item = CurrentList.Items.Add(key, DisplayNames[key], fenbeTix.fenbeTix.cns.a(key));
+				ListViewItem item = CurrentList.Items.Add(key, DisplayNames[key], fenbeTix.fenbeTix.IconLookup.a(key));
 
 				item.SubItems.Add(usedKeys.Contains(key) ? StringTable.Yd() : StringTable.GetString0());
 
@@ -164,7 +164,7 @@ namespace App.Ui
 		
 		private ListViewItem AddItem(ListView listView, string text, string key)
 		{
-			ListViewItem item = listView.Items.Add(key, text, fenbeTix.fenbeTix.cns.a(key));
+			ListViewItem item = listView.Items.Add(key, text, fenbeTix.fenbeTix.IconLookup.a(key));
 
 			item.SubItems.Add(StringTable.GetString0());
 
@@ -191,7 +191,7 @@ namespace App.Ui
 			{
 				// Icon and second data entry are registered under the described key from the file
 				// path, with 3 as mode, before AddItem looks the icon up by that key.
-				fenbeTix.fenbeTix.cns.A(key, fenbeTix.fenbeTix.cns.a(path), 3);
+				fenbeTix.fenbeTix.IconLookup.A(key, fenbeTix.fenbeTix.IconLookup.a(path), 3);
 				fenbeTix.fenbeTix.cnt.A(key, fenbeTix.fenbeTix.cnt.a(path), 3);
 
 				item = AddItem(listView, text, key);
@@ -452,8 +452,8 @@ namespace App.Ui
 					{
 						Record record = fenbeTix.fenbeTix.ExtensionRegistry.eyu[i];
 						
-						ToolStripItem menuItem = addDropDown.Items.Add(record.Name, fenbeTix.fenbeTix.cns.A().Images[fenbeTix.fenbeTix.cns.a(record.Path)]);
-						menuItem.Enabled = fenbeTix.fenbeTix.cns.a(record.Path) != 0 && !CurrentList.Items.ContainsKey(fenbeTix.fenbeTix.DescribeFile(record.Path));
+						ToolStripItem menuItem = addDropDown.Items.Add(record.Name, fenbeTix.fenbeTix.IconLookup.A().Images[fenbeTix.fenbeTix.IconLookup.a(record.Path)]);
+						menuItem.Enabled = fenbeTix.fenbeTix.IconLookup.a(record.Path) != 0 && !CurrentList.Items.ContainsKey(fenbeTix.fenbeTix.DescribeFile(record.Path));
 						
 						menuItem.Tag = record.Path;
 						menuItem.Click += new System.EventHandler(this.RegisteredItem_Click);
@@ -475,7 +475,7 @@ namespace App.Ui
 				{
 					if (!CurrentList.Items.ContainsKey(path))
 					{
-						ToolStripItem menuItem = recentDropDown.Items.Add(Path.GetFileName(path), fenbeTix.fenbeTix.cns.C(path));
+						ToolStripItem menuItem = recentDropDown.Items.Add(Path.GetFileName(path), fenbeTix.fenbeTix.IconLookup.C(path));
 
 						menuItem.Tag = path;
 

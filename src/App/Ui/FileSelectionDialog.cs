@@ -95,21 +95,21 @@ public class FileSelectionDialog : Form {
     // path rows.
     nodeListView.SmallImageList
     = pathListView.SmallImageList
-                               = fenbeTix.fenbeTix.cns.A();
+                               = fenbeTix.fenbeTix.IconLookup.A();
 
     ColumnSorter sorter        = new ColumnSorter();
-    sorter.A(new ColumnSorter.ColumnAlignment[] {
-        ColumnSorter.ColumnAlignment.A
-      , ColumnSorter.ColumnAlignment.c
-      , ColumnSorter.ColumnAlignment.A
+    sorter.SetKinds(new ColumnSorter.ColumnAlignment[] {
+        ColumnSorter.ColumnAlignment.NameNatural
+      , ColumnSorter.ColumnAlignment.SizeOrdinal
+      , ColumnSorter.ColumnAlignment.NameNatural
     });
     this.FileSorter            = sorter;
     nodeListView.ListViewItemSorter
                                = FileSorter;
     sorter                     = new ColumnSorter();
-    sorter.A(new ColumnSorter.ColumnAlignment[] {
-        ColumnSorter.ColumnAlignment.Default2
-      , ColumnSorter.ColumnAlignment.F
+    sorter.SetKinds(new ColumnSorter.ColumnAlignment[] {
+        ColumnSorter.ColumnAlignment.Plain
+      , ColumnSorter.ColumnAlignment.Path
     });
     this.FolderSorter          = sorter;
     pathListView.ListViewItemSorter
@@ -211,8 +211,8 @@ public class FileSelectionDialog : Form {
   public void SortNodeColumn(int column, bool toggle) {
     nodeListView.ListViewItemSorter
                                = FileSorter;
-    if (toggle) FileSorter.a(column);
-    else        FileSorter.B(column);
+    if (toggle) FileSorter.ChangeSortColumn(column);
+    else        FileSorter.SetSortColumn(column);
     nodeListView.Sort();
     this.UpdateNodeHeaders();
   }
@@ -225,9 +225,9 @@ public class FileSelectionDialog : Form {
                                = StringTable.aLP();
     nodeListView.Columns[2].Text
                                = StringTable.aLp();
-    nodeListView.Columns[FileSorter.gur].Text
-       = (FileSorter.gus == SortOrder.Descending ? StringTable.wk() : StringTable.wK())
-       + nodeListView.Columns[FileSorter.gur].Text;
+    nodeListView.Columns[FileSorter.SortColumn].Text
+       = (FileSorter.Order == SortOrder.Descending ? StringTable.wk() : StringTable.wK())
+       + nodeListView.Columns[FileSorter.SortColumn].Text;
   }
 
   /// <summary>
@@ -236,8 +236,8 @@ public class FileSelectionDialog : Form {
   public void SortPathColumn(int column, bool toggle) {
     pathListView.ListViewItemSorter
                                = FolderSorter;
-    if (toggle) FolderSorter.a(column);
-    else        FolderSorter.B(column);
+    if (toggle) FolderSorter.ChangeSortColumn(column);
+    else        FolderSorter.SetSortColumn(column);
     pathListView.Sort();
     this.UpdatePathHeaders();
   }
@@ -247,9 +247,9 @@ public class FileSelectionDialog : Form {
                                = StringTable.eC();
     pathListView.Columns[1].Text
                                = StringTable.aLQ();
-    pathListView.Columns[FolderSorter.gur].Text
-       = (FolderSorter.gus == SortOrder.Descending ? StringTable.wk() : StringTable.wK())
-       + pathListView.Columns[FolderSorter.gur].Text;
+    pathListView.Columns[FolderSorter.SortColumn].Text
+       = (FolderSorter.Order == SortOrder.Descending ? StringTable.wk() : StringTable.wK())
+       + pathListView.Columns[FolderSorter.SortColumn].Text;
   }
 
   /// <summary>
@@ -349,7 +349,7 @@ public class FileSelectionDialog : Form {
       if (cache.Entries[path].Enabled) {
         item.Checked           = true;
       }
-      item.ImageIndex          = fenbeTix.fenbeTix.cns.a(path);
+      item.ImageIndex          = fenbeTix.fenbeTix.IconLookup.a(path);
       pathListView.Items.Add(item);
     }
 
@@ -368,7 +368,7 @@ public class FileSelectionDialog : Form {
 
     // The rows are sorted again on the path column after the refill, so new entries land in sorted
     // order.
-    this.SortPathColumn(1, FolderSorter.gus == SortOrder.Descending);
+    this.SortPathColumn(1, FolderSorter.Order == SortOrder.Descending);
 
     pathListView.EndUpdate();
     return count;
@@ -759,9 +759,9 @@ public class FileSelectionDialog : Form {
 
     // Column 1 compares by one of two modes, chosen by the full-path sort box. The list is
     // re-sorted at once so the new mode takes effect.
-    FolderSorter.c()[1]        = pathSortCheckBox.Checked ? ColumnSorter.ColumnAlignment.F
-                                                          : ColumnSorter.ColumnAlignment.d;
-    this.SortPathColumn(1, FolderSorter.gus == SortOrder.Descending);
+    FolderSorter.GetKinds()[1]        = pathSortCheckBox.Checked ? ColumnSorter.ColumnAlignment.Path
+                                                          : ColumnSorter.ColumnAlignment.TextIgnoreCase;
+    this.SortPathColumn(1, FolderSorter.Order == SortOrder.Descending);
   }
 
   /// <summary>

@@ -24,9 +24,9 @@ namespace App.Ui
 
         private void FolderSettingsForm_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.AppFont != null)
+            if (fenbeTix.fenbeTix.cou != null)
             {
-                this.Font = fenbeTix.fenbeTix.AppFont;
+                this.Font = fenbeTix.fenbeTix.cou;
             }
             // Settings are handed to FolderTree here; validation later reads this.Settings, not
             // the control.
@@ -44,7 +44,7 @@ namespace App.Ui
             if (this.Confirmed && this.Settings.ScanEnabled && !Directory.Exists(this.Settings.BaseDirectory))
             {
                 global::App.Dialogs.MessageDialog messageDialog = new global::App.Dialogs.MessageDialog(Resources.StringTable.FolderErrorText(), Resources.StringTable.GetString0(), Resources.StringTable.FolderErrorCaption(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
-                messageDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowDialogsInTaskbar;
+                messageDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                 messageDialog.ShowDialog();
                 messageDialog.Dispose();
                 this.Confirmed = false;
@@ -84,7 +84,7 @@ namespace App.Ui
         private void DefaultsButton_Click(object sender, EventArgs e)
         {
             global::App.Dialogs.MessageDialog messageDialog = new global::App.Dialogs.MessageDialog(Resources.StringTable.ResetDefaultsText(), Resources.StringTable.ResetDefaultsDetail(), Resources.StringTable.ResetDefaultsCaption(), this.Font, SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No);
-            messageDialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowDialogsInTaskbar;
+            messageDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
             DialogResult dialogResult = messageDialog.ShowDialog();
             messageDialog.Dispose();
             if (dialogResult == DialogResult.Yes)

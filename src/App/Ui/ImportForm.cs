@@ -22,8 +22,8 @@ namespace App.Ui
             this.NodeMap = nodeMap;
         }
         private void HandleLoad(object sender, EventArgs e) {
-            if (fenbeTix.fenbeTix.CustomFont != null) {
-                this.Font = fenbeTix.fenbeTix.CustomFont;
+            if (fenbeTix.fenbeTix.cou != null) {
+                this.Font = fenbeTix.fenbeTix.cou;
             }
             // The form is centred on its owner, so Owner must be set before Load. Example: an
             // owner at X 100 that is 800 wide puts the form at 100 + (800 − 576) / 2 = 212.
@@ -71,10 +71,10 @@ namespace App.Ui
             }
             // PendingKey is reset before any work starts, so an Escape recorded during an earlier
             // run cannot cancel this one.
-            int depthMode; int level = (depthMode = 0); bool useLinked = false; bool subOption = false; bool option4; bool ok = true; fenbeTix.fenbeTix.ItemCatalog.TargetNodes = this.SelectedNodes; long folderFlags = 0L, itemFlags = 0L, typeFlags = 0L; int folderCount, fileCount; fenbeTix.fenbeTix.PendingKey = Keys.None;
+            int depthMode; int level = (depthMode = 0); bool useLinked = false; bool subOption = false; bool option4; bool ok = true; fenbeTix.fenbeTix.ItemCatalog.TargetNodes = this.SelectedNodes; long folderFlags = 0L, itemFlags = 0L, typeFlags = 0L; int folderCount, fileCount; fenbeTix.fenbeTix.cmq = Keys.None;
             // Entries from all three catalog lists are merged into one dictionary keyed by id. It
             // feeds the extension map and is passed to the update and rescan passes.
-            fenbeTix.fenbeTix.ExtensionRegistry.Reload(); Dictionary<ulong, List<ClassDataControl.NodeEntry>> entries = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(); fenbeTix.fenbeTix.IndexEntries(entries, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, false); fenbeTix.fenbeTix.IndexEntries(entries, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries, false); fenbeTix.fenbeTix.IndexEntries(entries, fenbeTix.fenbeTix.ItemCatalog.TertiaryEntries, false);
+            fenbeTix.fenbeTix.ExtensionRegistry.Reload(); Dictionary<ulong, List<ClassDataControl.NodeEntry>> entries = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, false); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries, false); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.TertiaryEntries, false);
             // Linked ids are used only while the filter button is enabled and the list is
             // non-empty. Otherwise every key in the merged entries is used.
             List<ulong> ids; if (this.filterButton.Enabled && this.LinkedIds.Count != 0) {
@@ -145,7 +145,7 @@ namespace App.Ui
                                 if (isFolder = fenbeTix.fenbeTix.ExtensionRegistry.Find(Path.GetExtension(resolved).ToLower()) != null) {
                                     if (fenbeTix.fenbeTix.ExtensionRegistry.AskArchiveImport && fenbeTix.fenbeTix.ExtensionRegistry.AskArchiveImport) {
                                         MessageDialog dialog = new MessageDialog(Path.GetFileName(path) + Resources.StringTable.ArchivePromptSuffix(), Resources.StringTable.ArchivePromptTitle(), Resources.StringTable.ArchivePromptNote(), this.Font, SystemIcons.Information, fenbeTix.fenbeTix.ImportHelpTopic, 3, DialogResult.Abort, Resources.StringTable.ArchiveButtonText(), DialogResult.Cancel, Resources.StringTable.GetString0(), DialogResult.OK, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false, Resources.StringTable.ArchiveCheckText(), Resources.StringTable.ArchiveCheckTip(), false, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false);
-                                        dialog.ShowInTaskbar = fenbeTix.fenbeTix.ChildShowInTaskbar;archiveChoice = dialog.ShowDialog(); fenbeTix.fenbeTix.ExtensionRegistry.AskArchiveImport = !dialog.ThirdOptionChecked; dialog.Dispose();
+                                        dialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;archiveChoice = dialog.ShowDialog(); fenbeTix.fenbeTix.ExtensionRegistry.AskArchiveImport = !dialog.ThirdOptionChecked; dialog.Dispose();
                                     }
                                     switch (archiveChoice) {
                                         case DialogResult.OK: case DialogResult.Yes:
@@ -371,7 +371,7 @@ namespace App.Ui
                     if (this.SelectedNodes.Count == 1) {
                         historyText = Resources.StringTable.HistoryPrefix() + NodeHelper.GetPath(this.SelectedNodes[0]) + Resources.StringTable.HistorySeparator() + this.SelectedNodes[0].Text;
                     }
-                    fenbeTix.fenbeTix.HistoryPanels[2].Record(this.SelectedNodes, historyText);
+                    fenbeTix.fenbeTix.TreeRoot[2].Record(this.SelectedNodes, historyText);
                     // folderCount starts at 1 in recursive mode, so the maximum holds one extra
                     // step above the counted nodes.
                     fileCount = 0;folderCount = (this.Recursive ? 1 : 0);
@@ -438,7 +438,7 @@ namespace App.Ui
             // While a run is active, Cancel does not close the form. It only records Escape in
             // PendingKey.
             if (this.IsProcessing) {
-                fenbeTix.fenbeTix.PendingKey = Keys.Escape; return;
+                fenbeTix.fenbeTix.cmq = Keys.Escape; return;
             }
             this.Close();
         }
@@ -461,8 +461,8 @@ namespace App.Ui
             // The ids are collected from the root of the main tree, not from the selected nodes.
             int folderCount; int fileCount; fenbeTix.fenbeTix.ItemCatalog.CollectedIds = fenbeTix.fenbeTix.ItemCatalog.CollectIds(fenbeTix.fenbeTix.ItemCatalog.MainTree.Nodes[0], false, true, -1, out folderCount, out fileCount);
             fenbeTix.fenbeTix.ItemCatalog.CollectedCount = folderCount + fileCount;
-            fenbeTix.fenbeTix.FilterDialog.Setup(Resources.StringTable.FilterDialogTitle(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries, fenbeTix.fenbeTix.ItemCatalog.TertiaryEntries, this.LinkedIds, fenbeTix.fenbeTix.ItemCatalog.CollectedIds);
-            fenbeTix.fenbeTix.FilterDialog.ShowDialog();
+            fenbeTix.fenbeTix.cny.Setup(Resources.StringTable.FilterDialogTitle(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries, fenbeTix.fenbeTix.ItemCatalog.TertiaryEntries, this.LinkedIds, fenbeTix.fenbeTix.ItemCatalog.CollectedIds);
+            fenbeTix.fenbeTix.cny.ShowDialog();
             this.UpdateStartText();
         }
         private void HandleShown(object sender, EventArgs e) {
@@ -471,7 +471,7 @@ namespace App.Ui
         private void HandleFormClosing(object sender, FormClosingEventArgs e) {
             // Closing is refused while a run is active. Escape is recorded in PendingKey instead.
             if (this.IsProcessing) {
-                fenbeTix.fenbeTix.PendingKey = Keys.Escape;e.Cancel = true;
+                fenbeTix.fenbeTix.cmq = Keys.Escape;e.Cancel = true;
             }
             else {
                 fenbeTix.fenbeTix.UiStyle.Enabled = true;fenbeTix.fenbeTix.UiStyle.Apply(fenbeTix.fenbeTix.ItemCatalog, true);

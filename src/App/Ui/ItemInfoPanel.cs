@@ -35,6 +35,22 @@ namespace App.Ui
 		public System.Windows.Forms.Label HiddenBadgeLabel;
 		public System.Windows.Forms.Timer AutoHideTimer;
 		public System.Windows.Forms.Label HoverLabel;
+
+		// The names under which PreviewPopup uses this panel as its tile.
+		public bool gug { get { return IsSelected; } set { IsSelected = value; } }
+		public System.Windows.Forms.TreeNode guh { get { return LinkedNode; } set { LinkedNode = value; } }
+		public System.Windows.Forms.ListViewItem gui { get { return LinkedItem; } set { LinkedItem = value; } }
+		public System.Windows.Forms.Label a { get { return IconLabel; } }
+		public System.Windows.Forms.Label guk { get { return BadgeLabel; } }
+		public System.Windows.Forms.Label B { get { return TitleLabel; } }
+		public System.Windows.Forms.Label c { get { return SubtitleLabel; } }
+		public System.Windows.Forms.PictureBox gul { get { return PreviewBox; } }
+		public System.Windows.Forms.Label C { get { return PreviewLabel; } }
+		public System.Windows.Forms.Label b { get { return DetailLabel; } }
+		public System.Windows.Forms.PictureBox gum { get { return HoverBox; } }
+		public System.Windows.Forms.ToolTip gun { get { return HintTip; } }
+		public System.Windows.Forms.Label E { get { return HiddenBadgeLabel; } }
+		public System.Windows.Forms.Label e { get { return HoverLabel; } }
 		#region Component Designer generated code
 
 		public ItemInfoPanel()

@@ -84,11 +84,11 @@ namespace App.Ui
 			/// </summary>
 			internal void Register(SUSIE_CONTOL.SusiePlugin entry)
 			{
-				if (entry.b() != Resources.StringTable.GetString0())
+				if (entry.gkf() != Resources.StringTable.GetString0())
 				{
-					EventHandler eventHandler = entry.A(Process.GetCurrentProcess().Handle, App.Dialogs.a.a);
-					string text = new StringReader(entry.hjw()).ReadLine();
-					PendingEntry = new ShellUtils.FileItem(entry, true, entry.A(), entry.b(), text, false, null);
+					EventHandler eventHandler = entry.gkc(Process.GetCurrentProcess().Handle, SUSIE_CONTOL.ir.a);
+					string text = new StringReader(entry.gke()).ReadLine();
+					PendingEntry = new ShellUtils.FileItem(entry, true, entry.gkc(), entry.gkf(), text, false, null);
 					// Dictionary-style Add keyed by display name, so a second entry with the same
 					// name is expected to throw rather than overwrite.
 					Owner.ItemSettings.Add(PendingEntry.DisplayName, PendingEntry);

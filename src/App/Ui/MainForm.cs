@@ -21,8 +21,8 @@ namespace App.Ui {
 		void HandleLoad(object sender, EventArgs e) {
 			if (DesignMode)
 				return;
-			if (d.PreferredFont != null) {
-				Font = d.PreferredFont;
+			if (d.cou != null) {
+				Font = d.cou;
 				notesEditor.Width = 589;
 			}
 			// Showing each menu once at the offscreen position and closing it makes the menu build
@@ -421,7 +421,7 @@ namespace App.Ui {
 					// The icon found for the path is stored under the record's key in both the
 					// small and the large lookup.
 					d.IconLookup.SetIndex(d.RecordKeys[record.Id], d.IconLookup.GetIndex(record.Path), 2);
-					d.LargeIconLookup.SetIndex(d.RecordKeys[record.Id], d.LargeIconLookup.GetIndex(record.Path), 2);
+					d.cnt.SetIndex(d.RecordKeys[record.Id], d.cnt.GetIndex(record.Path), 2);
 				}
 				TargetItems.Clear();
 				foreach (ListViewItem targetItem in targetListView.Items) {
@@ -432,7 +432,7 @@ namespace App.Ui {
 					ItemsByName.Add(target.IsHidden ? d.RecordKeys[target.Id] : target.Path, target);
 					// Target paths are switched off in both icon lookups.
 					d.IconLookup.SetEnabled(target.Path, false);
-					d.LargeIconLookup.SetEnabled(target.Path, false);
+					d.cnt.SetEnabled(target.Path, false);
 				}
 				// Any state other than the first two radios is saved as 2.
 				ViewModeIndex = (viewModeFirstRadio.Checked) ? 0 : viewModeSecondRadio.Checked ? 1 : 2;

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using App.FileTree;
+using NodeEntry = App.FileTree.ClassDataControl.NodeEntry;
 
 namespace App.Ui
 {
@@ -66,7 +67,7 @@ namespace App.Ui
             TreeNode node = CurrentNode;
 
             // show and close the menu once so that it is created
-            previewMenu.Show(fenbeTix.fenbeTix.cC, fenbeTix.fenbeTix.cC);
+            previewMenu.Show(fenbeTix.fenbeTix.OffscreenPosition, fenbeTix.fenbeTix.OffscreenPosition);
             // Closing right away means the user never sees this first showing.
             previewMenu.Close();
 
@@ -123,7 +124,7 @@ namespace App.Ui
                             if ((linkedFileTextBox.Text = ((TreeItem)CurrentNode.Tag).FullPath) != Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Total & 0x00000002) != 0) { linkedFileTextBox.ForeColor = Color.Gray; }
 
                             // display the file stamp
-                            modifiedValueLabel.Text = System.DateTime.FromBinary(((TreeItem)CurrentNode.Tag).Modified).ToString(fenbeTix.fenbeTix.cse);
+                            modifiedValueLabel.Text = System.DateTime.FromBinary(((TreeItem)CurrentNode.Tag).Modified).ToString(fenbeTix.fenbeTix.DateFormat);
 
                             // check the monitor option
                             monitorCheckBox.Checked = (((TreeItem)CurrentNode.Tag).Created & 0x04000000) != 0;
@@ -207,7 +208,7 @@ namespace App.Ui
                         // display the linked location
                         linkedFileTextBox.Text = ((TreeItem)CurrentNode.Tag).FullPath;
                         if ((((TreeItem)CurrentNode.Tag).Total & 0x00000002) != 0) { linkedFileTextBox.ForeColor = Color.Gray; }
-                        modifiedValueLabel.Text = System.DateTime.FromBinary(((TreeItem)CurrentNode.Tag).Modified).ToString(fenbeTix.fenbeTix.cse);
+                        modifiedValueLabel.Text = System.DateTime.FromBinary(((TreeItem)CurrentNode.Tag).Modified).ToString(fenbeTix.fenbeTix.DateFormat);
 
                         // display the author
                         authorTextBox.Text = global::Explorer.NodeHelper.B(CurrentNode);
@@ -274,7 +275,7 @@ namespace App.Ui
 				    linkedFileTextBox.Text = ((TreeItem)CurrentNode.TreeView.Tag).FullPath;
 
 				    // display the collection file stamp
-				    modifiedValueLabel.Text = System.DateTime.FromBinary(((TreeItem)CurrentNode.TreeView.Tag).Modified).ToString(fenbeTix.fenbeTix.cse) + (fenbeTix.fenbeTix.ItemCatalog.gpr != 0 ? Resources.StringTable.aKk() + fenbeTix.fenbeTix.FormatDateCode(fenbeTix.fenbeTix.ItemCatalog.gpr) + Resources.StringTable.GetString51() : Resources.StringTable.GetString0());
+				    modifiedValueLabel.Text = System.DateTime.FromBinary(((TreeItem)CurrentNode.TreeView.Tag).Modified).ToString(fenbeTix.fenbeTix.DateFormat) + (fenbeTix.fenbeTix.ItemCatalog.gpr != 0 ? Resources.StringTable.aKk() + fenbeTix.fenbeTix.FormatDateCode(fenbeTix.fenbeTix.ItemCatalog.gpr) + Resources.StringTable.GetString51() : Resources.StringTable.GetString0());
 
 				    // display the file name as title
 				    titleTextBox.Text = System.IO.Path.GetFileName(linkedFileTextBox.Text);

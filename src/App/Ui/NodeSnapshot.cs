@@ -59,7 +59,7 @@ namespace App.Ui
                     CaptureFrom((TreeNode)(Target = source), true);
                     return;
                 case ItemFinder finder:
-                    Bag.A(finder);
+                    Bag.CopyFrom(finder);
                     return;
                 case System.Collections.Generic.Dictionary<string, string> map:
                     Target = source;
@@ -184,7 +184,7 @@ namespace App.Ui
                     }
                     break;
                 case ItemFinder finder:
-                    finder.A(Bag);
+                    finder.CopyFrom(Bag);
                     break;
                 default:
                     settingsChanged = true;
@@ -200,7 +200,7 @@ namespace App.Ui
                             }
                             break;
                         case CommandMenuItem options:
-                            options.A(Options);
+                            options.CopyFrom(Options);
                             break;
                         case System.Collections.Generic.List<ClassDataControl.NodeEntry> entries:
                             // A shared snapshot kept the original list object, so the catalog

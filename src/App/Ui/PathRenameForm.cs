@@ -248,19 +248,19 @@ namespace App.Ui {
             if (this.Outcome == DialogResult.Cancel) {
                 char[] invalidChars = Path.GetInvalidPathChars();
                 if (this.fromCombo.Text == StringTable.GetString0() || this.fromCombo.Text.IndexOfAny(invalidChars) > -1) {
-                    MessageDialog errorDialog = new MessageDialog(StringTable.XC(), StringTable.GetString0(), StringTable.Xc(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.crq };
+                    MessageDialog errorDialog = new MessageDialog(StringTable.XC(), StringTable.GetString0(), StringTable.Xc(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.DialogsInTaskbar };
                     errorDialog.ShowDialog();
                     errorDialog.Dispose();
                     return;
                 }
                 if (this.toCombo.Text == StringTable.GetString0() || this.toCombo.Text.IndexOfAny(invalidChars) > -1) {
-                    MessageDialog errorDialog = new MessageDialog(StringTable.XD(), StringTable.GetString0(), StringTable.Xd(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.crq };
+                    MessageDialog errorDialog = new MessageDialog(StringTable.XD(), StringTable.GetString0(), StringTable.Xd(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.DialogsInTaskbar };
                     errorDialog.ShowDialog();
                     errorDialog.Dispose();
                     return;
                 }
                 if (!Directory.Exists(this.toCombo.Text)) {
-                    MessageDialog warningDialog = new MessageDialog(StringTable.XE() + (this.requireTargetCheck.Checked ? StringTable.XF() : StringTable.Xe()), StringTable.GetString0(), StringTable.Xf(), this.Font, SystemIcons.Warning, 3, DialogResult.None, this.requireTargetCheck.Checked ? DialogResult.None : DialogResult.No, this.requireTargetCheck.Checked ? DialogResult.OK : DialogResult.Yes) { ShowInTaskbar = fenbeTix.crq };
+                    MessageDialog warningDialog = new MessageDialog(StringTable.XE() + (this.requireTargetCheck.Checked ? StringTable.XF() : StringTable.Xe()), StringTable.GetString0(), StringTable.Xf(), this.Font, SystemIcons.Warning, 3, DialogResult.None, this.requireTargetCheck.Checked ? DialogResult.None : DialogResult.No, this.requireTargetCheck.Checked ? DialogResult.OK : DialogResult.Yes) { ShowInTaskbar = fenbeTix.DialogsInTaskbar };
                     DialogResult answer = warningDialog.ShowDialog();
                     warningDialog.Dispose();
                     // The missing-target warning proceeds only on No. With require-target checked

@@ -308,7 +308,7 @@ namespace App.Ui
             panel.BackColor = BackgroundColor;
             panel.MouseLeave += OnItemMouseLeave;
             Controls.Add(panel);
-            Z tile = new Z();
+            ItemInfoPanel tile = new ItemInfoPanel();
             panel.Controls.Clear();
             panel.Controls.Add(tile);
             tile.MouseLeave += OnItemMouseLeave;
@@ -536,7 +536,7 @@ namespace App.Ui
             IsRecursive = horizontal;
             // Counts the nodes that will be shown, so hidden entries do not inflate the grid. This
             // count, not nodes.Count, drives most of the sizing.
-            int count = ItemFinder.A(nodes, hideExcluded, true);
+            int count = ItemFinder.CountVisible(nodes, hideExcluded, true);
             if (count == 0 || ZoomLevel == 0 || IsLayoutPending)
             {
                 return false;
@@ -777,7 +777,7 @@ namespace App.Ui
                     // bit 35 set are always skipped.
                     if ((!hideExcluded || (((TreeItem)entry.Tag).Created & 17179869184L) == 0L) && (((TreeItem)entry.Tag).Created & 34359738368L) == 0L)
                     {
-                        Z tile = new Z();
+                        ItemInfoPanel tile = new ItemInfoPanel();
                         tile.Font = Font;
                         tile.MaximumSize = new Size(136 + grow, 152 + grow);
                         tile.BackColor = BackgroundColor;
@@ -832,7 +832,7 @@ namespace App.Ui
                         {
                             if (NodeHelper.P((TreeNode)listItem.Tag))
                             {
-                                icon = fenbeTix.fenbeTix.cns.A(((TreeNode)listItem.Tag).ImageIndex);
+                                icon = fenbeTix.fenbeTix.IconLookup.A(((TreeNode)listItem.Tag).ImageIndex);
                                 // isCurrent means the listed node's main file is this entry. Paths
                                 // are compared without regard to case.
                                 isCurrent = ((TreeItem)((TreeNode)listItem.Tag).Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
@@ -1540,7 +1540,7 @@ namespace App.Ui
         private void OnPictureMouseClick(object sender, MouseEventArgs e)
         {
             fenbeTix.fenbeTix.cog = false;
-            Z tile = ((PictureBox)sender).Tag as Z;
+            ItemInfoPanel tile = ((PictureBox)sender).Tag as ItemInfoPanel;
             if (tile != null)
             {
                 this.HideIfNotHovered(50, true, true);
@@ -1658,7 +1658,7 @@ namespace App.Ui
                             // related comes from the shared helper, using this node's index in
                             // SourceNodes, and picks which listing is opened. IndexOf gives -1
                             // when the node is not in the list.
-                            ListViewItem related = fenbeTix.fenbeTix.cnh.A(match, SourceNodes, SourceNodes.IndexOf(node));
+                            ListViewItem related = fenbeTix.fenbeTix.ViewDefaults.A(match, SourceNodes, SourceNodes.IndexOf(node));
                             if (related != null)
                             {
                                 view = fenbeTix.fenbeTix.CreateListing(null, NodeHelper.P((TreeNode)match.Tag) ? (TreeNode)related.Tag : owner, null, null, NodeHelper.P((TreeNode)match.Tag) ? (TreeNode)related.Tag : SourceItem, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
@@ -1727,14 +1727,14 @@ namespace App.Ui
             // start hidden and are shown below only when they apply.
             separator1.Visible = attachMenuItem.Visible = setMainMenuItem.Visible = detachMenuItem.Visible = separator2.Visible = parentDetachMenuItem.Visible = pasteMenuItem.Visible = clearMenuItem.Visible = parentSetMainMenuItem.Visible = CurrentNode != null;
             unhideMenuItem.Visible = hideMenuItem.Visible = false;
-            Z tile = null;
+            ItemInfoPanel tile = null;
             ContextMenuStrip menu = sender as ContextMenuStrip;
             if (menu != null)
             {
                 PictureBox picture = menu.SourceControl as PictureBox;
                 if (picture != null)
                 {
-                    tile = picture.Tag as Z;
+                    tile = picture.Tag as ItemInfoPanel;
                 }
             }
             if (tile != null)
@@ -1837,7 +1837,7 @@ namespace App.Ui
         /// </summary>
         private void OnMenuItemClick(object sender, EventArgs e)
         {
-            Z tile = null;
+            ItemInfoPanel tile = null;
             fenbeTix.fenbeTix.cog = false;
             global::App.FileTree.MenuItem clicked = sender as global::App.FileTree.MenuItem;
             if (clicked != null)
@@ -1849,7 +1849,7 @@ namespace App.Ui
                     if (picture != null)
                     {
                         object tag = picture.Tag;
-                        tile = tag as Z;
+                        tile = tag as ItemInfoPanel;
                         if (tile != null)
                         {
                             try

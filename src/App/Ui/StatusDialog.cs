@@ -25,9 +25,9 @@ namespace App.Ui
 
         private void StatusDialog_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.AppFont != null)
+            if (fenbeTix.fenbeTix.cou != null)
             {
-                this.Font = fenbeTix.fenbeTix.AppFont;
+                this.Font = fenbeTix.fenbeTix.cou;
             }
             if (this.Owner != null)
             {

@@ -720,9 +720,9 @@ namespace App.Ui
         /// </summary>
         private void OptionsForm_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.UiFont != null)
+            if (fenbeTix.fenbeTix.cou != null)
             {
-                this.Font = fenbeTix.fenbeTix.UiFont;
+                this.Font = fenbeTix.fenbeTix.cou;
             }
             // Enter is bound to Cancel, not OK, so pressing Enter never saves. Saving needs an
             // explicit OK click.
@@ -774,7 +774,7 @@ namespace App.Ui
         private void ClearButton_Click(object sender, EventArgs e)
         {
             MessageDialog dialog = new MessageDialog(StringTable.ClearConfirmText(), StringTable.GetString0(), StringTable.ClearButtonText(), this.Font, SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No);
-            dialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowDialogsInTaskbar;
+            dialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
             // The result is read before Dispose, so disposing the dialog cannot affect the choice.
             // Any answer other than Yes, including closing the dialog, does nothing.
             DialogResult result = dialog.ShowDialog();
@@ -792,7 +792,7 @@ namespace App.Ui
         private void DefaultsButton_Click(object sender, EventArgs e)
         {
             MessageDialog dialog = new MessageDialog(StringTable.ResetConfirmText(), StringTable.GetString0(), StringTable.ResetConfirmButtonText(), this.Font, SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No);
-            dialog.ShowInTaskbar = fenbeTix.fenbeTix.ShowDialogsInTaskbar;
+            dialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
             DialogResult result = dialog.ShowDialog();
             dialog.Dispose();
             if (result == DialogResult.Yes)

@@ -1,0 +1,265 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Drawing;
+using System.Windows.Forms;
+using App.Dialogs;
+using App.FileTree;
+using App.Ui;
+using Explorer;
+using AppWindows;
+
+namespace fenbeTix
+{
+    /// <summary>
+    /// The state that the rest of the program reads from the main window as fenbeTix.fenbeTix.X.
+    /// </summary>
+    public partial class fenbeTix
+    {
+        // The main window itself.
+        public static fenbeTix UiStyle;
+        // The settings object, which is also the options dialog.
+        public static MainForm ExtensionRegistry;
+        // The current catalog.
+        public static NodeHelper ItemCatalog;
+        // The catalogs that are open.
+        public static List<NodeHelper> cnc = new List<NodeHelper>();
+        // The file list that has the focus, and the file lists that are open (index 0 is the
+        // docked main list).
+        public static ExplorerView TreeController;
+        public static List<ExplorerView> cnf = new List<ExplorerView>();
+        // The three viewer panes.
+        public static BrowserForm ViewDefaults;
+        public static BrowserForm ListViewWriter;
+        public static BrowserForm ViewerLauncher;
+        // Standalone viewer windows.
+        public static List<BrowserForm> browsers = new List<BrowserForm>();
+        // The seven docked node lists, and the standalone node-list windows with their source nodes.
+        public static NodeListForm[] TreeRoot = new NodeListForm[7];
+        public static Dictionary<NodeListForm, TreeNode> nodeLists = new Dictionary<NodeListForm, TreeNode>();
+        // The window that holds the catalog trees, the search panel and the class panel.
+        public static HostForm cnb;
+        public static SearchForm cno;
+        public static NodeOptionsDialog cnp;
+        // The dock form that was active last.
+        public static object coo;
+        public static NodeHelper cne;
+        // The dialog font, when the preferred font is installed.
+        public static Font cou;
+        public static float[] FontSizes = new float[] { 9f, 10f, 11f, 12f, 14f };
+        public static int[] IconSizes = new int[] { 16, 16, 20, 24, 32 };
+        public static int[] cox = new int[] { 0, 0, 0, 0, 0, 0, 0, 0 };
+        // Small and large icon caches.
+        public static IconCache IconLookup;
+        public static IconCache cnt;
+        public static List<string> cnu = new List<string>();
+        // Thumbnails shared by the lists and viewers.
+        public static OrderedDictionary thumbnailCache = new OrderedDictionary();
+        // Popups: the preview of an item and the text tip.
+        public static PreviewPopup cnq;
+        public static PreviewPopup cnr;
+        // Dialogs shown from other windows.
+        public static FileCheckDialog cnv;
+        public static NodeOptionsDialog cny;
+        // Clipboard and drag state shared by the trees and lists.
+        public static NodeDragDrop cqn = new NodeDragDrop();
+        public static NodeDragDrop cqo = new NodeDragDrop();
+        public static PathRegistry cqp = new PathRegistry();
+        // Where menus are shown once, off screen, to build their windows.
+        public static int OffscreenPosition = -32000;
+        // Dialogs show in the taskbar when the main window does.
+        public static bool DialogsInTaskbar
+        {
+            get { return UiStyle == null || UiStyle.ShowInTaskbar; }
+        }
+        // The batch number given to the nodes that one import or paste adds.
+        public static int BatchNumber = 1;
+        // The key pressed while a long job runs (Escape cancels).
+        public static Keys cmq = Keys.None;
+        // Load error messages of the image loaders, by error code.
+        public static string[] cmb = new string[11];
+        public static string DateFormat = "yyyy/MM/dd HH:mm:ss";
+        public static List<string> TempFiles = new List<string>();
+        // Image loader plug-ins (Susie).
+        public static SUSIE_CONTOL.SusieMain cnw;
+        // Nodes that the trees, lists and dialogs hand on to each other.
+        public static TreeNode ActiveNode;
+        public static TreeNode SelectedNode;
+        public static TreeNode FocusedNode;
+        public static TreeNode LastOpenedNode;
+        public static TreeNode HoverNode;
+        public static TreeNode CurrentFolder;
+        public static TreeNode PendingNode;
+        public static TreeNode EditingNode;
+        public static TreeNode coz;
+        public static TreeNode cpg;
+        public static TreeNode cpa;
+        public static TreeNode cpc;
+        public static TreeNode cpe;
+        public static TreeNode cpf;
+        public static TreeNode cop;
+        public static TreeNode cpz;
+        public static object cpb;
+        public static ListViewItem LastItem;
+        public static ListViewItem HighlightedItem;
+        // Drag and drop over the trees (set by NodeHelper) and over the lists (set by ExplorerView).
+        public static TreeNode cpd;
+        public static TreeNode cpi;
+        public static TreeNode cph;
+        public static TreeNode cpj;
+        public static TreeNode cpu;
+        public static int bP;
+        public static int cml;
+        public static int CZ;
+        public static int cmi;
+        public static int cmj;
+        public static MouseButtons cmk;
+        public static bool cmm;
+        public static bool cmn;
+        public static bool cmo;
+        public static bool cmp;
+        public static bool cpn;
+        public static bool cpp;
+        public static bool cpq;
+        public static bool cpr;
+        public static bool cqz;
+        public static bool cra;
+        public static Cursor cmu;
+        public static Cursor cmv;
+        public static Cursor cmw;
+        public static ListViewItem DropTargetItem;
+        public static TreeNode DropTargetNode;
+        public static TreeNode DropParentNode;
+        public static TreeNode DropInsertNode;
+        public static TreeNode DragSourceNode;
+        public static int DropIndex;
+        public static int DropMenuMode;
+        public static bool IsInternalDrag;
+        public static bool AllowLink;
+        public static bool AllowMove;
+        public static bool AllowCopy;
+        public static bool CheckDropOptions;
+        public static bool DropIsPending;
+        public static bool DropRefreshList;
+        public static bool DropIsCut;
+        public static bool DropIsLink;
+        public static IDataObject DropData;
+        public static object PendingDrop;
+        public static bool MenuClosed;
+        public static List<string> CollectedPaths = new List<string>();
+        public static List<string> ClipboardPaths = new List<string>();
+        // Flags of the trees and lists.
+        public static bool IsEditing;
+        public static bool coj;
+        public static bool con;
+        public static bool cpv;
+        public static bool cqy;
+        public static bool coh;
+        public static bool coe;
+        public static bool cof;
+        public static bool crd;
+        public static bool IsExtractingToStream;
+        public static bool ProgressActive;
+        public static bool FlatTree;
+        public static bool ShowAllNodes;
+        public static bool HideLinkedNodes;
+        public static bool SkipFileNodes;
+        public static bool DebugHighlight;
+        public static bool DimDisabledItems = true;
+        public static bool KeepAuthorText;
+        // Progress of a catalog read: nodes read so far and nodes in the file.
+        public static int cA;
+        public static int ca;
+        // The path of the node being read, and its folder part.
+        public static string cpx = "";
+        public static string cpy = "";
+        // Catalog file format: header, version, date code.
+        public static string crk = "";
+        public static string crl = "";
+        public static string HeaderText = "";
+        public static int byq;
+        public static int bys;
+        public static int FileVersion;
+        public static int AppVersion;
+        // Names and values of the node classes and flags.
+        public static string[] crz = new string[64];
+        public static string csa = "";
+        public static string csb = "";
+        public static string csc = "";
+        public static string[] cqe = new string[0];
+        public static string[] cqf = new string[0];
+        public static int[] cqg = new int[0];
+        public static long[] cqh = new long[0];
+        public static List<ClassDataControl.NodeEntry> cst = new List<ClassDataControl.NodeEntry>();
+        // Icon indices in the icon caches.
+        public static int CD;
+        public static int[] FolderOpenIcons = new int[4];
+        public static int[] FolderClosedIcons = new int[4];
+        public static int MatchIconIndex;
+        public static int AltMatchIconIndex;
+        public static int LinkIconIndex;
+        public static int CombinedIconIndex;
+        public static int VolumeIconIndex;
+        public static int MetaIconIndex;
+        public static int TagIconIndex;
+        public static int VolumeErrorIconIndex;
+        public static int NoSourceIconIndex;
+        public static int OtherIconIndex;
+        public static int MissingIconIndex;
+        public static int DefaultImageIndex;
+        public static int ArchiveIcon;
+        public static int ArchiveRootIcon;
+        public static int AltArchiveFolderIcon;
+        public static int AltMissingArchiveIcon;
+        public static int MissingArchiveIcon;
+        public static int MissingFolderIcon;
+        public static int FolderIcon;
+        public static int RootItemIcon;
+        public static int PlaceholderIcon;
+        public static int LockedRootIcon;
+        public static int LockedItemIcon;
+        public static int LinkIcon;
+        public static int ArchiveLinkIcon;
+        public static int MarkedLinkIcon;
+        public static int MarkedArchiveLinkIcon;
+        public static int MissingLinkIcon;
+        public static int MissingArchiveLinkIcon;
+        public static int MissingMarkedLinkIcon;
+        public static int MissingMarkedArchiveLinkIcon;
+        public static int GroupIcon;
+        public static int FolderGroupIcon;
+        public static int MissingGroupIcon;
+        public static int MissingFolderGroupIcon;
+        // Help topic ids.
+        public static int co;
+        public static int cv;
+        public static int cx;
+        public static int cy;
+        public static int cJ;
+        public static int cV;
+        public static int cW;
+        public static int Dc;
+        public static int HelpTopic;
+        public static int OptionsHelpTopic;
+        public static int ImportHelpTopic;
+        public static int RescanHelpTopic;
+        public static int CompareHelpTopic;
+        public static int ExportOptionsHelpTopic;
+        public static int HelpTopicFolderSettings;
+        public static int PasswordHelpTopic;
+        // Other shared values.
+        public static DialogResult LastDialogResult;
+        public static int ScalePercent = 100;
+        public static int UiThreadId;
+        public static string RootPath = "";
+        public static string InstanceTag = "";
+        public static string cro;
+        public static int ActiveFontProfile;
+        public static int LargeFontProfile = 1;
+        public static BrowserForm ActiveBrowser;
+        // Cleared while a handler of a viewer, a list or a tree runs.
+        public static bool HandlersEnabled = true;
+        public static bool EventsEnabled = true;
+        public static bool cog = true;
+    }
+}
