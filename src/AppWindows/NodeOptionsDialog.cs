@@ -700,15 +700,15 @@ namespace AppWindows
                                         NodeTree.BeginBulkUpdate();
                                         NodeTree.BuildTree(kind, entries, EntryKeys, fenbeTix.fenbeTix.ItemCatalog.gqd, name);
                                         var allEntries = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
-                                        fenbeTix.fenbeTix.A(allEntries, PrimaryEntries, false);
-                                        fenbeTix.fenbeTix.A(allEntries, SecondaryEntries, false);
-                                        fenbeTix.fenbeTix.A(allEntries, TertiaryEntries, false);
+                                        fenbeTix.fenbeTix.AddEntriesById(allEntries, PrimaryEntries, false);
+                                        fenbeTix.fenbeTix.AddEntriesById(allEntries, SecondaryEntries, false);
+                                        fenbeTix.fenbeTix.AddEntriesById(allEntries, TertiaryEntries, false);
                                         var targetEntries = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
                                         // targetEntries holds the opposite list plus the imported
                                         // one. Keys missing from both are gathered into
                                         // sharedEntries and shown as list 4.
-                                        fenbeTix.fenbeTix.A(targetEntries, kind == 3 ? PrimaryEntries : SecondaryEntries, false);
-                                        fenbeTix.fenbeTix.A(targetEntries, entries, false);
+                                        fenbeTix.fenbeTix.AddEntriesById(targetEntries, kind == 3 ? PrimaryEntries : SecondaryEntries, false);
+                                        fenbeTix.fenbeTix.AddEntriesById(targetEntries, entries, false);
                                         var sharedEntries = new List<ClassDataControl.NodeEntry>(fenbeTix.fenbeTix.cst);
                                         foreach (ulong key in fenbeTix.fenbeTix.ItemCatalog.gqd.Keys)
                                         {

@@ -265,15 +265,15 @@ namespace AppWindows
         {
             SetWindowTheme(resultsPanel.Handle, StringTable.CachedString976(), null);
             resultsPanel.BackColor = NodeHelper.gmo;
-            findNextButton.A = true;
+            findNextButton.DarkMode = true;
             findNextButton.BackColor = NodeHelper.gmn;
-            findNextDeepButton.A = true;
+            findNextDeepButton.DarkMode = true;
             findNextDeepButton.BackColor = NodeHelper.gmn;
-            findAllInNodeButton.A = true;
+            findAllInNodeButton.DarkMode = true;
             findAllInNodeButton.BackColor = NodeHelper.gmn;
-            findAllButton.A = true;
+            findAllButton.DarkMode = true;
             findAllButton.BackColor = NodeHelper.gmn;
-            helpButton.A = true;
+            helpButton.DarkMode = true;
             helpButton.BackColor = NodeHelper.gmn;
 
             foreach (Control control in resultsPanel.Controls)
@@ -863,13 +863,13 @@ namespace AppWindows
 
                         // The scale comes from the parent node's view settings when esp is set and
                         // eeq is not; otherwise it comes from the current controller.
-                        if (fenbeTix.fenbeTix.ExtensionRegistry.esp && !fenbeTix.fenbeTix.TreeController.eeq && (parentNode = NodeHelper.H(node)) != null)
+                        if (fenbeTix.fenbeTix.ExtensionRegistry.esp && !fenbeTix.fenbeTix.TreeController.InTreeMode && (parentNode = NodeHelper.H(node)) != null)
                         {
                             scale = ((ViewSettings)((TreeItem)parentNode.Tag).Payload).Scale;
                         }
                         else
                         {
-                            scale = fenbeTix.fenbeTix.TreeController.efe.Scale;
+                            scale = fenbeTix.fenbeTix.TreeController.ColumnSettings.Scale;
                         }
 
                         // Precise bucketing is used when the scale lookup returns 10.
@@ -2127,7 +2127,7 @@ namespace AppWindows
             fileNameOverlay.Name = StringTable.ayn();
             fileNameOverlay.Size = new System.Drawing.Size(285, 16);
             fileNameOverlay.TabIndex = 54;
-            fileNameOverlay.A(System.Drawing.Text.TextRenderingHint.SystemDefault);
+            fileNameOverlay.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
             fileNameOverlay.Visible = false;
             // 
             // patternOverlay
@@ -2138,15 +2138,15 @@ namespace AppWindows
             patternOverlay.Name = StringTable.aRX();
             patternOverlay.Size = new System.Drawing.Size(285, 16);
             patternOverlay.TabIndex = 53;
-            patternOverlay.A(System.Drawing.Text.TextRenderingHint.SystemDefault);
+            patternOverlay.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
             patternOverlay.Visible = false;
             // 
             // fileNameComboBox
             // 
             fileNameComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            fileNameComboBox.i_ = System.Drawing.Color.SteelBlue;
-            fileNameComboBox.h_ = ComboBoxEx.bdp.a;
+            fileNameComboBox.HighlightColor = System.Drawing.Color.SteelBlue;
+            fileNameComboBox.HighlightMode = ComboBoxEx.HighlightStyle.Standard;
             fileNameComboBox.FormattingEnabled = true;
             fileNameComboBox.Location = new System.Drawing.Point(108, 50);
             fileNameComboBox.Name = StringTable.ayO();
@@ -2160,8 +2160,8 @@ namespace AppWindows
             patternComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             patternComboBox.BackColor = System.Drawing.SystemColors.Window;
-            patternComboBox.i_ = System.Drawing.Color.SteelBlue;
-            patternComboBox.h_ = ComboBoxEx.bdp.a;
+            patternComboBox.HighlightColor = System.Drawing.Color.SteelBlue;
+            patternComboBox.HighlightMode = ComboBoxEx.HighlightStyle.Standard;
             patternComboBox.ForeColor = System.Drawing.SystemColors.WindowText;
             patternComboBox.FormattingEnabled = true;
             patternComboBox.Location = new System.Drawing.Point(108, 10);

@@ -325,7 +325,7 @@ namespace Explorer
             // 
             contextItem1.DropDown = dropDown1;
             contextItem1.Enabled = false;
-            contextItem1.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage38();
+            contextItem1.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage038();
             contextItem1.ImageTransparentColor = System.Drawing.Color.Black;
             contextItem1.Name = Resources.StringTable.GetString5557();
             contextItem1.Size = new System.Drawing.Size(321, 22);
@@ -387,7 +387,7 @@ namespace Explorer
             // contextItem3
             // 
             contextItem3.Enabled = false;
-            contextItem3.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage391();
+            contextItem3.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage391();
             contextItem3.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem3.Name = Resources.StringTable.GetString5569();
             contextItem3.Size = new System.Drawing.Size(321, 22);
@@ -412,7 +412,7 @@ namespace Explorer
             // 
             contextItem5.DropDown = dropDown3;
             contextItem5.Enabled = false;
-            contextItem5.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage219();
+            contextItem5.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage219();
             contextItem5.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem5.Name = Resources.StringTable.GetString5574();
             contextItem5.Size = new System.Drawing.Size(321, 22);
@@ -466,7 +466,7 @@ namespace Explorer
             // contextItem6
             // 
             contextItem6.Enabled = false;
-            contextItem6.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage102();
+            contextItem6.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage102();
             contextItem6.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem6.Name = Resources.StringTable.GetString5582();
             contextItem6.Size = new System.Drawing.Size(321, 22);
@@ -476,7 +476,7 @@ namespace Explorer
             // contextItem7
             // 
             contextItem7.Enabled = false;
-            contextItem7.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage231();
+            contextItem7.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage231();
             contextItem7.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem7.Name = Resources.StringTable.GetString2583();
             contextItem7.Size = new System.Drawing.Size(321, 22);
@@ -486,7 +486,7 @@ namespace Explorer
             // contextItem8
             // 
             contextItem8.Enabled = false;
-            contextItem8.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage80();
+            contextItem8.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage080();
             contextItem8.ImageTransparentColor = System.Drawing.Color.Magenta;
             contextItem8.Name = Resources.StringTable.CachedString1109();
             contextItem8.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.C | System.Windows.Forms.Keys.Control)));
@@ -497,7 +497,7 @@ namespace Explorer
             // contextItem9
             // 
             contextItem9.Enabled = false;
-            contextItem9.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage392();
+            contextItem9.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage392();
             contextItem9.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem9.Name = Resources.StringTable.GetString5584();
             contextItem9.Size = new System.Drawing.Size(321, 22);
@@ -513,7 +513,7 @@ namespace Explorer
             // contextItem10
             // 
             contextItem10.Enabled = false;
-            contextItem10.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage166();
+            contextItem10.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage166();
             contextItem10.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem10.Name = Resources.StringTable.GetString5586();
             contextItem10.ShortcutKeyDisplayString = Resources.StringTable.GetString5587();
@@ -524,7 +524,7 @@ namespace Explorer
             // contextItem11
             // 
             contextItem11.Enabled = false;
-            contextItem11.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage346();
+            contextItem11.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage346();
             contextItem11.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem11.Name = Resources.StringTable.GetString5589();
             contextItem11.ShortcutKeyDisplayString = Resources.StringTable.GetString5590();
@@ -535,7 +535,7 @@ namespace Explorer
             // contextItem12
             // 
             contextItem12.Enabled = false;
-            contextItem12.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage182();
+            contextItem12.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage182();
             contextItem12.ImageTransparentColor = System.Drawing.Color.Black;
             contextItem12.Name = Resources.StringTable.GetString5592();
             contextItem12.ShortcutKeyDisplayString = Resources.StringTable.GetString4699();
@@ -546,7 +546,7 @@ namespace Explorer
             // contextItem13
             // 
             contextItem13.Enabled = false;
-            contextItem13.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage178();
+            contextItem13.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage178();
             contextItem13.ImageTransparentColor = System.Drawing.Color.Black;
             contextItem13.Name = Resources.StringTable.GetString5594();
             contextItem13.ShortcutKeyDisplayString = Resources.StringTable.GetString4700();
@@ -557,7 +557,7 @@ namespace Explorer
             // contextItem14
             // 
             contextItem14.Enabled = false;
-            contextItem14.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage174();
+            contextItem14.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage174();
             contextItem14.ImageTransparentColor = System.Drawing.Color.Black;
             contextItem14.Name = Resources.StringTable.GetString5596();
             contextItem14.ShortcutKeyDisplayString = Resources.StringTable.GetString5597();
@@ -568,7 +568,7 @@ namespace Explorer
             // contextItem15
             // 
             contextItem15.Enabled = false;
-            contextItem15.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage177();
+            contextItem15.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage177();
             contextItem15.ImageTransparentColor = System.Drawing.Color.Black;
             contextItem15.Name = Resources.StringTable.GetString5599();
             contextItem15.ShortcutKeyDisplayString = Resources.StringTable.GetString5600();
@@ -579,7 +579,7 @@ namespace Explorer
             // contextItem16
             // 
             contextItem16.Enabled = false;
-            contextItem16.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage184();
+            contextItem16.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage184();
             contextItem16.ImageTransparentColor = System.Drawing.Color.Black;
             contextItem16.Name = Resources.StringTable.GetString5602();
             contextItem16.ShortcutKeyDisplayString = Resources.StringTable.GetString5603();
@@ -590,7 +590,7 @@ namespace Explorer
             // contextItem17
             // 
             contextItem17.Enabled = false;
-            contextItem17.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage180();
+            contextItem17.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage180();
             contextItem17.ImageTransparentColor = System.Drawing.Color.Black;
             contextItem17.Name = Resources.StringTable.GetString5605();
             contextItem17.ShortcutKeyDisplayString = Resources.StringTable.GetString5606();
@@ -621,7 +621,7 @@ namespace Explorer
             // contextItem20
             // 
             contextItem20.Enabled = false;
-            contextItem20.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage175();
+            contextItem20.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage175();
             contextItem20.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem20.Name = Resources.StringTable.GetString5614();
             contextItem20.ShortcutKeyDisplayString = Resources.StringTable.GetString5615();
@@ -632,7 +632,7 @@ namespace Explorer
             // contextItem21
             // 
             contextItem21.Enabled = false;
-            contextItem21.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage304();
+            contextItem21.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage304();
             contextItem21.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem21.Name = Resources.StringTable.GetString5617();
             contextItem21.ShortcutKeyDisplayString = Resources.StringTable.GetString5618();
@@ -643,7 +643,7 @@ namespace Explorer
             // contextItem22
             // 
             contextItem22.Enabled = false;
-            contextItem22.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage185();
+            contextItem22.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage185();
             contextItem22.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem22.Name = Resources.StringTable.GetString5620();
             contextItem22.ShortcutKeyDisplayString = Resources.StringTable.GetString5615();
@@ -654,7 +654,7 @@ namespace Explorer
             // contextItem23
             // 
             contextItem23.Enabled = false;
-            contextItem23.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage306();
+            contextItem23.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage306();
             contextItem23.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem23.Name = Resources.StringTable.GetString5621();
             contextItem23.ShortcutKeyDisplayString = Resources.StringTable.GetString5618();
@@ -665,7 +665,7 @@ namespace Explorer
             // contextItem24
             // 
             contextItem24.Enabled = false;
-            contextItem24.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage293();
+            contextItem24.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage293();
             contextItem24.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem24.Name = Resources.StringTable.GetString5623();
             contextItem24.ShortcutKeyDisplayString = Resources.StringTable.GetString5624();
@@ -676,7 +676,7 @@ namespace Explorer
             // contextItem25
             // 
             contextItem25.Enabled = false;
-            contextItem25.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage275();
+            contextItem25.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage275();
             contextItem25.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem25.Name = Resources.StringTable.GetString5626();
             contextItem25.ShortcutKeyDisplayString = Resources.StringTable.GetString5627();
@@ -687,7 +687,7 @@ namespace Explorer
             // contextItem26
             // 
             contextItem26.Enabled = false;
-            contextItem26.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage324();
+            contextItem26.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage324();
             contextItem26.ImageTransparentColor = System.Drawing.Color.Magenta;
             contextItem26.Name = Resources.StringTable.GetString5629();
             contextItem26.Size = new System.Drawing.Size(321, 22);
@@ -697,7 +697,7 @@ namespace Explorer
             // contextItem27
             // 
             contextItem27.Enabled = false;
-            contextItem27.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage143();
+            contextItem27.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage143();
             contextItem27.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem27.Name = Resources.StringTable.GetString5631();
             contextItem27.Size = new System.Drawing.Size(321, 22);
@@ -707,7 +707,7 @@ namespace Explorer
             // contextItem28
             // 
             contextItem28.Enabled = false;
-            contextItem28.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage143();
+            contextItem28.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage143();
             contextItem28.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem28.Name = Resources.StringTable.GetString5633();
             contextItem28.Size = new System.Drawing.Size(321, 22);
@@ -722,7 +722,7 @@ namespace Explorer
             // contextItem29
             // 
             contextItem29.DropDown = subMenu;
-            contextItem29.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage284();
+            contextItem29.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage284();
             contextItem29.ImageTransparentColor = System.Drawing.Color.Silver;
             contextItem29.Name = Resources.StringTable.GetString5634();
             contextItem29.Size = new System.Drawing.Size(321, 22);
@@ -756,7 +756,7 @@ namespace Explorer
             // subMenuItem1
             // 
             subMenuItem1.Enabled = false;
-            subMenuItem1.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage286();
+            subMenuItem1.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage286();
             subMenuItem1.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem1.Name = Resources.StringTable.GetString5637();
             subMenuItem1.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.P | System.Windows.Forms.Keys.Shift)
@@ -767,7 +767,7 @@ namespace Explorer
             // 
             // subMenuItem2
             // 
-            subMenuItem2.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage171();
+            subMenuItem2.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage171();
             subMenuItem2.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem2.Name = Resources.StringTable.GetString5639();
             subMenuItem2.Size = new System.Drawing.Size(231, 22);
@@ -776,7 +776,7 @@ namespace Explorer
             // 
             // subMenuItem3
             // 
-            subMenuItem3.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage297();
+            subMenuItem3.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage297();
             subMenuItem3.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem3.Name = Resources.StringTable.GetString5641();
             subMenuItem3.Size = new System.Drawing.Size(231, 22);
@@ -785,7 +785,7 @@ namespace Explorer
             // 
             // subMenuItem4
             // 
-            subMenuItem4.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage4();
+            subMenuItem4.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage004();
             subMenuItem4.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem4.Name = Resources.StringTable.GetString5643();
             subMenuItem4.Size = new System.Drawing.Size(231, 22);
@@ -794,7 +794,7 @@ namespace Explorer
             // 
             // subMenuItem5
             // 
-            subMenuItem5.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage386();
+            subMenuItem5.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage386();
             subMenuItem5.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem5.Name = Resources.StringTable.GetString5645();
             subMenuItem5.Size = new System.Drawing.Size(231, 22);
@@ -803,7 +803,7 @@ namespace Explorer
             // 
             // subMenuItem6
             // 
-            subMenuItem6.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage308();
+            subMenuItem6.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage308();
             subMenuItem6.ImageTransparentColor = System.Drawing.Color.Black;
             subMenuItem6.Name = Resources.StringTable.GetString5647();
             subMenuItem6.Size = new System.Drawing.Size(231, 22);
@@ -813,7 +813,7 @@ namespace Explorer
             // subMenuItem7
             // 
             subMenuItem7.DropDown = dropDown4;
-            subMenuItem7.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage266();
+            subMenuItem7.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage266();
             subMenuItem7.ImageTransparentColor = System.Drawing.Color.Black;
             subMenuItem7.Name = Resources.StringTable.GetString5649();
             subMenuItem7.Size = new System.Drawing.Size(231, 22);
@@ -832,7 +832,7 @@ namespace Explorer
             // 
             // dropDown4Item1
             // 
-            dropDown4Item1.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage178();
+            dropDown4Item1.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage178();
             dropDown4Item1.ImageTransparentColor = System.Drawing.Color.Black;
             dropDown4Item1.Name = Resources.StringTable.GetString5651();
             dropDown4Item1.Size = new System.Drawing.Size(158, 22);
@@ -842,7 +842,7 @@ namespace Explorer
             // 
             // dropDown4Item2
             // 
-            dropDown4Item2.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage182();
+            dropDown4Item2.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage182();
             dropDown4Item2.ImageTransparentColor = System.Drawing.Color.Black;
             dropDown4Item2.Name = Resources.StringTable.GetString5653();
             dropDown4Item2.Size = new System.Drawing.Size(158, 22);
@@ -853,7 +853,7 @@ namespace Explorer
             // subMenuItem8
             // 
             subMenuItem8.DropDown = dropDown5;
-            subMenuItem8.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage270();
+            subMenuItem8.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage270();
             subMenuItem8.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem8.Name = Resources.StringTable.GetString5655();
             subMenuItem8.Size = new System.Drawing.Size(231, 22);
@@ -940,7 +940,7 @@ namespace Explorer
             // subMenuItem9
             // 
             subMenuItem9.DropDown = dropDown6;
-            subMenuItem9.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage353();
+            subMenuItem9.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage353();
             subMenuItem9.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem9.Name = Resources.StringTable.GetString5671();
             subMenuItem9.Size = new System.Drawing.Size(231, 22);
@@ -1011,7 +1011,7 @@ namespace Explorer
             // 
             // subMenuItem10
             // 
-            subMenuItem10.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage352();
+            subMenuItem10.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage352();
             subMenuItem10.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem10.Name = Resources.StringTable.GetString5680();
             subMenuItem10.Size = new System.Drawing.Size(231, 22);
@@ -1037,7 +1037,7 @@ namespace Explorer
             // 
             // subMenuItem13
             // 
-            subMenuItem13.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage164();
+            subMenuItem13.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage164();
             subMenuItem13.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem13.Name = Resources.StringTable.GetString5686();
             subMenuItem13.Size = new System.Drawing.Size(231, 22);
@@ -1055,7 +1055,7 @@ namespace Explorer
             // subMenuItem15
             // 
             subMenuItem15.DropDown = dropDown7;
-            subMenuItem15.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage347();
+            subMenuItem15.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage347();
             subMenuItem15.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem15.Name = Resources.StringTable.GetString5690();
             subMenuItem15.Size = new System.Drawing.Size(231, 22);
@@ -1177,7 +1177,7 @@ namespace Explorer
             // subMenuItem16
             // 
             subMenuItem16.DropDown = dropDown8;
-            subMenuItem16.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage329();
+            subMenuItem16.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage329();
             subMenuItem16.ImageTransparentColor = System.Drawing.Color.Silver;
             subMenuItem16.Name = Resources.StringTable.GetString5714();
             subMenuItem16.Size = new System.Drawing.Size(231, 22);
@@ -1221,7 +1221,7 @@ namespace Explorer
             // 
             // contextItem30
             // 
-            contextItem30.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage188();
+            contextItem30.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage188();
             contextItem30.ImageTransparentColor = System.Drawing.Color.Magenta;
             contextItem30.Name = Resources.StringTable.GetString1659();
             contextItem30.Size = new System.Drawing.Size(321, 22);
@@ -1250,7 +1250,7 @@ namespace Explorer
             overlayButton1.Cursor = System.Windows.Forms.Cursors.Arrow;
             overlayButton1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             overlayButton1.ForeColor = System.Drawing.SystemColors.ControlText;
-            overlayButton1.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage176();
+            overlayButton1.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage176();
             overlayButton1.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
             overlayButton1.Location = new System.Drawing.Point(0, 0);
             overlayButton1.Name = Resources.StringTable.GetString5720();
@@ -1303,7 +1303,7 @@ namespace Explorer
             overlayButton2.Cursor = System.Windows.Forms.Cursors.Arrow;
             overlayButton2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             overlayButton2.ForeColor = System.Drawing.SystemColors.ControlText;
-            overlayButton2.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage176();
+            overlayButton2.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage176();
             overlayButton2.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
             overlayButton2.Location = new System.Drawing.Point(0, 0);
             overlayButton2.Name = Resources.StringTable.GetString5724();
@@ -1382,7 +1382,7 @@ namespace Explorer
             leftButton.Cursor = System.Windows.Forms.Cursors.Arrow;
             leftButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             leftButton.ForeColor = System.Drawing.SystemColors.ControlText;
-            leftButton.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage294();
+            leftButton.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage294();
             leftButton.Location = new System.Drawing.Point(0, 0);
             leftButton.Name = Resources.StringTable.GetString5730();
             leftButton.Size = new System.Drawing.Size(23, 26);
@@ -1414,7 +1414,7 @@ namespace Explorer
             rightButton.Cursor = System.Windows.Forms.Cursors.Arrow;
             rightButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             rightButton.ForeColor = System.Drawing.SystemColors.ControlText;
-            rightButton.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage276();
+            rightButton.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage276();
             rightButton.Location = new System.Drawing.Point(0, 0);
             rightButton.Name = Resources.StringTable.GetString5732();
             rightButton.Size = new System.Drawing.Size(23, 26);
@@ -1479,7 +1479,7 @@ namespace Explorer
             progressSlider.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right))));
             progressSlider.BackColor = System.Drawing.SystemColors.Control;
-            progressSlider.SetAutoSize(false);
+            progressSlider.SetDoubleBuffered(false);
             progressSlider.Location = new System.Drawing.Point(15, 20);
             progressSlider.Margin = new System.Windows.Forms.Padding(0);
             progressSlider.Name = Resources.StringTable.GetString5737();
@@ -1530,7 +1530,7 @@ namespace Explorer
             overlayButton3.Cursor = System.Windows.Forms.Cursors.Arrow;
             overlayButton3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             overlayButton3.ForeColor = System.Drawing.SystemColors.ControlText;
-            overlayButton3.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage305();
+            overlayButton3.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage305();
             overlayButton3.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
             overlayButton3.Location = new System.Drawing.Point(0, 0);
             overlayButton3.Name = Resources.StringTable.GetString5740();
@@ -1561,7 +1561,7 @@ namespace Explorer
             sideButton1.Cursor = System.Windows.Forms.Cursors.Arrow;
             sideButton1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             sideButton1.ForeColor = System.Drawing.SystemColors.ControlText;
-            sideButton1.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage183();
+            sideButton1.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage183();
             sideButton1.Location = new System.Drawing.Point(0, 0);
             sideButton1.Name = Resources.StringTable.GetString5742();
             sideButton1.Size = new System.Drawing.Size(23, 48);
@@ -1627,7 +1627,7 @@ namespace Explorer
             sideButton2.Cursor = System.Windows.Forms.Cursors.Arrow;
             sideButton2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             sideButton2.ForeColor = System.Drawing.SystemColors.ControlText;
-            sideButton2.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage179();
+            sideButton2.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage179();
             sideButton2.Location = new System.Drawing.Point(0, 0);
             sideButton2.Name = Resources.StringTable.GetString5746();
             sideButton2.Size = new System.Drawing.Size(23, 48);
@@ -1726,7 +1726,7 @@ namespace Explorer
             // imageBox
             // 
             imageBox.ContextMenuStrip = mainContextMenu;
-            imageBox.SetAutoSize(false);
+            imageBox.SetDoubleBuffered(false);
             imageBox.Location = new System.Drawing.Point(0, 0);
             imageBox.Name = Resources.StringTable.GetString3988();
             imageBox.Size = new System.Drawing.Size(784, 384);
@@ -1746,7 +1746,7 @@ namespace Explorer
             // 
             toolbarItem1.DropDown = dropDown1;
             toolbarItem1.Enabled = false;
-            toolbarItem1.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage38();
+            toolbarItem1.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage038();
             toolbarItem1.ImageTransparentColor = System.Drawing.Color.Black;
             toolbarItem1.Name = Resources.StringTable.GetString5749();
             toolbarItem1.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -1761,7 +1761,7 @@ namespace Explorer
             toolbarItem10.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             toolbarItem10.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem10.DropDown = dropDown5;
-            toolbarItem10.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage270();
+            toolbarItem10.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage270();
             toolbarItem10.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem10.Name = Resources.StringTable.GetString5752();
             toolbarItem10.Size = new System.Drawing.Size(32, 20);
@@ -1775,7 +1775,7 @@ namespace Explorer
             toolbarItem9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             toolbarItem9.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem9.DropDown = dropDown6;
-            toolbarItem9.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage353();
+            toolbarItem9.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage353();
             toolbarItem9.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem9.Name = Resources.StringTable.GetString5755();
             toolbarItem9.Size = new System.Drawing.Size(32, 22);
@@ -1789,7 +1789,7 @@ namespace Explorer
             toolbarItem19.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem19.DropDown = dropDown7;
             toolbarItem19.Enabled = false;
-            toolbarItem19.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage346();
+            toolbarItem19.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage346();
             toolbarItem19.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem19.Name = Resources.StringTable.GetString5757();
             toolbarItem19.Size = new System.Drawing.Size(32, 20);
@@ -1801,10 +1801,10 @@ namespace Explorer
             // toolbarItem21
             // 
             toolbarItem21.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            toolbarItem21.SetAutoSize(false);
+            toolbarItem21.AutoToolTip = false;
             toolbarItem21.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem21.DropDown = dropDown8;
-            toolbarItem21.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage329();
+            toolbarItem21.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage329();
             toolbarItem21.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem21.Name = Resources.StringTable.GetString5759();
             toolbarItem21.ShowDropDownArrow = false;
@@ -1818,7 +1818,7 @@ namespace Explorer
             toolbarItem3.AutoSize = false;
             toolbarItem3.DropDown = dropDown2;
             toolbarItem3.Enabled = false;
-            toolbarItem3.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage391();
+            toolbarItem3.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage391();
             toolbarItem3.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem3.Name = Resources.StringTable.GetString5761();
             toolbarItem3.Size = new System.Drawing.Size(72, 22);
@@ -1830,7 +1830,7 @@ namespace Explorer
             // 
             toolbarItem4.DropDown = dropDown3;
             toolbarItem4.Enabled = false;
-            toolbarItem4.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage219();
+            toolbarItem4.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage219();
             toolbarItem4.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem4.Name = Resources.StringTable.GetString5764();
             toolbarItem4.Size = new System.Drawing.Size(51, 22);
@@ -1926,7 +1926,7 @@ namespace Explorer
             toolbarItem5.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem5.Enabled = false;
-            toolbarItem5.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage178();
+            toolbarItem5.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage178();
             toolbarItem5.ImageTransparentColor = System.Drawing.Color.Black;
             toolbarItem5.Name = Resources.StringTable.GetString5771();
             toolbarItem5.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -1940,7 +1940,7 @@ namespace Explorer
             toolbarItem6.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem6.Enabled = false;
-            toolbarItem6.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage182();
+            toolbarItem6.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage182();
             toolbarItem6.ImageTransparentColor = System.Drawing.Color.Black;
             toolbarItem6.Name = Resources.StringTable.GetString5773();
             toolbarItem6.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -1953,7 +1953,7 @@ namespace Explorer
             // 
             toolbarItem7.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem7.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage188();
+            toolbarItem7.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage188();
             toolbarItem7.ImageTransparentColor = System.Drawing.Color.Magenta;
             toolbarItem7.Name = Resources.StringTable.GetString2578();
             toolbarItem7.Size = new System.Drawing.Size(23, 22);
@@ -1965,7 +1965,7 @@ namespace Explorer
             // 
             toolbarItem8.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem8.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage386();
+            toolbarItem8.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage386();
             toolbarItem8.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem8.Name = Resources.StringTable.GetString5775();
             toolbarItem8.Size = new System.Drawing.Size(23, 22);
@@ -1977,7 +1977,7 @@ namespace Explorer
             // 
             toolbarItem11.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem11.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage308();
+            toolbarItem11.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage308();
             toolbarItem11.ImageTransparentColor = System.Drawing.Color.Black;
             toolbarItem11.Name = Resources.StringTable.GetString5777();
             toolbarItem11.Size = new System.Drawing.Size(23, 20);
@@ -1988,7 +1988,7 @@ namespace Explorer
             // 
             toolbarItem12.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem12.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage4();
+            toolbarItem12.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage004();
             toolbarItem12.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem12.Name = Resources.StringTable.GetString5779();
             toolbarItem12.Size = new System.Drawing.Size(23, 20);
@@ -2000,7 +2000,7 @@ namespace Explorer
             // 
             toolbarItem13.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem13.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem13.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage297();
+            toolbarItem13.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage297();
             toolbarItem13.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem13.Name = Resources.StringTable.GetString5781();
             toolbarItem13.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2013,7 +2013,7 @@ namespace Explorer
             // 
             toolbarItem14.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem14.Enabled = false;
-            toolbarItem14.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage392();
+            toolbarItem14.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage392();
             toolbarItem14.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem14.Name = Resources.StringTable.GetString5783();
             toolbarItem14.Size = new System.Drawing.Size(23, 20);
@@ -2024,7 +2024,7 @@ namespace Explorer
             // toolbarItem15
             // 
             toolbarItem15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem15.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage102();
+            toolbarItem15.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage102();
             toolbarItem15.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem15.Name = Resources.StringTable.GetString5786();
             toolbarItem15.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2036,7 +2036,7 @@ namespace Explorer
             // toolbarItem16
             // 
             toolbarItem16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem16.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage231();
+            toolbarItem16.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage231();
             toolbarItem16.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem16.Name = Resources.StringTable.GetString2576();
             toolbarItem16.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2048,7 +2048,7 @@ namespace Explorer
             // toolbarItem17
             // 
             toolbarItem17.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem17.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage80();
+            toolbarItem17.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage080();
             toolbarItem17.ImageTransparentColor = System.Drawing.Color.Magenta;
             toolbarItem17.Name = Resources.StringTable.GetString1702();
             toolbarItem17.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2062,7 +2062,7 @@ namespace Explorer
             // 
             toolbarItem18.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem18.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem18.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage171();
+            toolbarItem18.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage171();
             toolbarItem18.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem18.Name = Resources.StringTable.GetString5788();
             toolbarItem18.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2075,7 +2075,7 @@ namespace Explorer
             // 
             toolbarItem20.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem20.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem20.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage286();
+            toolbarItem20.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage286();
             toolbarItem20.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem20.Name = Resources.StringTable.GetString5790();
             toolbarItem20.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2088,7 +2088,7 @@ namespace Explorer
             // 
             toolbarItem22.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem22.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolbarItem22.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage324();
+            toolbarItem22.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage324();
             toolbarItem22.ImageTransparentColor = System.Drawing.Color.Magenta;
             toolbarItem22.Name = Resources.StringTable.GetString5793();
             toolbarItem22.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2102,7 +2102,7 @@ namespace Explorer
             toolbarItem23.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem23.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem23.Enabled = false;
-            toolbarItem23.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage166();
+            toolbarItem23.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage166();
             toolbarItem23.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem23.Name = Resources.StringTable.GetString5796();
             toolbarItem23.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2116,7 +2116,7 @@ namespace Explorer
             toolbarItem24.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem24.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem24.Enabled = false;
-            toolbarItem24.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage304();
+            toolbarItem24.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage304();
             toolbarItem24.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem24.Name = Resources.StringTable.GetString5798();
             toolbarItem24.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2129,7 +2129,7 @@ namespace Explorer
             toolbarItem25.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem25.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem25.Enabled = false;
-            toolbarItem25.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage175();
+            toolbarItem25.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage175();
             toolbarItem25.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem25.Name = Resources.StringTable.GetString5800();
             toolbarItem25.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2142,7 +2142,7 @@ namespace Explorer
             toolbarItem26.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem26.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem26.Enabled = false;
-            toolbarItem26.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage180();
+            toolbarItem26.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage180();
             toolbarItem26.ImageTransparentColor = System.Drawing.Color.Black;
             toolbarItem26.Name = Resources.StringTable.GetString5802();
             toolbarItem26.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2156,7 +2156,7 @@ namespace Explorer
             toolbarItem27.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem27.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem27.Enabled = false;
-            toolbarItem27.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage184();
+            toolbarItem27.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage184();
             toolbarItem27.ImageTransparentColor = System.Drawing.Color.Black;
             toolbarItem27.Name = Resources.StringTable.GetString5804();
             toolbarItem27.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2170,7 +2170,7 @@ namespace Explorer
             toolbarItem28.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem28.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem28.Enabled = false;
-            toolbarItem28.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage177();
+            toolbarItem28.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage177();
             toolbarItem28.ImageTransparentColor = System.Drawing.Color.Black;
             toolbarItem28.Name = Resources.StringTable.GetString5806();
             toolbarItem28.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2183,7 +2183,7 @@ namespace Explorer
             toolbarItem29.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem29.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem29.Enabled = false;
-            toolbarItem29.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage174();
+            toolbarItem29.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage174();
             toolbarItem29.ImageTransparentColor = System.Drawing.Color.Black;
             toolbarItem29.Name = Resources.StringTable.GetString5808();
             toolbarItem29.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2196,7 +2196,7 @@ namespace Explorer
             toolbarItem30.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem30.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem30.Enabled = false;
-            toolbarItem30.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage178();
+            toolbarItem30.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage178();
             toolbarItem30.ImageTransparentColor = System.Drawing.Color.Black;
             toolbarItem30.Name = Resources.StringTable.GetString5810();
             toolbarItem30.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2210,7 +2210,7 @@ namespace Explorer
             toolbarItem31.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem31.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem31.Enabled = false;
-            toolbarItem31.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage182();
+            toolbarItem31.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage182();
             toolbarItem31.ImageTransparentColor = System.Drawing.Color.Black;
             toolbarItem31.Name = Resources.StringTable.GetString5811();
             toolbarItem31.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2225,7 +2225,7 @@ namespace Explorer
             toolbarItem32.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             toolbarItem32.DropDown = dropDown9;
             toolbarItem32.Enabled = false;
-            toolbarItem32.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage196();
+            toolbarItem32.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage196();
             toolbarItem32.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem32.Name = Resources.StringTable.GetString5812();
             toolbarItem32.Size = new System.Drawing.Size(32, 20);
@@ -2263,7 +2263,7 @@ namespace Explorer
             toolbarItem33.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem33.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem33.Enabled = false;
-            toolbarItem33.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage196();
+            toolbarItem33.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage196();
             toolbarItem33.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem33.Name = Resources.StringTable.GetString5816();
             toolbarItem33.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2284,11 +2284,11 @@ namespace Explorer
             // toolbarItem34
             // 
             toolbarItem34.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            toolbarItem34.SetAutoSize(false);
+            toolbarItem34.AutoToolTip = false;
             toolbarItem34.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem34.DropDown = dropDown10;
             toolbarItem34.Enabled = false;
-            toolbarItem34.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage185();
+            toolbarItem34.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage185();
             toolbarItem34.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem34.Name = Resources.StringTable.GetString5818();
             toolbarItem34.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
@@ -2326,7 +2326,7 @@ namespace Explorer
             toolbarItem35.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem35.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem35.Enabled = false;
-            toolbarItem35.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage185();
+            toolbarItem35.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage185();
             toolbarItem35.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem35.Name = Resources.StringTable.GetString5824();
             toolbarItem35.Size = new System.Drawing.Size(23, 20);
@@ -2339,7 +2339,7 @@ namespace Explorer
             toolbarItem36.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolbarItem36.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             toolbarItem36.Enabled = false;
-            toolbarItem36.Image = (System.Drawing.Image)App.FileTree.IconResources.GetImage306();
+            toolbarItem36.Image = (System.Drawing.Image)App.FileTree.IconResources.ResourceImage306();
             toolbarItem36.ImageTransparentColor = System.Drawing.Color.Silver;
             toolbarItem36.Name = Resources.StringTable.GetString5825();
             toolbarItem36.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;

@@ -476,7 +476,7 @@ namespace Explorer
                 // IsActive holds the action value only while LoadNode runs, and is set to true
                 // once the load has finished.
                 fenbeTix.fenbeTix.ItemCatalog.IsActive = action;
-                ((DockForm)fenbeTix.fenbeTix.ItemCatalog).ParentHost.ShowContent(((DockForm)fenbeTix.fenbeTix.ItemCatalog).Content);
+                ((DockForm)fenbeTix.fenbeTix.ItemCatalog).ParentHost.ActivateTab(((DockForm)fenbeTix.fenbeTix.ItemCatalog).Content);
                 fenbeTix.fenbeTix.ItemCatalog.LoadNode(isSampling, myTreeNode, currentNode, initialize, action);
                 fenbeTix.fenbeTix.ItemCatalog.StartNode = myTreeNode;
                 fenbeTix.fenbeTix.ItemCatalog.TargetNode = currentNode;
@@ -537,7 +537,7 @@ namespace Explorer
             ItemList.ListViewItemSorter = Sorter;
             if (reversed)
             {
-                Sorter.SetColumnReversed(column);
+                Sorter.ChangeSortColumn(column);
             }
             else
             {
@@ -785,9 +785,9 @@ namespace Explorer
             {
                 ItemList.Columns[i].Text = ColumnTitles[i];
             }
-            if (Sorter.Column != 10)
+            if (Sorter.SortColumn != 10)
             {
-                ItemList.Columns[Sorter.Column].Text = (Sorter.Order == System.Windows.Forms.SortOrder.Descending ? Resources.StringTable.SortDescendingMark() : Resources.StringTable.SortAscendingMark()) + (ItemList.Columns[Sorter.Column].Text);
+                ItemList.Columns[Sorter.SortColumn].Text = (Sorter.Order == System.Windows.Forms.SortOrder.Descending ? Resources.StringTable.SortDescendingMark() : Resources.StringTable.SortAscendingMark()) + (ItemList.Columns[Sorter.SortColumn].Text);
             }
         }
 
@@ -897,8 +897,8 @@ namespace Explorer
                         fenbeTix.fenbeTix.LogMessage(0, true, Resources.StringTable.ClipboardClearError() + ex.Message);
                         fenbeTix.fenbeTix.LogMessage(0, false, ex.StackTrace);
                     }
-                    fenbeTix.fenbeTix.TransferManager.Reset();
-                    fenbeTix.fenbeTix.TransferManager.IsCutPending = false;
+                    fenbeTix.fenbeTix.cqn.Reset();
+                    fenbeTix.fenbeTix.cqn.IsCutPending = false;
                 }
             }
         }

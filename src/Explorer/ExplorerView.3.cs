@@ -60,7 +60,7 @@ namespace Explorer
 					{
 						pathName = NodeListForm.A(((TreeItem)treeNode2.Tag).Context.gvy, ((TreeItem)treeNode2.Tag).Context.gvw);
 					}
-					DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.cnd, treeNode2, StringTable.aZn(), treeNode, ((TreeItem)treeNode2.Tag).Context.gvy, ad ? 0 : -1, num, true, false, true, true, true, af, ac.Count != 1, true, ref ar, ref alwaysYes, new List<object>());
+					DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode2, StringTable.aZn(), treeNode, ((TreeItem)treeNode2.Tag).Context.gvy, ad ? 0 : -1, num, true, false, true, true, true, af, ac.Count != 1, true, ref ar, ref alwaysYes, new List<object>());
 					// Cancel in the dialog stops the whole batch; items already handled stay
 					// changed and later ones are skipped.
 					if (dialogResult == DialogResult.Cancel)
@@ -122,7 +122,7 @@ namespace Explorer
 				{
 					pathName = NodeListForm.A(((TreeItem)treeNode.Tag).Context.gvy, ((TreeItem)treeNode.Tag).Context.gvw);
 				}
-				DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.cnd, treeNode, StringTable.aZn(), ad, ((TreeItem)treeNode.Tag).Context.gvy, ae ? 0 : -1, 0, true, false, true, true, true, ag, false, true, ref ak, ref alwaysYes, new List<object>());
+				DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode, StringTable.aZn(), ad, ((TreeItem)treeNode.Tag).Context.gvy, ae ? 0 : -1, 0, true, false, true, true, true, ag, false, true, ref ak, ref alwaysYes, new List<object>());
 				if (dialogResult == DialogResult.Cancel)
 				{
 					return;
@@ -182,29 +182,29 @@ namespace Explorer
 		public void CopyOrShareSelection()
 		{
 			ExportOptionsForm n = new ExportOptionsForm();
-			n.ShowInTaskbar = fenbeTix.fenbeTix.crq;
+			n.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
 			n.ShowDialog();
 			if (n.DialogResult == DialogResult.OK)
 			{
 				// OK copies the listing to the clipboard, Yes hands the same text to coi.I, and
 				// any other result does nothing.
-				Clipboard.SetDataObject(new DataObject(DataFormats.Text, fenbeTix.fenbeTix.cnd.A(fenbeTix.fenbeTix.cqt.euy, fenbeTix.fenbeTix.cqt.@as, fenbeTix.fenbeTix.cqt.aT, fenbeTix.fenbeTix.cqt.at)), false);
+				Clipboard.SetDataObject(new DataObject(DataFormats.Text, fenbeTix.fenbeTix.ItemCatalog.A(fenbeTix.fenbeTix.ExtensionRegistry.euy, fenbeTix.fenbeTix.ExtensionRegistry.@as, fenbeTix.fenbeTix.ExtensionRegistry.aT, fenbeTix.fenbeTix.ExtensionRegistry.at)), false);
 			}
 			else if (n.DialogResult == DialogResult.Yes)
 			{
-				fenbeTix.fenbeTix.coi.I(fenbeTix.fenbeTix.cnd.A(fenbeTix.fenbeTix.cqt.euy, fenbeTix.fenbeTix.cqt.@as, fenbeTix.fenbeTix.cqt.aT, fenbeTix.fenbeTix.cqt.at));
+				fenbeTix.fenbeTix.UiStyle.I(fenbeTix.fenbeTix.ItemCatalog.A(fenbeTix.fenbeTix.ExtensionRegistry.euy, fenbeTix.fenbeTix.ExtensionRegistry.@as, fenbeTix.fenbeTix.ExtensionRegistry.aT, fenbeTix.fenbeTix.ExtensionRegistry.at));
 			}
 			n.Dispose();
 		}
 
 		public DialogResult ChooseSelectionAction(List<TreeNode> ac)
 		{
-			return fenbeTix.fenbeTix.ShowModalChoice(2, ac, fenbeTix.fenbeTix.cqt.eop ? 0 : -1, false, null, StringTable.qI(), StringTable.qi(), false, null, null, 0);
+			return fenbeTix.fenbeTix.ShowModalChoice(2, ac, fenbeTix.fenbeTix.ExtensionRegistry.eop ? 0 : -1, false, null, StringTable.qI(), StringTable.qi(), false, null, null, 0);
 		}
 
 		public DialogResult ShowConflictDialog(List<TreeNode> ac, List<string> ad, Dictionary<TreeNode, TimestampCache> ae)
 		{
-			return fenbeTix.fenbeTix.ShowModalChoice(3, ac, fenbeTix.fenbeTix.cqt.eop ? 0 : -1, false, ad, StringTable.Wg(), StringTable.aZO(), false, ae, null, 0);
+			return fenbeTix.fenbeTix.ShowModalChoice(3, ac, fenbeTix.fenbeTix.ExtensionRegistry.eop ? 0 : -1, false, ad, StringTable.Wg(), StringTable.aZO(), false, ae, null, 0);
 		}
 
 		/// <summary>
@@ -534,7 +534,7 @@ namespace Explorer
 			if (this.ItemList.SelectedItems.Count != 0)
 			{
 				fenbeTix.fenbeTix.cnp.A(nodes.Count != 0, false, false, nodes);
-				fenbeTix.fenbeTix.coi.cwq.Text += this.ItemList.SelectedItems.Count.ToString() + StringTable.aZo();
+				fenbeTix.fenbeTix.UiStyle.cwq.Text += this.ItemList.SelectedItems.Count.ToString() + StringTable.aZo();
 				// All four fields point at the first selected node so later navigation starts from
 				// it.
 				fenbeTix.fenbeTix.coz = fenbeTix.fenbeTix.cpa = this.NextNode = this.lastSelectedNode = (TreeNode)this.ItemList.SelectedItems[0].Tag;
@@ -599,13 +599,13 @@ namespace Explorer
 					}
 					if (this.ViewMode == 4)
 					{
-						this.BoundItems = new ShellUtils.ImeAwareTextBox(this.ItemList, this.ItemList.ImeMode, fenbeTix.fenbeTix.cqt.erl, ac, ac.Text, ac.Index, ac.Bounds.Width + 7, 
+						this.BoundItems = new ShellUtils.ImeAwareTextBox(this.ItemList, this.ItemList.ImeMode, fenbeTix.fenbeTix.ExtensionRegistry.erl, ac, ac.Text, ac.Index, ac.Bounds.Width + 7, 
 							ac.Bounds.Height - this.ItemList.LargeImageList.ImageSize.Height + 2, ac.Bounds.Left - 4, ac.Bounds.Top + this.ItemList.LargeImageList.ImageSize.Height + 2)
 						{
 							TextAlign = HorizontalAlignment.Center,
 							WordWrap = true,
 							Multiline = true,
-							Font = new Font(ac.Font.FontFamily, fenbeTix.fenbeTix.cov[0], (((TreeNode)ac.Tag).NodeFont != null) ? ((TreeNode)ac.Tag).NodeFont.Style : FontStyle.Regular)
+							Font = new Font(ac.Font.FontFamily, fenbeTix.fenbeTix.FontSizes[0], (((TreeNode)ac.Tag).NodeFont != null) ? ((TreeNode)ac.Tag).NodeFont.Style : FontStyle.Regular)
 						};
 					}
 					else
@@ -641,9 +641,9 @@ namespace Explorer
 							float width = (this.ViewMode != 2) ? (float)(ac.ListView.Columns[0].Width - num) : measureText.Width;
 							if (!ad || num < ae && (float)num + width > (float)ae && ac.Bounds.Top < af && ac.Bounds.Top + 20 > af)
 							{
-								fenbeTix.fenbeTix.coi.A(true, false);
+								fenbeTix.fenbeTix.UiStyle.A(true, false);
 							}
-							this.BoundItems = new ShellUtils.ImeAwareTextBox(this.ItemList, this.ItemList.ImeMode, fenbeTix.fenbeTix.cqt.erl, ac, ac.Text, ac.Index, (int)measureText.Width + 6, 20, num + x, ac.Bounds.Top + y)
+							this.BoundItems = new ShellUtils.ImeAwareTextBox(this.ItemList, this.ItemList.ImeMode, fenbeTix.fenbeTix.ExtensionRegistry.erl, ac, ac.Text, ac.Index, (int)measureText.Width + 6, 20, num + x, ac.Bounds.Top + y)
 							{
 								TextAlign = HorizontalAlignment.Left,
 								Font = ac.Font
@@ -651,13 +651,13 @@ namespace Explorer
 						}
 					}
 					NodeHelper tColumnSettings = NodeHelper.g(fenbeTix.fenbeTix.cpg);
-					tColumnSettings.grf = new ActionContext(StringTable.aZP(), tColumnSettings.gpe, fenbeTix.fenbeTix.cqt.eqh != 0, (TreeNode)this.ItemList.Items[ac.Index].Tag);
+					tColumnSettings.grf = new ActionContext(StringTable.aZP(), tColumnSettings.gpe, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, (TreeNode)this.ItemList.Items[ac.Index].Tag);
 					// editingNode, con and hha are set only after the text box is built, so a
 					// failure while building leaves the list not in edit mode; the catch below
 					// also clears editingNode.
 					this.editingNode = (TreeNode)this.ItemList.Items[ac.Index].Tag;
 					fenbeTix.fenbeTix.con = true;
-					this.ItemList.hha = true;
+					this.ItemList.IsEditing = true;
 					this.BoundItems.AddImeHandler(new ShellUtils.ImeAwareTextBox.ImeTextHandler(this.HandleItemLayout));
 					this.BoundItems.Show();
 					this.BoundItems.Focus();
@@ -700,7 +700,7 @@ namespace Explorer
 							this.ItemList.Items[ae].Font = treeNode.NodeFont;
 							treeNode.Text = ad;
 							ac.gpe |= 1;
-							fenbeTix.fenbeTix.coi.A(this.CurrentNode, treeNode);
+							fenbeTix.fenbeTix.UiStyle.A(this.CurrentNode, treeNode);
 							fenbeTix.fenbeTix.CloseAllWindows();
 							ac.grf.A(StringTable.aZP(), ac.gpe, false, treeNode);
 							ac.A(ac.grf.A(ac.gpe, false));
@@ -708,7 +708,7 @@ namespace Explorer
 						return true;
 					}
 					MessageDialog p = new MessageDialog(StringTable.aKO(), StringTable.GetString0(), StringTable.aKo(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
-					p.ShowInTaskbar = fenbeTix.fenbeTix.crq;
+					p.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
 					p.ShowDialog();
 					p.Dispose();
 				}
@@ -830,7 +830,7 @@ namespace Explorer
 							return treeNode2;
 						}
 					}
-					else if (treeNode == null && fenbeTix.fenbeTix.cqt.C(Path.GetExtension(((TreeItem)((TreeNode)listViewItem.Tag).Tag).FullPath).ToLower()) != null)
+					else if (treeNode == null && fenbeTix.fenbeTix.ExtensionRegistry.C(Path.GetExtension(((TreeItem)((TreeNode)listViewItem.Tag).Tag).FullPath).ToLower()) != null)
 					{
 						treeNode = (TreeNode)listViewItem.Tag;
 						if (!ad)
@@ -887,7 +887,7 @@ namespace Explorer
 				ListViewItem item = (ListViewItem)obj;
 				// The extension plus the ff separator is searched in exb plus ff, so a short
 				// extension cannot match part of a longer one.
-				if (!NodeHelper.P((TreeNode)item.Tag) && ((TreeItem)((TreeNode)item.Tag).Tag).FullPath != StringTable.GetString0() && (fenbeTix.fenbeTix.cqt.exb + StringTable.ff()).IndexOf(Path.GetExtension(((TreeItem)((TreeNode)item.Tag).Tag).FullPath) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1)
+				if (!NodeHelper.P((TreeNode)item.Tag) && ((TreeItem)((TreeNode)item.Tag).Tag).FullPath != StringTable.GetString0() && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(((TreeItem)((TreeNode)item.Tag).Tag).FullPath) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1)
 				{
 					list.Add(item);
 				}

@@ -38,7 +38,7 @@ namespace Explorer
                 {
                     // This check has its own try so that any failure leaves dimmed false and
                     // painting carries on undimmed.
-                    dimmed = fenbeTix.fenbeTix.SearchSession != null && fenbeTix.fenbeTix.SearchSession.IsFiltering && fenbeTix.fenbeTix.SearchSession.MatchedNodes.Contains(args.Item.Tag) && NodeHelper.IsHiddenMatch((TreeNode)args.Item.Tag);
+                    dimmed = fenbeTix.fenbeTix.cno != null && fenbeTix.fenbeTix.cno.IsFiltering && fenbeTix.fenbeTix.cno.MatchedNodes.Contains(args.Item.Tag) && NodeHelper.IsHiddenMatch((TreeNode)args.Item.Tag);
                 }
                 catch { }
                 try
@@ -252,7 +252,7 @@ namespace Explorer
                         // or two threads can deadlock.
                         lock (BrowserForm.PageIndex)
                         {
-                            lock (fenbeTix.fenbeTix.ThumbnailCache)
+                            lock (fenbeTix.fenbeTix.thumbnailCache)
                             {
                                 // Cache keys are lower-cased paths. A page-index image is reused
                                 // only when its width already equals thumbSize, so no rescale is
@@ -285,7 +285,7 @@ namespace Explorer
                                     // down.
                                     if ((fileItem = fenbeTix.fenbeTix.ExtensionRegistry.Find(Path.GetExtension(imagePath).ToLower())) != null)
                                     {
-                                        ImageSource stored = fenbeTix.fenbeTix.ThumbnailCache[imagePath.ToLower()] as ImageSource;
+                                        ImageSource stored = fenbeTix.fenbeTix.thumbnailCache[imagePath.ToLower()] as ImageSource;
                                         if (stored != null)
                                         {
                                             try
@@ -305,7 +305,7 @@ namespace Explorer
                                             try
                                             {
                                                 string loadError;
-                                                if ((loaded = ShellUtils.LoadImage(fenbeTix.fenbeTix.ArchiveHandler, fileItem, imagePath, archiveEntry, out loadError)) != null)
+                                                if ((loaded = ShellUtils.LoadImage(fenbeTix.fenbeTix.cnw, fileItem, imagePath, archiveEntry, out loadError)) != null)
                                                 {
                                                     // The full loaded image is stored at the cache
                                                     // dimensions first. Only the displayed copy is then
@@ -339,7 +339,7 @@ namespace Explorer
                                         // thumbSize is refitted.
                                         if (image == null)
                                         {
-                                            ImageSource fallback = fenbeTix.fenbeTix.ThumbnailCache[imagePath.ToLower()] as ImageSource;
+                                            ImageSource fallback = fenbeTix.fenbeTix.thumbnailCache[imagePath.ToLower()] as ImageSource;
                                             if (fallback != null)
                                             {
                                                 image = new Bitmap(fallback.SourceStream);
@@ -355,7 +355,7 @@ namespace Explorer
                                     // could match the start of a longer one in the list.
                                     if (image == null && (fenbeTix.fenbeTix.ExtensionRegistry.VideoExtensions + StringTable.GetListSeparator()).IndexOf(Path.GetExtension(imagePath) + StringTable.GetListSeparator(), StringComparison.OrdinalIgnoreCase) != -1)
                                     {
-                                        ImageSource pending = fenbeTix.fenbeTix.ThumbnailCache[imagePath.ToLower()] as ImageSource;
+                                        ImageSource pending = fenbeTix.fenbeTix.thumbnailCache[imagePath.ToLower()] as ImageSource;
                                         if (pending != null)
                                         {
                                             image = new Bitmap(pending.SourceStream);
@@ -453,7 +453,7 @@ namespace Explorer
                     // at 0.
                     if (((TreeNode)args.Item.Tag).ImageIndex != -1)
                     {
-                        Image categoryIcon = fenbeTix.fenbeTix.IconCache.GetImage(((TreeNode)args.Item.Tag).ImageIndex);
+                        Image categoryIcon = fenbeTix.fenbeTix.IconLookup.GetImage(((TreeNode)args.Item.Tag).ImageIndex);
                         if (fenbeTix.fenbeTix.ExtensionRegistry.ShowOverlayIcons)
                         {
                             categoryIcon = fenbeTix.fenbeTix.ApplyOverlays(categoryIcon
@@ -541,7 +541,7 @@ namespace Explorer
                             // itself gets a distinct icon from one that points elsewhere.
                             if (listForm == null || listForm.Mode != 6 || !NodeHelper.IsCollectionRoot(listForm.RootNode))
                             {
-                                linkImage = fenbeTix.fenbeTix.IconCache.GetImage(linkIcon);
+                                linkImage = fenbeTix.fenbeTix.IconLookup.GetImage(linkIcon);
                             }
                             else if (!((TreeItem)((TreeNode)args.Item.Tag).Tag).FullPath.Equals(source.FullPath, StringComparison.OrdinalIgnoreCase))
                             {
@@ -586,7 +586,7 @@ namespace Explorer
                     if (volumeIcon != 0)
                     {
                         // A source with children shows a group icon instead of the volume icon.
-                        using (Image icon = source.Context.Children.Count != 0 ? IconResources.GetGroupIcon() : fenbeTix.fenbeTix.IconCache.GetImage(volumeIcon))
+                        using (Image icon = source.Context.Children.Count != 0 ? IconResources.GetGroupIcon() : fenbeTix.fenbeTix.IconLookup.GetImage(volumeIcon))
                         {
                             if (args.Item.Selected || !listView.Enabled)
                             {
@@ -609,7 +609,7 @@ namespace Explorer
                     }
                     if (metaIcon != 0)
                     {
-                        using (Image icon = fenbeTix.fenbeTix.IconCache.GetImage(metaIcon))
+                        using (Image icon = fenbeTix.fenbeTix.IconLookup.GetImage(metaIcon))
                         {
                             if (args.Item.Selected || !listView.Enabled)
                             {
@@ -654,7 +654,7 @@ namespace Explorer
                     }
                     if (statusIcon != 0)
                     {
-                        using (Image icon = fenbeTix.fenbeTix.IconCache.GetImage(statusIcon))
+                        using (Image icon = fenbeTix.fenbeTix.IconLookup.GetImage(statusIcon))
                         {
                             if (args.Item.Selected || !listView.Enabled)
                             {

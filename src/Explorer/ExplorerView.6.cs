@@ -31,10 +31,10 @@ namespace Explorer
                 // entries (indexes 5 to 11) are shown for an internal drag.
                 bool af = (((TreeItem)CurrentNode.Tag).Created & 4) != 0;
                 //如果drop是在ListView拖拽
-                if (fenbeTix.fenbeTix.DragSource.Items.Count != 0 && fenbeTix.fenbeTix.IsInternalDrag)
+                if (fenbeTix.fenbeTix.cqo.Items.Count != 0 && fenbeTix.fenbeTix.IsInternalDrag)
                 {
                     //自定义格式
-                    if (fenbeTix.fenbeTix.DragSource.Items[0].GetType() == typeof(TreeNode))
+                    if (fenbeTix.fenbeTix.cqo.Items[0].GetType() == typeof(TreeNode))
                     {
                         //强制设置
                         //------------------------------
@@ -60,19 +60,19 @@ namespace Explorer
                             // Descending inserts at index 0; any other direction uses -1, which
                             // appends. The first visible item, or null on an empty list, becomes
                             // the target.
-                            if (Sorter.GetSortMode() == 1)
+                            if (Sorter.GetGroupIndex() == 1)
                             { //选择文件相同的排序方式
-                                fenbeTix.fenbeTix.DropIndex = Sorter.SortDirection == SortOrder.Descending ? 0 : -1;
+                                fenbeTix.fenbeTix.DropIndex = Sorter.Order == SortOrder.Descending ? 0 : -1;
                                 fenbeTix.fenbeTix.DropTargetItem = ItemList.Items.Count != 0 ? ItemList.Items[0] : null;
                             }
                             else
                             {
                                 // With no target row and no sort mode 1, the NewItemsFirst setting
                                 // chooses between the head (0) and the end (-1).
-                                fenbeTix.fenbeTix.DropIndex = fenbeTix.fenbeTix.Settings.NewItemsFirst ? 0 : -1;
+                                fenbeTix.fenbeTix.DropIndex = fenbeTix.fenbeTix.ExtensionRegistry.NewItemsFirst ? 0 : -1;
                             }
                         }
-                        if (!fenbeTix.fenbeTix.DragSource.UseDefaultDrop)
+                        if (!fenbeTix.fenbeTix.cqo.UseDefaultDrop)
                         {
                             // Both default to copy-only and are overwritten by one of the two
                             // branches below.
@@ -87,45 +87,45 @@ namespace Explorer
                                 ag = fenbeTix.fenbeTix.AllowCopy;
                                 ah = fenbeTix.fenbeTix.AllowMove;
                             }
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[0].Enabled = ag;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[0].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[1].Enabled = ah;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[1].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[3].Enabled = fenbeTix.fenbeTix.AllowLink;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[3].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[4].Enabled = fenbeTix.fenbeTix.AllowLink;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[4].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Enabled = ag;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Enabled = ah;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Enabled = fenbeTix.fenbeTix.AllowLink;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Enabled = fenbeTix.fenbeTix.AllowLink;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Tag = ac;
 
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[5].Visible = af;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[6].Visible = af;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[6].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[7].Visible = af;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[7].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[8].Visible = af;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[8].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[9].Visible = af;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[9].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[10].Visible = af;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[5].Visible = af;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[6].Visible = af;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[6].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[7].Visible = af;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[7].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[8].Visible = af;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[8].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[9].Visible = af;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[9].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Visible = af;
                             // Entries 10 and 11 need the Created bit, CheckDropOptions and the
                             // matching copy or move permission. Being visible is not enough for
                             // them to be enabled.
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[10].Enabled = af && fenbeTix.fenbeTix.CheckDropOptions && fenbeTix.fenbeTix.AllowCopy;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[10].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[11].Visible = af;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[11].Enabled = af && fenbeTix.fenbeTix.CheckDropOptions && fenbeTix.fenbeTix.AllowMove;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[11].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Enabled = af && fenbeTix.fenbeTix.CheckDropOptions && fenbeTix.fenbeTix.AllowCopy;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Visible = af;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Enabled = af && fenbeTix.fenbeTix.CheckDropOptions && fenbeTix.fenbeTix.AllowMove;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Tag = ac;
                             // The menu is shown 2 pixels off the drop point, and the method
                             // returns while the Drop fields are still set. Lines 191 and 192 are
                             // skipped, so DropTargetItem and DropTargetNode stay in place for the
                             // menu item handlers. The finally block still turns events back on.
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Show(ad.X + 2, ad.Y + 2);
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Show(ad.X + 2, ad.Y + 2);
                             ItemList.Refresh();
                             return;
                         }
                         else
                         {
-                            fenbeTix.fenbeTix.MainUi.ExecuteDefaultDrop(ac, ad);
+                            fenbeTix.fenbeTix.UiStyle.ExecuteDefaultDrop(ac, ad);
                         }
                     }
                 }
@@ -143,36 +143,36 @@ namespace Explorer
                         fenbeTix.fenbeTix.DropIsCut = false;
                         fenbeTix.fenbeTix.DropIsLink = false;
                         fenbeTix.fenbeTix.DropIsPending = true;
-                        fenbeTix.fenbeTix.DropIndex = fenbeTix.fenbeTix.Settings.NewItemsFirst ? 0 : -1;
+                        fenbeTix.fenbeTix.DropIndex = fenbeTix.fenbeTix.ExtensionRegistry.NewItemsFirst ? 0 : -1;
                         fenbeTix.fenbeTix.DropData = ad.Data;
                         // Menu mode 1 offers only the first entry for outside files, gated by
                         // AllowMove, plus the link entries. Entry 1 is always disabled and entries
                         // 5 to 11 are hidden.
                         if (fenbeTix.fenbeTix.DropMenuMode == 1)
                         {
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[0].Enabled = fenbeTix.fenbeTix.AllowMove;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[0].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[1].Enabled = false;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[1].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Enabled = fenbeTix.fenbeTix.AllowMove;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Enabled = false;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Tag = ac;
 
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[3].Enabled = fenbeTix.fenbeTix.AllowLink;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[3].Tag = ac;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[4].Enabled = fenbeTix.fenbeTix.AllowLink;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[4].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Enabled = fenbeTix.fenbeTix.AllowLink;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Tag = ac;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Enabled = fenbeTix.fenbeTix.AllowLink;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Tag = ac;
 
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[5].Visible = false;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[6].Visible = false;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[7].Visible = false;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[8].Visible = false;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[9].Visible = false;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[10].Visible = false;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Items[11].Visible = false;
-                            fenbeTix.fenbeTix.MainUi.DropMenu.Show(ad.X, ad.Y);
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[5].Visible = false;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[6].Visible = false;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[7].Visible = false;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[8].Visible = false;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[9].Visible = false;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Visible = false;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Visible = false;
+                            fenbeTix.fenbeTix.UiStyle.DropMenu.Show(ad.X, ad.Y);
                             return;
                         }
                         else
                         {
-                            fenbeTix.fenbeTix.MainUi.ExecuteDefaultDrop(ac, ad);
+                            fenbeTix.fenbeTix.UiStyle.ExecuteDefaultDrop(ac, ad);
                             // After a default drop of outside files, the drag flag that
                             // HandleDragOver2 set is cleared.
                             fenbeTix.fenbeTix.IsInternalDrag = false;
@@ -202,7 +202,7 @@ namespace Explorer
             fenbeTix.fenbeTix.IsInternalDrag = true;
             fenbeTix.fenbeTix.DropTargetItem = null;
             //强制释放ListView的事件
-            if (fenbeTix.fenbeTix.DragSource.Items.Count != 0)
+            if (fenbeTix.fenbeTix.cqo.Items.Count != 0)
             {
                 // The drop marker is reset with true in every view mode except mode 2.
                 ItemList.ResetDropMarker(!(ViewMode == 2));
@@ -263,14 +263,14 @@ namespace Explorer
                         NodeHelper ai = NodeHelper.FromNode(CurrentNode);
                         ai.PendingAction = new ActionContext(
                             StringTable.RenameActionName(), ai.ChangeFlags,
-                            fenbeTix.fenbeTix.Settings.RenameMode != 0,
+                            fenbeTix.fenbeTix.ExtensionRegistry.RenameMode != 0,
                             (TreeNode)ItemList.Items[ad.Item].Tag);
                     }
                     // Remembering the node lets a second BeginLabelEdit on the same node be
                     // cancelled by the check above.
                     editingNode = (TreeNode)ItemList.Items[ad.Item].Tag;
                     fenbeTix.fenbeTix.IsEditing = true;
-                    fenbeTix.fenbeTix.MainUi.UpdateCommands(true, false);
+                    fenbeTix.fenbeTix.UiStyle.UpdateCommands(true, false);
                 }
             }
             catch (Exception aj)
@@ -310,7 +310,7 @@ namespace Explorer
             // failure.
             editingNode = null;
             fenbeTix.fenbeTix.IsEditing = false;
-            fenbeTix.fenbeTix.MainUi.UpdateCommands(true, false);
+            fenbeTix.fenbeTix.UiStyle.UpdateCommands(true, false);
             fenbeTix.fenbeTix.EventsEnabled = true;
         }
         public void HandleClickDelay(object ac, EventArgs ad)
@@ -328,11 +328,11 @@ namespace Explorer
                     FirstItem = null;
                     this.OpenItems(new List<ListViewItem>() { ItemList.SelectedItems[0] }, false, StringTable.GetString0());
                     ItemList.Focus();
-                    fenbeTix.fenbeTix.ActiveView = this;
+                    fenbeTix.fenbeTix.TreeController = this;
                     // The selected item is used, falling back to the first item and then to null
                     // when the list is empty.
                     fenbeTix.fenbeTix.OpenItem(null, null, fenbeTix.fenbeTix.FocusedNode, ItemList.SelectedItems.Count != 0 ? ItemList.SelectedItems[0] : ItemList.Items.Count != 0 ? ItemList.Items[0] : null);
-                    fenbeTix.fenbeTix.MainUi.UpdateCommands(true, false);
+                    fenbeTix.fenbeTix.UiStyle.UpdateCommands(true, false);
                 }
             }
             fenbeTix.fenbeTix.EventsEnabled = true;
@@ -347,13 +347,13 @@ namespace Explorer
             {
                 ItemList.Refresh();
             }
-            fenbeTix.fenbeTix.MainUi.UpdateCommands(true, false);
+            fenbeTix.fenbeTix.UiStyle.UpdateCommands(true, false);
             fenbeTix.fenbeTix.EventsEnabled = true;
         }
         private void HandleMouseDown(object ac, MouseEventArgs ad)
         {
             fenbeTix.fenbeTix.EventsEnabled = false;
-            if (ad.Button == MouseButtons.Left || (ad.Button == MouseButtons.Right && fenbeTix.fenbeTix.Settings.RightClickSelect))
+            if (ad.Button == MouseButtons.Left || (ad.Button == MouseButtons.Right && fenbeTix.fenbeTix.ExtensionRegistry.RightClickSelect))
             {
                 ListView af = (ListView)ac;
                 // Outside view mode 4 the hit test uses x = 0, so a click anywhere along a row
@@ -428,20 +428,20 @@ namespace Explorer
                     else
                     {
                         FirstItem = null;
-                        fenbeTix.fenbeTix.MainUi.UpdateCommands(true, false);
+                        fenbeTix.fenbeTix.UiStyle.UpdateCommands(true, false);
                     }
                 }
                 else
                 {
                     FirstItem = null;
-                    fenbeTix.fenbeTix.MainUi.UpdateCommands(true, false);
+                    fenbeTix.fenbeTix.UiStyle.UpdateCommands(true, false);
                 }
             }
             else if (ad.Button == MouseButtons.Right)
             {
                 if (PendingItems == null || ItemList.SelectedItems.Count == 0)
                 {
-                    fenbeTix.fenbeTix.MainUi.UpdateCommands(true, false);
+                    fenbeTix.fenbeTix.UiStyle.UpdateCommands(true, false);
                 }
             }
             fenbeTix.fenbeTix.EventsEnabled = true;
@@ -454,9 +454,9 @@ namespace Explorer
             //AllListViewMouseHover
             fenbeTix.fenbeTix.EventsEnabled = false;
             // 50 is the value passed to each HideTip call throughout this file.
-            fenbeTix.fenbeTix.TextTip.HideTip(50);
-            fenbeTix.fenbeTix.PreviewTip.HideTip(50);
-            fenbeTix.fenbeTix.MainUi.PreviewPanel.Visible = false;
+            fenbeTix.fenbeTix.cnr.Dismiss(50);
+            fenbeTix.fenbeTix.cnq.Dismiss(50);
+            fenbeTix.fenbeTix.UiStyle.PreviewPanel.Visible = false;
             fenbeTix.fenbeTix.EventsEnabled = ae;
         }
         public void HandleMouseMove(object ac, MouseEventArgs ad)
@@ -517,16 +517,16 @@ namespace Explorer
                     NodeHelper.FromNode(CurrentNode).GetNodeDetails(CurrentNode, al, ref @as,
                         ref at, ref ap, ref aq,
                         ref ar, ref au, ref av, ref aw, ref ax, out az, out ba);
-                    fenbeTix.fenbeTix.MainUi.StatusLabel.Text =
+                    fenbeTix.fenbeTix.UiStyle.StatusLabel.Text =
                         (StringTable.StatusPathPrefix() + av +
                         StringTable.GetString21() + ax).Replace(StringTable.LineBreakText(), StringTable.LineBreakReplacement());
-                    fenbeTix.fenbeTix.MainUi.PreviewPanel.Visible = false;
+                    fenbeTix.fenbeTix.UiStyle.PreviewPanel.Visible = false;
                     bool bb = true;
                     // Previews are used in mode 0 or when simple tips are off. In that case an
                     // empty preview list falls back to the node itself when its Order is 1 and
                     // flag 0x400000000 is clear. The bb flag records whether the list came from
                     // the details.
-                    if (ViewMode == 0 || !fenbeTix.fenbeTix.Settings.SimpleTips)
+                    if (ViewMode == 0 || !fenbeTix.fenbeTix.ExtensionRegistry.SimpleTips)
                     {
                         if (ar.Count == 0)
                         {
@@ -561,42 +561,42 @@ namespace Explorer
                                 // Path text is dropped when path tips are off. For columns other
                                 // than the first, it is also dropped when sub-item tips are off or
                                 // sub-item paths are hidden.
-                                if (!fenbeTix.fenbeTix.Settings.ShowPathTips || bi != 0 && (!fenbeTix.fenbeTix.Settings.ShowSubItemTips || fenbeTix.fenbeTix.Settings.HideSubItemPaths))
+                                if (!fenbeTix.fenbeTix.ExtensionRegistry.ShowPathTips || bi != 0 && (!fenbeTix.fenbeTix.ExtensionRegistry.ShowSubItemTips || fenbeTix.fenbeTix.ExtensionRegistry.HideSubItemPaths))
                                 {
                                     at = @as = StringTable.GetString0();
                                 }
-                                if (!fenbeTix.fenbeTix.IsEditing && fenbeTix.fenbeTix.MainUi.TipMode != 0)
+                                if (!fenbeTix.fenbeTix.IsEditing && fenbeTix.fenbeTix.UiStyle.TipMode != 0)
                                 {
-                                    if (bi == 0 || fenbeTix.fenbeTix.Settings.ShowSubItemTips && !fenbeTix.fenbeTix.Settings.HideSubItemPreview)
+                                    if (bi == 0 || fenbeTix.fenbeTix.ExtensionRegistry.ShowSubItemTips && !fenbeTix.fenbeTix.ExtensionRegistry.HideSubItemPreview)
                                     {
-                                        fenbeTix.fenbeTix.PreviewTip.HideTip(50);
-                                        fenbeTix.fenbeTix.TextTip.TextColor = fenbeTix.fenbeTix.Settings.TipTextColor;
-                                        fenbeTix.fenbeTix.PreviewTip.FillColor = fenbeTix.fenbeTix.Settings.TipFillColor;
+                                        fenbeTix.fenbeTix.cnq.Dismiss(50);
+                                        fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+                                        fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
                                         // If there is nothing to preview, or ShowPreview reports
                                         // failure, the preview tip stays hidden.
                                         if (ar.Count == 0
-                                            || !fenbeTix.fenbeTix.PreviewTip.ShowPreview(CurrentNode, aj, ak,
-                                            fenbeTix.fenbeTix.Settings.TipDelay, true,
+                                            || !fenbeTix.fenbeTix.cnq.ShowNodes(CurrentNode, aj, ak,
+                                            fenbeTix.fenbeTix.ExtensionRegistry.TipDelay, true,
                                             bb, ap, true, false, aq, ah, ar, au,
-                                            ba, fenbeTix.fenbeTix.Settings.PreviewWidth,
-                                            fenbeTix.fenbeTix.Settings.PreviewHeight,
+                                            ba, fenbeTix.fenbeTix.ExtensionRegistry.PreviewWidth,
+                                            fenbeTix.fenbeTix.ExtensionRegistry.PreviewHeight,
                                             ref bc, ref bd, ref be, ref bf))
                                         {
-                                            fenbeTix.fenbeTix.PreviewTip.HideTip(50);
+                                            fenbeTix.fenbeTix.cnq.Dismiss(50);
                                         }
                                     }
                                     else
                                     {
-                                        fenbeTix.fenbeTix.PreviewTip.HideTip(50);
+                                        fenbeTix.fenbeTix.cnq.Dismiss(50);
                                     }
                                 }
                                 else
                                 {
-                                    fenbeTix.fenbeTix.PreviewTip.HideTip(50);
+                                    fenbeTix.fenbeTix.cnq.Dismiss(50);
                                 }
                                 //检查文件夹名是否大于栏宽,如果有,就显示其尽列的文件夹名称和我们自定义的文本
                                 //-------------------------------
-                                if (fenbeTix.fenbeTix.Settings.ShowTruncatedText && ViewMode != 2)
+                                if (fenbeTix.fenbeTix.ExtensionRegistry.ShowTruncatedText && ViewMode != 2)
                                 {
                                     //--------------------------
                                     using (Bitmap apw = new Bitmap(this.Width, ag.SmallImageList.ImageSize.Height))
@@ -625,9 +625,9 @@ namespace Explorer
                                             }
                                             else if (bg + bo + 2 < bh.Position)
                                             {
-                                                ColumnSorter.ColumnAlignment bp = Sorter.Alignments[bi];
-                                                if (bp == ColumnSorter.ColumnAlignment.Center ||
-                                                    bp == ColumnSorter.ColumnAlignment.Right)
+                                                ColumnSorter.ColumnAlignment bp = Sorter.SortKinds[bi];
+                                                if (bp == ColumnSorter.ColumnAlignment.Size ||
+                                                    bp == ColumnSorter.ColumnAlignment.Text)
                                                 {
                                                     bo += bh.Position - bg;
                                                 }
@@ -643,7 +643,7 @@ namespace Explorer
                                             // tip is shown.
                                             if (bj - bo + 4 < bn.Width)
                                             {
-                                                ay = (fenbeTix.fenbeTix.Settings.OmitColumnName ? StringTable.GetString0() : StringTable.ColumnNamePrefix() + ag.Columns[bi].Text + StringTable.ColumnNameSuffix()) + am.Text + StringTable.GetString178();
+                                                ay = (fenbeTix.fenbeTix.ExtensionRegistry.OmitColumnName ? StringTable.GetString0() : StringTable.ColumnNamePrefix() + ag.Columns[bi].Text + StringTable.ColumnNameSuffix()) + am.Text + StringTable.GetString178();
                                             }
                                         }
                                         // Only the hovered cell is measured; the loop stops here.
@@ -669,11 +669,11 @@ namespace Explorer
                         if (ay != StringTable.GetString0() || aw != StringTable.GetString0() || at != StringTable.GetString0())
                         {
                             //---------------------------------
-                            at = at.Replace(StringTable.TabCharacter(), new String(' ', fenbeTix.fenbeTix.Settings.TabSize));
-                            fenbeTix.fenbeTix.TextTip.HideTip(50);
-                            fenbeTix.fenbeTix.TextTip.TextColor = fenbeTix.fenbeTix.Settings.TipTextColor;
-                            fenbeTix.fenbeTix.TextTip.FillColor = fenbeTix.fenbeTix.Settings.TipFillColor;
-                            Bitmap bq = (Bitmap)fenbeTix.fenbeTix.IconCache.GetImageList().Images[al.ImageIndex];
+                            at = at.Replace(StringTable.TabCharacter(), new String(' ', fenbeTix.fenbeTix.ExtensionRegistry.TabSize));
+                            fenbeTix.fenbeTix.cnr.Dismiss(50);
+                            fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+                            fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
+                            Bitmap bq = (Bitmap)fenbeTix.fenbeTix.IconLookup.GetImageList().Images[al.ImageIndex];
                             // For shortcut files, the overlay is drawn onto the icon taken from
                             // the shared image list.
                             if (bq != null &&
@@ -681,40 +681,40 @@ namespace Explorer
                             {
                                 Graphics.FromImage(bq).DrawImage(IconResources.ShortcutOverlay(), 0, 0, IconResources.ShortcutOverlay().Width, IconResources.ShortcutOverlay().Height);
                             }
-                            if (fenbeTix.fenbeTix.TextTip.ShowText(aj, ak, fenbeTix.fenbeTix.Settings.TipDelay, fenbeTix.fenbeTix.Settings.TipMaxWidth, ay + (aw != StringTable.GetString0() ? StringTable.DetailSeparator() + aw : StringTable.GetString0()),
-                                fenbeTix.fenbeTix.Settings.HideTipIcon || (ay == StringTable.GetString0() && aw == StringTable.GetString0()) ? null : bq,
-                                @as, at, fenbeTix.fenbeTix.Settings.HideTipImage || at == StringTable.GetString0() ? null : az, ref bc, ref bd, ref be, ref bf)
+                            if (fenbeTix.fenbeTix.cnr.ShowSingle(aj, ak, fenbeTix.fenbeTix.ExtensionRegistry.TipDelay, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, ay + (aw != StringTable.GetString0() ? StringTable.DetailSeparator() + aw : StringTable.GetString0()),
+                                fenbeTix.fenbeTix.ExtensionRegistry.HideTipIcon || (ay == StringTable.GetString0() && aw == StringTable.GetString0()) ? null : bq,
+                                @as, at, fenbeTix.fenbeTix.ExtensionRegistry.HideTipImage || at == StringTable.GetString0() ? null : az, ref bc, ref bd, ref be, ref bf)
                                 )
                             {
                             }
                             else
                             {
-                                fenbeTix.fenbeTix.TextTip.HideTip(50);
+                                fenbeTix.fenbeTix.cnr.Dismiss(50);
                             }
                         }
                         else
                         {
-                            fenbeTix.fenbeTix.TextTip.HideTip(50);
+                            fenbeTix.fenbeTix.cnr.Dismiss(50);
                         }
                     }
                     else
                     {
-                        fenbeTix.fenbeTix.TextTip.HideTip(50);
+                        fenbeTix.fenbeTix.cnr.Dismiss(50);
                     }
                     //--------------------------------------------------------
                 }
             }
             else
             {
-                fenbeTix.fenbeTix.TextTip.HideTip(50);
+                fenbeTix.fenbeTix.cnr.Dismiss(50);
                 // Clearing HoverNode makes the next hover over any item rebuild its tip.
                 fenbeTix.fenbeTix.HoverNode = null;
-                fenbeTix.fenbeTix.PreviewTip.HideTip(50);
-                fenbeTix.fenbeTix.MainUi.StatusLabel.Text = StringTable.GetString107();
-                fenbeTix.fenbeTix.MainUi.PreviewPanel.Visible = false;
+                fenbeTix.fenbeTix.cnq.Dismiss(50);
+                fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = StringTable.GetString107();
+                fenbeTix.fenbeTix.UiStyle.PreviewPanel.Visible = false;
                 if (ag.SelectedIndices.Count != 0)
                 {
-                    fenbeTix.fenbeTix.MainUi.StatusLabel.Text += this.ItemList.SelectedItems.Count.ToString() + StringTable.SelectedCountSuffix();
+                    fenbeTix.fenbeTix.UiStyle.StatusLabel.Text += this.ItemList.SelectedItems.Count.ToString() + StringTable.SelectedCountSuffix();
                 }
             }
             fenbeTix.fenbeTix.EventsEnabled = ae;
@@ -728,14 +728,14 @@ namespace Explorer
             {
                 this.ToggleSort(ad.Column, false);
                 //---------------------------------------------------
-                if (fenbeTix.fenbeTix.Settings.KeepManualOrder && !InTreeMode)
+                if (fenbeTix.fenbeTix.ExtensionRegistry.KeepManualOrder && !InTreeMode)
                 {
                     // With manual order kept, the listing is refreshed unless the selection is a
                     // contiguous run of at least two items. For example, indexes 3 to 5 with 3
                     // selected give 5 - 3 = 2 = 3 - 1, so no refresh happens.
                     if (ItemList.SelectedItems.Count < 2 || ItemList.SelectedItems[ItemList.SelectedItems.Count - 1].Index - ItemList.SelectedItems[0].Index != ItemList.SelectedItems.Count - 1)
                     {
-                        fenbeTix.fenbeTix.MainUi.RefreshListing(NodeHelper.FromNode(CurrentNode), null, null, true, false, false, false, false, false, false, false);
+                        fenbeTix.fenbeTix.UiStyle.RefreshListing(NodeHelper.FromNode(CurrentNode), null, null, true, false, false, false, false, false, false, false);
                         fenbeTix.fenbeTix.CloseAllWindows();
                     }
                 }
@@ -762,7 +762,7 @@ namespace Explorer
                 }
                 else
                 {
-                    fenbeTix.fenbeTix.MainUi.StatusLabel.Text = StringTable.GetString107();
+                    fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = StringTable.GetString107();
                     if (ItemList.SelectedItems.Count != 0)
                     {
                         // When an item leaves a multi-selection, the focus moves to the first item
@@ -811,7 +811,7 @@ namespace Explorer
                         }
                         else if (ad.Item.Selected)
                         {
-                            fenbeTix.fenbeTix.MainUi.UpdateCommands(true, false);
+                            fenbeTix.fenbeTix.UiStyle.UpdateCommands(true, false);
                         }
                     }
                     // Any selection change forgets the node last edited, so BeginLabelEdit's

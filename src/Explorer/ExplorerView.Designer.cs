@@ -181,7 +181,7 @@ namespace Explorer
             // 
             // ViewDropDown
             // 
-            this.ViewDropDown.A(false);
+            this.ViewDropDown.AutoToolTip = false;
             this.ViewDropDown.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.ViewDropDown.DropDown = this.contextMenuMain;
             this.ViewDropDown.ForeColor = System.Drawing.SystemColors.InfoText;
@@ -470,7 +470,7 @@ namespace Explorer
             // AddressBox
             // 
             this.AddressBox.AutoSize = false;
-            this.AddressBox.A(false);
+            this.AddressBox.AutoToolTip = false;
             this.AddressBox.DropDown = this.ContextMenuBackground;
             this.AddressBox.Image = global::App.FileTree.IconResources.dm();
             this.AddressBox.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -747,7 +747,7 @@ namespace Explorer
             // detailsMenu
             // 
             this.detailsMenu.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.detailsMenu.A(false);
+            this.detailsMenu.AutoToolTip = false;
             this.detailsMenu.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.detailsMenu.DropDown = this.ContextMenuTree;
             this.detailsMenu.Image = global::App.FileTree.IconResources.Di();
@@ -1298,7 +1298,7 @@ namespace Explorer
             // StatusPanel
             // 
             this.StatusPanel.BackColor = System.Drawing.Color.Transparent;
-            this.StatusPanel.a(false);
+            this.StatusPanel.SetDoubleBuffered(false);
             this.StatusPanel.Location = new System.Drawing.Point(703, 25);
             this.StatusPanel.Name = "BaA";
             this.StatusPanel.Size = new System.Drawing.Size(22, 218);
@@ -1313,7 +1313,7 @@ namespace Explorer
             this.ProgressView.Name = "Baa";
             this.ProgressView.Size = new System.Drawing.Size(23, 218);
             this.ProgressView.TabIndex = 8;
-            this.ProgressView.A(System.Drawing.Text.TextRenderingHint.SystemDefault);
+            this.ProgressView.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
             this.ProgressView.Visible = false;
             // 
             // ExplorerView

@@ -103,6 +103,7 @@ namespace Explorer
                 ContextMenuBackground.Items[i].Tag = i.ToString();
                 SortLabels[i] = ContextMenuBackground.Items[i].Text;
             }
+            AddressBox.Text = SortLabels[(int)(AddressBox.Tag = ColumnSettings.Scale)];
             for (int i = 0; i < contextMenuSearch.Items.Count; i++)
             {
                 contextMenuSearch.Items[i].Tag = i.ToString();
@@ -254,7 +255,7 @@ namespace Explorer
                                             fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.RefolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, true, CurrentNode);
                                         }
 
-                                        TreeNode fnd2 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.AutoExpand, 0L, 0L, ClassDataControl.LeafName(brh.Path), brh.Path, 0, 2717908998L, false, new List<ulong>(), new List<ulong> { brh.Tag.Id }, DateTime.Now, FileAttributes.Normal, 0, StringTable.GetString0(), new List<ulong>(), 0);
+                                        TreeNode fnd2 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, ClassDataControl.LeafName(brh.Path), brh.Path, 0, 2717908998L, false, new List<ulong>(), new List<ulong> { brh.Tag.Id }, DateTime.Now, FileAttributes.Normal, 0, StringTable.GetString0(), new List<ulong>(), 0);
                                         if (messages)
                                         {
                                             fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.RefolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, false, CurrentNode);
@@ -305,7 +306,7 @@ namespace Explorer
                     {
                         fenbeTix.fenbeTix.ItemCatalog.RefolderParent = CurrentNode;
                         fenbeTix.fenbeTix.ItemCatalog.RefolderChildren = nnodes;
-                        fenbeTix.fenbeTix.Viewers[5].ShowNodes(fenbeTix.fenbeTix.ItemCatalog.RefolderChildren, true, false, 0L, 0L, StringTable.RefolderTitlePrefix() + NodeHelper.NodePath(CurrentNode) + StringTable.TitlePathSuffix() + CurrentNode.Text, false, true, false);
+                        fenbeTix.fenbeTix.TreeRoot[5].ShowNodes(fenbeTix.fenbeTix.ItemCatalog.RefolderChildren, true, false, 0L, 0L, StringTable.RefolderTitlePrefix() + NodeHelper.NodePath(CurrentNode) + StringTable.TitlePathSuffix() + CurrentNode.Text, false, true, false);
                     }
                 }
                 else
@@ -377,7 +378,7 @@ namespace Explorer
                                                         fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, true, CurrentNode);
                                                     }
 
-                                                    nsu = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.AutoExpand, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(cPath), cPath, 0, 35651586L | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), item.LastModified(), item.Attributes(), 0, StringTable.GetString0(), new List<ulong>(), 0);
+                                                    nsu = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(cPath), cPath, 0, 35651586L | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), item.LastModified(), item.Attributes(), 0, StringTable.GetString0(), new List<ulong>(), 0);
 
                                                     if (messages)
                                                     {
@@ -419,7 +420,7 @@ namespace Explorer
                                                         fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, true, CurrentNode);
                                                     }
 
-                                                    nsu2 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.AutoExpand, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(fname), fname, 0, 35651586L | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), item.LastModified(), item.Attributes(), 0, StringTable.GetString0(), new List<ulong>(), 0);
+                                                    nsu2 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(fname), fname, 0, 35651586L | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), item.LastModified(), item.Attributes(), 0, StringTable.GetString0(), new List<ulong>(), 0);
 
                                                     if (messages)
                                                     {
@@ -439,7 +440,7 @@ namespace Explorer
                                                 {
                                                     Tag = fenbeTix.fenbeTix.ItemCatalog.CreateChildTag(CurrentNode, (TreeItem)CurrentNode.Tag)
                                                 };
-                                                nsu3 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(ttn2, -1, fenbeTix.fenbeTix.AutoExpand, 0L, 0L, fname, 1, 2097154L | (item.IsNotStored() ? 8388608L : 0L) | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), item.LastModified(), item.Size(), item.Attributes(), 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                                                nsu3 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(ttn2, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fname, 1, 2097154L | (item.IsNotStored() ? 8388608L : 0L) | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), item.LastModified(), item.Size(), item.Attributes(), 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
                                                 fenbeTix.fenbeTix.ItemCatalog.RefreshNode(nsu3, false, false);
                                                 // Throwaway file nodes are never in NodeList, so
                                                 // their selection is worked out with ContainsNode
@@ -481,7 +482,7 @@ namespace Explorer
                                 {
                                     if (showErrors)
                                     {
-                                        MessageDialog stc20 = new MessageDialog(StringTable.ArchiveReadErrorText(), StringTable.GetString0(), StringTable.ArchiveReadErrorCaption(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.fenbeTix.ShowDialogsInTaskbar };
+                                        MessageDialog stc20 = new MessageDialog(StringTable.ArchiveReadErrorText(), StringTable.GetString0(), StringTable.ArchiveReadErrorCaption(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar };
                                         stc20.ShowDialog();
                                         stc20.Dispose();
                                     }
@@ -498,7 +499,7 @@ namespace Explorer
                                 resu = false;
                                 if (showErrors)
                                 {
-                                    MessageDialog stc20 = new MessageDialog(((TreeItem)CurrentNode.Tag).FullPath + StringTable.FolderMissingText(), StringTable.GetString0(), StringTable.FolderMissingCaption(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.fenbeTix.ShowDialogsInTaskbar };
+                                    MessageDialog stc20 = new MessageDialog(((TreeItem)CurrentNode.Tag).FullPath + StringTable.FolderMissingText(), StringTable.GetString0(), StringTable.FolderMissingCaption(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar };
                                     stc20.ShowDialog();
                                     stc20.Dispose();
                                 }
@@ -536,7 +537,7 @@ namespace Explorer
                                                             fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.FolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, true, CurrentNode);
                                                         }
 
-                                                        nsu3 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.AutoExpand, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(dirshu.FullName), dirshu.FullName, 0, 33554434L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(dirshu.FullName)), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), Directory.GetLastWriteTime(dirshu.FullName), new FileInfo(dirshu.FullName).Attributes, 0, StringTable.GetString0(), new List<ulong>(), 0);
+                                                        nsu3 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(dirshu.FullName), dirshu.FullName, 0, 33554434L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(dirshu.FullName)), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), Directory.GetLastWriteTime(dirshu.FullName), new FileInfo(dirshu.FullName).Attributes, 0, StringTable.GetString0(), new List<ulong>(), 0);
 
                                                         if (messages)
                                                         {
@@ -575,7 +576,7 @@ namespace Explorer
 
                                         foreach (FileInfo filese in fi)
                                         {
-                                            nsu = fenbeTix.fenbeTix.ItemCatalog.CreateNode(temmmp2, -1, fenbeTix.fenbeTix.AutoExpand, 0L, 0L, filese.FullName, 1, 2L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(filese.FullName)), File.GetLastWriteTime(filese.FullName), new FileInfo(filese.FullName).Length, new FileInfo(filese.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                                            nsu = fenbeTix.fenbeTix.ItemCatalog.CreateNode(temmmp2, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, filese.FullName, 1, 2L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(filese.FullName)), File.GetLastWriteTime(filese.FullName), new FileInfo(filese.FullName).Length, new FileInfo(filese.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
                                             fenbeTix.fenbeTix.ItemCatalog.RefreshNode(nsu, false, false);
                                             BuildListViewItem(nsu, false, ItemList.Items.Add(((TreeItem)nsu.Tag).FullPath, nsu.Text, nsu.ImageIndex)).Selected = ContainsNode(nsu);
                                         }
@@ -590,7 +591,7 @@ namespace Explorer
                                         resu = false;
                                         if (showErrors)
                                         {
-                                            MessageDialog stc20 = new MessageDialog(StringTable.FolderReadErrorText() + exc.Message, StringTable.GetString0(), StringTable.FolderReadErrorCaption(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.fenbeTix.ShowDialogsInTaskbar };
+                                            MessageDialog stc20 = new MessageDialog(StringTable.FolderReadErrorText() + exc.Message, StringTable.GetString0(), StringTable.FolderReadErrorCaption(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar };
                                             stc20.ShowDialog();
                                             stc20.Dispose();
                                         }
@@ -652,7 +653,7 @@ namespace Explorer
                                                     {
                                                         Tag = fenbeTix.fenbeTix.ItemCatalog.CreateChildTag(CurrentNode, (TreeItem)CurrentNode.Tag)
                                                     };
-                                                    TreeNode entryNode = fenbeTix.fenbeTix.ItemCatalog.CreateNode(holder, -1, fenbeTix.fenbeTix.AutoExpand, 0L, 0L, entryPath, 1, 2097154L | (entry.IsNotStored() ? 8388608L : 0L) | fenbeTix.fenbeTix.ToNativeAttributes(entry.Attributes()), entry.LastModified(), entry.Size(), entry.Attributes(), 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                                                    TreeNode entryNode = fenbeTix.fenbeTix.ItemCatalog.CreateNode(holder, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, entryPath, 1, 2097154L | (entry.IsNotStored() ? 8388608L : 0L) | fenbeTix.fenbeTix.ToNativeAttributes(entry.Attributes()), entry.LastModified(), entry.Size(), entry.Attributes(), 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
                                                     fenbeTix.fenbeTix.ItemCatalog.RefreshNode(entryNode, false, false);
                                                     BuildListViewItem(entryNode, false, ItemList.Items.Add(((TreeItem)entryNode.Tag).FullPath, entryNode.Text, entryNode.ImageIndex)).Selected = ContainsNode(entryNode);
                                                 }
@@ -684,7 +685,7 @@ namespace Explorer
                                                 };
                                                 if (!filtered || extensions.ContainsKey(file.Extension.ToLower()))
                                                 {
-                                                    TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.CreateNode(holder, -1, fenbeTix.fenbeTix.AutoExpand, 0L, 0L, file.FullName, 1, 2L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(file.FullName)), File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                                                    TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.CreateNode(holder, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, file.FullName, 1, 2L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(file.FullName)), File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
                                                     fenbeTix.fenbeTix.ItemCatalog.RefreshNode(fileNode, false, false);
                                                     BuildListViewItem(fileNode, false, ItemList.Items.Add(((TreeItem)fileNode.Tag).FullPath, fileNode.Text, fileNode.ImageIndex)).Selected = ContainsNode(fileNode);
                                                     shownnum++;
@@ -702,7 +703,7 @@ namespace Explorer
                                         resu = false;
                                         if (showErrors)
                                         {
-                                            MessageDialog stc20 = new MessageDialog(StringTable.FolderReadErrorText(), StringTable.GetString0(), StringTable.FolderReadErrorCaption(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.fenbeTix.ShowDialogsInTaskbar };
+                                            MessageDialog stc20 = new MessageDialog(StringTable.FolderReadErrorText(), StringTable.GetString0(), StringTable.FolderReadErrorCaption(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar };
                                             stc20.ShowDialog();
                                             stc20.Dispose();
                                         }
@@ -1033,7 +1034,7 @@ namespace Explorer
         /// </summary>
         public void SaveSortState()
         {
-            ColumnSettings.Gap = Array.IndexOf(SortColumns, Sorter.GetColumn());
+            ColumnSettings.Gap = Array.IndexOf(SortColumns, Sorter.SortColumn);
             ColumnSettings.Compact = Sorter.Order == SortOrder.Descending;
         }
 
@@ -1133,7 +1134,7 @@ namespace Explorer
                     ItemList.View = View.LargeIcon;
                     ItemList.GridLines = compact;
                     ItemList.LabelWrap = false;
-                    ItemList.SmallImageList = ItemList.LargeImageList = fenbeTix.fenbeTix.IconCache.GetImageList();
+                    ItemList.SmallImageList = ItemList.LargeImageList = fenbeTix.fenbeTix.IconLookup.GetImageList();
                     NameColumn.Width = ColumnSettings.Margin;
                     ItemList.View = View.Details;
                     break;
@@ -1159,9 +1160,9 @@ namespace Explorer
         public void SetFontSize(int index)
         {
             ActiveViewIndex = index;
-            if (fenbeTix.fenbeTix.ShellFont != null)
+            if (fenbeTix.fenbeTix.cou != null)
             {
-                ItemList.Font = new Font(fenbeTix.fenbeTix.ShellFont.FontFamily, fenbeTix.fenbeTix.FontSizes[index], FontStyle.Regular);
+                ItemList.Font = new Font(fenbeTix.fenbeTix.cou.FontFamily, fenbeTix.fenbeTix.FontSizes[index], FontStyle.Regular);
             }
         }
 
@@ -1405,19 +1406,19 @@ namespace Explorer
             {
                 List<ListViewItem> items = new List<ListViewItem>();
                 fenbeTix.fenbeTix.DragSourceNode = CurrentNode;
-                fenbeTix.fenbeTix.DragSource.Items.Clear();
+                fenbeTix.fenbeTix.cqo.Items.Clear();
                 foreach (ListViewItem item in ItemList.SelectedItems)
                 {
                     items.Add(item);
-                    fenbeTix.fenbeTix.DragSource.Items.Add((TreeNode)item.Tag);
+                    fenbeTix.fenbeTix.cqo.Items.Add((TreeNode)item.Tag);
                 }
-                DataObject data = ChooseSelectionAction(items) ? new DataObject(DataFormats.FileDrop, fenbeTix.fenbeTix.ClipboardPaths.ToArray()) : new DataObject(DataFormats.Locale, fenbeTix.fenbeTix.DragSource.Items);
+                DataObject data = ChooseSelectionAction(items) ? new DataObject(DataFormats.FileDrop, fenbeTix.fenbeTix.ClipboardPaths.ToArray()) : new DataObject(DataFormats.Locale, fenbeTix.fenbeTix.cqo.Items);
                 ItemList.DoDragDrop(data, DragDropEffects.Copy);
                 fenbeTix.fenbeTix.IsInternalDrag = false;
                 // While the drop menu is open its items still need the dragged nodes.
-                if (!fenbeTix.fenbeTix.MainUi.DropMenu.Visible)
+                if (!fenbeTix.fenbeTix.UiStyle.DropMenu.Visible)
                 {
-                    fenbeTix.fenbeTix.DragSource.Items.Clear();
+                    fenbeTix.fenbeTix.cqo.Items.Clear();
                 }
             }
         }
@@ -1430,7 +1431,7 @@ namespace Explorer
         {
             Point point = ItemList.PointToClient(new Point(e.X, e.Y));
             fenbeTix.fenbeTix.DropTargetItem = ItemList.GetItemAt(ViewMode == 4 ? point.X : 0, point.Y);
-            e.Effect = fenbeTix.fenbeTix.DragSource.Items.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+            e.Effect = fenbeTix.fenbeTix.cqo.Items.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
         }
 
         private void OnKeyDownDelete(object sender, KeyEventArgs e)

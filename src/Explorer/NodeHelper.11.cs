@@ -205,7 +205,7 @@ namespace Explorer
 							{
 								MessageDialog dialog = new MessageDialog(StringTable.GetString6132() + fenbeTix.fenbeTix.FormatDateCode(fenbeTix.fenbeTix.bys) + StringTable.GetString6133() + fenbeTix.fenbeTix.FormatDateCode(SavedVersion) + StringTable.GetString6134(), StringTable.GetString6135() + Path.GetFileName(backupPath), StringTable.GetString6136(), Font, SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK, StringTable.GetString6137(), StringTable.GetString6138(), false, StringTable.gj(), StringTable.gK(), false)
 								{
-									ShowInTaskbar = fenbeTix.fenbeTix.crq
+									ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar
 								};
 								dialog.ShowDialog();
 								fenbeTix.fenbeTix.ExtensionRegistry.eqp = !dialog.SecondOptionChecked;
@@ -247,7 +247,7 @@ namespace Explorer
 			{
 				MessageDialog errorDialog = new MessageDialog(Path.GetFileName(((TreeItem)TreeView.Tag).FullPath) + StringTable.gt(), StringTable.GetString0(), StringTable.gU(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
 				{
-					ShowInTaskbar = fenbeTix.fenbeTix.crq
+					ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar
 				};
 				errorDialog.ShowDialog();
 				errorDialog.Dispose();
@@ -308,7 +308,7 @@ namespace Explorer
 			TreeNode target = (useParent ? parent : child);
 			TreeView.SelectedNode = parent;
 			fenbeTix.fenbeTix.cqy = false;
-			fenbeTix.fenbeTix.cnk[3].A(GetSelectedNodes(parent), false, false, 0L, ExpandFlag, StringTable.GetString21() + GetNodeLabel(parent), true, true, false);
+			fenbeTix.fenbeTix.TreeRoot[3].A(GetSelectedNodes(parent), false, false, 0L, ExpandFlag, StringTable.GetString21() + GetNodeLabel(parent), true, true, false);
 			RefreshPanel(((TreeItem)parent.Tag).Context.gvy, parent);
 			this.AddHistoryEntry(fenbeTix.fenbeTix.ItemCatalog, (child != null) ? parent : null, child ?? parent);
 			// The timer is stopped so that a pending delayed load does not repeat the load done
@@ -475,7 +475,7 @@ namespace Explorer
 				bool showOptions = includeFollowing || nodes.Count != 1 || (useAlternate ? (((TreeItem)nodes[0].Tag).Context.gvv != StringTable.GetString0()) : (((TreeItem)nodes[0].Tag).Context.A() != StringTable.GetString0()));
 				MessageDialog dialog = new MessageDialog((useAlternate ? StringTable.Hg() : StringTable.HG()) + StringTable.GetString6140(), useAlternate ? StringTable.GetString6141() : StringTable.GetString0(), StringTable.GetString6142(), Font, SystemIcons.Question, 2, DialogResult.None, DialogResult.Yes, DialogResult.No, includeFollowing ? StringTable.GetString6143() : StringTable.GetString0(), includeFollowing ? StringTable.GetString6144() : StringTable.GetString0(), false, showOptions ? (StringTable.GetString6145() + (useAlternate ? StringTable.GetString6147() : StringTable.GetString6146()) + StringTable.GetString6148()) : StringTable.GetString0(), showOptions ? (StringTable.GetString6149() + (useAlternate ? StringTable.GetString6147() : StringTable.GetString6146()) + StringTable.GetString6150()) : StringTable.GetString0(), (ActiveHeader.Priority & (useAlternate ? 65536 : 131072)) == 0, StringTable.GetString6151(), StringTable.GetString6152() + (useAlternate ? StringTable.GetString6153() : StringTable.GetString0()), (ActiveHeader.Priority & (useAlternate ? 1048576 : 2097152)) != 0, useAlternate ? ActiveHeader.TertiaryTokens : null, useAlternate ? 2 : 0)
 				{
-					ShowInTaskbar = fenbeTix.fenbeTix.crq
+					ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar
 				};
 				DialogResult result = dialog.ShowDialog();
 				includeFollowing = dialog.FirstOptionChecked;
@@ -541,7 +541,7 @@ namespace Explorer
 										{
 											MessageDialog overwriteDialog = new MessageDialog(StringTable.GetString6154() + Path.GetFileName(targetPath) + StringTable.GetString6155(), StringTable.aFQ(), StringTable.GetString6156(), Font, SystemIcons.Question, 3, (nodes.Count != 1) ? DialogResult.Cancel : DialogResult.None, DialogResult.Yes, DialogResult.No, StringTable.GetString0(), StringTable.GetString0(), false, (nodes.Count != 1 || includeFollowing) ? StringTable.GetString6157() : StringTable.GetString0(), (nodes.Count != 1 || includeFollowing) ? StringTable.GetString6158() : StringTable.GetString0(), false)
 											{
-												ShowInTaskbar = fenbeTix.fenbeTix.crq
+												ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar
 											};
 											// Once "don't ask again" is ticked, the last answer is
 											// reused for the remaining nodes. Cancel is offered
@@ -576,7 +576,7 @@ namespace Explorer
 												{
 													MessageDialog replaceDialog = new MessageDialog(StringTable.GetString6159() + (existingIsLink ? StringTable.HJ() : StringTable.GetString0()) + StringTable.GetString6160() + (existingIsLink ? StringTable.HJ() : StringTable.GetString0()) + StringTable.GetString6161(), StringTable.aWz(), StringTable.GetString6159() + (existingIsLink ? StringTable.HJ() : StringTable.GetString0()) + StringTable.GetString6162(), Font, SystemIcons.Question, 3, (nodes.Count != 1) ? DialogResult.Cancel : DialogResult.None, DialogResult.Yes, DialogResult.No, StringTable.GetString0(), StringTable.GetString0(), false, (nodes.Count != 1) ? StringTable.GetString6163() : StringTable.GetString0(), (nodes.Count != 1) ? StringTable.GetString6164() : StringTable.GetString0(), false)
 													{
-														ShowInTaskbar = fenbeTix.fenbeTix.crq
+														ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar
 													};
 													replaceAnswer = (result = replaceDialog.ShowDialog());
 													askReplace = !replaceDialog.ThirdOptionChecked;
@@ -642,7 +642,7 @@ namespace Explorer
 											{
 												MessageDialog errorDialog = new MessageDialog((existingIsLink ? StringTable.HI() : StringTable.Sy()) + StringTable.GetString6166() + sourcePath + StringTable.GetString6167(), StringTable.GetString0(), (existingIsLink ? StringTable.HI() : StringTable.Sy()) + StringTable.GetString6168(), Font, SystemIcons.Error, 3, DialogResult.None, (nodes.Count != 1) ? DialogResult.Cancel : DialogResult.None, DialogResult.OK)
 												{
-													ShowInTaskbar = fenbeTix.fenbeTix.crq
+													ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar
 												};
 												result = errorDialog.ShowDialog();
 												errorDialog.Dispose();

@@ -40,7 +40,7 @@ namespace Explorer
                    followNext ? Resources.StringTable.GetString6225() : Resources.StringTable.GetString0(),
                    false
                    )
-                { ShowInTaskbar = fenbeTix.fenbeTix.crq };
+                { ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar };
                 DialogResult result = dialog.ShowDialog();
                 // The user's choice replaces followNext before either pass, so counting and
                 // searching use the same setting. It is read before Dispose.
@@ -250,20 +250,20 @@ namespace Explorer
             string action = (targetDirectory != Resources.StringTable.GetString0()) ? Resources.StringTable.CachedString981() : Resources.StringTable.Qw();
 
 
-            fenbeTix.fenbeTix.cnv.A(fenbeTix.fenbeTix.IconLookup);
-            fenbeTix.fenbeTix.cnv.A(new App.Ui.FileListDialog(fenbeTix.fenbeTix.c), fenbeTix.fenbeTix.Db);
+            fenbeTix.fenbeTix.cnv.Reload(fenbeTix.fenbeTix.IconLookup);
+            fenbeTix.fenbeTix.cnv.ShowActionButton(new App.Dialogs.DialogHost(fenbeTix.fenbeTix.c), fenbeTix.fenbeTix.Db);
 
-            fenbeTix.fenbeTix.cnv.dua.BeginUpdate();
+            fenbeTix.fenbeTix.cnv.FileList.BeginUpdate();
             fenbeTix.fenbeTix.cnv.ShowInTaskbar = false;
             fenbeTix.fenbeTix.cnv.Text = title;
 
-            fenbeTix.fenbeTix.cnv.dtz.Checked = optionChecked;
+            fenbeTix.fenbeTix.cnv.optionCheck.Checked = optionChecked;
             // The dtz option is shown only for the recycle branch, where it is passed to
             // RecycleFileOptions.
-            fenbeTix.fenbeTix.cnv.dtz.Visible = (targetDirectory == Resources.StringTable.GetString0());
-            fenbeTix.fenbeTix.cnv.duf.Visible = false;
-            fenbeTix.fenbeTix.cnv.dtq = action + Resources.StringTable.GetString6227();
-            fenbeTix.fenbeTix.cnv.dud.Text = action;
+            fenbeTix.fenbeTix.cnv.optionCheck.Visible = (targetDirectory == Resources.StringTable.GetString0());
+            fenbeTix.fenbeTix.cnv.showHiddenCheck.Visible = false;
+            fenbeTix.fenbeTix.cnv.StatusTemplate = action + Resources.StringTable.GetString6227();
+            fenbeTix.fenbeTix.cnv.okButton.Text = action;
 
             foreach (string file in files)
             {
@@ -271,7 +271,7 @@ namespace Explorer
                 if (Path.GetDirectoryName(file).StartsWith(ActiveHeader.BaseDirectory, StringComparison.OrdinalIgnoreCase))
                 {
                     ListViewItem item = new ListViewItem(Path.GetFileName(file));
-                    fenbeTix.fenbeTix.cnv.dua.Items.Add(item);
+                    fenbeTix.fenbeTix.cnv.FileList.Items.Add(item);
                     // Subitem 1 holds the full path. The copy and recycle loop below reads the
                     // path from that index.
                     item.SubItems.Add(file);
@@ -283,15 +283,15 @@ namespace Explorer
                 }
             }
 
-            fenbeTix.fenbeTix.cnv.duc.Text = action + Resources.StringTable.GetString6228() + fenbeTix.fenbeTix.cnv.dua.Items.Count.ToString();
+            fenbeTix.fenbeTix.cnv.StatusLabel.Text = action + Resources.StringTable.GetString6228() + fenbeTix.fenbeTix.cnv.FileList.Items.Count.ToString();
             // The action button starts disabled when no item is checked, as happens when
             // checkItems is false.
-            fenbeTix.fenbeTix.cnv.dud.Enabled = (fenbeTix.fenbeTix.cnv.dua.CheckedItems.Count != 0);
-            fenbeTix.fenbeTix.cnv.dua.EndUpdate();
+            fenbeTix.fenbeTix.cnv.okButton.Enabled = (fenbeTix.fenbeTix.cnv.FileList.CheckedItems.Count != 0);
+            fenbeTix.fenbeTix.cnv.FileList.EndUpdate();
             fenbeTix.fenbeTix.cnv.ShowDialog();
 
             // Files are processed only when dtp is 1 after the dialog closes.
-            if (fenbeTix.fenbeTix.cnv.dtp == 1)
+            if (fenbeTix.fenbeTix.cnv.ResultCode == 1)
             {
                 Cursor previousCursor = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
@@ -302,10 +302,10 @@ namespace Explorer
                 fenbeTix.fenbeTix.UiStyle.din.Value = 0;
                 fenbeTix.fenbeTix.UiStyle.din.Minimum = 0;
                 fenbeTix.fenbeTix.UiStyle.din.Step = 1;
-                fenbeTix.fenbeTix.UiStyle.din.Maximum = fenbeTix.fenbeTix.cnv.dua.CheckedItems.Count;
+                fenbeTix.fenbeTix.UiStyle.din.Maximum = fenbeTix.fenbeTix.cnv.FileList.CheckedItems.Count;
                 fenbeTix.fenbeTix.UiStyle.din.Visible = true;
 
-                foreach (ListViewItem item in fenbeTix.fenbeTix.cnv.dua.CheckedItems)
+                foreach (ListViewItem item in fenbeTix.fenbeTix.cnv.FileList.CheckedItems)
                 {
                     try
                     {
@@ -318,7 +318,7 @@ namespace Explorer
                                 break;
                             }
                         }
-                        else if (!global::App.Dialogs.ShellUtils.RecycleFileOptions(item.SubItems[1].Text, false, fenbeTix.fenbeTix.cnv.dtz.Checked, false))
+                        else if (!global::App.Dialogs.ShellUtils.RecycleFileOptions(item.SubItems[1].Text, false, fenbeTix.fenbeTix.cnv.optionCheck.Checked, false))
                         {
                             break;
                         }
@@ -369,8 +369,8 @@ namespace Explorer
         private void ResetPanelWidths(object sender, EventArgs e)
         {
             fenbeTix.fenbeTix.cog = false;
-            fenbeTix.fenbeTix.cnr.A(50);
-            fenbeTix.fenbeTix.cnq.A(50);
+            fenbeTix.fenbeTix.cnr.Dismiss(50);
+            fenbeTix.fenbeTix.cnq.Dismiss(50);
             fenbeTix.fenbeTix.cog = true;
         }
 
@@ -473,25 +473,25 @@ namespace Explorer
                     {
                         if (((bounds.Contains(e.X, e.Y) || ((fenbeTix.fenbeTix.ExtensionRegistry.eoy) && !fenbeTix.fenbeTix.ExtensionRegistry.eoc))))
                         {
-                            fenbeTix.fenbeTix.cnq.A(50);
-                            fenbeTix.fenbeTix.cnq.ebf = fenbeTix.fenbeTix.ExtensionRegistry.erh;
-                            fenbeTix.fenbeTix.cnq.ebe = fenbeTix.fenbeTix.ExtensionRegistry.eri;
+                            fenbeTix.fenbeTix.cnq.Dismiss(50);
+                            fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.erh;
+                            fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.eri;
 
-                            if (!fenbeTix.fenbeTix.cnq.A(ScratchNode, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, true,
+                            if (!fenbeTix.fenbeTix.cnq.ShowNodes(ScratchNode, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, true,
                                 true, true, true,
                                 hasPreview, previewIndex, node, previewNodes, previewText, previewImage, fenbeTix.fenbeTix.ExtensionRegistry.erf, fenbeTix.fenbeTix.ExtensionRegistry.erg, ref tipX, ref tipY, ref tipWidth, ref tipHeight))
                             {
-                                fenbeTix.fenbeTix.cnq.A(50);
+                                fenbeTix.fenbeTix.cnq.Dismiss(50);
                             }
                         }
                         else
                         {
-                            fenbeTix.fenbeTix.cnq.A(50);
+                            fenbeTix.fenbeTix.cnq.Dismiss(50);
                         }
                     }
                     else
                     {
-                        fenbeTix.fenbeTix.cnq.A(50);
+                        fenbeTix.fenbeTix.cnq.Dismiss(50);
                     }
 
                     if (((fenbeTix.fenbeTix.ExtensionRegistry.eof && bounds.Contains(e.X, e.Y))))
@@ -521,35 +521,35 @@ namespace Explorer
                         if (((tipText != Resources.StringTable.GetString0()) || (detailText != Resources.StringTable.GetString0()) || (noteText != Resources.StringTable.GetString0())))
                         {
                             noteText = noteText.Replace(Resources.StringTable.wM(), new string(' ', (fenbeTix.fenbeTix.ExtensionRegistry.ewz)));
-                            fenbeTix.fenbeTix.cnr.A(50);
-                            fenbeTix.fenbeTix.cnr.ebf = fenbeTix.fenbeTix.ExtensionRegistry.erh;
-                            fenbeTix.fenbeTix.cnr.ebe = fenbeTix.fenbeTix.ExtensionRegistry.eri;
-                            if ((!fenbeTix.fenbeTix.cnr.A(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, fenbeTix.fenbeTix.ExtensionRegistry.evi, tipText + ((detailText != Resources.StringTable.GetString0()) ? (Resources.StringTable.aZx() + detailText) : Resources.StringTable.GetString0()),
+                            fenbeTix.fenbeTix.cnr.Dismiss(50);
+                            fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.erh;
+                            fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.eri;
+                            if ((!fenbeTix.fenbeTix.cnr.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, fenbeTix.fenbeTix.ExtensionRegistry.evi, tipText + ((detailText != Resources.StringTable.GetString0()) ? (Resources.StringTable.aZx() + detailText) : Resources.StringTable.GetString0()),
                                 (fenbeTix.fenbeTix.ExtensionRegistry.eoi || ((tipText == Resources.StringTable.GetString0()) && (detailText == Resources.StringTable.GetString0()))) ? null : fenbeTix.fenbeTix.IconLookup.A().Images[node.ImageIndex],
                                 noteTitle, noteText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || (noteText == Resources.StringTable.GetString0())) ? null : noteImage,
                                 ref tipX, ref tipY, ref tipWidth, ref tipHeight)))
                             {
-                                fenbeTix.fenbeTix.cnr.A(50);
+                                fenbeTix.fenbeTix.cnr.Dismiss(50);
                             }
                         }
 
                         else
                         {
-                            fenbeTix.fenbeTix.cnr.A(50);
+                            fenbeTix.fenbeTix.cnr.Dismiss(50);
                         }
                     }
                     else
                     {
-                        fenbeTix.fenbeTix.cnr.A(50);
+                        fenbeTix.fenbeTix.cnr.Dismiss(50);
                     }
                 }
             }
             else
             {
-                fenbeTix.fenbeTix.cnr.A(50);
+                fenbeTix.fenbeTix.cnr.Dismiss(50);
                 fenbeTix.fenbeTix.cpf = null;
                 fenbeTix.fenbeTix.cpe = null;
-                fenbeTix.fenbeTix.cnq.A(50);
+                fenbeTix.fenbeTix.cnq.Dismiss(50);
             }
             fenbeTix.fenbeTix.cog = true;
         }
@@ -642,7 +642,7 @@ namespace Explorer
                 fenbeTix.fenbeTix.coz = fenbeTix.fenbeTix.cpg = ScratchNode = SourceNode = e.Node;
                 fenbeTix.fenbeTix.cnp.A(true, false, false, new List<TreeNode>() { e.Node });
 
-                fenbeTix.fenbeTix.cnk[3].A(GetSelectedNodes(e.Node), false, false, 0, ExpandFlag, GetNodeLabel(e.Node), true, true, false);
+                fenbeTix.fenbeTix.TreeRoot[3].A(GetSelectedNodes(e.Node), false, false, 0, ExpandFlag, GetNodeLabel(e.Node), true, true, false);
 
                 RefreshPanel(((App.FileTree.TreeItem)e.Node.Tag).Context.gvy, e.Node);
                 AddHistoryEntry(fenbeTix.fenbeTix.ItemCatalog, null, e.Node);
@@ -732,7 +732,7 @@ namespace Explorer
                 {
                     // Kind 1 nodes take their icon from coa when collapsed and cob when expanded,
                     // unless eon is on.
-                    e.Node.ImageIndex = e.Node.SelectedImageIndex = ResolveIconIndex(e.Node, fenbeTix.fenbeTix.coa[fenbeTix.fenbeTix.ExtensionRegistry.eyj]);
+                    e.Node.ImageIndex = e.Node.SelectedImageIndex = ResolveIconIndex(e.Node, fenbeTix.fenbeTix.FolderOpenIcons[fenbeTix.fenbeTix.ExtensionRegistry.eyj]);
                 }
             }
             if (!IsExtracting)
@@ -773,7 +773,7 @@ namespace Explorer
                 }
                 else if (!fenbeTix.fenbeTix.ExtensionRegistry.eon)
                 {
-                    e.Node.ImageIndex = e.Node.SelectedImageIndex = ResolveIconIndex(e.Node, fenbeTix.fenbeTix.cob[fenbeTix.fenbeTix.ExtensionRegistry.eyj]);
+                    e.Node.ImageIndex = e.Node.SelectedImageIndex = ResolveIconIndex(e.Node, fenbeTix.fenbeTix.FolderClosedIcons[fenbeTix.fenbeTix.ExtensionRegistry.eyj]);
                 }
             }
             if (!IsExtracting)
@@ -829,7 +829,7 @@ namespace Explorer
                                 Font = e.Node.NodeFont ?? TreeView.Font
                             };
                         }
-                        TreeView.a = true;
+                        TreeView.PendingFocus = true;
                         CurrentState.AddImeHandler(this.HandleEditRequest);
                         CurrentState.Show();
                         CurrentState.Focus();

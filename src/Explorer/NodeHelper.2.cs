@@ -122,7 +122,7 @@ namespace Explorer
                 MessageDialog msgbox = new MessageDialog(e.Message, StringTable.GetString0(), StringTable.BFT(),
                                            Font, SystemIcons.Error, 3,
                                            DialogResult.None, DialogResult.None, DialogResult.OK);
-                msgbox.ShowInTaskbar = fenbeTix.fenbeTix.crq;
+                msgbox.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                 msgbox.ShowDialog();
                 msgbox.Dispose();
                 return false;
@@ -846,14 +846,14 @@ namespace Explorer
                         fltype += StringTable.xk();
 
                     // Modified holds a value from DateTime.ToBinary.
-                    fldate = DateTime.FromBinary(((TreeItem)node.Tag).Modified).ToString(fenbeTix.fenbeTix.cse);
+                    fldate = DateTime.FromBinary(((TreeItem)node.Tag).Modified).ToString(fenbeTix.fenbeTix.DateFormat);
                 }
                 else
                 if (((TreeItem)node.Tag).Order == 2)
                 {
                     flsize = StringTable.GetString0();
                     fltype = BuildNodeTags(node);
-                    fldate = DateTime.FromBinary(((TreeItem)node.Tag).Modified).ToString(fenbeTix.fenbeTix.cse);
+                    fldate = DateTime.FromBinary(((TreeItem)node.Tag).Modified).ToString(fenbeTix.fenbeTix.DateFormat);
                 }
             }
             else
@@ -862,7 +862,7 @@ namespace Explorer
                 fltype = BuildNodeTags(node);
                 // An item whose FullPath equals StringTable.GetString0() gets no date.
                 if (((TreeItem)node.Tag).FullPath != StringTable.GetString0())
-                    fldate = DateTime.FromBinary(((TreeItem)node.Tag).Modified).ToString(fenbeTix.fenbeTix.cse);
+                    fldate = DateTime.FromBinary(((TreeItem)node.Tag).Modified).ToString(fenbeTix.fenbeTix.DateFormat);
                 else
                     fldate = StringTable.GetString0();
             }
@@ -878,7 +878,7 @@ namespace Explorer
 
                 flsize = fenbeTix.fenbeTix.FormatFileSize((float)fileI.Length, 1024, StringTable.BFx(), 1);
                 fltype = fenbeTix.fenbeTix.GetRegisteredFileType(Path.GetExtension(refpath));
-                fldate = fileI.LastWriteTime.ToString(fenbeTix.fenbeTix.cse);
+                fldate = fileI.LastWriteTime.ToString(fenbeTix.fenbeTix.DateFormat);
             }
             else
             if (Directory.Exists(refpath) == true)
@@ -887,7 +887,7 @@ namespace Explorer
 
                 flsize = StringTable.GetString0();
                 fltype = StringTable.gy();
-                fldate = dirI.LastWriteTime.ToString(fenbeTix.fenbeTix.cse);
+                fldate = dirI.LastWriteTime.ToString(fenbeTix.fenbeTix.DateFormat);
             }
         }
 

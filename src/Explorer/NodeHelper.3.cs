@@ -436,7 +436,7 @@ namespace Explorer {
         public List<TreeNode> GetSelectedNodes(TreeNode target) {
             // A single node is returned only when cnk[3].gdm is set and target is not null;
             // otherwise TopNodes.
-            if (fenbeTix.fenbeTix.cnk[3].gdm && target != null)
+            if (fenbeTix.fenbeTix.TreeRoot[3].gdm && target != null)
                 return(new List<TreeNode>() {target});
 
             return(this.TopNodes);

@@ -47,9 +47,9 @@ namespace Explorer
                 }
                 return result;
             }
-            else if (fenbeTix.fenbeTix.Transfer.CutNodes.Count != 0)
+            else if (fenbeTix.fenbeTix.cqn.CutNodes.Count != 0)
             {
-                foreach (object entry in fenbeTix.fenbeTix.Transfer.CutNodes)
+                foreach (object entry in fenbeTix.fenbeTix.cqn.CutNodes)
                 {
                     var node = entry as TreeNode;
                     if (node != null)
@@ -88,7 +88,7 @@ namespace Explorer
                 }
                 if (clearAfter)
                 {
-                    fenbeTix.fenbeTix.Transfer.ClearCutNodes();
+                    fenbeTix.fenbeTix.cqn.ClearCutNodes();
                 }
                 return result;
             }
@@ -108,7 +108,7 @@ namespace Explorer
             var selectedPath = NodeListForm.GetSelectedPath(((TreeItem)node.Tag).Context.Items, ((TreeItem)node.Tag).Context.SelectedIndex);
             // selectFirst starts the dialog at index 0, otherwise at -1. The dialog fills results,
             // which is read below.
-            var dialogResult = fenbeTix.fenbeTix.Transfer.ShowTransferDialog(owner, node, null, Resources.StringTable.GetString6067(), ((TreeItem)node.Tag).Context.Items, selectFirst ? 0 : -1, true, false, true, true, allowSkip, ref cancelled, true, option, true, results);
+            var dialogResult = fenbeTix.fenbeTix.cqn.ShowTransferDialog(owner, node, null, Resources.StringTable.GetString6067(), ((TreeItem)node.Tag).Context.Items, selectFirst ? 0 : -1, true, false, true, true, allowSkip, ref cancelled, true, option, true, results);
             // With followResult, the first TreeNode in results becomes the selection. Otherwise
             // the earlier selection is restored.
             if (followResult && results.Count != 0)
@@ -332,7 +332,7 @@ namespace Explorer
             // changed or recorded.
             if (((TreeItem)node.Tag).FullPath.Equals(newPath, StringComparison.OrdinalIgnoreCase))
             {
-                var dialog = new MessageDialog(Resources.StringTable.GetString6068(), Resources.StringTable.GetString0(), Resources.StringTable.GetString6069(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.fenbeTix.ShowDialogsInTaskbar };
+                var dialog = new MessageDialog(Resources.StringTable.GetString6068(), Resources.StringTable.GetString0(), Resources.StringTable.GetString6069(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar };
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
@@ -409,7 +409,7 @@ namespace Explorer
             // With ShowAlternate on, a non-root node is replaced by its visible parent and the
             // parent's items replace nodes. If there is no visible parent, node becomes null and
             // the passed list is shown.
-            if (node != null && !IsVisibleRoot(node) && fenbeTix.fenbeTix.ListForms[6].ShowAlternate)
+            if (node != null && !IsVisibleRoot(node) && fenbeTix.fenbeTix.TreeRoot[6].ShowAlternate)
             {
                 if ((node = GetVisibleParent(node)) != null)
                 {
@@ -417,12 +417,12 @@ namespace Explorer
                 }
             }
             // When that visible parent is not itself a visible root, nothing is repopulated.
-            if ((node == null) || (fenbeTix.fenbeTix.ListForms[6].ShowAlternate == false) || (IsVisibleRoot(node)))
+            if ((node == null) || (fenbeTix.fenbeTix.TreeRoot[6].ShowAlternate == false) || (IsVisibleRoot(node)))
             {
-                fenbeTix.fenbeTix.ListForms[6].RootNode = node;
-                fenbeTix.fenbeTix.ListForms[6].NodeList = nodes;
-                fenbeTix.fenbeTix.ListForms[6].PopulateItems(nodes, true, false, 0L, 0L, Resources.StringTable.GetString0(), false, true, true);
-                fenbeTix.fenbeTix.ListForms[6].ParentHost2 = null;
+                fenbeTix.fenbeTix.TreeRoot[6].RootNode = node;
+                fenbeTix.fenbeTix.TreeRoot[6].NodeList = nodes;
+                fenbeTix.fenbeTix.TreeRoot[6].PopulateItems(nodes, true, false, 0L, 0L, Resources.StringTable.GetString0(), false, true, true);
+                fenbeTix.fenbeTix.TreeRoot[6].ParentHost2 = null;
             }
         }
 

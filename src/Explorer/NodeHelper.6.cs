@@ -224,9 +224,9 @@ public partial class NodeHelper : DockForm
         // The id index is built only when the item has hashes; otherwise bb stays empty.
         if (az)
         {
-            fenbeTix.fenbeTix.IndexEntries(ba, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, false);
-            fenbeTix.fenbeTix.IndexEntries(ba, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, false);
-            fenbeTix.fenbeTix.IndexEntries(ba, fenbeTix.fenbeTix.ItemCatalog.Entries, false);
+            fenbeTix.fenbeTix.AddEntriesById(ba, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, false);
+            fenbeTix.fenbeTix.AddEntriesById(ba, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, false);
+            fenbeTix.fenbeTix.AddEntriesById(ba, fenbeTix.fenbeTix.ItemCatalog.Entries, false);
             bb = fenbeTix.fenbeTix.MapKeysByExtension(ba, ((TreeItem)au.Tag).Hashes);
         }
 
@@ -688,14 +688,14 @@ public partial class NodeHelper : DockForm
     /// </summary>
     public static Dictionary<ulong, List<ClassDataControl.NodeEntry>> CollectIndexEntries(NodeHelper au, Dictionary<ulong, List<ClassDataControl.NodeEntry>> av, bool aw)
     {
-        fenbeTix.fenbeTix.IndexEntries(av, au.PrimaryEntries, aw);
+        fenbeTix.fenbeTix.AddEntriesById(av, au.PrimaryEntries, aw);
         if ((au.SavedFlags & ArchiveScanMask) != 0)
         {
-            fenbeTix.fenbeTix.IndexEntries(av, au.LoadedEntries, aw);
+            fenbeTix.fenbeTix.AddEntriesById(av, au.LoadedEntries, aw);
         }
 
-        fenbeTix.fenbeTix.IndexEntries(av, au.SecondaryItems, aw);
-        fenbeTix.fenbeTix.IndexEntries(av, au.Entries, aw);
+        fenbeTix.fenbeTix.AddEntriesById(av, au.SecondaryItems, aw);
+        fenbeTix.fenbeTix.AddEntriesById(av, au.Entries, aw);
         return av;
     }
 

@@ -606,7 +606,7 @@ namespace Explorer
                         if ((version = Convert.ToInt32(ReadString2(reader, isBinary))) > fenbeTix.fenbeTix.byq)
                         {
                             MessageDialog versionDialog = new MessageDialog(filePath + StringTable.GetString6098() + fenbeTix.fenbeTix.FormatDateCode(fenbeTix.fenbeTix.byq) + StringTable.GetString6099() + fenbeTix.fenbeTix.FormatDateCode(version) + StringTable.GetString6100(), StringTable.GetString6101(), StringTable.gE(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
-                            versionDialog.ShowInTaskbar = fenbeTix.fenbeTix.crq;
+                            versionDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                             versionDialog.ShowDialog();
                             versionDialog.Dispose();
 
@@ -644,13 +644,13 @@ namespace Explorer
                                     listMode = 2;
                                 }
                                 else
-                                    fenbeTix.fenbeTix.A(entriesById, PrimaryEntries, false);
+                                    fenbeTix.fenbeTix.AddEntriesById(entriesById, PrimaryEntries, false);
                             }
                             else
                             {
-                                fenbeTix.fenbeTix.A(entriesById, PrimaryEntries, false);
-                                fenbeTix.fenbeTix.A(entriesById, SecondaryItems, false);
-                                fenbeTix.fenbeTix.A(entriesById, Entries, false);
+                                fenbeTix.fenbeTix.AddEntriesById(entriesById, PrimaryEntries, false);
+                                fenbeTix.fenbeTix.AddEntriesById(entriesById, SecondaryItems, false);
+                                fenbeTix.fenbeTix.AddEntriesById(entriesById, Entries, false);
                             }
 
                             LoadEntries(reader, version, true, listMode, isReindex, isBinary, 0, fileEntries, entriesById, StringTable.GetString0());
@@ -718,7 +718,7 @@ namespace Explorer
                     {
                         MessageDialog headerDialog = new MessageDialog(filePath + StringTable.GetString6104() + fenbeTix.fenbeTix.crl + StringTable.GetString6105(), StringTable.GetString6101(), StringTable.gE(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
 
-                        headerDialog.ShowInTaskbar = fenbeTix.fenbeTix.crq;
+                        headerDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                         headerDialog.ShowDialog();
                         headerDialog.Dispose();
 
@@ -992,7 +992,7 @@ namespace Explorer
                 {
                     // keepPath stores the entry's full path and adds value 2 to the flags,
                     // otherwise the path stays empty.
-                    TreeNode entryNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(parentNode, -1, fenbeTix.fenbeTix.CX, 0L, 0L, ClassDataControl.LeafName(entry.Path), keepPath ? entry.Path : StringTable.GetString0(), 0, 2717908996L | (keepPath ? 2L : 0L), false, new List<ulong>(), new List<ulong>(), DateTime.Now, FileAttributes.Normal, 0, StringTable.GetString0(), new List<ulong>(), 0);
+                    TreeNode entryNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(parentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, ClassDataControl.LeafName(entry.Path), keepPath ? entry.Path : StringTable.GetString0(), 0, 2717908996L | (keepPath ? 2L : 0L), false, new List<ulong>(), new List<ulong>(), DateTime.Now, FileAttributes.Normal, 0, StringTable.GetString0(), new List<ulong>(), 0);
 
                     ((TreeItem)entryNode.Tag).Context.gwb = new List<ulong>() { entry.Tag.hex };
                     fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(entryNode, false, false);

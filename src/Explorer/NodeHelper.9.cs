@@ -18,9 +18,9 @@ namespace Explorer
     public Dictionary<String , List<ulong>> BuildIndexMap()
     {
       Dictionary<ulong , List<ClassDataControl.NodeEntry>> byId = new Dictionary<ulong , List<ClassDataControl.NodeEntry>>();
-      fenbeTix.fenbeTix.GroupEntriesById( byId , fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries , false );
-      fenbeTix.fenbeTix.GroupEntriesById( byId , fenbeTix.fenbeTix.ItemCatalog.SecondaryItems , false );
-      fenbeTix.fenbeTix.GroupEntriesById( byId , fenbeTix.fenbeTix.ItemCatalog.Entries , false );
+      fenbeTix.fenbeTix.AddEntriesById( byId , fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries , false );
+      fenbeTix.fenbeTix.AddEntriesById( byId , fenbeTix.fenbeTix.ItemCatalog.SecondaryItems , false );
+      fenbeTix.fenbeTix.AddEntriesById( byId , fenbeTix.fenbeTix.ItemCatalog.Entries , false );
       List<ulong> ids = new List<ulong>( byId.Keys );
       return fenbeTix.fenbeTix.MapKeysByExtension( byId , ids );
     }
@@ -162,8 +162,8 @@ namespace Explorer
         ( (TreeItem)clone.Tag ).Total |= ( sameParent ? Flag262144 : ( asCopy ? ExpandFlag : Flag33554432 ) ) | addFlags;
         if ( ( (TreeItem)clone.Tag ).Owner != Resources.StringTable.GetString0() && fenbeTix.fenbeTix.IconLookup.GetFileKind( ( (TreeItem)clone.Tag ).Owner ) == 3 )
         {
-          if ( fenbeTix.fenbeTix.IconLookup.GetIconIndex( ( (TreeItem)clone.Tag ).Owner ) != 0 && !fenbeTix.fenbeTix.IconFiles.Contains( ( (TreeItem)clone.Tag ).Owner ) )
-            fenbeTix.fenbeTix.IconFiles.Add( ( (TreeItem)clone.Tag ).Owner );
+          if ( fenbeTix.fenbeTix.IconLookup.GetIconIndex( ( (TreeItem)clone.Tag ).Owner ) != 0 && !fenbeTix.fenbeTix.cnu.Contains( ( (TreeItem)clone.Tag ).Owner ) )
+            fenbeTix.fenbeTix.cnu.Add( ( (TreeItem)clone.Tag ).Owner );
           // Dictionary.Add throws on a duplicate key, so the name is added only once per owner
           // path.
           if ( !DisplayNames.ContainsKey( ( (TreeItem)clone.Tag ).Owner ) )
@@ -402,10 +402,10 @@ namespace Explorer
         ChangeCount |= 1;
       }
       // A Kind 2 selection makes its visible parent the current folder.
-      if ( ( (TreeItem)( fenbeTix.fenbeTix.CurrentNode = TreeView.SelectedNode ).Tag ).Kind == 2 )
-        fenbeTix.fenbeTix.CurrentFolder = GetVisibleParent( fenbeTix.fenbeTix.CurrentNode );
+      if ( ( (TreeItem)( fenbeTix.fenbeTix.UiStyle.CurrentNode = TreeView.SelectedNode ).Tag ).Kind == 2 )
+        fenbeTix.fenbeTix.CurrentFolder = GetVisibleParent( fenbeTix.fenbeTix.UiStyle.CurrentNode );
       else
-        fenbeTix.fenbeTix.CurrentFolder = fenbeTix.fenbeTix.CurrentNode;
+        fenbeTix.fenbeTix.CurrentFolder = fenbeTix.fenbeTix.UiStyle.CurrentNode;
       return node;
     }
     /// <summary>
@@ -588,7 +588,7 @@ namespace Explorer
                 }
                 else
                 {
-                  TreeNode added = fenbeTix.fenbeTix.ItemCatalog.AddFileNode( node , -1 , fenbeTix.fenbeTix.LinkNodeType , 0L , 0L , ClassDataControl.LeafName( match.Path ) , match.Path , 0 , 2717908998L , false , new List<ulong>() , new List<ulong>() { match.Tag.Id } , DateTime.Now , FileAttributes.Normal , 0 , Resources.StringTable.GetString0() , new List<ulong>() , 0 );
+                  TreeNode added = fenbeTix.fenbeTix.ItemCatalog.AddFileNode( node , -1 , fenbeTix.fenbeTix.BatchNumber , 0L , 0L , ClassDataControl.LeafName( match.Path ) , match.Path , 0 , 2717908998L , false , new List<ulong>() , new List<ulong>() { match.Tag.Id } , DateTime.Now , FileAttributes.Normal , 0 , Resources.StringTable.GetString0() , new List<ulong>() , 0 );
                   fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor( added , false , false );
                 }
               }

@@ -272,9 +272,9 @@ namespace Explorer {
         /// takes ShellFont unchanged.
         /// </summary>
         public void ApplyFontSize(float value) {
-            if (fenbeTix.fenbeTix.ShellFont != null) {
-                this.Font = fenbeTix.fenbeTix.ShellFont;
-                this.TreeView.Font = new Font(fenbeTix.fenbeTix.ShellFont.FontFamily, value, FontStyle.Regular);
+            if (fenbeTix.fenbeTix.cou != null) {
+                this.Font = fenbeTix.fenbeTix.cou;
+                this.TreeView.Font = new Font(fenbeTix.fenbeTix.cou.FontFamily, value, FontStyle.Regular);
             }
         }
         public void SetTooltipDelay() {

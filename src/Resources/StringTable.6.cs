@@ -14,7 +14,7 @@ namespace Resources
     /// </summary>
     internal partial class StringTable
     {
-        internal static readonly string[] Cache = new string[8656];
+        internal static readonly string[] Cache = new string[8810];
 
         internal static string DecodeAndCache(int slot, int offset, int length)
         {
@@ -17634,6 +17634,776 @@ namespace Resources
     public static string GK()
     {
         return Cache[8655] ?? DecodeAndCache(8655, -1, -1);
+    }
+
+    public static string CachedString8656()
+    {
+        return Cache[8656] ?? DecodeAndCache(8656, -1, -1);
+    }
+
+    public static string CachedString8657()
+    {
+        return Cache[8657] ?? DecodeAndCache(8657, -1, -1);
+    }
+
+    public static string CachedString8658()
+    {
+        return Cache[8658] ?? DecodeAndCache(8658, -1, -1);
+    }
+
+    public static string CachedString8659()
+    {
+        return Cache[8659] ?? DecodeAndCache(8659, -1, -1);
+    }
+
+    public static string CachedString8660()
+    {
+        return Cache[8660] ?? DecodeAndCache(8660, -1, -1);
+    }
+
+    public static string CachedString8661()
+    {
+        return Cache[8661] ?? DecodeAndCache(8661, -1, -1);
+    }
+
+    public static string CachedString8662()
+    {
+        return Cache[8662] ?? DecodeAndCache(8662, -1, -1);
+    }
+
+    public static string CachedString8663()
+    {
+        return Cache[8663] ?? DecodeAndCache(8663, -1, -1);
+    }
+
+    public static string CachedString8664()
+    {
+        return Cache[8664] ?? DecodeAndCache(8664, -1, -1);
+    }
+
+    public static string CachedString8665()
+    {
+        return Cache[8665] ?? DecodeAndCache(8665, -1, -1);
+    }
+
+    public static string CachedString8666()
+    {
+        return Cache[8666] ?? DecodeAndCache(8666, -1, -1);
+    }
+
+    public static string CachedString8667()
+    {
+        return Cache[8667] ?? DecodeAndCache(8667, -1, -1);
+    }
+
+    public static string CachedString8668()
+    {
+        return Cache[8668] ?? DecodeAndCache(8668, -1, -1);
+    }
+
+    public static string CachedString8669()
+    {
+        return Cache[8669] ?? DecodeAndCache(8669, -1, -1);
+    }
+
+    public static string CachedString8670()
+    {
+        return Cache[8670] ?? DecodeAndCache(8670, -1, -1);
+    }
+
+    public static string CachedString8671()
+    {
+        return Cache[8671] ?? DecodeAndCache(8671, -1, -1);
+    }
+
+    public static string CachedString8672()
+    {
+        return Cache[8672] ?? DecodeAndCache(8672, -1, -1);
+    }
+
+    public static string CachedString8673()
+    {
+        return Cache[8673] ?? DecodeAndCache(8673, -1, -1);
+    }
+
+    public static string CachedString8674()
+    {
+        return Cache[8674] ?? DecodeAndCache(8674, -1, -1);
+    }
+
+    public static string CachedString8675()
+    {
+        return Cache[8675] ?? DecodeAndCache(8675, -1, -1);
+    }
+
+    public static string CachedString8676()
+    {
+        return Cache[8676] ?? DecodeAndCache(8676, -1, -1);
+    }
+
+    public static string CachedString8677()
+    {
+        return Cache[8677] ?? DecodeAndCache(8677, -1, -1);
+    }
+
+    public static string CachedString8678()
+    {
+        return Cache[8678] ?? DecodeAndCache(8678, -1, -1);
+    }
+
+    public static string CachedString8679()
+    {
+        return Cache[8679] ?? DecodeAndCache(8679, -1, -1);
+    }
+
+    public static string CachedString8680()
+    {
+        return Cache[8680] ?? DecodeAndCache(8680, -1, -1);
+    }
+
+    public static string CachedString8681()
+    {
+        return Cache[8681] ?? DecodeAndCache(8681, -1, -1);
+    }
+
+    public static string CachedString8682()
+    {
+        return Cache[8682] ?? DecodeAndCache(8682, -1, -1);
+    }
+
+    public static string CachedString8683()
+    {
+        return Cache[8683] ?? DecodeAndCache(8683, -1, -1);
+    }
+
+    public static string CachedString8684()
+    {
+        return Cache[8684] ?? DecodeAndCache(8684, -1, -1);
+    }
+
+    public static string CachedString8685()
+    {
+        return Cache[8685] ?? DecodeAndCache(8685, -1, -1);
+    }
+
+    public static string CachedString8686()
+    {
+        return Cache[8686] ?? DecodeAndCache(8686, -1, -1);
+    }
+
+    public static string CachedString8687()
+    {
+        return Cache[8687] ?? DecodeAndCache(8687, -1, -1);
+    }
+
+    public static string CachedString8688()
+    {
+        return Cache[8688] ?? DecodeAndCache(8688, -1, -1);
+    }
+
+    public static string CachedString8689()
+    {
+        return Cache[8689] ?? DecodeAndCache(8689, -1, -1);
+    }
+
+    public static string CachedString8690()
+    {
+        return Cache[8690] ?? DecodeAndCache(8690, -1, -1);
+    }
+
+    public static string CachedString8691()
+    {
+        return Cache[8691] ?? DecodeAndCache(8691, -1, -1);
+    }
+
+    public static string CachedString8692()
+    {
+        return Cache[8692] ?? DecodeAndCache(8692, -1, -1);
+    }
+
+    public static string CachedString8693()
+    {
+        return Cache[8693] ?? DecodeAndCache(8693, -1, -1);
+    }
+
+    public static string CachedString8694()
+    {
+        return Cache[8694] ?? DecodeAndCache(8694, -1, -1);
+    }
+
+    public static string CachedString8695()
+    {
+        return Cache[8695] ?? DecodeAndCache(8695, -1, -1);
+    }
+
+    public static string CachedString8696()
+    {
+        return Cache[8696] ?? DecodeAndCache(8696, -1, -1);
+    }
+
+    public static string CachedString8697()
+    {
+        return Cache[8697] ?? DecodeAndCache(8697, -1, -1);
+    }
+
+    public static string CachedString8698()
+    {
+        return Cache[8698] ?? DecodeAndCache(8698, -1, -1);
+    }
+
+    public static string CachedString8699()
+    {
+        return Cache[8699] ?? DecodeAndCache(8699, -1, -1);
+    }
+
+    public static string CachedString8700()
+    {
+        return Cache[8700] ?? DecodeAndCache(8700, -1, -1);
+    }
+
+    public static string CachedString8701()
+    {
+        return Cache[8701] ?? DecodeAndCache(8701, -1, -1);
+    }
+
+    public static string CachedString8702()
+    {
+        return Cache[8702] ?? DecodeAndCache(8702, -1, -1);
+    }
+
+    public static string CachedString8703()
+    {
+        return Cache[8703] ?? DecodeAndCache(8703, -1, -1);
+    }
+
+    public static string CachedString8704()
+    {
+        return Cache[8704] ?? DecodeAndCache(8704, -1, -1);
+    }
+
+    public static string CachedString8705()
+    {
+        return Cache[8705] ?? DecodeAndCache(8705, -1, -1);
+    }
+
+    public static string CachedString8706()
+    {
+        return Cache[8706] ?? DecodeAndCache(8706, -1, -1);
+    }
+
+    public static string CachedString8707()
+    {
+        return Cache[8707] ?? DecodeAndCache(8707, -1, -1);
+    }
+
+    public static string CachedString8708()
+    {
+        return Cache[8708] ?? DecodeAndCache(8708, -1, -1);
+    }
+
+    public static string CachedString8709()
+    {
+        return Cache[8709] ?? DecodeAndCache(8709, -1, -1);
+    }
+
+    public static string CachedString8710()
+    {
+        return Cache[8710] ?? DecodeAndCache(8710, -1, -1);
+    }
+
+    public static string CachedString8711()
+    {
+        return Cache[8711] ?? DecodeAndCache(8711, -1, -1);
+    }
+
+    public static string CachedString8712()
+    {
+        return Cache[8712] ?? DecodeAndCache(8712, -1, -1);
+    }
+
+    public static string CachedString8713()
+    {
+        return Cache[8713] ?? DecodeAndCache(8713, -1, -1);
+    }
+
+    public static string CachedString8714()
+    {
+        return Cache[8714] ?? DecodeAndCache(8714, -1, -1);
+    }
+
+    public static string CachedString8715()
+    {
+        return Cache[8715] ?? DecodeAndCache(8715, -1, -1);
+    }
+
+    public static string CachedString8716()
+    {
+        return Cache[8716] ?? DecodeAndCache(8716, -1, -1);
+    }
+
+    public static string CachedString8717()
+    {
+        return Cache[8717] ?? DecodeAndCache(8717, -1, -1);
+    }
+
+    public static string CachedString8718()
+    {
+        return Cache[8718] ?? DecodeAndCache(8718, -1, -1);
+    }
+
+    public static string CachedString8719()
+    {
+        return Cache[8719] ?? DecodeAndCache(8719, -1, -1);
+    }
+
+    public static string CachedString8720()
+    {
+        return Cache[8720] ?? DecodeAndCache(8720, -1, -1);
+    }
+
+    public static string CachedString8721()
+    {
+        return Cache[8721] ?? DecodeAndCache(8721, -1, -1);
+    }
+
+    public static string CachedString8722()
+    {
+        return Cache[8722] ?? DecodeAndCache(8722, -1, -1);
+    }
+
+    public static string CachedString8723()
+    {
+        return Cache[8723] ?? DecodeAndCache(8723, -1, -1);
+    }
+
+    public static string CachedString8724()
+    {
+        return Cache[8724] ?? DecodeAndCache(8724, -1, -1);
+    }
+
+    public static string CachedString8725()
+    {
+        return Cache[8725] ?? DecodeAndCache(8725, -1, -1);
+    }
+
+    public static string CachedString8726()
+    {
+        return Cache[8726] ?? DecodeAndCache(8726, -1, -1);
+    }
+
+    public static string CachedString8727()
+    {
+        return Cache[8727] ?? DecodeAndCache(8727, -1, -1);
+    }
+
+    public static string CachedString8728()
+    {
+        return Cache[8728] ?? DecodeAndCache(8728, -1, -1);
+    }
+
+    public static string CachedString8729()
+    {
+        return Cache[8729] ?? DecodeAndCache(8729, -1, -1);
+    }
+
+    public static string CachedString8730()
+    {
+        return Cache[8730] ?? DecodeAndCache(8730, -1, -1);
+    }
+
+    public static string CachedString8731()
+    {
+        return Cache[8731] ?? DecodeAndCache(8731, -1, -1);
+    }
+
+    public static string CachedString8732()
+    {
+        return Cache[8732] ?? DecodeAndCache(8732, -1, -1);
+    }
+
+    public static string CachedString8733()
+    {
+        return Cache[8733] ?? DecodeAndCache(8733, -1, -1);
+    }
+
+    public static string CachedString8734()
+    {
+        return Cache[8734] ?? DecodeAndCache(8734, -1, -1);
+    }
+
+    public static string CachedString8735()
+    {
+        return Cache[8735] ?? DecodeAndCache(8735, -1, -1);
+    }
+
+    public static string CachedString8736()
+    {
+        return Cache[8736] ?? DecodeAndCache(8736, -1, -1);
+    }
+
+    public static string CachedString8737()
+    {
+        return Cache[8737] ?? DecodeAndCache(8737, -1, -1);
+    }
+
+    public static string CachedString8738()
+    {
+        return Cache[8738] ?? DecodeAndCache(8738, -1, -1);
+    }
+
+    public static string CachedString8739()
+    {
+        return Cache[8739] ?? DecodeAndCache(8739, -1, -1);
+    }
+
+    public static string CachedString8740()
+    {
+        return Cache[8740] ?? DecodeAndCache(8740, -1, -1);
+    }
+
+    public static string CachedString8741()
+    {
+        return Cache[8741] ?? DecodeAndCache(8741, -1, -1);
+    }
+
+    public static string CachedString8742()
+    {
+        return Cache[8742] ?? DecodeAndCache(8742, -1, -1);
+    }
+
+    public static string CachedString8743()
+    {
+        return Cache[8743] ?? DecodeAndCache(8743, -1, -1);
+    }
+
+    public static string CachedString8744()
+    {
+        return Cache[8744] ?? DecodeAndCache(8744, -1, -1);
+    }
+
+    public static string CachedString8745()
+    {
+        return Cache[8745] ?? DecodeAndCache(8745, -1, -1);
+    }
+
+    public static string CachedString8746()
+    {
+        return Cache[8746] ?? DecodeAndCache(8746, -1, -1);
+    }
+
+    public static string CachedString8747()
+    {
+        return Cache[8747] ?? DecodeAndCache(8747, -1, -1);
+    }
+
+    public static string CachedString8748()
+    {
+        return Cache[8748] ?? DecodeAndCache(8748, -1, -1);
+    }
+
+    public static string CachedString8749()
+    {
+        return Cache[8749] ?? DecodeAndCache(8749, -1, -1);
+    }
+
+    public static string CachedString8750()
+    {
+        return Cache[8750] ?? DecodeAndCache(8750, -1, -1);
+    }
+
+    public static string CachedString8751()
+    {
+        return Cache[8751] ?? DecodeAndCache(8751, -1, -1);
+    }
+
+    public static string CachedString8752()
+    {
+        return Cache[8752] ?? DecodeAndCache(8752, -1, -1);
+    }
+
+    public static string CachedString8753()
+    {
+        return Cache[8753] ?? DecodeAndCache(8753, -1, -1);
+    }
+
+    public static string CachedString8754()
+    {
+        return Cache[8754] ?? DecodeAndCache(8754, -1, -1);
+    }
+
+    public static string CachedString8755()
+    {
+        return Cache[8755] ?? DecodeAndCache(8755, -1, -1);
+    }
+
+    public static string CachedString8756()
+    {
+        return Cache[8756] ?? DecodeAndCache(8756, -1, -1);
+    }
+
+    public static string CachedString8757()
+    {
+        return Cache[8757] ?? DecodeAndCache(8757, -1, -1);
+    }
+
+    public static string CachedString8758()
+    {
+        return Cache[8758] ?? DecodeAndCache(8758, -1, -1);
+    }
+
+    public static string CachedString8759()
+    {
+        return Cache[8759] ?? DecodeAndCache(8759, -1, -1);
+    }
+
+    public static string CachedString8760()
+    {
+        return Cache[8760] ?? DecodeAndCache(8760, -1, -1);
+    }
+
+    public static string CachedString8761()
+    {
+        return Cache[8761] ?? DecodeAndCache(8761, -1, -1);
+    }
+
+    public static string CachedString8762()
+    {
+        return Cache[8762] ?? DecodeAndCache(8762, -1, -1);
+    }
+
+    public static string CachedString8763()
+    {
+        return Cache[8763] ?? DecodeAndCache(8763, -1, -1);
+    }
+
+    public static string CachedString8764()
+    {
+        return Cache[8764] ?? DecodeAndCache(8764, -1, -1);
+    }
+
+    public static string CachedString8765()
+    {
+        return Cache[8765] ?? DecodeAndCache(8765, -1, -1);
+    }
+
+    public static string CachedString8766()
+    {
+        return Cache[8766] ?? DecodeAndCache(8766, -1, -1);
+    }
+
+    public static string CachedString8767()
+    {
+        return Cache[8767] ?? DecodeAndCache(8767, -1, -1);
+    }
+
+    public static string CachedString8768()
+    {
+        return Cache[8768] ?? DecodeAndCache(8768, -1, -1);
+    }
+
+    public static string CachedString8769()
+    {
+        return Cache[8769] ?? DecodeAndCache(8769, -1, -1);
+    }
+
+    public static string CachedString8770()
+    {
+        return Cache[8770] ?? DecodeAndCache(8770, -1, -1);
+    }
+
+    public static string CachedString8771()
+    {
+        return Cache[8771] ?? DecodeAndCache(8771, -1, -1);
+    }
+
+    public static string CachedString8772()
+    {
+        return Cache[8772] ?? DecodeAndCache(8772, -1, -1);
+    }
+
+    public static string CachedString8773()
+    {
+        return Cache[8773] ?? DecodeAndCache(8773, -1, -1);
+    }
+
+    public static string CachedString8774()
+    {
+        return Cache[8774] ?? DecodeAndCache(8774, -1, -1);
+    }
+
+    public static string CachedString8775()
+    {
+        return Cache[8775] ?? DecodeAndCache(8775, -1, -1);
+    }
+
+    public static string CachedString8776()
+    {
+        return Cache[8776] ?? DecodeAndCache(8776, -1, -1);
+    }
+
+    public static string CachedString8777()
+    {
+        return Cache[8777] ?? DecodeAndCache(8777, -1, -1);
+    }
+
+    public static string CachedString8778()
+    {
+        return Cache[8778] ?? DecodeAndCache(8778, -1, -1);
+    }
+
+    public static string CachedString8779()
+    {
+        return Cache[8779] ?? DecodeAndCache(8779, -1, -1);
+    }
+
+    public static string CachedString8780()
+    {
+        return Cache[8780] ?? DecodeAndCache(8780, -1, -1);
+    }
+
+    public static string CachedString8781()
+    {
+        return Cache[8781] ?? DecodeAndCache(8781, -1, -1);
+    }
+
+    public static string CachedString8782()
+    {
+        return Cache[8782] ?? DecodeAndCache(8782, -1, -1);
+    }
+
+    public static string CachedString8783()
+    {
+        return Cache[8783] ?? DecodeAndCache(8783, -1, -1);
+    }
+
+    public static string CachedString8784()
+    {
+        return Cache[8784] ?? DecodeAndCache(8784, -1, -1);
+    }
+
+    public static string CachedString8785()
+    {
+        return Cache[8785] ?? DecodeAndCache(8785, -1, -1);
+    }
+
+    public static string CachedString8786()
+    {
+        return Cache[8786] ?? DecodeAndCache(8786, -1, -1);
+    }
+
+    public static string CachedString8787()
+    {
+        return Cache[8787] ?? DecodeAndCache(8787, -1, -1);
+    }
+
+    public static string CachedString8788()
+    {
+        return Cache[8788] ?? DecodeAndCache(8788, -1, -1);
+    }
+
+    public static string CachedString8789()
+    {
+        return Cache[8789] ?? DecodeAndCache(8789, -1, -1);
+    }
+
+    public static string CachedString8790()
+    {
+        return Cache[8790] ?? DecodeAndCache(8790, -1, -1);
+    }
+
+    public static string CachedString8791()
+    {
+        return Cache[8791] ?? DecodeAndCache(8791, -1, -1);
+    }
+
+    public static string CachedString8792()
+    {
+        return Cache[8792] ?? DecodeAndCache(8792, -1, -1);
+    }
+
+    public static string CachedString8793()
+    {
+        return Cache[8793] ?? DecodeAndCache(8793, -1, -1);
+    }
+
+    public static string CachedString8794()
+    {
+        return Cache[8794] ?? DecodeAndCache(8794, -1, -1);
+    }
+
+    public static string CachedString8795()
+    {
+        return Cache[8795] ?? DecodeAndCache(8795, -1, -1);
+    }
+
+    public static string CachedString8796()
+    {
+        return Cache[8796] ?? DecodeAndCache(8796, -1, -1);
+    }
+
+    public static string CachedString8797()
+    {
+        return Cache[8797] ?? DecodeAndCache(8797, -1, -1);
+    }
+
+    public static string CachedString8798()
+    {
+        return Cache[8798] ?? DecodeAndCache(8798, -1, -1);
+    }
+
+    public static string CachedString8799()
+    {
+        return Cache[8799] ?? DecodeAndCache(8799, -1, -1);
+    }
+
+    public static string CachedString8800()
+    {
+        return Cache[8800] ?? DecodeAndCache(8800, -1, -1);
+    }
+
+    public static string CachedString8801()
+    {
+        return Cache[8801] ?? DecodeAndCache(8801, -1, -1);
+    }
+
+    public static string CachedString8802()
+    {
+        return Cache[8802] ?? DecodeAndCache(8802, -1, -1);
+    }
+
+    public static string CachedString8803()
+    {
+        return Cache[8803] ?? DecodeAndCache(8803, -1, -1);
+    }
+
+    public static string CachedString8804()
+    {
+        return Cache[8804] ?? DecodeAndCache(8804, -1, -1);
+    }
+
+    public static string CachedString8805()
+    {
+        return Cache[8805] ?? DecodeAndCache(8805, -1, -1);
+    }
+
+    public static string CachedString8806()
+    {
+        return Cache[8806] ?? DecodeAndCache(8806, -1, -1);
+    }
+
+    public static string CachedString8807()
+    {
+        return Cache[8807] ?? DecodeAndCache(8807, -1, -1);
+    }
+
+    public static string CachedString8808()
+    {
+        return Cache[8808] ?? DecodeAndCache(8808, -1, -1);
+    }
+
+    public static string CachedString8809()
+    {
+        return Cache[8809] ?? DecodeAndCache(8809, -1, -1);
     }
     }
 }

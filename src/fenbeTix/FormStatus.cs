@@ -91,10 +91,10 @@ namespace Explorer
 			PerformLayout();
 			tv = pPathLayout;
 			FrameKind = pId;
-			ItemSorter = new em();
+			ItemSorter = new App.Ui.ColumnSorter();
 			// One sort type per data column 0 to 8. The mouse-move tooltip indexes this array by
 			// subitem, so it must stay in step with the column count.
-			ItemSorter.cyz(new em.fa[] { em.fa.cym, em.fa.cyn, em.fa.cys, em.fa.cym, em.fa.cym, em.fa.cym, em.fa.cym, em.fa.cym, em.fa.cym });
+			ItemSorter.SetKinds(new App.Ui.ColumnSorter.ColumnAlignment[] { App.Ui.ColumnSorter.ColumnAlignment.NameNatural, App.Ui.ColumnSorter.ColumnAlignment.NameOrdinal, App.Ui.ColumnSorter.ColumnAlignment.Text, App.Ui.ColumnSorter.ColumnAlignment.NameNatural, App.Ui.ColumnSorter.ColumnAlignment.NameNatural, App.Ui.ColumnSorter.ColumnAlignment.NameNatural, App.Ui.ColumnSorter.ColumnAlignment.NameNatural, App.Ui.ColumnSorter.ColumnAlignment.NameNatural, App.Ui.ColumnSorter.ColumnAlignment.NameNatural });
 			ThumbnailImageList = new App.Dialogs.IconCache(components, App.Dialogs.NativeMethods.FileInfoFlags.LargeIcon);
 			ThumbnailImageList.Images().ImageSize = new Size(128, 128);
 			ThumbnailImageList.Images().ColorDepth = ColorDepth.Depth32Bit;
@@ -103,7 +103,7 @@ namespace Explorer
 			RecordListView.ListViewItemSorter = ItemSorter;
 			if (FrameKind == 6)
 			{
-				ItemSorter.cza(1);
+				ItemSorter.ChangeSortColumn(1);
 			}
 
 			var ListViewStripRenderer = new ToolStripProfessionalRenderer();
@@ -664,11 +664,11 @@ namespace Explorer
 			RecordListView.ListViewItemSorter = ItemSorter;
 			if (pOrderByAscendent)
 			{
-				ItemSorter.cza(pColumnIndex);
+				ItemSorter.ChangeSortColumn(pColumnIndex);
 			}
 			else
 			{
-				ItemSorter.czb(pColumnIndex);
+				ItemSorter.SetColumn(pColumnIndex);
 			}
 			RecordListView.Sort();
 			UpdateColumnCaptions();
@@ -743,7 +743,7 @@ namespace Explorer
 			RecordListView.Columns[7].Text = al.agl(-1212097325);
 			RecordListView.Columns[8].Text = al.agl(-1212029639);
 			// The sort column's caption gets a prefix marking the sort direction.
-			RecordListView.Columns[ItemSorter.cyu].Text = (ItemSorter.cyv == SortOrder.Descending ? al.agl(-1212089939) : al.agl(-1212089950)) + RecordListView.Columns[ItemSorter.cyu].Text;
+			RecordListView.Columns[ItemSorter.SortColumn].Text = (ItemSorter.Order == SortOrder.Descending ? al.agl(-1212089939) : al.agl(-1212089950)) + RecordListView.Columns[ItemSorter.SortColumn].Text;
 		}
 
 		private void ToggleOpenMode_Click(object sender, EventArgs e)
@@ -1252,8 +1252,8 @@ namespace Explorer
 										}
 										else if ((zWidth + zTextByLineCount + 2) < zScroll.Position)
 										{
-											em.fa zType = ItemSorter.cyx[zSubItem];
-											if (zType == em.fa.cyq || zType == em.fa.cys)
+											App.Ui.ColumnSorter.ColumnAlignment zType = ItemSorter.SortKinds[zSubItem];
+											if (zType == App.Ui.ColumnSorter.ColumnAlignment.Size || zType == App.Ui.ColumnSorter.ColumnAlignment.Text)
 											{
 												zTextByLineCount += (zScroll.Position - zWidth);
 											}

@@ -215,8 +215,8 @@ namespace fenbeTix
             bc.ColumnSettings = ExtensionRegistry.UseNodeSettings ? (ViewSettings)((TreeItem)RootNodeT.Tag).Payload : ExtensionRegistry.DefaultSettings;
             // Copies the active view and compact mode from the first open explorer view, so at
             // least one must exist.
-            bc.ActiveViewIndex = ExplorerViews[0].ActiveViewIndex;
-            bc.IsCompact = ExplorerViews[0].IsCompact;
+            bc.ActiveViewIndex = cnf[0].ActiveViewIndex;
+            bc.IsCompact = cnf[0].IsCompact;
             bc.ShowInTaskbar = false;
             bc.TabText = StringTable.String749() + ItemCatalog.TabText + StringTable.GetString51();
             bc.Owner = ItemCatalog;
@@ -243,8 +243,8 @@ namespace fenbeTix
             }
             else
             {
-                bc.Sorter.SetColumn(bc.Sorter.GetDefaultColumn());
-                bc.Sorter.Order = bc.Sorter.GetDefaultOrder();
+                bc.Sorter.SetColumn(bc.Sorter.GetSortColumnIndex());
+                bc.Sorter.Order = bc.Sorter.GetOrder();
             }
 
             // Sorts the full range, from 0 to Count - 1. With an empty list this range is 0 to -1.

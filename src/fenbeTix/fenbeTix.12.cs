@@ -225,7 +225,7 @@ namespace fenbeTix {
       if (helper.Tree.Focused) {
         helper.RemoveNode(CurrentNode);
       } else if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count == 1) {
-        TreeController.RemoveItem(TreeController.ItemList.SelectedItems[0]);
+        TreeController.ConfirmDelete(new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>() { TreeController.ItemList.SelectedItems[0] });
       }
       this.RefreshState(true, false);
 
@@ -360,8 +360,8 @@ namespace fenbeTix {
           // source lists.
           string key = DescribeFile(ExtensionRegistry.SourceEntries[index].Path);
 
-          IconCache.Store(key, IconCache.Load(ExtensionRegistry.SourceEntries[index].Path), 3);
-          ThumbCache.Store(key, ThumbCache.Load(ExtensionRegistry.SourceEntries[index].Path), 3);
+          IconLookup.Store(key, IconLookup.Load(ExtensionRegistry.SourceEntries[index].Path), 3);
+          thumbnailCache.Store(key, thumbnailCache.Load(ExtensionRegistry.SourceEntries[index].Path), 3);
           this.RenameNode(node, key, false);
 
           // The guards keep Sources and RecentSources free of duplicate keys, so repeated
@@ -458,7 +458,7 @@ namespace fenbeTix {
         if (helper.Sources.Count != 0) {
           SourceMenuItem.Checked = false;
           foreach (string key in helper.Sources.Keys) {
-            sourceItem = new System.Windows.Forms.ToolStripMenuItem(helper.Sources[key].Replace(Resources.StringTable.String539(), Resources.StringTable.String540()), IconCache.Get(key)) { Tag = (object) key };
+            sourceItem = new System.Windows.Forms.ToolStripMenuItem(helper.Sources[key].Replace(Resources.StringTable.String539(), Resources.StringTable.String540()), IconLookup.Get(key)) { Tag = (object) key };
 
             sourceItem.Click += new System.EventHandler(AddSourceFile);
 
@@ -488,7 +488,7 @@ namespace fenbeTix {
             // Recent paths that are already in Sources are skipped, so a file never appears in
             // both menus.
             if (!helper.Sources.ContainsKey(path)) {
-              System.Windows.Forms.ToolStripMenuItem recentItem = new System.Windows.Forms.ToolStripMenuItem(System.IO.Path.GetFileName(path).Replace(Resources.StringTable.String539(), Resources.StringTable.String540()), IconCache.Get(path)) { Tag = (object) path };
+              System.Windows.Forms.ToolStripMenuItem recentItem = new System.Windows.Forms.ToolStripMenuItem(System.IO.Path.GetFileName(path).Replace(Resources.StringTable.String539(), Resources.StringTable.String540()), IconLookup.Get(path)) { Tag = (object) path };
 
               recentItem.Click += new System.EventHandler(AddSourceFile);
 
@@ -629,8 +629,8 @@ namespace fenbeTix {
       if (FileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
         string path = DescribeFile(FileDialog.FileName);
 
-        IconCache.Store(path, IconCache.Load(FileDialog.FileName), 3);
-        ThumbCache.Store(path, ThumbCache.Load(FileDialog.FileName), 3);
+        IconLookup.Store(path, IconLookup.Load(FileDialog.FileName), 3);
+        thumbnailCache.Store(path, thumbnailCache.Load(FileDialog.FileName), 3);
 
         Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
         helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString856(), helper.State, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
@@ -823,7 +823,7 @@ namespace fenbeTix {
       IsBusy = false;
 
       if (TreeController.ItemList.SelectedItems.Count != 0) {
-        TreeController.ActivateSelected();
+        TreeController.RefreshSelectedItem();
       }
 
       IsBusy = true;

@@ -33,9 +33,9 @@ namespace fenbeTix
             
             // Multi-select applies only when the list has focus and more than one item is
             // selected. A single selected list item falls back to CurrentNode.
-            if (this.TreeController.ItemList.Focused && this.TreeController.ItemList.SelectedItems.Count > 1)
+            if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1)
             {
-                selected = this.TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList();
+                selected = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList();
                 nNode = this.SelectedListNode;
                 Title = StringTable.CachedString867() + this.SelectedListNode.Text + StringTable.GetString51();
 
@@ -55,7 +55,7 @@ namespace fenbeTix
             { ShowInTaskbar = this.ShowInTaskbar };
             if (colForm.ShowDialog() == DialogResult.OK)
             {
-                IndexForm.Action = new ActionContext(StringTable.CachedString869(), IndexForm.State, this.ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+                IndexForm.Action = new ActionContext(StringTable.CachedString869(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
                 // Every change is bracketed by a true record before it and a false record after
                 // it, so undo can restore the earlier state.
                 IndexForm.Action.Record(StringTable.CachedString869(), IndexForm.State, true, nNode);
@@ -127,14 +127,14 @@ namespace fenbeTix
             TreeNode nNode;
             string Title;
             var selected = new List<ListViewItem>();
-            if (this.TreeController.ItemList.Focused && this.TreeController.ItemList.SelectedItems.Count > 1)
+            if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1)
             {
-                selected = this.TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList();
+                selected = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList();
                 nNode = this.SelectedListNode;
                 Title = StringTable.CachedString867() + this.SelectedListNode.Text + StringTable.GetString51();
 
                 bMultiSelect = true;
-                foreach (ListViewItem item in this.TreeController.ItemList.SelectedItems)
+                foreach (ListViewItem item in TreeController.ItemList.SelectedItems)
                 {
                     // Refresh is offered only when every selected item has all the 0x200007 flags.
                     // One item without them turns it off for the whole selection.
@@ -183,7 +183,7 @@ namespace fenbeTix
             // The "before" snapshots are recorded ahead of ShowDialog because the dialog edits
             // nNode and the entry lists directly. On Cancel the action is completed without
             // PushUndo, so nothing is added to the undo stack.
-            IndexForm.Action = new ActionContext(StringTable.CachedString873(), IndexForm.State, this.ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+            IndexForm.Action = new ActionContext(StringTable.CachedString873(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
             IndexForm.Action.Record(StringTable.CachedString873(), IndexForm.State, true, nNode);
             // The primary list is snapshotted only when PrimaryOption is set. The matching "after"
             // record further down uses the same test, so the before and after records stay paired.
@@ -205,7 +205,7 @@ namespace fenbeTix
                 // records are taken.
                 IndexForm.UpdateNode(nNode, false, false);
 
-                this.ItemCatalog.UpdateEntry(nNode, true, false, true, 0);
+                ItemCatalog.UpdateEntry(nNode, true, false, true, 0);
 
                 IndexForm.Action.Record(StringTable.CachedString873(), IndexForm.State, false, nNode);
                 if ((IndexForm.Options & NodeHelper.PrimaryOption) != 0)
@@ -262,13 +262,13 @@ namespace fenbeTix
                             // With FixedIcons off, the icon is recomputed because the copied flags
                             // may change which image applies. Tree and selected images are kept
                             // equal.
-                            if (!this.ExtensionRegistry.FixedIcons)
+                            if (!ExtensionRegistry.FixedIcons)
                                 ((TreeNode)mNode.Tag).ImageIndex =
                                 ((TreeNode)mNode.Tag).SelectedImageIndex =
                                     IndexForm.GetImageIndex((TreeNode)mNode.Tag,
                                                 ((TreeNode)mNode.Tag).ImageIndex);
                             IndexForm.UpdateNode((TreeNode)mNode.Tag, false, false);
-                            this.ItemCatalog.UpdateEntry((TreeNode)mNode.Tag, true, false, true, 0);
+                            ItemCatalog.UpdateEntry((TreeNode)mNode.Tag, true, false, true, 0);
 
                             IndexForm.Action.Record(StringTable.CachedString873(), IndexForm.State, false, (TreeNode)mNode.Tag);
                         }
@@ -367,13 +367,13 @@ namespace fenbeTix
                 strTitle = StringTable.String550() + nNode.Text + StringTable.CachedString887();
             else
             {
-                if (this.TreeController.ItemList.Focused && this.TreeController.ItemList.SelectedItems.Count != 0)
+                if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count != 0)
                 {
-                    selected = this.TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList();
+                    selected = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList();
                     // With exactly one selected list item its text names the prompt. Otherwise the
                     // generic title is kept.
-                    if (this.TreeController.ItemList.SelectedItems.Count == 1)
-                        strTitle = ((TreeNode)this.TreeController.ItemList.SelectedItems[0].Tag).Text;
+                    if (TreeController.ItemList.SelectedItems.Count == 1)
+                        strTitle = ((TreeNode)TreeController.ItemList.SelectedItems[0].Tag).Text;
                 }
             }
             // Buttons Yes and No; only Yes removes data.
@@ -386,7 +386,7 @@ namespace fenbeTix
 
             if (Result == DialogResult.Yes)
             {
-                IndexForm.Action = new ActionContext(StringTable.CachedString891(), IndexForm.State, this.ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+                IndexForm.Action = new ActionContext(StringTable.CachedString891(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 IndexForm.BeginUpdate();
@@ -407,7 +407,7 @@ namespace fenbeTix
                                 true, true, true, false, true, tNode)) != null));
 
                 }
-                else if (this.TreeController.ItemList.Focused)
+                else if (TreeController.ItemList.Focused)
                 {
 
 
@@ -445,7 +445,7 @@ namespace fenbeTix
                 (entry = ClassDataControl.FindEntryById(id, IndexForm.SecondaryEntries)) != null)
             {
                 TreeNode nNode = this.CurrentNode;
-                IndexForm.Action = new ActionContext(StringTable.CachedString892(), IndexForm.State, this.ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+                IndexForm.Action = new ActionContext(StringTable.CachedString892(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
                 IndexForm.Action.Record(StringTable.CachedString892(), IndexForm.State, true, nNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
@@ -454,7 +454,7 @@ namespace fenbeTix
                 // lands on it.
                 if (IndexForm.Tree.Focused)
                     IndexForm.Tree.SelectedNode = IndexForm.AddLinkNode(this.CurrentNode, this.LinkImageIndex, 2717908998L, entry.Tag.Id, ClassDataControl.LeafName(entry.Path));
-                else if (this.TreeController.ItemList.Focused)
+                else if (TreeController.ItemList.Focused)
                     this.CurrentNode = IndexForm.AddLinkNode(this.CurrentNode, this.LinkImageIndex, 2717908998L, entry.Tag.Id, ClassDataControl.LeafName(entry.Path));
                 IndexForm.EndUpdate();
                 Cursor.Current = current;
@@ -482,8 +482,8 @@ namespace fenbeTix
                 // Children come from the primary entries. Only if none are there are the secondary
                 // entries searched, so the two lists are never merged. An entry with no children
                 // in either list yields null and adds nothing to the menu.
-                if ((children = ClassDataControl.FilterEntriesByPath(entry.Path, this.ItemCatalog.PrimaryEntries)).Count != 0 ||
-                    (children = ClassDataControl.FilterEntriesByPath(entry.Path, this.ItemCatalog.SecondaryEntries)).Count != 0)
+                if ((children = ClassDataControl.FilterEntriesByPath(entry.Path, ItemCatalog.PrimaryEntries)).Count != 0 ||
+                    (children = ClassDataControl.FilterEntriesByPath(entry.Path, ItemCatalog.SecondaryEntries)).Count != 0)
                 {
                     // The label is the path leaf, followed by the comment wrapped in the two fixed
                     // strings when the comment is not empty.
@@ -496,7 +496,7 @@ namespace fenbeTix
                     item.Tag = entry;
                     item.Image = IconResources.LinkIcon();
                     item.ImageTransparentColor = Color.Silver;
-                    item.ShowCheckMark = this.ExtensionRegistry.MenuTheme;
+                    item.ShowCheckMark = ExtensionRegistry.MenuTheme;
                     // The entry itself comes first and is clickable, then a separator, then its
                     // children.
                     menu.Items.Add(new ToolStripSeparator());
@@ -508,7 +508,7 @@ namespace fenbeTix
                                 : StringTable.GetString0()));
                         menu.Items.Add(item);
                         item.Tag = child;
-                        item.ShowCheckMark = this.ExtensionRegistry.MenuTheme;
+                        item.ShowCheckMark = ExtensionRegistry.MenuTheme;
                         if (bRecursive)
                         {
                             // Child menus are built eagerly and recursively, with the indent
@@ -522,7 +522,7 @@ namespace fenbeTix
                                 item.DropDown.Opening += this.OnDropDownOpening;
                                 item.Image = IconResources.FolderIcon();
                                 item.ImageTransparentColor = Color.Silver;
-                                item.ShowCheckMark = this.ExtensionRegistry.MenuTheme;
+                                item.ShowCheckMark = ExtensionRegistry.MenuTheme;
                             }
                         }
                     }
@@ -593,18 +593,18 @@ namespace fenbeTix
             // Index 0 of each entry list is used as the root of its presets menu, so both lists
             // must hold at least one entry. New drop-downs are created on every opening, so the
             // menus are rebuilt each time.
-            this.PrimaryPresetsItem.Tag = this.ItemCatalog.PrimaryEntries[0];
-            this.PrimaryPresetsItem.Text = this.ItemCatalog.PrimaryEntries[0].Path + StringTable.CachedString893();
-            this.PrimaryPresetsItem.Theme = this.ExtensionRegistry.MenuTheme;
+            this.PrimaryPresetsItem.Tag = ItemCatalog.PrimaryEntries[0];
+            this.PrimaryPresetsItem.Text = ItemCatalog.PrimaryEntries[0].Path + StringTable.CachedString893();
+            this.PrimaryPresetsItem.Theme = ExtensionRegistry.MenuTheme;
             var primaryMenu = new App.FileTree.ContextMenu();
             this.PrimaryPresetsItem.DropDown = primaryMenu;
-            this.BuildMenuItems(primaryMenu, true, this.ItemCatalog.PrimaryEntries[0], StringTable.CachedString755());
+            this.BuildMenuItems(primaryMenu, true, ItemCatalog.PrimaryEntries[0], StringTable.CachedString755());
 
-            this.SecondaryPresetsItem.Tag = this.ItemCatalog.SecondaryEntries[0];
-            this.SecondaryPresetsItem.Theme = this.ExtensionRegistry.MenuTheme;
+            this.SecondaryPresetsItem.Tag = ItemCatalog.SecondaryEntries[0];
+            this.SecondaryPresetsItem.Theme = ExtensionRegistry.MenuTheme;
             var secondaryMenu = new App.FileTree.ContextMenu();
             this.SecondaryPresetsItem.DropDown = secondaryMenu;
-            this.BuildMenuItems(secondaryMenu, true, this.ItemCatalog.SecondaryEntries[0], StringTable.CachedString755());
+            this.BuildMenuItems(secondaryMenu, true, ItemCatalog.SecondaryEntries[0], StringTable.CachedString755());
             this.IsBusy = true;
         }
 
@@ -613,8 +613,8 @@ namespace fenbeTix
             List<ClassDataControl.NodeEntry> children;
             // Primary entries are searched first and secondary entries only as a fallback, the
             // same as in BuildMenuItems.
-            if ((children = ClassDataControl.FilterEntriesByPath(path, this.ItemCatalog.PrimaryEntries)).Count != 0 ||
-                (children = ClassDataControl.FilterEntriesByPath(path, this.ItemCatalog.SecondaryEntries)).Count != 0)
+            if ((children = ClassDataControl.FilterEntriesByPath(path, ItemCatalog.PrimaryEntries)).Count != 0 ||
+                (children = ClassDataControl.FilterEntriesByPath(path, ItemCatalog.SecondaryEntries)).Count != 0)
             {
                 var menu = new App.FileTree.ContextMenu();
                 parent.DropDown = menu;
@@ -627,7 +627,7 @@ namespace fenbeTix
                     menu.Items.Add(item);
                     item.Tag = child.Tag.Id;
                     item.Click += this.NavigateToMenuTarget;
-                    item.ShowCheckMark = this.ExtensionRegistry.MenuTheme;
+                    item.ShowCheckMark = ExtensionRegistry.MenuTheme;
                     // Returns from inside the loop, so the call always returns after handling the
                     // first child.
                     return this.BuildDropDown(item, child.Path, indent + StringTable.CachedString755());
@@ -651,9 +651,9 @@ namespace fenbeTix
             bool bMultiSelect;
             var selected = new List<ListViewItem>();
 
-            if (this.TreeController.ItemList.Focused && this.TreeController.ItemList.SelectedItems.Count > 1)
+            if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1)
             {
-                selected = this.TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList();
+                selected = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList();
                 nNode = this.SelectedListNode;
 
                 bMultiSelect = true;
@@ -666,7 +666,7 @@ namespace fenbeTix
             }
 
             NodeHelper IndexForm = NodeHelper.FromRoot(this.RootNode);
-            this.ColorPicker.CustomColors = this.ExtensionRegistry.CustomColors;
+            this.ColorPicker.CustomColors = ExtensionRegistry.CustomColors;
             // The picker is preset only when the item has a non-default color. Otherwise it keeps
             // its last color.
             if (((TreeItem)nNode.Tag).Context.ForeColor != NodeHelper.DefaultNodeColor)
@@ -674,7 +674,7 @@ namespace fenbeTix
 
             if (this.ColorPicker.ShowDialog() == DialogResult.OK)
             {
-                IndexForm.Action = new ActionContext(StringTable.CachedString894(), IndexForm.State, this.ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+                IndexForm.Action = new ActionContext(StringTable.CachedString894(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 IndexForm.BeginUpdate();
@@ -689,7 +689,7 @@ namespace fenbeTix
                 {
                     // Bulk update on the list view keeps it from redrawing for every recolored
                     // item.
-                    this.TreeController.BeginBulkUpdate();
+                    TreeController.BeginBulkUpdate();
                     foreach (ListViewItem mNode in selected)
                     {
                         if ((TreeNode)mNode.Tag != nNode)
@@ -701,12 +701,12 @@ namespace fenbeTix
                             IndexForm.Action.Record(StringTable.CachedString894(), IndexForm.State, false, (TreeNode)mNode.Tag);
                         }
                     }
-                    this.TreeController.EndBulkUpdate();
+                    TreeController.EndBulkUpdate();
                 }
 
                 // Custom colors edited in the picker are written back so they persist for the next
                 // use.
-                this.ExtensionRegistry.CustomColors = this.ColorPicker.CustomColors;
+                ExtensionRegistry.CustomColors = this.ColorPicker.CustomColors;
                 IndexForm.RefreshBranch(IndexForm.Tree.Nodes[0], false, true);
                 IndexForm.EndUpdate();
                 Cursor.Current = current;
@@ -738,11 +738,11 @@ namespace fenbeTix
                 strTitle = nNode.Text;
             else
             {
-                if (this.TreeController.ItemList.Focused && this.TreeController.ItemList.SelectedItems.Count != 0)
+                if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count != 0)
                 {
-                    selected = this.TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList();
-                    if (this.TreeController.ItemList.SelectedItems.Count == 1)
-                        strTitle = ((TreeNode)this.TreeController.ItemList.SelectedItems[0].Tag).Text;
+                    selected = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList();
+                    if (TreeController.ItemList.SelectedItems.Count == 1)
+                        strTitle = ((TreeNode)TreeController.ItemList.SelectedItems[0].Tag).Text;
                 }
             }
 
@@ -761,7 +761,7 @@ namespace fenbeTix
             if (Result == DialogResult.Yes)
             {
                 
-                IndexForm.Action = new ActionContext(StringTable.CachedString900(), IndexForm.State, this.ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+                IndexForm.Action = new ActionContext(StringTable.CachedString900(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 IndexForm.BeginUpdate();
@@ -788,7 +788,7 @@ namespace fenbeTix
 
                 }
                 else
-                    if (this.TreeController.ItemList.Focused)
+                    if (TreeController.ItemList.Focused)
                     {
                         foreach (ListViewItem mNode in selected)
                         {

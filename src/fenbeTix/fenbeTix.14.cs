@@ -28,7 +28,7 @@ namespace fenbeTix
             // but only if gri still has focus.
             TreeNode node = this.CurrentNode;
             NodeHelper f = NodeHelper.g(this.RootNode);
-            f.grf = new ActionContext(Resources.StringTable.CachedString934(), f.gpe, cqt.eqh != 0, this.CurrentNode);
+            f.grf = new ActionContext(Resources.StringTable.CachedString934(), f.gpe, ExtensionRegistry.eqh != 0, this.CurrentNode);
             // The true/false pair of grf.A calls brackets the work between C() and c(). Both calls
             // use the node returned by H for CurrentNode.
             f.grf.A(Resources.StringTable.CachedString934(), f.gpe, true, NodeHelper.H(this.CurrentNode));
@@ -37,7 +37,7 @@ namespace fenbeTix
             // The calls C() and c() enclose the tree change. Every handler here keeps that order,
             // with the wait cursor restored after c().
             f.C();
-            this.cng.MoveNodeToStart(this.CurrentNode);
+            TreeController.MoveNodeToStart(this.CurrentNode);
             f.c();
             Cursor.Current = current;
             f.grf.A(Resources.StringTable.CachedString934(), f.gpe, false, NodeHelper.H(this.CurrentNode));
@@ -64,11 +64,11 @@ namespace fenbeTix
             if (result == DialogResult.Yes)
             {
                 NodeHelper f = NodeHelper.g(this.RootNode);
-                f.grf = new ActionContext(Resources.StringTable.CachedString938(), f.gpe, cqt.eqh != 0, this.RootNode);
+                f.grf = new ActionContext(Resources.StringTable.CachedString938(), f.gpe, ExtensionRegistry.eqh != 0, this.RootNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 f.C();
-                this.cng.ArrangeChildren();
+                TreeController.ArrangeChildren();
                 f.c();
                 Cursor.Current = current;
                 
@@ -85,25 +85,25 @@ namespace fenbeTix
             this.IsBusy = false;
             // node2 is H of the current node. When it is null, no navigation happens, but A(true,
             // false) still runs and IsBusy is restored.
-            TreeNode node = this.cng.CurrentNode;
-            TreeNode node2 = NodeHelper.H(this.cng.CurrentNode);
+            TreeNode node = TreeController.CurrentNode;
+            TreeNode node2 = NodeHelper.H(TreeController.CurrentNode);
             NodeHelper f = NodeHelper.g(this.RootNode);
             if (node2 != null)
             {
                 // In tree mode, CurrentNode, RootNode and cng.CurrentNode all move to node2 before
                 // loading, so LoadNode and the queued refresh see the new root. In the other mode,
                 // cpb is cleared and f.a does the navigation.
-                if (this.cng.InTreeMode)
+                if (TreeController.InTreeMode)
                 {
                     this.CurrentNode = node2;
                     this.RootNode = node2;
-                    this.cng.CurrentNode = node2;
-                    this.cng.LoadNode(node2, node, false, false, true, true);
-                    this.cng.QueueRefresh(true, false, null);
+                    TreeController.CurrentNode = node2;
+                    TreeController.LoadNode(node2, node, false, false, true, true);
+                    TreeController.QueueRefresh(true, false, null);
                 }
                 else
                 {
-                    this.cpb = null;
+                    cpb = null;
                     f.a(true, node2, node, true, true);
                 }
             }
@@ -120,7 +120,7 @@ namespace fenbeTix
             DialogResult cancel = DialogResult.Cancel;
             List<TreeNode> selectedItems = new List<TreeNode>();
             NodeHelper f = NodeHelper.g(this.RootNode);
-            f.grf = new ActionContext(Resources.StringTable.CachedString939(), f.gpe, cqt.eqh != 0, this.CurrentNode);
+            f.grf = new ActionContext(Resources.StringTable.CachedString939(), f.gpe, ExtensionRegistry.eqh != 0, this.CurrentNode);
             f.grf.A(Resources.StringTable.CachedString939(), f.gpe, true, this.CurrentNode);
             if (f.gri.Focused)
             {
@@ -132,13 +132,13 @@ namespace fenbeTix
                     cancel = f.A(selectedItems);
                 }
             }
-            else if (this.cng.ItemList.Focused)
+            else if (TreeController.ItemList.Focused)
             {
                 f.gqg = new List<TreeNode>();
                 // With no list selection, the current node stands in as the only item.
-                if (this.cng.ItemList.SelectedItems.Count != 0)
+                if (TreeController.ItemList.SelectedItems.Count != 0)
                 {
-                    foreach (ListViewItem item in this.cng.ItemList.SelectedItems)
+                    foreach (ListViewItem item in TreeController.ItemList.SelectedItems)
                     {
                         selectedItems.Add((TreeNode) item.Tag);
                     }
@@ -147,7 +147,7 @@ namespace fenbeTix
                 {
                     selectedItems.Add(this.CurrentNode);
                 }
-                cancel = this.cng.ChooseSelectionAction(selectedItems);
+                cancel = TreeController.ChooseSelectionAction(selectedItems);
             }    
             f.grf.A(Resources.StringTable.CachedString939(), f.gpe, false, this.CurrentNode);
            
@@ -157,7 +157,7 @@ namespace fenbeTix
             if (cancel == DialogResult.OK)
             {
                 this.B(f);
-                this.cnk[2].ActivateView(true);
+                TreeRoot[2].ActivateView(true);
                 this.SetFormEnabled(f, true);
                 this.CloseAllWindows();
             }
@@ -194,25 +194,25 @@ namespace fenbeTix
                     if (((TreeItem) this.CurrentNode.Tag).Kind != 2)
                     {
                         selectedItems.Add(this.CurrentNode);
-                        result = this.cnd.A(selectedItems, extraTargetPaths, this.csx);
+                        result = ItemCatalog.A(selectedItems, extraTargetPaths, this.csx);
                     }
                 }
-                else if (this.cng.ItemList.Focused && (this.cng.ItemList.SelectedItems.Count != 0))
+                else if (TreeController.ItemList.Focused && (TreeController.ItemList.SelectedItems.Count != 0))
                 {
-                    foreach (ListViewItem item in this.cng.ItemList.SelectedItems)
+                    foreach (ListViewItem item in TreeController.ItemList.SelectedItems)
                     {
                         selectedItems.Add((TreeNode) item.Tag);
                     }
-                    result = this.cng.ShowConflictDialog(selectedItems, extraTargetPaths, this.csx);
+                    result = TreeController.ShowConflictDialog(selectedItems, extraTargetPaths, this.csx);
                 }
                 // The FileSelectionDialog opens only after the conflict step returns OK. Because
                 // of the && short-circuit, its result is checked only in that case.
                 if ((result == DialogResult.OK) && (new FileSelectionDialog(this.cws.SelectedPath, this.csx).ShowDialog() == DialogResult.OK))
                 {
                     f.gqg = selectedItems;
-                    this.cnk[2].ResetItemSource(selectedItems, Resources.StringTable.GetString0());
+                    TreeRoot[2].ResetItemSource(selectedItems, Resources.StringTable.GetString0());
                     this.B(f);
-                    this.cnk[2].ActivateView(true);
+                    TreeRoot[2].ActivateView(true);
                     this.CloseAllWindows();
                 }
             }
@@ -223,7 +223,7 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             NodeHelper f = NodeHelper.g(this.RootNode);
-            f.grf = new ActionContext(Resources.StringTable.CachedString941(), f.gpe, cqt.eqh != 0, this.CurrentNode);
+            f.grf = new ActionContext(Resources.StringTable.CachedString941(), f.gpe, ExtensionRegistry.eqh != 0, this.CurrentNode);
             f.grf.A(Resources.StringTable.CachedString941(), f.gpe, true, this.CurrentNode);
             // CX is post-incremented, so ExportNode receives the value from before the increment,
             // and CX goes up by one whether or not the export succeeds.
@@ -261,12 +261,12 @@ namespace fenbeTix
             {
                 str2 = Resources.StringTable.FP() + currentNode.Text + Resources.StringTable.CachedString901();
             }
-            else if (this.cng.ItemList.Focused && (this.cng.ItemList.SelectedItems.Count != 0))
+            else if (TreeController.ItemList.Focused && (TreeController.ItemList.SelectedItems.Count != 0))
             {
                 // The selected items are copied before the modal dialog opens, so the set that was
                 // confirmed is the set that gets processed even if focus or selection changes
                 // meanwhile.
-                selectedItems = this.cng.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
+                selectedItems = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
             }
             
             MessageDialog p = new MessageDialog(str2 + Resources.StringTable.CachedString942(), Resources.StringTable.CachedString943(), Resources.StringTable.CachedString944(), this.Font, System.Drawing.SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No);
@@ -288,7 +288,7 @@ namespace fenbeTix
                 {
                     f.gqf.Add(this.CurrentNode);
                 }
-                else if (this.cng.ItemList.Focused)
+                else if (TreeController.ItemList.Focused)
                 {
                     if (selectedItems.Count != 0)
                     {
@@ -304,7 +304,7 @@ namespace fenbeTix
                 }
                 Cursor.Current = current;
                 f.c();
-                this.cnk[0].PopulateItems(f.gqf, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
+                TreeRoot[0].PopulateItems(f.gqf, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
             }
             this.IsBusy = true;
         }
@@ -320,9 +320,9 @@ namespace fenbeTix
             {
                 str2 = Resources.StringTable.FP() + currentNode.Text + Resources.StringTable.CachedString901();
             }
-            else if (this.cng.ItemList.Focused && (this.cng.ItemList.SelectedItems.Count != 0))
+            else if (TreeController.ItemList.Focused && (TreeController.ItemList.SelectedItems.Count != 0))
             {
-                selectedItems = this.cng.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
+                selectedItems = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
             }
 
             MessageDialog p = new MessageDialog(str2 + Resources.StringTable.CachedString945(), Resources.StringTable.CachedString946(), Resources.StringTable.CachedString947(), this.Font, System.Drawing.SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No);
@@ -332,7 +332,7 @@ namespace fenbeTix
             if (result == DialogResult.Yes)
             {
                 
-                f.grf = new ActionContext(Resources.StringTable.CachedString948(), f.gpe, cqt.eqh != 0, this.CurrentNode);
+                f.grf = new ActionContext(Resources.StringTable.CachedString948(), f.gpe, ExtensionRegistry.eqh != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 f.C();
@@ -379,9 +379,9 @@ namespace fenbeTix
             {
                 str2 = Resources.StringTable.FP() + currentNode.Text + Resources.StringTable.CachedString901();
             }
-            else if (this.cng.ItemList.Focused && (this.cng.ItemList.SelectedItems.Count != 0))
+            else if (TreeController.ItemList.Focused && (TreeController.ItemList.SelectedItems.Count != 0))
             {
-                selectedItems = this.cng.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
+                selectedItems = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
             }
             MessageDialog p = new MessageDialog(str2 + Resources.StringTable.CachedString949(), Resources.StringTable.CachedString946(), Resources.StringTable.CachedString950(), this.Font, System.Drawing.SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No);
             p.ShowInTaskbar = this.ShowInTaskbar;
@@ -389,7 +389,7 @@ namespace fenbeTix
             p.Dispose();
             if (result == DialogResult.Yes)
             {
-                f.grf = new ActionContext(Resources.StringTable.CachedString951(), f.gpe, cqt.eqh != 0, this.CurrentNode);
+                f.grf = new ActionContext(Resources.StringTable.CachedString951(), f.gpe, ExtensionRegistry.eqh != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 f.C();
@@ -420,7 +420,7 @@ namespace fenbeTix
                     }
                     while (node != null);
                 }
-                else if (this.cng.ItemList.Focused)
+                else if (TreeController.ItemList.Focused)
                 {
                     // In the list branch, only items captured before the dialog are processed.
                     // When the list had focus but nothing was selected, nothing is renamed.
@@ -451,11 +451,11 @@ namespace fenbeTix
             this.IsBusy = false;
             // This acts only when the list has focus with at least one selection and the cnd tree
             // does not have focus. Otherwise the handler only toggles IsBusy.
-            if (!this.cnd.gri.Focused && (this.cng.ItemList.Focused && (this.cng.ItemList.SelectedItems.Count != 0)))
+            if (!ItemCatalog.gri.Focused && (TreeController.ItemList.Focused && (TreeController.ItemList.SelectedItems.Count != 0)))
             {
                 // The selection is copied to a list first, because removing nodes from RootNode
                 // may change the ListView's live SelectedItems while it is being iterated.
-                List<ListViewItem> list = this.cng.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
+                List<ListViewItem> list = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList<ListViewItem>();
                 foreach (ListViewItem item in list)
                 {
                     TreeNode node = (TreeNode) item.Tag;
@@ -484,28 +484,28 @@ namespace fenbeTix
         private void UpdateMenuChecks(object da, System.ComponentModel.CancelEventArgs db)
         {
             this.IsBusy = false;
-            this.dgv.Checked = this.cnb.IsOpen;
-            this.dct.Checked = ((DockForm)this.cng).IsOpen;
-            this.dcu.Checked = ((DockForm)this.cnh).IsOpen;
-            this.ddr.Checked = ((DockForm)this.cni).IsOpen;
-            this.dds.Checked = ((DockForm)this.cnj).IsOpen;
-            this.dcv.Checked = this.cnk[0].IsOpen;
-            this.dcw.Checked = ((DockForm)this.cno).IsOpen;
-            this.dcx.Checked = this.cnk[2].IsOpen;
-            this.dcy.Checked = this.cnk[1].IsOpen;
-            this.dcz.Checked = this.cnk[3].IsOpen;
-            this.dda.Checked = this.cnk[4].IsOpen;
-            this.ddd.Checked = this.cnk[5].IsOpen;
-            this.dgx.Checked = this.cnk[6].IsOpen;
-            this.dgo.Checked = ((DockForm)this.cnp).IsOpen;
+            this.dgv.Checked = documentHost.IsOpen;
+            this.dct.Checked = ((DockForm)TreeController).IsOpen;
+            this.dcu.Checked = ((DockForm)ViewDefaults).IsOpen;
+            this.ddr.Checked = ((DockForm)ListViewWriter).IsOpen;
+            this.dds.Checked = ((DockForm)ViewerLauncher).IsOpen;
+            this.dcv.Checked = TreeRoot[0].IsOpen;
+            this.dcw.Checked = ((DockForm)cno).IsOpen;
+            this.dcx.Checked = TreeRoot[2].IsOpen;
+            this.dcy.Checked = TreeRoot[1].IsOpen;
+            this.dcz.Checked = TreeRoot[3].IsOpen;
+            this.dda.Checked = TreeRoot[4].IsOpen;
+            this.ddd.Checked = TreeRoot[5].IsOpen;
+            this.dgx.Checked = TreeRoot[6].IsOpen;
+            this.dgo.Checked = ((DockForm)cnp).IsOpen;
             this.IsBusy = true;
         }
 
         private void ShowFavorites(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnb.A(true);
-            this.cnb.eac.k_.o_.k();
+            documentHost.A(true);
+            documentHost.eac.k_.o_.k();
             this.A(true, false);
             this.IsBusy = true;
         }
@@ -513,8 +513,8 @@ namespace fenbeTix
         private void FocusListView(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cng.SetActive(true);
-            this.cng.ItemList.Focus();
+            TreeController.SetActive(true);
+            TreeController.ItemList.Focus();
             this.A(true, false);
             this.IsBusy = true;
         }
@@ -522,29 +522,29 @@ namespace fenbeTix
         private void ShowSearchPanel(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnh.A(true);
+            ViewDefaults.A(true);
             this.IsBusy = true;
         }
         
         private void ShowHistoryPanel(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cni.A(true);
+            ListViewWriter.A(true);
             this.IsBusy = true;
         }
         
         private void ShowBookmarksPanel(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnj.A(true);
+            ViewerLauncher.A(true);
             this.IsBusy = true;
         }
         
         private void ActivateTab0(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnk[0].ActivateView(true);
-            this.cnk[0].ItemList.Focus();
+            TreeRoot[0].ActivateView(true);
+            TreeRoot[0].ItemList.Focus();
             this.A(true, false);
             this.IsBusy = true;
         }
@@ -552,15 +552,15 @@ namespace fenbeTix
         private void ShowNotes(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cno.A(true);
+            cno.A(true);
             this.IsBusy = true;
         }
         
         private void ActivateTab2(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnk[2].ActivateView(true);
-            this.cnk[2].ItemList.Focus();
+            TreeRoot[2].ActivateView(true);
+            TreeRoot[2].ItemList.Focus();
             this.A(true, false);
             this.IsBusy = true;
         }
@@ -568,8 +568,8 @@ namespace fenbeTix
         private void ActivateTab3(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnk[3].ActivateView(true);
-            this.cnk[3].ItemList.Focus();
+            TreeRoot[3].ActivateView(true);
+            TreeRoot[3].ItemList.Focus();
             this.A(true, false);
             this.IsBusy = true;
         }
@@ -577,8 +577,8 @@ namespace fenbeTix
         private void ActivateTab1(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnk[1].ActivateView(true);
-            this.cnk[1].ItemList.Focus();
+            TreeRoot[1].ActivateView(true);
+            TreeRoot[1].ItemList.Focus();
             this.A(true, false);
             this.IsBusy = true;
         }
@@ -586,8 +586,8 @@ namespace fenbeTix
         private void ActivateTab4(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnk[4].ActivateView(true);
-            this.cnk[4].ItemList.Focus();
+            TreeRoot[4].ActivateView(true);
+            TreeRoot[4].ItemList.Focus();
             this.A(true, false);
             this.IsBusy = true;
         }
@@ -595,8 +595,8 @@ namespace fenbeTix
         private void ActivateTab5(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnk[5].ActivateView(true);
-            this.cnk[5].ItemList.Focus();
+            TreeRoot[5].ActivateView(true);
+            TreeRoot[5].ItemList.Focus();
             this.A(true, false);
             this.IsBusy = true;
         }
@@ -604,8 +604,8 @@ namespace fenbeTix
         private void ActivateTab6(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnk[6].ActivateView(true);
-            this.cnk[6].ItemList.Focus();
+            TreeRoot[6].ActivateView(true);
+            TreeRoot[6].ItemList.Focus();
             this.A(true, false);
             this.IsBusy = true;
         }
@@ -613,10 +613,10 @@ namespace fenbeTix
         private void SelectRootNode(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cnp.B(true);
+            cnp.B(true);
             // If gpk is null, the tree's first root node is used instead. That requires gri to
             // have at least one node.
-            this.cnp.A(true, true, true, new List<TreeNode>(new TreeNode[] { this.cnd.gpk ?? this.cnd.gri.Nodes[0] }));
+            cnp.A(true, true, true, new List<TreeNode>(new TreeNode[] { ItemCatalog.gpk ?? ItemCatalog.gri.Nodes[0] }));
             this.IsBusy = true;
         }
         
@@ -629,7 +629,7 @@ namespace fenbeTix
             this.IsBusy = false;
             try
             {
-                this.cng.DelayTimer.Stop();
+                TreeController.DelayTimer.Stop();
                 NodeHelper.g(this.RootNode);
                 // A right-click on a tree with no selected node cancels the menu. The finally
                 // block still sets IsBusy to true.
@@ -645,9 +645,9 @@ namespace fenbeTix
                     // cpb is set only if empty, so an earlier value is kept. For a ListView
                     // source, cpb instead becomes the matching ExplorerView in cnf and is left
                     // unchanged if none matches.
-                    if (this.cpb == null && this.CurrentNode != null)
+                    if (cpb == null && this.CurrentNode != null)
                     {
-                        this.cpb = this.CurrentNode;
+                        cpb = this.CurrentNode;
                     }
                     this.RefreshState(true, false, false);
                 }
@@ -656,11 +656,11 @@ namespace fenbeTix
                     ListView view = ((ContextMenuStrip) da).SourceControl as ListView;
                     if (view != null)
                     {
-                        foreach (ExplorerView c in this.cnf)
+                        foreach (ExplorerView c in cnf)
                         {
                             if (view == c.ItemList)
                             {
-                                this.cpb = c;
+                                cpb = c;
                                 break;
                             }
                         }
@@ -697,22 +697,22 @@ namespace fenbeTix
         private void ToolItemClicked(object da, ToolStripItemClickedEventArgs db)
         {
             this.IsBusy = false;
-            if (this.cnd.gri.Focused)
+            if (ItemCatalog.gri.Focused)
             {
                 // With no selection, an error is shown and CurrentNode falls back to the first
                 // root node, but RootNode is left unchanged.
-                if (this.cnd.gri.SelectedNode == null)
+                if (ItemCatalog.gri.SelectedNode == null)
                 {
                     MessageDialog p = new MessageDialog(Resources.StringTable.CachedString952(), Resources.StringTable.GetString0(), Resources.StringTable.FQ(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                     p.ShowInTaskbar = this.ShowInTaskbar;
                     p.ShowDialog();
                     p.Dispose();
-                    this.CurrentNode = this.cnd.gri.Nodes[0];
+                    this.CurrentNode = ItemCatalog.gri.Nodes[0];
                 }
                 else
                 {
-                    this.CurrentNode = this.cnd.gri.SelectedNode;
-                    this.RootNode = this.cnd.gri.SelectedNode;
+                    this.CurrentNode = ItemCatalog.gri.SelectedNode;
+                    this.RootNode = ItemCatalog.gri.SelectedNode;
                 }
             }
             this.IsBusy = true;
@@ -729,9 +729,9 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             AboutForm l = new AboutForm();
-            if (this.cou != null)
+            if (cou != null)
             {
-                l.Font = this.cou;
+                l.Font = cou;
             }
             l.NameLabel.Text = this.byu;
             l.VersionLabel.Text = this.byw;
@@ -750,40 +750,40 @@ namespace fenbeTix
             this.IsBusy = false;
             // eon and eqy are saved before the dialog so the code can tell whether icons or font
             // size changed. The image lists and fonts are rebuilt only when they did.
-            bool eon = cqt.eon;
-            int eqy = cqt.eqy;
-            this.cqt.ShowDialog();
+            bool eon = ExtensionRegistry.eon;
+            int eqy = ExtensionRegistry.eqy;
+            ExtensionRegistry.ShowDialog();
             Cursor current = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             // bd decides whether any settings are applied. When it is false, only the cursor and
             // IsBusy are restored.
-            if (cqt.bd)
+            if (ExtensionRegistry.bd)
             {
                 try
                 {
-                    foreach (ExplorerView c2 in this.cnf)
+                    foreach (ExplorerView c2 in cnf)
                     {
-                        c2.ItemList.BackColor = cqt.esf;
-                        c2.ItemList.FullRowSelect = cqt.eoz;
+                        c2.ItemList.BackColor = ExtensionRegistry.esf;
+                        c2.ItemList.FullRowSelect = ExtensionRegistry.eoz;
                         c2.ApplyToolTipDelay();
                     }
-                    this.cnk[0].ItemList.BackColor = cqt.esg;
-                    this.cnk[0].ConfigureTooltipDelay();
-                    this.cnk[2].ItemList.BackColor = cqt.esh;
-                    this.cnk[2].ConfigureTooltipDelay();
-                    this.cnk[1].ItemList.BackColor = cqt.esi;
-                    this.cnk[1].ConfigureTooltipDelay();
-                    this.cnk[3].ItemList.BackColor = cqt.esj;
-                    this.cnk[3].ConfigureTooltipDelay();
-                    this.cnk[4].ItemList.BackColor = cqt.esk;
-                    this.cnk[4].ConfigureTooltipDelay();
-                    this.cnk[5].ItemList.BackColor = cqt.esl;
-                    this.cnk[5].ConfigureTooltipDelay();
-                    this.cnk[6].ItemList.BackColor = cqt.esm;
-                    this.cnk[6].ConfigureTooltipDelay();
-                    foreach (NodeListForm e2 in this.cnl.Keys)
+                    TreeRoot[0].ItemList.BackColor = ExtensionRegistry.esg;
+                    TreeRoot[0].ConfigureTooltipDelay();
+                    TreeRoot[2].ItemList.BackColor = ExtensionRegistry.esh;
+                    TreeRoot[2].ConfigureTooltipDelay();
+                    TreeRoot[1].ItemList.BackColor = ExtensionRegistry.esi;
+                    TreeRoot[1].ConfigureTooltipDelay();
+                    TreeRoot[3].ItemList.BackColor = ExtensionRegistry.esj;
+                    TreeRoot[3].ConfigureTooltipDelay();
+                    TreeRoot[4].ItemList.BackColor = ExtensionRegistry.esk;
+                    TreeRoot[4].ConfigureTooltipDelay();
+                    TreeRoot[5].ItemList.BackColor = ExtensionRegistry.esl;
+                    TreeRoot[5].ConfigureTooltipDelay();
+                    TreeRoot[6].ItemList.BackColor = ExtensionRegistry.esm;
+                    TreeRoot[6].ConfigureTooltipDelay();
+                    foreach (NodeListForm e2 in nodeLists.Keys)
                     {
-                        e2.ItemList.BackColor = cqt.esf;
+                        e2.ItemList.BackColor = ExtensionRegistry.esf;
                         e2.ItemList.BackgroundImage = null;
                         e2.ConfigureTooltipDelay();
                     }
@@ -791,14 +791,14 @@ namespace fenbeTix
                     // its gpv, gpw and gpx entries added, so one tree's entries do not leak into
                     // another's.
                     Dictionary<ulong, List<ClassDataControl.NodeEntry>> dictionary = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
-                    this.A(dictionary, cqt.exh, false);
+                    this.A(dictionary, ExtensionRegistry.exh, false);
                     this.SetViewIcon();
-                    if (eqy != cqt.eqy)
+                    if (eqy != ExtensionRegistry.eqy)
                     {
                         // The bold font is rebuilt from cou's family with the size found in cov at
                         // index eqy. This needs cou to be non-null and eqy to be within cov's
                         // range.
-                        this.cqj = new Font(this.cou.Name, (float) this.cov[cqt.eqy], FontStyle.Bold);
+                        this.cqj = new Font(cou.Name, (float) FontSizes[ExtensionRegistry.eqy], FontStyle.Bold);
                     }
                     // csy is false while the trees are reworked and set back to true after the
                     // loop.
@@ -806,55 +806,55 @@ namespace fenbeTix
                     // The trees are visited from last to first. Each one has C() called first and
                     // c() called near the end, which keeps the same bracketing used in the
                     // handlers above.
-                    for (int i = this.cnc.Count - 1; i >= 0; i--)
+                    for (int i = cnc.Count - 1; i >= 0; i--)
                     {
-                        this.cnc[i].C();
-                        if (this.cnc[i].gri.BackColor != cqt.ese)
+                        cnc[i].C();
+                        if (cnc[i].gri.BackColor != ExtensionRegistry.ese)
                         {
-                            this.cnc[i].gri.BackColor = cqt.ese;
+                            cnc[i].gri.BackColor = ExtensionRegistry.ese;
                         }
-                        this.cnc[i].gri.FullRowSelect = cqt.eoy;
+                        cnc[i].gri.FullRowSelect = ExtensionRegistry.eoy;
                         // FullRowSelect and ShowLines are always opposite to each other.
-                        this.cnc[i].gri.ShowLines = !cqt.eoy;
-                        if (eon != cqt.eon)
+                        cnc[i].gri.ShowLines = !ExtensionRegistry.eoy;
+                        if (eon != ExtensionRegistry.eon)
                         {
-                            this.cnc[i].gri.ImageList = cqt.eon ? this.crt : this.cns.A();
-                            this.cnc[i].gri.DrawMode = cqt.eon ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
-                            this.cnc[i].A();
+                            cnc[i].gri.ImageList = ExtensionRegistry.eon ? this.crt : IconLookup.A();
+                            cnc[i].gri.DrawMode = ExtensionRegistry.eon ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+                            cnc[i].A();
                         }
-                        else if (eqy != cqt.eqy)
+                        else if (eqy != ExtensionRegistry.eqy)
                         {
-                            this.cnc[i].A();
+                            cnc[i].A();
                         }
                         // Node entries are rebuilt only when bE is set and the tree's gpp has no
                         // gjm bits. After that, gpv is reset to a copy of exh.
-                        if (cqt.bE && ((this.cnc[i].gpp & NodeHelper.gjm) == 0L))
+                        if (ExtensionRegistry.bE && ((cnc[i].gpp & NodeHelper.gjm) == 0L))
                         {
                             Dictionary<ulong, List<ClassDataControl.NodeEntry>> dictionary2 = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(dictionary);
-                            this.A(dictionary2, this.cnc[i].gpv, true);
-                            this.A(dictionary2, this.cnc[i].gpw, false);
-                            this.A(dictionary2, this.cnc[i].gpx, false);
-                            this.cnc[i].A(false, dictionary2, this.cnc[i].gri.Nodes[0], true);
-                            this.cnc[i].gpv = new List<ClassDataControl.NodeEntry>(cqt.exh);
+                            this.A(dictionary2, cnc[i].gpv, true);
+                            this.A(dictionary2, cnc[i].gpw, false);
+                            this.A(dictionary2, cnc[i].gpx, false);
+                            cnc[i].A(false, dictionary2, cnc[i].gri.Nodes[0], true);
+                            cnc[i].gpv = new List<ClassDataControl.NodeEntry>(ExtensionRegistry.exh);
                         }
-                        this.cnc[i].B();
-                        this.cnc[i].c(this.cnc[i].gri.Nodes[0], false, true);
-                        this.cnc[i].c();
+                        cnc[i].B();
+                        cnc[i].c(cnc[i].gri.Nodes[0], false, true);
+                        cnc[i].c();
                         // D() is called on each tree only when eqh is 0. The same value sets the
                         // last ActionContext argument to false in the handlers above.
-                        if (cqt.eqh == 0)
+                        if (ExtensionRegistry.eqh == 0)
                         {
-                            this.cnc[i].D();
+                            cnc[i].D();
                         }
                     }
                     this.csy = true;
                     this.cwt.InitialDirectory = this.cwp.InitialDirectory = System.Windows.Forms.Application.StartupPath;
                     // Cx is 1 when bc is set and 0 otherwise. The button's Tag holds the opposite
                     // value.
-                    this.Cx = cqt.bc ? 1 : 0;
+                    this.Cx = ExtensionRegistry.bc ? 1 : 0;
                     this.djl.Text = this.com[this.Cx];
-                    this.djl.Tag = cqt.bc ? 0 : 1;
-                    this.cno.D();
+                    this.djl.Tag = ExtensionRegistry.bc ? 0 : 1;
+                    cno.D();
                     // All 16 button and menu slots are blanked before being filled again, so slots
                     // left over from earlier settings are emptied.
                     for (int j = 0; j < 0x10; j++)
@@ -871,20 +871,20 @@ namespace fenbeTix
                     this.RefreshHistoryButtons();
                     this.RefreshFavoriteButtons();
                     this.M();
-                    this.cnh.A();
-                    this.OpenItem(this.cnh.fot, this.cnh, this.cnh.fmr, this.cnh.fmv);
-                    this.cni.A();
-                    this.OpenItem(this.cni.fot, this.cni, this.cni.fmr, this.cni.fmv);
-                    this.cnj.A();
-                    this.OpenItem(this.cnj.fot, this.cnj, this.cnj.fmr, this.cnj.fmv);
-                    this.cno.B();
-                    this.cnp.a();
+                    ViewDefaults.A();
+                    this.OpenItem(ViewDefaults.fot, ViewDefaults, ViewDefaults.fmr, ViewDefaults.fmv);
+                    ListViewWriter.A();
+                    this.OpenItem(ListViewWriter.fot, ListViewWriter, ListViewWriter.fmr, ListViewWriter.fmv);
+                    ViewerLauncher.A();
+                    this.OpenItem(ViewerLauncher.fot, ViewerLauncher, ViewerLauncher.fmr, ViewerLauncher.fmv);
+                    cno.B();
+                    cnp.a();
                     // A panel failure here is logged and skipped, so column sizing and the
                     // remaining steps still run. Errors outside this inner block go to the outer
                     // handler, which logs and shows an error.
                     try
                     {
-                        foreach (BrowserForm e3 in this.cnn)
+                        foreach (BrowserForm e3 in browsers)
                         {
                             if (((DockForm)e3)?.ParentHost != null)
                             {
@@ -898,18 +898,18 @@ namespace fenbeTix
                         this.LogMessage(0, true, Resources.StringTable.CachedString953() + exception.Message);
                         this.LogMessage(0, false, exception.StackTrace);
                     }
-                    this.ResizeColumn(this.cng.ItemList, 10, cqt.era);
+                    this.ResizeColumn(TreeController.ItemList, 10, ExtensionRegistry.era);
                     // Seven tab views are resized, using cnk indices 0 to 6, with column 9. The
                     // main list uses column 10.
                     for (int m = 0; m < 7; m++)
                     {
-                        this.ResizeColumn(this.cnk[m].ItemList, 9, cqt.era);
+                        this.ResizeColumn(TreeRoot[m].ItemList, 9, ExtensionRegistry.era);
                     }
                     
-                    cnr.eal = cqt.ewy;
-                    cnr.eam = cqt.ewz;
+                    cnr.eal = ExtensionRegistry.ewy;
+                    cnr.eam = ExtensionRegistry.ewz;
                     // A notice appears when erm and erl differ after the dialog.
-                    if (cqt.erm != cqt.erl)
+                    if (ExtensionRegistry.erm != ExtensionRegistry.erl)
                     {
                         MessageDialog p = new MessageDialog(Resources.StringTable.CachedString954(), Resources.StringTable.GetString0(), Resources.StringTable.CachedString955(), this.Font, System.Drawing.SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                         p.ShowDialog();
@@ -948,7 +948,7 @@ namespace fenbeTix
                 {
                     // After a new value is stored, cvr is disabled for the rest of this run, so
                     // the change cannot be made again.
-                    cqt.eyn = p.InputBox.Text;
+                    ExtensionRegistry.eyn = p.InputBox.Text;
                     this.cvr.Enabled = false;
                     MessageDialog p3 = new MessageDialog(Resources.StringTable.CachedString964(), Resources.StringTable.GetString0(), Resources.StringTable.CachedString959(), this.Font, System.Drawing.SystemIcons.Application, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                     p3.ShowInTaskbar = this.ShowInTaskbar;
@@ -974,21 +974,21 @@ namespace fenbeTix
             // The setting is toggled and the menu check mark is set to the new value in one
             // assignment, so the two always match. The other toggle handlers follow the same
             // pattern.
-            this.ddt.Checked = cqt.eoe = !cqt.eoe;
+            this.ddt.Checked = ExtensionRegistry.eoe = !ExtensionRegistry.eoe;
             this.IsBusy = true;
         }
         
         private void ToggleOption2(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.ddl.Checked = cqt.eoc = !cqt.eoc;
+            this.ddl.Checked = ExtensionRegistry.eoc = !ExtensionRegistry.eoc;
             this.IsBusy = true;
         }
         
         private void ToggleOption3(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.dec.Checked = cqt.eod = !cqt.eod;
+            this.dec.Checked = ExtensionRegistry.eod = !ExtensionRegistry.eod;
             this.IsBusy = true;
         }
         
@@ -996,7 +996,7 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             // dfl and ddz are enabled only while eof is on, because they depend on that option.
-            bool flag = this.ddy.Checked = cqt.eof = !cqt.eof;
+            bool flag = this.ddy.Checked = ExtensionRegistry.eof = !ExtensionRegistry.eof;
             this.dfl.Enabled = flag;
             this.ddz.Enabled = flag;
             this.IsBusy = true;
@@ -1005,14 +1005,14 @@ namespace fenbeTix
         private void ToggleOption5(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.dfi.Checked = cqt.eoj = !cqt.eoj;
+            this.dfi.Checked = ExtensionRegistry.eoj = !ExtensionRegistry.eoj;
             this.IsBusy = true;
         }
         
         private void ToggleOption6(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.dfj.Checked = cqt.eol = !cqt.eol;
+            this.dfj.Checked = ExtensionRegistry.eol = !ExtensionRegistry.eol;
             this.IsBusy = true;
         }
         
@@ -1020,7 +1020,7 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             // Turning eog off disables dfk, ddw and dec in one chain. Their own settings are kept.
-            bool flag = this.ddv.Checked = cqt.eog = !cqt.eog;
+            bool flag = this.ddv.Checked = ExtensionRegistry.eog = !ExtensionRegistry.eog;
             bool flag2 = this.dfk.Enabled = flag;
             bool flag3 = this.ddw.Enabled = flag2;
             this.dec.Enabled = flag3;
@@ -1030,21 +1030,21 @@ namespace fenbeTix
         private void ToggleOption8(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.ddz.Checked = cqt.eoh = !cqt.eoh;
+            this.ddz.Checked = ExtensionRegistry.eoh = !ExtensionRegistry.eoh;
             this.IsBusy = true;
         }
         
         private void ToggleOption9(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.ddw.Checked = cqt.eok = !cqt.eok;
+            this.ddw.Checked = ExtensionRegistry.eok = !ExtensionRegistry.eok;
             this.IsBusy = true;
         }
         
         private void ToggleOption10(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.dfk.Checked = cqt.eom = !cqt.eom;
+            this.dfk.Checked = ExtensionRegistry.eom = !ExtensionRegistry.eom;
             this.IsBusy = true;
         }
     }

@@ -21,21 +21,21 @@ public partial class fenbeTix : Form
 		// IsBusy is lowered around each handler and raised again at the end. Code that runs in
 		// between sees the form as not busy.
 		this.IsBusy = false;
-		this.jumpToFoldersMenuItem.Checked = AppSettings.JumpToFolders = !AppSettings.JumpToFolders;
+		this.jumpToFoldersMenuItem.Checked = ExtensionRegistry.JumpToFolders = !ExtensionRegistry.JumpToFolders;
 		this.IsBusy = true;
 	}
 
 	private void ToggleEspOption(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		this.keepPositionMenuItem.Checked = AppSettings.KeepWindowPosition = !AppSettings.KeepWindowPosition;
+		this.keepPositionMenuItem.Checked = ExtensionRegistry.KeepWindowPosition = !ExtensionRegistry.KeepWindowPosition;
 		// Both menu copies must show the same check.
-		this.keepPositionMenuItem2.Checked = AppSettings.KeepWindowPosition;
+		this.keepPositionMenuItem2.Checked = ExtensionRegistry.KeepWindowPosition;
 		this.UpdateLayout();
 		this.CloseAllWindows();
-		if(AppSettings.TreeVisible)
+		if(ExtensionRegistry.TreeVisible)
 		{
-			this.ItemCatalog.Tree.Refresh();
+			ItemCatalog.Tree.Refresh();
 		}
 		this.IsBusy = true;
 	}
@@ -43,38 +43,38 @@ public partial class fenbeTix : Form
 	private void ToggleErrOption(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		this.minimizeToTrayMenuItem.Checked = AppSettings.MinimizeToTray = !AppSettings.MinimizeToTray;
+		this.minimizeToTrayMenuItem.Checked = ExtensionRegistry.MinimizeToTray = !ExtensionRegistry.MinimizeToTray;
 		this.IsBusy = true;
 	}
 
 	private void ToggleErsOption(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		this.confirmOnCloseMenuItem.Checked = AppSettings.ConfirmOnClose = !AppSettings.ConfirmOnClose;
+		this.confirmOnCloseMenuItem.Checked = ExtensionRegistry.ConfirmOnClose = !ExtensionRegistry.ConfirmOnClose;
 		this.IsBusy = true;
 	}
 
 	private void ToggleEqsOption(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		this.alternateLayoutMenuItem.Checked = AppSettings.AlternateLayout = !AppSettings.AlternateLayout;
+		this.alternateLayoutMenuItem.Checked = ExtensionRegistry.AlternateLayout = !ExtensionRegistry.AlternateLayout;
 		this.IsBusy = true;
 	}
 
 	private void UpdateSortMenuChecks(object sender, CancelEventArgs e)
 	{
 		this.IsBusy = false;
-		this.sortAscendingMenuItem.Checked = AppSettings.SortMode == 0 && AppSettings.SortDirection == SortOrder.Ascending;
-		this.sortDescendingMenuItem.Checked = AppSettings.SortMode == 0 && AppSettings.SortDirection == SortOrder.Descending;
-		this.sortNoneMenuItem.Checked = AppSettings.SortMode == - 1;
-		this.foldersFirstMenuItem.Checked = AppSettings.FoldersFirst;
+		this.sortAscendingMenuItem.Checked = ExtensionRegistry.SortMode == 0 && ExtensionRegistry.SortDirection == SortOrder.Ascending;
+		this.sortDescendingMenuItem.Checked = ExtensionRegistry.SortMode == 0 && ExtensionRegistry.SortDirection == SortOrder.Descending;
+		this.sortNoneMenuItem.Checked = ExtensionRegistry.SortMode == - 1;
+		this.foldersFirstMenuItem.Checked = ExtensionRegistry.FoldersFirst;
 		this.IsBusy = true;
 	}
 
 	private void ToggleErnOption(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		AppSettings.FoldersFirst = !AppSettings.FoldersFirst;
+		ExtensionRegistry.FoldersFirst = !ExtensionRegistry.FoldersFirst;
 		this.IsBusy = true;
 	}
 
@@ -85,20 +85,20 @@ public partial class fenbeTix : Form
 		// up checked.
 		if(this.sortAscendingMenuItem.Checked = sender == (object)this.sortAscendingMenuItem)
 		{
-			AppSettings.SortMode = 0;
-			AppSettings.SortDirection = SortOrder.Ascending;
+			ExtensionRegistry.SortMode = 0;
+			ExtensionRegistry.SortDirection = SortOrder.Ascending;
 		}
 		if(this.sortDescendingMenuItem.Checked = sender == (object)this.sortDescendingMenuItem)
 		{
-			AppSettings.SortMode = 0;
-			AppSettings.SortDirection = SortOrder.Descending;
+			ExtensionRegistry.SortMode = 0;
+			ExtensionRegistry.SortDirection = SortOrder.Descending;
 		}
 		// The else branch also runs for ascending and descending and re-sorts the list under the
 		// last clicked item across its full index range.
 		if(this.sortNoneMenuItem.Checked = sender == (object)this.sortNoneMenuItem)
 		{
-			AppSettings.SortMode = - 1;
-			AppSettings.SortDirection = SortOrder.None;
+			ExtensionRegistry.SortMode = - 1;
+			ExtensionRegistry.SortDirection = SortOrder.None;
 		}
 		else
 		{
@@ -106,17 +106,17 @@ public partial class fenbeTix : Form
 			if(view != null)
 			{
 				view.Sorter.Order = sender == (object)this.sortAscendingMenuItem?SortOrder.Ascending:SortOrder.Descending;
-				view.SortItems(AppSettings.SortMode,false,0,view.ItemList.Items.Count - 1);
+				view.SortItems(ExtensionRegistry.SortMode,false,0,view.ItemList.Items.Count - 1);
 			}
 		}
 		// All three docked views get the new sort and then a refresh, so every view shows the same
 		// order.
-		this.ViewDefaults.SetSortMode(AppSettings.SortMode,AppSettings.SortDirection);
-		this.ListViewWriter.SetSortMode(AppSettings.SortMode,AppSettings.SortDirection);
-		this.ViewerLauncher.SetSortMode(AppSettings.SortMode,AppSettings.SortDirection);
-		this.ViewDefaults.RefreshContents();
-		this.ListViewWriter.RefreshContents();
-		this.ViewerLauncher.RefreshContents();
+		ViewDefaults.SetSortMode(ExtensionRegistry.SortMode,ExtensionRegistry.SortDirection);
+		ListViewWriter.SetSortMode(ExtensionRegistry.SortMode,ExtensionRegistry.SortDirection);
+		ViewerLauncher.SetSortMode(ExtensionRegistry.SortMode,ExtensionRegistry.SortDirection);
+		ViewDefaults.RefreshContents();
+		ListViewWriter.RefreshContents();
+		ViewerLauncher.RefreshContents();
 		this.IsBusy = true;
 	}
 
@@ -124,10 +124,10 @@ public partial class fenbeTix : Form
 	{
 		this.IsBusy = false;
 		// The preview scale is limited to 1..5. A cancelled dialog keeps the old value.
-		NumberInputDialog dialog = new NumberInputDialog(){Text=StringTable.CachedString965(),MinValue=1,MaxValue=5,CurrentValue=AppSettings.PreviewScale,ShowInTaskbar=this.ShowInTaskbar};
+		NumberInputDialog dialog = new NumberInputDialog(){Text=StringTable.CachedString965(),MinValue=1,MaxValue=5,CurrentValue=ExtensionRegistry.PreviewScale,ShowInTaskbar=this.ShowInTaskbar};
 		if(dialog.ShowDialog() == DialogResult.OK)
 		{
-			AppSettings.PreviewScale = dialog.CurrentValue;
+			ExtensionRegistry.PreviewScale = dialog.CurrentValue;
 		}
 		dialog.Dispose();
 		this.IsBusy = true;
@@ -137,10 +137,10 @@ public partial class fenbeTix : Form
 	{
 		this.IsBusy = false;
 		// The preview size is limited to 1..100.
-		NumberInputDialog dialog = new NumberInputDialog(){Text=StringTable.CachedString966(),MinValue=1,MaxValue=100,CurrentValue=AppSettings.PreviewSize,ShowInTaskbar=this.ShowInTaskbar};
+		NumberInputDialog dialog = new NumberInputDialog(){Text=StringTable.CachedString966(),MinValue=1,MaxValue=100,CurrentValue=ExtensionRegistry.PreviewSize,ShowInTaskbar=this.ShowInTaskbar};
 		if(dialog.ShowDialog() == DialogResult.OK)
 		{
-			AppSettings.PreviewSize = dialog.CurrentValue;
+			ExtensionRegistry.PreviewSize = dialog.CurrentValue;
 		}
 		dialog.Dispose();
 		this.IsBusy = true;
@@ -149,17 +149,17 @@ public partial class fenbeTix : Form
 	private void ToggleErePanel(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		this.showPanelMenuItem.Checked = AppSettings.ShowPanel = !AppSettings.ShowPanel;
+		this.showPanelMenuItem.Checked = ExtensionRegistry.ShowPanel = !ExtensionRegistry.ShowPanel;
 		this.IsBusy = true;
 	}
 
 	private void UpdateMenuLabels(object sender, CancelEventArgs e)
 	{
 		this.IsBusy = false;
-		this.previewScaleMenuItem.Text = StringTable.CachedString967() + AppSettings.PreviewScale.ToString();
-		this.previewSizeMenuItem.Text = StringTable.CachedString968() + AppSettings.PreviewSize.ToString();
-		this.useCurrentFolderMenuItem.Checked = AppSettings.UseCurrentFolder;
-		this.useTempFolderMenuItem.Checked = AppSettings.UseTempFolder;
+		this.previewScaleMenuItem.Text = StringTable.CachedString967() + ExtensionRegistry.PreviewScale.ToString();
+		this.previewSizeMenuItem.Text = StringTable.CachedString968() + ExtensionRegistry.PreviewSize.ToString();
+		this.useCurrentFolderMenuItem.Checked = ExtensionRegistry.UseCurrentFolder;
+		this.useTempFolderMenuItem.Checked = ExtensionRegistry.UseTempFolder;
 		this.IsBusy = true;
 	}
 
@@ -219,8 +219,8 @@ public partial class fenbeTix : Form
 		try
 		{
 			this.isRefreshing = true;
-			NodeHelper catalog = this.ItemCatalog;
-			this.SetFormEnabled(this.ItemCatalog,this.treeEnabled);
+			NodeHelper catalog = ItemCatalog;
+			this.SetFormEnabled(ItemCatalog,this.treeEnabled);
 			if(this.isExiting)
 			{
 				this.doEventsPending = false;
@@ -230,7 +230,7 @@ public partial class fenbeTix : Form
 			else
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				if(!this.wasNotResponding && AppSettings.BringToFrontOnRefresh)
+				if(!this.wasNotResponding && ExtensionRegistry.BringToFrontOnRefresh)
 				{
 					// TimeSpan.Seconds is only the seconds component and ignores minutes. A gap of
 					// 61 seconds reads as 1 and does not bring the window forward.
@@ -242,17 +242,17 @@ public partial class fenbeTix : Form
 				}
 				// A docked view is refreshed only when it is open, nested in a pane, and hosted
 				// inside this form.
-				if(((DockForm)this.ViewDefaults).IsOpen && ((DockForm)this.ViewDefaults).IsNestedInPane && ((DockForm)this.ViewDefaults).Content.TopLevelControl is fenbeTix)
+				if(((DockForm)ViewDefaults).IsOpen && ((DockForm)ViewDefaults).IsNestedInPane && ((DockForm)ViewDefaults).Content.TopLevelControl is fenbeTix)
 				{
-					this.ViewDefaults.RefreshContents();
+					ViewDefaults.RefreshContents();
 				}
-				if(((DockForm)this.ListViewWriter).IsOpen && ((DockForm)this.ListViewWriter).IsNestedInPane && ((DockForm)this.ListViewWriter).Content.TopLevelControl is fenbeTix)
+				if(((DockForm)ListViewWriter).IsOpen && ((DockForm)ListViewWriter).IsNestedInPane && ((DockForm)ListViewWriter).Content.TopLevelControl is fenbeTix)
 				{
-					this.ListViewWriter.RefreshContents();
+					ListViewWriter.RefreshContents();
 				}
-				if(((DockForm)this.ViewerLauncher).IsOpen && ((DockForm)this.ViewerLauncher).IsNestedInPane && ((DockForm)this.ViewerLauncher).Content.TopLevelControl is fenbeTix)
+				if(((DockForm)ViewerLauncher).IsOpen && ((DockForm)ViewerLauncher).IsNestedInPane && ((DockForm)ViewerLauncher).Content.TopLevelControl is fenbeTix)
 				{
-					this.ViewerLauncher.RefreshContents();
+					ViewerLauncher.RefreshContents();
 				}
 				this.refreshCompleted = true;
 				DockHelper.LastClosedTime = DateTime.Now;
@@ -262,18 +262,18 @@ public partial class fenbeTix : Form
 				}
 				// DoEvents can let the catalog be replaced and disposed. The catalog is then
 				// rebuilt from the first explorer view's current node.
-				if(this.ItemCatalog != catalog && this.ItemCatalog.IsDisposed)
+				if(ItemCatalog != catalog && ItemCatalog.IsDisposed)
 				{
-					this.ItemCatalog = NodeHelper.FromNode(this.explorerViews[0].CurrentNode);
+					ItemCatalog = NodeHelper.FromNode(cnf[0].CurrentNode);
 				}
 				if(this.doEventsPending)
 				{
 					Application.DoEvents();
 				}
-				this.TreeController = this.explorerViews[0];
-				if(this.TreeController.IsSelectionPending || this.contextState.RefreshAll)
+				TreeController = cnf[0];
+				if(TreeController.IsSelectionPending || this.contextState.RefreshAll)
 				{
-					this.TreeController.ScheduleSelection(100,false);
+					TreeController.ScheduleSelection(100,false);
 				}
 			}
 		}
@@ -310,8 +310,8 @@ public partial class fenbeTix : Form
 		// SendMessageTimeout returns zero on timeout or failure.
 		if(this.isWatching = SendMessageTimeout(this.Handle, message, UIntPtr.Zero, IntPtr.Zero, NodeFlags.Bit1, 1000u, out result) != IntPtr.Zero)
 		{
-			this.SetFormEnabled(this.ItemCatalog,true);
-			this.TreeController.editingNode = null;
+			this.SetFormEnabled(ItemCatalog,true);
+			TreeController.editingNode = null;
 		}
 	}
 
@@ -328,7 +328,7 @@ public partial class fenbeTix : Form
 		this.IsBusy = false;
 		NodeHelper helper = NodeHelper.FromNode(this.RootNode);
 		bool treeFocused = helper.Tree.Focused;
-		bool listFocused = this.TreeController.ItemList.Focused;
+		bool listFocused = TreeController.ItemList.Focused;
 		// The export covers the current tree node when the tree has focus, otherwise the list. The
 		// picker starts in the root folder's parent directory.
 		FolderPickerForm picker = new FolderPickerForm(treeFocused?this.CurrentNode.Text + StringTable.CachedString972():StringTable.CachedString971(),treeFocused,true,Path.GetDirectoryName(NodeHelper.ResolvePath(((FileTree.TreeItem)this.RootNode.Tag).FullPath))){Owner = this,ShowInTaskbar=this.ShowInTaskbar};
@@ -347,7 +347,7 @@ public partial class fenbeTix : Form
 			}
 			else if(listFocused)
 			{
-				this.TreeController.RunBatchOperation(picker.SelectedPath);
+				TreeController.RunBatchOperation(picker.SelectedPath);
 			}
 			// About half a second of pumping, 10 × 50 ms, lets queued UI work finish before the
 			// controls are enabled again.
@@ -362,9 +362,9 @@ public partial class fenbeTix : Form
 			this.statusDialog.Close();
 			this.statusDialog = null;
 			// The chosen path is saved only when the default path was not picked.
-			if(!(AppSettings.UseDefaultPath = picker.UseDefaultPath))
+			if(!(ExtensionRegistry.UseDefaultPath = picker.UseDefaultPath))
 			{
-				AppSettings.SaveDefaultPath(picker.SelectedPath);
+				ExtensionRegistry.SaveDefaultPath(picker.SelectedPath);
 			}
 			this.RefreshState(true,false);
 		}
@@ -379,7 +379,7 @@ public partial class fenbeTix : Form
 	private void NavigateBackward(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		int index = this.ItemCatalog.HistoryIndex;
+		int index = ItemCatalog.HistoryIndex;
 		try
 		{
 			do
@@ -393,13 +393,13 @@ public partial class fenbeTix : Form
 				}
 				index--;
 			}
-			while(!(this.ItemCatalog.IsNodeAvailable(this.ItemCatalog.History[index - 1].Node) & this.TreeController.AddNodesRecursive(false,this.ItemCatalog.History[index - 1].ParentNode,null,new List<TreeNode>(){this.ItemCatalog.History[index - 1].Node})));
-			this.ItemCatalog.HistoryIndex = index;
-			TreeNode parent = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].ParentNode;
-			TreeNode node = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].Node;
+			while(!(ItemCatalog.IsNodeAvailable(ItemCatalog.History[index - 1].Node) & TreeController.AddNodesRecursive(false,ItemCatalog.History[index - 1].ParentNode,null,new List<TreeNode>(){ItemCatalog.History[index - 1].Node})));
+			ItemCatalog.HistoryIndex = index;
+			TreeNode parent = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].ParentNode;
+			TreeNode node = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].Node;
 			// A null node, or a node equal to its parent, navigates to the folder itself rather
 			// than to an item inside it.
-			this.ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
+			ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
 		}
 		finally
 		{
@@ -410,24 +410,24 @@ public partial class fenbeTix : Form
 	private void NavigateForward(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		int index = this.ItemCatalog.HistoryIndex;
+		int index = ItemCatalog.HistoryIndex;
 		try
 		{
 			do
 			{
 				// Forward stops silently at the newest entry. HistoryIndex is committed only after
 				// a usable entry is found.
-				if(this.ItemCatalog.History.Count == index)
+				if(ItemCatalog.History.Count == index)
 				{
 					return;
 				}
 				index++;
 			}
-			while(!(this.ItemCatalog.IsNodeAvailable(this.ItemCatalog.History[index - 1].Node) & this.TreeController.AddNodesRecursive(false,this.ItemCatalog.History[index - 1].ParentNode,null,new List<TreeNode>(){this.ItemCatalog.History[index - 1].Node})));
-			this.ItemCatalog.HistoryIndex = index;
-			TreeNode parent = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].ParentNode;
-			TreeNode node = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].Node;
-			this.ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
+			while(!(ItemCatalog.IsNodeAvailable(ItemCatalog.History[index - 1].Node) & TreeController.AddNodesRecursive(false,ItemCatalog.History[index - 1].ParentNode,null,new List<TreeNode>(){ItemCatalog.History[index - 1].Node})));
+			ItemCatalog.HistoryIndex = index;
+			TreeNode parent = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].ParentNode;
+			TreeNode node = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].Node;
+			ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
 		}
 		finally
 		{
@@ -441,23 +441,23 @@ public partial class fenbeTix : Form
 		FileTree.ContextMenu menu = new FileTree.ContextMenu();
 		// Listed newest first. Tag keeps the 1-based history index that OnHistoryItemClicked
 		// writes back into HistoryIndex.
-		for(int i = this.ItemCatalog.History.Count; i != 0; i--)
+		for(int i = ItemCatalog.History.Count; i != 0; i--)
 		{
-			if(this.ItemCatalog.History[i - 1].Node != null)
+			if(ItemCatalog.History[i - 1].Node != null)
 			{
 				// Building this menu calls AddNodesRecursive for each entry, the same check the
 				// Back and Forward walks use.
-				bool available = this.ItemCatalog.IsNodeAvailable(this.ItemCatalog.History[i - 1].Node) & this.TreeController.AddNodesRecursive(false,this.ItemCatalog.History[i - 1].ParentNode,null,new List<TreeNode>(){this.ItemCatalog.History[i - 1].Node});
+				bool available = ItemCatalog.IsNodeAvailable(ItemCatalog.History[i - 1].Node) & TreeController.AddNodesRecursive(false,ItemCatalog.History[i - 1].ParentNode,null,new List<TreeNode>(){ItemCatalog.History[i - 1].Node});
 				string text = available?StringTable.GetString0():StringTable.CachedString973();
 				try
 				{
-					if(available && AppSettings.ShortHistoryNames)
+					if(available && ExtensionRegistry.ShortHistoryNames)
 					{
-						text += this.ItemCatalog.History[i - 1].ParentNode != null?this.ItemCatalog.History[i - 1].ParentNode.Text + StringTable.GetString20() + this.ItemCatalog.History[i - 1].Node.Text:this.ItemCatalog.History[i - 1].Node.Text;
+						text += ItemCatalog.History[i - 1].ParentNode != null?ItemCatalog.History[i - 1].ParentNode.Text + StringTable.GetString20() + ItemCatalog.History[i - 1].Node.Text:ItemCatalog.History[i - 1].Node.Text;
 					}
 					else
 					{
-						text += this.ItemCatalog.History[i - 1].ParentNode != null?this.ItemCatalog.History[i - 1].ParentNode.FullPath + StringTable.GetString20() + this.ItemCatalog.History[i - 1].Node.Text:this.ItemCatalog.History[i - 1].Node.FullPath;
+						text += ItemCatalog.History[i - 1].ParentNode != null?ItemCatalog.History[i - 1].ParentNode.FullPath + StringTable.GetString20() + ItemCatalog.History[i - 1].Node.Text:ItemCatalog.History[i - 1].Node.FullPath;
 					}
 				}
 				catch(Exception ex)
@@ -467,7 +467,7 @@ public partial class fenbeTix : Form
 					// If a path cannot be built, the entry stays listed but disabled, marked with
 					// the unavailable prefix.
 					available = false;
-					text = StringTable.CachedString973() + this.ItemCatalog.History[i - 1].Node.Text;
+					text = StringTable.CachedString973() + ItemCatalog.History[i - 1].Node.Text;
 				}
 				ToolStripItem item = menu.Items.Add(text.Replace(StringTable.String539(),StringTable.String540()));
 				item.Tag = i;
@@ -477,16 +477,16 @@ public partial class fenbeTix : Form
 				{
 					item.Click += new EventHandler(this.OnHistoryItemClicked);
 				}
-				item.Image = AppSettings.UseSystemIcons?IconCache.GetImageList().Images[this.ItemCatalog.History[i - 1].Node.ImageIndex]:this.ItemCatalog.Tree.ImageList.Images[this.ItemCatalog.History[i - 1].Node.ImageIndex];
+				item.Image = ExtensionRegistry.UseSystemIcons?IconLookup.GetImageList().Images[ItemCatalog.History[i - 1].Node.ImageIndex]:ItemCatalog.Tree.ImageList.Images[ItemCatalog.History[i - 1].Node.ImageIndex];
 				// The current position is highlighted. Other entries take the node's own colour
 				// only when ColorHistoryItems is on.
-				if(i == this.ItemCatalog.HistoryIndex)
+				if(i == ItemCatalog.HistoryIndex)
 				{
-					item.BackColor = AppSettings.DarkMode?Color.Black:Color.Cyan;
+					item.BackColor = ExtensionRegistry.DarkMode?Color.Black:Color.Cyan;
 				}
-				else if(AppSettings.ColorHistoryItems)
+				else if(ExtensionRegistry.ColorHistoryItems)
 				{
-					item.ForeColor = this.ItemCatalog.History[i - 1].Node.ForeColor;
+					item.ForeColor = ItemCatalog.History[i - 1].Node.ForeColor;
 				}
 			}
 		}
@@ -500,10 +500,10 @@ public partial class fenbeTix : Form
 	private void OnHistoryItemClicked(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		this.ItemCatalog.HistoryIndex = (int)((ToolStripItem)sender).Tag;
-		TreeNode parent = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].ParentNode;
-		TreeNode node = this.ItemCatalog.History[this.ItemCatalog.HistoryIndex - 1].Node;
-		this.ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
+		ItemCatalog.HistoryIndex = (int)((ToolStripItem)sender).Tag;
+		TreeNode parent = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].ParentNode;
+		TreeNode node = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].Node;
+		ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
 		this.IsBusy = true;
 	}
 
@@ -511,9 +511,9 @@ public partial class fenbeTix : Form
 	{
 		this.IsBusy = false;
 		FileTree.ContextMenu menu = new FileTree.ContextMenu(){Tag = -1};
-		for(int i = this.ItemCatalog.UndoPosition; i != 0; i--)
+		for(int i = ItemCatalog.UndoPosition; i != 0; i--)
 		{
-			ToolStripItem item = menu.Items.Add(this.ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.String539(),StringTable.String540()));
+			ToolStripItem item = menu.Items.Add(ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.String539(),StringTable.String540()));
 			// The undo menu tags each entry with its 0-based index. NavigateToHistoryItem then
 			// undoes down to that index, inclusive.
 			item.Tag = i - 1;
@@ -527,9 +527,9 @@ public partial class fenbeTix : Form
 	{
 		this.IsBusy = false;
 		FileTree.ContextMenu menu = new FileTree.ContextMenu(){Tag = -1};
-		for(int i = this.ItemCatalog.UndoPosition; i != this.ItemCatalog.UndoCount; i++)
+		for(int i = ItemCatalog.UndoPosition; i != ItemCatalog.UndoCount; i++)
 		{
-			ToolStripItem item = menu.Items.Add(this.ItemCatalog.UndoHistory[i].Description.Replace(StringTable.String539(),StringTable.String540()));
+			ToolStripItem item = menu.Items.Add(ItemCatalog.UndoHistory[i].Description.Replace(StringTable.String539(),StringTable.String540()));
 			// Redo tags are 0-based too. NavigateToHistoryItem adds one, so the chosen entry
 			// itself gets redone.
 			item.Tag = i;
@@ -549,15 +549,15 @@ public partial class fenbeTix : Form
 		// carry their own 1-based index. After the current entry is reached, the rest use index -
 		// 1, like the button menus.
 		int offset = fromMenuItem?0:1;
-		for(int i = this.ItemCatalog.UndoCount; i != 0; i--)
+		for(int i = ItemCatalog.UndoCount; i != 0; i--)
 		{
 			// The menu item lists every step. The undo button lists only steps at or before
 			// UndoPosition. Any other sender, which is the redo button, lists only steps after it.
-			if(fromMenuItem || (fromUndoButton && i <= this.ItemCatalog.UndoPosition || !fromUndoButton && i > this.ItemCatalog.UndoPosition))
+			if(fromMenuItem || (fromUndoButton && i <= ItemCatalog.UndoPosition || !fromUndoButton && i > ItemCatalog.UndoPosition))
 			{
-				FileTree.MenuItem item = new FileTree.MenuItem(this.ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.String539(),StringTable.String540())){Tag = i - offset,ShowCheckMark = AppSettings.DarkMode};
+				FileTree.MenuItem item = new FileTree.MenuItem(ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.String539(),StringTable.String540())){Tag = i - offset,ShowCheckMark = ExtensionRegistry.DarkMode};
 				menu.Items.Add(item);
-				if(fromMenuItem && i == this.ItemCatalog.UndoPosition)
+				if(fromMenuItem && i == ItemCatalog.UndoPosition)
 				{
 					// XOR with 0xFFFFFF flips the red, green and blue bits and keeps alpha, so the
 					// current entry shows in inverted colours; for example white 0xFFFFFFFF
@@ -589,57 +589,57 @@ public partial class fenbeTix : Form
 		// A target at or past UndoPosition is a redo. The loop must stop one past the target's
 		// index, because redoing entry k leaves UndoPosition at k + 1. For example, from position
 		// 2 a tag of 4 redoes entries 2, 3 and 4 and ends at 5.
-		bool forward = target >= this.ItemCatalog.UndoPosition;
+		bool forward = target >= ItemCatalog.UndoPosition;
 		bool changed = false;
 		if(forward)
 		{
 			target++;
 		}
-		this.ItemCatalog.BeginUpdate();
+		ItemCatalog.BeginUpdate();
 		// IsReplaying and IsUndoing are set while history is replayed. They are cleared before the
 		// final refresh, and CurrentAction is replaced with a fresh context so the next user edit
 		// starts clean.
-		this.ItemCatalog.CurrentAction.IsReplaying = true;
-		this.ItemCatalog.IsUndoing = true;
+		ItemCatalog.CurrentAction.IsReplaying = true;
+		ItemCatalog.IsUndoing = true;
 		TreeNode node = null;
 		// Each pass applies exactly one entry and moves the position by one, so the loop ends only
 		// if the target lies in the range 0..UndoCount.
-		while(this.ItemCatalog.UndoPosition != target)
+		while(ItemCatalog.UndoPosition != target)
 		{
 			if(forward)
 			{
 				// Redo reads the entry at UndoPosition before the increment. Undo reads the entry
 				// at UndoPosition - 1 before the decrement. Swapping either order would replay the
 				// wrong entry.
-				this.ItemCatalog.Snapshot = this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition].Redo(ref changed);
-				node = (TreeNode)this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition].RedoTarget;
-				this.ItemCatalog.UndoPosition++;
+				ItemCatalog.Snapshot = ItemCatalog.UndoHistory[ItemCatalog.UndoPosition].Redo(ref changed);
+				node = (TreeNode)ItemCatalog.UndoHistory[ItemCatalog.UndoPosition].RedoTarget;
+				ItemCatalog.UndoPosition++;
 			}
 			else
 			{
-				this.ItemCatalog.Snapshot = this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition - 1].Undo(ref changed);
-				node = (TreeNode)this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition - 1].UndoTarget;
-				this.ItemCatalog.UndoPosition--;
+				ItemCatalog.Snapshot = ItemCatalog.UndoHistory[ItemCatalog.UndoPosition - 1].Undo(ref changed);
+				node = (TreeNode)ItemCatalog.UndoHistory[ItemCatalog.UndoPosition - 1].UndoTarget;
+				ItemCatalog.UndoPosition--;
 			}
 			// Each changed node is refreshed during the replay. Only the last touched node decides
 			// the final selection.
-			this.ItemCatalog.RefreshNode(node,false,false);
+			ItemCatalog.RefreshNode(node,false,false);
 		}
-		this.ItemCatalog.IsUndoing = false;
-		this.ItemCatalog.CurrentAction = new ActionContext();
+		ItemCatalog.IsUndoing = false;
+		ItemCatalog.CurrentAction = new ActionContext();
 		if(node != null)
 		{
 			// A file node selects its folder instead, so the tree always lands on a folder.
-			this.ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
+			ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
 		}
-		this.ItemCatalog.Tree.Refresh();
-		this.ItemCatalog.EndUpdate();
+		ItemCatalog.Tree.Refresh();
+		ItemCatalog.EndUpdate();
 		// The order matters: repair node references first, then close the windows whose file or
 		// folder no longer exists, then rebuild the views with the accumulated changed flag.
 		this.RepairNodeReferences();
 		this.CloseOrphanedFileWindows();
 		this.CloseOrphanedFolderWindows();
-		this.UpdateViews(this.ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
+		this.UpdateViews(ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
 		this.CloseAllWindows();
 		this.IsBusy = true;
 	}
@@ -658,68 +658,68 @@ public partial class fenbeTix : Form
 	{
 		// steps must not exceed UndoPosition. Otherwise the target is never reached and the index
 		// drops below zero.
-		int target = this.ItemCatalog.UndoPosition - steps;
+		int target = ItemCatalog.UndoPosition - steps;
 		bool changed = false;
 		Cursor previousCursor = Cursor.Current;
 		Cursor.Current = Cursors.WaitCursor;
-		this.ItemCatalog.BeginUpdate();
-		this.ItemCatalog.CurrentAction.IsReplaying = true;
+		ItemCatalog.BeginUpdate();
+		ItemCatalog.CurrentAction.IsReplaying = true;
 		TreeNode node = null;
-		while(this.ItemCatalog.UndoPosition != target)
+		while(ItemCatalog.UndoPosition != target)
 		{
 			// Undo the entry just before the position, then step down. For example, position 3
 			// with 2 steps undoes entries 2 and 1 and ends at 1.
-			this.ItemCatalog.Snapshot = this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition - 1].Undo(ref changed);
-			node = (TreeNode)this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition - 1].UndoTarget;
-			this.ItemCatalog.RefreshNode(node,false,false);
-			this.ItemCatalog.UndoPosition--;
+			ItemCatalog.Snapshot = ItemCatalog.UndoHistory[ItemCatalog.UndoPosition - 1].Undo(ref changed);
+			node = (TreeNode)ItemCatalog.UndoHistory[ItemCatalog.UndoPosition - 1].UndoTarget;
+			ItemCatalog.RefreshNode(node,false,false);
+			ItemCatalog.UndoPosition--;
 		}
 		// Only IsReplaying is reset here; CurrentAction itself is kept. GoForwardSteps replaces it
 		// instead.
-		this.ItemCatalog.CurrentAction.IsReplaying = false;
+		ItemCatalog.CurrentAction.IsReplaying = false;
 		if(node != null)
 		{
-			this.ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
+			ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
 		}
-		this.ItemCatalog.Tree.Refresh();
-		this.ItemCatalog.EndUpdate();
+		ItemCatalog.Tree.Refresh();
+		ItemCatalog.EndUpdate();
 		Cursor.Current = previousCursor;
 		this.RepairNodeReferences();
 		this.CloseOrphanedFileWindows();
 		this.CloseOrphanedFolderWindows();
-		this.UpdateViews(this.ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
+		this.UpdateViews(ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
 		this.CloseAllWindows();
 	}
 
 	private void GoForwardSteps(int steps)
 	{
 		// steps + UndoPosition must not exceed UndoCount, or the entry read runs past the history.
-		int target = steps + this.ItemCatalog.UndoPosition;
+		int target = steps + ItemCatalog.UndoPosition;
 		bool changed = false;
 		Cursor previousCursor = Cursor.Current;
 		Cursor.Current = Cursors.WaitCursor;
-		this.ItemCatalog.BeginUpdate();
-		this.ItemCatalog.CurrentAction.IsReplaying = true;
+		ItemCatalog.BeginUpdate();
+		ItemCatalog.CurrentAction.IsReplaying = true;
 		TreeNode node = null;
-		while(this.ItemCatalog.UndoPosition != target)
+		while(ItemCatalog.UndoPosition != target)
 		{
-			this.ItemCatalog.Snapshot = this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition].Redo(ref changed);
-			node = (TreeNode)this.ItemCatalog.UndoHistory[this.ItemCatalog.UndoPosition].RedoTarget;
-			this.ItemCatalog.RefreshNode(node,false,false);
-			this.ItemCatalog.UndoPosition++;
+			ItemCatalog.Snapshot = ItemCatalog.UndoHistory[ItemCatalog.UndoPosition].Redo(ref changed);
+			node = (TreeNode)ItemCatalog.UndoHistory[ItemCatalog.UndoPosition].RedoTarget;
+			ItemCatalog.RefreshNode(node,false,false);
+			ItemCatalog.UndoPosition++;
 		}
-		this.ItemCatalog.CurrentAction = new ActionContext();
+		ItemCatalog.CurrentAction = new ActionContext();
 		if(node != null)
 		{
-			this.ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
+			ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
 		}
-		this.ItemCatalog.Tree.Refresh();
-		this.ItemCatalog.EndUpdate();
+		ItemCatalog.Tree.Refresh();
+		ItemCatalog.EndUpdate();
 		Cursor.Current = previousCursor;
 		this.RepairNodeReferences();
 		this.CloseOrphanedFileWindows();
 		this.CloseOrphanedFolderWindows();
-		this.UpdateViews(this.ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
+		this.UpdateViews(ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
 		this.CloseAllWindows();
 	}
 
@@ -750,7 +750,7 @@ public partial class fenbeTix : Form
 		popup.DropDown.Items.Add(host);
 		panel.Controls.Add(popup.ItemList);
 		panel.Controls.Add(popup.CountLabel);
-		if(AppSettings.DarkMode)
+		if(ExtensionRegistry.DarkMode)
 		{
 			SetWindowTheme(panel.Handle, StringTable.CachedString976(), null);
 			panel.BackColor = NodeHelper.DarkBackColor;
@@ -818,7 +818,7 @@ public partial class fenbeTix : Form
 		this.IsBusy = false;
 		bool fromReloadItem = sender == (object)this.reloadTreeMenuItem || sender == (object)this.reloadListMenuItem;
 		NodeHelper helper = NodeHelper.FromNode(this.contextNode);
-		helper.CurrentAction = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (this.nodeDragDrop.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.Snapshot,AppSettings.UndoLimit != 0,NodeHelper.GetFolder(this.dropTargetNode));
+		helper.CurrentAction = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (this.nodeDragDrop.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.Snapshot,ExtensionRegistry.UndoLimit != 0,NodeHelper.GetFolder(this.dropTargetNode));
 		List<object> added = new List<object>();
 		this.nodeDragDrop.PasteNodes(this.clipboardData,this.contextNode,(TreeNode)this.contextListItem?.Tag,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,fromReloadItem,added);
 		// Undo is pushed after the paste so the recorded snapshot includes the pasted nodes.
@@ -831,7 +831,7 @@ public partial class fenbeTix : Form
 		}
 		else if(this.contextParentNode == null)
 		{
-			this.RootNode = this.explorerViews[0].CurrentNode;
+			this.RootNode = cnf[0].CurrentNode;
 		}
 		else if(this.contextParentNode.TreeView == null)
 		{
@@ -881,7 +881,7 @@ public partial class fenbeTix : Form
 				helper.SelectNode(this.RootNode);
 				helper.UpdateView();
 				targetTree.Refresh();
-				listView = this.TreeController.ItemList;
+				listView = TreeController.ItemList;
 			}
 		}
 		this.RepairNodeReferences();
@@ -897,7 +897,7 @@ public partial class fenbeTix : Form
 		bool wasBusy = this.IsBusy;
 		this.IsBusy = false;
 		NodeHelper helper = NodeHelper.FromNode(this.contextNode);
-		helper.CurrentAction = new ActionContext(StringTable.CachedString982(),helper.Snapshot,AppSettings.UndoLimit != 0,this.contextNode);
+		helper.CurrentAction = new ActionContext(StringTable.CachedString982(),helper.Snapshot,ExtensionRegistry.UndoLimit != 0,this.contextNode);
 		this.nodeDragDrop.PasteNodes(this.clipboardData,this.contextNode,null,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,false,new List<object>());
 		helper.PushUndo(helper.CurrentAction.Complete(helper.Snapshot,false));
 		helper.UpdateView();
@@ -912,7 +912,7 @@ public partial class fenbeTix : Form
 	{
 		this.IsBusy = false;
 		NodeHelper helper = NodeHelper.FromNode(this.renameTargetNode);
-		helper.CurrentAction = new ActionContext(StringTable.CachedString983(),helper.Snapshot,AppSettings.UndoLimit != 0,this.contextNode);
+		helper.CurrentAction = new ActionContext(StringTable.CachedString983(),helper.Snapshot,ExtensionRegistry.UndoLimit != 0,this.contextNode);
 		bool applyToAll = true;
 		if(this.nodeDragDrop.ConfirmPaste(helper,this.renameTargetNode,this.clipboardData,StringTable.CachedString984(),((FileTree.TreeItem)this.renameTargetNode.Tag).Context.Entries,-1,true,true,true,true,true,ref applyToAll,true,sender == (object)this.renameMenuItem,true,new List<object>()) == DialogResult.Yes)
 		{
@@ -985,21 +985,21 @@ public partial class fenbeTix : Form
 		DialogResult result = DialogResult.Yes;
 		// The prompt is skipped only when suppressed and not in alternate mode. The result then
 		// stays Yes.
-		if(!AppSettings.SuppressPrompt || AppSettings.AlternateMode)
+		if(!ExtensionRegistry.SuppressPrompt || ExtensionRegistry.AlternateMode)
 		{
-			MessageDialog dialog = new MessageDialog(this.appTitle + (AppSettings.AlternateMode?StringTable.CachedString985():StringTable.GetString21()) + StringTable.CachedString986(),StringTable.CachedString987(),this.appTitle + (AppSettings.AlternateMode?StringTable.CachedString985():StringTable.GetString21()) + StringTable.CachedString988(),this.Font,
+			MessageDialog dialog = new MessageDialog(this.appTitle + (ExtensionRegistry.AlternateMode?StringTable.CachedString985():StringTable.GetString21()) + StringTable.CachedString986(),StringTable.CachedString987(),this.appTitle + (ExtensionRegistry.AlternateMode?StringTable.CachedString985():StringTable.GetString21()) + StringTable.CachedString988(),this.Font,
 				SystemIcons.Question,
-				this.dialogContext,3,DialogResult.Abort,StringTable.CachedString812(),DialogResult.Yes,StringTable.GetString0(),DialogResult.No,StringTable.GetString0(),StringTable.GetString0(),StringTable.GetString0(),false,this.appTitle + StringTable.CachedString989(),StringTable.CachedString990(),AppSettings.SuppressPrompt || AppSettings.AlternateMode,StringTable.GetString0(),StringTable.GetString0(),false,StringTable.GetString0(),StringTable.GetString0(),false){ShowInTaskbar = this.ShowInTaskbar};
+				this.dialogContext,3,DialogResult.Abort,StringTable.CachedString812(),DialogResult.Yes,StringTable.GetString0(),DialogResult.No,StringTable.GetString0(),StringTable.GetString0(),StringTable.GetString0(),false,this.appTitle + StringTable.CachedString989(),StringTable.CachedString990(),ExtensionRegistry.SuppressPrompt || ExtensionRegistry.AlternateMode,StringTable.GetString0(),StringTable.GetString0(),false,StringTable.GetString0(),StringTable.GetString0(),false){ShowInTaskbar = this.ShowInTaskbar};
 			if((result = dialog.ShowDialog()) == DialogResult.Yes)
 			{
 				// The suppress choice is saved only when the user confirms.
-				AppSettings.SuppressPrompt = dialog.SecondOptionChecked;
+				ExtensionRegistry.SuppressPrompt = dialog.SecondOptionChecked;
 			}
 			dialog.Dispose();
 		}
 		if(result == DialogResult.Yes)
 		{
-			if(!this.CheckForUpdates(sender == (object)this.alternateSourceMenuItem?this.alternateSource:this.primarySource,this.currentVersion,sender == (object)this.alternateSourceMenuItem || AppSettings.AlternateMode))
+			if(!this.CheckForUpdates(sender == (object)this.alternateSourceMenuItem?this.alternateSource:this.primarySource,this.currentVersion,sender == (object)this.alternateSourceMenuItem || ExtensionRegistry.AlternateMode))
 			{
 				MessageDialog error = new MessageDialog(StringTable.CachedString991(),StringTable.GetString0(),this.appTitle + StringTable.String530(),this.Font,
 					SystemIcons.Error,

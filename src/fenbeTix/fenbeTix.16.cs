@@ -802,7 +802,7 @@ namespace fenbeTix
                     }
                     else
                     {
-                        fenbeTix.TreeController.a((TreeNode)null);
+                        fenbeTix.TreeController.ReloadNode((TreeNode)null);
                     }
                     if (ok)
                     {

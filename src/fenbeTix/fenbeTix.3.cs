@@ -79,16 +79,16 @@ public partial class fenbeTix
         }
 
         // Keys are lowercased, so paths that differ only in case share one entry.
-        if (AppSettings.RecentItems.Contains(path.ToLower()))
+        if (ExtensionRegistry.RecentItems.Contains(path.ToLower()))
         {
-            AppSettings.RecentItems.Remove(path.ToLower());
+            ExtensionRegistry.RecentItems.Remove(path.ToLower());
         }
 
         if (value != null)
         {
             // Any existing entry is removed first, so inserting at 0 moves it to the front without
             // a duplicate.
-            AppSettings.RecentItems.Insert(0, path.ToLower(), value);
+            ExtensionRegistry.RecentItems.Insert(0, path.ToLower(), value);
         }
     }
 
@@ -185,43 +185,43 @@ public partial class fenbeTix
         if (fontCandidate1 != null)
         {
             // Candidates are tried in order 1, 2, 3; if none is set, nothing is applied.
-            uiFont = fontCandidate1;
+            cou = fontCandidate1;
         }
         else
         {
             if (fontCandidate2 != null)
             {
-                uiFont = fontCandidate2;
+                cou = fontCandidate2;
             }
             else
             {
                 if (fontCandidate3 != null)
                 {
-                    uiFont = fontCandidate3;
+                    cou = fontCandidate3;
                 }
                 else
                 {
-                    uiFont = null;
+                    cou = null;
                 }
             }
         }
 
         // フォントを適用
-        if (uiFont != null)
+        if (cou != null)
         {
             // The bold variant is rebuilt from the name and size, so its unit is the Font
             // constructor's default.
-            boldUiFont = new System.Drawing.Font(uiFont.Name, (uiFont.Size), FontStyle.Bold);
+            boldUiFont = new System.Drawing.Font(cou.Name, (cou.Size), FontStyle.Bold);
 
             // メニューストリップとツールストリップとコンテキストメニューはカスタムフォントに置き換える
-            headerControl.Font = footerControl.Font = uiFont;
-            contextMenuStrip13.Font = contextMenuStrip12.Font = contextMenuStrip11.Font = uiFont;
-            contextMenuStrip10.Font = contextMenuStrip9.Font = contextMenuStrip8.Font = uiFont;
-            contextMenuStrip7.Font = customMenu2.Font = contextMenuStrip6.Font = uiFont;
-            customMenu1.Font = contextMenuStrip5.Font = contextMenuStrip4.Font = uiFont;
-            contextMenuStrip3.Font = contextMenuStrip2.Font = contextMenuStrip1.Font = uiFont;
-            statusStrip.Font = mainToolStrip.Font = mainMenu.Font = uiFont;
-            this.Font = uiFont;
+            headerControl.Font = footerControl.Font = cou;
+            contextMenuStrip13.Font = contextMenuStrip12.Font = contextMenuStrip11.Font = cou;
+            contextMenuStrip10.Font = contextMenuStrip9.Font = contextMenuStrip8.Font = cou;
+            contextMenuStrip7.Font = customMenu2.Font = contextMenuStrip6.Font = cou;
+            customMenu1.Font = contextMenuStrip5.Font = contextMenuStrip4.Font = cou;
+            contextMenuStrip3.Font = contextMenuStrip2.Font = contextMenuStrip1.Font = cou;
+            statusStrip.Font = mainToolStrip.Font = mainMenu.Font = cou;
+            this.Font = cou;
         }
     }
     }

@@ -12,7 +12,7 @@ public partial class fenbeTix
     public void SetControlsEnabled(NodeHelper nodeForm, bool enabled)
     {
         // メインウィンドウのメニュー ここから
-        this.dockingHost.Enabled = this.mainToolStrip.Enabled = enabled;
+        dockHost.Enabled = this.mainToolStrip.Enabled = enabled;
         this.statusStrip.Enabled = this.mainMenu.Enabled = enabled;
         MinimizeBox = enabled;
 
@@ -34,20 +34,20 @@ public partial class fenbeTix
         }
 
         // サイドパネル
-        sidePanel.HeaderBar.Enabled = sidePanel.ContentView.Enabled = enabled;
+        cno.HeaderBar.Enabled = cno.ContentView.Enabled = enabled;
 
         // ブラウザー
-        tertiaryBrowser.ToolBar.Enabled = tertiaryBrowser.ContentPanel.Enabled = enabled;
-        secondaryBrowser.ToolBar.Enabled = secondaryBrowser.ContentPanel.Enabled = enabled;
-        primaryBrowser.ToolBar.Enabled = primaryBrowser.ContentPanel.Enabled = enabled;
+        ViewerLauncher.ToolBar.Enabled = ViewerLauncher.ContentPanel.Enabled = enabled;
+        ListViewWriter.ToolBar.Enabled = ListViewWriter.ContentPanel.Enabled = enabled;
+        ViewDefaults.ToolBar.Enabled = ViewDefaults.ContentPanel.Enabled = enabled;
 
         // 分類パネル
-        classPanel.ButtonHost.Enabled = classPanel.ApplyButton.Enabled = classPanel.DataControl.Enabled = enabled;
+        cnp.ButtonHost.Enabled = cnp.ApplyButton.Enabled = cnp.DataControl.Enabled = enabled;
 
         // 一覧
         for (int n = 6; n >= 0; n--)
         {
-            listForms[n].MainToolStrip.Enabled = listForms[n].ItemList.Enabled = enabled;
+            TreeRoot[n].MainToolStrip.Enabled = TreeRoot[n].ItemList.Enabled = enabled;
         }
 
         // ツリー
@@ -59,7 +59,7 @@ public partial class fenbeTix
         {
             // The main explorer is set again in finally, so it changes state even if the loop
             // throws.
-            foreach (ExplorerView explorer in explorers)
+            foreach (ExplorerView explorer in cnf)
             {
                 if (explorer != null)
                 {
@@ -76,8 +76,8 @@ public partial class fenbeTix
         }
         finally
         {
-            mainExplorer.MainToolStrip.Enabled = enabled;
-            mainExplorer.ItemList.Enabled = enabled;
+            TreeController.MainToolStrip.Enabled = enabled;
+            TreeController.ItemList.Enabled = enabled;
         }
 
         // エクスプローラー ここまで
@@ -139,71 +139,71 @@ public partial class fenbeTix
         }
 
         // エクスプローラー
-        if (mainExplorer?.MainToolStrip.FindForm() != null)
+        if (TreeController?.MainToolStrip.FindForm() != null)
         {
             Enabled = enabled;
         }
 
         // ブラウザー
-        if (primaryBrowser?.ContentPanel.FindForm() != null)
+        if (ViewDefaults?.ContentPanel.FindForm() != null)
         {
             Enabled = enabled;
         }
 
-        if (secondaryBrowser?.ContentPanel.FindForm() != null)
+        if (ListViewWriter?.ContentPanel.FindForm() != null)
         {
             Enabled = enabled;
         }
 
-        if (tertiaryBrowser?.ContentPanel.FindForm() != null)
+        if (ViewerLauncher?.ContentPanel.FindForm() != null)
         {
             Enabled = enabled;
         }
 
         // 一覧
-        if (listForms[0]?.MainToolStrip.FindForm() != null)
+        if (TreeRoot[0]?.MainToolStrip.FindForm() != null)
         {
             Enabled = enabled;
         }
 
-        if (listForms[1]?.MainToolStrip.FindForm() != null)
+        if (TreeRoot[1]?.MainToolStrip.FindForm() != null)
         {
             Enabled = enabled;
         }
 
-        if (listForms[2]?.MainToolStrip.FindForm() != null)
+        if (TreeRoot[2]?.MainToolStrip.FindForm() != null)
         {
             Enabled = enabled;
         }
 
-        if (listForms[3]?.MainToolStrip.FindForm() != null)
+        if (TreeRoot[3]?.MainToolStrip.FindForm() != null)
         {
             Enabled = enabled;
         }
 
-        if (listForms[4]?.MainToolStrip.FindForm() != null)
+        if (TreeRoot[4]?.MainToolStrip.FindForm() != null)
         {
             Enabled = enabled;
         }
 
-        if (listForms[5]?.MainToolStrip.FindForm() != null)
+        if (TreeRoot[5]?.MainToolStrip.FindForm() != null)
         {
             Enabled = enabled;
         }
 
-        if (listForms[6]?.MainToolStrip.FindForm() != null)
+        if (TreeRoot[6]?.MainToolStrip.FindForm() != null)
         {
             Enabled = enabled;
         }
 
         // 分類パネル
-        if (classPanel?.DataControl.FindForm() != null)
+        if (cnp?.DataControl.FindForm() != null)
         {
             Enabled = enabled;
         }
 
         // サイドパネル
-        if (sidePanel?.ContentView.FindForm() != null)
+        if (cno?.ContentView.FindForm() != null)
         {
             Enabled = enabled;
         }

@@ -12,17 +12,17 @@ public partial class fenbeTix
     private void HandleActivated(object 送り主, System.EventArgs 出来事)
     {
         // ツリーに項目があればフォーカスを移す
-        if (activeNodeForm.Tree?.Nodes.Count != 0)
+        if (ItemCatalog.Tree?.Nodes.Count != 0)
         {
             // When Nodes.Count is 0 or Tree is null, focus is left where it is.
-            activeNodeForm.Tree.Focus();
+            ItemCatalog.Tree.Focus();
             treeFocused = true;
         }
 
         inactive = false;
         Activate();
 
-        if (!AppSettings.SuppressListRefresh)
+        if (!ExtensionRegistry.SuppressListRefresh)
         {
             RefreshDocumentList();
         }
@@ -32,12 +32,12 @@ public partial class fenbeTix
             this.ReservedHook();
         }
 
-        if (AppSettings.ViewChanged || AppSettings.ViewChangePending)
+        if (ExtensionRegistry.ViewChanged || ExtensionRegistry.ViewChangePending)
         {
             // The pending flag is cleared after the call so it runs once per change.
             ConfirmAndDelete(送り主, 出来事);
 
-            AppSettings.ViewChangePending = false;
+            ExtensionRegistry.ViewChangePending = false;
         }
 
         // 通知を表示する
@@ -54,7 +54,7 @@ public partial class fenbeTix
         }
 
         // 操作を可能にする
-        this.SetControlsEnabled(activeNodeForm, true);
+        this.SetControlsEnabled(ItemCatalog, true);
 
         // Controls are re-enabled before the panel layout is applied.
         ApplyPanelLayout();

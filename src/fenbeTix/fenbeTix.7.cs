@@ -714,7 +714,7 @@ namespace fenbeTix
                                 != 0 ? tmp : null;
 
                 // gwb is passed as it is, while the other overload passes a copy of it.
-                List<ulong> lt = TreeController.A(node,
+                List<ulong> lt = TreeController.CollectInheritedIds(node,
                                        tmp2,
                                        ((TreeItem)node.Tag).Context.gwb);
 
@@ -746,7 +746,7 @@ namespace fenbeTix
                                  & 65536L)
                                 != 0 ? tmp : null;
 
-                return TreeController.A(node,
+                return TreeController.CollectInheritedIds(node,
                              tmp2,
                              new List<ulong>(((TreeItem)node.Tag).Context.gwb));
             }

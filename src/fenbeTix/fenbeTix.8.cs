@@ -202,7 +202,7 @@ namespace fenbeTix
 								// positions.
 								if (vt.IsLocked())
 								{
-									g.DrawString(StringTable.String650(), new Font(uiFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, (ImageCount % columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 80, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
+									g.DrawString(StringTable.String650(), new Font(cou.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, (ImageCount % columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 80, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
 									ImageCount++;
 									continue;
 								}
@@ -267,13 +267,13 @@ namespace fenbeTix
 
 							// A failure on one item is logged and labelled in its cell, and the
 							// sheet carries on with the next item.
-							g.DrawString(StringTable.String652(), new Font(uiFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
+							g.DrawString(StringTable.String652(), new Font(cou.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
 						}
 					}
 					else
 					{
 						//画像ファイルじゃとサムネイルは表示できらんよ
-						g.DrawString(StringTable.String653(), new Font(uiFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
+						g.DrawString(StringTable.String653(), new Font(cou.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
 					}
 
 					// Icons stack downward in the cell's left margin. The first slot is at y+10
@@ -889,9 +889,9 @@ namespace fenbeTix
 				}
 				// If the catalog was replaced and the new one is already disposed, it is rebuilt
 				// from the first explorer view's current node.
-				if (!ReferenceEquals(ItemCatalog, filer) && ItemCatalog.IsDisposed) ItemCatalog = NodeHelper.FromNode(explorerViews[0].CurrentNode);
+				if (!ReferenceEquals(ItemCatalog, filer) && ItemCatalog.IsDisposed) ItemCatalog = NodeHelper.FromNode(cnf[0].CurrentNode);
 				bool error = viewerForm == null;
-				if ((TreeController = explorerViews[0]).ItemList.Focused && !ExtensionRegistry.SuppressAutoSelect)
+				if ((TreeController = cnf[0]).ItemList.Focused && !ExtensionRegistry.SuppressAutoSelect)
 				{
 					TreeController.ScheduleSelection(500, false);
 				}

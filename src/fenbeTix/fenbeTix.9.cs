@@ -164,9 +164,9 @@ namespace fenbeTix
 			BuildTree(DocumentCounter, mode);
 			// IsDocking stays true only while TryDock runs and is cleared on both paths.
 			ItemCatalog.IsDocking = true;
-			if(DockHost.MainPanel.TryDock(ItemCatalog, DockStyle.Fill))
+			if(DockHost.MainPanel.DockContent(ItemCatalog, DockStyle.Fill))
 				{
-				OpenDocuments.Add(ItemCatalog);
+				cnc.Add(ItemCatalog);
 				// DocumentCounter only advances once docking succeeds, so the next new document
 				// reuses the number after a failure.
 				DocumentCounter++;
@@ -311,10 +311,10 @@ namespace fenbeTix
 					if(result = SaveToPath(path, true, mode))
 						{
 						ItemCatalog.IsDocking = true;
-						DockHost.MainPanel.TryDock(ItemCatalog, DockStyle.Fill);
+						DockHost.MainPanel.DockContent(ItemCatalog, DockStyle.Fill);
 						ItemCatalog.IsDocking = false;
 						CaptureTreeNodes(ItemCatalog);
-						OpenDocuments.Add(ItemCatalog);
+						cnc.Add(ItemCatalog);
 						((DockForm)ItemCatalog).TabText = ItemCatalog.Text = GetFileNameWithoutExtension(path);
 						ItemCatalog.Tree.DrawMode = ExtensionRegistry.OwnerDrawNodes ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
 						ItemCatalog.SavedVersion = ItemCatalog.LoadedVersion = ExtensionRegistry.CurrentVersion;
@@ -394,9 +394,9 @@ namespace fenbeTix
 				// When the top and active nodes are the same, a suffix string is appended to mark
 				// that case.
 				ExtensionRegistry.RecentFiles.Insert(0, key, NodeHelper.GetRelativePath(topNode, activeNode, Resources.StringTable.GetString0()) + (topNode == activeNode ? Resources.StringTable.GetString20() : Resources.StringTable.GetString0()));
-				if(OpenDocuments.Count > 1)
+				if(cnc.Count > 1)
 					{
-					OpenDocuments.Remove(ItemCatalog);
+					cnc.Remove(ItemCatalog);
 					}
 				else
 					{
@@ -404,7 +404,7 @@ namespace fenbeTix
 					BuildTree(DocumentCounter++, mode);
 					// Every navigation pointer is reset to the new root so that none refers to a
 					// node in the discarded tree.
-					Explorers[0].lastSelectedNode = Explorers[0].NextNode = Explorers[0].CurrentNode = RootNode = CurrentNode = HomeNode = ItemCatalog.ActiveNode = ItemCatalog.TopNode = ItemCatalog.Tree.Nodes[0];
+					cnf[0].lastSelectedNode = cnf[0].NextNode = cnf[0].CurrentNode = RootNode = CurrentNode = HomeNode = ItemCatalog.ActiveNode = ItemCatalog.TopNode = ItemCatalog.Tree.Nodes[0];
 					ResetNavigation();
 					OpenItem(null, null, RootNode, null);
 					closed = false;
@@ -423,22 +423,22 @@ namespace fenbeTix
 		/// </summary>
 		public static void RepairNodeReferences()
 			{
-			if(Explorers[0].CurrentNode != null && Explorers[0].CurrentNode.TreeView == null)
+			if(cnf[0].CurrentNode != null && cnf[0].CurrentNode.TreeView == null)
 				{
-				Explorers[0].CurrentNode = ((TreeItem)Explorers[0].CurrentNode.Tag).PrevNode;
+				cnf[0].CurrentNode = ((TreeItem)cnf[0].CurrentNode.Tag).PrevNode;
 				}
 			int index = 1;
-			while(Explorers.Count > index)
+			while(cnf.Count > index)
 				{
-				if(Explorers[index].InTreeMode && ((DockForm)Explorers[index]).ParentHost != null
-				 && Explorers[index].CurrentNode != null)
+				if(cnf[index].InTreeMode && ((DockForm)cnf[index]).ParentHost != null
+				 && cnf[index].CurrentNode != null)
 					{
-					if(Explorers[index].CurrentNode.TreeView == null)
+					if(cnf[index].CurrentNode.TreeView == null)
 						{
-						Explorers[index].CurrentNode = Explorers[index].NextNode = ((TreeItem)Explorers[index].CurrentNode.Tag).PrevNode;
-						if(Explorers[index].CurrentNode?.TreeView == null)
+						cnf[index].CurrentNode = cnf[index].NextNode = ((TreeItem)cnf[index].CurrentNode.Tag).PrevNode;
+						if(cnf[index].CurrentNode?.TreeView == null)
 							{
-							if(((DockForm)Explorers[index]).ParentHost.FindForm() is var hostForm && hostForm != null)
+							if(((DockForm)cnf[index]).ParentHost.FindForm() is var hostForm && hostForm != null)
 								{
 								hostForm.Close();
 								}
@@ -455,7 +455,7 @@ namespace fenbeTix
 		public static void CloseOrphanedFileWindows()
 			{
 			// A snapshot of the keys lets entries be removed from the dictionary while iterating.
-			List<NodeListForm> windows = NodeListWindows.Keys.ToList();
+			List<NodeListForm> windows = nodeLists.Keys.ToList();
 			foreach(NodeListForm window in windows)
 				{
 				// A window with no dock host is no longer shown and is only dropped from tracking.
@@ -469,14 +469,14 @@ namespace fenbeTix
 					}
 				else
 					{
-					NodeListWindows.Remove(window);
+					nodeLists.Remove(window);
 					}
 				}
 			}
 		public static void CloseOrphanedFolderWindows()
 			{
 			// Iterating a copy allows removal from BrowserWindows inside the loop.
-			foreach(BrowserForm browser in BrowserWindows.ToList())
+			foreach(BrowserForm browser in browsers.ToList())
 				{
 				if(((DockForm)browser).ParentHost != null)
 					{
@@ -487,7 +487,7 @@ namespace fenbeTix
 					}
 				else
 					{
-					BrowserWindows.Remove(browser);
+					browsers.Remove(browser);
 					}
 				}
 			}
@@ -504,10 +504,10 @@ namespace fenbeTix
 		/// </summary>
 		public static void CloseWindowsExcept(BrowserForm keep)
 			{
-			PreviewBrowser.ClearContent(true);
-			DetailBrowser.ClearContent(true);
-			ThumbnailBrowser.ClearContent(true);
-			foreach(BrowserForm browser in BrowserWindows.ToList())
+			ViewDefaults.ClearContent(true);
+			ListViewWriter.ClearContent(true);
+			ViewerLauncher.ClearContent(true);
+			foreach(BrowserForm browser in browsers.ToList())
 				{
 				if(browser != keep)
 					{
@@ -525,7 +525,7 @@ namespace fenbeTix
 						}
 					else
 						{
-						BrowserWindows.Remove(browser);
+						browsers.Remove(browser);
 						}
 					}
 				}

@@ -10,10 +10,10 @@ namespace fenbeTix
         {
             checked
             {
-                int i = ewt.cvt;
-                while (i != ewt.cvs)
+                int i = ItemCatalog.cvt;
+                while (i != ItemCatalog.cvs)
                 {
-                    yield return ewt.cvr[i].dql.Replace(al.agl(21831323), al.agl(21831299));
+                    yield return ItemCatalog.cvr[i].dql.Replace(al.agl(21831323), al.agl(21831299));
                     i++;
                 }
             }
@@ -23,10 +23,10 @@ namespace fenbeTix
         {
             checked
             {
-                int i = ewt.cvt;
+                int i = ItemCatalog.cvt;
                 while (i != 0)
                 {
-                    yield return ewt.cvr[i - 1].dql.Replace(al.agl(21831323), al.agl(21831299));
+                    yield return ItemCatalog.cvr[i - 1].dql.Replace(al.agl(21831323), al.agl(21831299));
                     i--;
                 }
             }

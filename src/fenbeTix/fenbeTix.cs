@@ -18,13 +18,13 @@ namespace fenbeTix
         {
             // Showing each menu once off-screen and closing it makes WinForms create its handle
             // and lay out its items before the user first opens it.
-            contextMenu1.Show(offscreenPosition, offscreenPosition);
+            contextMenu1.Show(OffscreenPosition, OffscreenPosition);
             contextMenu1.Close();
             contextMenu1.Close();
-            contextMenu23.Show(offscreenPosition, offscreenPosition);
+            contextMenu23.Show(OffscreenPosition, OffscreenPosition);
             contextMenu23.Close();
             contextMenu23.Close();
-            SourceSelector.Tree.Scrollable = true;
+            ItemCatalog.Tree.Scrollable = true;
             // args[0] is the executable path, so both passes over the arguments start at index 1.
             string[] args = Environment.GetCommandLineArgs();
             if (args.Length > 1)
@@ -35,7 +35,7 @@ namespace fenbeTix
                     // string match. An argument matching none of these is ignored in this pass.
                     if (Path.GetExtension(args[index]) == StringTable.String480())
                     {
-                        AppSettings.DatabasePath = args[index];
+                        ExtensionRegistry.DatabasePath = args[index];
                     }
                     else if (Path.GetExtension(args[index]) == StringTable.String481())
                     {
@@ -65,11 +65,11 @@ namespace fenbeTix
             }
             // Nothing below can run without loaded settings, so a failed load ends the process at
             // once.
-            if (!AppSettings.Load())
+            if (!ExtensionRegistry.Load())
             {
                 Environment.Exit(0);
             }
-            if (AppSettings.DarkMode)
+            if (ExtensionRegistry.DarkMode)
             {
                 // DwmSetWindowAttribute returns an HRESULT where 0 means success. Attribute 19 is
                 // tried first, and 20 is used only when 19 is rejected, so the dark title bar is
@@ -79,9 +79,9 @@ namespace fenbeTix
                     DwmSetWindowAttribute(this.FindForm().Handle, 20, new int[] { 1 }, 4);
                 }
                 dockHost.ApplyDarkTheme();
-                searchWindow.ApplyDarkMode(true);
-                statusWindow.ApplyDarkMode(true);
-                AppSettings.DarkAccentColor = Color.FromArgb(0, 0, 0, 0);
+                cno.ApplyDarkMode(true);
+                cnp.ApplyDarkMode(true);
+                ExtensionRegistry.DarkAccentColor = Color.FromArgb(0, 0, 0, 0);
                 contextMenu1.DarkMode = true;
                 foreach (ContextMenuStrip menu in new List<ContextMenuStrip>
                 {
@@ -110,7 +110,7 @@ namespace fenbeTix
             }
             // Settings at or below 21700 get a warning. Abort exits, and any other answer discards
             // the saved layout so the default layout is loaded further down.
-            if (AppSettings.Version <= 21700)
+            if (ExtensionRegistry.Version <= 21700)
             {
                 MessageDialog dialog = new MessageDialog(StringTable.String489(), StringTable.String490(), StringTable.String491(), Font, SystemIcons.Warning, 2, DialogResult.None, DialogResult.Abort, DialogResult.Yes);
                 if (dialog.ShowDialog() == DialogResult.Abort)
@@ -118,23 +118,23 @@ namespace fenbeTix
                     Environment.Exit(0);
                 }
                 dialog.Dispose();
-                AppSettings.LayoutXml = StringTable.GetString0();
+                ExtensionRegistry.LayoutXml = StringTable.GetString0();
             }
             // Everything assigned to AppSettings up to here comes from startup itself, so the
             // modified flag is reset and these changes do not count as user edits.
-            AppSettings.IsModified = false;
-            boldFont = new Font(baseFont.Name, fontSizes[AppSettings.FontSizeIndex], FontStyle.Bold);
+            ExtensionRegistry.IsModified = false;
+            boldFont = new Font(baseFont.Name, FontSizes[ExtensionRegistry.FontSizeIndex], FontStyle.Bold);
             // A key equal to either registered key always hides the register button. For any other
             // key, hideRegistration takes the value of !registrationRequired. When registration is
             // not required, the key is cleared and the default owner is set.
-            if (AppSettings.LicenseKey != registeredKey1 && AppSettings.LicenseKey != registeredKey2)
+            if (ExtensionRegistry.LicenseKey != registeredKey1 && ExtensionRegistry.LicenseKey != registeredKey2)
             {
                 // This is an assignment inside the condition: hideRegistration is set here whether
                 // or not the branch runs.
                 if (hideRegistration = !registrationRequired)
                 {
-                    AppSettings.LicenseKey = StringTable.GetString0();
-                    AppSettings.LicenseOwner = defaultLicenseOwner;
+                    ExtensionRegistry.LicenseKey = StringTable.GetString0();
+                    ExtensionRegistry.LicenseOwner = defaultLicenseOwner;
                 }
             }
             else
@@ -144,52 +144,52 @@ namespace fenbeTix
             registerButton.Visible = !hideRegistration;
             // A missing data folder is reported once and replaced by the program folder. The new
             // path is not checked again.
-            if (!Directory.Exists(AppSettings.DataFolder))
+            if (!Directory.Exists(ExtensionRegistry.DataFolder))
             {
-                MessageDialog dialog = new MessageDialog(StringTable.String492() + AppSettings.DataFolder + StringTable.String493(), StringTable.GetString0(), StringTable.String494(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+                MessageDialog dialog = new MessageDialog(StringTable.String492() + ExtensionRegistry.DataFolder + StringTable.String493(), StringTable.GetString0(), StringTable.String494(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                 {
                     ShowInTaskbar = ShowInTaskbar
                 };
                 dialog.ShowDialog();
                 dialog.Dispose();
-                AppSettings.DataFolder = Application.StartupPath;
+                ExtensionRegistry.DataFolder = Application.StartupPath;
             }
-            customImageIndex = IconCache.GetImageList().Images.Add(IconResources.CustomIcon(), Color.Silver);
-            SourceSelector.Tree.FullRowSelect = AppSettings.TreeFullRowSelect;
-            SourceSelector.Tree.ShowLines = !AppSettings.TreeFullRowSelect;
+            customImageIndex = IconLookup.GetImageList().Images.Add(IconResources.CustomIcon(), Color.Silver);
+            ItemCatalog.Tree.FullRowSelect = ExtensionRegistry.TreeFullRowSelect;
+            ItemCatalog.Tree.ShowLines = !ExtensionRegistry.TreeFullRowSelect;
             // Owner-drawn trees use their own image list. The normal tree uses the shared icon
             // cache, which also receives customImageIndex above.
-            SourceSelector.Tree.ImageList = AppSettings.TreeOwnerDraw ? ownerDrawImageList : IconCache.GetImageList();
-            SourceSelector.Tree.DrawMode = AppSettings.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
-            Explorer2.List.FullRowSelect = AppSettings.ListFullRowSelect;
-            Explorer2.GridLines = AppSettings.GridLines;
-            if (!AppSettings.DarkMode)
+            ItemCatalog.Tree.ImageList = ExtensionRegistry.TreeOwnerDraw ? ownerDrawImageList : IconLookup.GetImageList();
+            ItemCatalog.Tree.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+            TreeController.List.FullRowSelect = ExtensionRegistry.ListFullRowSelect;
+            TreeController.GridLines = ExtensionRegistry.GridLines;
+            if (!ExtensionRegistry.DarkMode)
             {
-                Explorer2.DetailsList.BackColor = SystemColors.GradientActiveCaption;
+                TreeController.DetailsList.BackColor = SystemColors.GradientActiveCaption;
             }
-            option1Item.Checked = AppSettings.Option1;
-            option2Item.Checked = AppSettings.Option2;
+            option1Item.Checked = ExtensionRegistry.Option1;
+            option2Item.Checked = ExtensionRegistry.Option2;
             // A chained assignment: option6 and option7 are enabled only while Option4 is on, and
             // the same holds for option2, option9 and option11 with Option5.
-            option6Item.Enabled = option7Item.Enabled = option4Item.Checked = AppSettings.Option4;
-            option7Item.Checked = AppSettings.Option7;
-            option6Item.Checked = AppSettings.Option6;
-            option2Item.Enabled = option9Item.Enabled = option11Item.Enabled = option5Item.Checked = AppSettings.Option5;
-            option8Item.Checked = AppSettings.Option8;
-            option10Item.Checked = AppSettings.Option10;
-            option9Item.Checked = AppSettings.Option9;
-            option11Item.Checked = AppSettings.Option11;
-            option3Item.Checked = AppSettings.Option3;
-            detailsMenuItem.Checked = detailsButton.Checked = AppSettings.ShowDetails;
-            treeOption1Item.Checked = AppSettings.TreeOption1;
-            treeOption2Item.Checked = AppSettings.TreeOption2;
-            option12Item.Checked = AppSettings.Option12;
-            option13Item.Checked = AppSettings.Option13;
+            option6Item.Enabled = option7Item.Enabled = option4Item.Checked = ExtensionRegistry.Option4;
+            option7Item.Checked = ExtensionRegistry.Option7;
+            option6Item.Checked = ExtensionRegistry.Option6;
+            option2Item.Enabled = option9Item.Enabled = option11Item.Enabled = option5Item.Checked = ExtensionRegistry.Option5;
+            option8Item.Checked = ExtensionRegistry.Option8;
+            option10Item.Checked = ExtensionRegistry.Option10;
+            option9Item.Checked = ExtensionRegistry.Option9;
+            option11Item.Checked = ExtensionRegistry.Option11;
+            option3Item.Checked = ExtensionRegistry.Option3;
+            detailsMenuItem.Checked = detailsButton.Checked = ExtensionRegistry.ShowDetails;
+            treeOption1Item.Checked = ExtensionRegistry.TreeOption1;
+            treeOption2Item.Checked = ExtensionRegistry.TreeOption2;
+            option12Item.Checked = ExtensionRegistry.Option12;
+            option13Item.Checked = ExtensionRegistry.Option13;
             ApplyViewAndRefresh(documentCounter);
             // The saved position is used only when its top-left corner falls inside some screen's
             // working area. Otherwise the form keeps its default location. The saved size is
             // applied in every case.
-            Rectangle windowBounds = new Rectangle(AppSettings.WindowLeft, AppSettings.WindowTop, AppSettings.WindowWidth, AppSettings.WindowHeight);
+            Rectangle windowBounds = new Rectangle(ExtensionRegistry.WindowLeft, ExtensionRegistry.WindowTop, ExtensionRegistry.WindowWidth, ExtensionRegistry.WindowHeight);
             foreach (Screen screen in Screen.AllScreens)
             {
                 Rectangle workingArea = screen.WorkingArea;
@@ -199,21 +199,21 @@ namespace fenbeTix
                     break;
                 }
             }
-            Width = AppSettings.WindowWidth;
-            Height = AppSettings.WindowHeight;
+            Width = ExtensionRegistry.WindowWidth;
+            Height = ExtensionRegistry.WindowHeight;
             LoadRecentButtons();
             LoadSearchButtons();
             RefreshFileButtons();
             RefreshHistoryButtons();
             RefreshFavoriteButtons();
-            UpdateViewChecks(AppSettings.ViewMode);
-            navigationWindow.Prepare();
-            autoRefreshButton.Checked = autoRefresh = AppSettings.AutoRefresh;
+            UpdateViewChecks(ExtensionRegistry.ViewMode);
+            cnp.Prepare();
+            autoRefreshButton.Checked = autoRefresh = ExtensionRegistry.AutoRefresh;
             // The first catalog that loads fills initialSource, which is the original
             // SourceSelector. Only later catalogs go into extraSources, keyed by the path exactly
             // as given, and each gets its own NodeHelper.
             Dictionary<string, NodeHelper> extraSources = new Dictionary<string, NodeHelper>();
-            NodeHelper initialSource = SourceSelector;
+            NodeHelper initialSource = ItemCatalog;
             string firstFile = StringTable.GetString0();
             statusDialog = new StatusDialog()
             {
@@ -222,7 +222,7 @@ namespace fenbeTix
                 Owner = null
             };
             bool anyLoaded = false;
-            pathRegistry.ClearAll();
+            cqp.ClearAll();
             if (args.Length > 1)
             {
                 statusDialog.SetTitle(StringTable.String495());
@@ -252,16 +252,16 @@ namespace fenbeTix
                             // only on success.
                             if (SaveToPath(args[index], true, documentCounter++))
                             {
-                                SourceSelector.TabText = SourceSelector.Text = Path.GetFileNameWithoutExtension(args[index]);
+                                ItemCatalog.TabText = ItemCatalog.Text = Path.GetFileNameWithoutExtension(args[index]);
                                 // The flag is set once any loaded catalog has FormatVersion below
                                 // 20800 and is never cleared here.
-                                if (!hasLegacyCatalog && SourceSelector.FormatVersion < 20800)
+                                if (!hasLegacyCatalog && ItemCatalog.FormatVersion < 20800)
                                 {
                                     hasLegacyCatalog = true;
                                 }
                                 if (anyLoaded)
                                 {
-                                    extraSources.Add(args[index], SourceSelector);
+                                    extraSources.Add(args[index], ItemCatalog);
                                 }
                                 else
                                 {
@@ -271,7 +271,7 @@ namespace fenbeTix
                                 // A fresh NodeHelper is made ready for the next file, so the one
                                 // just filled stays attached to firstFile or to its entry in
                                 // extraSources.
-                                SourceSelector = new NodeHelper();
+                                ItemCatalog = new NodeHelper();
                                 BuildTree(treeCounter++, documentCounter);
                             }
                             else
@@ -285,10 +285,10 @@ namespace fenbeTix
             // Saved catalogs are reopened only when the setting asks for it and no command-line
             // catalog loaded. The list is then emptied, so a later start reopens nothing unless
             // the list is saved again.
-            if (AppSettings.ReopenFiles && !anyLoaded)
+            if (ExtensionRegistry.ReopenFiles && !anyLoaded)
             {
                 statusDialog.SetTitle(StringTable.String499());
-                foreach (string file in AppSettings.OpenFiles)
+                foreach (string file in ExtensionRegistry.OpenFiles)
                 {
                     if (firstFile == file || extraSources.ContainsKey(file))
                     {
@@ -307,24 +307,24 @@ namespace fenbeTix
                         statusDialog.Focus();
                         if (SaveToPath(file, true, documentCounter++))
                         {
-                            SourceSelector.TabText = SourceSelector.Text = Path.GetFileNameWithoutExtension(file);
+                            ItemCatalog.TabText = ItemCatalog.Text = Path.GetFileNameWithoutExtension(file);
                             // Reopened catalogs also take the global TreeOption1 as their default.
                             // Catalogs from the command line skip this step.
-                            SourceSelector.TreeOption1Default = SourceSelector.TreeOption1 = AppSettings.TreeOption1;
-                            if (!hasLegacyCatalog && SourceSelector.FormatVersion < 20800)
+                            ItemCatalog.TreeOption1Default = ItemCatalog.TreeOption1 = ExtensionRegistry.TreeOption1;
+                            if (!hasLegacyCatalog && ItemCatalog.FormatVersion < 20800)
                             {
                                 hasLegacyCatalog = true;
                             }
                             if (anyLoaded)
                             {
-                                extraSources.Add(file, SourceSelector);
+                                extraSources.Add(file, ItemCatalog);
                             }
                             else
                             {
                                 anyLoaded = true;
                                 firstFile = file;
                             }
-                            SourceSelector = new NodeHelper();
+                            ItemCatalog = new NodeHelper();
                             BuildTree(treeCounter++, documentCounter);
                         }
                         else
@@ -333,8 +333,8 @@ namespace fenbeTix
                         }
                     }
                 }
-                AppSettings.ReopenFiles = false;
-                AppSettings.OpenFiles.Clear();
+                ExtensionRegistry.ReopenFiles = false;
+                ExtensionRegistry.OpenFiles.Clear();
             }
             else
             {
@@ -359,23 +359,23 @@ namespace fenbeTix
                 statusDialog.Close();
                 // SourceSelector was left pointing at a new, empty NodeHelper, so it is switched
                 // back to the first catalog's selector.
-                SourceSelector = initialSource;
+                ItemCatalog = initialSource;
                 statusDialog = null;
             }
-            pathRegistry.ClearAll();
+            cqp.ClearAll();
             // BeginLoad and EndLoad bracket all of the layout and settings work below. The tree
             // draws normally in between and gets its owner-draw mode back only just before
             // EndLoad.
-            SourceSelector.BeginLoad();
-            SourceSelector.Tree.DrawMode = TreeViewDrawMode.Normal;
-            DockingHost.AllowDocking = AppSettings.AllowDocking;
-            DockingHost.IsLocked = AppSettings.LockLayout;
-            DockingHost.HasChanges = AppSettings.LayoutChanged;
+            ItemCatalog.BeginLoad();
+            ItemCatalog.Tree.DrawMode = TreeViewDrawMode.Normal;
+            DockingHost.AllowDocking = ExtensionRegistry.AllowDocking;
+            DockingHost.IsLocked = ExtensionRegistry.LockLayout;
+            DockingHost.HasChanges = ExtensionRegistry.LayoutChanged;
             // An empty layout string means "use the default". One specific stored value is
             // reported to the user and then treated as empty.
-            if (AppSettings.LayoutXml != StringTable.GetString0())
+            if (ExtensionRegistry.LayoutXml != StringTable.GetString0())
             {
-                if (AppSettings.LayoutXml == StringTable.String500())
+                if (ExtensionRegistry.LayoutXml == StringTable.String500())
                 {
                     MessageDialog dialog = new MessageDialog(StringTable.String501(), StringTable.GetString0(), StringTable.String502(), Font, SystemIcons.Exclamation, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                     {
@@ -383,280 +383,280 @@ namespace fenbeTix
                     };
                     dialog.ShowDialog();
                     dialog.Dispose();
-                    AppSettings.LayoutXml = StringTable.GetString0();
+                    ExtensionRegistry.LayoutXml = StringTable.GetString0();
                 }
                 else
                 {
                     // The layout is held as a string and turned into UTF-16 bytes, so LoadLayout
                     // has to read it with that encoding.
-                    MemoryStream layoutStream = new MemoryStream(System.Text.Encoding.Unicode.GetBytes(AppSettings.LayoutXml));
+                    MemoryStream layoutStream = new MemoryStream(System.Text.Encoding.Unicode.GetBytes(ExtensionRegistry.LayoutXml));
                     dockHost.LoadLayout(layoutStream);
                 }
             }
             // This also catches a layout cleared above, and the settings upgrade path. The default
             // layout comes with a fixed 998 x 692 window size.
-            if (AppSettings.LayoutXml == StringTable.GetString0())
+            if (ExtensionRegistry.LayoutXml == StringTable.GetString0())
             {
                 Width = 998;
                 Height = 692;
-                dockHost.LoadLayoutFile(IconResources.DefaultLayout());
+                dockHost.LoadLayoutFile(IconResources.ResourceText331());
             }
             // When the layout did not place any document content, the main selector is docked by
             // hand. IsAttaching is set only for the length of the AddContent call.
             if (documentHost.DockArea.ActiveContent == null)
             {
-                SourceSelector.IsAttaching = true;
-                documentHost.DockArea.AddContent(SourceSelector, DockStyle.Fill);
-                SourceSelector.IsAttaching = false;
+                ItemCatalog.IsAttaching = true;
+                documentHost.DockArea.AddContent(ItemCatalog, DockStyle.Fill);
+                ItemCatalog.IsAttaching = false;
             }
             // A hidden column gets width 0 and DisplayIndex 10, which moves it behind the visible
             // ones. Only Column1 has a minimum width: a visible width under 128, for example 90,
             // is raised to 128.
-            ColumnHeader column1 = Explorer2.Column1;
-            int width1 = AppSettings.Columns.Column1Visible ? AppSettings.Columns.Column1Width : 0;
+            ColumnHeader column1 = TreeController.Column1;
+            int width1 = ExtensionRegistry.Columns.Column1Visible ? ExtensionRegistry.Columns.Column1Width : 0;
             column1.Width = width1;
             if (width1 == 0)
             {
-                if (!AppSettings.Columns.Column1Visible)
+                if (!ExtensionRegistry.Columns.Column1Visible)
                 {
-                    Explorer2.Column1.DisplayIndex = 10;
+                    TreeController.Column1.DisplayIndex = 10;
                 }
             }
-            else if (Explorer2.Column1.Width < 128)
+            else if (TreeController.Column1.Width < 128)
             {
-                Explorer2.Column1.Width = 128;
+                TreeController.Column1.Width = 128;
             }
-            ColumnHeader column2 = Explorer2.Column2;
-            int width2 = AppSettings.Columns.Column2Visible ? AppSettings.Columns.Column2Width : 0;
+            ColumnHeader column2 = TreeController.Column2;
+            int width2 = ExtensionRegistry.Columns.Column2Visible ? ExtensionRegistry.Columns.Column2Width : 0;
             column2.Width = width2;
-            if (width2 == 0 && !AppSettings.Columns.Column2Visible)
+            if (width2 == 0 && !ExtensionRegistry.Columns.Column2Visible)
             {
-                Explorer2.Column2.DisplayIndex = 10;
+                TreeController.Column2.DisplayIndex = 10;
             }
-            ColumnHeader column3 = Explorer2.Column3;
-            int width3 = AppSettings.Columns.Column3Visible ? AppSettings.Columns.Column3Width : 0;
+            ColumnHeader column3 = TreeController.Column3;
+            int width3 = ExtensionRegistry.Columns.Column3Visible ? ExtensionRegistry.Columns.Column3Width : 0;
             column3.Width = width3;
-            if (width3 == 0 && !AppSettings.Columns.Column3Visible)
+            if (width3 == 0 && !ExtensionRegistry.Columns.Column3Visible)
             {
-                Explorer2.Column3.DisplayIndex = 10;
+                TreeController.Column3.DisplayIndex = 10;
             }
-            ColumnHeader column4 = Explorer2.Column4;
-            int width4 = AppSettings.Columns.Column4Visible ? AppSettings.Columns.Column4Width : 0;
+            ColumnHeader column4 = TreeController.Column4;
+            int width4 = ExtensionRegistry.Columns.Column4Visible ? ExtensionRegistry.Columns.Column4Width : 0;
             column4.Width = width4;
-            if (width4 == 0 && !AppSettings.Columns.Column4Visible)
+            if (width4 == 0 && !ExtensionRegistry.Columns.Column4Visible)
             {
-                Explorer2.Column4.DisplayIndex = 10;
+                TreeController.Column4.DisplayIndex = 10;
             }
-            ColumnHeader column5 = Explorer2.Column5;
-            int width5 = AppSettings.Columns.Column5Visible ? AppSettings.Columns.Column5Width : 0;
+            ColumnHeader column5 = TreeController.Column5;
+            int width5 = ExtensionRegistry.Columns.Column5Visible ? ExtensionRegistry.Columns.Column5Width : 0;
             column5.Width = width5;
-            if (width5 == 0 && !AppSettings.Columns.Column5Visible)
+            if (width5 == 0 && !ExtensionRegistry.Columns.Column5Visible)
             {
-                Explorer2.Column5.DisplayIndex = 10;
+                TreeController.Column5.DisplayIndex = 10;
             }
-            ColumnHeader column6 = Explorer2.Column6;
-            int width6 = AppSettings.Columns.Column6Visible ? AppSettings.Columns.Column6Width : 0;
+            ColumnHeader column6 = TreeController.Column6;
+            int width6 = ExtensionRegistry.Columns.Column6Visible ? ExtensionRegistry.Columns.Column6Width : 0;
             column6.Width = width6;
-            if (width6 == 0 && !AppSettings.Columns.Column6Visible)
+            if (width6 == 0 && !ExtensionRegistry.Columns.Column6Visible)
             {
-                Explorer2.Column6.DisplayIndex = 10;
+                TreeController.Column6.DisplayIndex = 10;
             }
-            ColumnHeader column7 = Explorer2.Column7;
-            int width7 = AppSettings.Columns.Column7Visible ? AppSettings.Columns.Column7Width : 0;
+            ColumnHeader column7 = TreeController.Column7;
+            int width7 = ExtensionRegistry.Columns.Column7Visible ? ExtensionRegistry.Columns.Column7Width : 0;
             column7.Width = width7;
-            if (width7 == 0 && !AppSettings.Columns.Column7Visible)
+            if (width7 == 0 && !ExtensionRegistry.Columns.Column7Visible)
             {
-                Explorer2.Column7.DisplayIndex = 10;
+                TreeController.Column7.DisplayIndex = 10;
             }
-            ColumnHeader column8 = Explorer2.Column8;
-            int width8 = AppSettings.Columns.Column8Visible ? AppSettings.Columns.Column8Width : 0;
+            ColumnHeader column8 = TreeController.Column8;
+            int width8 = ExtensionRegistry.Columns.Column8Visible ? ExtensionRegistry.Columns.Column8Width : 0;
             column8.Width = width8;
-            if (width8 == 0 && !AppSettings.Columns.Column8Visible)
+            if (width8 == 0 && !ExtensionRegistry.Columns.Column8Visible)
             {
-                Explorer2.Column8.DisplayIndex = 10;
+                TreeController.Column8.DisplayIndex = 10;
             }
-            ColumnHeader column9 = Explorer2.Column9;
-            int width9 = AppSettings.Columns.Column9Visible ? AppSettings.Columns.Column9Width : 0;
+            ColumnHeader column9 = TreeController.Column9;
+            int width9 = ExtensionRegistry.Columns.Column9Visible ? ExtensionRegistry.Columns.Column9Width : 0;
             column9.Width = width9;
-            if (width9 == 0 && !AppSettings.Columns.Column9Visible)
+            if (width9 == 0 && !ExtensionRegistry.Columns.Column9Visible)
             {
-                Explorer2.Column9.DisplayIndex = 10;
+                TreeController.Column9.DisplayIndex = 10;
             }
-            ColumnHeader column10 = Explorer2.Column10;
-            int width10 = AppSettings.Columns.Column10Visible ? AppSettings.Columns.Column10Width : 0;
+            ColumnHeader column10 = TreeController.Column10;
+            int width10 = ExtensionRegistry.Columns.Column10Visible ? ExtensionRegistry.Columns.Column10Width : 0;
             column10.Width = width10;
-            if (width10 == 0 && !AppSettings.Columns.Column10Visible)
+            if (width10 == 0 && !ExtensionRegistry.Columns.Column10Visible)
             {
-                Explorer2.Column10.DisplayIndex = 10;
+                TreeController.Column10.DisplayIndex = 10;
             }
             // There are exactly seven tree roots, so every RootSetting, RootPanelSize and
             // RootPanelSizeAlt array needs at least seven entries. ApplyStyle runs after the
             // nineteen settings and before the panel sizes.
             for (int index = 0; index < 7; index++)
             {
-                TreeRoot[index].Setting11 = AppSettings.RootSetting11[index];
-                TreeRoot[index].Setting12 = AppSettings.RootSetting12[index];
-                TreeRoot[index].Setting13 = AppSettings.RootSetting13[index];
-                TreeRoot[index].Setting14 = AppSettings.RootSetting14[index];
-                TreeRoot[index].Setting15 = AppSettings.RootSetting15[index];
-                TreeRoot[index].Setting16 = AppSettings.RootSetting16[index];
-                TreeRoot[index].Setting17 = AppSettings.RootSetting18[index];
-                TreeRoot[index].Setting18 = AppSettings.RootSetting17[index];
-                TreeRoot[index].Setting19 = AppSettings.RootSetting19[index];
-                TreeRoot[index].Setting1 = AppSettings.RootSetting1[index];
-                TreeRoot[index].Setting2 = AppSettings.RootSetting2[index];
-                TreeRoot[index].Setting3 = AppSettings.RootSetting3[index];
-                TreeRoot[index].Setting4 = AppSettings.RootSetting4[index];
-                TreeRoot[index].Setting5 = AppSettings.RootSetting5[index];
-                TreeRoot[index].Setting6 = AppSettings.RootSetting6[index];
-                TreeRoot[index].Setting7 = AppSettings.RootSetting7[index];
-                TreeRoot[index].Setting8 = AppSettings.RootSetting8[index];
-                TreeRoot[index].Setting9 = AppSettings.RootSetting9[index];
-                TreeRoot[index].Setting10 = AppSettings.RootSetting10[index];
+                TreeRoot[index].Setting11 = ExtensionRegistry.RootSetting11[index];
+                TreeRoot[index].Setting12 = ExtensionRegistry.RootSetting12[index];
+                TreeRoot[index].Setting13 = ExtensionRegistry.RootSetting13[index];
+                TreeRoot[index].Setting14 = ExtensionRegistry.RootSetting14[index];
+                TreeRoot[index].Setting15 = ExtensionRegistry.RootSetting15[index];
+                TreeRoot[index].Setting16 = ExtensionRegistry.RootSetting16[index];
+                TreeRoot[index].Setting17 = ExtensionRegistry.RootSetting18[index];
+                TreeRoot[index].Setting18 = ExtensionRegistry.RootSetting17[index];
+                TreeRoot[index].Setting19 = ExtensionRegistry.RootSetting19[index];
+                TreeRoot[index].Setting1 = ExtensionRegistry.RootSetting1[index];
+                TreeRoot[index].Setting2 = ExtensionRegistry.RootSetting2[index];
+                TreeRoot[index].Setting3 = ExtensionRegistry.RootSetting3[index];
+                TreeRoot[index].Setting4 = ExtensionRegistry.RootSetting4[index];
+                TreeRoot[index].Setting5 = ExtensionRegistry.RootSetting5[index];
+                TreeRoot[index].Setting6 = ExtensionRegistry.RootSetting6[index];
+                TreeRoot[index].Setting7 = ExtensionRegistry.RootSetting7[index];
+                TreeRoot[index].Setting8 = ExtensionRegistry.RootSetting8[index];
+                TreeRoot[index].Setting9 = ExtensionRegistry.RootSetting9[index];
+                TreeRoot[index].Setting10 = ExtensionRegistry.RootSetting10[index];
                 TreeRoot[index].ApplyStyle();
-                TreeRoot[index].PanelSize = AppSettings.RootPanelSize[index];
-                TreeRoot[index].PanelSizeAlt = AppSettings.RootPanelSizeAlt[index];
+                TreeRoot[index].PanelSize = ExtensionRegistry.RootPanelSize[index];
+                TreeRoot[index].PanelSizeAlt = ExtensionRegistry.RootPanelSizeAlt[index];
             }
             // The ApplySettings calls follow the order of the dock windows rather than the array
             // index. TreeRoot[0..2] come before navigationWindow and [3..6] after it.
-            SourceSelector.ApplySettings();
-            Explorer2.ApplySettings();
+            ItemCatalog.ApplySettings();
+            TreeController.ApplySettings();
             documentHost.ApplySettings();
-            searchWindow.ApplySettings();
+            cno.ApplySettings();
             ViewDefaults.ApplySettings();
             ListViewWriter.ApplySettings();
             ViewerLauncher.ApplySettings();
             TreeRoot[0].ApplySettings();
             TreeRoot[1].ApplySettings();
             TreeRoot[2].ApplySettings();
-            navigationWindow.ApplySettings();
+            cnp.ApplySettings();
             TreeRoot[3].ApplySettings();
             TreeRoot[4].ApplySettings();
             TreeRoot[5].ApplySettings();
             TreeRoot[6].ApplySettings();
-            statusWindow.ApplySettings();
-            Explorer2.SetDetailsVisible(AppSettings.ShowDetails);
-            Explorer2.RestoreView(AppSettings.ViewColumn0, AppSettings.ViewOrder0, AppSettings.ViewFlag0);
+            cnp.ApplySettings();
+            TreeController.SetDetailsVisible(ExtensionRegistry.ShowDetails);
+            TreeController.RestoreView(ExtensionRegistry.ViewColumn0, ExtensionRegistry.ViewOrder0, ExtensionRegistry.ViewFlag0);
             // Saved view slots 1 to 7 map to roots 0, 2, 1, 3, 4, 5, 6. Slots 2 and 3 cross over,
             // and the BackColor and HookFormDeactivate lists below use the same order.
-            TreeRoot[0].RestoreView(AppSettings.ViewColumn1, AppSettings.ViewOrder1, AppSettings.ViewFlag1);
-            TreeRoot[2].RestoreView(AppSettings.ViewColumn2, AppSettings.ViewOrder2, AppSettings.ViewFlag2);
-            TreeRoot[1].RestoreView(AppSettings.ViewColumn3, AppSettings.ViewOrder3, AppSettings.ViewFlag3);
-            TreeRoot[3].RestoreView(AppSettings.ViewColumn4, AppSettings.ViewOrder4, AppSettings.ViewFlag4);
-            TreeRoot[4].RestoreView(AppSettings.ViewColumn5, AppSettings.ViewOrder5, AppSettings.ViewFlag5);
-            TreeRoot[5].RestoreView(AppSettings.ViewColumn6, AppSettings.ViewOrder6, AppSettings.ViewFlag6);
-            TreeRoot[6].RestoreView(AppSettings.ViewColumn7, AppSettings.ViewOrder7, AppSettings.ViewFlag7);
-            Explorer2.List.BackColor = AppSettings.ListBackColor;
-            TreeRoot[0].ContentPanel.BackColor = AppSettings.RootBackColor1;
-            TreeRoot[2].ContentPanel.BackColor = AppSettings.RootBackColor2;
-            TreeRoot[1].ContentPanel.BackColor = AppSettings.RootBackColor3;
-            TreeRoot[3].ContentPanel.BackColor = AppSettings.RootBackColor4;
-            TreeRoot[4].ContentPanel.BackColor = AppSettings.RootBackColor5;
-            TreeRoot[5].ContentPanel.BackColor = AppSettings.RootBackColor6;
-            TreeRoot[6].ContentPanel.BackColor = AppSettings.RootBackColor7;
+            TreeRoot[0].RestoreView(ExtensionRegistry.ViewColumn1, ExtensionRegistry.ViewOrder1, ExtensionRegistry.ViewFlag1);
+            TreeRoot[2].RestoreView(ExtensionRegistry.ViewColumn2, ExtensionRegistry.ViewOrder2, ExtensionRegistry.ViewFlag2);
+            TreeRoot[1].RestoreView(ExtensionRegistry.ViewColumn3, ExtensionRegistry.ViewOrder3, ExtensionRegistry.ViewFlag3);
+            TreeRoot[3].RestoreView(ExtensionRegistry.ViewColumn4, ExtensionRegistry.ViewOrder4, ExtensionRegistry.ViewFlag4);
+            TreeRoot[4].RestoreView(ExtensionRegistry.ViewColumn5, ExtensionRegistry.ViewOrder5, ExtensionRegistry.ViewFlag5);
+            TreeRoot[5].RestoreView(ExtensionRegistry.ViewColumn6, ExtensionRegistry.ViewOrder6, ExtensionRegistry.ViewFlag6);
+            TreeRoot[6].RestoreView(ExtensionRegistry.ViewColumn7, ExtensionRegistry.ViewOrder7, ExtensionRegistry.ViewFlag7);
+            TreeController.List.BackColor = ExtensionRegistry.ListBackColor;
+            TreeRoot[0].ContentPanel.BackColor = ExtensionRegistry.RootBackColor1;
+            TreeRoot[2].ContentPanel.BackColor = ExtensionRegistry.RootBackColor2;
+            TreeRoot[1].ContentPanel.BackColor = ExtensionRegistry.RootBackColor3;
+            TreeRoot[3].ContentPanel.BackColor = ExtensionRegistry.RootBackColor4;
+            TreeRoot[4].ContentPanel.BackColor = ExtensionRegistry.RootBackColor5;
+            TreeRoot[5].ContentPanel.BackColor = ExtensionRegistry.RootBackColor6;
+            TreeRoot[6].ContentPanel.BackColor = ExtensionRegistry.RootBackColor7;
             // Each viewer is set up by a long sequence of setter calls on saved values. Some
             // setters appear more than once, so within each sequence the later call is the one
             // that remains in effect. The shared background is applied after the viewer's own
             // background.
-            ViewDefaults.SetOption1(0, AppSettings.Viewer1Option01);
-            ViewDefaults.SetOption2(AppSettings.Viewer1Option02);
-            ViewDefaults.SetOption3(AppSettings.Viewer1Option03);
-            ViewDefaults.SetOption4(AppSettings.Viewer1Option04);
-            ViewDefaults.SetBackground(AppSettings.Viewer1Option05, null);
-            ViewDefaults.SetOption5(AppSettings.Viewer1Option06);
-            ViewDefaults.SetOption6(AppSettings.Viewer1Option07);
-            ViewDefaults.SetOption5(AppSettings.Viewer1Option08);
-            ViewDefaults.SetOption6(AppSettings.Viewer1Option09);
-            ViewDefaults.SetOption7(AppSettings.Viewer1Option10);
-            ViewDefaults.SetOption8(AppSettings.Viewer1Option11);
-            ViewDefaults.SetOption7(AppSettings.Viewer1Option12);
-            ViewDefaults.SetOption8(AppSettings.Viewer1Option13);
-            ViewDefaults.SetOption9(AppSettings.Viewer1Option14);
-            ViewDefaults.SetOption10(AppSettings.Viewer1Option15);
-            ViewDefaults.SetOption2(AppSettings.Viewer1Option16);
-            ViewDefaults.SetOption11(AppSettings.Viewer1Option17);
-            ViewDefaults.SetOption12(AppSettings.Viewer1Option18);
-            ViewDefaults.SetOption13(AppSettings.Viewer1Option19);
-            ViewDefaults.SetOption14(AppSettings.Viewer1Option20);
-            ViewDefaults.SetOption3(AppSettings.Viewer1Option21);
-            ViewDefaults.SetOption15(AppSettings.Viewer1Option22);
-            ViewDefaults.SetOption16(AppSettings.Viewer1Option23);
-            ViewDefaults.SetOption17(AppSettings.Viewer1Option24);
-            ViewDefaults.SetOption9(AppSettings.Viewer1Option25);
-            ViewDefaults.SetBackground(AppSettings.SharedBackground, AppSettings.SharedBackgroundImage);
-            ViewDefaults.SetOption18(AppSettings.Viewer1Option26);
-            ViewDefaults.SetOption10(AppSettings.Viewer1Option27);
-            ViewDefaults.SetOption19(AppSettings.Viewer1Option28);
-            ViewDefaults.SetOption20(AppSettings.Viewer1Option29);
-            ListViewWriter.SetOption1(0, AppSettings.Viewer2Option01);
-            ListViewWriter.SetOption2(AppSettings.Viewer2Option02);
-            ListViewWriter.SetOption3(AppSettings.Viewer2Option03);
-            ListViewWriter.SetBackground(AppSettings.Viewer2Option04, null);
-            ListViewWriter.SetOption5(AppSettings.Viewer2Option05);
-            ListViewWriter.SetOption6(AppSettings.Viewer2Option06);
-            ListViewWriter.SetOption7(AppSettings.Viewer2Option07);
-            ListViewWriter.SetOption8(AppSettings.Viewer2Option08);
-            ListViewWriter.SetOption7(AppSettings.Viewer2Option09);
-            ListViewWriter.SetOption8(AppSettings.Viewer2Option10);
-            ListViewWriter.SetOption9(AppSettings.Viewer2Option11);
-            ListViewWriter.SetOption10(AppSettings.Viewer2Option12);
-            ListViewWriter.SetOption2(AppSettings.Viewer2Option13);
-            ListViewWriter.SetOption11(AppSettings.Viewer2Option14);
-            ListViewWriter.SetOption12(AppSettings.Viewer2Option15);
-            ListViewWriter.SetOption13(AppSettings.Viewer2Option16);
-            ListViewWriter.SetOption14(AppSettings.Viewer2Option17);
-            ListViewWriter.SetOption3(AppSettings.Viewer2Option18);
-            ListViewWriter.SetOption15(AppSettings.Viewer2Option19);
-            ListViewWriter.SetOption16(AppSettings.Viewer2Option20);
-            ListViewWriter.SetOption17(AppSettings.Viewer2Option21);
-            ListViewWriter.SetOption9(AppSettings.Viewer2Option22);
-            ListViewWriter.SetBackground(AppSettings.SharedBackground, AppSettings.SharedBackgroundImage);
-            ListViewWriter.SetOption18(AppSettings.Viewer2Option23);
-            ListViewWriter.SetOption10(AppSettings.Viewer2Option24);
-            ListViewWriter.SetOption19(AppSettings.Viewer2Option25);
-            ListViewWriter.SetOption20(AppSettings.Viewer2Option26);
-            ViewerLauncher.SetOption1(0, AppSettings.Viewer3Option01);
-            ViewerLauncher.SetOption2(AppSettings.Viewer3Option02);
-            ViewerLauncher.SetOption3(AppSettings.Viewer3Option03);
-            ViewerLauncher.SetOption5(AppSettings.Viewer3Option04);
-            ViewerLauncher.SetOption6(AppSettings.Viewer3Option05);
-            ViewerLauncher.SetOption7(AppSettings.Viewer3Option06);
-            ViewerLauncher.SetOption8(AppSettings.Viewer3Option07);
-            ViewerLauncher.SetOption7(AppSettings.Viewer3Option08);
-            ViewerLauncher.SetOption8(AppSettings.Viewer3Option09);
-            ViewerLauncher.SetOption9(AppSettings.Viewer3Option10);
-            ViewerLauncher.SetOption10(AppSettings.Viewer3Option11);
-            ViewerLauncher.SetOption2(AppSettings.Viewer3Option12);
-            ViewerLauncher.SetOption11(AppSettings.Viewer3Option13);
-            ViewerLauncher.SetOption12(AppSettings.Viewer3Option14);
-            ViewerLauncher.SetOption13(AppSettings.Viewer3Option15);
-            ViewerLauncher.SetOption14(AppSettings.Viewer3Option16);
-            ViewerLauncher.SetOption3(AppSettings.Viewer3Option17);
-            ViewerLauncher.SetOption15(AppSettings.Viewer3Option18);
-            ViewerLauncher.SetOption16(AppSettings.Viewer3Option19);
-            ViewerLauncher.SetOption17(AppSettings.Viewer3Option20);
-            ViewerLauncher.SetOption9(AppSettings.Viewer3Option21);
-            ViewerLauncher.SetBackground(AppSettings.SharedBackground, AppSettings.SharedBackgroundImage);
-            ViewerLauncher.SetOption18(AppSettings.Viewer3Option22);
-            ViewerLauncher.SetOption10(AppSettings.Viewer3Option23);
-            ViewerLauncher.SetOption19(AppSettings.Viewer3Option24);
-            ViewerLauncher.SetOption20(AppSettings.Viewer3Option25);
-            previewTip.Delay = AppSettings.TipDelay;
-            previewTip.Duration = AppSettings.TipDuration;
+            ViewDefaults.SetOption1(0, ExtensionRegistry.Viewer1Option01);
+            ViewDefaults.SetOption2(ExtensionRegistry.Viewer1Option02);
+            ViewDefaults.SetOption3(ExtensionRegistry.Viewer1Option03);
+            ViewDefaults.SetOption4(ExtensionRegistry.Viewer1Option04);
+            ViewDefaults.SetBackground(ExtensionRegistry.Viewer1Option05, null);
+            ViewDefaults.SetOption5(ExtensionRegistry.Viewer1Option06);
+            ViewDefaults.SetOption6(ExtensionRegistry.Viewer1Option07);
+            ViewDefaults.SetOption5(ExtensionRegistry.Viewer1Option08);
+            ViewDefaults.SetOption6(ExtensionRegistry.Viewer1Option09);
+            ViewDefaults.SetOption7(ExtensionRegistry.Viewer1Option10);
+            ViewDefaults.SetOption8(ExtensionRegistry.Viewer1Option11);
+            ViewDefaults.SetOption7(ExtensionRegistry.Viewer1Option12);
+            ViewDefaults.SetOption8(ExtensionRegistry.Viewer1Option13);
+            ViewDefaults.SetOption9(ExtensionRegistry.Viewer1Option14);
+            ViewDefaults.SetOption10(ExtensionRegistry.Viewer1Option15);
+            ViewDefaults.SetOption2(ExtensionRegistry.Viewer1Option16);
+            ViewDefaults.SetOption11(ExtensionRegistry.Viewer1Option17);
+            ViewDefaults.SetOption12(ExtensionRegistry.Viewer1Option18);
+            ViewDefaults.SetOption13(ExtensionRegistry.Viewer1Option19);
+            ViewDefaults.SetOption14(ExtensionRegistry.Viewer1Option20);
+            ViewDefaults.SetOption3(ExtensionRegistry.Viewer1Option21);
+            ViewDefaults.SetOption15(ExtensionRegistry.Viewer1Option22);
+            ViewDefaults.SetOption16(ExtensionRegistry.Viewer1Option23);
+            ViewDefaults.SetOption17(ExtensionRegistry.Viewer1Option24);
+            ViewDefaults.SetOption9(ExtensionRegistry.Viewer1Option25);
+            ViewDefaults.SetBackground(ExtensionRegistry.SharedBackground, ExtensionRegistry.SharedBackgroundImage);
+            ViewDefaults.SetOption18(ExtensionRegistry.Viewer1Option26);
+            ViewDefaults.SetOption10(ExtensionRegistry.Viewer1Option27);
+            ViewDefaults.SetOption19(ExtensionRegistry.Viewer1Option28);
+            ViewDefaults.SetOption20(ExtensionRegistry.Viewer1Option29);
+            ListViewWriter.SetOption1(0, ExtensionRegistry.Viewer2Option01);
+            ListViewWriter.SetOption2(ExtensionRegistry.Viewer2Option02);
+            ListViewWriter.SetOption3(ExtensionRegistry.Viewer2Option03);
+            ListViewWriter.SetBackground(ExtensionRegistry.Viewer2Option04, null);
+            ListViewWriter.SetOption5(ExtensionRegistry.Viewer2Option05);
+            ListViewWriter.SetOption6(ExtensionRegistry.Viewer2Option06);
+            ListViewWriter.SetOption7(ExtensionRegistry.Viewer2Option07);
+            ListViewWriter.SetOption8(ExtensionRegistry.Viewer2Option08);
+            ListViewWriter.SetOption7(ExtensionRegistry.Viewer2Option09);
+            ListViewWriter.SetOption8(ExtensionRegistry.Viewer2Option10);
+            ListViewWriter.SetOption9(ExtensionRegistry.Viewer2Option11);
+            ListViewWriter.SetOption10(ExtensionRegistry.Viewer2Option12);
+            ListViewWriter.SetOption2(ExtensionRegistry.Viewer2Option13);
+            ListViewWriter.SetOption11(ExtensionRegistry.Viewer2Option14);
+            ListViewWriter.SetOption12(ExtensionRegistry.Viewer2Option15);
+            ListViewWriter.SetOption13(ExtensionRegistry.Viewer2Option16);
+            ListViewWriter.SetOption14(ExtensionRegistry.Viewer2Option17);
+            ListViewWriter.SetOption3(ExtensionRegistry.Viewer2Option18);
+            ListViewWriter.SetOption15(ExtensionRegistry.Viewer2Option19);
+            ListViewWriter.SetOption16(ExtensionRegistry.Viewer2Option20);
+            ListViewWriter.SetOption17(ExtensionRegistry.Viewer2Option21);
+            ListViewWriter.SetOption9(ExtensionRegistry.Viewer2Option22);
+            ListViewWriter.SetBackground(ExtensionRegistry.SharedBackground, ExtensionRegistry.SharedBackgroundImage);
+            ListViewWriter.SetOption18(ExtensionRegistry.Viewer2Option23);
+            ListViewWriter.SetOption10(ExtensionRegistry.Viewer2Option24);
+            ListViewWriter.SetOption19(ExtensionRegistry.Viewer2Option25);
+            ListViewWriter.SetOption20(ExtensionRegistry.Viewer2Option26);
+            ViewerLauncher.SetOption1(0, ExtensionRegistry.Viewer3Option01);
+            ViewerLauncher.SetOption2(ExtensionRegistry.Viewer3Option02);
+            ViewerLauncher.SetOption3(ExtensionRegistry.Viewer3Option03);
+            ViewerLauncher.SetOption5(ExtensionRegistry.Viewer3Option04);
+            ViewerLauncher.SetOption6(ExtensionRegistry.Viewer3Option05);
+            ViewerLauncher.SetOption7(ExtensionRegistry.Viewer3Option06);
+            ViewerLauncher.SetOption8(ExtensionRegistry.Viewer3Option07);
+            ViewerLauncher.SetOption7(ExtensionRegistry.Viewer3Option08);
+            ViewerLauncher.SetOption8(ExtensionRegistry.Viewer3Option09);
+            ViewerLauncher.SetOption9(ExtensionRegistry.Viewer3Option10);
+            ViewerLauncher.SetOption10(ExtensionRegistry.Viewer3Option11);
+            ViewerLauncher.SetOption2(ExtensionRegistry.Viewer3Option12);
+            ViewerLauncher.SetOption11(ExtensionRegistry.Viewer3Option13);
+            ViewerLauncher.SetOption12(ExtensionRegistry.Viewer3Option14);
+            ViewerLauncher.SetOption13(ExtensionRegistry.Viewer3Option15);
+            ViewerLauncher.SetOption14(ExtensionRegistry.Viewer3Option16);
+            ViewerLauncher.SetOption3(ExtensionRegistry.Viewer3Option17);
+            ViewerLauncher.SetOption15(ExtensionRegistry.Viewer3Option18);
+            ViewerLauncher.SetOption16(ExtensionRegistry.Viewer3Option19);
+            ViewerLauncher.SetOption17(ExtensionRegistry.Viewer3Option20);
+            ViewerLauncher.SetOption9(ExtensionRegistry.Viewer3Option21);
+            ViewerLauncher.SetBackground(ExtensionRegistry.SharedBackground, ExtensionRegistry.SharedBackgroundImage);
+            ViewerLauncher.SetOption18(ExtensionRegistry.Viewer3Option22);
+            ViewerLauncher.SetOption10(ExtensionRegistry.Viewer3Option23);
+            ViewerLauncher.SetOption19(ExtensionRegistry.Viewer3Option24);
+            ViewerLauncher.SetOption20(ExtensionRegistry.Viewer3Option25);
+            previewTip.Delay = ExtensionRegistry.TipDelay;
+            previewTip.Duration = ExtensionRegistry.TipDuration;
             // Tooltip colours are picked here for the current theme.
-            previewTip.TextColor = AppSettings.DarkMode ? Color.White : Color.Black;
-            previewTip.BackgroundColor = AppSettings.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
-            infoTip.TextColor = AppSettings.DarkMode ? Color.White : Color.Black;
-            infoTip.BackgroundColor = AppSettings.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
+            previewTip.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
+            previewTip.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
+            infoTip.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
+            infoTip.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
             SetViewIcon();
-            option14Item.Checked = AppSettings.Option14;
-            option15Item.Checked = AppSettings.Option15;
-            BrowserForm.LoadDelayMs = AppSettings.LoadDelay;
+            option14Item.Checked = ExtensionRegistry.Option14;
+            option15Item.Checked = ExtensionRegistry.Option15;
+            BrowserForm.LoadDelayMs = ExtensionRegistry.LoadDelay;
             // Verify runs only after every window and setting has been applied. When it fails, the
             // program shows the database path and exits.
-            if (!AppSettings.Verify())
+            if (!ExtensionRegistry.Verify())
             {
-                MessageDialog dialog = new MessageDialog(AppSettings.DatabasePath + StringTable.String503(), StringTable.String504(), StringTable.String505(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+                MessageDialog dialog = new MessageDialog(ExtensionRegistry.DatabasePath + StringTable.String503(), StringTable.String504(), StringTable.String505(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                 {
                     ShowInTaskbar = ShowInTaskbar
                 };
@@ -664,41 +664,41 @@ namespace fenbeTix
                 dialog.Dispose();
                 Environment.Exit(0);
             }
-            SourceSelector.Tree.DrawMode = AppSettings.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
-            SourceSelector.EndLoad();
+            ItemCatalog.Tree.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+            ItemCatalog.EndLoad();
             // Extra catalogs are docked as further document tabs after the main one, in dictionary
             // enumeration order. Each one is bracketed by BeginLoad and EndLoad with the same
             // draw-mode switch as the main one.
             foreach (string file in extraSources.Keys)
             {
-                SourceSelector = extraSources[file];
-                SourceSelector.BeginLoad();
-                SourceSelector.Tree.DrawMode = TreeViewDrawMode.Normal;
-                SourceSelector.IsAttaching = true;
-                documentHost.DockArea.AddContent(SourceSelector, DockStyle.Fill);
-                SourceSelector.IsAttaching = false;
-                openSources.Add(SourceSelector);
-                SourceSelector.TabText = SourceSelector.Text = Path.GetFileNameWithoutExtension(file);
-                SourceSelector.Tree.DrawMode = AppSettings.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
-                SourceSelector.EndLoad();
+                ItemCatalog = extraSources[file];
+                ItemCatalog.BeginLoad();
+                ItemCatalog.Tree.DrawMode = TreeViewDrawMode.Normal;
+                ItemCatalog.IsAttaching = true;
+                documentHost.DockArea.AddContent(ItemCatalog, DockStyle.Fill);
+                ItemCatalog.IsAttaching = false;
+                cnc.Add(ItemCatalog);
+                ItemCatalog.TabText = ItemCatalog.Text = Path.GetFileNameWithoutExtension(file);
+                ItemCatalog.Tree.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+                ItemCatalog.EndLoad();
             }
             // After that loop SourceSelector is the last extra catalog when any exist, and
             // otherwise the first one.
-            CaptureTreeNodes(SourceSelector);
-            navigationWindow.UpdateView(true);
+            CaptureTreeNodes(ItemCatalog);
+            cnp.UpdateView(true);
             openDialog.InitialDirectory = saveDialog.InitialDirectory = Application.StartupPath;
             // modeIndex selects the label, and modeButton1's Tag holds the index of the other
             // mode. For example, AlternateMode on gives label 1 and Tag 0.
-            modeIndex = AppSettings.AlternateMode ? 1 : 0;
+            modeIndex = ExtensionRegistry.AlternateMode ? 1 : 0;
             modeButton1.Text = modeLabels[modeIndex];
-            modeButton1.Tag = AppSettings.AlternateMode ? 0 : 1;
+            modeButton1.Tag = ExtensionRegistry.AlternateMode ? 0 : 1;
             modeButton2.Tag = 2;
             modeButton3.Tag = 3;
             modeButton4.Tag = 4;
             // Every dockable tool window gets the form-deactivate hook, in the same root order
             // used above.
-            dockHost.HookFormDeactivate(navigationWindow);
-            dockHost.HookFormDeactivate(searchWindow);
+            dockHost.HookFormDeactivate(cnp);
+            dockHost.HookFormDeactivate(cno);
             dockHost.HookFormDeactivate(ViewDefaults);
             dockHost.HookFormDeactivate(ListViewWriter);
             dockHost.HookFormDeactivate(ViewerLauncher);
@@ -728,22 +728,22 @@ namespace fenbeTix
         /// </summary>
         public static DockForm FindControlByKeys(string key, string altKey)
         {
-            if (key == SourceSelector.StateKey && altKey == SourceSelector.StateKeyAlt)
+            if (key == ItemCatalog.StateKey && altKey == ItemCatalog.StateKeyAlt)
             {
                 restoreCounter++;
-                return SourceSelector;
+                return ItemCatalog;
             }
-            else if (key == outputWindow.StateKey && altKey == outputWindow.StateKeyAlt)
+            else if (key == cnp.StateKey && altKey == cnp.StateKeyAlt)
             {
-                return outputWindow;
+                return cnp;
             }
             else if (key == documentHost.StateKey && altKey == documentHost.StateKeyAlt)
             {
                 return documentHost;
             }
-            else if (key == Explorer2.StateKey && altKey == Explorer2.StateKeyAlt)
+            else if (key == TreeController.StateKey && altKey == TreeController.StateKeyAlt)
             {
-                return Explorer2;
+                return TreeController;
             }
             else if (key == ViewDefaults.StateKey && altKey == ViewDefaults.StateKeyAlt)
             {
@@ -757,13 +757,13 @@ namespace fenbeTix
             {
                 return ViewerLauncher;
             }
-            else if (key == navigationWindow.StateKey && altKey == navigationWindow.StateKeyAlt)
+            else if (key == cnp.StateKey && altKey == cnp.StateKeyAlt)
             {
-                return navigationWindow;
+                return cnp;
             }
-            else if (key == searchWindow.StateKey && altKey == searchWindow.StateKeyAlt)
+            else if (key == cno.StateKey && altKey == cno.StateKeyAlt)
             {
-                return searchWindow;
+                return cno;
             }
             else if (key == TreeRoot[0].StateKey && altKey == TreeRoot[0].StateKeyAlt)
             {

@@ -124,8 +124,8 @@ public partial class fenbeTix : System.Windows.Forms.Form
         int index = 0;
         // The number of entries shown is the smallest of the stored count, RecentItemLimit and
         // RecentItemMax. When the loop ends, index holds that number.
-        for (; (index < AppSettings.RecentItems.Count && (index < AppSettings.RecentItemLimit && index < AppSettings.RecentItemMax)); index++) {
-            string text = AppSettings.RecentItems[index];
+        for (; (index < ExtensionRegistry.RecentItems.Count && (index < ExtensionRegistry.RecentItemLimit && index < ExtensionRegistry.RecentItemMax)); index++) {
+            string text = ExtensionRegistry.RecentItems[index];
             this.SetButton(index, text, true);
         }
         // The separator is shown only when at least one recent entry is visible.
@@ -283,7 +283,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
                 CollectNodeIds(ViewDefaults.SourceNode);
                 CollectNodeIds(ListViewWriter.SourceNode);
                 CollectNodeIds(ViewerLauncher.SourceNode);
-                foreach (BrowserForm browser in browserForms) {
+                foreach (BrowserForm browser in browsers) {
                     CollectNodeIds(browser.SourceNode);
                 }
                 // Documents are gathered first and removed afterwards, because openDocuments
@@ -333,7 +333,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
         ViewerLauncher.CloseWindow();
         // The loop runs over a copy, so browserForms may change while forms are closed without
         // breaking enumeration. Each failure is logged and the loop goes on to the next form.
-        foreach (BrowserForm browser in new List<BrowserForm>(browserForms)) {
+        foreach (BrowserForm browser in new List<BrowserForm>(browsers)) {
             try {
                 if (browser != null && browser.IsFloating()) {
                     ((DockForm)browser).ParentHost?.FindForm()?.Close();
@@ -356,24 +356,24 @@ public partial class fenbeTix : System.Windows.Forms.Form
             for (int i = 0; (i < 20); i++) {
                 // The 20 slots match the cases in SetToolButton. Slots at FileCount or above are
                 // hidden.
-                if (i < AppSettings.FileCount) {
+                if (i < ExtensionRegistry.FileCount) {
                     // ファイルが存在しない場合エラーメッセージを表示する
-                    if (!(exists = System.IO.File.Exists(AppSettings.FilePaths[i]))) {
-                        MessageDialog dialog = new MessageDialog((StringTable.String543() + System.IO.Path.GetFileName(AppSettings.FilePaths[i]) + StringTable.String544()), StringTable.GetString0(), StringTable.String545(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                    if (!(exists = System.IO.File.Exists(ExtensionRegistry.FilePaths[i]))) {
+                        MessageDialog dialog = new MessageDialog((StringTable.String543() + System.IO.Path.GetFileName(ExtensionRegistry.FilePaths[i]) + StringTable.String544()), StringTable.GetString0(), StringTable.String545(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                         dialog.ShowInTaskbar = ShowInTaskbar;
                         dialog.ShowDialog();
                         dialog.Dispose();
                         iconIndex = missingIconIndex;
                     } else {
-                        iconIndex = IconCache.GetIconIndex(AppSettings.FilePaths[i]);
+                        iconIndex = IconLookup.GetIconIndex(ExtensionRegistry.FilePaths[i]);
                     }
-                    this.SetToolButton(i, AppSettings.FileNames[i], IconCache.GetImageList().Images[iconIndex], true, exists);
+                    this.SetToolButton(i, ExtensionRegistry.FileNames[i], IconLookup.GetImageList().Images[iconIndex], true, exists);
                 } else {
                     this.SetToolButton(i, StringTable.GetString0(), null, false, false);
                 }
             }
             // With no files, slot 0 is reused to show a disabled placeholder text.
-            if (AppSettings.FileCount == 0) {
+            if (ExtensionRegistry.FileCount == 0) {
                 this.SetToolButton(0, StringTable.String546(), null, true, false);
             }
         }
@@ -668,7 +668,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             // The icon is drawn into the given image itself, and the same instance is returned. On
             // failure the error is logged and null is returned.
             System.Drawing.Graphics graphics = Graphics.FromImage(image);
-            using (System.Drawing.Image icon = IconResources.Image281()) {
+            using (System.Drawing.Image icon = IconResources.ResourceImage281()) {
                 graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
             }
             return image;
@@ -688,85 +688,85 @@ public partial class fenbeTix : System.Windows.Forms.Form
             // Icons are drawn in this order, so later ones cover earlier ones. Within each else-if
             // chain only the first true flag is drawn.
             if (overlay7) {
-                using (System.Drawing.Image icon = IconResources.Image249()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage249()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
             if (overlay8) {
-                using (System.Drawing.Image icon = IconResources.Image339()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage339()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             } else if (overlay9) {
-                using (System.Drawing.Image icon = IconResources.Image341()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage341()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             } else if (overlay10) {
-                using (System.Drawing.Image icon = IconResources.Image340()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage340()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             } else if (overlay11) {
-                using (System.Drawing.Image icon = IconResources.Image342()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage342()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
             if (overlay1) {
-                using (System.Drawing.Image icon = IconResources.Image326()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage326()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
             if (overlay2) {
-                using (System.Drawing.Image icon = IconResources.Image5()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage005()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             } else if (overlay3) {
-                using (System.Drawing.Image icon = IconResources.Image335()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage335()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             } else if (overlay4) {
-                using (System.Drawing.Image icon = IconResources.Image61()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage061()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
             if (overlay5) {
-                using (System.Drawing.Image icon = IconResources.Image65()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage065()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
             if (overlay6) {
-                using (System.Drawing.Image icon = IconResources.Image64()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage064()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
             if (overlay12) {
-                using (System.Drawing.Image icon = IconResources.Image279()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage279()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
             if (overlay13) {
-                using (System.Drawing.Image icon = IconResources.Image43()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage043()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
             if (overlay14) {
-                using (System.Drawing.Image icon = IconResources.Image90()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage090()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
             if (overlay15) {
-                using (System.Drawing.Image icon = IconResources.Image355()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage355()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             } else if (overlay16) {
-                using (System.Drawing.Image icon = IconResources.Image39()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage039()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             } else if (overlay17) {
-                using (System.Drawing.Image icon = IconResources.Image333()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage333()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
             if (overlay18) {
-                using (System.Drawing.Image icon = IconResources.Image291()) {
+                using (System.Drawing.Image icon = IconResources.ResourceImage291()) {
                     graphics.DrawImage(icon, 0, 0, icon.Width, icon.Height);
                 }
             }
@@ -798,11 +798,11 @@ public partial class fenbeTix : System.Windows.Forms.Form
     public void RefreshHistoryButtons() {
         // The 20 slots match SetTabButton. Slots beyond the record count are cleared and hidden.
         for (int i = 0; (i < 20); i++) {
-            if (i < AppSettings.TabRecords.Count) {
-                Record record = AppSettings.TabRecords[i];
+            if (i < ExtensionRegistry.TabRecords.Count) {
+                Record record = ExtensionRegistry.TabRecords[i];
                 // A slot is enabled only when the icon index is not 0. GetIconIndex is called
                 // twice per record for the image and the check.
-                this.SetTabButton(i, record.Name, IconCache.GetImageList().Images[IconCache.GetIconIndex(record.Path)], true, (IconCache.GetIconIndex(record.Path) != 0));
+                this.SetTabButton(i, record.Name, IconLookup.GetImageList().Images[IconLookup.GetIconIndex(record.Path)], true, (IconLookup.GetIconIndex(record.Path) != 0));
             } else {
                 this.SetTabButton(i, StringTable.GetString0(), null, false, false);
             }
@@ -811,11 +811,11 @@ public partial class fenbeTix : System.Windows.Forms.Form
 
     public void RefreshFavoriteButtons() {
         // 履歴が登録されている場合
-        if (AppSettings.HistoryRecords.Count != 0) {
+        if (ExtensionRegistry.HistoryRecords.Count != 0) {
             for (int i = 0; (i < 20); i++) {
-                if (i < AppSettings.HistoryRecords.Count) {
-                    Record record = AppSettings.HistoryRecords[i];
-                    this.SetHistoryButton(i, record.Name, IconCache.GetImageList().Images[IconCache.GetIconIndex(record.Path)], true, (IconCache.GetIconIndex(record.Path) != 0));
+                if (i < ExtensionRegistry.HistoryRecords.Count) {
+                    Record record = ExtensionRegistry.HistoryRecords[i];
+                    this.SetHistoryButton(i, record.Name, IconLookup.GetImageList().Images[IconLookup.GetIconIndex(record.Path)], true, (IconLookup.GetIconIndex(record.Path) != 0));
                 } else {
                     this.SetHistoryButton(i, StringTable.GetString0(), null, false, false);
                 }
@@ -926,10 +926,10 @@ public partial class fenbeTix : System.Windows.Forms.Form
 
     public void LoadSearchButtons() {
         int index = 0;
-        foreach (string text in AppSettings.SearchItems) {
+        foreach (string text in ExtensionRegistry.SearchItems) {
             // Items past the limits are skipped, but the loop still visits the whole list. index
             // counts only the items that were shown.
-            if ((index < AppSettings.SearchItemLimit && index < AppSettings.SearchItemMax)) {
+            if ((index < ExtensionRegistry.SearchItemLimit && index < ExtensionRegistry.SearchItemMax)) {
                 this.SetMenuItem(index++, text, true, true);
             }
         }
@@ -992,7 +992,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
     }
 
     public void SetViewIcon() {
-        int mode = AppSettings.ViewIconMode;
+        int mode = ExtensionRegistry.ViewIconMode;
         {
             System.Windows.Forms.ToolStripButton button = viewIconButton;
             App.FileTree.MenuItem menuItem = viewIconMenuItem;
@@ -1000,21 +1000,21 @@ public partial class fenbeTix : System.Windows.Forms.Form
             switch (mode)
             {
                 case 0: {
-                    System.Drawing.Bitmap bitmap = IconResources.Image13();
+                    System.Drawing.Bitmap bitmap = IconResources.ResourceImage013();
                     image = bitmap;
                     menuItem.Image = bitmap;
                     break;
                 }
 
                 case 1: {
-                    System.Drawing.Bitmap bitmap = IconResources.Image10();
+                    System.Drawing.Bitmap bitmap = IconResources.ResourceImage010();
                     image = bitmap;
                     menuItem.Image = bitmap;
                     break;
                 }
 
                 case 2: {
-                    System.Drawing.Bitmap bitmap = IconResources.Image7();
+                    System.Drawing.Bitmap bitmap = IconResources.ResourceImage007();
                     image = bitmap;
                     menuItem.Image = bitmap;
                     break;
@@ -1030,12 +1030,12 @@ public partial class fenbeTix : System.Windows.Forms.Form
     }
 
     public void CaptureTreeNodes(NodeHelper page) {
-        treeLists[0].Nodes = page.FirstListNodes;
-        treeLists[2].Nodes = page.SecondListNodes;
-        treeLists[3].Nodes = page.ThirdListNodes;
-        treeLists[4].Nodes = page.FourthListNodes;
-        treeLists[5].Nodes = page.FifthListNodes;
-        treeLists[6].SelectedNode = page.Tree.SelectedNode;
+        TreeRoot[0].Nodes = page.FirstListNodes;
+        TreeRoot[2].Nodes = page.SecondListNodes;
+        TreeRoot[3].Nodes = page.ThirdListNodes;
+        TreeRoot[4].Nodes = page.FourthListNodes;
+        TreeRoot[5].Nodes = page.FifthListNodes;
+        TreeRoot[6].SelectedNode = page.Tree.SelectedNode;
     }
 
     public NodeHelper CreateTreePage(int nodeId) {
@@ -1047,7 +1047,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
         this.BuildTree(treePageCounter++, nodeId);
         // IsDocking is true only while AddContent runs.
         ItemCatalog.IsDocking = true;
-        dockPanel.AddContent((DockForm)ItemCatalog, DockStyle.Fill);
+        documentHost.DockArea.AddContent((DockForm)ItemCatalog, DockStyle.Fill);
         ItemCatalog.IsDocking = false;
         return page;
     }
@@ -1081,41 +1081,41 @@ public partial class fenbeTix : System.Windows.Forms.Form
             ItemCatalog.Tree.Tag = ItemCatalog.CreateTag(null, nodeId, 0, 0, 1, 33554432, new ViewSettings(), 0, title, DateTime.Now.ToBinary(), 0, StringTable.GetString0(), System.IO.FileAttributes.Normal, ItemCatalog, null, 0, StringTable.GetString0());
             ItemCatalog.Tree.Nodes[0].Text = StringTable.String562();
             ItemCatalog.Tree.Nodes[0].Tag = ItemCatalog.CreateTag(ItemCatalog.Tree.Nodes[0], nodeId, 0, 0, 0, 33554432, new ViewSettings(), 0, StringTable.GetString0(), 0, 0, StringTable.GetString0(), System.IO.FileAttributes.Normal, null, null, 0, StringTable.GetString0());
-            ItemCatalog.Tree.Nodes[0].ForeColor = AppSettings.RootNodeColor;
+            ItemCatalog.Tree.Nodes[0].ForeColor = ExtensionRegistry.RootNodeColor;
             System.Windows.Forms.TreeNode rootNode = ItemCatalog.Tree.Nodes[0];
             RootNode = rootNode;
             CurrentNode = rootNode;
             ItemCatalog.Tree.SelectedNode = rootNode;
             // OwnerDrawTree selects the image list and the draw mode together. Changing one
             // without the other mixes the two drawing styles.
-            ItemCatalog.Tree.ImageList = AppSettings.OwnerDrawTree ? treeImageList : IconCache.GetImageList();
+            ItemCatalog.Tree.ImageList = ExtensionRegistry.OwnerDrawTree ? treeImageList : IconLookup.GetImageList();
             // FullRowSelect is taken from the settings, and lines are shown only when full-row
             // selection is off.
-            ItemCatalog.Tree.ShowLines = !((ItemCatalog.Tree.FullRowSelect = AppSettings.FullRowSelect));
-            ItemCatalog.Tree.DrawMode = AppSettings.OwnerDrawTree ? System.Windows.Forms.TreeViewDrawMode.OwnerDrawText : System.Windows.Forms.TreeViewDrawMode.Normal;
-            ItemCatalog.Tree.BackColor = AppSettings.TreeBackColor;
+            ItemCatalog.Tree.ShowLines = !((ItemCatalog.Tree.FullRowSelect = ExtensionRegistry.FullRowSelect));
+            ItemCatalog.Tree.DrawMode = ExtensionRegistry.OwnerDrawTree ? System.Windows.Forms.TreeViewDrawMode.OwnerDrawText : System.Windows.Forms.TreeViewDrawMode.Normal;
+            ItemCatalog.Tree.BackColor = ExtensionRegistry.TreeBackColor;
             ((DockForm)ItemCatalog).TabText = ItemCatalog.Text = (StringTable.String561() + pageNumber.ToString());
             ItemCatalog.ScrollPosition = 0;
             ItemCatalog.VisitedNodes.Clear();
             ItemCatalog.MarkedNodes.Clear();
-            if (AppSettings.ShowFirstList) {
+            if (ExtensionRegistry.ShowFirstList) {
                 // The first list is seeded with the root only when ShowFirstList is set. Otherwise
                 // it keeps its current nodes.
                 ItemCatalog.FirstListNodes = new List<System.Windows.Forms.TreeNode>() {ItemCatalog.Tree.Nodes[0]};
             }
-            treeLists[0].Load(ItemCatalog.FirstListNodes, true, false, 0, 0, StringTable.GetString0(), true, false, false);
-            if (AppSettings.SecondListMode != 0) {
+            TreeRoot[0].Load(ItemCatalog.FirstListNodes, true, false, 0, 0, StringTable.GetString0(), true, false, false);
+            if (ExtensionRegistry.SecondListMode != 0) {
                 ItemCatalog.SecondListNodes = new List<System.Windows.Forms.TreeNode>() {ItemCatalog.Tree.Nodes[0]};
             }
-            treeLists[2].Load(ItemCatalog.SecondListNodes, true, false, 0x1000000000000000L, 0, StringTable.GetString0(), true, false, false);
+            TreeRoot[2].Load(ItemCatalog.SecondListNodes, true, false, 0x1000000000000000L, 0, StringTable.GetString0(), true, false, false);
             // The root is appended to ThirdListNodes, and the display text is taken from element 0
             // of that list.
             ItemCatalog.ThirdListNodes.Add(ItemCatalog.Tree.Nodes[0]);
-            treeLists[3].Load(ItemCatalog.ThirdListNodes, true, false, 0, 0x20, NodeHelper.GetDisplayText(ItemCatalog.ThirdListNodes[0]), true, true, false);
-            treeLists[4].Load(ItemCatalog.FourthListNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
-            treeLists[5].Load(ItemCatalog.FifthListNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
+            TreeRoot[3].Load(ItemCatalog.ThirdListNodes, true, false, 0, 0x20, NodeHelper.GetDisplayText(ItemCatalog.ThirdListNodes[0]), true, true, false);
+            TreeRoot[4].Load(ItemCatalog.FourthListNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
+            TreeRoot[5].Load(ItemCatalog.FifthListNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
             ItemCatalog.ApplyContext((((TreeItem)ItemCatalog.Tree.Nodes[0].Tag).Context.Source), ItemCatalog.Tree.Nodes[0]);
-            ItemCatalog.FilterMode = AppSettings.DefaultFilterMode;
+            ItemCatalog.FilterMode = ExtensionRegistry.DefaultFilterMode;
             ItemCatalog.PrimaryEntries = new List<ClassDataControl.NodeEntry>();
             // The entries are copied into new lists, so changes made through the page do not alter
             // primaryEntries or secondaryEntries.
@@ -1129,7 +1129,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             // ツリーを更新する
             ItemCatalog.LoadChildren(ItemCatalog.Tree.Nodes[0], true, false, true, 0);
             ItemCatalog.Tree.Refresh();
-            ItemCatalog.AddressMode = AppSettings.DefaultAddressMode;
+            ItemCatalog.AddressMode = ExtensionRegistry.DefaultAddressMode;
             ItemCatalog.AddressBar.Reset();
         }
     }

@@ -28,32 +28,32 @@ public partial class fenbeTix
         try
         {
             // 配列の先頭のドキュメント情報を開く
-            mainExplorer = explorers[0];
+            TreeController = cnf[0];
 
             // Records the count before each close attempt so the catch block can tell whether the
             // close already removed the entry.
             int count;
 
             // ドキュメント [最初の1枚以外]
-            while (explorers.Count > 1)
+            while (cnf.Count > 1)
             {
                 // ドキュメント情報の個数
-                count = explorers.Count;
+                count = cnf.Count;
 
                 try
                 {
                     // Index 1 is always the target because each pass removes one entry; index 0 is
                     // the main explorer and stays. For example, with three explorers the loop runs
                     // twice.
-                    if (explorers[1]?.ParentHost != null)
+                    if (cnf[1]?.ParentHost != null)
                     {
                         // 親からドキュメントを閉じる
-                        explorers[1].ParentHost.FindForm().Close();
+                        cnf[1].ParentHost.FindForm().Close();
                     }
                     else
                     {
                         // ドキュメント情報を削除
-                        explorers.RemoveAt(1);
+                        cnf.RemoveAt(1);
                     }
                 }
                 catch (System.Exception ex)
@@ -65,10 +65,10 @@ public partial class fenbeTix
                     LogMessage(0, false, ex.StackTrace);
 
                     // ドキュメント情報が減ってなければ、エラー
-                    if (count == explorers.Count)
+                    if (count == cnf.Count)
                     {
                         // ドキュメント情報を削除
-                        explorers.RemoveAt(1);
+                        cnf.RemoveAt(1);
                     }
                 }
             }
@@ -151,35 +151,35 @@ public partial class fenbeTix
             }
 
             // 配列の先頭のドキュメント情報を開く
-            mainExplorer = explorers[0];
+            TreeController = cnf[0];
 
             // The main explorer is read again because the close loops above may have changed the
             // list.
-            mainExplorer.QueueRefresh(true, false, null);
+            TreeController.QueueRefresh(true, false, null);
 
             // タブの位置を保存しておく
-            AppSettings.LastViewIndex = mainExplorer.ActiveViewIndex;
+            ExtensionRegistry.LastViewIndex = TreeController.ActiveViewIndex;
 
             // 次回開くパスの一覧をクリア
-            AppSettings.ReopenPaths.Clear();
+            ExtensionRegistry.ReopenPaths.Clear();
             // The paths are rebuilt below from the tree windows that actually close, so the saved
             // list never keeps entries from an earlier session.
-            AppSettings.ReopenEnabled = reopenMode != 0;
+            ExtensionRegistry.ReopenEnabled = reopenMode != 0;
 
             // ツールチップを閉じる
-            mainExplorer.HelpTip.Hide(mainExplorer.ItemList);
+            TreeController.HelpTip.Hide(TreeController.ItemList);
 
             // There are exactly seven fixed list forms, and indices 0 to 6 are assumed to exist.
             for (int n = 0; n < 7; n++)
             {
-                listForms[n].ItemTooltip.Hide(listForms[n].ItemList);
+                TreeRoot[n].ItemTooltip.Hide(TreeRoot[n].ItemList);
             }
 
             // ツリーのウィンドウを順に閉じる
-            DockHost host = dockManager.ActivePane.GetHost();
+            DockHost host = dockHost.ActivePane.GetHost();
             // When the active pane has a host, its contents count drives the loop; otherwise the
             // nodeForms list does.
-            int remaining = host != null ? host.tabs.Count : nodeForms.Count;
+            int remaining = host != null ? host.tabs.Count : cnc.Count;
             NodeHelper nodeForm;
 
             while (remaining != 0)
@@ -195,12 +195,12 @@ public partial class fenbeTix
 
                 if (nodeForm == null)
                 {
-                    nodeForm = nodeForms[0];
+                    nodeForm = cnc[0];
                 }
 
                 // ConfirmDiscardChanges acts on activeNodeForm, so the form must be made active
                 // before asking.
-                activeNodeForm = nodeForm;
+                ItemCatalog = nodeForm;
 
                 // 編集中のドキュメントを破棄してよいか確認する
                 if (!(canClose = ConfirmDiscardChanges()))
@@ -217,14 +217,14 @@ public partial class fenbeTix
                     // to leave just its path.
                     if (reopenMode == 4 && lastNodeForm == nodeForm)
                     {
-                        AppSettings.ReopenPaths.Clear();
+                        ExtensionRegistry.ReopenPaths.Clear();
                     }
 
                     // Modes: 1 saves all, 2 saves pinned only, 3 saves unpinned only, 4 saves the
                     // last form only. Kind 0 is never saved.
                     if (reopenMode == 1 || (reopenMode == 2 && nodeForm.IsPinned) || (reopenMode == 3 && !nodeForm.IsPinned) || (reopenMode == 4 && lastNodeForm == nodeForm))
                     {
-                        AppSettings.ReopenPaths.Add(((TreeItem)nodeForm.Tree.Tag).FullPath);
+                        ExtensionRegistry.ReopenPaths.Add(((TreeItem)nodeForm.Tree.Tag).FullPath);
                     }
                 }
 
@@ -243,7 +243,7 @@ public partial class fenbeTix
                 }
 
                 // ウィンドウの数が減っていなければ、エラー
-                if (remaining == nodeForms.Count)
+                if (remaining == cnc.Count)
                 {
                     var dialog = new MessageDialog(StringTable.String510(), StringTable.GetString0(), StringTable.String502(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                     {
@@ -258,31 +258,31 @@ public partial class fenbeTix
 
                 // The count is read again because the host's contents may shrink along with the
                 // form list.
-                remaining = host != null ? host.tabs.Count : nodeForms.Count;
+                remaining = host != null ? host.tabs.Count : cnc.Count;
             }
 
             // 終了をやめる場合
-            if (!canClose && activeNodeForm.PendingState != 0)
+            if (!canClose && ItemCatalog.PendingState != 0)
             {
                 // Closing continues only when the cancelled form still has pending state;
                 // otherwise shutdown goes ahead.
                 isClosing = false;
 
                 // フォーカスのあるウィンドウがあれば、それをカレントにする
-                foreach (NodeHelper form in nodeForms)
+                foreach (NodeHelper form in cnc)
                 {
                     if (form != null && form.Focused)
                     {
-                        activeNodeForm = form;
+                        ItemCatalog = form;
                         break;
                     }
                 }
 
                 // The reopen mode is reset from settings because this pass may have consumed it.
-                reopenMode = (AppSettings.ReopenAll == true) ? 1 : 0;
+                reopenMode = (ExtensionRegistry.ReopenAll == true) ? 1 : 0;
 
                 // 次回開くパスの一覧をクリア
-                AppSettings.ReopenPaths.Clear();
+                ExtensionRegistry.ReopenPaths.Clear();
 
                 RefreshDocumentList();
 
@@ -300,305 +300,305 @@ public partial class fenbeTix
                 statusTimer?.Stop();
 
                 // ウィンドウの位置とサイズを記録する
-                if (AppSettings.SaveWindowBounds)
+                if (ExtensionRegistry.SaveWindowBounds)
                 {
                     // When the form is maximized or minimized, RestoreBounds holds the normal size
                     // that should be restored next time.
                     if (WindowState == FormWindowState.Normal)
                     {
-                        AppSettings.WindowTop = this.Top;
-                        AppSettings.WindowLeft = this.Left;
-                        AppSettings.WindowWidth = this.Width;
-                        AppSettings.WindowHeight = this.Height;
+                        ExtensionRegistry.WindowTop = this.Top;
+                        ExtensionRegistry.WindowLeft = this.Left;
+                        ExtensionRegistry.WindowWidth = this.Width;
+                        ExtensionRegistry.WindowHeight = this.Height;
                     }
                     else
                     {
-                        AppSettings.WindowTop = RestoreBounds.Top;
-                        AppSettings.WindowLeft = RestoreBounds.Left;
-                        AppSettings.WindowWidth = RestoreBounds.Width;
-                        AppSettings.WindowHeight = RestoreBounds.Height;
+                        ExtensionRegistry.WindowTop = RestoreBounds.Top;
+                        ExtensionRegistry.WindowLeft = RestoreBounds.Left;
+                        ExtensionRegistry.WindowWidth = RestoreBounds.Width;
+                        ExtensionRegistry.WindowHeight = RestoreBounds.Height;
                     }
                 }
 
                 // 列の幅の記憶が有効ならば、保存用の値を置き換えておく
-                if (AppSettings.Columns.KeepPrimaryWidth)
+                if (ExtensionRegistry.Columns.KeepPrimaryWidth)
                 {
                     // Only columns whose Keep flag is set overwrite their saved width; the others
                     // keep their earlier value.
-                    AppSettings.Columns.PrimaryWidth = mainExplorer.PrimaryColumn.Width;
+                    ExtensionRegistry.Columns.PrimaryWidth = TreeController.PrimaryColumn.Width;
                 }
 
-                if (AppSettings.Columns.KeepNinthWidth)
+                if (ExtensionRegistry.Columns.KeepNinthWidth)
                 {
-                    AppSettings.Columns.NinthWidth = mainExplorer.NinthColumn.Width;
+                    ExtensionRegistry.Columns.NinthWidth = TreeController.NinthColumn.Width;
                 }
 
-                if (AppSettings.Columns.KeepModifiedWidth)
+                if (ExtensionRegistry.Columns.KeepModifiedWidth)
                 {
-                    AppSettings.Columns.ModifiedWidth = mainExplorer.ModifiedColumn.Width;
+                    ExtensionRegistry.Columns.ModifiedWidth = TreeController.ModifiedColumn.Width;
                 }
 
-                if (AppSettings.Columns.KeepDateWidth)
+                if (ExtensionRegistry.Columns.KeepDateWidth)
                 {
-                    AppSettings.Columns.DateWidth = mainExplorer.DateColumn.Width;
+                    ExtensionRegistry.Columns.DateWidth = TreeController.DateColumn.Width;
                 }
 
-                if (AppSettings.Columns.KeepEighthWidth)
+                if (ExtensionRegistry.Columns.KeepEighthWidth)
                 {
-                    AppSettings.Columns.EighthWidth = mainExplorer.EighthColumn.Width;
+                    ExtensionRegistry.Columns.EighthWidth = TreeController.EighthColumn.Width;
                 }
 
-                if (AppSettings.Columns.KeepThirdWidth)
+                if (ExtensionRegistry.Columns.KeepThirdWidth)
                 {
-                    AppSettings.Columns.ThirdWidth = mainExplorer.ThirdColumn.Width;
+                    ExtensionRegistry.Columns.ThirdWidth = TreeController.ThirdColumn.Width;
                 }
 
-                if (AppSettings.Columns.KeepCountWidth)
+                if (ExtensionRegistry.Columns.KeepCountWidth)
                 {
-                    AppSettings.Columns.CountWidth = mainExplorer.CountColumn.Width;
+                    ExtensionRegistry.Columns.CountWidth = TreeController.CountColumn.Width;
                 }
 
-                if (AppSettings.Columns.KeepFourthWidth)
+                if (ExtensionRegistry.Columns.KeepFourthWidth)
                 {
-                    AppSettings.Columns.FourthWidth = mainExplorer.FourthColumn.Width;
+                    ExtensionRegistry.Columns.FourthWidth = TreeController.FourthColumn.Width;
                 }
 
-                if (AppSettings.Columns.KeepAuthorWidth)
+                if (ExtensionRegistry.Columns.KeepAuthorWidth)
                 {
-                    AppSettings.Columns.AuthorWidth = mainExplorer.AuthorColumn.Width;
+                    ExtensionRegistry.Columns.AuthorWidth = TreeController.AuthorColumn.Width;
                 }
 
                 // 一覧のウィンドウごとに記録する
                 for (int n = 0; n < 7; n++)
                 {
-                    AppSettings.ListKeepWidth1[n] = listForms[n].KeepWidth1;
-                    AppSettings.ListKeepWidth2[n] = listForms[n].KeepWidth2;
-                    AppSettings.ListKeepWidth3[n] = listForms[n].KeepWidth3;
-                    AppSettings.ListKeepWidth4[n] = listForms[n].KeepWidth4;
-                    AppSettings.ListKeepWidth5[n] = listForms[n].KeepWidth5;
-                    AppSettings.ListKeepWidth6[n] = listForms[n].KeepWidth6;
-                    AppSettings.ListKeepWidth7[n] = listForms[n].KeepWidth7;
-                    AppSettings.ListKeepWidth8[n] = listForms[n].KeepWidth8;
-                    AppSettings.ListKeepWidth9[n] = listForms[n].KeepWidth9;
+                    ExtensionRegistry.ListKeepWidth1[n] = TreeRoot[n].KeepWidth1;
+                    ExtensionRegistry.ListKeepWidth2[n] = TreeRoot[n].KeepWidth2;
+                    ExtensionRegistry.ListKeepWidth3[n] = TreeRoot[n].KeepWidth3;
+                    ExtensionRegistry.ListKeepWidth4[n] = TreeRoot[n].KeepWidth4;
+                    ExtensionRegistry.ListKeepWidth5[n] = TreeRoot[n].KeepWidth5;
+                    ExtensionRegistry.ListKeepWidth6[n] = TreeRoot[n].KeepWidth6;
+                    ExtensionRegistry.ListKeepWidth7[n] = TreeRoot[n].KeepWidth7;
+                    ExtensionRegistry.ListKeepWidth8[n] = TreeRoot[n].KeepWidth8;
+                    ExtensionRegistry.ListKeepWidth9[n] = TreeRoot[n].KeepWidth9;
 
                     // 列の幅を記録する
-                    if (AppSettings.ListKeepWidth1[n])
+                    if (ExtensionRegistry.ListKeepWidth1[n])
                     {
                         // View style 2 stores the first column's width in a separate Alt slot, so
                         // each style keeps its own width.
-                        if (listForms[n].ViewStyle == 2)
+                        if (TreeRoot[n].ViewStyle == 2)
                         {
-                            AppSettings.ListWidth1Alt[n] = listForms[n].Width1Alt;
+                            ExtensionRegistry.ListWidth1Alt[n] = TreeRoot[n].Width1Alt;
                         }
                         else
                         {
-                            AppSettings.ListWidth1[n] = listForms[n].Width1;
+                            ExtensionRegistry.ListWidth1[n] = TreeRoot[n].Width1;
                         }
                     }
 
-                    if (AppSettings.ListKeepWidth2[n])
+                    if (ExtensionRegistry.ListKeepWidth2[n])
                     {
-                        AppSettings.ListWidth2[n] = listForms[n].Width2;
+                        ExtensionRegistry.ListWidth2[n] = TreeRoot[n].Width2;
                     }
 
-                    if (AppSettings.ListKeepWidth3[n])
+                    if (ExtensionRegistry.ListKeepWidth3[n])
                     {
-                        AppSettings.ListWidth3[n] = listForms[n].Width3;
+                        ExtensionRegistry.ListWidth3[n] = TreeRoot[n].Width3;
                     }
 
-                    if (AppSettings.ListKeepWidth4[n])
+                    if (ExtensionRegistry.ListKeepWidth4[n])
                     {
-                        AppSettings.ListWidth4[n] = listForms[n].Width4;
+                        ExtensionRegistry.ListWidth4[n] = TreeRoot[n].Width4;
                     }
 
-                    if (AppSettings.ListKeepWidth5[n])
+                    if (ExtensionRegistry.ListKeepWidth5[n])
                     {
-                        AppSettings.ListWidth5[n] = listForms[n].Width5;
+                        ExtensionRegistry.ListWidth5[n] = TreeRoot[n].Width5;
                     }
 
-                    if (AppSettings.ListKeepWidth6[n])
+                    if (ExtensionRegistry.ListKeepWidth6[n])
                     {
-                        AppSettings.ListWidth6[n] = listForms[n].Width6;
+                        ExtensionRegistry.ListWidth6[n] = TreeRoot[n].Width6;
                     }
 
-                    if (AppSettings.ListKeepWidth7[n])
+                    if (ExtensionRegistry.ListKeepWidth7[n])
                     {
-                        AppSettings.ListWidth7[n] = listForms[n].Width7;
+                        ExtensionRegistry.ListWidth7[n] = TreeRoot[n].Width7;
                     }
 
-                    if (AppSettings.ListKeepWidth8[n])
+                    if (ExtensionRegistry.ListKeepWidth8[n])
                     {
-                        AppSettings.ListWidth8[n] = listForms[n].Width8;
+                        ExtensionRegistry.ListWidth8[n] = TreeRoot[n].Width8;
                     }
 
-                    if (AppSettings.ListKeepWidth9[n])
+                    if (ExtensionRegistry.ListKeepWidth9[n])
                     {
-                        AppSettings.ListWidth9[n] = listForms[n].Width9;
+                        ExtensionRegistry.ListWidth9[n] = TreeRoot[n].Width9;
                     }
 
-                    AppSettings.ListShowAlternate[n] = listForms[n].ShowAlternate;
-                    AppSettings.ListColumnSetIndex[n] = listForms[n].ColumnSetIndex;
+                    ExtensionRegistry.ListShowAlternate[n] = TreeRoot[n].ShowAlternate;
+                    ExtensionRegistry.ListColumnSetIndex[n] = TreeRoot[n].ColumnSetIndex;
                 }
 
                 // 表示形式を記録する
-                AppSettings.ExplorerViewMode = mainExplorer.ViewMode;
+                ExtensionRegistry.ExplorerViewMode = TreeController.ViewMode;
                 // Each list index is mapped to its own setting; the order of the assignments does
                 // not matter.
-                AppSettings.ListViewStyle0 = listForms[0].ViewStyle;
-                AppSettings.ListViewStyle2 = listForms[2].ViewStyle;
-                AppSettings.ListViewStyle1 = listForms[1].ViewStyle;
-                AppSettings.ListViewStyle3 = listForms[3].ViewStyle;
-                AppSettings.ListViewStyle4 = listForms[4].ViewStyle;
-                AppSettings.ListViewStyle5 = listForms[5].ViewStyle;
-                AppSettings.ListViewStyle6 = listForms[6].ViewStyle;
+                ExtensionRegistry.ListViewStyle0 = TreeRoot[0].ViewStyle;
+                ExtensionRegistry.ListViewStyle2 = TreeRoot[2].ViewStyle;
+                ExtensionRegistry.ListViewStyle1 = TreeRoot[1].ViewStyle;
+                ExtensionRegistry.ListViewStyle3 = TreeRoot[3].ViewStyle;
+                ExtensionRegistry.ListViewStyle4 = TreeRoot[4].ViewStyle;
+                ExtensionRegistry.ListViewStyle5 = TreeRoot[5].ViewStyle;
+                ExtensionRegistry.ListViewStyle6 = TreeRoot[6].ViewStyle;
 
-                AppSettings.ExplorerPreviousViewMode = mainExplorer.PreviousViewMode;
-                AppSettings.ListViewSubMode0 = listForms[0].ViewSubMode;
-                AppSettings.ListViewSubMode2 = listForms[2].ViewSubMode;
-                AppSettings.ListViewSubMode1 = listForms[1].ViewSubMode;
-                AppSettings.ListViewSubMode3 = listForms[3].ViewSubMode;
-                AppSettings.ListViewSubMode4 = listForms[4].ViewSubMode;
-                AppSettings.ListViewSubMode5 = listForms[5].ViewSubMode;
-                AppSettings.ListViewSubMode6 = listForms[6].ViewSubMode;
+                ExtensionRegistry.ExplorerPreviousViewMode = TreeController.PreviousViewMode;
+                ExtensionRegistry.ListViewSubMode0 = TreeRoot[0].ViewSubMode;
+                ExtensionRegistry.ListViewSubMode2 = TreeRoot[2].ViewSubMode;
+                ExtensionRegistry.ListViewSubMode1 = TreeRoot[1].ViewSubMode;
+                ExtensionRegistry.ListViewSubMode3 = TreeRoot[3].ViewSubMode;
+                ExtensionRegistry.ListViewSubMode4 = TreeRoot[4].ViewSubMode;
+                ExtensionRegistry.ListViewSubMode5 = TreeRoot[5].ViewSubMode;
+                ExtensionRegistry.ListViewSubMode6 = TreeRoot[6].ViewSubMode;
 
-                AppSettings.ExplorerCompact = mainExplorer.IsCompact;
-                AppSettings.ListImageMode0 = listForms[0].ImageMode;
-                AppSettings.ListImageMode2 = listForms[2].ImageMode;
-                AppSettings.ListImageMode1 = listForms[1].ImageMode;
-                AppSettings.ListImageMode3 = listForms[3].ImageMode;
-                AppSettings.ListImageMode4 = listForms[4].ImageMode;
-                AppSettings.ListImageMode5 = listForms[5].ImageMode;
-                AppSettings.ListImageMode6 = listForms[6].ImageMode;
+                ExtensionRegistry.ExplorerCompact = TreeController.IsCompact;
+                ExtensionRegistry.ListImageMode0 = TreeRoot[0].ImageMode;
+                ExtensionRegistry.ListImageMode2 = TreeRoot[2].ImageMode;
+                ExtensionRegistry.ListImageMode1 = TreeRoot[1].ImageMode;
+                ExtensionRegistry.ListImageMode3 = TreeRoot[3].ImageMode;
+                ExtensionRegistry.ListImageMode4 = TreeRoot[4].ImageMode;
+                ExtensionRegistry.ListImageMode5 = TreeRoot[5].ImageMode;
+                ExtensionRegistry.ListImageMode6 = TreeRoot[6].ImageMode;
 
                 // ブラウザーの設定 (1)
-                AppSettings.Browser1Option01 = primaryBrowser.Option01;
-                AppSettings.Browser1Option02 = primaryBrowser.Option02;
-                AppSettings.Browser1Option03 = primaryBrowser.Option03;
-                AppSettings.Browser1Option04 = primaryBrowser.Option04;
-                AppSettings.Browser1Option05 = primaryBrowser.Option05;
-                AppSettings.Browser1Option06 = primaryBrowser.Option06;
-                AppSettings.Browser1Option07 = primaryBrowser.Option07;
-                AppSettings.Browser1Option08 = primaryBrowser.Option08;
-                AppSettings.Browser1Option09 = primaryBrowser.Option09;
-                AppSettings.Browser1Option10 = primaryBrowser.Option10;
-                AppSettings.Browser1Option11 = primaryBrowser.Option11;
-                AppSettings.Browser1Option12 = primaryBrowser.Option12;
-                AppSettings.Browser1Option13 = primaryBrowser.Option13;
-                AppSettings.Browser1Option14 = primaryBrowser.Option14;
-                AppSettings.Browser1Option15 = primaryBrowser.Option15;
-                AppSettings.Browser1Option16 = primaryBrowser.Option16;
-                AppSettings.Browser1Option17 = primaryBrowser.Option17;
-                AppSettings.Browser1Option18 = primaryBrowser.Option18;
-                AppSettings.Browser1Option19 = primaryBrowser.Option19;
-                AppSettings.Browser1Option20 = primaryBrowser.Option20;
-                AppSettings.Browser1Option21 = primaryBrowser.Option21;
-                AppSettings.Browser1Option22 = primaryBrowser.Option22;
-                AppSettings.Browser1Option23 = primaryBrowser.Option23;
-                AppSettings.Browser1Option24 = primaryBrowser.Option24;
-                AppSettings.Browser1Option25 = primaryBrowser.Option25;
-                AppSettings.Browser1Option26 = primaryBrowser.Option26;
-                AppSettings.Browser1Option27 = primaryBrowser.Option27;
-                AppSettings.Browser1Option28 = primaryBrowser.Option28;
+                ExtensionRegistry.Browser1Option01 = ViewDefaults.Option01;
+                ExtensionRegistry.Browser1Option02 = ViewDefaults.Option02;
+                ExtensionRegistry.Browser1Option03 = ViewDefaults.Option03;
+                ExtensionRegistry.Browser1Option04 = ViewDefaults.Option04;
+                ExtensionRegistry.Browser1Option05 = ViewDefaults.Option05;
+                ExtensionRegistry.Browser1Option06 = ViewDefaults.Option06;
+                ExtensionRegistry.Browser1Option07 = ViewDefaults.Option07;
+                ExtensionRegistry.Browser1Option08 = ViewDefaults.Option08;
+                ExtensionRegistry.Browser1Option09 = ViewDefaults.Option09;
+                ExtensionRegistry.Browser1Option10 = ViewDefaults.Option10;
+                ExtensionRegistry.Browser1Option11 = ViewDefaults.Option11;
+                ExtensionRegistry.Browser1Option12 = ViewDefaults.Option12;
+                ExtensionRegistry.Browser1Option13 = ViewDefaults.Option13;
+                ExtensionRegistry.Browser1Option14 = ViewDefaults.Option14;
+                ExtensionRegistry.Browser1Option15 = ViewDefaults.Option15;
+                ExtensionRegistry.Browser1Option16 = ViewDefaults.Option16;
+                ExtensionRegistry.Browser1Option17 = ViewDefaults.Option17;
+                ExtensionRegistry.Browser1Option18 = ViewDefaults.Option18;
+                ExtensionRegistry.Browser1Option19 = ViewDefaults.Option19;
+                ExtensionRegistry.Browser1Option20 = ViewDefaults.Option20;
+                ExtensionRegistry.Browser1Option21 = ViewDefaults.Option21;
+                ExtensionRegistry.Browser1Option22 = ViewDefaults.Option22;
+                ExtensionRegistry.Browser1Option23 = ViewDefaults.Option23;
+                ExtensionRegistry.Browser1Option24 = ViewDefaults.Option24;
+                ExtensionRegistry.Browser1Option25 = ViewDefaults.Option25;
+                ExtensionRegistry.Browser1Option26 = ViewDefaults.Option26;
+                ExtensionRegistry.Browser1Option27 = ViewDefaults.Option27;
+                ExtensionRegistry.Browser1Option28 = ViewDefaults.Option28;
 
                 // ブラウザーの設定 (2)
-                AppSettings.Browser2Option01 = secondaryBrowser.Option01;
+                ExtensionRegistry.Browser2Option01 = ListViewWriter.Option01;
                 // Only part of the option numbers are saved for this browser; the others are not
                 // persisted here.
-                AppSettings.Browser2Option05 = secondaryBrowser.Option05;
-                AppSettings.Browser2Option02 = secondaryBrowser.Option02;
-                AppSettings.Browser2Option03 = secondaryBrowser.Option03;
-                AppSettings.Browser2Option08 = secondaryBrowser.Option08;
-                AppSettings.Browser2Option09 = secondaryBrowser.Option09;
-                AppSettings.Browser2Option10 = secondaryBrowser.Option10;
-                AppSettings.Browser2Option11 = secondaryBrowser.Option11;
-                AppSettings.Browser2Option12 = secondaryBrowser.Option12;
-                AppSettings.Browser2Option13 = secondaryBrowser.Option13;
-                AppSettings.Browser2Option14 = secondaryBrowser.Option14;
-                AppSettings.Browser2Option15 = secondaryBrowser.Option15;
-                AppSettings.Browser2Option16 = secondaryBrowser.Option16;
-                AppSettings.Browser2Option17 = secondaryBrowser.Option17;
-                AppSettings.Browser2Option18 = secondaryBrowser.Option18;
-                AppSettings.Browser2Option19 = secondaryBrowser.Option19;
-                AppSettings.Browser2Option20 = secondaryBrowser.Option20;
-                AppSettings.Browser2Option21 = secondaryBrowser.Option21;
-                AppSettings.Browser2Option22 = secondaryBrowser.Option22;
-                AppSettings.Browser2Option23 = secondaryBrowser.Option23;
-                AppSettings.Browser2Option24 = secondaryBrowser.Option24;
-                AppSettings.Browser2Option25 = secondaryBrowser.Option25;
-                AppSettings.Browser2Option26 = secondaryBrowser.Option26;
-                AppSettings.Browser2Option27 = secondaryBrowser.Option27;
-                AppSettings.Browser2Option28 = secondaryBrowser.Option28;
+                ExtensionRegistry.Browser2Option05 = ListViewWriter.Option05;
+                ExtensionRegistry.Browser2Option02 = ListViewWriter.Option02;
+                ExtensionRegistry.Browser2Option03 = ListViewWriter.Option03;
+                ExtensionRegistry.Browser2Option08 = ListViewWriter.Option08;
+                ExtensionRegistry.Browser2Option09 = ListViewWriter.Option09;
+                ExtensionRegistry.Browser2Option10 = ListViewWriter.Option10;
+                ExtensionRegistry.Browser2Option11 = ListViewWriter.Option11;
+                ExtensionRegistry.Browser2Option12 = ListViewWriter.Option12;
+                ExtensionRegistry.Browser2Option13 = ListViewWriter.Option13;
+                ExtensionRegistry.Browser2Option14 = ListViewWriter.Option14;
+                ExtensionRegistry.Browser2Option15 = ListViewWriter.Option15;
+                ExtensionRegistry.Browser2Option16 = ListViewWriter.Option16;
+                ExtensionRegistry.Browser2Option17 = ListViewWriter.Option17;
+                ExtensionRegistry.Browser2Option18 = ListViewWriter.Option18;
+                ExtensionRegistry.Browser2Option19 = ListViewWriter.Option19;
+                ExtensionRegistry.Browser2Option20 = ListViewWriter.Option20;
+                ExtensionRegistry.Browser2Option21 = ListViewWriter.Option21;
+                ExtensionRegistry.Browser2Option22 = ListViewWriter.Option22;
+                ExtensionRegistry.Browser2Option23 = ListViewWriter.Option23;
+                ExtensionRegistry.Browser2Option24 = ListViewWriter.Option24;
+                ExtensionRegistry.Browser2Option25 = ListViewWriter.Option25;
+                ExtensionRegistry.Browser2Option26 = ListViewWriter.Option26;
+                ExtensionRegistry.Browser2Option27 = ListViewWriter.Option27;
+                ExtensionRegistry.Browser2Option28 = ListViewWriter.Option28;
 
                 // ブラウザーの設定 (3)
-                AppSettings.Browser3Option01 = tertiaryBrowser.Option01;
+                ExtensionRegistry.Browser3Option01 = ViewerLauncher.Option01;
                 // As with the second browser, only a subset of the options is saved.
-                AppSettings.Browser3Option02 = tertiaryBrowser.Option02;
-                AppSettings.Browser3Option03 = tertiaryBrowser.Option03;
-                AppSettings.Browser3Option06 = tertiaryBrowser.Option06;
-                AppSettings.Browser3Option07 = tertiaryBrowser.Option07;
-                AppSettings.Browser3Option10 = tertiaryBrowser.Option10;
-                AppSettings.Browser3Option11 = tertiaryBrowser.Option11;
-                AppSettings.Browser3Option12 = tertiaryBrowser.Option12;
-                AppSettings.Browser3Option13 = tertiaryBrowser.Option13;
-                AppSettings.Browser3Option14 = tertiaryBrowser.Option14;
-                AppSettings.Browser3Option15 = tertiaryBrowser.Option15;
-                AppSettings.Browser3Option16 = tertiaryBrowser.Option16;
-                AppSettings.Browser3Option17 = tertiaryBrowser.Option17;
-                AppSettings.Browser3Option18 = tertiaryBrowser.Option18;
-                AppSettings.Browser3Option19 = tertiaryBrowser.Option19;
-                AppSettings.Browser3Option20 = tertiaryBrowser.Option20;
-                AppSettings.Browser3Option21 = tertiaryBrowser.Option21;
-                AppSettings.Browser3Option22 = tertiaryBrowser.Option22;
-                AppSettings.Browser3Option23 = tertiaryBrowser.Option23;
-                AppSettings.Browser3Option24 = tertiaryBrowser.Option24;
-                AppSettings.Browser3Option25 = tertiaryBrowser.Option25;
-                AppSettings.Browser3Option26 = tertiaryBrowser.Option26;
-                AppSettings.Browser3Option27 = tertiaryBrowser.Option27;
-                AppSettings.Browser3Option28 = tertiaryBrowser.Option28;
+                ExtensionRegistry.Browser3Option02 = ViewerLauncher.Option02;
+                ExtensionRegistry.Browser3Option03 = ViewerLauncher.Option03;
+                ExtensionRegistry.Browser3Option06 = ViewerLauncher.Option06;
+                ExtensionRegistry.Browser3Option07 = ViewerLauncher.Option07;
+                ExtensionRegistry.Browser3Option10 = ViewerLauncher.Option10;
+                ExtensionRegistry.Browser3Option11 = ViewerLauncher.Option11;
+                ExtensionRegistry.Browser3Option12 = ViewerLauncher.Option12;
+                ExtensionRegistry.Browser3Option13 = ViewerLauncher.Option13;
+                ExtensionRegistry.Browser3Option14 = ViewerLauncher.Option14;
+                ExtensionRegistry.Browser3Option15 = ViewerLauncher.Option15;
+                ExtensionRegistry.Browser3Option16 = ViewerLauncher.Option16;
+                ExtensionRegistry.Browser3Option17 = ViewerLauncher.Option17;
+                ExtensionRegistry.Browser3Option18 = ViewerLauncher.Option18;
+                ExtensionRegistry.Browser3Option19 = ViewerLauncher.Option19;
+                ExtensionRegistry.Browser3Option20 = ViewerLauncher.Option20;
+                ExtensionRegistry.Browser3Option21 = ViewerLauncher.Option21;
+                ExtensionRegistry.Browser3Option22 = ViewerLauncher.Option22;
+                ExtensionRegistry.Browser3Option23 = ViewerLauncher.Option23;
+                ExtensionRegistry.Browser3Option24 = ViewerLauncher.Option24;
+                ExtensionRegistry.Browser3Option25 = ViewerLauncher.Option25;
+                ExtensionRegistry.Browser3Option26 = ViewerLauncher.Option26;
+                ExtensionRegistry.Browser3Option27 = ViewerLauncher.Option27;
+                ExtensionRegistry.Browser3Option28 = ViewerLauncher.Option28;
 
                 // ドッキングの設定
-                AppSettings.AllowDocking = DockingHost.AllowDocking;
-                AppSettings.LockLayout = DockingHost.IsLocked;
-                AppSettings.LayoutChanged = DockingHost.HasChanges;
+                ExtensionRegistry.AllowDocking = DockingHost.AllowDocking;
+                ExtensionRegistry.LockLayout = DockingHost.IsLocked;
+                ExtensionRegistry.LayoutChanged = DockingHost.HasChanges;
 
                 // すべてのウィンドウを閉じた場合はレイアウトを記録する
                 if (remaining == 0)
                 {
                     if (resetLayout)
                     {
-                        AppSettings.LayoutXml = StringTable.GetString0();
+                        ExtensionRegistry.LayoutXml = StringTable.GetString0();
                     }
                     else
                     {
                         // The layout is written as UTF-16 and decoded with the same encoding, so
                         // the round trip stays consistent.
                         var stream = new MemoryStream();
-                        dockingHost.SaveLayout(stream, Encoding.Unicode);
+                        dockHost.SaveLayout(stream, Encoding.Unicode);
 
-                        AppSettings.LayoutXml = Encoding.Unicode.GetString(stream.ToArray());
+                        ExtensionRegistry.LayoutXml = Encoding.Unicode.GetString(stream.ToArray());
                     }
                 }
                 else
                 {
-                    AppSettings.LayoutXml = StringTable.String500();
+                    ExtensionRegistry.LayoutXml = StringTable.String500();
                 }
 
-                AppSettings.SessionValue = sessionValue;
-                AppSettings.SessionItems = sessionItems;
-                AppSettings.PreviewDelay = BrowserForm.LoadDelayMs;
+                ExtensionRegistry.SessionValue = sessionValue;
+                ExtensionRegistry.SessionItems = sessionItems;
+                ExtensionRegistry.PreviewDelay = BrowserForm.LoadDelayMs;
 
                 // 保存
-                sidePanel.SaveSettings();
+                cno.SaveSettings();
                 // The side panel writes its values into AppSettings first, so they are included
                 // when Save runs.
-                AppSettings.Save();
+                ExtensionRegistry.Save();
 
                 // 一時ファイルを削除する
-                if (tempFiles.Count != 0 && AppSettings.DeleteTempFiles)
+                if (TempFiles.Count != 0 && ExtensionRegistry.DeleteTempFiles)
                 {
                     // Each file is handled in its own try block, so one failed delete is logged
                     // and the rest still run.
-                    foreach (string path in tempFiles)
+                    foreach (string path in TempFiles)
                     {
                         try
                         {
@@ -621,7 +621,7 @@ public partial class fenbeTix
                 this.Visible = false;
 
                 // ツリーの描画を標準に戻す
-                activeNodeForm.Tree.DrawMode = TreeViewDrawMode.Normal;
+                ItemCatalog.Tree.DrawMode = TreeViewDrawMode.Normal;
 
                 // 終了処理
                 this.Dispose();

@@ -406,7 +406,7 @@ namespace fenbeTix
             browser.InfoBar.Visible = true;
 
             // The browser is registered before its options are set and before OpenItem runs.
-            browserWindows.Add(browser);
+            browsers.Add(browser);
 
             browser.SetActive(true);
             browser.SetColumn(0, ViewDefaults.ColumnWidth);
@@ -464,20 +464,20 @@ namespace fenbeTix
             // With per-node settings, source.Tag must be a TreeItem whose Payload is a
             // ViewSettings.
             view.ColumnSettings = ExtensionRegistry.PerNodeSettings ? (ViewSettings)((TreeItem)source.Tag).Payload : ExtensionRegistry.DefaultViewSettings;
-            view.ActiveViewIndex = explorerViews[0].ActiveViewIndex;
-            view.IsCompact = explorerViews[0].IsCompact;
+            view.ActiveViewIndex = cnf[0].ActiveViewIndex;
+            view.IsCompact = cnf[0].IsCompact;
             view.ShowInTaskbar = true;
             view.TabText = StringTable.String749() + ItemCatalog.TabText + StringTable.GetString51();
             view.Owner = ItemCatalog;
             view.CurrentNode = source;
-            view.Icon = Icon.FromHandle(new Bitmap(IconCache.GetImage(source.ImageIndex)).GetHicon());
+            view.Icon = Icon.FromHandle(new Bitmap(IconLookup.GetImage(source.ImageIndex)).GetHicon());
             view.WindowType = DisplayMode.Standalone;
 
             ((TreeItem)source.Tag).PrevNode = null;
 
             // The view joins explorerViews before it loads, so index 0 still refers to the first
             // view.
-            explorerViews.Add(view);
+            cnf.Add(view);
 
             view.SetActive(true);
             view.ResetLayout();
@@ -487,8 +487,8 @@ namespace fenbeTix
 
             // The image lists are shared with the first view rather than copied, so icon indexes
             // match across windows.
-            view.ItemList.SmallImageList = explorerViews[0].ItemList.SmallImageList;
-            view.ItemList.LargeImageList = explorerViews[0].ItemList.LargeImageList;
+            view.ItemList.SmallImageList = cnf[0].ItemList.SmallImageList;
+            view.ItemList.LargeImageList = cnf[0].ItemList.LargeImageList;
 
             view.AddressBox.Enabled = false;
             view.ParentHost.Tag = view;
@@ -530,11 +530,11 @@ namespace fenbeTix
                 return null;
             }
 
-            if ((alternateRoot == null) && nodeWindows.ContainsValue(source))
+            if ((alternateRoot == null) && nodeLists.ContainsValue(source))
             {
                 // nodeWindows maps window to node. The lookup therefore searches by value and
                 // takes the first window showing source.
-                NodeListForm existing = nodeWindows.First(pair => pair.Value == source).Key;
+                NodeListForm existing = nodeLists.First(pair => pair.Value == source).Key;
 
                 if (existing != null)
                 {
@@ -576,7 +576,7 @@ namespace fenbeTix
                 window.TabText = StringTable.CachedString775() + ItemCatalog.TabText + StringTable.GetString51();
                 window.RootNode = source;
                 window.AlternateRootNode = alternateRoot;
-                window.Icon = Icon.FromHandle(new Bitmap(IconCache.GetImage(source.ImageIndex)).GetHicon());
+                window.Icon = Icon.FromHandle(new Bitmap(IconLookup.GetImage(source.ImageIndex)).GetHicon());
                 window.WindowType = DisplayMode.Standalone;
                 // The window lists the items of the source node's context. source.Tag must be a
                 // TreeItem.
@@ -658,8 +658,8 @@ namespace fenbeTix
                 }
 
                 window.ItemList.BackColor = ExtensionRegistry.NodeListBackColor;
-                window.ItemList.SmallImageList = explorerViews[0].ItemList.SmallImageList;
-                window.ItemList.LargeImageList = explorerViews[0].ItemList.LargeImageList;
+                window.ItemList.SmallImageList = cnf[0].ItemList.SmallImageList;
+                window.ItemList.LargeImageList = cnf[0].ItemList.LargeImageList;
                 window.ItemList.MultiSelect = true;
                 window.ItemList.AllowDrop = true;
 
@@ -667,7 +667,7 @@ namespace fenbeTix
                 // same source finds this window.
                 if (alternateRoot == null)
                 {
-                    nodeWindows.Add(lastNodeWindow = window, source);
+                    nodeLists.Add(lastNodeWindow = window, source);
                 }
 
                 window.SetViewMode(TreeRoot[6].ViewStyle, TreeRoot[6].ViewSubMode, TreeRoot[6].ImageMode);

@@ -1481,9 +1481,9 @@ namespace App.Dialogs {
         public bool TryDock(object source, PaneEventArgs e) {
             if (e.GetHandled()) { return true; }
             try {
-                // `&` binds tighter than `|`, so this rejects when any one of these holds: e.GetSource()
-                // is DisplayMode.Standalone; e.GetSource() is DisplayMode.Document while this panel is DisplayMode.Docked; this
-                // panel has children and e.GetDropped() is false; the source is this panel's own top-level
+                // `&` binds tighter than `|`, so this rejects when any one of these holds: the
+                // source mode is Standalone; it is Document while this panel is Docked; this panel
+                // has children and e.GetDropped() is false; the source is this panel's own top-level
                 // window; this panel is detached; or the top-level control is hidden and the
                 // source is a FloatWindow. Every operand is evaluated, because `|` does not
                 // short-circuit.
@@ -1513,8 +1513,8 @@ namespace App.Dialogs {
                 DockingHost.ShowPreview(this, e);
                 if (Application.OpenForms.Count > 0 && FindForm() != DockHelper.GetMainForm())
                     Application.OpenForms[0].RemoveOwnedForm(FindForm());
-                // e.GetHandled() is read again because ShowPreview receives the same arguments and runs
-                // between the two checks.
+                // GetHandled is read again because ShowPreview receives the same arguments and
+                // runs between the two checks.
                 if (e.GetHandled()) { return false; }
 
                 Size size = Size.Empty;

@@ -313,5 +313,29 @@ namespace App.Dialogs
 			}
 			return entries[key].Kind;
 		}
+
+		// The names under which the callers reach the members above.
+		public int a(string path) { return GetIconIndex(path); }
+		public int GetIndex(string path) { return GetIconIndex(path); }
+		public Image C(string path) { return GetImageAt(GetIconIndex(path)); }
+		public int A(string key, int index, int kind) { return AddMapping(key, index, kind); }
+		public int SetIndex(string key, int index, int kind) { return AddMapping(key, index, kind); }
+		public int Store(string key, int index, int kind) { return AddMapping(key, index, kind); }
+		public int Load(string path) { return GetIconIndex(path); }
+		public int A(string key, Image image, Color transparentColor, int kind) { return AddImage(key, image, transparentColor, kind); }
+		public int AddIcon(string key, Image image, Color transparentColor, int kind) { return AddImage(key, image, transparentColor, kind); }
+		public int A(string path, bool addPlaceholder) { return GetIndexForFile(path, addPlaceholder); }
+		public int SetEnabled(string path, bool addPlaceholder) { return GetIndexForFile(path, addPlaceholder); }
+		public ImageList A() { return Images(); }
+		public ImageList GetImageList() { return Images(); }
+		public System.Collections.Generic.Dictionary<string, Entry> GetEntries() { return Entries(); }
+		public bool Contains(string key) { return HasKey(key); }
+		public int IndexOf(string key) { return FindIndex(key); }
+		public Image GetIcon(string key) { return GetImage(key); }
+		public Image Get(string key) { return GetImage(key); }
+		public int c(string key) { return GetKind(key); }
+		public int GetState(string key) { return GetKind(key); }
+		public int GetSourceKind(string key) { return GetKind(key); }
+		public int GetFileKind(string key) { return GetKind(key); }
 	}
 }

@@ -198,8 +198,8 @@ namespace App.FileTree
             tertiaryTree.ShowNodeToolTips = true;
             if (darkTheme == true)
             {
-                itemListView.hgu = true;
-                attributeListView.hgu = true;
+                itemListView.DarkMode = true;
+                attributeListView.DarkMode = true;
                 BackColor = BackgroundDark;
                 mainSplit.BackColor = PanelDark;
                 lowerTreeSplit.BackColor = PanelDark;
@@ -439,12 +439,12 @@ namespace App.FileTree
         private class ComboBoxInfo
         {
             public Int32 CbSize;
-            public Rectangle ButtonRect;
             public Rectangle EditRect;
+            public Rectangle ButtonRect;
             public Int32 ButtonState;
             public IntPtr HwndItem;
-            public IntPtr HwndList;
             public IntPtr HwndEdit;
+            public IntPtr HwndList;
             public void RefreshSize()
             {
                 CbSize = Marshal.SizeOf(this);
@@ -1739,7 +1739,7 @@ namespace App.FileTree
                     TextAlign = HorizontalAlignment.Left,
                     Font = tTreeView.Font
                 };
-                tTreeView.a = true;
+                tTreeView.PendingFocus = true;
                 labelEditNode = e.Node;
                 activeLabelEditor.AddImeHandler(new ShellUtils.ImeAwareTextBox.ImeTextHandler(HandleLabelEditorCommitted));
                 activeLabelEditor.Show();
@@ -3196,8 +3196,8 @@ namespace App.FileTree
             // 
             this.pathComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.pathComboBox.BackColor = System.Drawing.SystemColors.Window;
-            this.pathComboBox.i_ = System.Drawing.Color.Empty;
-            this.pathComboBox.h_ = ComboBoxEx.ComboDropStyle.a;
+            this.pathComboBox.HighlightColor = System.Drawing.Color.Empty;
+            this.pathComboBox.HighlightMode = ComboBoxEx.HighlightStyle.Standard;
             this.pathComboBox.DropDownHeight = 212;
             this.pathComboBox.ForeColor = System.Drawing.SystemColors.WindowText;
             this.pathComboBox.FormattingEnabled = true;
@@ -3208,7 +3208,7 @@ namespace App.FileTree
             this.pathComboBox.Size = new System.Drawing.Size(129, 20);
             this.pathComboBox.TabIndex = 14;
             this.toolTip.SetToolTip(this.pathComboBox, Resources.StringTable.aRB());
-            this.pathComboBox.A(new System.Windows.Forms.ScrollEventHandler(this.HandleComboScroll));
+            this.pathComboBox.Scroll += new System.Windows.Forms.ScrollEventHandler(this.HandleComboScroll);
             this.pathComboBox.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.HandleComboDrawItem);
             this.pathComboBox.SelectedValueChanged += new System.EventHandler(this.HandleComboSelectedValueChanged);
             this.pathComboBox.TextChanged += new System.EventHandler(this.HandleComboTextChanged);
@@ -3673,7 +3673,7 @@ namespace App.FileTree
             this.sizeHintLabel.Name = Resources.StringTable.aRX();
             this.sizeHintLabel.Size = new System.Drawing.Size(109, 16);
             this.sizeHintLabel.TabIndex = 54;
-            this.sizeHintLabel.A(System.Drawing.Text.TextRenderingHint.SystemDefault);
+            this.sizeHintLabel.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
             this.sizeHintLabel.Visible = false;
             // 
             // ClassDataControl

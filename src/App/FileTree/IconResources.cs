@@ -3277,5 +3277,1237 @@ namespace App.FileTree {
             object obj = Manager.GetObject(global::Resources.StringTable.CachedString4395(), resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap AppIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8656(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap BE() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8657(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap BU() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8658(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Bt() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8659(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CA() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8660(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CB() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8661(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CC() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8662(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CD() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8663(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CE() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8664(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CH() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8665(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CJ() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8666(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CN() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8667(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CV() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8668(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CZ() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8669(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Cd() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8670(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Cg() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8671(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Cm() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8672(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon CompareIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8673(), resourceCulture);
+            return ((global::System.Drawing.Icon)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap CustomIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8674(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Cy() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8675(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap DF() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8676(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap DH() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8677(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap DM() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8678(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap DT() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8679(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap DV() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8680(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap DX() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8681(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap DY() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8682(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Dd() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8683(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Dg() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8684(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Di() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8685(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Dp() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8686(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap DriveIconClassic() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8687(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap DriveIconDefault() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8688(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap DriveIconFlat() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8689(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Dx() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8690(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap FileFlagged() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8691(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap FileImage() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8692(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Folder() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8693(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap FolderIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8694(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap FolderImage() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8695(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap FolderOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8696(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetGroupIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8697(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetImage() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8698(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetImage393() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8699(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetLinkIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8700(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetSelfLinkIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8701(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString200() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8702(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString203() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8703(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString204() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8704(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString209() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8705(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString211() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8706(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString214() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8707(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString216() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8708(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString222() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8709(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString226() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8710(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString234() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8711(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString25() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8712(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString27() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8713(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString28() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8714(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString292() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8715(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString30() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8716(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString32() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8717(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString34() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8718(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString344() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8719(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString345() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8720(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString36() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8721(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GetString37() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8722(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Group() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8723(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GroupOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8724(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GroupWithFiles() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8725(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap GroupWithFilesOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8726(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon ImportIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8727(), resourceCulture);
+            return ((global::System.Drawing.Icon)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap LinkBadge() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8728(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap LinkIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8729(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap LinkImage() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8730(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap LinkedFile() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8731(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap ListImage() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8732(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap M() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8733(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap MarkedFile() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8734(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap MarkedFileFlagged() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8735(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap MarkedFolder() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8736(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap MarkedMediaFolder() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8737(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap MarkedMediaFolderAlt() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8738(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap MediaFolder() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8739(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap MediaFolderAlt() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8740(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap N() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8741(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap NextImage() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8742(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap PageIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8743(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap PageImage() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8744(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap RefreshIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8745(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon RescanIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8746(), resourceCulture);
+            return ((global::System.Drawing.Icon)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap RootIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8747(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap SharedFolder() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8748(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap SharedFolderOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8749(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap SharedMarkedFolder() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8750(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap SharedMediaFolder() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8751(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap SharedMediaFolderAlt() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8752(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap ShortcutOverlay() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8753(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap SortIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8754(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap U() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8755(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap UnknownIcon() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8756(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap UpImage() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8757(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Volume() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8758(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeExt() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8759(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeExtMarked() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8760(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeExtMarkedOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8761(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeExtOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8762(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeMarked() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8763(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeMarkedOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8764(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8765(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeShared() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8766(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeSharedExt() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8767(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeSharedExtMarked() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8768(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeSharedExtMarkedOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8769(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeSharedMarked() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8770(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeSharedMarkedOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8771(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap VolumeSharedOpen() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8772(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap aO() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8773(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap aP() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8774(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap aQ() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8775(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap aR() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8776(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap ap() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8777(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap aq() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8778(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap ar() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8779(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap @as() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8780(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon au() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8781(), resourceCulture);
+            return ((global::System.Drawing.Icon)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap b() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8782(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bH() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8783(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bI() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8784(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bQ() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8785(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bR() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8786(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bY() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8787(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bg() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8788(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bh() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8789(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bi() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8790(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bm() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8791(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bp() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8792(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap bz() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8793(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap cB() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8794(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap cL() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8795(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap cO() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8796(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap cP() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8797(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap cU() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8798(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap cc() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8799(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap cd() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8800(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap cp() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8801(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dN() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8802(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dm() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8803(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap l() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8804(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap o() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8805(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap q() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8806(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap r() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8807(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap x() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8808(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap z() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8809(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
     }
 }

@@ -4,27 +4,27 @@ using System.Linq;
 namespace App.FileTree {
     static class SortingExtensions {
         public static IOrderedEnumerable<T> NaturalOrderBy<T>(this IEnumerable<T> source, System.Func<T, string> selector) {
-            return source.OrderBy(selector, a.A()); }
+            return source.OrderBy(selector, NaturalStringComparer.Instance); }
         public static IOrderedEnumerable<string> NaturalOrderBy(this IEnumerable<string> source) {
-            return source.OrderBy(s => s, a.A()); }
+            return source.OrderBy(s => s, NaturalStringComparer.Instance); }
 
         public static IOrderedEnumerable<T> NaturalOrderByDescending<T>(this IEnumerable<T> source, System.Func<T, string> selector) {
-            return source.OrderByDescending(selector, a.A()); }
+            return source.OrderByDescending(selector, NaturalStringComparer.Instance); }
         public static IOrderedEnumerable<string> NaturalOrderByDescending(this IEnumerable<string> source) {
-            return source.OrderByDescending(s => s, a.A()); }
+            return source.OrderByDescending(s => s, NaturalStringComparer.Instance); }
 
         /// <summary>
         /// Only refines an existing ordering; ties from earlier keys are broken here.
         /// </summary>
         public static IOrderedEnumerable<T> NaturalThenBy<T>(this IOrderedEnumerable<T> source, System.Func<T, string> selector) {
-            return source.ThenBy(selector, a.A()); }
+            return source.ThenBy(selector, NaturalStringComparer.Instance); }
         public static IOrderedEnumerable<string> NaturalThenBy(this IOrderedEnumerable<string> source) {
-            return source.ThenBy(s => s, a.A()); }
+            return source.ThenBy(s => s, NaturalStringComparer.Instance); }
 
         public static IOrderedEnumerable<T> NaturalThenByDescending<T>(this IOrderedEnumerable<T> source, System.Func<T, string> selector) {
-            return source.ThenByDescending(selector, a.A()); }
+            return source.ThenByDescending(selector, NaturalStringComparer.Instance); }
         public static IOrderedEnumerable<string> NaturalThenByDescending(this IOrderedEnumerable<string> source) {
-            return source.ThenByDescending(s => s, a.A()); }
+            return source.ThenByDescending(s => s, NaturalStringComparer.Instance); }
 
 
         /// <summary>

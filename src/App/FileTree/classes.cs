@@ -563,6 +563,7 @@ namespace App.FileTree
         public TreeNode ParentNode;
         public Form Form;
         public TreeNode BoundNode;
+        public TreeNode Node { get { return BoundNode; } }
         /// <summary>A class id that items give up for NewId when two class entries are merged.</summary>
         public ulong OldId;
         public ulong NewId;

@@ -55,9 +55,9 @@ namespace App.Ui
             SortColumn = value;
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public int GetSortColumn() { return SortColumn; }
+        public int GetColumn() { return SortColumn; }
         [System.Runtime.CompilerServices.SpecialName]
-        public void SetSortColumn(int value) { SortColumn = value; }
+        public void SetColumn(int value) { SortColumn = value; }
         [System.Runtime.CompilerServices.SpecialName]
         public int GetSortColumnIndex() { return SortColumn; }
         [System.Runtime.CompilerServices.SpecialName]

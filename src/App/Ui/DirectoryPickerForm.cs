@@ -124,7 +124,7 @@ namespace App.Ui
 				{
 					// The grf call with true before the update and false after it brackets each
 					// node's change.
-					fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.aKa(), fenbeTix.fenbeTix.ItemCatalog.gpe, true, treeNode);
+					fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKa(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, treeNode);
 					((TreeItem)treeNode.Tag).FullPath = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)treeNode.Tag).FullPath, text, text3, 1, true);
 					num++;
 					countLabel.Text = num + text4;
@@ -135,7 +135,7 @@ namespace App.Ui
 						((TreeItem)treeNode.Tag).Total |= 32768L;
 						fenbeTix.fenbeTix.ItemCatalog.a(treeNode, false, false);
 					}
-					fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.aKa(), fenbeTix.fenbeTix.ItemCatalog.gpe, false, treeNode);
+					fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKa(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, treeNode);
 				}
 				// Pumps messages every tenth processed node so the window repaints and a Cancel
 				// click can set cmq; num stays unchanged on unmarked nodes, so while it is a
@@ -225,9 +225,9 @@ namespace App.Ui
 					okButton.Enabled = false;
 					Cancelled = true;
 					statusLabel.Text = Resources.StringTable.aKb();
-					fenbeTix.fenbeTix.ItemCatalog.grf = new ActionContext(Resources.StringTable.aKC(), fenbeTix.fenbeTix.ItemCatalog.gpe, fenbeTix.fenbeTix.ExtensionRegistry.OpacityPercent != 0, SourceNode);
+					fenbeTix.fenbeTix.ItemCatalog.ActiveEntry = new ActionContext(Resources.StringTable.aKC(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.OpacityPercent != 0, SourceNode);
 					ProcessTree(SourceNode);
-					fenbeTix.fenbeTix.ItemCatalog.A(fenbeTix.fenbeTix.ItemCatalog.grf.A(fenbeTix.fenbeTix.ItemCatalog.gpe, false, SourceNode));
+					fenbeTix.fenbeTix.ItemCatalog.PushHistory(fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.BeginRangeWithValue(fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, SourceNode));
 					statusLabel.Text = Resources.StringTable.aKc();
 					okButton.Text = Resources.StringTable.Ve();
 					okButton.Enabled = true;

@@ -80,11 +80,11 @@ namespace App.Ui
 
 			ColumnSorter columnSorter = new ColumnSorter();
 
-			columnSorter.A(new ColumnSorter.ColumnAlignment[3]
+			columnSorter.SetKinds(new ColumnSorter.ColumnAlignment[3]
 			{
-				ColumnSorter.ColumnAlignment.Default2,
-				ColumnSorter.ColumnAlignment.Default2,
-				ColumnSorter.ColumnAlignment.Default2
+				ColumnSorter.ColumnAlignment.Plain,
+				ColumnSorter.ColumnAlignment.Plain,
+				ColumnSorter.ColumnAlignment.Plain
 			});
 
 			dialog.sorter = columnSorter;
@@ -119,11 +119,11 @@ namespace App.Ui
 			FileList.ListViewItemSorter = sorter;
 			if (toggle)
 			{
-				sorter.a(column);
+				sorter.ChangeSortColumn(column);
 			}
 			else
 			{
-				sorter.B(column);
+				sorter.SetColumn(column);
 			}
 			FileList.Sort();
 			UpdateColumnHeaders();
@@ -138,7 +138,7 @@ namespace App.Ui
 			FileList.Columns[0].Text = Resources.StringTable.eC();
 			FileList.Columns[1].Text = Resources.StringTable.wJ();
 			FileList.Columns[2].Text = Resources.StringTable.wj();
-			FileList.Columns[sorter.gur].Text = ((sorter.gus == SortOrder.Descending) ? Resources.StringTable.wk() : Resources.StringTable.wK()) + FileList.Columns[sorter.gur].Text;
+			FileList.Columns[sorter.SortColumn].Text = ((sorter.Order == SortOrder.Descending) ? Resources.StringTable.wk() : Resources.StringTable.wK()) + FileList.Columns[sorter.SortColumn].Text;
 		}
 
 		public void ShowActionButton(DialogHost callback, int index)
@@ -335,9 +335,9 @@ namespace App.Ui
 					int previewBottom = 0;
 					if (imagePath != Resources.StringTable.GetString0())
 					{
-						fenbeTix.fenbeTix.cnq.A(50);
-						fenbeTix.fenbeTix.cnq.ebf = fenbeTix.fenbeTix.ExtensionRegistry.erh;
-						fenbeTix.fenbeTix.cnq.ebe = fenbeTix.fenbeTix.ExtensionRegistry.eri;
+						fenbeTix.fenbeTix.cnq.Dismiss(50);
+						fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.erh;
+						fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.eri;
 						TreeNode treeNode = new TreeNode(imagePath)
 						{
 							Tag = new TreeItem
@@ -346,39 +346,39 @@ namespace App.Ui
 							}
 						};
 						// A failed image preview hides that window again.
-						if (!fenbeTix.fenbeTix.cnq.A(null, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, true, true, false, true, false, 0, treeNode, new List<TreeNode> { treeNode }, fileName, icon, fenbeTix.fenbeTix.ExtensionRegistry.erf, fenbeTix.fenbeTix.ExtensionRegistry.erg, ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
+						if (!fenbeTix.fenbeTix.cnq.ShowNodes(null, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, true, true, false, true, false, 0, treeNode, new List<TreeNode> { treeNode }, fileName, icon, fenbeTix.fenbeTix.ExtensionRegistry.erf, fenbeTix.fenbeTix.ExtensionRegistry.erg, ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
 						{
-							fenbeTix.fenbeTix.cnq.A(50);
+							fenbeTix.fenbeTix.cnq.Dismiss(50);
 						}
 					}
 					else
 					{
-						fenbeTix.fenbeTix.cnq.A(50);
+						fenbeTix.fenbeTix.cnq.Dismiss(50);
 					}
 					if (previewText != Resources.StringTable.GetString0())
 					{
 						// Tabs or similar markers are expanded to a configured number of spaces
 						// before display.
 						previewText = previewText.Replace(Resources.StringTable.wM(), new string(' ', fenbeTix.fenbeTix.ExtensionRegistry.ewz));
-						fenbeTix.fenbeTix.cnr.A(50);
-						fenbeTix.fenbeTix.cnr.ebf = fenbeTix.fenbeTix.ExtensionRegistry.erh;
-						fenbeTix.fenbeTix.cnr.ebe = fenbeTix.fenbeTix.ExtensionRegistry.eri;
-						if (!fenbeTix.fenbeTix.cnr.A(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, fenbeTix.fenbeTix.ExtensionRegistry.evi, previewTitle, (fenbeTix.fenbeTix.ExtensionRegistry.eoi || !(previewTitle != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], displayName, previewText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || !(previewText != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
+						fenbeTix.fenbeTix.cnr.Dismiss(50);
+						fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.erh;
+						fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.eri;
+						if (!fenbeTix.fenbeTix.cnr.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, fenbeTix.fenbeTix.ExtensionRegistry.evi, previewTitle, (fenbeTix.fenbeTix.ExtensionRegistry.eoi || !(previewTitle != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], displayName, previewText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || !(previewText != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
 						{
-							fenbeTix.fenbeTix.cnr.A(50);
+							fenbeTix.fenbeTix.cnr.Dismiss(50);
 						}
 					}
 					else
 					{
-						fenbeTix.fenbeTix.cnr.A(50);
+						fenbeTix.fenbeTix.cnr.Dismiss(50);
 					}
 				}
 			}
 			else
 			{
-				fenbeTix.fenbeTix.cnr.A(50);
+				fenbeTix.fenbeTix.cnr.Dismiss(50);
 				hoveredItem = null;
-				fenbeTix.fenbeTix.cnq.A(50);
+				fenbeTix.fenbeTix.cnq.Dismiss(50);
 			}
 		}
 

@@ -174,7 +174,7 @@ public class FileSelectionDialog : Form {
                  // FullPath and Offset are set on the item before this call, so the call works
                  // with the chosen path and timestamp.
                  fenbeTix.fenbeTix.ItemCatalog.A(node, true, true, true, 0);
-                 fenbeTix.fenbeTix.ItemCatalog.gpe
+                 fenbeTix.fenbeTix.ItemCatalog.ChangeCount
                     |= 1;
                  ((TreeItem)node.Tag).Total
                     |= 32768L;
@@ -212,7 +212,7 @@ public class FileSelectionDialog : Form {
     nodeListView.ListViewItemSorter
                                = FileSorter;
     if (toggle) FileSorter.ChangeSortColumn(column);
-    else        FileSorter.SetSortColumn(column);
+    else        FileSorter.SetColumn(column);
     nodeListView.Sort();
     this.UpdateNodeHeaders();
   }
@@ -237,7 +237,7 @@ public class FileSelectionDialog : Form {
     pathListView.ListViewItemSorter
                                = FolderSorter;
     if (toggle) FolderSorter.ChangeSortColumn(column);
-    else        FolderSorter.SetSortColumn(column);
+    else        FolderSorter.SetColumn(column);
     pathListView.Sort();
     this.UpdatePathHeaders();
   }

@@ -23,163 +23,163 @@ namespace App.Ui {
 				return;
 			if (d.cou != null) {
 				Font = d.cou;
-				notesEditor.Width = 589;
+				MainTreePanel.Width = 589;
 			}
 			// Showing each menu once at the offscreen position and closing it makes the menu build
 			// its window before the user first opens it.
-			listMenuA.Show(d.OffscreenPosition, d.OffscreenPosition);
-			listMenuA.Close();
-			listMenuA.Close();
-			listMenuB.Show(d.OffscreenPosition, d.OffscreenPosition);
-			listMenuB.Close();
-			listMenuB.Close();
-			listMenuC.Show(d.OffscreenPosition, d.OffscreenPosition);
-			listMenuC.Close();
-			listMenuC.Close();
-			listMenuD.Show(d.OffscreenPosition, d.OffscreenPosition);
-			listMenuD.Close();
-			listMenuD.Close();
+			PreviewMenuA.Show(d.OffscreenPosition, d.OffscreenPosition);
+			PreviewMenuA.Close();
+			PreviewMenuA.Close();
+			PreviewMenuB.Show(d.OffscreenPosition, d.OffscreenPosition);
+			PreviewMenuB.Close();
+			PreviewMenuB.Close();
+			PreviewMenuC.Show(d.OffscreenPosition, d.OffscreenPosition);
+			PreviewMenuC.Close();
+			PreviewMenuC.Close();
+			PreviewMenuD.Show(d.OffscreenPosition, d.OffscreenPosition);
+			PreviewMenuD.Close();
+			PreviewMenuD.Close();
 			// Stays true until the last step of this method.
 			IsLoading = true;
-			notesEditor.treeSplit.SplitterDistance = 305;
-			notesEditor.treeSplit.IsSplitterFixed = true;
+			MainTreePanel.treeSplit.SplitterDistance = 305;
+			MainTreePanel.treeSplit.IsSplitterFixed = true;
 			// The button is disabled only when all eight flags are set.
 			if (FeatureFlagOne && FeatureFlagTwo && FeatureFlagThree && FeatureFlagFour && FeatureFlagFive && FeatureFlagSix && FeatureFlagSeven && FeatureFlagEight)
-				featuresButton.Enabled = false;
+				ResetButton.Enabled = false;
 			else
-				featuresButton.Enabled = true;
-			altIconsCheckBox.Checked = UseAltIconsSetting;
-			hiddenFilesCheckBox.Checked = ShowHiddenFilesSetting;
-			confirmExitCheckBox.Checked = ConfirmOnExitSetting;
-			statusBarCheckBox.Checked = ShowStatusBarSetting;
-			headerRowCheckBox.Checked = ShowHeaderRowOption;
-			footerRowCheckBox.Checked = ShowFooterRowOption;
-			trayIconCheckBox.Checked = TrayIconSetting;
-			startMinimizedCheckBox.Checked = StartMinimizedSetting;
-			rememberWindowCheckBox.Checked = RememberWindowSetting;
+				ResetButton.Enabled = true;
+			CheckBoxOptionA.Checked = UseAltIconsSetting;
+			CheckBoxOptionAM.Checked = ShowHiddenFilesSetting;
+			CheckBoxOptionF.Checked = ConfirmOnExitSetting;
+			CheckBoxOptionG.Checked = ShowStatusBarSetting;
+			checkBoxNetLog.Checked = ShowHeaderRowOption;
+			CheckBoxOptionS.Checked = ShowFooterRowOption;
+			CheckBoxTray.Checked = TrayIconSetting;
+			CheckBoxAutoStart.Checked = StartMinimizedSetting;
+			CheckBoxOptionT.Checked = RememberWindowSetting;
 			// Bold labels can only be changed at a scale of 100 percent or more.
-			boldLabelsCheckBox.Enabled = d.ScalePercent >= 100;
-			boldLabelsCheckBox.Checked = UseBoldLabelsSetting;
-			viewComboBox.SelectedIndex = SelectedViewIndex;
-			viewComboBox.ContextMenuStrip = new ShellUtils.CustomTextContextMenu(viewComboBox, false);
-			italicLabelsCheckBox.Checked = UseItalicLabelsSetting;
-			opacityUpDown.Value = OpacityPercent;
-			opacityUpDown.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(opacityUpDown, false);
-			customColorCheckBox.Checked = UseCustomColorSetting;
-			// Enabled state follows the same setting as customColorCheckBox.
-			fontSelectionComboBox.Enabled = UseCustomColorSetting;
-			autoSaveCheckBox.Checked = AutoSaveSetting;
-			compactModeCheckBox.Checked = CompactModeSetting;
-			soundCheckBox.Checked = SoundEnabledSetting;
-			tooltipsCheckBox.Checked = ShowTooltipsSetting;
-			darkThemeCheckBox.Checked = UseDarkThemeSetting;
-			checkUpdatesCheckBox.Checked = CheckUpdatesSetting;
-			columnLinesCheckBox.Checked = ShowColumnLinesOption;
-			logEventsCheckBox.Checked = LogEventsSetting;
-			animateCheckBox.Checked = AnimateTransitionsSetting;
-			folderIconsCheckBox.Checked = ShowFolderIconsOption;
+			CheckBoxOptionAJ.Enabled = d.ScalePercent >= 100;
+			CheckBoxOptionAJ.Checked = UseBoldLabelsSetting;
+			ThemeComboBox.SelectedIndex = SelectedViewIndex;
+			ThemeComboBox.ContextMenuStrip = new ShellUtils.CustomTextContextMenu(ThemeComboBox, false);
+			checkBoxNetSecure.Checked = UseItalicLabelsSetting;
+			OpacitySpinner.Value = OpacityPercent;
+			OpacitySpinner.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(OpacitySpinner, false);
+			CheckBoxOptionZ.Checked = UseCustomColorSetting;
+			// Enabled state follows the same setting as CheckBoxOptionZ.
+			ModeComboBox.Enabled = UseCustomColorSetting;
+			CheckBoxOptionAH.Checked = AutoSaveSetting;
+			CheckBoxOptionAI.Checked = CompactModeSetting;
+			CheckBoxAlertSound.Checked = SoundEnabledSetting;
+			checkBoxNetCompress.Checked = ShowTooltipsSetting;
+			CheckBoxOptionI.Checked = UseDarkThemeSetting;
+			CheckBoxCheckUpdates.Checked = CheckUpdatesSetting;
+			CheckBoxOptionJ.Checked = ShowColumnLinesOption;
+			CheckBoxOptionR.Checked = LogEventsSetting;
+			CheckBoxOptionP.Checked = AnimateTransitionsSetting;
+			CheckBoxOptionO.Checked = ShowFolderIconsOption;
 			// The details checkbox and the enabled state of the highlight checkbox both take
 			// ShowDetailsOption.
-			highlightRowsCheckBox.Enabled = detailsCheckBox.Checked = ShowDetailsOption;
-			highlightRowsCheckBox.Checked = HighlightRowsSetting;
-			nativeDialogsCheckBox.Checked = UseNativeDialogsOption;
-			flatStyleCheckBox.Checked = UseFlatStyleOption;
-			statusLineCheckBox.Checked = ShowStatusLineOption;
-			gridLinesCheckBox.Checked = ShowGridLinesSetting;
-			previewCheckBox.Checked = ShowPreviewSetting;
+			CheckBoxOptionX.Enabled = CheckBoxOptionW.Checked = ShowDetailsOption;
+			CheckBoxOptionX.Checked = HighlightRowsSetting;
+			CheckBoxOptionY.Checked = UseNativeDialogsOption;
+			CheckBoxOptionC.Checked = UseFlatStyleOption;
+			CheckBoxOptionB.Checked = ShowStatusLineOption;
+			CheckBoxOptionAA.Checked = ShowGridLinesSetting;
+			CheckBoxOptionH.Checked = ShowPreviewSetting;
 			CheckBoxOptionAF.Checked = ConfirmDeleteSetting;
 			CheckBoxOptionAE.Checked = EnableShortcutsSetting;
 			CheckBoxOptionAD.Checked = EnableSpellCheckSetting;
 			CheckBoxOptionAC.Checked = WrapTextSetting;
 			CheckBoxOptionAB.Checked = ShowLineNumbersSetting;
-			readOnlyCheckBox.Checked = ReadOnlySetting;
+			CheckBoxOptionV.Checked = ReadOnlySetting;
 			CheckBoxOptionAL.Checked = ShowHiddenSystemSetting;
-			historyCheckBox.Checked = EnableHistorySetting;
-			historyCheckBox.Enabled = d.HistoryStore != null;
-			altIconsOptionCheckBox.Checked = UseAltIconsOption;
-			colorButtonA.ForeColor = ColorSettingA;
-			colorButtonB.ForeColor = ColorSettingB;
-			colorButtonC.ForeColor = ColorSettingC;
-			colorButtonD.ForeColor = ColorSettingD;
-			colorButtonE.ForeColor = ColorSettingE;
-			colorButtonI.ForeColor = ColorSettingI;
-			colorButtonF.ForeColor = ColorSettingF;
-			colorButtonG.ForeColor = ColorSettingG;
-			colorButtonH.ForeColor = ColorSettingH;
+			CheckBoxOptionU.Checked = EnableHistorySetting;
+			CheckBoxOptionU.Enabled = d.HistoryStore != null;
+			CheckBoxOptionE.Checked = UseAltIconsOption;
+			ColorButtonA.ForeColor = ColorSettingA;
+			ColorButtonB.ForeColor = ColorSettingB;
+			ColorButtonC.ForeColor = ColorSettingC;
+			ColorButtonD.ForeColor = ColorSettingD;
+			ColorButtonE.ForeColor = ColorSettingE;
+			ColorButtonW.ForeColor = ColorSettingI;
+			ColorButtonF.ForeColor = ColorSettingF;
+			ColorButtonG.ForeColor = ColorSettingG;
+			ColorButtonH.ForeColor = ColorSettingH;
 			// These buttons share one stored background colour, and the line below shares another.
-			backColorButtonB.BackColor = colorButtonB.BackColor = colorButtonC.BackColor = BackColorSettingB;
-			colorButtonA.BackColor = colorButtonD.BackColor = colorButtonE.BackColor = colorButtonI.BackColor = colorButtonF.BackColor = colorButtonG.BackColor = colorButtonH.BackColor = backColorButtonA.BackColor = BackColorSettingA;
-			backColorButtonC.BackColor = BackColorSettingC;
-			backColorButtonD.BackColor = BackColorSettingD;
-			backColorButtonE.BackColor = BackColorSettingE;
-			backColorButtonF.BackColor = BackColorSettingF;
-			backColorButtonG.BackColor = BackColorSettingG;
-			backColorButtonH.BackColor = BackColorSettingH;
-			backColorButtonI.BackColor = BackColorSettingI;
-			backColorButtonJ.BackColor = BackColorSettingJ;
+			ColorButtonJ.BackColor = ColorButtonB.BackColor = ColorButtonC.BackColor = BackColorSettingB;
+			ColorButtonA.BackColor = ColorButtonD.BackColor = ColorButtonE.BackColor = ColorButtonW.BackColor = ColorButtonF.BackColor = ColorButtonG.BackColor = ColorButtonH.BackColor = ColorButtonI.BackColor = BackColorSettingA;
+			ColorButtonK.BackColor = BackColorSettingC;
+			ColorButtonL.BackColor = BackColorSettingD;
+			ColorButtonM.BackColor = BackColorSettingE;
+			ColorButtonN.BackColor = BackColorSettingF;
+			ColorButtonO.BackColor = BackColorSettingG;
+			ColorButtonP.BackColor = BackColorSettingH;
+			ColorButtonX.BackColor = BackColorSettingI;
+			ColorButtonY.BackColor = BackColorSettingJ;
 			// XOR with 0xFFFFFF flips the red, green and blue bytes and keeps alpha, so the label
 			// text stays readable on any swatch; for example a back colour of 0xFF202020 gives a
 			// fore colour of 0xFFDFDFDF.
-			backColorButtonA.ForeColor = Color.FromArgb(backColorButtonA.BackColor.ToArgb() ^ 0xFFFFFF);
-			backColorButtonB.ForeColor = Color.FromArgb(backColorButtonB.BackColor.ToArgb() ^ 0xFFFFFF);
-			backColorButtonC.ForeColor = Color.FromArgb(backColorButtonC.BackColor.ToArgb() ^ 0xFFFFFF);
-			backColorButtonD.ForeColor = Color.FromArgb(backColorButtonD.BackColor.ToArgb() ^ 0xFFFFFF);
-			backColorButtonE.ForeColor = Color.FromArgb(backColorButtonE.BackColor.ToArgb() ^ 0xFFFFFF);
-			backColorButtonF.ForeColor = Color.FromArgb(backColorButtonF.BackColor.ToArgb() ^ 0xFFFFFF);
-			backColorButtonG.ForeColor = Color.FromArgb(backColorButtonG.BackColor.ToArgb() ^ 0xFFFFFF);
-			backColorButtonH.ForeColor = Color.FromArgb(backColorButtonH.BackColor.ToArgb() ^ 0xFFFFFF);
-			backColorButtonI.ForeColor = Color.FromArgb(backColorButtonI.BackColor.ToArgb() ^ 0xFFFFFF);
-			backColorButtonJ.ForeColor = Color.FromArgb(backColorButtonJ.BackColor.ToArgb() ^ 0xFFFFFF);
-			fontSizeUpDownA.Value = FontSizeSettingA;
-			fontSizeUpDownA.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(fontSizeUpDownA, false);
-			toolbarCheckBox.Checked = ShowToolbarSetting;
-			legendCheckBox.Checked = ShowLegendSetting;
-			fontSizeUpDownB.Value = FontSizeSettingB;
-			fontSizeUpDownB.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(fontSizeUpDownB, false);
-			fontSelectionComboBox.SelectedIndex = FontSelectionIndex;
-			fontForeButtonA.ForeColor = ForeColorSettingA;
-			fontForeButtonA.BackColor = BackColorSettingK;
-			fontBackButtonA.ForeColor = ForeColorSettingA;
-			fontBackButtonA.BackColor = BackColorSettingK;
-			fontButtonA.Text = FontSettingA.Name;
-			fontButtonA.Font = FontSettingA;
-			bookmarksCheckBox.Checked = ShowBookmarksSetting;
-			splashCheckBox.Checked = ShowSplashSetting;
-			timestampCheckBox.Checked = ShowTimestampSetting;
-			selectedCapacityUpDown.Value = SelectedCapacity;
-			selectedCapacityUpDown.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(selectedCapacityUpDown, false);
-			headerCheckBox.Checked = ShowHeaderSetting;
-			fontButtonB.Text = FontSettingB.Name;
-			fontButtonB.Font = FontSettingB;
-			fontSizeUpDownC.Value = FontSizeSettingC;
-			fontSizeUpDownC.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(fontSizeUpDownC, false);
-			fontForeButtonC.ForeColor = ForeColorSettingB;
-			fontForeButtonC.BackColor = BackColorSettingL;
-			fontBackButtonC.ForeColor = ForeColorSettingB;
-			fontBackButtonC.BackColor = BackColorSettingL;
-			fontButtonC.Text = FontSettingC.Name;
-			fontButtonC.Font = FontSettingC;
-			fontSizeUpDownD.Value = FontSizeSettingD;
-			fontSizeUpDownD.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(fontSizeUpDownD, false);
-			fontForeButtonD.ForeColor = ForeColorSettingC;
-			fontForeButtonD.BackColor = BackColorSettingM;
-			fontBackButtonD.ForeColor = ForeColorSettingC;
-			fontBackButtonD.BackColor = BackColorSettingM;
-			fontButtonD.Text = FontSettingD.Name;
-			fontButtonD.Font = FontSettingD;
-			fontSizeUpDownE.Value = FontSizeSettingE;
-			fontSizeUpDownE.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(fontSizeUpDownE, false);
-			fontButtonE.Text = FontSettingE.Name;
-			fontButtonE.Font = FontSettingE;
+			ColorButtonI.ForeColor = Color.FromArgb(ColorButtonI.BackColor.ToArgb() ^ 0xFFFFFF);
+			ColorButtonJ.ForeColor = Color.FromArgb(ColorButtonJ.BackColor.ToArgb() ^ 0xFFFFFF);
+			ColorButtonK.ForeColor = Color.FromArgb(ColorButtonK.BackColor.ToArgb() ^ 0xFFFFFF);
+			ColorButtonL.ForeColor = Color.FromArgb(ColorButtonL.BackColor.ToArgb() ^ 0xFFFFFF);
+			ColorButtonM.ForeColor = Color.FromArgb(ColorButtonM.BackColor.ToArgb() ^ 0xFFFFFF);
+			ColorButtonN.ForeColor = Color.FromArgb(ColorButtonN.BackColor.ToArgb() ^ 0xFFFFFF);
+			ColorButtonO.ForeColor = Color.FromArgb(ColorButtonO.BackColor.ToArgb() ^ 0xFFFFFF);
+			ColorButtonP.ForeColor = Color.FromArgb(ColorButtonP.BackColor.ToArgb() ^ 0xFFFFFF);
+			ColorButtonX.ForeColor = Color.FromArgb(ColorButtonX.BackColor.ToArgb() ^ 0xFFFFFF);
+			ColorButtonY.ForeColor = Color.FromArgb(ColorButtonY.BackColor.ToArgb() ^ 0xFFFFFF);
+			FontSizeSpinnerB.Value = FontSizeSettingA;
+			FontSizeSpinnerB.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(FontSizeSpinnerB, false);
+			CheckBoxOptionK.Checked = ShowToolbarSetting;
+			CheckBoxOptionL.Checked = ShowLegendSetting;
+			FontSizeSpinnerD.Value = FontSizeSettingB;
+			FontSizeSpinnerD.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(FontSizeSpinnerD, false);
+			ModeComboBox.SelectedIndex = FontSelectionIndex;
+			ColorButtonT.ForeColor = ForeColorSettingA;
+			ColorButtonT.BackColor = BackColorSettingK;
+			ColorButtonS.ForeColor = ForeColorSettingA;
+			ColorButtonS.BackColor = BackColorSettingK;
+			FontPickerButtonC.Text = FontSettingA.Name;
+			FontPickerButtonC.Font = FontSettingA;
+			CheckBoxBookmarks.Checked = ShowBookmarksSetting;
+			CheckBoxOptionM.Checked = ShowSplashSetting;
+			CheckBoxOptionD.Checked = ShowTimestampSetting;
+			RecentCountSpinner.Value = SelectedCapacity;
+			RecentCountSpinner.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(RecentCountSpinner, false);
+			CheckBoxOptionAK.Checked = ShowHeaderSetting;
+			FontPickerButtonB.Text = FontSettingB.Name;
+			FontPickerButtonB.Font = FontSettingB;
+			FontSizeSpinnerA.Value = FontSizeSettingC;
+			FontSizeSpinnerA.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(FontSizeSpinnerA, false);
+			ColorButtonR.ForeColor = ForeColorSettingB;
+			ColorButtonR.BackColor = BackColorSettingL;
+			ColorButtonQ.ForeColor = ForeColorSettingB;
+			ColorButtonQ.BackColor = BackColorSettingL;
+			FontPickerButtonA.Text = FontSettingC.Name;
+			FontPickerButtonA.Font = FontSettingC;
+			FontSizeSpinnerC.Value = FontSizeSettingD;
+			FontSizeSpinnerC.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(FontSizeSpinnerC, false);
+			ColorButtonU.ForeColor = ForeColorSettingC;
+			ColorButtonU.BackColor = BackColorSettingM;
+			ColorButtonV.ForeColor = ForeColorSettingC;
+			ColorButtonV.BackColor = BackColorSettingM;
+			FontPickerButtonD.Text = FontSettingD.Name;
+			FontPickerButtonD.Font = FontSettingD;
+			FontSizeSpinnerE.Value = FontSizeSettingE;
+			FontSizeSpinnerE.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(FontSizeSpinnerE, false);
+			FontPickerButtonE.Text = FontSettingE.Name;
+			FontPickerButtonE.Font = FontSettingE;
 			// The dialog edits these working copies; they are copied back into ListCountCurrent
 			// and RecentListCount only on save.
 			ListCapacityCurrent = ListCountCurrent;
 			RecentListMaxCount = RecentListCount;
-			clearSelectedButton.Enabled = ListCountCurrent != 0;
+			RemoveRecentButton.Enabled = ListCountCurrent != 0;
 			ColorSchemeEditor.LoadScheme(SchemeData);
-			pathSettings.LoadSettings(ExtraData);
-			sidebarCheckBox.Checked = ShowSidebarSetting;
-			pathListView.Items.Clear();
+			ExtraListEditor.LoadSettings(ExtraData);
+			CheckBoxSidebar.Checked = ShowSidebarSetting;
+			FileListView.Items.Clear();
 			// SourceNames and SourcePaths are parallel lists indexed together up to ItemCount. A
 			// path that no longer exists keeps its row but gets the missing icon and grey text.
 			for (int i = 0; i < ItemCount; i++) {
@@ -190,39 +190,39 @@ namespace App.Ui {
 					item.ForeColor = Color.Gray;
 				} else
 					item.ImageIndex = d.IconLookup.GetIndex(SourcePaths[i]);
-				pathListView.Items.Add(item);
+				FileListView.Items.Add(item);
 			}
 			// Twenty entries is the limit, so adding is disabled at exactly 20, and the count
 			// label shows the current number against 20.
-			addPathMenuItem.Enabled = addPathButton.Enabled = ItemCount != 20;
+			ItemLimitMenu.Enabled = AddItemButton.Enabled = ItemCount != 20;
 			SelectedRowIndex = -1;
-			recentNameTextBox.Text = RecentNameValue;
-			recentNameTextBox.ContextMenuStrip = new ShellUtils.TextBoxContextMenu(recentNameTextBox, false);
-			recentFlagACheckBox.Checked = ShowRecentFlagA;
-			recentFlagBCheckBox.Checked = ShowRecentFlagB;
-			recentPathTextBox.Text = RecentPathValue;
-			recentPathTextBox.ContextMenuStrip = new ShellUtils.TextBoxContextMenu(recentPathTextBox, false);
-			recentSizeUpDown.Value = RecentSizeValue;
-			recentSizeUpDown.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(recentSizeUpDown, false);
-			pathCountLabel.Text = pathListView.Items.Count + Resources.StringTable.GetString19() + 20;
-			notesEditor.ApplyDisplayOptions(new List<ulong>() { }, new Dictionary<ulong, List<TreeNode>>() { }, true, false, false, false, true);
-			notesEditor.BeginBulkUpdate();
-			notesEditor.BuildTree(1, SelectedItems, new List<ulong>() { }, new Dictionary<ulong, List<TreeNode>>() { }, Resources.StringTable.GetString0());
-			notesEditor.EndBulkUpdate();
-			notesEditor.newNodeCounter = LastPageIndex;
+			RecentNameBox.Text = RecentNameValue;
+			RecentNameBox.ContextMenuStrip = new ShellUtils.TextBoxContextMenu(RecentNameBox, false);
+			CheckBoxRecentA.Checked = ShowRecentFlagA;
+			CheckBoxRecentB.Checked = ShowRecentFlagB;
+			RecentPathBox.Text = RecentPathValue;
+			RecentPathBox.ContextMenuStrip = new ShellUtils.TextBoxContextMenu(RecentPathBox, false);
+			RecentSizeSpinner.Value = RecentSizeValue;
+			RecentSizeSpinner.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(RecentSizeSpinner, false);
+			StatusLabel.Text = FileListView.Items.Count + Resources.StringTable.GetString19() + 20;
+			MainTreePanel.ApplyDisplayOptions(new List<ulong>() { }, new Dictionary<ulong, List<TreeNode>>() { }, true, false, false, false, true);
+			MainTreePanel.BeginBulkUpdate();
+			MainTreePanel.BuildTree(1, SelectedItems, new List<ulong>() { }, new Dictionary<ulong, List<TreeNode>>() { }, Resources.StringTable.GetString0());
+			MainTreePanel.EndBulkUpdate();
+			MainTreePanel.newNodeCounter = LastPageIndex;
 			// Cleared after BuildTree, so anything marked while the tree was being built does not
 			// count as a user change.
 			HasUnsavedChanges = false;
 			// A failure while preparing the tree menu is logged with its stack trace and does not
 			// stop the remaining controls from loading.
 			try {
-				notesEditor.treeMenu.Show(d.OffscreenPosition, d.OffscreenPosition);
-				notesEditor.treeMenu.Close();
+				MainTreePanel.treeMenu.Show(d.OffscreenPosition, d.OffscreenPosition);
+				MainTreePanel.treeMenu.Close();
 			} catch (Exception exception) {
 				d.LogMessage(0, true, Resources.StringTable.GetErrorPrefix() + exception.Message);
 				d.LogMessage(0, false, exception.StackTrace);
 			}
-			sourceListView.Items.Clear();
+			SourceListView.Items.Clear();
 			foreach (var record in SourceItems) {
 				var item = new ListViewItem(record.Name);
 				item.SubItems.Add(record.Path);
@@ -233,9 +233,9 @@ namespace App.Ui {
 				// The Tag keeps the record itself; HandleFormClosing reads it back and updates its
 				// name and path from the row.
 				item.Tag = record;
-				sourceListView.Items.Add(item);
+				SourceListView.Items.Add(item);
 			}
-			targetListView.Items.Clear();
+			TargetListView.Items.Clear();
 			foreach (var record2 in TargetItems) {
 				var item = new ListViewItem(record2.Name);
 				item.SubItems.Add(record2.Path);
@@ -243,46 +243,46 @@ namespace App.Ui {
 				if (item.ImageIndex == 0)
 					item.ForeColor = Color.Gray;
 				item.Tag = record2;
-				targetListView.Items.Add(item);
+				TargetListView.Items.Add(item);
 			}
-			targetCountLabel.Text = targetListView.Items.Count + Resources.StringTable.GetString19() + 20;
+			SourceCountLabel.Text = TargetListView.Items.Count + Resources.StringTable.GetString19() + 20;
 			// An index outside 0 to 2 leaves all three radios as they are.
 			switch (ViewModeIndex) {
 				case 0:
-					viewModeFirstRadio.Checked = true;
+					RadioViewListC.Checked = true;
 					break;
 				case 1:
-					viewModeSecondRadio.Checked = true;
+					RadioViewListA.Checked = true;
 					break;
 				case 2:
-					viewModeThirdRadio.Checked = true;
+					RadioViewListB.Checked = true;
 					break;
 			}
 			// Selections are cleared before each update so the buttons start in their no-selection
 			// state.
-			sourceListView.SelectedIndices.Clear();
-			targetListView.SelectedIndices.Clear();
+			SourceListView.SelectedIndices.Clear();
+			TargetListView.SelectedIndices.Clear();
 			UpdateRecordButtons();
-			pathListView.SelectedIndices.Clear();
+			FileListView.SelectedIndices.Clear();
 			UpdatePathButtons();
-			itemSettingsListView.SelectedIndices.Clear();
+			FolderListView.SelectedIndices.Clear();
 			UpdateItemSettingButtons();
 			SelectedRowIndex = -1;
 			// SuppressChangeEvents starts false here, and HandleFormClosing saves only when it is
 			// true, so it must be set before closing for any change to be kept.
 			SuppressChangeEvents = false;
-			SelectPathInCombo(pathComboBox, SelectedPath);
+			SelectPathInCombo(PathComboBox, SelectedPath);
 			// The path text box and the four path buttons point at the combo, and the combo points
 			// back at the text box.
-			PathTextBox.Tag = pathButtonA.Tag = pathButtonB.Tag = pathButtonC.Tag = pathButtonD.Tag = pathComboBox;
-			pathComboBox.Tag = PathTextBox;
-			pathComboBox.ContextMenuStrip = new ShellUtils.CustomTextContextMenu(pathComboBox, false);
+			PathTextBox.Tag = PathButtonA.Tag = PathButtonB.Tag = PathButtonC.Tag = PathButtonD.Tag = PathComboBox;
+			PathComboBox.Tag = PathTextBox;
+			PathComboBox.ContextMenuStrip = new ShellUtils.CustomTextContextMenu(PathComboBox, false);
 			PathTextBox.Text = SelectedPath;
 			PathTextBox.ContextMenuStrip = new ShellUtils.TextBoxContextMenu(PathTextBox, false);
 			FillReport();
-			AcceptButton = okButton;
-			CancelButton = cancelButton;
-			ActiveControl = okButton;
+			AcceptButton = OkButton;
+			base.CancelButton = CancelButton;
+			ActiveControl = OkButton;
 			IsLoading = false;
 		}
 
@@ -292,124 +292,124 @@ namespace App.Ui {
 		/// </summary>
 		void HandleFormClosing(object sender, FormClosingEventArgs e) {
 			if (SuppressChangeEvents) {
-				UseAltIconsSetting = altIconsCheckBox.Checked;
-				ShowHiddenFilesSetting = hiddenFilesCheckBox.Checked;
-				UseCustomColorSetting = customColorCheckBox.Checked;
-				AutoSaveSetting = autoSaveCheckBox.Checked;
-				CompactModeSetting = compactModeCheckBox.Checked;
-				ConfirmOnExitSetting = confirmExitCheckBox.Checked;
-				ShowStatusBarSetting = statusBarCheckBox.Checked;
-				ShowHeaderRowOption = headerRowCheckBox.Checked;
-				ShowFooterRowOption = footerRowCheckBox.Checked;
-				TrayIconSetting = trayIconCheckBox.Checked;
-				StartMinimizedSetting = startMinimizedCheckBox.Checked;
-				SoundEnabledSetting = soundCheckBox.Checked;
-				ShowTooltipsSetting = tooltipsCheckBox.Checked;
-				UseDarkThemeSetting = darkThemeCheckBox.Checked;
-				RememberWindowSetting = rememberWindowCheckBox.Checked;
-				SelectedViewIndex = viewComboBox.SelectedIndex;
-				OpacityPercent = (int)opacityUpDown.Value;
-				CheckUpdatesSetting = checkUpdatesCheckBox.Checked;
-				ShowColumnLinesOption = columnLinesCheckBox.Checked;
-				LogEventsSetting = logEventsCheckBox.Checked;
-				AnimateTransitionsSetting = animateCheckBox.Checked;
-				ShowFolderIconsOption = folderIconsCheckBox.Checked;
-				ShowDetailsOption = detailsCheckBox.Checked;
-				HighlightRowsSetting = highlightRowsCheckBox.Checked;
-				UseNativeDialogsOption = nativeDialogsCheckBox.Checked;
-				UseFlatStyleOption = flatStyleCheckBox.Checked;
-				ShowStatusLineOption = statusLineCheckBox.Checked;
-				ShowGridLinesSetting = gridLinesCheckBox.Checked;
-				ShowPreviewSetting = previewCheckBox.Checked;
+				UseAltIconsSetting = CheckBoxOptionA.Checked;
+				ShowHiddenFilesSetting = CheckBoxOptionAM.Checked;
+				UseCustomColorSetting = CheckBoxOptionZ.Checked;
+				AutoSaveSetting = CheckBoxOptionAH.Checked;
+				CompactModeSetting = CheckBoxOptionAI.Checked;
+				ConfirmOnExitSetting = CheckBoxOptionF.Checked;
+				ShowStatusBarSetting = CheckBoxOptionG.Checked;
+				ShowHeaderRowOption = checkBoxNetLog.Checked;
+				ShowFooterRowOption = CheckBoxOptionS.Checked;
+				TrayIconSetting = CheckBoxTray.Checked;
+				StartMinimizedSetting = CheckBoxAutoStart.Checked;
+				SoundEnabledSetting = CheckBoxAlertSound.Checked;
+				ShowTooltipsSetting = checkBoxNetCompress.Checked;
+				UseDarkThemeSetting = CheckBoxOptionI.Checked;
+				RememberWindowSetting = CheckBoxOptionT.Checked;
+				SelectedViewIndex = ThemeComboBox.SelectedIndex;
+				OpacityPercent = (int)OpacitySpinner.Value;
+				CheckUpdatesSetting = CheckBoxCheckUpdates.Checked;
+				ShowColumnLinesOption = CheckBoxOptionJ.Checked;
+				LogEventsSetting = CheckBoxOptionR.Checked;
+				AnimateTransitionsSetting = CheckBoxOptionP.Checked;
+				ShowFolderIconsOption = CheckBoxOptionO.Checked;
+				ShowDetailsOption = CheckBoxOptionW.Checked;
+				HighlightRowsSetting = CheckBoxOptionX.Checked;
+				UseNativeDialogsOption = CheckBoxOptionY.Checked;
+				UseFlatStyleOption = CheckBoxOptionC.Checked;
+				ShowStatusLineOption = CheckBoxOptionB.Checked;
+				ShowGridLinesSetting = CheckBoxOptionAA.Checked;
+				ShowPreviewSetting = CheckBoxOptionH.Checked;
 				ConfirmDeleteSetting = CheckBoxOptionAF.Checked;
 				EnableShortcutsSetting = CheckBoxOptionAE.Checked;
 				EnableSpellCheckSetting = CheckBoxOptionAD.Checked;
 				WrapTextSetting = CheckBoxOptionAC.Checked;
 				ShowLineNumbersSetting = CheckBoxOptionAB.Checked;
-				ReadOnlySetting = readOnlyCheckBox.Checked;
+				ReadOnlySetting = CheckBoxOptionV.Checked;
 				ShowHiddenSystemSetting = CheckBoxOptionAL.Checked;
 				// Both settings follow the same checkbox.
 				ShowHiddenSystemAltSetting = CheckBoxOptionAL.Checked;
-				EnableHistorySetting = historyCheckBox.Checked;
-				UseAltIconsOption = altIconsOptionCheckBox.Checked;
-				UseItalicLabelsSetting = italicLabelsCheckBox.Checked;
-				ColorSettingA = colorButtonA.ForeColor;
-				ColorSettingB = colorButtonB.ForeColor;
-				ColorSettingC = colorButtonC.ForeColor;
-				ColorSettingD = colorButtonD.ForeColor;
-				ColorSettingE = colorButtonE.ForeColor;
-				ColorSettingI = colorButtonI.ForeColor;
-				ColorSettingF = colorButtonF.ForeColor;
-				ColorSettingG = colorButtonG.ForeColor;
-				ColorSettingH = colorButtonH.ForeColor;
-				BackColorSettingA = backColorButtonA.BackColor;
-				BackColorSettingB = backColorButtonB.BackColor;
-				BackColorSettingC = backColorButtonC.BackColor;
-				BackColorSettingD = backColorButtonD.BackColor;
-				BackColorSettingE = backColorButtonE.BackColor;
-				BackColorSettingF = backColorButtonF.BackColor;
-				BackColorSettingG = backColorButtonG.BackColor;
-				BackColorSettingH = backColorButtonH.BackColor;
-				BackColorSettingI = backColorButtonI.BackColor;
-				BackColorSettingJ = backColorButtonJ.BackColor;
-				ShowToolbarSetting = toolbarCheckBox.Checked;
-				ShowLegendSetting = legendCheckBox.Checked;
-				FontSizeSettingA = (int)fontSizeUpDownA.Value;
-				FontSizeSettingC = (int)fontSizeUpDownC.Value;
-				ForeColorSettingB = fontForeButtonC.ForeColor;
-				BackColorSettingL = fontBackButtonC.BackColor;
-				FontSizeSettingD = (int)fontSizeUpDownD.Value;
-				ForeColorSettingC = fontForeButtonD.ForeColor;
-				BackColorSettingM = fontBackButtonD.BackColor;
-				FontSizeSettingE = (int)fontSizeUpDownE.Value;
-				ShowBookmarksSetting = bookmarksCheckBox.Checked;
+				EnableHistorySetting = CheckBoxOptionU.Checked;
+				UseAltIconsOption = CheckBoxOptionE.Checked;
+				UseItalicLabelsSetting = checkBoxNetSecure.Checked;
+				ColorSettingA = ColorButtonA.ForeColor;
+				ColorSettingB = ColorButtonB.ForeColor;
+				ColorSettingC = ColorButtonC.ForeColor;
+				ColorSettingD = ColorButtonD.ForeColor;
+				ColorSettingE = ColorButtonE.ForeColor;
+				ColorSettingI = ColorButtonW.ForeColor;
+				ColorSettingF = ColorButtonF.ForeColor;
+				ColorSettingG = ColorButtonG.ForeColor;
+				ColorSettingH = ColorButtonH.ForeColor;
+				BackColorSettingA = ColorButtonI.BackColor;
+				BackColorSettingB = ColorButtonJ.BackColor;
+				BackColorSettingC = ColorButtonK.BackColor;
+				BackColorSettingD = ColorButtonL.BackColor;
+				BackColorSettingE = ColorButtonM.BackColor;
+				BackColorSettingF = ColorButtonN.BackColor;
+				BackColorSettingG = ColorButtonO.BackColor;
+				BackColorSettingH = ColorButtonP.BackColor;
+				BackColorSettingI = ColorButtonX.BackColor;
+				BackColorSettingJ = ColorButtonY.BackColor;
+				ShowToolbarSetting = CheckBoxOptionK.Checked;
+				ShowLegendSetting = CheckBoxOptionL.Checked;
+				FontSizeSettingA = (int)FontSizeSpinnerB.Value;
+				FontSizeSettingC = (int)FontSizeSpinnerA.Value;
+				ForeColorSettingB = ColorButtonR.ForeColor;
+				BackColorSettingL = ColorButtonQ.BackColor;
+				FontSizeSettingD = (int)FontSizeSpinnerC.Value;
+				ForeColorSettingC = ColorButtonU.ForeColor;
+				BackColorSettingM = ColorButtonV.BackColor;
+				FontSizeSettingE = (int)FontSizeSpinnerE.Value;
+				ShowBookmarksSetting = CheckBoxBookmarks.Checked;
 				PendingNames.Clear();
-				ShowSplashSetting = splashCheckBox.Checked;
-				ShowTimestampSetting = timestampCheckBox.Checked;
-				FontSizeSettingB = (int)fontSizeUpDownB.Value;
-				FontSelectionIndex = fontSelectionComboBox.SelectedIndex;
-				RecentNameValue = recentNameTextBox.Text;
-				ShowRecentFlagA = recentFlagACheckBox.Checked;
-				ShowRecentFlagB = recentFlagBCheckBox.Checked;
-				RecentPathValue = recentPathTextBox.Text;
-				RecentSizeValue = (int)recentSizeUpDown.Value;
-				if ((SelectedCapacity = (int)selectedCapacityUpDown.Value) < ListCountCurrent)
+				ShowSplashSetting = CheckBoxOptionM.Checked;
+				ShowTimestampSetting = CheckBoxOptionD.Checked;
+				FontSizeSettingB = (int)FontSizeSpinnerD.Value;
+				FontSelectionIndex = ModeComboBox.SelectedIndex;
+				RecentNameValue = RecentNameBox.Text;
+				ShowRecentFlagA = CheckBoxRecentA.Checked;
+				ShowRecentFlagB = CheckBoxRecentB.Checked;
+				RecentPathValue = RecentPathBox.Text;
+				RecentSizeValue = (int)RecentSizeSpinner.Value;
+				if ((SelectedCapacity = (int)RecentCountSpinner.Value) < ListCountCurrent)
 					ListCountCurrent = SelectedCapacity;
 				// ListCountCurrent takes the working copy; a count of zero also empties
 				// SelectedNames.
 				if ((ListCountCurrent = ListCapacityCurrent) == 0)
 					SelectedNames.Clear();
 				ColorSchemeEditor.SaveScheme(SchemeData);
-				pathSettings.SaveSettings(ExtraData);
+				ExtraListEditor.SaveSettings(ExtraData);
 				// Runs after SaveSettings so it works on the values just written.
 				ExtraData.NormalizeEntries();
 				// A recent count of zero also empties RecentItems.
 				if ((RecentListCount = RecentListMaxCount) == 0)
 					RecentItems.Clear();
-				ShowSidebarSetting = sidebarCheckBox.Checked;
+				ShowSidebarSetting = CheckBoxSidebar.Checked;
 				SourceNames.Clear();
 				SourcePaths.Clear();
 				// Rows are read back as name in column 0 and path in column 1, the same order they
 				// were loaded in.
-				ItemCount = pathListView.Items.Count;
+				ItemCount = FileListView.Items.Count;
 				for (int i = 0; i < ItemCount; i++) {
-					SourceNames.Add(pathListView.Items[i].SubItems[0].Text);
-					SourcePaths.Add(pathListView.Items[i].SubItems[1].Text);
+					SourceNames.Add(FileListView.Items[i].SubItems[0].Text);
+					SourcePaths.Add(FileListView.Items[i].SubItems[1].Text);
 				}
 				CheckedNames.Clear();
-				for (int i = 0; i < itemSettingsListView.Items.Count; i++) {
-					CheckedNames.Add(itemSettingsListView.Items[i].Text);
-					ItemSettings[itemSettingsListView.Items[i].Text].IsEnabled = itemSettingsListView.Items[i].Checked;
+				for (int i = 0; i < FolderListView.Items.Count; i++) {
+					CheckedNames.Add(FolderListView.Items[i].Text);
+					ItemSettings[FolderListView.Items[i].Text].IsEnabled = FolderListView.Items[i].Checked;
 				}
 				SelectedItems.Clear();
 				ItemsByKey.Clear();
 				// SelectedItems is rebuilt from the tree, and the node counter is stored so the
 				// next load continues from it.
-				notesEditor.CollectNodes(1, 0, SelectedItems, null);
-				LastPageIndex = notesEditor.newNodeCounter;
+				MainTreePanel.CollectNodes(1, 0, SelectedItems, null);
+				LastPageIndex = MainTreePanel.newNodeCounter;
 				ItemsByName.Clear();
 				SourceItems.Clear();
-				foreach (ListViewItem listItem in sourceListView.Items) {
+				foreach (ListViewItem listItem in SourceListView.Items) {
 					Record record = (Record)listItem.Tag;
 					record.Name = listItem.Text;
 					record.Path = listItem.SubItems[1].Text;
@@ -424,7 +424,7 @@ namespace App.Ui {
 					d.cnt.SetIndex(d.RecordKeys[record.Id], d.cnt.GetIndex(record.Path), 2);
 				}
 				TargetItems.Clear();
-				foreach (ListViewItem targetItem in targetListView.Items) {
+				foreach (ListViewItem targetItem in TargetListView.Items) {
 					var target = (Record)targetItem.Tag;
 					target.Name = targetItem.Text;
 					target.Path = targetItem.SubItems[1].Text;
@@ -435,8 +435,8 @@ namespace App.Ui {
 					d.cnt.SetEnabled(target.Path, false);
 				}
 				// Any state other than the first two radios is saved as 2.
-				ViewModeIndex = (viewModeFirstRadio.Checked) ? 0 : viewModeSecondRadio.Checked ? 1 : 2;
-				ShowHeaderSetting = headerCheckBox.Checked;
+				ViewModeIndex = (RadioViewListC.Checked) ? 0 : RadioViewListA.Checked ? 1 : 2;
+				ShowHeaderSetting = CheckBoxOptionAK.Checked;
 				SaveCounter++;
 				SelectedPath = PathTextBox.Text;
 				FillReport();

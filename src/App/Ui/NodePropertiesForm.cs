@@ -647,12 +647,12 @@ namespace App.Ui
             TreeNode node = root, next;
 
             // notify the start of the changes
-            fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.CachedString930(), fenbeTix.fenbeTix.ItemCatalog.gpe, true, root);
+            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.CachedString930(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, root);
             // The loop body always runs at least once, for root.
             do
             {
                 // notify the start of the node change
-                fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.aKM(), fenbeTix.fenbeTix.ItemCatalog.gpe, true, node);
+                fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKM(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, node);
 
                 ((TreeItem)node.Tag).Context.gvu |= 131072;
 
@@ -775,7 +775,7 @@ namespace App.Ui
                 }
 
                 // notify the end of the node change
-                fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.aKM(), fenbeTix.fenbeTix.ItemCatalog.gpe, false, node);
+                fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKM(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, node);
 
                 // check if duplicates are ignored
                 if (!ignoreDuplicatesCheckBox.Checked) break;
@@ -794,7 +794,7 @@ namespace App.Ui
                 while ((node = global::Explorer.NodeHelper.A(root, true, true, visitChildren, false, true, node)) != null)
                 {
                     // notify the start of the node change
-                    fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.aKm(), fenbeTix.fenbeTix.ItemCatalog.gpe, true, node);
+                    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKm(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, node);
 						
 				    // update the lock bit flags
 				    ((TreeItem)node.Tag).Created &= ~0x4000000000000000;
@@ -820,7 +820,7 @@ namespace App.Ui
                     visitChildren = true;
 
                     // notify the end of the node change
-                    fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.aKm(), fenbeTix.fenbeTix.ItemCatalog.gpe, false, node);
+                    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKm(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, node);
                 }
             }
 			
@@ -828,7 +828,7 @@ namespace App.Ui
 			((TreeItem)root.Tag).Created |= 0x4000000000000000;
 
             // notify the end of the changes
-            fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.CachedString930(), fenbeTix.fenbeTix.ItemCatalog.gpe, false, root);
+            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.CachedString930(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, root);
         }
 
         //
@@ -847,7 +847,7 @@ namespace App.Ui
                 if (IsGlobalMode)
                 {
 				    // notify the start of the flags change
-				    fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.CachedString787(), fenbeTix.fenbeTix.ItemCatalog.gpe, true, fenbeTix.fenbeTix.ItemCatalog.gpp);
+				    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddObject(Resources.StringTable.CachedString787(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, fenbeTix.fenbeTix.ItemCatalog.gpp);
 
 				    // set the multiple assignments flag
 				    fenbeTix.fenbeTix.ItemCatalog.gpp &= ~global::Explorer.NodeHelper.gjl; fenbeTix.fenbeTix.ItemCatalog.gpp |= multipleAssignCheckBox.Checked ? global::Explorer.NodeHelper.gjl : 0;
@@ -856,7 +856,7 @@ namespace App.Ui
                     if (destinationOnlyCheckBox.Enabled & destinationOnlyCheckBox.Checked)
                     {
 					    // notify the start of the list change
-					    fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.CachedString782(), fenbeTix.fenbeTix.ItemCatalog.gpe, true, true, fenbeTix.fenbeTix.ItemCatalog.gpu);
+					    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddValue(Resources.StringTable.CachedString782(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, true, fenbeTix.fenbeTix.ItemCatalog.gpu);
 
 					    // set the destination only flag
 					    fenbeTix.fenbeTix.ItemCatalog.gpp |= destinationOnlyCheckBox.Checked ? global::Explorer.NodeHelper.gjm : 0;
@@ -875,11 +875,11 @@ namespace App.Ui
                         fenbeTix.fenbeTix.ItemCatalog.gpu.Add(new NodeEntry(0, Resources.StringTable.GetString0(), false, 0, 0, false, Resources.StringTable.GetString0()));
 					
 					    // notify the end of the list change
-					    fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.CachedString782(), fenbeTix.fenbeTix.ItemCatalog.gpe, false, true, fenbeTix.fenbeTix.ItemCatalog.gpu);
+					    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddValue(Resources.StringTable.CachedString782(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, true, fenbeTix.fenbeTix.ItemCatalog.gpu);
                     }
 				
 				    // notify the end of the flags change
-				    fenbeTix.fenbeTix.ItemCatalog.grf.A(Resources.StringTable.CachedString787(), fenbeTix.fenbeTix.ItemCatalog.gpe, false, fenbeTix.fenbeTix.ItemCatalog.gpp);
+				    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddObject(Resources.StringTable.CachedString787(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, fenbeTix.fenbeTix.ItemCatalog.gpp);
                 }
 			    else
                 {
@@ -950,7 +950,7 @@ namespace App.Ui
             }
 
             // set the update flag
-            fenbeTix.fenbeTix.ItemCatalog.gpe |= 1;
+            fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
  
             // save the chosen options
             ChangesApplied = true; ApplyOptionOne = ignoreCompareCheckBox.Checked; ApplyOptionTwo = monitorCheckBox.Checked;

@@ -167,17 +167,17 @@ namespace App.Ui {
                                     // catalog flag is ORed with 1 in between, and a successful
                                     // follow-up call also sets the top flag bit of Created on the
                                     // node.
-                                    fenbeTix.ItemCatalog.grf.A(StringTable.XA(), fenbeTix.ItemCatalog.gpe, true, node);
+                                    fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.XA(), fenbeTix.ItemCatalog.ChangeCount, true, node);
                                     ((TreeItem)node.Tag).FullPath = newPath;
                                     fenbeTix.ItemCatalog.a(node, false, false);
-                                    fenbeTix.ItemCatalog.gpe = fenbeTix.ItemCatalog.gpe | 1;
+                                    fenbeTix.ItemCatalog.ChangeCount = fenbeTix.ItemCatalog.ChangeCount | 1;
                                     if (fenbeTix.ItemCatalog.A(node, true, false, false, 0)) {
                                         TreeItem item = (TreeItem)node.Tag;
                                         item.Created = item.Created | 0x4000000000000000L;
                                         fenbeTix.ItemCatalog.a(node, false, false);
                                         fenbeTix.ItemCatalog.r(node);
                                     }
-                                    fenbeTix.ItemCatalog.grf.A(StringTable.XA(), fenbeTix.ItemCatalog.gpe, false, node);
+                                    fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.XA(), fenbeTix.ItemCatalog.ChangeCount, false, node);
                                 }
                             }
                             if (renameItems) {
@@ -186,7 +186,7 @@ namespace App.Ui {
                                 // rewritten.
                                 changed = false;
                                 int counter = 0;
-                                fenbeTix.ItemCatalog.grf.A(StringTable.Xa(), fenbeTix.ItemCatalog.gpe, true, node);
+                                fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Xa(), fenbeTix.ItemCatalog.ChangeCount, true, node);
 
                                 foreach (TreeNode child in ((TreeItem)node.Tag).Context.gvy) {
                                     // Pump the message loop every 10 children so the UI stays
@@ -210,7 +210,7 @@ namespace App.Ui {
                                 }
                                 if (changed) {
                                     fenbeTix.ItemCatalog.a(node, false, false);
-                                    fenbeTix.ItemCatalog.gpe = fenbeTix.ItemCatalog.gpe | 1;
+                                    fenbeTix.ItemCatalog.ChangeCount = fenbeTix.ItemCatalog.ChangeCount | 1;
                                     if (fenbeTix.ItemCatalog.A(node, true, false, false, 0)) {
                                         TreeItem item = (TreeItem)node.Tag;
                                         item.Created = item.Created | 0x4000000000000000L;
@@ -218,7 +218,7 @@ namespace App.Ui {
                                         fenbeTix.ItemCatalog.r(node);
                                     }
                                 }
-                                fenbeTix.ItemCatalog.grf.A(StringTable.Xa(), fenbeTix.ItemCatalog.gpe, false, node);
+                                fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Xa(), fenbeTix.ItemCatalog.ChangeCount, false, node);
                             }
                             // Cancel sets cmq to Escape. Breaking here leaves the inner walk of
                             // the current root only. Later roots are still walked, but with result

@@ -186,7 +186,7 @@ namespace App.Ui
                 Font = fenbeTix.fenbeTix.cou;
             }
             // Flag on the horizontal strip, set once on load before the strip is ever shown.
-            horizontalScrollStrip.A = true;
+            horizontalScrollStrip.NoFocus = true;
             // The scroll bars are re-themed only when this registry setting is on. The handles
             // exist by now because Load runs after the window is created.
             if (fenbeTix.fenbeTix.ExtensionRegistry.erl)
@@ -2162,7 +2162,7 @@ namespace App.Ui
                     {
                         if (sender == attachMenuItem || sender == setMainMenuItem || sender == pasteMenuItem || sender == clearMenuItem)
                         {
-                            helper.grf = new ActionContext(StringTable.YA(), helper.gpe, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, currentNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.YA(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, currentNode);
                             // Attach runs whenever the attach item was enabled when the menu
                             // opened, not only when it was clicked. Set-main, paste and clear on
                             // an unattached tile therefore attach it first.
@@ -2182,52 +2182,52 @@ namespace App.Ui
                             {
                                 fenbeTix.fenbeTix.UiStyle.c(currentNode, tile.guh);
                             }
-                            helper.A(helper.grf.A(helper.gpe, false));
+                            helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == detachMenuItem)
                         {
-                            helper.grf = new ActionContext(StringTable.Ya(), helper.gpe, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, currentNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.Ya(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, currentNode);
                             fenbeTix.fenbeTix.UiStyle.b(currentNode, tile.guh);
-                            helper.A(helper.grf.A(helper.gpe, false));
+                            helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                     }
                     if (parentNode != null)
                     {
                         if (sender == parentSetMainMenuItem)
                         {
-                            helper.grf = new ActionContext(StringTable.YB(), helper.gpe, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.YB(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.D(parentNode, tile.guh);
-                            helper.A(helper.grf.A(helper.gpe, false));
+                            helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == parentDetachMenuItem)
                         {
-                            helper.grf = new ActionContext(StringTable.Yb(), helper.gpe, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.Yb(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.b(parentNode, tile.guh);
-                            helper.A(helper.grf.A(helper.gpe, false));
+                            helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == parentPasteMenuItem)
                         {
-                            helper.grf = new ActionContext(StringTable.YC(), helper.gpe, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.YC(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.C(parentNode, tile.guh);
-                            helper.A(helper.grf.A(helper.gpe, false));
+                            helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == parentClearMenuItem)
                         {
-                            helper.grf = new ActionContext(StringTable.CachedString1004(), helper.gpe, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.CachedString1004(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.c(parentNode, tile.guh);
-                            helper.A(helper.grf.A(helper.gpe, false));
+                            helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == unhideMenuItem)
                         {
-                            helper.grf = new ActionContext(StringTable.Yc(), helper.gpe, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.Yc(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.d(parentNode, tile.guh);
-                            helper.A(helper.grf.A(helper.gpe, false));
+                            helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == hideMenuItem)
                         {
-                            helper.grf = new ActionContext(StringTable.YD(), helper.gpe, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.YD(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.E(parentNode, tile.guh);
-                            helper.A(helper.grf.A(helper.gpe, false));
+                            helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                     }
                     // Runs for every command, even one that matched no branch, and closes every

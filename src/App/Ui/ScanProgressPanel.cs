@@ -226,7 +226,7 @@ namespace App.Ui {
         ((TreeItem)parent.Tag).Total |= 2048L;
         ((TreeItem)parent.Tag).Created |= 4611686018427387904L;
         fenbeTix.fenbeTix.ItemCatalog.a(parent, false, false);
-        fenbeTix.fenbeTix.ItemCatalog.gpe |= 1;
+        fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
       }
       Application.DoEvents();
       if (ShouldContinue(caption) == false) {
@@ -344,7 +344,7 @@ namespace App.Ui {
         return false;
       }
       try {
-        fenbeTix.fenbeTix.ItemCatalog.grf.A(StringTable.ED(), fenbeTix.fenbeTix.ItemCatalog.gpe, true, node);
+        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.ED(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, node);
         if (((TreeItem)node.Tag).Kind == 2) {
           if ((((TreeItem)node.Tag).Created & skipMask) == 0) {
             Dictionary<string, List<ulong>> extensionKeys = fenbeTix.fenbeTix.MapKeysByExtension(entries, keys);
@@ -386,7 +386,7 @@ namespace App.Ui {
               ((TreeItem)node.Tag).Total |= stateFlag;
               ((TreeItem)node.Tag).Created |= 4611686018427387904L;
               fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
-              fenbeTix.fenbeTix.ItemCatalog.gpe |= 1;
+              fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
             }
           }
         } else {
@@ -408,7 +408,7 @@ namespace App.Ui {
             if (((TreeItem)node.Tag).Context.gwa == NodeHelper.gml) {
               fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
             }
-            fenbeTix.fenbeTix.ItemCatalog.gpe |= 1;
+            fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
             fenbeTix.fenbeTix.ItemCatalog.r(node);
           }
           FolderCountLabel.Text = FoldersVisited.ToString();
@@ -445,14 +445,14 @@ namespace App.Ui {
               if (ShouldContinue(caption) == false) {
                 return false;
               }
-              fenbeTix.fenbeTix.ItemCatalog.grf.A(StringTable.Ed(), fenbeTix.fenbeTix.ItemCatalog.gpe, true, item);
+              fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Ed(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, item);
               if (((TreeItem)item.Tag).Kind == 2 && (((TreeItem)item.Tag).Created & skipMask) == 0) {
                 ProgressBar.PerformStep();
                 FilesVisited++;
                 FileCountLabel.Text = FilesVisited.ToString();
                 MatchedCountLabel.Text = ItemsMatched.ToString();
                 CurrentPathLabel.Text = item.Text;
-                new NodeSnapshot(StringTable.Ed(), fenbeTix.fenbeTix.ItemCatalog.gpe, true, false, item);
+                new NodeSnapshot(StringTable.Ed(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, false, item);
                 visible = false;
                 if (filterByExtension == false || (filterByExtension && extensionKeys.ContainsKey(Path.GetExtension(((TreeItem)item.Tag).FullPath).ToLower()))) {
                   if ((((TreeItem)item.Tag).Created & 524288L) != 0) {
@@ -482,12 +482,12 @@ namespace App.Ui {
                   if (((TreeItem)item.Tag).Context.gwa == NodeHelper.gml) {
                     fenbeTix.fenbeTix.ItemCatalog.a(item, false, false);
                   }
-                  fenbeTix.fenbeTix.ItemCatalog.gpe |= 1;
+                  fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
                 }
               }
               // Closes the snapshot opened at the top of this item's iteration, using the same key
               // and item.
-              fenbeTix.fenbeTix.ItemCatalog.grf.A(StringTable.Ed(), fenbeTix.fenbeTix.ItemCatalog.gpe, false, item);
+              fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Ed(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, item);
             }
             if (anyChanged) {
               fenbeTix.fenbeTix.ItemCatalog.r(node);
@@ -623,7 +623,7 @@ namespace App.Ui {
             }
           }
         }
-        fenbeTix.fenbeTix.ItemCatalog.grf.A(StringTable.ED(), fenbeTix.fenbeTix.ItemCatalog.gpe, false, node);
+        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.ED(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, node);
       } catch (Exception ex) {
         DockHelper.ShowMainFormWithText(true, StringTable.EE() + ex.Message);
         DockHelper.ShowMainFormWithText(false, ex.StackTrace);
@@ -633,7 +633,7 @@ namespace App.Ui {
           ((TreeItem)node.Tag).Total |= 2048L;
           ((TreeItem)node.Tag).Created |= 4611686018427387904L;
           fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
-          fenbeTix.fenbeTix.ItemCatalog.gpe |= 1;
+          fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
           fenbeTix.fenbeTix.ItemCatalog.A(node, !force, false, true, mode);
         }
       }

@@ -17,24 +17,24 @@ namespace App.Ui
             // Clearing first means the saved store only ever holds what this pass writes.
             // Conditional keys, such as the pending-name list when SettingFlag114 is off,
             // disappear from the file rather than keeping stale values.
-            this.StringStore.Clear();
+            this.entries.Clear();
             // This is the parent of the data folder, not the data folder itself. Every path passed
             // through ReplaceLimited below is made relative to this same root, so loading must
             // expand the token against the same root.
-            string rootPath = fenbeTix.fenbeTix.GetParentPath(this.appDataPath);
+            string rootPath = fenbeTix.fenbeTix.GetParentPath(this.DataFolder);
             // The version is written first so a reader can see which build wrote the rest of the
             // keys before it interprets them.
             this.AddEntry(StringTable.AppVersionKey(), fenbeTix.fenbeTix.AppVersion.ToString());
             // Booleans are stored as the On/Off text from StringTable, not as "True"/"False". A
             // reader must compare against the same two strings.
-            this.AddEntry(StringTable.SettingFlag01Key(), this.SettingFlag01 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag02Key(), this.SettingFlag02 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag03Key(), this.SettingFlag03 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag04Key(), this.SettingFlag04 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag05Key(), this.SettingFlag05 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag06Key(), this.SettingFlag06 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag07Key(), this.SettingFlag07 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag08Key(), this.SettingFlag08 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag01Key(), this.FeatureFlagOne ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag02Key(), this.FeatureFlagTwo ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag03Key(), this.FeatureFlagThree ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag04Key(), this.FeatureFlagFour ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag05Key(), this.FeatureFlagFive ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag06Key(), this.FeatureFlagSix ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag07Key(), this.FeatureFlagSeven ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag08Key(), this.FeatureFlagEight ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.SettingValue01Key(), this.SettingValue01.ToString());
             this.AddEntry(StringTable.SettingFlag09Key(), this.SettingFlag09 ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.SettingFlag10Key(), this.SettingFlag10 ? StringTable.OnText() : StringTable.OffText());
@@ -58,8 +58,8 @@ namespace App.Ui
             this.AddEntry(StringTable.CompactModeSettingKey(), this.CompactModeSetting ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.ConfirmOnExitSettingKey(), this.ConfirmOnExitSetting ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.ShowStatusBarSettingKey(), this.ShowStatusBarSetting ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag21Key(), this.SettingFlag21 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag22Key(), this.SettingFlag22 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag21Key(), this.ShowHeaderRowOption ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag22Key(), this.ShowFooterRowOption ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.TrayIconSettingKey(), this.TrayIconSetting ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.SettingFlag23Key(), this.SettingFlag23 ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.StartMinimizedSettingKey(), this.StartMinimizedSetting ? StringTable.OnText() : StringTable.OffText());
@@ -72,18 +72,18 @@ namespace App.Ui
             this.AddEntry(StringTable.SettingValue02Key(), this.SettingValue02.ToString());
             // The enum is stored as its underlying int, so renumbering the enum members changes
             // the meaning of saved values.
-            this.AddEntry(StringTable.SortDirectionKey(), ((int)this.sortDirection).ToString());
+            this.AddEntry(StringTable.SortDirectionKey(), ((int)this.SortDirection).ToString());
             this.AddEntry(StringTable.OpacityPercentKey(), this.OpacityPercent.ToString());
             this.AddEntry(StringTable.LastPageIndexKey(), this.LastPageIndex.ToString());
             this.AddEntry(StringTable.CheckUpdatesSettingKey(), this.CheckUpdatesSetting ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag25Key(), this.SettingFlag25 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag25Key(), this.ShowColumnLinesOption ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.LogEventsSettingKey(), this.LogEventsSetting ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag26Key(), this.SettingFlag26 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag27Key(), this.SettingFlag27 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag26Key(), this.ShowFolderIconsOption ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag27Key(), this.ShowDetailsOption ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.HighlightRowsSettingKey(), this.HighlightRowsSetting ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag28Key(), this.SettingFlag28 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag29Key(), this.SettingFlag29 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag30Key(), this.SettingFlag30 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag28Key(), this.UseNativeDialogsOption ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag29Key(), this.UseFlatStyleOption ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag30Key(), this.ShowStatusLineOption ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.ShowGridLinesSettingKey(), this.ShowGridLinesSetting ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.AnimateTransitionsSettingKey(), this.AnimateTransitionsSetting ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.ShowPreviewSettingKey(), this.ShowPreviewSetting ? StringTable.OnText() : StringTable.OffText());
@@ -114,7 +114,7 @@ namespace App.Ui
             // equal, UseBoldLabelsSetting has the same value. The stored value therefore follows
             // replaceOnDrop alone.
             this.AddEntry(StringTable.ReplaceOnDropKey(), ((this.UseBoldLabelsSetting == this.replaceOnDrop) ? this.UseBoldLabelsSetting : this.replaceOnDrop) ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SettingFlag35Key(), this.SettingFlag35 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SettingFlag35Key(), this.UseAltIconsOption ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.SettingValue03Key(), this.SettingValue03.ToString());
             this.AddEntry(StringTable.SettingValue04Key(), this.SettingValue04.ToString());
             this.AddEntry(StringTable.UseItalicLabelsSettingKey(), this.UseItalicLabelsSetting ? StringTable.OnText() : StringTable.OffText());
@@ -191,38 +191,38 @@ namespace App.Ui
             this.AddEntry(StringTable.SettingValue26Key(), this.SettingValue26.ToString());
             this.AddEntry(StringTable.SettingValue27Key(), this.SettingValue27.ToString());
             this.AddEntry(StringTable.ShowSplashSettingKey(), this.ShowSplashSetting ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeValue1Key(), this.colorScheme.Value1.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue2Key(), this.colorScheme.Value2.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue3Key(), this.colorScheme.Value3.ToString());
-            this.AddEntry(StringTable.ColorSchemeFlag1Key(), this.colorScheme.Flag1 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeValue4Key(), this.colorScheme.Value4.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue5Key(), this.colorScheme.Value5.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue6Key(), this.colorScheme.Value6.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue7Key(), this.colorScheme.Value7.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue8Key(), this.colorScheme.Value8.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue9Key(), this.colorScheme.Value9.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue10Key(), this.colorScheme.Value10.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue11Key(), this.colorScheme.Value11.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue12Key(), this.colorScheme.Value12.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue13Key(), this.colorScheme.Value13.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue1Key(), this.DefaultViewSettings.Layout.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue2Key(), this.DefaultViewSettings.Padding.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue3Key(), this.DefaultViewSettings.Gap.ToString());
+            this.AddEntry(StringTable.ColorSchemeFlag1Key(), this.DefaultViewSettings.Compact ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeValue4Key(), this.DefaultViewSettings.Margin.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue5Key(), this.DefaultViewSettings.Scale.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue6Key(), this.DefaultViewSettings.Quality.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue7Key(), this.DefaultViewSettings.Limit.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue8Key(), this.DefaultViewSettings.Brightness.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue9Key(), this.DefaultViewSettings.Contrast.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue10Key(), this.DefaultViewSettings.Saturation.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue11Key(), this.DefaultViewSettings.Tint.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue12Key(), this.DefaultViewSettings.Sharpness.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue13Key(), this.DefaultViewSettings.Warmth.ToString());
             // Value15 is written before Value14. Key names identify entries, so this order only
             // affects the layout of the written file.
-            this.AddEntry(StringTable.ColorSchemeValue15Key(), this.colorScheme.Value15.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue14Key(), this.colorScheme.Value14.ToString());
-            this.AddEntry(StringTable.ColorSchemeValue16Key(), this.colorScheme.Value16.ToString());
-            this.AddEntry(StringTable.ColorSchemeFlag2Key(), this.colorScheme.Flag2 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeFlag3Key(), this.colorScheme.Flag3 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeFlag4Key(), this.colorScheme.Flag4 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeFlag5Key(), this.colorScheme.Flag5 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeFlag6Key(), this.colorScheme.Flag6 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeFlag7Key(), this.colorScheme.Flag7 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeFlag8Key(), this.colorScheme.Flag8 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeFlag9Key(), this.colorScheme.Flag9 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeValue15Key(), this.DefaultViewSettings.Exposure.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue14Key(), this.DefaultViewSettings.Vibrance.ToString());
+            this.AddEntry(StringTable.ColorSchemeValue16Key(), this.DefaultViewSettings.Clarity.ToString());
+            this.AddEntry(StringTable.ColorSchemeFlag2Key(), this.DefaultViewSettings.ShowIcons ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeFlag3Key(), this.DefaultViewSettings.ShowLabels ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeFlag4Key(), this.DefaultViewSettings.ShowSizes ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeFlag5Key(), this.DefaultViewSettings.ShowDates ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeFlag6Key(), this.DefaultViewSettings.ShowHidden ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeFlag7Key(), this.DefaultViewSettings.ShowThumbs ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeFlag8Key(), this.DefaultViewSettings.ShowFolders ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeFlag9Key(), this.DefaultViewSettings.ShowExtensions ? StringTable.OnText() : StringTable.OffText());
             // Flag11 is written before Flag10. As with Value15 above, entries are looked up by
             // key, not by position.
-            this.AddEntry(StringTable.ColorSchemeFlag11Key(), this.colorScheme.Flag11 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeFlag10Key(), this.colorScheme.Flag10 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ColorSchemeFlag12Key(), this.colorScheme.Flag12 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeFlag11Key(), this.DefaultViewSettings.ShowStatus ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeFlag10Key(), this.DefaultViewSettings.ShowPreviews ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ColorSchemeFlag12Key(), this.DefaultViewSettings.ShowToolbar ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.SettingValue28Key(), this.SettingValue28.ToString());
             this.AddEntry(StringTable.SettingValue29Key(), this.SettingValue29.ToString());
             this.AddEntry(StringTable.SettingValue30Key(), this.SettingValue30.ToString());
@@ -520,48 +520,48 @@ namespace App.Ui
             this.AddEntry(StringTable.RootEntryKey(), this.rootEntry.Data.Value);
             this.AddEntry(StringTable.SelectedCapacityKey(), this.SelectedCapacity.ToString());
             this.AddEntry(StringTable.ListCountCurrentKey(), this.ListCountCurrent.ToString());
-            this.AddEntry(StringTable.SchemeNumber1Key(), this.SchemeData.Number1.ToString());
-            this.AddEntry(StringTable.SchemeText1Key(), this.SchemeData.Text1);
-            this.AddEntry(StringTable.SchemeText2Key(), this.SchemeData.Text2);
-            this.AddEntry(StringTable.SchemeFlag1Key(), this.SchemeData.Flag1 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SchemeText3Key(), this.SchemeData.Text3);
-            this.AddEntry(StringTable.SchemeText4Key(), this.SchemeData.Text4);
-            this.AddEntry(StringTable.SchemeFlag2Key(), this.SchemeData.Flag2 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SchemeFlag3Key(), this.SchemeData.Flag3 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SchemeFlag4Key(), this.SchemeData.Flag4 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SchemeText5Key(), this.SchemeData.Text5);
-            this.AddEntry(StringTable.SchemeFlag5Key(), this.SchemeData.Flag5 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SchemeFlag6Key(), this.SchemeData.Flag6 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeNumber1Key(), this.DefaultScale.Kind.ToString());
+            this.AddEntry(StringTable.SchemeText1Key(), this.DefaultScale.Level2Mark);
+            this.AddEntry(StringTable.SchemeText2Key(), this.DefaultScale.Value2);
+            this.AddEntry(StringTable.SchemeFlag1Key(), this.DefaultScale.Level2SingleStep ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeText3Key(), this.DefaultScale.Level2Break);
+            this.AddEntry(StringTable.SchemeText4Key(), this.DefaultScale.Level3Symbol);
+            this.AddEntry(StringTable.SchemeFlag2Key(), this.DefaultScale.Level3SingleStep ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeFlag3Key(), this.DefaultScale.Level3Prefix ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeFlag4Key(), this.DefaultScale.Level3Halves ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeText5Key(), this.DefaultScale.Level4Symbol);
+            this.AddEntry(StringTable.SchemeFlag5Key(), this.DefaultScale.Level4SingleStep ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeFlag6Key(), this.DefaultScale.Level4Prefix ? StringTable.OnText() : StringTable.OffText());
             // Exactly 10 entries are written from each of Texts1 and Texts2, with unpadded
             // suffixes from 0 to 9. Both arrays must hold at least 10 elements.
             for (int l = 0; l < 10; l++)
             {
-                this.AddEntry(StringTable.SchemeTexts1Key() + l.ToString(), this.SchemeData.Texts1[l]);
+                this.AddEntry(StringTable.SchemeTexts1Key() + l.ToString(), this.DefaultScale.Level4Labels[l]);
             }
-            this.AddEntry(StringTable.SchemeText6Key(), this.SchemeData.Text6);
-            this.AddEntry(StringTable.SchemeFlag7Key(), this.SchemeData.Flag7 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SchemeFlag8Key(), this.SchemeData.Flag8 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SchemeFlag9Key(), this.SchemeData.Flag9 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SchemeText7Key(), this.SchemeData.Text7);
-            this.AddEntry(StringTable.SchemeText8Key(), this.SchemeData.Text8);
-            this.AddEntry(StringTable.SchemeFlag10Key(), this.SchemeData.Flag10 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SchemeFlag11Key(), this.SchemeData.Flag11 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.SchemeFlag12Key(), this.SchemeData.Flag12 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeText6Key(), this.DefaultScale.Level5Symbol);
+            this.AddEntry(StringTable.SchemeFlag7Key(), this.DefaultScale.Level5SingleStep ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeFlag8Key(), this.DefaultScale.Level5Prefix ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeFlag9Key(), this.DefaultScale.Level5Halves ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeText7Key(), this.DefaultScale.Level5HalfMark);
+            this.AddEntry(StringTable.SchemeText8Key(), this.DefaultScale.Level1Symbol);
+            this.AddEntry(StringTable.SchemeFlag10Key(), this.DefaultScale.Value19 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeFlag11Key(), this.DefaultScale.Value20 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.SchemeFlag12Key(), this.DefaultScale.Level0SingleStep ? StringTable.OnText() : StringTable.OffText());
             for (int m = 0; m < 10; m++)
             {
-                this.AddEntry(StringTable.SchemeTexts2Key() + m.ToString(), this.SchemeData.Texts2[m]);
+                this.AddEntry(StringTable.SchemeTexts2Key() + m.ToString(), this.DefaultScale.Level0Labels[m]);
             }
             this.AddEntry(StringTable.SelectedPathKey(), this.SelectedPath);
-            this.AddEntry(StringTable.ExtraFlag1Key(), this.ExtraData.Flag1 ? StringTable.OnText() : StringTable.OffText());
-            this.AddEntry(StringTable.ExtraNumber1Key(), this.ExtraData.Number1.ToString());
-            this.AddEntry(StringTable.ExtraNumber2Key(), this.ExtraData.Number2.ToString());
-            this.AddEntry(StringTable.ExtraText1Key(), this.ExtraData.Text1);
-            this.AddEntry(StringTable.ExtraText2Key(), this.ExtraData.Text2);
-            this.AddEntry(StringTable.ExtraText3Key(), this.ExtraData.Text3);
-            this.AddEntry(StringTable.ExtraText4Key(), this.ExtraData.Text4);
-            this.AddEntry(StringTable.ExtraText5Key(), this.ExtraData.Text5);
-            this.AddEntry(StringTable.ExtraText6Key(), this.ExtraData.Text6);
-            this.AddEntry(StringTable.ExtraText7Key(), this.ExtraData.Text7);
+            this.AddEntry(StringTable.ExtraFlag1Key(), this.DefaultSettings.ScanEnabled ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(StringTable.ExtraNumber1Key(), this.DefaultSettings.Priority.ToString());
+            this.AddEntry(StringTable.ExtraNumber2Key(), this.DefaultSettings.Mode.ToString());
+            this.AddEntry(StringTable.ExtraText1Key(), this.DefaultSettings.BaseDirectory);
+            this.AddEntry(StringTable.ExtraText2Key(), this.DefaultSettings.PrimaryEntries);
+            this.AddEntry(StringTable.ExtraText3Key(), this.DefaultSettings.SecondaryEntries);
+            this.AddEntry(StringTable.ExtraText4Key(), this.DefaultSettings.TertiaryEntries);
+            this.AddEntry(StringTable.ExtraText5Key(), this.DefaultSettings.QuaternaryEntries);
+            this.AddEntry(StringTable.ExtraText6Key(), this.DefaultSettings.QuinaryEntries);
+            this.AddEntry(StringTable.ExtraText7Key(), this.DefaultSettings.SenaryEntries);
             this.AddEntry(StringTable.SettingFlag110Key(), this.SettingFlag110 ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(StringTable.SettingFlag111Key(), this.SettingFlag111 ? StringTable.OnText() : StringTable.OffText());
             // The count is saved before the items so a loader knows how many indexed keys to read.
@@ -593,15 +593,15 @@ namespace App.Ui
             this.AddEntry(StringTable.CheckedNameCountKey(), this.CheckedNames.Count.ToString());
             for (int i = 0; i < this.CheckedNames.Count; i++)
             {
-                this.AddEntry(StringTable.CheckedNameKey() + i.ToString().PadLeft(3, '0'), ItemSettings[this.CheckedNames[i]].Value);
-                this.AddEntry(StringTable.CheckedEnabledKey() + i.ToString().PadLeft(3, '0'), ItemSettings[this.CheckedNames[i]].Enabled ? StringTable.OnText() : StringTable.OffText());
+                this.AddEntry(StringTable.CheckedNameKey() + i.ToString().PadLeft(3, '0'), ItemSettings[this.CheckedNames[i]].DisplayName);
+                this.AddEntry(StringTable.CheckedEnabledKey() + i.ToString().PadLeft(3, '0'), ItemSettings[this.CheckedNames[i]].IsEnabled ? StringTable.OnText() : StringTable.OffText());
             }
             this.AddEntry(StringTable.ShowSidebarSettingKey(), this.ShowSidebarSetting ? StringTable.OnText() : StringTable.OffText());
             // The count for this list was already saved earlier under ListCountCurrentKey.
             // listValues must hold at least ListCountCurrent elements.
             for (int i = 0; i < this.ListCountCurrent; i++)
             {
-                this.AddEntry(StringTable.ListValueKey() + i.ToString(), this.listValues[i].ToString());
+                this.AddEntry(StringTable.ListValueKey() + i.ToString(), this.SelectedNames[i].ToString());
             }
             this.AddEntry(StringTable.SettingFlag112Key(), this.SettingFlag112 ? StringTable.OnText() : StringTable.OffText());
             // The stored count is the full key count, but the loop below writes at most 100 pairs.
@@ -633,9 +633,9 @@ namespace App.Ui
                     this.AddEntry(StringTable.SelectedItemPathKey() + entryIndex.ToString().PadLeft(6, '0'), entry.Path);
                     this.AddEntry(StringTable.SelectedItemExpandedKey() + entryIndex.ToString().PadLeft(6, '0'), entry.IsExpanded ? StringTable.OnText() : StringTable.OffText());
                     this.AddEntry(StringTable.SelectedItemStampKey() + entryIndex.ToString().PadLeft(6, '0'), entry.Stamp.ToString());
-                    this.AddEntry(StringTable.SelectedItemTagNumberKey() + entryIndex.ToString().PadLeft(6, '0'), entry.Tag.Number.ToString());
-                    this.AddEntry(StringTable.SelectedItemTagFlagKey() + entryIndex.ToString().PadLeft(6, '0'), entry.Tag.Flag ? StringTable.OnText() : StringTable.OffText());
-                    this.AddEntry(StringTable.SelectedItemTagTextKey() + entryIndex.ToString().PadLeft(6, '0'), entry.Tag.Text);
+                    this.AddEntry(StringTable.SelectedItemTagNumberKey() + entryIndex.ToString().PadLeft(6, '0'), entry.Tag.Id.ToString());
+                    this.AddEntry(StringTable.SelectedItemTagFlagKey() + entryIndex.ToString().PadLeft(6, '0'), entry.Tag.IsChecked ? StringTable.OnText() : StringTable.OffText());
+                    this.AddEntry(StringTable.SelectedItemTagTextKey() + entryIndex.ToString().PadLeft(6, '0'), entry.Tag.Path);
                     entryIndex++;
                 }
             }
@@ -655,17 +655,17 @@ namespace App.Ui
             this.AddEntry(StringTable.SourceItemCountKey(), this.SourceItems.Count.ToString());
             for (int i = 0; i < this.SourceItems.Count; i++)
             {
-                this.AddEntry(StringTable.SourceItemKindKey() + i.ToString().PadLeft(2, '0'), this.SourceItems[i].Kind.ToString());
+                this.AddEntry(StringTable.SourceItemKindKey() + i.ToString().PadLeft(2, '0'), this.SourceItems[i].Id.ToString());
                 this.AddEntry(StringTable.SourceItemNameKey() + i.ToString().PadLeft(2, '0'), this.SourceItems[i].Name);
-                this.AddEntry(StringTable.SourceItemEnabledKey() + i.ToString().PadLeft(2, '0'), this.SourceItems[i].Enabled ? StringTable.OnText() : StringTable.OffText());
+                this.AddEntry(StringTable.SourceItemEnabledKey() + i.ToString().PadLeft(2, '0'), this.SourceItems[i].IsHidden ? StringTable.OnText() : StringTable.OffText());
                 this.AddEntry(StringTable.SourceItemPathKey() + i.ToString().PadLeft(2, '0'), fenbeTix.fenbeTix.ReplaceLimited(this.SourceItems[i].Path, rootPath, StringTable.AppPathToken(), 1, true));
             }
             this.AddEntry(StringTable.TargetItemCountKey(), this.TargetItems.Count.ToString());
             for (int i = 0; i < this.TargetItems.Count; i++)
             {
-                this.AddEntry(StringTable.TargetItemKindKey() + i.ToString().PadLeft(2, '0'), this.TargetItems[i].Kind.ToString());
+                this.AddEntry(StringTable.TargetItemKindKey() + i.ToString().PadLeft(2, '0'), this.TargetItems[i].Id.ToString());
                 this.AddEntry(StringTable.TargetItemNameKey() + i.ToString().PadLeft(2, '0'), this.TargetItems[i].Name);
-                this.AddEntry(StringTable.TargetItemEnabledKey() + i.ToString().PadLeft(2, '0'), this.TargetItems[i].Enabled ? StringTable.OnText() : StringTable.OffText());
+                this.AddEntry(StringTable.TargetItemEnabledKey() + i.ToString().PadLeft(2, '0'), this.TargetItems[i].IsHidden ? StringTable.OnText() : StringTable.OffText());
                 this.AddEntry(StringTable.TargetItemPathKey() + i.ToString().PadLeft(2, '0'), fenbeTix.fenbeTix.ReplaceLimited(this.TargetItems[i].Path, rootPath, StringTable.AppPathToken(), 1, true));
             }
             this.AddEntry(StringTable.SettingValue77Key(), this.SettingValue77.ToString());
