@@ -67,11 +67,11 @@ namespace Explorer {
                 if (currentItem?.Tag != null) {
                     System.Windows.Forms.ListViewItem listViewItem = currentItem.ListView?.Tag as System.Windows.Forms.ListViewItem;
                     if (listViewItem != null) {
-                        parentButton.Text = ((System.Windows.Forms.TreeNode)listViewItem.Tag).Text;
+                        overlayButton3.Text = ((System.Windows.Forms.TreeNode)listViewItem.Tag).Text;
                     } else {
                         System.Windows.Forms.TreeNode treeNode2 = currentItem.ListView?.Tag as System.Windows.Forms.TreeNode;
                         if (treeNode2 != null) {
-                            parentButton.Text = ((browseMode == 0) ? treeNode2.Text : StringTable.SearchResultsText());
+                            overlayButton3.Text = ((browseMode == 0) ? treeNode2.Text : StringTable.SearchResultsText());
                         } else {
                             NodeListForm treeListView = currentItem.ListView?.Tag as NodeListForm;
                             if (treeListView != null) {
@@ -79,22 +79,22 @@ namespace Explorer {
                                 // only if the list's second host still shows this node. That
                                 // form's root node then replaces the primary caption further down.
                                 if (treeListView.Mode == 6) {
-                                    primaryButton.Enabled = (treeListView.ParentHost2?.FindItemForNode(currentNode) != null);
+                                    overlayButton1.Enabled = (treeListView.ParentHost2?.FindItemForNode(currentNode) != null);
                                     treeNode = treeListView.RootNode;
                                 } else {
-                                    primaryButton.Enabled = (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem.Tag) || NodeHelper.GetFolderNode((System.Windows.Forms.TreeNode)currentItem.Tag) != null);
+                                    overlayButton1.Enabled = (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem.Tag) || NodeHelper.GetFolderNode((System.Windows.Forms.TreeNode)currentItem.Tag) != null);
                                 }
-                                parentButton.Text = ((DockForm)treeListView).TabText;
+                                overlayButton3.Text = ((DockForm)treeListView).TabText;
                             } else {
                                 System.Windows.Forms.TreeNode treeNode3 = NodeHelper.GetFolderNode((System.Windows.Forms.TreeNode)currentItem.Tag);
                                 if (treeNode3 != null) {
-                                    parentButton.Text = treeNode3.Text;
+                                    overlayButton3.Text = treeNode3.Text;
                                 } else {
                                     // When no parent folder can be found, this is logged and the
                                     // parent caption is left empty rather than showing a stale
                                     // name.
                                     fenbeTix.fenbeTix.LogMessage(0, true, StringTable.NoParentMessage());
-                                    parentButton.Text = StringTable.GetString0();
+                                    overlayButton3.Text = StringTable.GetString0();
                                 }
                             }
                         }
@@ -102,57 +102,57 @@ namespace Explorer {
                 }
                 // Each button shares its Tag with its menu item and target, so the TagRefresher
                 // checks below can read either one.
-                primaryButton.Tag = (primaryMenuItem.Tag = primaryTarget.Tag);
-                secondaryButton.Tag = (secondaryMenuItem.Tag = secondaryTarget.Tag);
-                openFolderToggle.Visible = (parentToggle.Visible = (parentMenuItem.Visible = (openFolderMenuItem.Visible = true)));
+                overlayButton1.Tag = (contextItem20.Tag = infoLabel1.Tag);
+                overlayButton2.Tag = (contextItem21.Tag = infoLabel2.Tag);
+                toolbarItem25.Visible = (toolbarItem36.Visible = (contextItem23.Visible = (contextItem28.Visible = true)));
                 // The page toggle is shown only when paging is active outside folder browse mode.
                 // A non-short-circuit & is used on two bools, so both operands are always
                 // evaluated.
-                pageMenuItem.Visible = (pageToggle.Visible = (browseMode != 0 & pageMode));
-                TagRefresher primaryRefresher = primaryMenuItem.Tag as TagRefresher;
-                TagRefresher secondaryRefresher = secondaryMenuItem.Tag as TagRefresher;
+                subMenuItem2.Visible = (toolbarItem18.Visible = (browseMode != 0 & pageMode));
+                TagRefresher primaryRefresher = contextItem20.Tag as TagRefresher;
+                TagRefresher secondaryRefresher = contextItem21.Tag as TagRefresher;
                 // The address box is shown only for a node that is not already paged, when pages,
                 // the node's own items or either refresher's target have content, and never in
                 // page mode or view style 2.
-                addressBox.Visible = (pagedNode != node && (pageNodes.Count != 0 && browseMode != 0 || ((TreeItem)node.Tag).Context.Items.Count != 0 || (primaryRefresher != null && primaryRefresher.Nodes[1] != null && ((TreeItem)primaryRefresher.Nodes[1].Tag)?.Context.Items.Count != 0) || (secondaryRefresher != null && secondaryRefresher.Nodes[1] != null && ((TreeItem)secondaryRefresher.Nodes[1]?.Tag)?.Context.Items.Count != 0)) && !pageMode && viewStyle != 2);
+                toolbarItem34.Visible = (pagedNode != node && (pageNodes.Count != 0 && browseMode != 0 || ((TreeItem)node.Tag).Context.Items.Count != 0 || (primaryRefresher != null && primaryRefresher.Nodes[1] != null && ((TreeItem)primaryRefresher.Nodes[1].Tag)?.Context.Items.Count != 0) || (secondaryRefresher != null && secondaryRefresher.Nodes[1] != null && ((TreeItem)secondaryRefresher.Nodes[1]?.Tag)?.Context.Items.Count != 0)) && !pageMode && viewStyle != 2);
                 // In folder browse mode with a folder node, the primary button opens the folder
                 // and the parent button goes up a level. Every other case uses the back/forward or
                 // paging layout in the else branch.
                 if (browseMode == 0 && NodeHelper.IsFolder(node)) {
-                    primaryButton.Image = IconResources.FolderImage();
+                    overlayButton1.Image = IconResources.FolderImage();
                     // The primary button is enabled only when the current item is a folder whose
                     // kind is not 2 and the node being shown is that item.
-                    primaryButton.Enabled = (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem?.Tag) && ((TreeItem)((System.Windows.Forms.TreeNode)currentItem?.Tag).Tag).Kind != 2 && currentNode == currentItem?.Tag);
-                    parentButton.Image = IconResources.UpImage();
+                    overlayButton1.Enabled = (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem?.Tag) && ((TreeItem)((System.Windows.Forms.TreeNode)currentItem?.Tag).Tag).Kind != 2 && currentNode == currentItem?.Tag);
+                    overlayButton3.Image = IconResources.UpImage();
                     System.Windows.Forms.ListViewItem ownerItem = currentItem?.ListView?.Tag as System.Windows.Forms.ListViewItem;
                     // When the node is the item itself, going up means the folder node's parent.
                     // Otherwise it means the folder node itself. Inside a node list form, going up
                     // is allowed only through an owner list item that differs from the current
                     // item and is not itself inside a node list form.
-                    parentButton.Enabled = (parentToggle.Enabled = (parentMenuItem.Enabled = (((node == currentItem?.Tag) ? NodeHelper.GetFolderNode(node)?.Parent : NodeHelper.GetFolderNode(node)) != null && (!(currentItem?.ListView?.Tag is NodeListForm) || (ownerItem != null && ownerItem != currentItem && !(ownerItem.ListView?.Tag is NodeListForm))))));
-                    secondaryButton.Text = StringTable.GetString0();
+                    overlayButton3.Enabled = (toolbarItem36.Enabled = (contextItem23.Enabled = (((node == currentItem?.Tag) ? NodeHelper.GetFolderNode(node)?.Parent : NodeHelper.GetFolderNode(node)) != null && (!(currentItem?.ListView?.Tag is NodeListForm) || (ownerItem != null && ownerItem != currentItem && !(ownerItem.ListView?.Tag is NodeListForm))))));
+                    overlayButton2.Text = StringTable.GetString0();
                     // With no item tag there is nothing to open, so the node's own text is used as
                     // the parent caption.
                     if (currentItem?.Tag == null) {
-                        primaryButton.Enabled = false;
-                        parentButton.Text = currentNode.Text;
+                        overlayButton1.Enabled = false;
+                        overlayButton3.Text = currentNode.Text;
                     }
-                    openFolderMenuItem.Enabled = (openFolderToggle.Enabled = primaryButton.Enabled);
-                    primaryButton.Text = ((treeNode != null) ? treeNode.Text : (primaryButton.Enabled && currentItem != null) ? (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem.Tag) ? ((System.Windows.Forms.TreeNode)currentItem.Tag).Text : NodeHelper.GetFolderNode((System.Windows.Forms.TreeNode)currentItem.Tag)?.Text) : StringTable.GetString0());
-                    pageMenuItem.Enabled = (pageToggle.Enabled = false);
-                    addressMenuItem.Enabled = (addressBox.Enabled = addressBox.Visible);
+                    contextItem28.Enabled = (toolbarItem25.Enabled = overlayButton1.Enabled);
+                    overlayButton1.Text = ((treeNode != null) ? treeNode.Text : (overlayButton1.Enabled && currentItem != null) ? (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem.Tag) ? ((System.Windows.Forms.TreeNode)currentItem.Tag).Text : NodeHelper.GetFolderNode((System.Windows.Forms.TreeNode)currentItem.Tag)?.Text) : StringTable.GetString0());
+                    subMenuItem2.Enabled = (toolbarItem18.Enabled = false);
+                    contextItem22.Enabled = (toolbarItem34.Enabled = toolbarItem34.Visible);
                 } else {
                     if (browseMode == 0) {
                         // In folder browse mode the node's items are copied into folderNodes. The
                         // pageNodes != folderNodes tests below compare references, not contents.
                         folderNodes = ((TreeItem)node.Tag).Context.CopyItems();
                     }
-                    primaryButton.Image = (secondaryButton.Image = (pageMode ? IconResources.PageImage() : IconResources.NextImage()));
-                    parentButton.Image = IconResources.UpImage();
-                    openFolderToggle.Enabled = NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem?.Tag);
+                    overlayButton1.Image = (overlayButton2.Image = (pageMode ? IconResources.PageImage() : IconResources.NextImage()));
+                    overlayButton3.Image = IconResources.UpImage();
+                    toolbarItem25.Enabled = NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem?.Tag);
                     bool primaryEnabled;
                     if (browseMode == 0) {
-                        TagRefresher refresher = primaryTarget.Tag as TagRefresher;
+                        TagRefresher refresher = infoLabel1.Tag as TagRefresher;
                         if (refresher != null) {
                             // When pageNodes is the same list as folderNodes, the button is always
                             // enabled. Otherwise it needs a refresher target with a null tag or a
@@ -177,13 +177,13 @@ namespace Explorer {
                     } else {
                         primaryEnabled = true;
                     }
-                    primaryMenuItem.Enabled = primaryEnabled;
-                    primaryButton.Enabled = primaryEnabled;
+                    contextItem20.Enabled = primaryEnabled;
+                    overlayButton1.Enabled = primaryEnabled;
                     bool secondaryEnabled;
                     // Page mode has no forward target, so the secondary button is always disabled
                     // there.
                     if (!pageMode) {
-                        TagRefresher refresher = secondaryTarget.Tag as TagRefresher;
+                        TagRefresher refresher = infoLabel2.Tag as TagRefresher;
                         if (refresher != null) {
                             if (pageNodes != folderNodes) {
                                 if (refresher.Nodes[1] != null) {
@@ -205,18 +205,18 @@ namespace Explorer {
                     } else {
                         secondaryEnabled = false;
                     }
-                    secondaryMenuItem.Enabled = secondaryEnabled;
-                    secondaryButton.Enabled = secondaryEnabled;
-                    addressMenuItem.Enabled = (addressBox.Enabled = true);
-                    parentButton.Enabled = (parentToggle.Enabled = (parentMenuItem.Enabled = (currentItem != null && (browseMode != 0 || !(currentItem?.ListView?.Tag is NodeListForm)))));
-                    pageMenuItem.Enabled = (pageToggle.Enabled = (browseMode != 0 | pageMode));
+                    contextItem21.Enabled = secondaryEnabled;
+                    overlayButton2.Enabled = secondaryEnabled;
+                    contextItem22.Enabled = (toolbarItem34.Enabled = true);
+                    overlayButton3.Enabled = (toolbarItem36.Enabled = (contextItem23.Enabled = (currentItem != null && (browseMode != 0 || !(currentItem?.ListView?.Tag is NodeListForm)))));
+                    subMenuItem2.Enabled = (toolbarItem18.Enabled = (browseMode != 0 | pageMode));
                     if (pageMode) {
-                        primaryButton.Text = StringTable.PageModeText();
-                        secondaryButton.Text = StringTable.GetString0();
+                        overlayButton1.Text = StringTable.PageModeText();
+                        overlayButton2.Text = StringTable.GetString0();
                     } else {
-                        TagRefresher refresher = secondaryTarget.Tag as TagRefresher;
+                        TagRefresher refresher = infoLabel2.Tag as TagRefresher;
                         if (refresher != null) {
-                            primaryButton.Text = StringTable.ReturnText();
+                            overlayButton1.Text = StringTable.ReturnText();
                             bool forwardEnabled;
                             // The same enable rule as above is applied again to decide whether the
                             // forward caption is worth showing.
@@ -234,13 +234,13 @@ namespace Explorer {
                             } else {
                                 forwardEnabled = true;
                             }
-                            secondaryButton.Enabled = forwardEnabled;
+                            overlayButton2.Enabled = forwardEnabled;
                             // The forward caption is shown if either direction is usable.
                             // Otherwise the caption is blanked.
-                            secondaryButton.Text = ((forwardEnabled || primaryButton.Enabled) ? StringTable.ForwardText() : StringTable.GetString0());
+                            overlayButton2.Text = ((forwardEnabled || overlayButton1.Enabled) ? StringTable.ForwardText() : StringTable.GetString0());
                         } else {
-                            secondaryButton.Text = StringTable.GetString0();
-                            primaryButton.Text = StringTable.BackText();
+                            overlayButton2.Text = StringTable.GetString0();
+                            overlayButton1.Text = StringTable.BackText();
                         }
                     }
                 }
@@ -248,75 +248,74 @@ namespace Explorer {
                 // flag is the next step using the group and parent filters (unless filters are
                 // paused or a search is active). flag2 is the same lookup without those filters.
                 // In browse mode both just check that more pages remain past pageIndex.
-                bool flag = ((browseMode != 0) ? (pageLimit < pageNodes.Count && pageNodes.Count != pageIndex + 1) : (fenbeTix.fenbeTix.FindNeighborItem(null, currentItem, StringTable.GetString0(), viewStyle, sortColumn, sortDescending, groupFilterEnabled && !filterPaused && !searchActive, parentFilterEnabled && !filterPaused && !searchActive, 1, node != currentItem?.Tag, false, false, false, false, pageNodes, -1, out text, out _, out _) != null));
-                bool flag2 = ((browseMode != 0) ? (pageLimit < pageNodes.Count && pageNodes.Count != pageIndex + 1) : (fenbeTix.fenbeTix.FindNeighborItem(null, currentItem, StringTable.GetString0(), viewStyle, sortColumn, sortDescending, false, false, 1, node != currentItem?.Tag, false, false, false, false, pageNodes, -1, out text, out _, out _) != null));
+                bool flag = ((browseMode != 0) ? (pageLimit < pageNodes.Count && pageNodes.Count != pageIndex + 1) : (fenbeTix.fenbeTix.FindNeighborItem(null, currentItem, StringTable.GetString0(), viewStyle, FilterFlags, FilterRecursive, groupFilterEnabled && !filterPaused && !searchActive, parentFilterEnabled && !filterPaused && !searchActive, 1, node != currentItem?.Tag, false, false, false, false, pageNodes, -1, out text, out _, out _) != null));
+                bool flag2 = ((browseMode != 0) ? (pageLimit < pageNodes.Count && pageNodes.Count != pageIndex + 1) : (fenbeTix.fenbeTix.FindNeighborItem(null, currentItem, StringTable.GetString0(), viewStyle, FilterFlags, FilterRecursive, false, false, 1, node != currentItem?.Tag, false, false, false, false, pageNodes, -1, out text, out _, out _) != null));
                 // flag3 is the backward step: in browse mode the page index is above 0; otherwise
                 // the node is the item itself and the slider is not at its minimum.
-                bool flag3 = (browseMode != 0) ? (pageIndex != 0) : (node == currentItem?.Tag && pageSlider.Minimum != pageSlider.Value);
+                bool flag3 = (browseMode != 0) ? (pageIndex != 0) : (node == currentItem?.Tag && scrubBar.Minimum != scrubBar.Value);
                 // When the order is reversed, by the override if one is set and otherwise by the
                 // default, next and previous swap their sources, and so do the first and last
                 // toggles. The first and last buttons always take the unswapped flags.
-                bool nextEnabled = (directionOverridden ? overrideReversed : reverseOrder) ? flag3 : flag;
-                nextButton.Enabled = (nextToggle.Enabled = (nextMenuItem.Enabled = (nextContextItem.Enabled = (nextToolItem.Enabled = nextEnabled))));
-                firstToggle.Enabled = (firstMenuItem.Enabled = ((directionOverridden ? overrideReversed : reverseOrder) ? flag3 : flag2));
-                firstButton.Enabled = flag2;
-                lastToggle.Enabled = (lastMenuItem.Enabled = ((directionOverridden ? overrideReversed : reverseOrder) ? flag2 : flag3));
-                lastButton.Enabled = flag3;
-                bool previousEnabled = (directionOverridden ? overrideReversed : reverseOrder) ? flag : flag3;
-                previousButton.Enabled = (previousToggle.Enabled = (previousMenuItem.Enabled = (previousContextItem.Enabled = (previousToolItem.Enabled = previousEnabled))));
-                parentListMenuItem.Enabled = (parentListButton.Enabled = parentButton.Enabled && browseMode == 0);
-                parentOpenMenuItem.Enabled = (parentOpenButton.Enabled = parentButton.Enabled && browseMode == 0);
-                locateToggle.Enabled = (locateMenuItem.Enabled = !pageMode && browseMode != 2);
-                filterBox.Enabled = (filterMenuItem.Enabled = browseMode == 0);
-                refreshMenuItem.Enabled = (refreshButton.Enabled = true);
-                openTargetToggle.Enabled = (openTargetMenuItem.Enabled = viewStyle != 2 && (itemCount != 0 || browseMode != 0));
+                bool nextEnabled = (useLocalDirection ? localReversed : defaultReversed) ? flag3 : flag;
+                sideButton2.Enabled = (toolbarItem30.Enabled = (contextItem13.Enabled = (dropDown4Item1.Enabled = (toolbarItem5.Enabled = nextEnabled))));
+                toolbarItem27.Enabled = (contextItem16.Enabled = ((useLocalDirection ? localReversed : defaultReversed) ? flag3 : flag2));
+                leftButton.Enabled = flag2;
+                toolbarItem26.Enabled = (contextItem17.Enabled = ((useLocalDirection ? localReversed : defaultReversed) ? flag2 : flag3));
+                rightButton.Enabled = flag3;
+                bool previousEnabled = (useLocalDirection ? localReversed : defaultReversed) ? flag : flag3;
+                sideButton1.Enabled = (toolbarItem31.Enabled = (contextItem12.Enabled = (dropDown4Item2.Enabled = (toolbarItem6.Enabled = previousEnabled))));
+                dropDown10Item1.Enabled = (dropDown10Item2.Enabled = overlayButton3.Enabled && browseMode == 0);
+                subMenuItem3.Enabled = (toolbarItem13.Enabled = overlayButton3.Enabled && browseMode == 0);
+                toolbarItem12.Enabled = (subMenuItem4.Enabled = !pageMode && browseMode != 2);
+                toolbarItem8.Enabled = (subMenuItem5.Enabled = browseMode == 0);
+                contextItem26.Enabled = (toolbarItem22.Enabled = true);
+                toolbarItem14.Enabled = (contextItem9.Enabled = viewStyle != 2 && (itemCount != 0 || browseMode != 0));
                 if (currentItem != null) {
                     // Show-in-list needs an item plus some content: items, browse mode 2, or a
                     // usable first or last step.
-                    showInListToggle.Enabled = (showInListMenuItem.Enabled = (itemCount != 0 || browseMode == 2 || firstToggle.Enabled || lastToggle.Enabled));
+                    toolbarItem11.Enabled = (subMenuItem6.Enabled = (itemCount != 0 || browseMode == 2 || toolbarItem27.Enabled || toolbarItem26.Enabled));
                 } else {
-                    showInListToggle.Enabled = false;
+                    toolbarItem11.Enabled = false;
                 }
                 // The node, count and zoom are stored only after the buttons are worked out,
                 // because the count comparison above needs the previous count.
                 currentNode = node;
                 currentCount = itemCount;
                 zoom = zoomLevel;
-                // This assigns the parameter to itself and has no effect on any field.
-                caption = caption;
-                description = details;
-                UpdateHoverState(imagePanel.PointToClient(new System.Drawing.Point(System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y)));
+                previewTitle = caption;
+                previewSubtitle = details;
+                UpdateHoverState(contentPanel.PointToClient(new System.Drawing.Point(System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y)));
                 // This overrides the earlier locate setting: it now depends only on whether the
                 // node has a folder node.
-                locateToggle.Enabled = locateMenuItem.Enabled = (NodeHelper.GetFolderNode(node) != null);
+                toolbarItem12.Enabled = subMenuItem4.Enabled = (NodeHelper.GetFolderNode(node) != null);
                 // The text view is used for an empty path, and for images in folder browse mode
                 // with view style 2. Images are not loaded in that case.
                 if (path == StringTable.GetString0() || (isImage && browseMode == 0 && viewStyle == 2)) {
                     SetImageMode(false);
                     SetPanelMode(2);
                     imageShown = false;
-                    textBox.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.Both;
-                    pictureBox.Hide();
-                    selectAllButton.Enabled = (selectAllMenuItem.Enabled = true);
-                    openTargetMenuItem.Visible = (openTargetToggle.Visible = (openTargetMenuItem.Enabled = (openTargetToggle.Enabled = viewStyle != 2 && (browseMode != 2 ? itemCount : folderNodes.Count) != 0)));
+                    infoTextBox.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.Both;
+                    imageBox.Hide();
+                    toolbarItem15.Enabled = (contextItem6.Enabled = true);
+                    contextItem9.Visible = (toolbarItem14.Visible = (contextItem9.Enabled = (toolbarItem14.Enabled = viewStyle != 2 && (browseMode != 2 ? itemCount : folderNodes.Count) != 0)));
                     // The open-target icon is a list when several items follow. Otherwise it is a
                     // file icon if the path equals the node's full path, compared without regard
                     // to case, and a link icon if not.
-                    openTargetToggle.Image = (openTargetMenuItem.Image = ((viewStyle != 2 && (browseMode != 2 ? itemCount : folderNodes.Count) > 1) ? IconResources.ListImage() : ((string.Compare(path, ((TreeItem)node.Tag).FullPath, true) == 0) ? IconResources.FileImage() : IconResources.LinkImage())));
+                    toolbarItem14.Image = (contextItem9.Image = ((viewStyle != 2 && (browseMode != 2 ? itemCount : folderNodes.Count) > 1) ? IconResources.ListImage() : ((string.Compare(path, ((TreeItem)node.Tag).FullPath, true) == 0) ? IconResources.FileImage() : IconResources.LinkImage())));
                     // The save, copy and save-text commands are enabled only when there is detail
                     // text. The assignment also decides which text is shown.
-                    if (saveTextToggle.Enabled = (saveTextMenuItem.Enabled = (copyMenuItem.Enabled = (details != StringTable.GetString0())))) {
+                    if (toolbarItem16.Enabled = (contextItem7.Enabled = (contextItem8.Enabled = (details != StringTable.GetString0())))) {
                         shownPath = StringTable.GetString0();
-                        textBox.Text = details.Replace(StringTable.TabCharacter(), new string(' ', tabWidth));
+                        infoTextBox.Text = details.Replace(StringTable.TabCharacter(), new string(' ', tabWidth));
                     } else {
-                        textBox.Text = StringTable.GetString21();
+                        infoTextBox.Text = StringTable.GetString21();
                     }
-                    textBox.Show();
+                    infoTextBox.Show();
                 } else if (shownPath != path) {
                     shownPath = path;
-                    textBox.Text = StringTable.GetString0();
+                    infoTextBox.Text = StringTable.GetString0();
                     textScrollLine = 0;
-                    textBox.Hide();
+                    infoTextBox.Hide();
                     if (isImage) {
                         imageShown = true;
                         imageScrolled = false;
@@ -326,12 +325,12 @@ namespace Explorer {
                         }
                         SetImageMode(true);
                         SetPanelMode(0);
-                        pictureBox.SizeMode = (System.Windows.Forms.PictureBoxSizeMode)sizeModes[sizeModeIndex];
-                        zoomDropDown.Enabled = (zoomMenuItem.Enabled = (rotateDropDown.Enabled = (rotateMenuItem.Enabled = (rotateButton.Enabled = (fitMenuItem.Enabled = true)))));
-                        zoomInToggle.Enabled = (zoomOutMenuItem.Enabled = (fitWindowMenuItem.Enabled = (actualSizeMenuItem.Enabled = (zoomInMenuItem.Enabled = (zoomOutDropDown.Enabled = true)))));
-                        openTargetToggle.Image = (openTargetMenuItem.Image = ((viewStyle == 2 || (browseMode != 2 ? itemCount : folderNodes.Count) <= 0) ? null : IconResources.ListImage()));
-                        openTargetToggle.Visible = (openTargetMenuItem.Visible = (openTargetToggle.Image != null));
-                        pictureBox.Show();
+                        imageBox.SizeMode = (System.Windows.Forms.PictureBoxSizeMode)sizeModes[sizeModeIndex];
+                        dropDown2.Enabled = (contextItem4.Enabled = (dropDown3.Enabled = (contextItem5.Enabled = (toolbarItem4.Enabled = (contextItem1.Enabled = true)))));
+                        toolbarItem2.Enabled = (contextItem3.Enabled = (toolbarItem1.Enabled = (dropDown1.Enabled = (contextItem2.Enabled = (toolbarItem3.Enabled = true)))));
+                        toolbarItem14.Image = (contextItem9.Image = ((viewStyle == 2 || (browseMode != 2 ? itemCount : folderNodes.Count) <= 0) ? null : IconResources.ListImage()));
+                        toolbarItem14.Visible = (contextItem9.Visible = (toolbarItem14.Image != null));
+                        imageBox.Show();
                         int num = 0;
                         // A shortcut with no supplied image is replaced by its target, resolved
                         // with a 1000 value and falling back to the node name. A target that does
@@ -360,28 +359,28 @@ namespace Explorer {
                             if (currentImage != null) {
                                 RotateTo(rotation, currentImage);
                                 FitImage();
-                                copyMenuItem.Enabled = true;
+                                contextItem8.Enabled = true;
                             }
                         }
                         // Any nonzero error code disables every zoom and rotate command and shows
                         // the message as text. shownPath is cleared so the next call tries the
                         // load again.
                         if (num != 0) {
-                            zoomDropDown.Enabled = (zoomInToggle.Enabled = (zoomOutDropDown.Enabled = (rotateDropDown.Enabled = (fitMenuItem.Enabled = (fitWindowMenuItem.Enabled = (zoomMenuItem.Enabled = (zoomInMenuItem.Enabled = (zoomOutMenuItem.Enabled = (actualSizeMenuItem.Enabled = false)))))))));
-                            imageShown = (copyMenuItem.Enabled = false);
+                            dropDown2.Enabled = (toolbarItem2.Enabled = (toolbarItem3.Enabled = (dropDown3.Enabled = (contextItem1.Enabled = (toolbarItem1.Enabled = (contextItem4.Enabled = (contextItem2.Enabled = (contextItem3.Enabled = (dropDown1.Enabled = false)))))))));
+                            imageShown = (contextItem8.Enabled = false);
                             shownPath = StringTable.GetString0();
-                            textBox.Text = StringTable.LoadErrorPrefix() + (num == 10 ? details : fenbeTix.fenbeTix.cmb[num]) + StringTable.LoadErrorSuffix();
-                            textBox.Show();
-                            pictureBox.Hide();
+                            infoTextBox.Text = StringTable.LoadErrorPrefix() + (num == 10 ? details : fenbeTix.fenbeTix.cmb[num]) + StringTable.LoadErrorSuffix();
+                            infoTextBox.Show();
+                            imageBox.Hide();
                         }
                     } else {
                         SetImageMode(false);
                         SetPanelMode(2);
-                        textBox.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.Both;
-                        openTargetToggle.Image = (openTargetMenuItem.Image = ((viewStyle == 2 || (browseMode != 2 ? itemCount : folderNodes.Count) <= 0) ? null : IconResources.ListImage()));
-                        openTargetToggle.Visible = (openTargetMenuItem.Visible = (openTargetToggle.Image != null));
-                        saveTextMenuItem.Enabled = (saveTextToggle.Enabled = (selectAllMenuItem.Enabled = (selectAllButton.Enabled = copyMenuItem.Enabled = (stream != null))));
-                        if (saveTextToggle.Enabled) {
+                        infoTextBox.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.Both;
+                        toolbarItem14.Image = (contextItem9.Image = ((viewStyle == 2 || (browseMode != 2 ? itemCount : folderNodes.Count) <= 0) ? null : IconResources.ListImage()));
+                        toolbarItem14.Visible = (contextItem9.Visible = (toolbarItem14.Image != null));
+                        contextItem7.Enabled = (toolbarItem16.Enabled = (contextItem6.Enabled = (toolbarItem15.Enabled = contextItem8.Enabled = (stream != null))));
+                        if (toolbarItem16.Enabled) {
                             try {
                                 // The read is capped below 100000000 bytes by modulo, not by
                                 // minimum. For example, a length of 100000005 reads only 5 bytes.
@@ -399,17 +398,17 @@ namespace Explorer {
                                     // Trailing NUL characters from padded files are trimmed before
                                     // tabs are expanded to tabWidth spaces.
                                     string text3 = encoding.GetString(array).TrimEnd('\0');
-                                    textBox.Text = text3.Replace(StringTable.TabCharacter(), new string(' ', tabWidth));
+                                    infoTextBox.Text = text3.Replace(StringTable.TabCharacter(), new string(' ', tabWidth));
                                 }
                             } catch (System.Exception ex) {
                                 fenbeTix.fenbeTix.LogMessage(0, true, StringTable.ReadErrorPrefix() + ex.Message);
                                 fenbeTix.fenbeTix.LogMessage(0, false, ex.StackTrace);
-                                textBox.Text = StringTable.GetString0();
+                                infoTextBox.Text = StringTable.GetString0();
                             }
                         }
                         imageShown = false;
-                        pictureBox.Hide();
-                        textBox.Show();
+                        imageBox.Hide();
+                        infoTextBox.Show();
                     }
                 }
                 SetHideTimer(0);
@@ -457,24 +456,24 @@ namespace Explorer {
                         if (listViewItem.ListView?.Tag is NodeListForm || listViewItem.ListView?.Tag is System.Windows.Forms.ListViewItem || listViewItem.ListView?.Tag is System.Windows.Forms.TreeNode) {
                             source = listViewItem;
                         }
-                        ExplorerView view = ownerView;
+                        ExplorerView view = ownerContext;
                         if (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)listViewItem.Tag)) {
                             // A folder opens as a new listing. When paging through the folder's
                             // own items, the listing's matching item is selected, falling back to
                             // the original item.
-                            view = fenbeTix.fenbeTix.CreateListing(null, listingNode = (System.Windows.Forms.TreeNode)listViewItem.Tag, null, expandListing ? ((System.Windows.Forms.TreeNode)listViewItem.Tag) : null, source, listingSortColumn, listingSortOrder, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out _);
+                            view = fenbeTix.fenbeTix.CreateListing(null, listingNode = (System.Windows.Forms.TreeNode)listViewItem.Tag, null, expandListing ? ((System.Windows.Forms.TreeNode)listViewItem.Tag) : null, source, SortColumn, SortOrder, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out _);
                             if (pageNodes == folderNodes) {
                                 listViewItem2 = (ExplorerView.FindListViewItem(view.ItemList, pageNodes[index], false) ?? listViewItem);
                             }
                             if (listViewItem2 != null) {
                                 listViewItem = (openedItem = listViewItem2);
                             }
-                            fenbeTix.fenbeTix.RegisterDocument(view, ownerView);
+                            fenbeTix.fenbeTix.RegisterDocument(view, ownerContext);
                         } else if (followSelection && !searchActive) {
                             string text;
                             // The direction is +1 when the target lies after the current item and
                             // -1 otherwise, so the neighbour search runs toward it.
-                            listViewItem2 = fenbeTix.fenbeTix.FindNeighborItem(currentItem, StringTable.GetString0(), viewStyle, sortColumn, sortDescending, followSelection, false, (currentItem?.Index < listViewItem.Index) ? 1 : -1, false, false, false, false, false, listViewItem, browseMode == 2 ? folderNodes : pageNodes, -1, out text, out _, out _);
+                            listViewItem2 = fenbeTix.fenbeTix.FindNeighborItem(currentItem, StringTable.GetString0(), viewStyle, FilterFlags, FilterRecursive, followSelection, false, (currentItem?.Index < listViewItem.Index) ? 1 : -1, false, false, false, false, false, listViewItem, browseMode == 2 ? folderNodes : pageNodes, -1, out text, out _, out _);
                             if (listViewItem2 != null) {
                                 listViewItem = (openedItem = listViewItem2);
                             }
@@ -487,28 +486,28 @@ namespace Explorer {
                         fenbeTix.fenbeTix.OpenItem(view, this, (System.Windows.Forms.TreeNode)listViewItem.Tag, openedItem);
                         FocusItemList();
                     } else {
-                        nextToggle.Enabled = (nextMenuItem.Enabled = (nextContextItem.Enabled = (nextToolItem.Enabled = !(pageNodes.Count == pageIndex + 1))));
-                        previousToggle.Enabled = (previousMenuItem.Enabled = (previousContextItem.Enabled = (previousToolItem.Enabled = pageIndex != 0)));
-                        fenbeTix.fenbeTix.PopulateListItem(ownerView, this, currentNode, currentItem, caption, StringTable.GetString0(), pageNodes, index);
+                        toolbarItem30.Enabled = (contextItem13.Enabled = (dropDown4Item1.Enabled = (toolbarItem5.Enabled = !(pageNodes.Count == pageIndex + 1))));
+                        toolbarItem31.Enabled = (contextItem12.Enabled = (dropDown4Item2.Enabled = (toolbarItem6.Enabled = pageIndex != 0)));
+                        fenbeTix.fenbeTix.PopulateListItem(ownerContext, this, currentNode, currentItem, previewTitle, StringTable.GetString0(), pageNodes, index);
                     }
                 } else {
-                    nextToggle.Enabled = (nextMenuItem.Enabled = (nextContextItem.Enabled = (nextToolItem.Enabled = !(pageNodes.Count == pageIndex + 1))));
-                    previousToggle.Enabled = (previousMenuItem.Enabled = (previousContextItem.Enabled = (previousToolItem.Enabled = pageIndex != 0)));
-                    fenbeTix.fenbeTix.PopulateListItem(ownerView, this, currentNode, null, caption, StringTable.GetString0(), pageNodes, index);
+                    toolbarItem30.Enabled = (contextItem13.Enabled = (dropDown4Item1.Enabled = (toolbarItem5.Enabled = !(pageNodes.Count == pageIndex + 1))));
+                    toolbarItem31.Enabled = (contextItem12.Enabled = (dropDown4Item2.Enabled = (toolbarItem6.Enabled = pageIndex != 0)));
+                    fenbeTix.fenbeTix.PopulateListItem(ownerContext, this, currentNode, null, previewTitle, StringTable.GetString0(), pageNodes, index);
                 }
             } else if (wheelNavigates) {
                 // With Shift held, the wheel goes to the parent. Without Shift, forward uses the
                 // secondary button and backward uses the primary.
                 if (System.Windows.Forms.Control.ModifierKeys != System.Windows.Forms.Keys.Shift) {
                     if (forward) {
-                        if (secondaryButton.Enabled) {
-                            OnNavigateClick(secondaryButton, new EventArgs());
+                        if (overlayButton2.Enabled) {
+                            OnCommandClick(overlayButton2, new EventArgs());
                         }
-                    } else if (primaryButton.Enabled) {
-                        OnNavigateClick(primaryButton, new EventArgs());
+                    } else if (overlayButton1.Enabled) {
+                        OnCommandClick(overlayButton1, new EventArgs());
                     }
-                } else if (parentButton.Enabled && System.Windows.Forms.Control.ModifierKeys == System.Windows.Forms.Keys.Shift) {
-                    OnNavigateClick(parentButton, new EventArgs());
+                } else if (overlayButton3.Enabled && System.Windows.Forms.Control.ModifierKeys == System.Windows.Forms.Keys.Shift) {
+                    OnCommandClick(overlayButton3, new EventArgs());
                 }
             }
         }
@@ -532,7 +531,7 @@ namespace Explorer {
                 }
             }
             ApplyZoomStep(sizeModeIndex, num);
-            ScrollTo(imagePanel.AutoScrollPosition.X, imagePanel.AutoScrollPosition.Y);
+            ScrollTo(contentPanel.AutoScrollPosition.X, contentPanel.AutoScrollPosition.Y);
             UpdateStatusBar();
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }
@@ -543,7 +542,7 @@ namespace Explorer {
             StopHoverTimer();
             // The wheel navigates when wheelNavigates agrees with the zoom modifier not being
             // Control. Otherwise it zooms, but only for images.
-            if (wheelNavigates == (zoomModifierKey != System.Windows.Forms.Keys.ControlKey)) {
+            if (wheelNavigates == (PressedKey != System.Windows.Forms.Keys.ControlKey)) {
                 // Navigation is skipped while a deferred update is running, so wheel events do not
                 // pile up.
                 if (!delayedUpdateActive) {
@@ -564,17 +563,17 @@ namespace Explorer {
             fenbeTix.fenbeTix.HandlersEnabled = false;
             // Reverse order swaps which wheel direction means previous. A zero delta triggers
             // neither.
-            if (e.Delta > 0 != (directionOverridden ? overrideReversed : reverseOrder) && previousToggle.Enabled) {
-                OnNavigateMouseDown(previousToggle, e);
-            } else if (e.Delta < 0 != (directionOverridden ? overrideReversed : reverseOrder) && nextToggle.Enabled) {
-                OnNavigateMouseDown(nextToggle, e);
+            if (e.Delta > 0 != (useLocalDirection ? localReversed : defaultReversed) && toolbarItem31.Enabled) {
+                OnNavigateClick(toolbarItem31, e);
+            } else if (e.Delta < 0 != (useLocalDirection ? localReversed : defaultReversed) && toolbarItem30.Enabled) {
+                OnNavigateClick(toolbarItem30, e);
             }
             fenbeTix.fenbeTix.HandlersEnabled = handlersEnabled;
         }
 
         private void OnScrollPositionChanged(object sender, System.EventArgs e) {
             fenbeTix.fenbeTix.HandlersEnabled = false;
-            ZoomAt(sender.Equals(zoomInToggle) || sender.Equals(zoomInMenuItem), imagePanel.AutoScrollPosition.X, imagePanel.AutoScrollPosition.Y);
+            ZoomAt(sender.Equals(toolbarItem2) || sender.Equals(contextItem2), contentPanel.AutoScrollPosition.X, contentPanel.AutoScrollPosition.Y);
             UpdateStatusBar();
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }
@@ -582,7 +581,7 @@ namespace Explorer {
         private void CopySelection(object sender, System.EventArgs e) {
             fenbeTix.fenbeTix.HandlersEnabled = false;
             if (imageShown) {
-                TagRefresher refresher = copyPathMenuItem.Tag as TagRefresher;
+                TagRefresher refresher = contextItem28.Tag as TagRefresher;
                 if (refresher != null && refresher.Nodes[1] != null) {
                     string fullPath = ((TreeItem)refresher.Nodes[1].Tag).FullPath;
                     if (fullPath != StringTable.GetString0()) {
@@ -590,7 +589,7 @@ namespace Explorer {
                     }
                 }
             } else {
-                textBox.Copy();
+                infoTextBox.Copy();
             }
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }
@@ -631,9 +630,9 @@ namespace Explorer {
             fenbeTix.fenbeTix.UiStyle.SetFocusState(true, false);
             previewFocused = true;
             if (imageShown) {
-                imagePanel.Focus();
-            } else if (!keepListFocus && !textBox.Focused) {
-                textBox.Focus();
+                contentPanel.Focus();
+            } else if (!keepListFocus && !infoTextBox.Focused) {
+                infoTextBox.Focus();
             }
             fenbeTix.fenbeTix.HandlersEnabled = handlersEnabled;
         }
@@ -642,8 +641,8 @@ namespace Explorer {
             previewFocused = false;
             // Focus moves back to the host only when the host or the image panel holds it, so
             // focus elsewhere is left alone.
-            if (previewHost.Focused || imagePanel.Focused) {
-                previewHost.Focus();
+            if (imageBox.Focused || contentPanel.Focused) {
+                imageBox.Focus();
             }
         }
     }

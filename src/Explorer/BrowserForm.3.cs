@@ -34,7 +34,7 @@ namespace Explorer
 			Cursor.Current = Cursors.WaitCursor;
 			try
 			{
-				OrderedDictionary orderedDictionary = this.PageIndex;
+				OrderedDictionary orderedDictionary = BrowserForm.PageIndex;
 				lock (orderedDictionary)
 				{
 					this.pendingItem = null;
@@ -48,7 +48,7 @@ namespace Explorer
 					// A second click on the control of the active mode acts as a toggle back to
 					// the normal item view. The node list saved on entry is put back before the
 					// item is opened again.
-					if ((this.sheetMode == 1 && (au == this.sheetButton || au == this.sheetMenuItem)) || (this.sheetMode == 2 && (au == this.selectionSheetButton || au == this.selectionSheetMenuItem)))
+					if ((this.browseMode == 1 && (au == this.toolbarItem23 || au == this.contextItem10)) || (this.browseMode == 2 && (au == this.toolbarItem33 || au == this.contextItem11)))
 					{
 						if (this.savedNodes != null)
 						{
@@ -70,21 +70,21 @@ namespace Explorer
 						// These senders enter or refresh the folder sheet. A refresh only counts
 						// while mode 1 is active, and the folder-sheet controls only while no
 						// sheet is showing.
-						if (au == this.sheetButton || au == this.sheetMenuItem || au == this.sheetContextItem || au == this.sheetTreeItem || (this.sheetMode == 1 && (au == this.refreshSheetButton || au == this.refreshSheetMenuItem)) || (this.sheetMode == 0 && (au == this.folderSheetButton || au == this.folderSheetMenuItem || au == this.folderSheetToolItem || au == this.folderSheetDropItem)))
+						if (au == this.toolbarItem23 || au == this.contextItem10 || au == this.sheetContextItem || au == this.sheetTreeItem || (this.browseMode == 1 && (au == this.refreshSheetButton || au == this.refreshSheetMenuItem)) || (this.browseMode == 0 && (au == this.toolbarItem32 || au == this.contextItem27 || au == this.dropDown9Item1 || au == this.dropDown9Item2)))
 						{
 							TagRefresher bcm;
 							TreeNode value;
 							// Menu and toolbar items carry a TagRefresher whose Nodes[1] is the
 							// folder to show. Without a tag, the current node is used.
-							if (au == this.folderSheetMenuItem && (bcm = (this.folderSheetMenuItem.Tag as TagRefresher)) != null)
+							if (au == this.contextItem27 && (bcm = (this.contextItem27.Tag as TagRefresher)) != null)
 							{
 								value = bcm.Nodes[1];
 							}
-							else if (au == this.folderSheetToolItem && (bcm = (this.folderSheetToolItem.Tag as TagRefresher)) != null)
+							else if (au == this.dropDown9Item1 && (bcm = (this.dropDown9Item1.Tag as TagRefresher)) != null)
 							{
 								value = bcm.Nodes[1];
 							}
-							else if (au == this.folderSheetDropItem && (bcm = (this.folderSheetDropItem.Tag as TagRefresher)) != null)
+							else if (au == this.dropDown9Item2 && (bcm = (this.dropDown9Item2.Tag as TagRefresher)) != null)
 							{
 								value = bcm.Nodes?[1];
 							}
@@ -111,7 +111,7 @@ namespace Explorer
 							// When coming from the selection sheet or from an explicit folder
 							// control, the fetched list replaces pageNodes. A plain sheet button
 							// keeps pageNodes and leaves the fetched list in savedNodes.
-							if (this.sheetMode == 2 || au == this.folderSheetToolItem || au == this.folderSheetDropItem || au == this.folderSheetButton || au == this.sheetContextItem || au == this.sheetTreeItem || au == this.folderSheetMenuItem)
+							if (this.browseMode == 2 || au == this.dropDown9Item1 || au == this.dropDown9Item2 || au == this.toolbarItem32 || au == this.sheetContextItem || au == this.sheetTreeItem || au == this.contextItem27)
 							{
 								if (this.savedNodes != null)
 								{
@@ -176,7 +176,7 @@ namespace Explorer
 						}
 						else
 						{
-							if (au == this.selectionSheetButton || au == this.selectionSheetMenuItem)
+							if (au == this.toolbarItem33 || au == this.contextItem11)
 							{
 								// The folder list is kept in savedNodes so leaving the selection
 								// sheet can put it back.
@@ -249,7 +249,7 @@ namespace Explorer
 									list = null;
 									text2 = StringTable.FilteredSelectionNote();
 								}
-								Image image = fenbeTix.fenbeTix.RenderThumbnailSheet(this.GetSheetRoot(this.currentNode, this.currentItem), this.currentNode, 0, this.sheetWidth, this.sheetHeight, this.sheetColumns, this.sheetMode, list, this.pageNodes, num, lv, font, this.showLabels, fenbeTix.fenbeTix.ExtensionRegistry.ShowCaptions, StringTable.GetString0(), this.includeHidden, this.includeSystem, this.recursive, ref num3);
+								Image image = fenbeTix.fenbeTix.RenderThumbnailSheet(this.GetSheetRoot(this.currentNode, this.currentItem), this.currentNode, 0, this.sheetWidth, this.sheetHeight, this.sheetColumns, this.browseMode, list, this.pageNodes, num, lv, font, this.showLabels, fenbeTix.fenbeTix.ExtensionRegistry.ShowCaptions, StringTable.GetString0(), this.viewStyle, this.FilterFlags, this.FilterRecursive, ref num3);
 								if (image != null)
 								{
 									image.Save(this.sheetStream, ImageFormat.Png);
@@ -297,7 +297,7 @@ namespace Explorer
 							array[num5] = text4;
 							array[4] = StringTable.SheetTitleSuffix();
 							string text5 = string.Concat(array);
-							this.UpdatePreview(this.currentNode, this.previewTitle, true, text, text5, this.previewStyle, false, true, null, this.sheetStream, 0.0);
+							this.UpdatePreview(this.currentNode, this.previewTitle, true, text, text5, this.currentCount, false, true, null, this.sheetStream, 0.0);
 							this.UpdateNavigation();
 							this.ResetScrollRange();
 							this.RefreshPreview();
@@ -364,17 +364,17 @@ namespace Explorer
 		private void UpdateViewMenuChecks(object au, CancelEventArgs av)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			this.viewModeItem0.Checked = (this.viewMode == 0);
-			this.viewModeItem1.Checked = (this.viewMode == 1);
-			this.viewModeItem2.Checked = (this.viewMode == 2);
-			this.zoomItem1.Checked = (this.zoomLevel == 1);
-			this.zoomItem2.Checked = (this.zoomLevel == 2);
-			this.zoomItem3.Checked = (this.zoomLevel == 3);
-			this.zoomItem4.Checked = (this.zoomLevel == 4);
-			this.zoomItem5.Checked = (this.zoomLevel == 5);
-			this.zoomItem6.Checked = (this.zoomLevel == 6);
-			this.zoomItem7.Checked = (this.zoomLevel == 7);
-			this.zoomItem8.Checked = (this.zoomLevel == 8);
+			this.dropDown7Item1.Checked = (this.viewMode == 0);
+			this.dropDown7Item2.Checked = (this.viewMode == 1);
+			this.dropDown7Item3.Checked = (this.viewMode == 2);
+			this.dropDown7Item4.Checked = (this.zoomLevel == 1);
+			this.dropDown7Item5.Checked = (this.zoomLevel == 2);
+			this.dropDown7Item6.Checked = (this.zoomLevel == 3);
+			this.dropDown7Item7.Checked = (this.zoomLevel == 4);
+			this.dropDown7Item8.Checked = (this.zoomLevel == 5);
+			this.dropDown7Item9.Checked = (this.zoomLevel == 6);
+			this.dropDown7Item10.Checked = (this.zoomLevel == 7);
+			this.dropDown7Item11.Checked = (this.zoomLevel == 8);
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
 
@@ -387,14 +387,14 @@ namespace Explorer
 			if (this.viewMode != num)
 			{
 				this.ApplyViewMode(num);
-				if (this.sheetMode != 0)
+				if (this.browseMode != 0)
 				{
-					int num2 = this.sheetMode;
+					int num2 = this.browseMode;
 					// sheetMode is cleared first so that RebuildPage takes the entering branch
 					// instead of the leaving one. Passing the button of the previous mode then
 					// rebuilds that same kind of sheet with the new settings.
-					this.sheetMode = 0;
-					this.RebuildPage((num2 == 1) ? this.sheetButton : this.selectionSheetButton, av);
+					this.browseMode = 0;
+					this.RebuildPage((num2 == 1) ? this.toolbarItem23 : this.toolbarItem33, av);
 				}
 				else
 				{
@@ -417,11 +417,11 @@ namespace Explorer
 			if (this.zoomLevel != num)
 			{
 				this.ApplyZoom(num);
-				if (this.sheetMode != 0)
+				if (this.browseMode != 0)
 				{
-					int num2 = this.sheetMode;
-					this.sheetMode = 0;
-					this.RebuildPage((num2 == 1) ? this.sheetButton : this.selectionSheetButton, av);
+					int num2 = this.browseMode;
+					this.browseMode = 0;
+					this.RebuildPage((num2 == 1) ? this.toolbarItem23 : this.toolbarItem33, av);
 				}
 				else
 				{
@@ -440,14 +440,14 @@ namespace Explorer
 		{
 			bool flag = fenbeTix.fenbeTix.HandlersEnabled;
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			this.pendingKey = Keys.None;
+			this.PressedKey = Keys.None;
 			if (this.canToggleImageMode)
 			{
 				// The assignment flips imageMode, and the branch tests the new value.
-				if (this.imageMode = !this.imageMode)
+				if (this.imageShown = !this.imageShown)
 				{
 					this.statusText = StringTable.GetString0();
-					if (this.sheetMode == 0)
+					if (this.browseMode == 0)
 					{
 						fenbeTix.fenbeTix.OpenItem(this.ownerContext, this, this.currentNode, this.currentItem);
 					}
@@ -468,7 +468,7 @@ namespace Explorer
 				}
 				else
 				{
-					this.SetImageMode(this.imageMode);
+					this.SetImageMode(this.imageShown);
 				}
 			}
 			fenbeTix.fenbeTix.HandlersEnabled = flag;
@@ -484,7 +484,7 @@ namespace Explorer
 		private void OpenLink(object au, LinkClickedEventArgs av)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			if (!this.imageMode)
+			if (!this.imageShown)
 			{
 				Process.Start(av.LinkText);
 			}
@@ -527,7 +527,7 @@ namespace Explorer
 			{
 				// WM_VSCROLL (0x115) with SB_THUMBPOSITION (4) in the low word and the position in
 				// the high word moves the text box to the scrollbar's value.
-				SendMessage(this.textBox.Handle, 277, av.NewValue << 16 | 4, IntPtr.Zero);
+				SendMessage(this.infoTextBox.Handle, 277, av.NewValue << 16 | 4, IntPtr.Zero);
 			}
 			this.scrollSyncing = false;
 			fenbeTix.fenbeTix.HandlersEnabled = flag;
@@ -540,7 +540,7 @@ namespace Explorer
 			if (!this.scrollSyncing)
 			{
 				// This is the horizontal form, using WM_HSCROLL (0x114).
-				SendMessage(this.textBox.Handle, 276, av.NewValue << 16 | 4, IntPtr.Zero);
+				SendMessage(this.infoTextBox.Handle, 276, av.NewValue << 16 | 4, IntPtr.Zero);
 			}
 			this.scrollSyncing = false;
 			fenbeTix.fenbeTix.HandlersEnabled = flag;
@@ -572,7 +572,7 @@ namespace Explorer
 				bool flag2;
 				bool flag3;
 				// The item looked up is the first node on the current page.
-				ListViewItem listViewItem = fenbeTix.fenbeTix.LocateListItem(this.currentItem, ((TreeItem)this.pageNodes[this.pageStart].Tag).FullPath, this.includeHidden, this.includeSystem, this.recursive, false, false, 0, false, false, false, false, false, null, this.pageNodes, -1, out text, out flag2, out flag3);
+				ListViewItem listViewItem = fenbeTix.fenbeTix.LocateListItem(this.currentItem, ((TreeItem)this.pageNodes[this.pageStart].Tag).FullPath, this.viewStyle, this.FilterFlags, this.FilterRecursive, false, false, 0, false, false, false, false, false, null, this.pageNodes, -1, out text, out flag2, out flag3);
 				if (listViewItem != null)
 				{
 					if (this.saveSettings || listViewItem.ListView != null)
@@ -627,7 +627,7 @@ namespace Explorer
 				this.ResetPreviewTimer(false);
 				// The location is converted from text-box coordinates into preview-panel
 				// coordinates.
-				this.UpdateHoverState(this.previewPanel.PointToClient(this.textBox.PointToScreen(av.Location)));
+				this.UpdateHoverState(this.contentPanel.PointToClient(this.infoTextBox.PointToScreen(av.Location)));
 				fenbeTix.fenbeTix.HandlersEnabled = flag;
 			}
 		}
@@ -668,7 +668,7 @@ namespace Explorer
 			{
 				// While the pointer is over the panel, the last position taken from a move event
 				// is used. Otherwise the screen position of the mouse is used.
-				this.UpdateHoverState(this.previewPanel.RectangleToScreen(this.previewPanel.Bounds).Contains(Control.MousePosition) ? this.lastMousePosition : Control.MousePosition);
+				this.UpdateHoverState(this.contentPanel.RectangleToScreen(this.contentPanel.Bounds).Contains(Control.MousePosition) ? this.lastMousePosition : Control.MousePosition);
 			}
 			catch (Exception ex)
 			{
@@ -685,7 +685,7 @@ namespace Explorer
 			this.popupTimer.Stop();
 			try
 			{
-				this.UpdateHoverState(this.previewPanel.RectangleToScreen(this.previewPanel.Bounds).Contains(Control.MousePosition) ? this.lastMousePosition : Control.MousePosition);
+				this.UpdateHoverState(this.contentPanel.RectangleToScreen(this.contentPanel.Bounds).Contains(Control.MousePosition) ? this.lastMousePosition : Control.MousePosition);
 			}
 			catch (Exception ex)
 			{
@@ -699,14 +699,14 @@ namespace Explorer
 		{
 			bool flag = fenbeTix.fenbeTix.HandlersEnabled;
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			this.cursorTimer.Stop();
+			this.waitCursorTimer.Stop();
 			try
 			{
 				// The cursor is only hidden in image mode, while the pointer is idle and the
 				// context menu is closed.
-				if (!this.pointerActive && this.imageMode && !this.contextMenu.Visible)
+				if (!this.pointerActive && this.imageShown && !this.mainContextMenu.Visible)
 				{
-					this.imageBox.Cursor = (this.textBox.Cursor = this.hiddenCursor);
+					this.imageBox.Cursor = (this.infoTextBox.Cursor = this.hiddenCursor);
 					this.cursorHidden = true;
 				}
 			}
@@ -722,10 +722,10 @@ namespace Explorer
 		{
 			bool flag = fenbeTix.fenbeTix.HandlersEnabled;
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			this.delayTimer.Stop();
+			this.delayedActionTimer.Stop();
 			// The delay timer's Tag must hold a ClickInfo set when the timer was started. The cast
 			// throws otherwise.
-			ClickInfo bcr = (ClickInfo)this.delayTimer.Tag;
+			ClickInfo bcr = (ClickInfo)this.delayedActionTimer.Tag;
 			this.ShowNodeThumbnail(bcr.Layout, bcr.Node, new Point(bcr.Location.X, bcr.Location.Y), bcr.Tint);
 			fenbeTix.fenbeTix.HandlersEnabled = flag;
 		}
@@ -807,9 +807,9 @@ namespace Explorer
 		private void FocusListView(object au, EventArgs av)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			if (this.imageMode)
+			if (this.imageShown)
 			{
-				this.previewPanel.Focus();
+				this.contentPanel.Focus();
 			}
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
@@ -818,8 +818,8 @@ namespace Explorer
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
 			// Column -1 means unsorted. Every other sort item uses column 0.
-			this.sortColumn = ((au == this.unsortedItem) ? -1 : 0);
-			this.sortOrder = ((au != this.unsortedItem) ? ((au == this.sortAscendingItem) ? SortOrder.Ascending : SortOrder.Descending) : SortOrder.None);
+			this.SortColumn = ((au == this.dropDown8Item1) ? -1 : 0);
+			this.SortOrder = ((au != this.dropDown8Item1) ? ((au == this.dropDown8Item2) ? SortOrder.Ascending : SortOrder.Descending) : SortOrder.None);
 			this.ApplySorting();
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
@@ -840,10 +840,10 @@ namespace Explorer
 			case Keys.Prior:
 				// PageUp raises the size slider by 5 and PageDown lowers it by 5, clamped to the
 				// range from 0 to Maximum.
-				this.sizeTrackBar.Value = Math.Min(this.sizeTrackBar.Value + 5, this.sizeTrackBar.Maximum);
+				this.scrubBar.Value = Math.Min(this.scrubBar.Value + 5, this.scrubBar.Maximum);
 				break;
 			case Keys.Next:
-				this.sizeTrackBar.Value = Math.Max(this.sizeTrackBar.Value - 5, 0);
+				this.scrubBar.Value = Math.Max(this.scrubBar.Value - 5, 0);
 				break;
 			}
 			fenbeTix.fenbeTix.HandlersEnabled = true;
@@ -891,7 +891,7 @@ namespace Explorer
 						this.verticalScrollBar.Value = num;
 						// Each step also scrolls the text box and repaints, so the scroll looks
 						// smooth.
-						SendMessage(this.textBox.Handle, 277, num << 16 | 4, IntPtr.Zero);
+						SendMessage(this.infoTextBox.Handle, 277, num << 16 | 4, IntPtr.Zero);
 						this.Refresh();
 					}
 					num3++;
@@ -926,13 +926,13 @@ namespace Explorer
 		private void UpdateOptionChecks(object au, CancelEventArgs av)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			this.hiddenFilesItem.Checked = this.showHiddenFiles;
-			this.compactModeItem.Checked = this.compactMode;
-			this.iconSizeItem1.Checked = (int.Parse((string)this.iconSizeItem1.Tag) == this.iconSize);
-			this.iconSizeItem2.Checked = (int.Parse((string)this.iconSizeItem2.Tag) == this.iconSize);
-			this.iconSizeItem3.Checked = (int.Parse((string)this.iconSizeItem3.Tag) == this.iconSize);
-			this.iconSizeItem4.Checked = (int.Parse((string)this.iconSizeItem4.Tag) == this.iconSize);
-			this.iconSizeItem5.Checked = (int.Parse((string)this.iconSizeItem5.Tag) == this.iconSize);
+			this.dropDown5Item1.Checked = this.showHiddenFiles;
+			this.dropDown5Item2.Checked = this.compactMode;
+			this.dropDown5Item3.Checked = (int.Parse((string)this.dropDown5Item3.Tag) == this.iconSize);
+			this.dropDown5Item4.Checked = (int.Parse((string)this.dropDown5Item4.Tag) == this.iconSize);
+			this.dropDown5Item5.Checked = (int.Parse((string)this.dropDown5Item5.Tag) == this.iconSize);
+			this.dropDown5Item6.Checked = (int.Parse((string)this.dropDown5Item6.Tag) == this.iconSize);
+			this.dropDown5Item7.Checked = (int.Parse((string)this.dropDown5Item7.Tag) == this.iconSize);
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
 
@@ -946,7 +946,7 @@ namespace Explorer
 		private void UpdateFilterChecks(object au, CancelEventArgs av)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			foreach (object obj in this.layoutMenu.Items)
+			foreach (object obj in this.dropDown6.Items)
 			{
 				MenuItem u = (MenuItem)obj;
 				// Items without a Tag, such as separators, are left unchecked, and so int.Parse is
@@ -959,69 +959,69 @@ namespace Explorer
 		private void UpdateSortChecks(object au, CancelEventArgs av)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			this.unsortedItem.Checked = (this.sortColumn == -1);
-			this.sortAscendingItem.Checked = (this.sortColumn == 0 && this.sortOrder == SortOrder.Ascending);
-			this.sortDescendingItem.Checked = (this.sortColumn == 0 && this.sortOrder == SortOrder.Descending);
+			this.dropDown8Item1.Checked = (this.SortColumn == -1);
+			this.dropDown8Item2.Checked = (this.SortColumn == 0 && this.SortOrder == SortOrder.Ascending);
+			this.dropDown8Item3.Checked = (this.SortColumn == 0 && this.SortOrder == SortOrder.Descending);
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
 
 		private void UpdateContextMenu(object au, CancelEventArgs av)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			this.cursorTimer.Stop();
-			this.contextMenu.Enabled = true;
-			Rectangle rectangle = this.previewPanel.RectangleToClient(this.contextMenu.RectangleToScreen(this.contextMenu.DisplayRectangle));
+			this.waitCursorTimer.Stop();
+			this.mainContextMenu.Enabled = true;
+			Rectangle rectangle = this.contentPanel.RectangleToClient(this.mainContextMenu.RectangleToScreen(this.mainContextMenu.DisplayRectangle));
 			Point point = rectangle.Location;
 			TagRefresher hovered;
 			// A menu opened over the right half of the panel acts on the hovered label's folder.
 			// Otherwise it acts on the selected label.
-			if (this.previewPanel.Bounds.Width / 2 < point.X && (hovered = (this.hoverLabel.Tag as TagRefresher)) != null)
+			if (this.contentPanel.Bounds.Width / 2 < point.X && (hovered = (this.infoLabel2.Tag as TagRefresher)) != null)
 			{
-				this.folderSheetMenuItem.Tag = hovered;
+				this.contextItem27.Tag = hovered;
 				TreeItem hoveredItem = (TreeItem)hovered.Nodes[1]?.Tag;
 				// The folder sheet is offered when the original list is showing, or when the
 				// target folder is unknown or has items.
-				bool enabled = this.folderSheetButton.Enabled && ((this.pageNodes == this.savedNodes) || (hovered.Nodes[1] != null && (hoveredItem == null || hoveredItem.Context.Items.Count != 0)));
-				this.folderSheetMenuItem.Enabled = enabled;
-				this.folderSheetMenuItem.Visible = enabled;
-				this.folderSheetMenuItem.Text = StringTable.OpenFolderSheetText();
-				this.openFolderMenuItem.Tag = hovered;
+				bool enabled = this.toolbarItem32.Enabled && ((this.pageNodes == this.savedNodes) || (hovered.Nodes[1] != null && (hoveredItem == null || hoveredItem.Context.Items.Count != 0)));
+				this.contextItem27.Enabled = enabled;
+				this.contextItem27.Visible = enabled;
+				this.contextItem27.Text = StringTable.OpenFolderSheetText();
+				this.contextItem28.Tag = hovered;
 				// Opening the folder also needs a supported file, and a parent that has flag 2, or
 				// no item, or items.
-				this.openFolderMenuItem.Enabled = ((this.pageNodes == this.savedNodes || NodeHelper.IsFolderNode(hovered.Nodes[0])) && fenbeTix.fenbeTix.HasSupportedFile(hovered.Nodes[1]) && hovered.Nodes[0] != null && (NodeHelper.HasFlag(hovered.Nodes[0], 2L, true) || (TreeItem)hovered.Nodes[0]?.Tag == null || ((TreeItem)hovered.Nodes[0].Tag).Context.Items.Count != 0));
-				this.openFolderMenuItem.Text = StringTable.OpenFolderText();
-				this.copyMenuItem.Text = StringTable.CopyImageText();
+				this.contextItem28.Enabled = ((this.pageNodes == this.savedNodes || NodeHelper.IsFolderNode(hovered.Nodes[0])) && fenbeTix.fenbeTix.HasSupportedFile(hovered.Nodes[1]) && hovered.Nodes[0] != null && (NodeHelper.HasFlag(hovered.Nodes[0], 2L, true) || (TreeItem)hovered.Nodes[0]?.Tag == null || ((TreeItem)hovered.Nodes[0].Tag).Context.Items.Count != 0));
+				this.contextItem28.Text = StringTable.OpenFolderText();
+				this.contextItem8.Text = StringTable.CopyImageText();
 			}
 			else
 			{
-				this.folderSheetMenuItem.Tag = this.selectionLabel?.Tag;
-				TagRefresher selected = (TagRefresher)this.selectionLabel?.Tag;
+				this.contextItem27.Tag = this.infoLabel1?.Tag;
+				TagRefresher selected = (TagRefresher)this.infoLabel1?.Tag;
 				TreeItem selectedItem = (TreeItem)selected?.Nodes[1]?.Tag;
-				bool enabled2 = this.folderSheetButton.Enabled && ((this.pageNodes == this.savedNodes) || (selected != null && (selectedItem == null || selectedItem.Context.Items.Count != 0)));
-				this.folderSheetMenuItem.Enabled = enabled2;
-				this.folderSheetMenuItem.Visible = enabled2;
-				this.folderSheetMenuItem.Text = ((TagRefresher)this.hoverLabel?.Tag == null) ? StringTable.OpenCurrentSheetText() : StringTable.OpenHoveredSheetText();
-				this.openFolderMenuItem.Tag = this.selectionLabel?.Tag;
-				this.openFolderMenuItem.Enabled = ((this.pageNodes == this.savedNodes || NodeHelper.IsFolderNode(selected?.Nodes[0])) && fenbeTix.fenbeTix.HasSupportedFile(selected?.Nodes[1]) && selected?.Nodes[0] != null && (NodeHelper.HasFlag(selected.Nodes[0], 2L, true) || (TreeItem)selected.Nodes[0]?.Tag == null || ((TreeItem)selected.Nodes[0].Tag).Context.Items.Count != 0));
-				this.openFolderMenuItem.Text = StringTable.OpenFolderPrefix() + (((TagRefresher)this.hoverLabel?.Tag != null) ? StringTable.HoveredLabel() : StringTable.GetString0()) + StringTable.OpenFolderSuffix();
-				this.copyMenuItem.Text = (this.hasSelection ? (((TagRefresher)this.hoverLabel?.Tag != null) ? StringTable.HoveredCopyLabel() : StringTable.GetString0()) + StringTable.SelectedCopyLabel() : StringTable.GetString0()) + StringTable.CopyText();
-				this.copyMenuItem.Enabled = (this.hasSelection || this.textBox.SelectionLength != 0);
+				bool enabled2 = this.toolbarItem32.Enabled && ((this.pageNodes == this.savedNodes) || (selected != null && (selectedItem == null || selectedItem.Context.Items.Count != 0)));
+				this.contextItem27.Enabled = enabled2;
+				this.contextItem27.Visible = enabled2;
+				this.contextItem27.Text = ((TagRefresher)this.infoLabel2?.Tag == null) ? StringTable.OpenCurrentSheetText() : StringTable.OpenHoveredSheetText();
+				this.contextItem28.Tag = this.infoLabel1?.Tag;
+				this.contextItem28.Enabled = ((this.pageNodes == this.savedNodes || NodeHelper.IsFolderNode(selected?.Nodes[0])) && fenbeTix.fenbeTix.HasSupportedFile(selected?.Nodes[1]) && selected?.Nodes[0] != null && (NodeHelper.HasFlag(selected.Nodes[0], 2L, true) || (TreeItem)selected.Nodes[0]?.Tag == null || ((TreeItem)selected.Nodes[0].Tag).Context.Items.Count != 0));
+				this.contextItem28.Text = StringTable.OpenFolderPrefix() + (((TagRefresher)this.infoLabel2?.Tag != null) ? StringTable.HoveredLabel() : StringTable.GetString0()) + StringTable.OpenFolderSuffix();
+				this.contextItem8.Text = (this.hasSelection ? (((TagRefresher)this.infoLabel2?.Tag != null) ? StringTable.HoveredCopyLabel() : StringTable.GetString0()) + StringTable.SelectedCopyLabel() : StringTable.GetString0()) + StringTable.CopyText();
+				this.contextItem8.Enabled = (this.hasSelection || this.infoTextBox.SelectionLength != 0);
 			}
 			// When the reading direction is reversed, the key names and shortcuts of each pair of
 			// opposite commands are swapped, so the labels match the keys that actually act. The
 			// local setting wins when useLocalDirection is set.
-			this.leftMenuItem.Text = this.leftButton.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.KeyLeftName() : StringTable.GetString46()) + StringTable.GetString51());
-			this.leftMenuItem.ShortcutKeyDisplayString = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.ShortcutLeft() : StringTable.ShortcutRight()));
-			this.rightMenuItem.Text = this.rightButton.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.GetString46() : StringTable.KeyLeftName()) + StringTable.GetString51());
-			this.rightMenuItem.ShortcutKeyDisplayString = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.ShortcutRight() : StringTable.ShortcutLeft()));
-			this.upMenuItem.Text = this.upButton.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.KeyUpName() : StringTable.GetString42()) + StringTable.GetString51());
-			this.upMenuItem.ShortcutKeyDisplayString = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.ShortcutUp() : StringTable.ShortcutDown()));
-			this.downMenuItem.Text = this.downButton.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.GetString42() : StringTable.KeyUpName()) + StringTable.GetString51());
-			this.downMenuItem.ShortcutKeyDisplayString = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.ShortcutDown() : StringTable.ShortcutUp()));
-			this.firstMenuItem.Text = this.firstButton.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.KeyHomeName() : StringTable.KeyEndName()) + StringTable.GetString51());
-			this.lastMenuItem.Text = this.lastButton.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.KeyEndName() : StringTable.KeyHomeName()) + StringTable.GetString51());
-			this.firstPageMenuItem.Text = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.FirstLabel() : StringTable.LastLabel()) + StringTable.PageFirstSuffix());
-			this.lastPageMenuItem.Text = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.LastLabel() : StringTable.FirstLabel()) + StringTable.PageLastSuffix());
+			this.contextItem12.Text = this.toolbarItem31.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.KeyLeftName() : StringTable.GetString46()) + StringTable.GetString51());
+			this.contextItem12.ShortcutKeyDisplayString = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.ShortcutLeft() : StringTable.ShortcutRight()));
+			this.contextItem13.Text = this.toolbarItem30.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.GetString46() : StringTable.KeyLeftName()) + StringTable.GetString51());
+			this.contextItem13.ShortcutKeyDisplayString = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.ShortcutRight() : StringTable.ShortcutLeft()));
+			this.contextItem14.Text = this.toolbarItem29.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.KeyUpName() : StringTable.GetString42()) + StringTable.GetString51());
+			this.contextItem14.ShortcutKeyDisplayString = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.ShortcutUp() : StringTable.ShortcutDown()));
+			this.contextItem15.Text = this.toolbarItem28.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.GetString42() : StringTable.KeyUpName()) + StringTable.GetString51());
+			this.contextItem15.ShortcutKeyDisplayString = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.ShortcutDown() : StringTable.ShortcutUp()));
+			this.contextItem16.Text = this.toolbarItem27.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.KeyHomeName() : StringTable.KeyEndName()) + StringTable.GetString51());
+			this.contextItem17.Text = this.toolbarItem26.ToolTipText + StringTable.CachedString766() + (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.KeyEndName() : StringTable.KeyHomeName()) + StringTable.GetString51());
+			this.contextItem18.Text = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.FirstLabel() : StringTable.LastLabel()) + StringTable.PageFirstSuffix());
+			this.contextItem19.Text = (((this.useLocalDirection ? this.localReversed : this.defaultReversed) ? StringTable.LastLabel() : StringTable.FirstLabel()) + StringTable.PageLastSuffix());
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
 	}

@@ -20,12 +20,12 @@ namespace Explorer
 		{
 			try
 			{
-				Button prevButton = PrevButton;
-				Panel prevPanel = PrevPanel;
+				Button prevButton = sideButton1;
+				Panel prevPanel = sideButtonPanel1;
 				bool showPrev;
 				// The previous button appears only inside a 91 pixel strip, from 5 to 95 pixels
 				// from the left edge, when navigation is on or Ctrl is held.
-				if ((NavigationToggle.Checked || PressedKey == Keys.ControlKey) && ViewPanel.ClientRectangle.Left + 5 <= location.X && ViewPanel.ClientRectangle.Left + 96 > location.X)
+				if ((subMenuItem12.Checked || PressedKey == Keys.ControlKey) && contentPanel.ClientRectangle.Left + 5 <= location.X && contentPanel.ClientRectangle.Left + 96 > location.X)
 				{
 					showPrev = ControlsEnabled;
 				}
@@ -40,18 +40,18 @@ namespace Explorer
 				bool enabled;
 				bool visible = showPrev;
 				prevPanel.Visible = showPrev;
-				bool prevEnabled = visible && PrevPageItem.Enabled;
+				bool prevEnabled = visible && toolbarItem31.Enabled;
 				enabled = prevEnabled;
 				prevButton.Enabled = prevEnabled;
 				if (enabled)
 				{
-					PrevPanel.BringToFront();
+					sideButtonPanel1.BringToFront();
 				}
-				Button nextButton = NextButton;
-				Panel nextPanel = NextPanel;
+				Button nextButton = sideButton2;
+				Panel nextPanel = sideButtonPanel2;
 				bool showNext;
 				// Mirror of the previous-button strip, measured from the right edge.
-				if ((NavigationToggle.Checked || PressedKey == Keys.ControlKey) && ViewPanel.ClientRectangle.Right - 5 >= location.X && ViewPanel.ClientRectangle.Right - 96 < location.X)
+				if ((subMenuItem12.Checked || PressedKey == Keys.ControlKey) && contentPanel.ClientRectangle.Right - 5 >= location.X && contentPanel.ClientRectangle.Right - 96 < location.X)
 				{
 					showNext = ControlsEnabled;
 				}
@@ -61,40 +61,40 @@ namespace Explorer
 				}
 				visible = showNext;
 				nextPanel.Visible = showNext;
-				bool nextEnabled = visible && NextPageItem.Enabled;
+				bool nextEnabled = visible && toolbarItem30.Enabled;
 				enabled = nextEnabled;
 				nextButton.Enabled = nextEnabled;
 				if (enabled)
 				{
-					NextPanel.BringToFront();
+					sideButtonPanel2.BringToFront();
 				}
-				ScrubBar bar = PositionBar;
+				ScrubBar bar = scrubBar;
 				bool showBar = false;
-				if (NavigationToggle.Checked || PressedKey == Keys.ControlKey)
+				if (subMenuItem12.Checked || PressedKey == Keys.ControlKey)
 				{
 					// The position bar shows when either side button is showing or the pointer is
 					// within the bottom 5 to 119 pixels.
-					if (PrevPanel.Visible || NextPanel.Visible || (ViewPanel.ClientRectangle.Bottom - 5 >= location.Y && ViewPanel.ClientRectangle.Bottom - 120 < location.Y))
+					if (sideButtonPanel1.Visible || sideButtonPanel2.Visible || (contentPanel.ClientRectangle.Bottom - 5 >= location.Y && contentPanel.ClientRectangle.Bottom - 120 < location.Y))
 					{
 						showBar = KeepBarsVisible || ControlsEnabled;
 					}
 				}
 				nearBar = showBar;
-				bar.Enabled = showBar && (IsPaged || PrevPageItem.Enabled || NextPageItem.Enabled) || ForceShowBar;
+				bar.Enabled = showBar && (pageModeActive || toolbarItem31.Enabled || toolbarItem30.Enabled) || ForceShowBar;
 				barForced = ForceShowBar && KeepBarsVisible && BarHotTracking;
 				bool showTop;
 				// The toolbar area is the top 54 pixels of the view; pointers above the view top
 				// do not count.
-				if (ControlsEnabled && ViewPanel.ClientRectangle.Top + 54 >= location.Y)
+				if (ControlsEnabled && contentPanel.ClientRectangle.Top + 54 >= location.Y)
 				{
-					showTop = ViewPanel.ClientRectangle.Top <= location.Y;
+					showTop = contentPanel.ClientRectangle.Top <= location.Y;
 				}
 				else
 				{
 					showTop = false;
 				}
 				nearTop = showTop;
-				toolbarForced = ForceShowToolbar && ToolbarAutoShow && StatusText != StringTable.GetString0();
+				toolbarForced = ForceShowToolbar && ToolbarAutoShow && statusText != StringTable.GetString0();
 				if (nearBar | barForced | nearTop | toolbarForced)
 				{
 					bool suspended = false;
@@ -109,74 +109,74 @@ namespace Explorer
 							// Redraw is suspended only when a panel is about to change from hidden
 							// to shown; the finally block resumes it only if it was suspended
 							// here, so the suspend and resume calls always pair.
-							bool suspend = !ScrubPanel.Visible || !ToolbarPanel.Visible;
+							bool suspend = !sliderPanel.Visible || !infoPanel1.Visible;
 							suspended = suspend;
 							if (suspend)
 							{
-								ShellUtils.SuspendRedraw(ViewPanel);
+								ShellUtils.SuspendRedraw(contentPanel);
 							}
 							if (nearBar | barForced | nearTop)
 							{
-								ScrubPanel.Visible = true;
-								ScrubPanel.BringToFront();
-								Panel navButtonPanel = NavButtonPanel;
-								NavLabelPanel.Visible = visible = ListMode == 0;
+								sliderPanel.Visible = true;
+								sliderPanel.BringToFront();
+								Panel navButtonPanel = overlayPanel3;
+								positionPanel.Visible = visible = browseMode == 0;
 								navButtonPanel.Visible = enabled = visible;
 								if (enabled)
 								{
-									NavButtonPanel.BringToFront();
-									NavLabelPanel.BringToFront();
+									overlayPanel3.BringToFront();
+									positionPanel.BringToFront();
 								}
-								Panel titlePanel = TitlePanel;
-								bool showTitle = TitleButton.Enabled || TitleLabel.Text != StringTable.GetString0();
+								Panel titlePanel = overlayPanel1;
+								bool showTitle = overlayButton1.Enabled || overlayButton1.Text != StringTable.GetString0();
 								enabled = showTitle;
 								titlePanel.Visible = showTitle;
 								if (enabled)
 								{
-									TitlePanel.BringToFront();
-									TitleTextPanel.Visible = enabled = TitleLabel.Text != StringTable.GetString0();
+									overlayPanel1.BringToFront();
+									overlayInnerPanel1.Visible = enabled = overlayButton1.Text != StringTable.GetString0();
 									if (enabled)
 									{
-										TitleTextPanel.BringToFront();
+										overlayInnerPanel1.BringToFront();
 									}
 								}
 								else
 								{
-									TitleTextPanel.Visible = false;
+									overlayInnerPanel1.Visible = false;
 								}
-								RotatePanel.Visible = enabled = RotateButton.Enabled;
+								overlayPanel2.Visible = enabled = overlayButton2.Enabled;
 								if (enabled)
 								{
-									RotatePanel.BringToFront();
+									overlayPanel2.BringToFront();
 								}
-								ScrubHideTimer.Stop();
-								Point tipLocation = PositionBar.PointToScreen(PositionBar.Location);
+								pointerTimer.Stop();
+								Point tipLocation = scrubBar.PointToScreen(scrubBar.Location);
 								// Maps the bar value to a pixel offset across the bar width less
 								// 26 pixels. Example: width 226, range 0..100, value 50 gives
 								// (200/100)*50 = 100 pixels right of the bar origin, 24 pixels
 								// above it. The direction flag passed to ChooseDifference picks
 								// whether the value or its distance from Maximum is used, so
 								// right-to-left reading mirrors the tip.
-								tipLocation.Offset((int)((PositionBar.Width - 26f) / (PositionBar.Maximum - PositionBar.Minimum) * ShellUtils.ChooseDifference(OverrideDirection ? ReverseDirection : ReadRightToLeft, PositionBar.Maximum, PositionBar.Value)), -24);
-								PositionTip = ShowPositionTip(PositionTip, ShowItemNames ? CurrentItem?.ListView : null, PositionBar.Value, tipLocation, Color.LightYellow);
+								tipLocation.Offset((int)((scrubBar.Width - 26f) / (scrubBar.Maximum - scrubBar.Minimum) * ShellUtils.ChooseDifference(useLocalDirection ? localReversed : defaultReversed, scrubBar.Maximum, scrubBar.Value)), -24);
+								PositionTip = ShowPositionTip(PositionTip, ShowItemNames ? currentItem?.ListView : null, scrubBar.Value, tipLocation, Color.LightYellow);
 								// Force flags are one-shot: cleared once the bar or toolbar has
 								// been shown, so the next move without hover lets them hide.
 								ForceShowBar = false;
-								ScrubHideTimer.Interval = HideDelay;
-								ScrubHideTimer.Enabled = true;
-								ScrubHideTimer.Start();
+								pointerTimer.Interval = HideDelay;
+								pointerTimer.Enabled = true;
+								pointerTimer.Start();
 							}
 							if (nearTop | toolbarForced | nearBar)
 							{
-								ToolbarHideTimer.Stop();
-								((TagRefresher)ToolbarStrip.Tag)?.Render();
-								ToolbarPanel.Visible = true;
-								((TagRefresher)InfoStrip.Tag)?.Render();
-								InfoPanel.Visible = ListMode == 0 && InfoPanel.Enabled;
+								popupTimer.Stop();
+								((TagRefresher)infoLabel1.Tag)?.Render();
+								infoPanel1.Visible = true;
+								((TagRefresher)infoLabel2.Tag)?.Render();
+								infoPanel2.Visible = browseMode == 0 && infoPanel2.Enabled;
 								ForceShowToolbar = false;
-								ToolbarHideTimer.Interval = HideDelay;
-								ToolbarHideTimer.Enabled = true;
-								ToolbarHideTimer.Start();
+								popupTimer.Interval = HideDelay;
+								popupTimer.Enabled = true;
+								popupTimer.Start();
 							}
 						}
 						catch (Exception exception)
@@ -189,7 +189,7 @@ namespace Explorer
 					{
 						if (suspended)
 						{
-							ShellUtils.ResumeRedraw(ViewPanel);
+							ShellUtils.ResumeRedraw(contentPanel);
 						}
 					}
 				}
@@ -197,16 +197,16 @@ namespace Explorer
 				{
 					// Panels are hidden right away when the pointer just left them, or when no
 					// hide timer is running; otherwise the running timer hides them later.
-					if (HoverActive || !ScrubHideTimer.Enabled)
+					if (HoverActive || !pointerTimer.Enabled)
 					{
-						if (ScrubPanel.Visible)
+						if (sliderPanel.Visible)
 						{
 							HideScrubBar();
 						}
 					}
-					if (HoverActive || !ToolbarHideTimer.Enabled)
+					if (HoverActive || !popupTimer.Enabled)
 					{
-						if (ToolbarPanel.Visible || InfoPanel.Visible)
+						if (infoPanel1.Visible || infoPanel2.Visible)
 						{
 							// The toolbar stays up while the overlay panel is visible.
 							if (!fenbeTix.fenbeTix.UiStyle.OverlayPanel.Visible)
@@ -233,14 +233,14 @@ namespace Explorer
 		{
 			if (interval != 0)
 			{
-				HideTimer.Enabled = true;
-				HideTimer.Interval = interval;
-				HideTimer.Start();
+				refreshTimer.Enabled = true;
+				refreshTimer.Interval = interval;
+				refreshTimer.Start();
 			}
 			else
 			{
-				HideTimer.Enabled = false;
-				HideTimer.Stop();
+				refreshTimer.Enabled = false;
+				refreshTimer.Stop();
 			}
 		}
 
@@ -262,9 +262,9 @@ namespace Explorer
 			{
 				int width = 0, height = 0, columns = 0, rows = 0;
 				fenbeTix.fenbeTix.cnq.Dismiss(50);
-				fenbeTix.fenbeTix.cnq.ThumbWidth = fenbeTix.fenbeTix.ExtensionRegistry.PopupWidth;
-				fenbeTix.fenbeTix.cnq.ThumbHeight = fenbeTix.fenbeTix.ExtensionRegistry.PopupHeight;
-				if (!fenbeTix.fenbeTix.cnq.Show((TreeNode)null, location.X, location.Y, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true, true, true, true, isFolder, count, node, children, caption, thumbnail, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref width, ref height, ref columns, ref rows))
+				fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.PopupWidth;
+				fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.PopupHeight;
+				if (!fenbeTix.fenbeTix.cnq.ShowNodes((TreeNode)null, location.X, location.Y, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true, true, true, true, isFolder, count, node, children, caption, thumbnail, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref width, ref height, ref columns, ref rows))
 				{
 					fenbeTix.fenbeTix.cnq.Dismiss(50);
 				}
@@ -334,7 +334,7 @@ namespace Explorer
 		{
 			try
 			{
-				if (ScrubPanel.Visible && PositionBar.Enabled && PositionBar.Maximum - PositionBar.Minimum > 0 && position >= PositionBar.Minimum)
+				if (sliderPanel.Visible && scrubBar.Enabled && scrubBar.Maximum - scrubBar.Minimum > 0 && position >= scrubBar.Minimum)
 				{
 					if (tip != null)
 					{
@@ -343,10 +343,10 @@ namespace Explorer
 							tip = new TipForm { BackColor = backColor, ShowInTaskbar = false };
 						}
 						string text, name;
-						if (ListMode != 0)
+						if (browseMode != 0)
 						{
 							string prefix;
-							if (!IsPaged)
+							if (!pageModeActive)
 							{
 								prefix = StringTable.GetString0();
 							}
@@ -354,7 +354,7 @@ namespace Explorer
 							{
 								// Page numbers are 1-based. Example: position 25 with 10 items per
 								// page gives page 3; 42 items give a total of 5.
-								prefix = string.Concat(StringTable.GetPagePrefix(), (position / ItemsPerPage + 1).ToString(), StringTable.GetString19(), (ItemNodes.Count / ItemsPerPage + 1).ToString(), StringTable.GetPageSuffix());
+								prefix = string.Concat(StringTable.GetPagePrefix(), (position / pageSize + 1).ToString(), StringTable.GetString19(), (pageNodes.Count / pageSize + 1).ToString(), StringTable.GetPageSuffix());
 							}
 							text = prefix + (position + 1).ToString();
 						}
@@ -367,7 +367,7 @@ namespace Explorer
 						name = StringTable.GetString0();
 						if (listView != null && ShowItemNames)
 						{
-							if (ListMode == 0 && position == 0)
+							if (browseMode == 0 && position == 0)
 							{
 								TreeNode owner = listView.Tag as TreeNode;
 								if (owner == null)
@@ -379,13 +379,13 @@ namespace Explorer
 							}
 							else
 							{
-								switch (ListMode)
+								switch (browseMode)
 								{
 									case 0:
 										name = VisibleItems.Count > position - 1 ? VisibleItems[position - 1].Text : StringTable.GetString0();
 										break;
 									case 1:
-										if (ItemNodes.Count <= position)
+										if (pageNodes.Count <= position)
 										{
 											name = StringTable.GetString0();
 										}
@@ -395,15 +395,15 @@ namespace Explorer
 											// A lookup in the list view is made only when
 											// ItemNodes is a filtered list distinct from
 											// SourceNodes; otherwise the node's own text is used.
-											if (ItemNodes != SourceNodes)
+											if (pageNodes != folderNodes)
 											{
-												item = ExplorerView.FindListViewItem(listView, ItemNodes[position], true);
+												item = ExplorerView.FindListViewItem(listView, pageNodes[position], true);
 											}
-											name = item != null ? item.Text : ItemNodes[position].Text;
+											name = item != null ? item.Text : pageNodes[position].Text;
 										}
 										break;
 									case 2:
-										name = ItemNodes.Count > position ? ItemNodes[position].Text : StringTable.GetString0();
+										name = pageNodes.Count > position ? pageNodes[position].Text : StringTable.GetString0();
 										break;
 								}
 							}
@@ -568,7 +568,7 @@ namespace Explorer
 		{
 			try
 			{
-				if (ScrubPanel.Visible && PositionBar.Enabled && PositionBar.Maximum - PositionBar.Minimum > 0)
+				if (sliderPanel.Visible && scrubBar.Enabled && scrubBar.Maximum - scrubBar.Minimum > 0)
 				{
 					if (layout != null)
 					{
@@ -577,9 +577,9 @@ namespace Explorer
 							layout = new NodeLayout { BackColor = backColor, ShowInTaskbar = false };
 						}
 						TreeNode node;
-						if (ListMode != 0)
+						if (browseMode != 0)
 						{
-							node = ItemNodes.Count > position ? ItemNodes[position] : null;
+							node = pageNodes.Count > position ? pageNodes[position] : null;
 						}
 						else if (position != 0)
 						{
@@ -700,9 +700,9 @@ namespace Explorer
 						graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
 						graphics.DrawImage(icon, margin, margin, iconSize, iconSize);
 						offsetY += iconSize;
-						int index = ItemFinder.SearchIndex(ItemNodes, NodeHelper.IsVirtual(source) ? ((TreeItem)source.Tag).Context.GetKey() : ((TreeItem)source.Tag).FullPath, true, false, false, -1, 1, true);
+						int index = ItemFinder.SearchIndex(pageNodes, NodeHelper.IsVirtual(source) ? ((TreeItem)source.Tag).Context.GetKey() : ((TreeItem)source.Tag).FullPath, true, false, false, -1, 1, true);
 						Image linkIcon, stateIcon, badgeIcon;
-						if (index != -1 && fenbeTix.fenbeTix.LoadNodeIcons(NodeHelper.IsVirtual(source), true, ItemNodes[index], out linkIcon, out stateIcon, out badgeIcon))
+						if (index != -1 && fenbeTix.fenbeTix.LoadNodeIcons(NodeHelper.IsVirtual(source), true, pageNodes[index], out linkIcon, out stateIcon, out badgeIcon))
 						{
 							if (linkIcon != null)
 							{
@@ -756,16 +756,16 @@ namespace Explorer
 		{
 			// A pending preview state is applied before the timer restarts; the timer runs only in
 			// list mode 0 with a nonzero delay.
-			if (PreviewPending)
+			if (cursorHidden)
 			{
 				ApplyPreview(PreviewEnabled);
 			}
-			PreviewTimer.Stop();
-			if (!suppress && PreviewEnabled && HideDelay != 0 && ListMode == 0)
+			waitCursorTimer.Stop();
+			if (!suppress && PreviewEnabled && HideDelay != 0 && browseMode == 0)
 			{
-				PreviewTimer.Interval = HideDelay;
-				PreviewTimer.Enabled = true;
-				PreviewTimer.Start();
+				waitCursorTimer.Interval = HideDelay;
+				waitCursorTimer.Enabled = true;
+				waitCursorTimer.Start();
 			}
 		}
 
@@ -786,11 +786,11 @@ namespace Explorer
 			IsUpdatingPosition = true;
 			if (!IsScrolling)
 			{
-				PositionBar.Minimum = 0;
+				scrubBar.Minimum = 0;
 				// An empty list gives the range 0..0; the value falls back to 0 when CurrentIndex
 				// is past the end.
-				PositionBar.Maximum = ItemNodes.Count != 0 ? ItemNodes.Count - 1 : 0;
-				PositionBar.Value = ItemNodes.Count > CurrentIndex ? CurrentIndex : 0;
+				scrubBar.Maximum = pageNodes.Count != 0 ? pageNodes.Count - 1 : 0;
+				scrubBar.Value = pageNodes.Count > pageIndex ? pageIndex : 0;
 			}
 			IsUpdatingPosition = false;
 		}
@@ -874,7 +874,7 @@ namespace Explorer
 									foreach (object entry in listView.Items)
 									{
 										string resolvedPath;
-										TreeNode target = fenbeTix.fenbeTix.ResolveNode((TreeNode)((ListViewItem)entry).Tag, StringTable.GetString0(), FilterMode, FilterFlags, FilterRecursive, out resolvedPath);
+										TreeNode target = fenbeTix.fenbeTix.ResolveNode((TreeNode)((ListViewItem)entry).Tag, StringTable.GetString0(), viewStyle, FilterFlags, FilterRecursive, out resolvedPath);
 										if (target != null)
 										{
 											TreeNode container = NodeHelper.GetOwnerNode(target);
@@ -903,7 +903,7 @@ namespace Explorer
 							}
 							if (FilteredNodes != null)
 							{
-								ItemNodes = FilteredNodes;
+								pageNodes = FilteredNodes;
 							}
 						}
 						else
@@ -917,8 +917,8 @@ namespace Explorer
 				if (view == null || VisibleItems != null && (VisibleItems.Count == 0 || VisibleItems[0].ListView != listView || VisibleItemCount != listView.Items.Count || view != null && (LastSortColumn != view.Sorter.GetColumn() || LastSortOrder != view.Sorter.GetOrder())))
 				{
 					VisibleItemCount = listView.Items.Count;
-					LastSortColumn = view != null ? view.Sorter.GetColumn() : DefaultSortColumn;
-					LastSortOrder = view != null ? view.Sorter.GetOrder() : DefaultSortOrder;
+					LastSortColumn = view != null ? view.Sorter.GetColumn() : SortColumn;
+					LastSortOrder = view != null ? view.Sorter.GetOrder() : SortOrder;
 					VisibleItems.Clear();
 					MatchIndices.Clear();
 					if (listView.Items.Count != 0)
@@ -936,7 +936,7 @@ namespace Explorer
 						{
 							string text;
 							bool flag1, flag2;
-							if ((item = fenbeTix.fenbeTix.FindNextItem((List<ListViewItem>)null, item, StringTable.GetString0(), FilterMode, FilterFlags, FilterRecursive, false, false, 1, first, false, false, false, false, ItemNodes, -1, out text, out flag1, out flag2)) == null)
+							if ((item = fenbeTix.fenbeTix.FindNextItem((List<ListViewItem>)null, item, StringTable.GetString0(), viewStyle, FilterFlags, FilterRecursive, false, false, 1, first, false, false, false, false, pageNodes, -1, out text, out flag1, out flag2)) == null)
 							{
 								break;
 							}
@@ -953,7 +953,7 @@ namespace Explorer
 							}
 							VisibleItems.Add(item);
 							TreeNode container = NodeHelper.GetOwnerNode((TreeNode)item.Tag);
-							if (ItemFinder.FindSiblingIndex(container != null ? ((TreeItem)container.Tag).Context.Items : ItemNodes, (TreeNode)item.Tag, true, true, false, false, -1, 1, true) != -1)
+							if (ItemFinder.FindSiblingIndex(container != null ? ((TreeItem)container.Tag).Context.Items : pageNodes, (TreeNode)item.Tag, true, true, false, false, -1, 1, true) != -1)
 							{
 								MatchIndices.Add(index);
 							}
@@ -969,7 +969,7 @@ namespace Explorer
 								TreeNode container = NodeHelper.GetOwnerNode((TreeNode)item.Tag);
 								string text;
 								bool flag1, flag2;
-								if ((item = fenbeTix.fenbeTix.FindNextItem((List<ListViewItem>)null, current, StringTable.GetString0(), FilterMode, FilterFlags, FilterRecursive, false, false, 1, first, true, false, false, false, container != null ? ((TreeItem)container.Tag).Context.Items : ItemNodes, -1, out text, out flag1, out flag2)) == null)
+								if ((item = fenbeTix.fenbeTix.FindNextItem((List<ListViewItem>)null, current, StringTable.GetString0(), viewStyle, FilterFlags, FilterRecursive, false, false, 1, first, true, false, false, false, container != null ? ((TreeItem)container.Tag).Context.Items : pageNodes, -1, out text, out flag1, out flag2)) == null)
 								{
 									break;
 								}
@@ -989,7 +989,7 @@ namespace Explorer
 			}
 			try
 			{
-				ScrubBar bar = PositionBar;
+				ScrubBar bar = scrubBar;
 				int minimum;
 				// Lists owned by a NodeListForm start the bar at 1, otherwise at 0. Position 0
 				// means the current item is not in this list, and the value falls back to Minimum.
@@ -1002,17 +1002,17 @@ namespace Explorer
 					minimum = 1;
 				}
 				bar.Minimum = minimum;
-				PositionBar.Maximum = listView == null || VisibleItems.Count == 0 ? PositionBar.Minimum : VisibleItems.Count;
+				scrubBar.Maximum = listView == null || VisibleItems.Count == 0 ? scrubBar.Minimum : VisibleItems.Count;
 				int position;
-				if (listView == null || (object)CurrentNode != CurrentItem?.Tag)
+				if (listView == null || (object)currentNode != currentItem?.Tag)
 				{
 					position = 0;
 				}
 				else
 				{
-					position = VisibleItems.IndexOf(CurrentItem) + 1;
+					position = VisibleItems.IndexOf(currentItem) + 1;
 				}
-				PositionBar.Value = position == 0 ? PositionBar.Minimum : position;
+				scrubBar.Value = position == 0 ? scrubBar.Minimum : position;
 			}
 			catch (Exception exception)
 			{

@@ -533,7 +533,7 @@ namespace Explorer
 			}
 			if (this.ItemList.SelectedItems.Count != 0)
 			{
-				fenbeTix.fenbeTix.cnp.A(nodes.Count != 0, false, false, nodes);
+				fenbeTix.fenbeTix.cnp.UpdateSelection(nodes.Count != 0, false, false, nodes);
 				fenbeTix.fenbeTix.UiStyle.cwq.Text += this.ItemList.SelectedItems.Count.ToString() + StringTable.aZo();
 				// All four fields point at the first selected node so later navigation starts from
 				// it.
@@ -541,7 +541,7 @@ namespace Explorer
 			}
 			else
 			{
-				fenbeTix.fenbeTix.cnp.A(false, false, false, new List<TreeNode>
+				fenbeTix.fenbeTix.cnp.UpdateSelection(false, false, false, new List<TreeNode>
 				{
 					fenbeTix.fenbeTix.cpg
 				});

@@ -66,7 +66,7 @@ namespace Explorer {
 						// Both locks are always taken in this order, so other code taking them
 						// must use the same order.
 						lock (BrowserForm.PageIndex) {
-							lock (fenbeTix.fenbeTix.cru) {
+							lock (fenbeTix.fenbeTix.thumbnailCache) {
 								// Skips items already removed from their list.
 								if (item.ListView != null) {
 									if (item?.Tag is TreeNode node && fenbeTix.fenbeTix.GetCachedThumbnail(((TreeItem)node.Tag).FullPath.ToLower(), out var flag) != null) {

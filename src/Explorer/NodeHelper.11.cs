@@ -353,7 +353,7 @@ namespace Explorer
 						fenbeTix.fenbeTix.OpenItem(null, null, child, listViewItem);
 					}
 				}
-				fenbeTix.fenbeTix.cnp.A(true, false, false, new List<TreeNode> { target });
+				fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode> { target });
 				return;
 			}
 			fenbeTix.fenbeTix.cop = parent;
@@ -374,7 +374,7 @@ namespace Explorer
 					fenbeTix.fenbeTix.OpenItem(null, null, parent, (fenbeTix.fenbeTix.TreeController.ItemList.Items.Count != 0) ? fenbeTix.fenbeTix.TreeController.ItemList.Items[0] : null);
 				}
 			}
-			fenbeTix.fenbeTix.cnp.A(true, false, false, new List<TreeNode> { parent });
+			fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode> { parent });
 		}
 
 		public string AppendItemText(ListViewItem item, int number, bool withTags, bool withPath, bool fileNameOnly, string text)

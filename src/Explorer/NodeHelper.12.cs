@@ -640,7 +640,7 @@ namespace Explorer
                 Cursor.Current = Cursors.WaitCursor;
 
                 fenbeTix.fenbeTix.coz = fenbeTix.fenbeTix.cpg = ScratchNode = SourceNode = e.Node;
-                fenbeTix.fenbeTix.cnp.A(true, false, false, new List<TreeNode>() { e.Node });
+                fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode>() { e.Node });
 
                 fenbeTix.fenbeTix.TreeRoot[3].A(GetSelectedNodes(e.Node), false, false, 0, ExpandFlag, GetNodeLabel(e.Node), true, true, false);
 

@@ -738,6 +738,203 @@ namespace Explorer
 		{
 		}
 
+		/// <summary>
+		/// True when the point lies outside the band from bounds.Bottom - 15 to bounds.Bottom - 5,
+		/// the band that drops into the node, so that a drop there inserts before or after it.
+		/// </summary>
+		private static bool HitTestDropZone(Point point, Rectangle bounds)
+		{
+			return !(point.Y < bounds.Bottom - 5 && point.Y > bounds.Bottom - 15);
+		}
+
+		/// <summary>
+		/// Inserting beside target needs the insert zone, a visible parent to insert into, and a
+		/// dragged node other than target.
+		/// </summary>
+		private bool IsDropAllowed(bool inInsertZone, TreeNode target, TreeNode dragged)
+		{
+			return inInsertZone && target != dragged && GetVisibleParent(target) != null;
+		}
+
+		/// <summary>
+		/// Ends a rename begun in HandleLabelEdit. The new text becomes the node's label under the
+		/// action HandleLabelEdit opened, unless it is empty, unchanged or holds a separator.
+		/// </summary>
+		private void HandleEditRequest(object sender, ShellUtils.ImeAwareTextBox.ImeTextEventArgs e)
+		{
+			TreeNode node = e.Tag as TreeNode;
+			TreeView.ImeMode = e.Mode;
+			fenbeTix.fenbeTix.con = false;
+			try
+			{
+				if (node != null && e.Text != null && e.Text != StringTable.GetString0() && e.Text.IndexOf(StringTable.GetString20()) == -1 && node.Text != e.Text)
+				{
+					ActiveEntry.AddNode(StringTable.aZP(), ChangeCount, true, node);
+					((TreeItem)node.Tag).Total |= EditedFlag;
+					((TreeItem)node.Tag).Created |= 4611686018427387904L;
+					node.Text = e.Text;
+					ApplyNodeColor(node, false, false);
+					ChangeCount |= 1;
+					ActiveEntry.AddNode(StringTable.aZP(), ChangeCount, false, node);
+					PushHistory(ActiveEntry.BeginRange(ChangeCount, false));
+					RefreshView();
+				}
+			}
+			catch (Exception ex)
+			{
+				fenbeTix.fenbeTix.LogMessage(0, false, StringTable.aZQ() + ex.Message);
+				fenbeTix.fenbeTix.LogMessage(0, false, ex.StackTrace);
+			}
+			if (sender is Control box)
+			{
+				box.Dispose();
+			}
+			CurrentState = null;
+			TreeView.Focus();
+		}
+
+		/// <summary>
+		/// Renames happen in the box HandleLabelEdit opens, so the tree never keeps a label of its
+		/// own.
+		/// </summary>
+		private void OnLabelEdited(object sender, NodeLabelEditEventArgs e)
+		{
+			e.CancelEdit = true;
+		}
+
+		private void DrawNode(object sender, DrawTreeNodeEventArgs e)
+		{
+			e.DrawDefault = true;
+		}
+
+		/// <summary>
+		/// Drags the node inside the program: cqo holds it and cqz marks a tree drag while
+		/// DoDragDrop runs. cra refuses a left-button drag of a node that cannot be moved.
+		/// </summary>
+		private void HandleItemDrag(object sender, ItemDragEventArgs e)
+		{
+			TreeNode node = e.Item as TreeNode;
+			if (node == null || Control.MouseButtons == MouseButtons.None)
+			{
+				return;
+			}
+			TreeView.SelectedNode = node;
+			fenbeTix.fenbeTix.cqo.dmo.Clear();
+			fenbeTix.fenbeTix.cqo.dmo.Add(node);
+			fenbeTix.fenbeTix.cqz = true;
+			fenbeTix.fenbeTix.cra = e.Button == MouseButtons.Left && !CanMove(node);
+			TreeView.DoDragDrop(new DataObject(DataFormats.Locale, fenbeTix.fenbeTix.cqo.dmo), DragDropEffects.Copy | DragDropEffects.Move);
+			fenbeTix.fenbeTix.cqz = false;
+			fenbeTix.fenbeTix.cra = false;
+			fenbeTix.fenbeTix.cqy = false;
+			// The drop menu still needs the dragged node while it is open.
+			if (!fenbeTix.fenbeTix.UiStyle.dbd.Visible)
+			{
+				fenbeTix.fenbeTix.cqo.dmo.Clear();
+			}
+		}
+
+		private void HandlePendingFocus(object sender, EventArgs e)
+		{
+			TreeView.PendingFocus = TreeView.Enabled;
+		}
+
+		private void HandleFocusRequest(object sender, EventArgs e)
+		{
+			TreeView.PendingFocus = TreeView.Visible;
+		}
+
+		/// <summary>
+		/// The tree taking the focus makes this the catalog that the menus and lists act on.
+		/// </summary>
+		private void OnFormDeactivatedFromHost(object sender, EventArgs e)
+		{
+			fenbeTix.fenbeTix.ItemCatalog = this;
+			fenbeTix.fenbeTix.coo = this;
+			RefreshView();
+		}
+
+		/// <summary>
+		/// F2 renames the selected node and Enter lists it again, as a click on the selected node
+		/// does.
+		/// </summary>
+		private void HandleKeyDown(object sender, KeyEventArgs e)
+		{
+			TreeNode node = TreeView.SelectedNode;
+			if (node == null)
+			{
+				return;
+			}
+			if (e.KeyCode == Keys.F2)
+			{
+				fenbeTix.fenbeTix.cpz = node;
+				BeginRename(node);
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Enter)
+			{
+				OnNodeSelect(sender, new TreeViewEventArgs(node));
+				e.Handled = true;
+			}
+		}
+
+		/// <summary>
+		/// Leaving the tree forgets the hovered node, so the tips are built again on return.
+		/// </summary>
+		private void HandleLoadEmpty(object sender, EventArgs e)
+		{
+			fenbeTix.fenbeTix.cpe = null;
+			fenbeTix.fenbeTix.cpf = null;
+		}
+
+		private void HandleUnused(object sender, EventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// Makes this the current catalog and lists its selected node, as selecting it does.
+		/// </summary>
+		public void ShowSelection()
+		{
+			fenbeTix.fenbeTix.ItemCatalog = this;
+			if (TreeView.SelectedNode != null)
+			{
+				OnNodeSelect(TreeView, new TreeViewEventArgs(TreeView.SelectedNode));
+			}
+		}
+
+		private void SyncSelection(object sender, EventArgs e)
+		{
+			fenbeTix.fenbeTix.ItemCatalog = this;
+			RefreshView();
+		}
+
+		/// <summary>
+		/// A catalog with unsaved changes asks before it closes; the main window's check acts on
+		/// the current catalog, so this one becomes current first.
+		/// </summary>
+		private void ConfirmClose(object sender, FormClosingEventArgs e)
+		{
+			if (ChangeCount != 0 && fenbeTix.fenbeTix.UiStyle != null)
+			{
+				fenbeTix.fenbeTix.ItemCatalog = this;
+				e.Cancel = !fenbeTix.fenbeTix.UiStyle.ConfirmDiscardChanges();
+			}
+		}
+
+		/// <summary>
+		/// A closed catalog leaves the open list, and another open one becomes current.
+		/// </summary>
+		private void HandleClosed(object sender, FormClosedEventArgs e)
+		{
+			fenbeTix.fenbeTix.cnc.Remove(this);
+			if (fenbeTix.fenbeTix.ItemCatalog == this && fenbeTix.fenbeTix.cnc.Count != 0)
+			{
+				fenbeTix.fenbeTix.ItemCatalog = fenbeTix.fenbeTix.cnc[0];
+			}
+			FoldersByPath.Clear();
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			// components2 owns the tooltip, so the tooltip is released here too.

@@ -21,7 +21,7 @@ namespace Explorer
 
         public bool CopyTree(bool apponefolder, string rootdir, string mndxdir, ref string clctmessage, ref int clctfilecount, ref bool clctisnetwork)
         {
-            Archive2 clctarchive = fenbeTix.fenbeTix.ItemCatalog.a(rootdir, true, true);
+            Archive2 clctarchive = fenbeTix.fenbeTix.ItemCatalog.OpenArchive(rootdir, true, true);
 
             int iarch;
 
@@ -100,7 +100,7 @@ namespace Explorer
 
                                 // A false result stops the whole tree copy. The finally block
                                 // still resets the progress state.
-                                if (!fenbeTix.fenbeTix.ItemCatalog.A(entrypath, mndxdir + subpath, false, true, nPop, igchild, ref clctmessage, ref clctfilecount, ref clctisnetwork, false))
+                                if (!fenbeTix.fenbeTix.ItemCatalog.ExtractFileWithPrompt(entrypath, mndxdir + subpath, false, true, nPop, igchild, ref clctmessage, ref clctfilecount, ref clctisnetwork, false))
                                     return false;
                             }
                         }

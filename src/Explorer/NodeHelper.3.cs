@@ -548,7 +548,7 @@ namespace Explorer {
                     }
                 }
                 foreach (var id in ids) {
-                    if (flags != 0L && fenbeTix.fenbeTix.cno.A(node, ref flags, include, false, include, 0UL, typeFlags, false, pattern)) {
+                    if (flags != 0L && fenbeTix.fenbeTix.cno.MatchNodeCriteria(node, ref flags, include, false, include, 0UL, typeFlags, false, pattern)) {
                         // Success sets the group true. Failure adds false only if the group is
                         // missing, so an earlier success is kept. A required key without a group
                         // fails at once.

@@ -421,7 +421,7 @@ namespace Explorer
             {
                 fenbeTix.fenbeTix.TreeRoot[6].RootNode = node;
                 fenbeTix.fenbeTix.TreeRoot[6].NodeList = nodes;
-                fenbeTix.fenbeTix.TreeRoot[6].PopulateItems(nodes, true, false, 0L, 0L, Resources.StringTable.GetString0(), false, true, true);
+                fenbeTix.fenbeTix.TreeRoot[6].ShowNodes(nodes, true, false, 0L, 0L, Resources.StringTable.GetString0(), false, true, true);
                 fenbeTix.fenbeTix.TreeRoot[6].ParentHost2 = null;
             }
         }

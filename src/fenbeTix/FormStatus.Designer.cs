@@ -5,6 +5,8 @@ using System.Windows.Forms;
 
 namespace Explorer
 {
+	using fg = global::App.FileTree.IconResources;
+	using ht = global::App.FileTree.ItemListView;
 	partial class NodeListForm
 	{
 		private System.ComponentModel.IContainer components;

@@ -10,6 +10,12 @@ using System.Windows.Forms;
 
 namespace Explorer
 {
+	using fenbeTix = global::fenbeTix.fenbeTix;
+	using eh = global::Explorer.NodeHelper;
+	using fc = global::App.FileTree.TreeItem;
+	using fd = global::App.FileTree.ViewSettings;
+	using fu = global::App.Ui.ActionContext;
+	using fg = global::App.FileTree.IconResources;
 	public sealed partial class NodeListForm : App.Dialogs.DockForm
 	{
 		/// <summary>
@@ -307,8 +313,8 @@ namespace Explorer
 		{
 			// The date format comes from the node's volume root when the per-volume setting is on
 			// and a root exists, and from the global default otherwise.
-			int zDisplayFormat = fenbeTix.fbc.bjy && eh.gwc(pNode) != null ? ((fd)((fc)eh.gwc(pNode).Tag).ddg).dee : fenbeTix.fbc.ble.dee;
-			string zDate = eh.cwa((fenbeTix.ewt.cum & eh.ctk) != 0 ? fenbeTix.ewt.cup : fenbeTix.fbc.bot, zDisplayFormat, ((fc)pNode.Tag).ddv.avc);
+			int zDisplayFormat = fenbeTix.ExtensionRegistry.bjy && eh.gwc(pNode) != null ? ((fd)((fc)eh.gwc(pNode).Tag).ddg).dee : fenbeTix.ExtensionRegistry.ble.dee;
+			string zDate = eh.cwa((fenbeTix.ItemCatalog.cum & eh.ctk) != 0 ? fenbeTix.ItemCatalog.cup : fenbeTix.ExtensionRegistry.bot, zDisplayFormat, ((fc)pNode.Tag).ddv.avc);
 
 			string zColorRed = string.Empty;
 			string zColorGreen = string.Empty;
@@ -318,7 +324,7 @@ namespace Explorer
 
 			string zLinkNode = string.Empty;
 			string zKeywords = string.Empty;
-			fenbeTix.ewt.cwa(pNode, ref zLinkNode, ref zKeywords);
+			fenbeTix.ItemCatalog.cwa(pNode, ref zLinkNode, ref zKeywords);
 
 			// Subitems are passed in column order 1 to 8; AddItem's parameter names do not match
 			// what they receive.
@@ -343,12 +349,12 @@ namespace Explorer
 				case 5:
 					// Kind 5 enables the mark commands only while the marked root is valid, and
 					// clears the show-marked flag when it is not.
-					ClearMarksToolStripButton.Enabled = ClearMarksToolStripMenuItem.Enabled = ShowMarkedToolStripMenuItem.Enabled = ShowMarkedToolStripButton.Enabled = zUpdate = eh.cwe(fenbeTix.ewt.cvb);
+					ClearMarksToolStripButton.Enabled = ClearMarksToolStripMenuItem.Enabled = ShowMarkedToolStripMenuItem.Enabled = ShowMarkedToolStripButton.Enabled = zUpdate = eh.cwe(fenbeTix.ItemCatalog.cvb);
 					if (zUpdate == false)
 					{
-						fenbeTix.ewt.cvd = false;
+						fenbeTix.ItemCatalog.cvd = false;
 					}
-					ShowMarkedToolStripMenuItem.Checked = ShowMarkedToolStripButton.Checked = zUpdate = fenbeTix.ewt.cvd;
+					ShowMarkedToolStripMenuItem.Checked = ShowMarkedToolStripButton.Checked = zUpdate = fenbeTix.ItemCatalog.cvd;
 					break;
 				case 6:
 					// Kind 6 disables the list when the current node fails the check and shows a
@@ -420,7 +426,7 @@ namespace Explorer
 						{
 							ListViewItem zItem;
 							bool zDisplay = false;
-							string zPictureSize = fenbeTix.ewt.cwa(zNode1, ref zDisplay);
+							string zPictureSize = fenbeTix.ItemCatalog.cwa(zNode1, ref zDisplay);
 							if (pIncludeAll | zDisplay)
 							{
 								zItem = AddNodeItem(zNode1, zPictureSize);
@@ -470,7 +476,7 @@ namespace Explorer
 			// Sets the maximum width of the tooltip window so that long text wraps; 1048 is
 			// TTM_SETMAXTIPWIDTH. The handle is read through a non-public member of ToolTip, and a
 			// width setting of 0 is treated as 9999.
-			SendMessage((IntPtr)typeof(ToolTip).InvokeMember(al.agl(-1212031987), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetProperty, null, ListToolTip, null), 1048, 0, fenbeTix.fbc.bne != 0 ? fenbeTix.fbc.bne : 9999);
+			SendMessage((IntPtr)typeof(ToolTip).InvokeMember(al.agl(-1212031987), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetProperty, null, ListToolTip, null), 1048, 0, fenbeTix.ExtensionRegistry.bne != 0 ? fenbeTix.ExtensionRegistry.bne : 9999);
 		}
 
 		/// <summary>
@@ -487,8 +493,8 @@ namespace Explorer
 				{
 					zItem.SubItems[0].Text = zNode.Text;
 					TreeNode zVolumeNode;
-					int zDisplayFormat = (fenbeTix.fbc.bjy && fenbeTix.ewv.aos == false ? (zVolumeNode = eh.gwc(zNode)) != null ? ((fd)((fc)zVolumeNode.Tag).ddg).dee : fenbeTix.ewv.apa.dee : fenbeTix.ewv.apa.dee);
-					string zDate = eh.cwa((fenbeTix.ewt.cum & eh.ctk) != 0 ? fenbeTix.ewt.cup : fenbeTix.fbc.bot, zDisplayFormat, ((fc)zNode.Tag).ddv.avc);
+					int zDisplayFormat = (fenbeTix.ExtensionRegistry.bjy && fenbeTix.ewv.aos == false ? (zVolumeNode = eh.gwc(zNode)) != null ? ((fd)((fc)zVolumeNode.Tag).ddg).dee : fenbeTix.ewv.apa.dee : fenbeTix.ewv.apa.dee);
+					string zDate = eh.cwa((fenbeTix.ItemCatalog.cum & eh.ctk) != 0 ? fenbeTix.ItemCatalog.cup : fenbeTix.ExtensionRegistry.bot, zDisplayFormat, ((fc)zNode.Tag).ddv.avc);
 
 					string zColorRed = string.Empty;
 					string zColorGreen = string.Empty;
@@ -501,11 +507,11 @@ namespace Explorer
 					zItem.SubItems[5].Text = eh.cwd(zNode);
 
 					bool zDisplay = false;
-					zItem.SubItems[6].Text = fenbeTix.ewt.cwa(zNode, ref zDisplay);
+					zItem.SubItems[6].Text = fenbeTix.ItemCatalog.cwa(zNode, ref zDisplay);
 
 					string zLinkNode = string.Empty;
 					string zKeywords = string.Empty;
-					fenbeTix.ewt.cwa(zNode, ref zLinkNode, ref zKeywords);
+					fenbeTix.ItemCatalog.cwa(zNode, ref zLinkNode, ref zKeywords);
 					zItem.SubItems[7].Text = zLinkNode;
 					zItem.SubItems[8].Text = zKeywords;
 
@@ -772,8 +778,8 @@ namespace Explorer
 				// The shared current node must be set before the two navigation calls, which read
 				// it.
 				fenbeTix.ezs = (TreeNode)RecordListView.SelectedItems[0].Tag;
-				fenbeTix.ewt.cwa(zMDI, (TreeNode)null, fenbeTix.ezs);
-				fenbeTix.ewt.cwa(fenbeTix.ewv.aos == false, (TreeNode)null, fenbeTix.ezs, true);
+				fenbeTix.ItemCatalog.cwa(zMDI, (TreeNode)null, fenbeTix.ezs);
+				fenbeTix.ItemCatalog.cwa(fenbeTix.ewv.aos == false, (TreeNode)null, fenbeTix.ezs, true);
 			}
 		}
 		/// <summary>
@@ -816,7 +822,7 @@ namespace Explorer
 			if (FrameKind == 6)
 			{
 				eh zVolumeView = eh.gvg(CurrentNode);
-				zVolumeView.cvv = new fu(al.agl(-1212104417), zVolumeView.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+				zVolumeView.cvv = new fu(al.agl(-1212104417), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 				zVolumeView.cvv.dqv(al.agl(-1212104417), zVolumeView.cuh, true, CurrentNode);
 			}
 			foreach (ListViewItem zItem in RecordListView.SelectedItems)
@@ -847,13 +853,13 @@ namespace Explorer
 			{
 				if (FrameKind == 4)
 				{
-					fenbeTix.ewt.cuz = new List<TreeNode>();
-					ShowNodes(fenbeTix.ewt.cuz, true, false, 0, 0, string.Empty, false, true, false);
+					fenbeTix.ItemCatalog.cuz = new List<TreeNode>();
+					ShowNodes(fenbeTix.ItemCatalog.cuz, true, false, 0, 0, string.Empty, false, true, false);
 				}
 				else if (FrameKind == 6)
 				{
 					eh zVolumeView = eh.gvg(CurrentNode);
-					zVolumeView.cvv = new fu(al.agl(-1212081643), zVolumeView.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+					zVolumeView.cvv = new fu(al.agl(-1212081643), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 					zVolumeView.cvv.dqv(al.agl(-1212081643), zVolumeView.cuh, true, CurrentNode);
 					Nodes.Clear();
 					ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
@@ -873,32 +879,32 @@ namespace Explorer
 		{
 			CheckBoxesToolStripMenuItem.Checked = CheckBoxesToolStripButton.Checked = ShowCheckBoxes = !ShowCheckBoxes;
 			// Nodes[0] is read for the filter caption, so this throws when the list is empty.
-			ShowNodes(ShowCheckBoxes == false ? fenbeTix.ewt.cuy : new List<TreeNode>() { fenbeTix.faa }, true, false, 0, 32, eh.gva(Nodes[0]), true, true, false);
+			ShowNodes(ShowCheckBoxes == false ? fenbeTix.ItemCatalog.cuy : new List<TreeNode>() { fenbeTix.faa }, true, false, 0, 32, eh.gva(Nodes[0]), true, true, false);
         }
         private void MarkSelected_Click(object sender, EventArgs e)
 		{
 			System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-			fenbeTix.ewt.cwe();
+			fenbeTix.ItemCatalog.cwe();
 			foreach (ListViewItem zItem in RecordListView.SelectedItems)
 			{
-				fenbeTix.ewt.cwa((TreeNode)zItem.Tag, true, true);
+				fenbeTix.ItemCatalog.cwa((TreeNode)zItem.Tag, true, true);
 			}
 			System.Windows.Forms.Cursor.Current = Cursors.Default;
-			fenbeTix.ewt.cwf();
+			fenbeTix.ItemCatalog.cwf();
 			ShowNodes(0, 32, eh.gva(Nodes[0]), true, true, false);
 		}
 		private void ClearMarks_Click(object sender, EventArgs e)
 		{
-			fenbeTix.ewt.cwa(true, (TreeNode)null, fenbeTix.ewt.cvb, true);
+			fenbeTix.ItemCatalog.cwa(true, (TreeNode)null, fenbeTix.ItemCatalog.cvb, true);
 		}
 		private void ToggleShowMarked_Click(object sender, EventArgs e)
 		{
-			ShowMarkedToolStripMenuItem.Checked = ShowMarkedToolStripButton.Checked = fenbeTix.ewt.cvd = !ShowMarkedToolStripButton.Checked;
+			ShowMarkedToolStripMenuItem.Checked = ShowMarkedToolStripButton.Checked = fenbeTix.ItemCatalog.cvd = !ShowMarkedToolStripButton.Checked;
 		}
 		private void AddCell_Click(object sender, EventArgs e)
 		{
 			var zVolumeView = eh.gvg(CurrentNode);
-			zVolumeView.cvv = new fu(al.agl(-1212081550), zVolumeView.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+			zVolumeView.cvv = new fu(al.agl(-1212081550), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			zVolumeView.cwa(CurrentNode, RecordListView.SelectedItems[0].Index);
 			zVolumeView.cwa(zVolumeView.cvv.dqv(zVolumeView.cuh, false));
 			fenbeTix.ezd.hdq(CurrentNode);
@@ -910,7 +916,7 @@ namespace Explorer
 			bool zShowHide = sender == InsertCellSplitButton;
 			bool zShow = sender == InsertRecordToolStripMenuItem;
 			var zVolumeView = eh.gvg(CurrentNode);
-			zVolumeView.cvv = new fu(al.agl(-1212081583), zVolumeView.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+			zVolumeView.cvv = new fu(al.agl(-1212081583), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			zVolumeView.cvv.dqv(al.agl(-1212081583), zVolumeView.cuh, true, CurrentNode);
 			foreach (ListViewItem zItem in RecordListView.SelectedItems)
 			{
@@ -943,7 +949,7 @@ namespace Explorer
 			bool zSelectOption = sender == DeleteCellSplitButton;
 			bool zSelect = sender == DeleteRecordToolStripMenuItem;
 			var zVolumeView = eh.gvg(CurrentNode);
-			zVolumeView.cvv = new fu(al.agl(-1212081224), zVolumeView.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+			zVolumeView.cvv = new fu(al.agl(-1212081224), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			zVolumeView.cvv.dqv(al.agl(-1212081224), zVolumeView.cuh, true, CurrentNode);
 			foreach (ListViewItem zItem in RecordListView.SelectedItems)
 			{
@@ -980,7 +986,7 @@ namespace Explorer
 			// single selected item is not first.
 			int zIndex = sender == MoveFirstToolStripButton ? 0 : zSelectedItem.Index - 1;
 			var zVolumeView = eh.gvg(CurrentNode);
-			zVolumeView.cvv = new fu(al.agl(-1212081277), zVolumeView.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+			zVolumeView.cvv = new fu(al.agl(-1212081277), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			RecordListView.SelectedItems[0].Remove();
 			RecordListView.Items.Insert(zIndex, zSelectedItem);
 			zVolumeView.cwa(CurrentNode, zItem.Index);
@@ -998,7 +1004,7 @@ namespace Explorer
 			// it last.
 			int zIndex = sender == MoveLastToolStripButton ? RecordListView.Items.Count - 1 : zSelectedItem.Index + 1;
 			var zVolumeView = eh.gvg(CurrentNode);
-			zVolumeView.cvv = new fu(al.agl(-1212081277), zVolumeView.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+			zVolumeView.cvv = new fu(al.agl(-1212081277), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			RecordListView.SelectedItems[0].Remove();
 			RecordListView.Items.Insert(zIndex, zSelectedItem);
 			zVolumeView.cwa(CurrentNode, zItem.Index);
@@ -1022,7 +1028,7 @@ namespace Explorer
 				{
 					ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.avf];
 					eh zVolumeView = eh.gvg(CurrentNode);
-					zVolumeView.cvv = new fu(al.agl(-1212081185), zVolumeView.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+					zVolumeView.cvv = new fu(al.agl(-1212081185), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 					SortByColumn(e.Column, true);
 					zVolumeView.cwa(CurrentNode, zItem.Index);
 					zVolumeView.cvv.dqv(al.agl(-1212081154), zVolumeView.cuh, true, CurrentNode);
@@ -1053,7 +1059,7 @@ namespace Explorer
 			{
 				ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.avf];
 				eh zVolumeView = eh.gvg(CurrentNode);
-				zVolumeView.cvv = new fu(al.agl(-1212081185), zVolumeView.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+				zVolumeView.cvv = new fu(al.agl(-1212081185), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 				SortByColumn(int.Parse((string)((ToolStripMenuItem)sender).Tag), true);
 				zVolumeView.cwa(CurrentNode, zItem.Index);
 				zVolumeView.cvv.dqv(al.agl(-1212081154), zVolumeView.cuh, true, CurrentNode);
@@ -1082,7 +1088,7 @@ namespace Explorer
 			{
 				return;
 			}
-			fenbeTix.ewv.asa(sender, e, ViewBy, ShowGridLines, fenbeTix.ewv.apf, fenbeTix.fbc.bif, ViewBy == 2 ? FrameKind.ToString() : string.Empty);
+			fenbeTix.ewv.asa(sender, e, ViewBy, ShowGridLines, fenbeTix.ewv.apf, fenbeTix.ExtensionRegistry.bif, ViewBy == 2 ? FrameKind.ToString() : string.Empty);
 		}
 		private void ListView_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
 		{
@@ -1174,10 +1180,10 @@ namespace Explorer
 					string zMessage = string.Empty;
 					Image zIcon;
 					Image zLinkIcon;
-					fenbeTix.ewt.cwa(zNode, ref zColorName, ref zColor, ref zIsBranch, ref zTypeLevel, ref zItemData, ref zTitle, ref zDescription, ref zLinkNode, out zIcon, out zLinkIcon);
+					fenbeTix.ItemCatalog.cwa(zNode, ref zColorName, ref zColor, ref zIsBranch, ref zTypeLevel, ref zItemData, ref zTitle, ref zDescription, ref zLinkNode, out zIcon, out zLinkIcon);
 					fenbeTix.ezd.fii.Text = (al.agl(-1212101279) + zDescription + al.agl(-1212093363) + zLinkNode).Replace(al.agl(-1212102787), al.agl(-1212102811));
 					bool zItemValidToSearch = true;
-					if (ViewBy == 0 || fenbeTix.fbc.bgk == false)
+					if (ViewBy == 0 || fenbeTix.ExtensionRegistry.bgk == false)
 					{
 						if (zItemData.Count == 0)
 						{
@@ -1213,16 +1219,16 @@ namespace Explorer
 							int zColWidth = zLVHitTest.SubItem != null ? zForm.Columns[zSubItem].Width : zForm.LargeImageList.ImageSize.Width + 94;
 							if (ReferenceEquals(zLV.SubItems[zSubItem], zLVSubItem))
 							{
-								if (fenbeTix.fbc.bgm == false || (zSubItem != 0 && fenbeTix.fbc.bgj))
+								if (fenbeTix.ExtensionRegistry.bgm == false || (zSubItem != 0 && fenbeTix.ExtensionRegistry.bgj))
 								{
 									zColor = zColorName = string.Empty;
 								}
-								if (fenbeTix.ezd.faz != 0 && (zSubItem == 0 || fenbeTix.fbc.bgi == false))
+								if (fenbeTix.ezd.faz != 0 && (zSubItem == 0 || fenbeTix.ExtensionRegistry.bgi == false))
 								{
 									fenbeTix.exe.anp(50);
-									fenbeTix.exf.anj = fenbeTix.fbc.bjb;
-									fenbeTix.exe.ani = fenbeTix.fbc.bjc;
-									if (zItemData.Count == 0 || fenbeTix.exe.anp(zPosX, zPosY, fenbeTix.fbc.biz, zItemValidToSearch, zIsBranch, zTypeLevel, zItemData, zTitle, zLinkIcon, fenbeTix.fbc.bja, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
+									fenbeTix.exf.anj = fenbeTix.ExtensionRegistry.bjb;
+									fenbeTix.exe.ani = fenbeTix.ExtensionRegistry.bjc;
+									if (zItemData.Count == 0 || fenbeTix.exe.anp(zPosX, zPosY, fenbeTix.ExtensionRegistry.biz, zItemValidToSearch, zIsBranch, zTypeLevel, zItemData, zTitle, zLinkIcon, fenbeTix.ExtensionRegistry.bja, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
 									{
 										fenbeTix.exe.anp(50);
 									}
@@ -1231,7 +1237,7 @@ namespace Explorer
 								{
 									fenbeTix.exe.anp(50);
 								}
-								if (fenbeTix.fbc.bgl && ViewBy != 2)
+								if (fenbeTix.ExtensionRegistry.bgl && ViewBy != 2)
 								{
 									using (var zGraphics = Graphics.FromImage(new Bitmap(Width, zForm.SmallImageList.ImageSize.Height)))
 									{
@@ -1266,7 +1272,7 @@ namespace Explorer
 										// than its visible part plus 4 pixels of margin.
 										if (zColWidth - zTextByLineCount + 4 < zTextSize.Width)
 										{
-											zMessage = (fenbeTix.fbc.bgn ? string.Empty : (al.agl(-1212100661) + zForm.Columns[zSubItem].Text) + al.agl(-1212032978)) + zLVSubItem.Text;
+											zMessage = (fenbeTix.ExtensionRegistry.bgn ? string.Empty : (al.agl(-1212100661) + zForm.Columns[zSubItem].Text) + al.agl(-1212032978)) + zLVSubItem.Text;
 										}
 										break;
 									}
@@ -1283,11 +1289,11 @@ namespace Explorer
 					{
 						// Each | in the colour text is replaced by a configurable number of
 						// spaces.
-						zColor = zColor.Replace("|", new string(' ', fenbeTix.fbc.boi));
+						zColor = zColor.Replace("|", new string(' ', fenbeTix.ExtensionRegistry.boi));
 						fenbeTix.exf.anp(50);
-						fenbeTix.exf.anj = fenbeTix.fbc.bjb;
-						fenbeTix.exf.ani = fenbeTix.fbc.bjc;
-						if (fenbeTix.exf.anp(zPosX, zPosY, fenbeTix.fbc.biz, fenbeTix.fbc.bne, zMessage, fenbeTix.fbc.bgo || zMessage == string.Empty ? null : fenbeTix.exg.Images().Images[zNode.ImageIndex], zColorName, zColor, fenbeTix.fbc.bgs || zColor == string.Empty ? null : zIcon, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
+						fenbeTix.exf.anj = fenbeTix.ExtensionRegistry.bjb;
+						fenbeTix.exf.ani = fenbeTix.ExtensionRegistry.bjc;
+						if (fenbeTix.exf.anp(zPosX, zPosY, fenbeTix.ExtensionRegistry.biz, fenbeTix.ExtensionRegistry.bne, zMessage, fenbeTix.ExtensionRegistry.bgo || zMessage == string.Empty ? null : fenbeTix.exg.Images().Images[zNode.ImageIndex], zColorName, zColor, fenbeTix.ExtensionRegistry.bgs || zColor == string.Empty ? null : zIcon, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
 						{
 							fenbeTix.exf.anp(50);
 						}
@@ -1341,7 +1347,7 @@ namespace Explorer
 			if (FrameKind == 6)
 			{
 				zMDI = eh.gvg(CurrentNode);
-				zMDI.cvv = new fu(al.agl(-1212115501), zMDI.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+				zMDI.cvv = new fu(al.agl(-1212115501), zMDI.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			}
 			if (fenbeTix.fau.gaw(zMDI, CurrentNode, (IDataObject)null, al.agl(-1212104014), Nodes, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6))
 			{
@@ -1479,7 +1485,7 @@ namespace Explorer
 			RecordListView.BeginUpdate();
 			RecordListView.EndUpdate();
 			ArrangeColumns();
-			fenbeTix.fua(RecordListView, 9, fenbeTix.fbc.biv);
+			fenbeTix.fua(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
 			// Reopens the drop-down so that several columns can be toggled in a row.
 			ColumnsDropDownButton.ShowDropDown();
 			RecordListView.Refresh();
@@ -1533,7 +1539,7 @@ namespace Explorer
                     }
                     StoreColumnWidth(e.ColumnIndex, zWidth);
                 }
-                fenbeTix.fua(RecordListView, 9, fenbeTix.fbc.biv);
+                fenbeTix.fua(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
             }
             ColumnWidthUpdating = ColumnWidthChanging = false;
         }
@@ -1541,7 +1547,7 @@ namespace Explorer
         {
             if (RecordListView.Columns.Count != 0 && ColumnWidthChanging == false)
             {
-                fenbeTix.fua(RecordListView, 9, fenbeTix.fbc.biv);
+                fenbeTix.fua(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
             }
         }
         private void ViewMode_Click(object sender, EventArgs e)
@@ -1575,7 +1581,7 @@ namespace Explorer
                 zThumbnailsSize = int.Parse(((ToolStripMenuItem)sender).Tag.ToString());
             }
             SetView(zViewBy, zThumbnailsSize, ShowGridLines);
-            fenbeTix.fua(RecordListView, 9, fenbeTix.fbc.biv);
+            fenbeTix.fua(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
             RecordListView.Focus();
         }
         private void ThumbnailSizeMenu_Opening(object sender, CancelEventArgs e)
@@ -1674,7 +1680,7 @@ namespace Explorer
             if (FrameKind == 6 && eh.cwe(CurrentNode))
             {
                 var zMDI = eh.gvg(CurrentNode);
-                zMDI.cvv = new fu(al.agl(-1212081348), zMDI.cuh, fenbeTix.fbc.bih != 0, CurrentNode);
+                zMDI.cvv = new fu(al.agl(-1212081348), zMDI.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
                 if (fenbeTix.fav.gaw(zMDI, CurrentNode, e.Data, al.agl(-1212104014), Nodes, true, true, true, true, true))
                 {
                     ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
@@ -1689,21 +1695,21 @@ namespace Explorer
                 {
                     foreach (TreeNode zNode in fenbeTix.fav.gav)
                     {
-                        if (fenbeTix.ewt.cuz.Contains(zNode) == false)
+                        if (fenbeTix.ItemCatalog.cuz.Contains(zNode) == false)
                         {
                             // Duplicates are skipped, so dropping the same node twice adds it
                             // once.
-                            fenbeTix.ewt.cuz.Add(zNode);
+                            fenbeTix.ItemCatalog.cuz.Add(zNode);
                         }
                     }
-                    ShowNodes(fenbeTix.ewt.cuz, true, false, 0, 0, string.Empty, false, true, false);
+                    ShowNodes(fenbeTix.ItemCatalog.cuz, true, false, 0, 0, string.Empty, false, true, false);
                 }
                 else if (FrameKind == 5)
                 {
-                    fenbeTix.ewt.cvb = (TreeNode)fenbeTix.fav.gav[0];
-                    fenbeTix.ewt.cva = new List<TreeNode>();
-                    fenbeTix.ewv.asa(true, fenbeTix.ewt.cvb, fenbeTix.ewt.cva, new List<TreeNode>());
-                    ShowNodes(fenbeTix.ewt.cva, true, false, 0, 0, string.Empty, false, true, false);
+                    fenbeTix.ItemCatalog.cvb = (TreeNode)fenbeTix.fav.gav[0];
+                    fenbeTix.ItemCatalog.cva = new List<TreeNode>();
+                    fenbeTix.ewv.asa(true, fenbeTix.ItemCatalog.cvb, fenbeTix.ItemCatalog.cva, new List<TreeNode>());
+                    ShowNodes(fenbeTix.ItemCatalog.cva, true, false, 0, 0, string.Empty, false, true, false);
                 }
             }
             fenbeTix.fbg = false;
@@ -1729,7 +1735,7 @@ namespace Explorer
             {
                 // Kind 5 accepts a single node with flag bit 0x4 set that differs from the current
                 // marked root.
-                if (fenbeTix.fav.gav.Count == 1 && (((fc)((TreeNode)fenbeTix.fav.gav[0]).Tag).ddb & 0x4L) != 0L && ReferenceEquals(fenbeTix.ewt.cvb, (TreeNode)fenbeTix.fav.gav[0]) == false)
+                if (fenbeTix.fav.gav.Count == 1 && (((fc)((TreeNode)fenbeTix.fav.gav[0]).Tag).ddb & 0x4L) != 0L && ReferenceEquals(fenbeTix.ItemCatalog.cvb, (TreeNode)fenbeTix.fav.gav[0]) == false)
                 {
                     e.Effect = DragDropEffects.Copy;
                     fenbeTix.ewn = 1;

@@ -301,7 +301,7 @@ namespace fenbeTix
                                         TreeNode found = ExplorerView.FindPrimaryNode(subView.ItemList, true);
                                         if (found != null)
                                         {
-                                            ClipboardQueue.AddLink(RootNodeT, found);
+                                            UiStyle.C(RootNodeT, found);
                                             // Cancel from the confirmation aborts the whole
                                             // listing. The subview is not disposed on that path.
                                             if (o.ConfirmChanges(RootNodeT, false, !doNotAdjust, true, true, ref traversalCancelled) == DialogResult.Cancel)
@@ -335,7 +335,7 @@ namespace fenbeTix
                             TreeNode found2 = ExplorerView.FindPrimaryNode(subView.ItemList, true);
                             if (found2 != null)
                             {
-                                ClipboardQueue.AddLink(RootNodeT, found2);
+                                UiStyle.C(RootNodeT, found2);
                                 if (o.ConfirmChanges(RootNodeT, false, !doNotAdjust, true, true, ref traversalCancelled) == DialogResult.Cancel)
                                     return null;
                             }
@@ -492,7 +492,7 @@ namespace fenbeTix
                         {
                             PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.String567() + tmp_LinkLabel + StringTable.String618(), StringTable.GetString0(), tmp_Links, tmp_LinkIndex);
                         }
-                        else if (ExtensionRegistry.PreviewLinkedImages && (ExtensionRegistry.GetViewer(Path.GetExtension(tmp_File).ToLower()) != null || MediaTool != null && (ExtensionRegistry.PreviewExtensions + StringTable.String583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
+                        else if (ExtensionRegistry.PreviewLinkedImages && (ExtensionRegistry.GetViewer(Path.GetExtension(tmp_File).ToLower()) != null || cro != null && (ExtensionRegistry.PreviewExtensions + StringTable.String583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
                         {
                             PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                         }
@@ -596,7 +596,7 @@ namespace fenbeTix
         {
             // The current node is refreshed unless arrays are requested or the current node
             // already is the root.
-            NodeRefresher.Refresh(true, false, false, new List<TreeNode>() { RefreshArrays == false && CurrentNode != RootNode ? CurrentNode : RootNode });
+            cnp.Refresh(true, false, false, new List<TreeNode>() { RefreshArrays == false && UiStyle.CurrentNode != UiStyle.RootNode ? UiStyle.CurrentNode : UiStyle.RootNode });
         }
 
         public List<TreeNode> CollectSupportedNodes(ListView LV, int RequestType)
@@ -698,9 +698,9 @@ namespace fenbeTix
         /// choice leaves redirectColumn unchanged. The Ignore button is offered only when a
         /// filename is given.
         /// </summary>
-        public DialogResult ShowPromptDialog(string msg, ref int redirectColumn, string filename, string file, ref bool cancelLoad)
+        public static DialogResult ShowPromptDialog(string msg, ref int redirectColumn, string filename, string file, ref bool cancelLoad)
         {
-            MessageDialog dialog = new MessageDialog(msg + StringTable.CachedString756(), StringTable.CachedString757(), StringTable.CachedString758(), UiStyle.Font, System.Drawing.SystemIcons.Question, 3, (filename != StringTable.GetString0() ? DialogResult.Ignore : DialogResult.None), DialogResult.Cancel, DialogResult.OK, 1, StringTable.String719(), StringTable.CachedString759(), StringTable.CachedString760(), StringTable.GetString0(), StringTable.GetString0(), StringTable.GetString0(), StringTable.GetString0(), false, filename, file, cancelLoad) { ShowInTaskbar = ShowInTaskbar };
+            MessageDialog dialog = new MessageDialog(msg + StringTable.CachedString756(), StringTable.CachedString757(), StringTable.CachedString758(), UiStyle.Font, System.Drawing.SystemIcons.Question, 3, (filename != StringTable.GetString0() ? DialogResult.Ignore : DialogResult.None), DialogResult.Cancel, DialogResult.OK, 1, StringTable.String719(), StringTable.CachedString759(), StringTable.CachedString760(), StringTable.GetString0(), StringTable.GetString0(), StringTable.GetString0(), StringTable.GetString0(), false, filename, file, cancelLoad) { ShowInTaskbar = DialogsInTaskbar };
             DialogResult ret = dialog.ShowDialog();
             // The third option's check state replaces the caller's cancelLoad regardless of which
             // button closed the dialog.

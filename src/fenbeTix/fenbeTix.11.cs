@@ -229,7 +229,7 @@ namespace fenbeTix
             if (commit) { helper.A(helper.grf.A(helper.gpe, false)); }
 
             // refreshAll chooses between a full refresh and the lighter one.
-            A(NodeHelper.g(owner), NodeHelper.H(owner), owner, true, true, true, refreshAll, true, false, false, false);
+            ReloadView(NodeHelper.g(owner), NodeHelper.H(owner), owner, true, true, true, refreshAll, true, false, false, false);
 
             // The wait cursor is restored only after the refresh has finished.
             CloseWindowsExcept(browser); Cursor.Current = previousCursor;
@@ -259,7 +259,7 @@ namespace fenbeTix
 
             helper.c(); Cursor.Current = previousCursor;
 
-            helper.A(helper.grf.A(helper.gpe, false)); c(RootNode); CloseAllWindows(); if (TreeController.ItemList.Focused) { SelectListItems(TreeController.ItemList, pasted); } IsBusy = true; }
+            helper.A(helper.grf.A(helper.gpe, false)); RefreshTree(RootNode, null); CloseAllWindows(); if (TreeController.ItemList.Focused) { SelectListItems(TreeController.ItemList, pasted); } IsBusy = true; }
 
         private void OnPasteClick(object sender, EventArgs e)
         { IsBusy = false; NodeHelper helper = NodeHelper.g(RootNode); helper.grf = new ActionContext(StringTable.CachedString833(), helper.gpe, ExtensionRegistry.eqh != 0, CurrentNode);
@@ -327,7 +327,7 @@ namespace fenbeTix
 
             // Bit 0 of gpe records that something changed. It is set before the action is
             // committed, so the commit carries that bit.
-            if (changed) { helper.gpe |= 1; A(RootNode, (TreeNode)null); CloseAllWindows(); }
+            if (changed) { helper.gpe |= 1; RefreshTree(RootNode, (TreeNode)null); CloseAllWindows(); }
 
             helper.A(helper.grf.A(helper.gpe, false)); A(true, false); IsBusy = true; }
 

@@ -87,15 +87,15 @@ namespace fenbeTix {
         {
           // The preview and info windows are hidden before the tree repaints, so they do not show
           // stale values.
-          if (PreviewWindow.Visible) {
-            PreviewWindow.Hide();
+          if (cnq.Visible) {
+            cnq.Hide();
           }
-          if (InfoWindow.Visible) {
-            InfoWindow.Hide();
+          if (cnr.Visible) {
+            cnr.Hide();
           }
           helper.Tree.Refresh();
         }
-        this.RefreshHelper(helper);
+        this.B(helper);
         CloseAllWindows();
       }
       }
@@ -205,7 +205,7 @@ namespace fenbeTix {
         helper.Commit(helper.Action.Complete(helper.State, false));
 
         helper.Tree.Refresh();
-        this.RefreshHelper(helper);
+        this.B(helper);
         CloseAllWindows();
       }
       dialog.Dispose();
@@ -227,7 +227,7 @@ namespace fenbeTix {
       } else if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count == 1) {
         TreeController.ConfirmDelete(new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>() { TreeController.ItemList.SelectedItems[0] });
       }
-      this.RefreshState(true, false);
+      this.A(true, false);
 
       IsBusy = true;
     }
@@ -236,7 +236,7 @@ namespace fenbeTix {
       IsBusy = false;
 
       global::Explorer.NodeHelper.Of(RootNode).ApplyRating(new System.Collections.Generic.List<System.Windows.Forms.TreeNode>() { CurrentNode }, Resources.StringTable.GetString0());
-      this.RefreshState(true, false);
+      this.A(true, false);
 
       IsBusy = true;
     }
@@ -247,7 +247,7 @@ namespace fenbeTix {
       // Unlike ExcludeItem, which applies the rating to a one-node list, this applies it across
       // CurrentNode's subtree.
       global::Explorer.NodeHelper.Of(RootNode).ApplyRatingTree(CurrentNode, Resources.StringTable.GetString0());
-      this.RefreshState(true, false);
+      this.A(true, false);
 
       IsBusy = true;
     }
@@ -264,7 +264,7 @@ namespace fenbeTix {
         System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         TreeController.ApplyRating(items, false, ExtensionRegistry.Ratings[(int)((App.FileTree.MenuItem)sender).Tag]);
       }
-      this.RefreshState(true, false);
+      this.A(true, false);
 
       IsBusy = true;
     }
@@ -311,7 +311,7 @@ namespace fenbeTix {
         System.Windows.Forms.Cursor.Current = cursor;
         helper.Commit(helper.Action.Complete(helper.State, false));
 
-        this.RefreshHelper(helper);
+        this.B(helper);
         CloseAllWindows();
       }
       }
@@ -729,7 +729,7 @@ namespace fenbeTix {
 
         helper.Rebuild();
 
-        this.RefreshHelper(helper);
+        this.B(helper);
         CloseAllWindows();
       } else {
         // A rescan request rebuilds the edited nodes through the first root, with the selection
@@ -738,7 +738,7 @@ namespace fenbeTix {
           helper.Selection.Clear();
 
           helper.Selection.AddRange(nodes);
-          Roots[0].Rebuild(helper.Selection, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
+          TreeRoot[0].ShowNodes(helper.Selection, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
         }
 
         this.RefreshTree(RootNode, CurrentNode);

@@ -58,7 +58,7 @@ namespace fenbeTix
                 IndexForm.Action = new ActionContext(StringTable.CachedString869(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
                 // Every change is bracketed by a true record before it and a false record after
                 // it, so undo can restore the earlier state.
-                IndexForm.Action.Record(StringTable.CachedString869(), IndexForm.State, true, nNode);
+                IndexForm.Action.AddNode(StringTable.CachedString869(), IndexForm.State, true, nNode);
                 ((TreeItem)nNode.Tag).Created |= 0x4000000000000000L;
                 ((TreeItem)nNode.Tag).Context.ColorIndex = colForm.SelectedIndex;
                 ((TreeItem)nNode.Tag).Context.ChangedFields |= 0x10000L;
@@ -70,7 +70,7 @@ namespace fenbeTix
                 IndexForm.UpdateNode(nNode, false, false);
 
                 IndexForm.State |= 1;
-                IndexForm.Action.Record(StringTable.CachedString869(), IndexForm.State, false, nNode);
+                IndexForm.Action.AddNode(StringTable.CachedString869(), IndexForm.State, false, nNode);
 
 
                 if (bMultiSelect)
@@ -84,7 +84,7 @@ namespace fenbeTix
                         // recorded above. Recording it twice would add a duplicate undo pair.
                         if (((TreeNode)mNode.Tag) != nNode)
                         {
-                            IndexForm.Action.Record(StringTable.CachedString869(), IndexForm.State, true, (TreeNode)mNode.Tag);
+                            IndexForm.Action.AddNode(StringTable.CachedString869(), IndexForm.State, true, (TreeNode)mNode.Tag);
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Created |= 0x4000000000000000L;
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ColorIndex = ((TreeItem)nNode.Tag).Context.ColorIndex;
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ChangedFields |= 0x10000L;
@@ -93,7 +93,7 @@ namespace fenbeTix
                                     .ToBinary();
                             IndexForm.UpdateNode((TreeNode)mNode.Tag, false, false);
 
-                            IndexForm.Action.Record(StringTable.CachedString869(), IndexForm.State, false, (TreeNode)mNode.Tag);
+                            IndexForm.Action.AddNode(StringTable.CachedString869(), IndexForm.State, false, (TreeNode)mNode.Tag);
                         }
 
                     }
@@ -102,15 +102,15 @@ namespace fenbeTix
                 }
 
                 // All records from the whole selection go onto a single undo step.
-                IndexForm.PushUndo(IndexForm.Action.Complete(IndexForm.State, false));
+                IndexForm.PushUndo(IndexForm.Action.BeginRange(IndexForm.State, false));
             }
 
             colForm.Dispose();
 
             // The tree is redrawn and open windows are closed even when the dialog was cancelled.
-            this.ShowIndexTree(this.RootNode, null);
-            this.CloseAllWindows();
-            this.OpenItem(null, null, this.CurrentNode, null);
+            this.RefreshTree(this.RootNode, null);
+            CloseAllWindows();
+            OpenItem(null, null, this.CurrentNode, null);
 
             this.IsBusy = true;
         }
@@ -168,7 +168,7 @@ namespace fenbeTix
             bGridSelected = !bFlagState;
             bLinkState = (((TreeItem)nNode.Tag).Created & 0x100000000L) != 0;
 
-            this.bEditDialog.Prepare(Title +
+            cny.Prepare(Title +
                 StringTable.CachedString870() + ((bFlagState) ? StringTable.CachedString871() : NodeHelper.DescribeLabel(nNode)) +
                 StringTable.CachedString872(),
                 nNode,
@@ -184,16 +184,16 @@ namespace fenbeTix
             // nNode and the entry lists directly. On Cancel the action is completed without
             // PushUndo, so nothing is added to the undo stack.
             IndexForm.Action = new ActionContext(StringTable.CachedString873(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
-            IndexForm.Action.Record(StringTable.CachedString873(), IndexForm.State, true, nNode);
+            IndexForm.Action.AddNode(StringTable.CachedString873(), IndexForm.State, true, nNode);
             // The primary list is snapshotted only when PrimaryOption is set. The matching "after"
             // record further down uses the same test, so the before and after records stay paired.
             if ((IndexForm.Options & NodeHelper.PrimaryOption) != 0)
-                IndexForm.Action.Record(StringTable.CachedString782(), IndexForm.State, true, (object)IndexForm.PrimaryEntries);
+                IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, true, (object)IndexForm.PrimaryEntries);
 
-            IndexForm.Action.Record(StringTable.CachedString782(), IndexForm.State, true, (object)IndexForm.SecondaryEntries);
-            IndexForm.Action.Record(StringTable.CachedString782(), IndexForm.State, true, (object)IndexForm.ExtraEntries);
+            IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, true, (object)IndexForm.SecondaryEntries);
+            IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, true, (object)IndexForm.ExtraEntries);
 
-            if (this.bEditDialog.ShowDialog() == DialogResult.OK)
+            if (cny.ShowDialog() == DialogResult.OK)
             {
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
@@ -207,12 +207,12 @@ namespace fenbeTix
 
                 ItemCatalog.UpdateEntry(nNode, true, false, true, 0);
 
-                IndexForm.Action.Record(StringTable.CachedString873(), IndexForm.State, false, nNode);
+                IndexForm.Action.AddNode(StringTable.CachedString873(), IndexForm.State, false, nNode);
                 if ((IndexForm.Options & NodeHelper.PrimaryOption) != 0)
-                    IndexForm.Action.Record(StringTable.CachedString782(), IndexForm.State, false, (object)IndexForm.PrimaryEntries);
+                    IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, false, (object)IndexForm.PrimaryEntries);
 
-                IndexForm.Action.Record(StringTable.CachedString782(), IndexForm.State, false, (object)IndexForm.SecondaryEntries);
-                IndexForm.Action.Record(StringTable.CachedString782(), IndexForm.State, false, (object)IndexForm.ExtraEntries);
+                IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, false, (object)IndexForm.SecondaryEntries);
+                IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, false, (object)IndexForm.ExtraEntries);
                 
 
 
@@ -223,7 +223,7 @@ namespace fenbeTix
                     {
                         if ((TreeNode)mNode.Tag != nNode)
                         {
-                            IndexForm.Action.Record(StringTable.CachedString873(), IndexForm.State, true, (TreeNode)mNode.Tag);
+                            IndexForm.Action.AddNode(StringTable.CachedString873(), IndexForm.State, true, (TreeNode)mNode.Tag);
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.LinkIds = new List<ulong>(((TreeItem)nNode.Tag).Context.LinkIds);
                             // bGridSelected is the inverse of bFlagState, so exactly one of these
                             // branches is chosen from the pre-dialog state of bit 4. Each copy
@@ -270,7 +270,7 @@ namespace fenbeTix
                             IndexForm.UpdateNode((TreeNode)mNode.Tag, false, false);
                             ItemCatalog.UpdateEntry((TreeNode)mNode.Tag, true, false, true, 0);
 
-                            IndexForm.Action.Record(StringTable.CachedString873(), IndexForm.State, false, (TreeNode)mNode.Tag);
+                            IndexForm.Action.AddNode(StringTable.CachedString873(), IndexForm.State, false, (TreeNode)mNode.Tag);
                         }
                     }
                 }
@@ -305,7 +305,7 @@ namespace fenbeTix
                             // parent's links. Items with their own setting keep their link list.
                             if ((((TreeItem)tNode.Tag).Created & 0x100000000L) == 0)
                             {
-                                IndexForm.Action.Record(StringTable.CachedString886(), IndexForm.State, true, tNode);
+                                IndexForm.Action.AddNode(StringTable.CachedString886(), IndexForm.State, true, tNode);
                                 // The copy depends on the edited item's current bit. When it is
                                 // set, each descendant gets its own copy of the link list, so
                                 // later edits to one list do not change the others. When it is
@@ -322,7 +322,7 @@ namespace fenbeTix
                                 ((TreeItem)tNode.Tag).Context.ChangedFields |= 0x80000L;
                                 IndexForm.ApplyLinkMap(tNode, linkMap);
 
-                                IndexForm.Action.Record(StringTable.CachedString886(), IndexForm.State, false, tNode);
+                                IndexForm.Action.AddNode(StringTable.CachedString886(), IndexForm.State, false, tNode);
                             }
 
                         }
@@ -332,19 +332,19 @@ namespace fenbeTix
 
                 // Link records collected by the dialog are applied after all per-item copies.
                 // RefreshState then recomputes the state from the root.
-                IndexForm.ApplyLinks(this.bEditDialog.DataControl.linkRecords);
+                IndexForm.ApplyLinks(cny.DataControl.linkRecords);
                 IndexForm.RefreshState(IndexForm.Tree.Nodes[0], true);
                 IndexForm.EndUpdate();
                 Cursor.Current = current;
-                IndexForm.PushUndo(IndexForm.Action.Complete(IndexForm.State, false));
+                IndexForm.PushUndo(IndexForm.Action.BeginRange(IndexForm.State, false));
                 IndexForm.FinishChanges();
-                this.RefreshIndex(IndexForm, this.RootNode, null, true, true, true, false, true, true, true, false);
-                this.CloseAllWindows();
+                this.ReloadView(IndexForm, this.RootNode, null, true, true, true, false, true, true, true, false);
+                CloseAllWindows();
             }
             else
-                IndexForm.Action.Complete(IndexForm.State, false);
+                IndexForm.Action.BeginRange(IndexForm.State, false);
 
-            this.UpdateMenus(true, false);
+            this.A(true, false);
 
             this.IsBusy = true;
         }
@@ -392,7 +392,7 @@ namespace fenbeTix
                 IndexForm.BeginUpdate();
                 // The extension index is built once, before the loop, and passed to ApplyLinkMap
                 // for every item.
-                Dictionary<string, List<ulong>> extensionIndex = this.BuildExtensionIndex(IndexForm.PrimaryEntries, false);
+                Dictionary<string, List<ulong>> extensionIndex = BuildExtensionIndex(IndexForm.PrimaryEntries, false);
 
                 if (IndexForm.Tree.Focused)
                 {
@@ -419,11 +419,11 @@ namespace fenbeTix
                 }
                 Cursor.Current = current;
                 IndexForm.EndUpdate();
-                IndexForm.PushUndo(IndexForm.Action.Complete(IndexForm.State, false));
+                IndexForm.PushUndo(IndexForm.Action.BeginRange(IndexForm.State, false));
 
 
-                this.ShowIndexTree(this.RootNode, null);
-                this.CloseAllWindows();
+                this.RefreshTree(this.RootNode, null);
+                CloseAllWindows();
             }
 
             this.IsBusy = true;
@@ -446,7 +446,7 @@ namespace fenbeTix
             {
                 TreeNode nNode = this.CurrentNode;
                 IndexForm.Action = new ActionContext(StringTable.CachedString892(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
-                IndexForm.Action.Record(StringTable.CachedString892(), IndexForm.State, true, nNode);
+                IndexForm.Action.AddNode(StringTable.CachedString892(), IndexForm.State, true, nNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 IndexForm.BeginUpdate();
@@ -458,12 +458,12 @@ namespace fenbeTix
                     this.CurrentNode = IndexForm.AddLinkNode(this.CurrentNode, this.LinkImageIndex, 2717908998L, entry.Tag.Id, ClassDataControl.LeafName(entry.Path));
                 IndexForm.EndUpdate();
                 Cursor.Current = current;
-                IndexForm.Action.Record(StringTable.CachedString892(), IndexForm.State, false, nNode);
+                IndexForm.Action.AddNode(StringTable.CachedString892(), IndexForm.State, false, nNode);
                 // The current node is passed with the completed action so undo can reselect it.
-                IndexForm.PushUndo(IndexForm.Action.Complete(IndexForm.State, false, (object)this.CurrentNode));
+                IndexForm.PushUndo(IndexForm.Action.BeginRangeWithValue(IndexForm.State, false, (object)this.CurrentNode));
                 this.LastNode = null;
-                this.ShowIndexTree(this.RootNode, this.CurrentNode);
-                this.CloseAllWindows();
+                this.RefreshTree(this.RootNode, this.CurrentNode);
+                CloseAllWindows();
             }
 
             ((ToolStripItem)sender).Owner?.Dispose();
@@ -678,12 +678,12 @@ namespace fenbeTix
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 IndexForm.BeginUpdate();
-                IndexForm.Action.Record(StringTable.CachedString894(), IndexForm.State, true, nNode);
+                IndexForm.Action.AddNode(StringTable.CachedString894(), IndexForm.State, true, nNode);
                 ((TreeItem)nNode.Tag).Created |= 0x4000000000000000L;
                 ((TreeItem)nNode.Tag).Context.ChangedFields |= 0x4000L;
                 ((TreeItem)nNode.Tag).Context.ForeColor = nNode.ForeColor = this.ColorPicker.Color;
                 IndexForm.State |= 1;
-                IndexForm.Action.Record(StringTable.CachedString894(), IndexForm.State, false, nNode);
+                IndexForm.Action.AddNode(StringTable.CachedString894(), IndexForm.State, false, nNode);
 
                 if (bMultiSelect)
                 {
@@ -694,11 +694,11 @@ namespace fenbeTix
                     {
                         if ((TreeNode)mNode.Tag != nNode)
                         {
-                            IndexForm.Action.Record(StringTable.CachedString894(), IndexForm.State, true, (TreeNode)mNode.Tag);
+                            IndexForm.Action.AddNode(StringTable.CachedString894(), IndexForm.State, true, (TreeNode)mNode.Tag);
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Created |= 0x4000000000000000L;
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ChangedFields |= 0x4000L;
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ForeColor = ((TreeNode)mNode.Tag).ForeColor = nNode.ForeColor;
-                            IndexForm.Action.Record(StringTable.CachedString894(), IndexForm.State, false, (TreeNode)mNode.Tag);
+                            IndexForm.Action.AddNode(StringTable.CachedString894(), IndexForm.State, false, (TreeNode)mNode.Tag);
                         }
                     }
                     TreeController.EndBulkUpdate();
@@ -710,14 +710,14 @@ namespace fenbeTix
                 IndexForm.RefreshBranch(IndexForm.Tree.Nodes[0], false, true);
                 IndexForm.EndUpdate();
                 Cursor.Current = current;
-                IndexForm.PushUndo(IndexForm.Action.Complete(IndexForm.State, false));
+                IndexForm.PushUndo(IndexForm.Action.BeginRange(IndexForm.State, false));
             }
 
             // The shared ColorPicker is disposed after every use.
             this.ColorPicker.Dispose();
 
-            this.ShowIndexTree(this.RootNode, null);
-            this.CloseAllWindows();
+            this.RefreshTree(this.RootNode, null);
+            CloseAllWindows();
 
             this.IsBusy = true;
         }
@@ -775,7 +775,7 @@ namespace fenbeTix
                     // third option was checked.
                     do
                     {
-                        IndexForm.Action.Record(StringTable.CachedString900(), IndexForm.State, true, tNode);
+                        IndexForm.Action.AddNode(StringTable.CachedString900(), IndexForm.State, true, tNode);
                         ((TreeItem)tNode.Tag).Context.ForeColor = NodeHelper.DefaultNodeColor;
                         
                         IndexForm.UpdateNode(tNode, true, true);
@@ -783,7 +783,7 @@ namespace fenbeTix
                         // State bit 1 is set before each "after" record, so the record captures
                         // the changed state.
                         IndexForm.State |= 1;
-                        IndexForm.Action.Record(StringTable.CachedString900(), IndexForm.State, false, tNode);
+                        IndexForm.Action.AddNode(StringTable.CachedString900(), IndexForm.State, false, tNode);
                     } while ((blFocus & (tNode = NodeHelper.NextNode(nNode, true, true, true, false, true, tNode)) != null));
 
                 }
@@ -792,12 +792,12 @@ namespace fenbeTix
                     {
                         foreach (ListViewItem mNode in selected)
                         {
-                            IndexForm.Action.Record(StringTable.CachedString900(), IndexForm.State, true, (TreeNode)mNode.Tag);
+                            IndexForm.Action.AddNode(StringTable.CachedString900(), IndexForm.State, true, (TreeNode)mNode.Tag);
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ForeColor = NodeHelper.DefaultNodeColor;
                             IndexForm.UpdateNode((TreeNode)mNode.Tag, true, true);
 
                             IndexForm.State |= 1;
-                            IndexForm.Action.Record(StringTable.CachedString900(), IndexForm.State, false, (TreeNode)mNode.Tag);
+                            IndexForm.Action.AddNode(StringTable.CachedString900(), IndexForm.State, false, (TreeNode)mNode.Tag);
                         }
 
                     }
@@ -806,11 +806,11 @@ namespace fenbeTix
                 // The whole branch is redrawn from the root after the reset, because the colors
                 // may have changed deep in the subtree.
                 IndexForm.RefreshBranch(IndexForm.Tree.Nodes[0], false, true);
-                IndexForm.PushUndo(IndexForm.Action.Complete(IndexForm.State, false));
+                IndexForm.PushUndo(IndexForm.Action.BeginRange(IndexForm.State, false));
                 IndexForm.EndUpdate();
 
-                this.ShowIndexTree(this.RootNode, null);
-                this.CloseAllWindows();
+                this.RefreshTree(this.RootNode, null);
+                CloseAllWindows();
             }
 
             this.IsBusy = true;

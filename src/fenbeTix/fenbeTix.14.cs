@@ -46,8 +46,8 @@ namespace fenbeTix
             {
                 f.gri.SelectedNode = node;
             }
-            this.A(this.RootNode, (TreeNode)null);
-            this.CloseAllWindows();
+            this.RefreshTree(this.RootNode, (TreeNode)null);
+            CloseAllWindows();
             this.IsBusy = flag;
         }
         
@@ -74,7 +74,7 @@ namespace fenbeTix
                 
                 f.A(f.grf.A(f.gpe, false));
                 this.B(f);
-                this.CloseAllWindows();
+                CloseAllWindows();
             }
             this.IsBusy = flag;
         }
@@ -159,14 +159,14 @@ namespace fenbeTix
                 this.B(f);
                 TreeRoot[2].ActivateView(true);
                 this.SetFormEnabled(f, true);
-                this.CloseAllWindows();
+                CloseAllWindows();
             }
             else
             {
                 this.be(da, db);
                 f.d();
                 this.B(f);
-                this.CloseAllWindows();
+                CloseAllWindows();
             }
             this.IsBusy = true;
         }
@@ -174,15 +174,15 @@ namespace fenbeTix
         private void ImportFolder(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.cws.Description = Resources.StringTable.CachedString940();
-            this.cws.ShowNewFolderButton = false;
+            this.FolderDialog.Description = Resources.StringTable.CachedString940();
+            this.FolderDialog.ShowNewFolderButton = false;
             // Nothing runs unless a folder is picked. csx is rebuilt for each import so that
             // timestamps from an earlier run are not reused.
-            if (this.cws.ShowDialog() == DialogResult.OK)
+            if (this.FolderDialog.ShowDialog() == DialogResult.OK)
             {
                 List<TreeNode> selectedItems = new List<TreeNode>();
                 List<string> list2 = new List<string>();
-                list2.Add(this.cws.SelectedPath);
+                list2.Add(this.FolderDialog.SelectedPath);
                 List<string> extraTargetPaths = list2;
                 DialogResult result = DialogResult.Cancel;
                 this.csx = new Dictionary<TreeNode, TimestampCache>();
@@ -207,13 +207,13 @@ namespace fenbeTix
                 }
                 // The FileSelectionDialog opens only after the conflict step returns OK. Because
                 // of the && short-circuit, its result is checked only in that case.
-                if ((result == DialogResult.OK) && (new FileSelectionDialog(this.cws.SelectedPath, this.csx).ShowDialog() == DialogResult.OK))
+                if ((result == DialogResult.OK) && (new FileSelectionDialog(this.FolderDialog.SelectedPath, this.csx).ShowDialog() == DialogResult.OK))
                 {
                     f.gqg = selectedItems;
                     TreeRoot[2].ResetItemSource(selectedItems, Resources.StringTable.GetString0());
                     this.B(f);
                     TreeRoot[2].ActivateView(true);
-                    this.CloseAllWindows();
+                    CloseAllWindows();
                 }
             }
             this.IsBusy = true;
@@ -227,13 +227,13 @@ namespace fenbeTix
             f.grf.A(Resources.StringTable.CachedString941(), f.gpe, true, this.CurrentNode);
             // CX is post-incremented, so ExportNode receives the value from before the increment,
             // and CX goes up by one whether or not the export succeeds.
-            if (this.ExportNode(this.CurrentNode, true, this.CX++))
+            if (this.ExportNode(this.CurrentNode, true, BatchNumber++))
             {
                 f.grf.A(Resources.StringTable.CachedString941(), f.gpe, false, this.CurrentNode);
                 
                 f.A(f.grf.A(f.gpe, false, this.CurrentNode));
                 this.B(f);
-                this.CloseAllWindows();
+                CloseAllWindows();
             }
             else
             {
@@ -304,7 +304,7 @@ namespace fenbeTix
                 }
                 Cursor.Current = current;
                 f.c();
-                TreeRoot[0].PopulateItems(f.gqf, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
+                TreeRoot[0].ShowNodes(f.gqf, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
             }
             this.IsBusy = true;
         }
@@ -363,8 +363,8 @@ namespace fenbeTix
        
                 f.A(f.grf.A(f.gpe, false));
             }
-            this.A(this.RootNode, (TreeNode)null);
-            this.CloseAllWindows();
+            this.RefreshTree(this.RootNode, (TreeNode)null);
+            CloseAllWindows();
             this.IsBusy = true;
         }
         
@@ -441,7 +441,7 @@ namespace fenbeTix
                 Cursor.Current = current;
                 f.A(f.grf.A(f.gpe, false));
                 this.B(f);
-                this.CloseAllWindows();
+                CloseAllWindows();
             }
             this.IsBusy = true;
         }
@@ -622,7 +622,7 @@ namespace fenbeTix
         
         private void PaintStatus(object da, PaintEventArgs db)
         {
-            this.cwq.Text = this.TruncateToWidth(db.Graphics, this.csf);
+            this.StatusLabel.Text = this.TruncateToWidth(db.Graphics, this.csf);
         }
         private void ContextMenuOpening(object da, System.ComponentModel.CancelEventArgs db)
         {
@@ -649,7 +649,7 @@ namespace fenbeTix
                     {
                         cpb = this.CurrentNode;
                     }
-                    this.RefreshState(true, false, false);
+                    this.A(true, false);
                 }
                 else
                 {
@@ -665,7 +665,7 @@ namespace fenbeTix
                             }
                         }
                         
-                        this.RefreshState(true, false, false);
+                        this.A(true, false);
                     }
                 }
             }
@@ -721,7 +721,7 @@ namespace fenbeTix
         private void ResetLayout(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.ShowHelpTopic(this.cF);
+            ShowHelpTopic(HelpTopic);
             this.IsBusy = true;
         }
         
@@ -791,14 +791,14 @@ namespace fenbeTix
                     // its gpv, gpw and gpx entries added, so one tree's entries do not leak into
                     // another's.
                     Dictionary<ulong, List<ClassDataControl.NodeEntry>> dictionary = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
-                    this.A(dictionary, ExtensionRegistry.exh, false);
+                    AddEntriesById(dictionary, ExtensionRegistry.exh, false);
                     this.SetViewIcon();
                     if (eqy != ExtensionRegistry.eqy)
                     {
                         // The bold font is rebuilt from cou's family with the size found in cov at
                         // index eqy. This needs cou to be non-null and eqy to be within cov's
                         // range.
-                        this.cqj = new Font(cou.Name, (float) FontSizes[ExtensionRegistry.eqy], FontStyle.Bold);
+                        this.boldFont = new Font(cou.Name, (float) FontSizes[ExtensionRegistry.eqy], FontStyle.Bold);
                     }
                     // csy is false while the trees are reworked and set back to true after the
                     // loop.
@@ -818,7 +818,7 @@ namespace fenbeTix
                         cnc[i].gri.ShowLines = !ExtensionRegistry.eoy;
                         if (eon != ExtensionRegistry.eon)
                         {
-                            cnc[i].gri.ImageList = ExtensionRegistry.eon ? this.crt : IconLookup.A();
+                            cnc[i].gri.ImageList = ExtensionRegistry.eon ? this.ownerDrawImageList : IconLookup.A();
                             cnc[i].gri.DrawMode = ExtensionRegistry.eon ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
                             cnc[i].A();
                         }
@@ -831,9 +831,9 @@ namespace fenbeTix
                         if (ExtensionRegistry.bE && ((cnc[i].gpp & NodeHelper.gjm) == 0L))
                         {
                             Dictionary<ulong, List<ClassDataControl.NodeEntry>> dictionary2 = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(dictionary);
-                            this.A(dictionary2, cnc[i].gpv, true);
-                            this.A(dictionary2, cnc[i].gpw, false);
-                            this.A(dictionary2, cnc[i].gpx, false);
+                            AddEntriesById(dictionary2, cnc[i].gpv, true);
+                            AddEntriesById(dictionary2, cnc[i].gpw, false);
+                            AddEntriesById(dictionary2, cnc[i].gpx, false);
                             cnc[i].A(false, dictionary2, cnc[i].gri.Nodes[0], true);
                             cnc[i].gpv = new List<ClassDataControl.NodeEntry>(ExtensionRegistry.exh);
                         }
@@ -848,12 +848,12 @@ namespace fenbeTix
                         }
                     }
                     this.csy = true;
-                    this.cwt.InitialDirectory = this.cwp.InitialDirectory = System.Windows.Forms.Application.StartupPath;
+                    this.SaveDialog.InitialDirectory = this.OpenDialog.InitialDirectory = System.Windows.Forms.Application.StartupPath;
                     // Cx is 1 when bc is set and 0 otherwise. The button's Tag holds the opposite
                     // value.
-                    this.Cx = ExtensionRegistry.bc ? 1 : 0;
-                    this.djl.Text = this.com[this.Cx];
-                    this.djl.Tag = ExtensionRegistry.bc ? 0 : 1;
+                    this.modeIndex = ExtensionRegistry.bc ? 1 : 0;
+                    this.modeButton1.Text = this.modeLabels[this.modeIndex];
+                    this.modeButton1.Tag = ExtensionRegistry.bc ? 0 : 1;
                     cno.D();
                     // All 16 button and menu slots are blanked before being filled again, so slots
                     // left over from earlier settings are emptied.
@@ -872,11 +872,11 @@ namespace fenbeTix
                     this.RefreshFavoriteButtons();
                     this.M();
                     ViewDefaults.A();
-                    this.OpenItem(ViewDefaults.fot, ViewDefaults, ViewDefaults.fmr, ViewDefaults.fmv);
+                    OpenItem(ViewDefaults.fot, ViewDefaults, ViewDefaults.fmr, ViewDefaults.fmv);
                     ListViewWriter.A();
-                    this.OpenItem(ListViewWriter.fot, ListViewWriter, ListViewWriter.fmr, ListViewWriter.fmv);
+                    OpenItem(ListViewWriter.fot, ListViewWriter, ListViewWriter.fmr, ListViewWriter.fmv);
                     ViewerLauncher.A();
-                    this.OpenItem(ViewerLauncher.fot, ViewerLauncher, ViewerLauncher.fmr, ViewerLauncher.fmv);
+                    OpenItem(ViewerLauncher.fot, ViewerLauncher, ViewerLauncher.fmr, ViewerLauncher.fmv);
                     cno.B();
                     cnp.a();
                     // A panel failure here is logged and skipped, so column sizing and the
@@ -889,14 +889,14 @@ namespace fenbeTix
                             if (((DockForm)e3)?.ParentHost != null)
                             {
                                 e3.A();
-                                this.OpenItem(e3.fot, e3, e3.fmr, e3.fmv);
+                                OpenItem(e3.fot, e3, e3.fmr, e3.fmv);
                             }
                         }
                     }
                     catch (Exception exception)
                     {
-                        this.LogMessage(0, true, Resources.StringTable.CachedString953() + exception.Message);
-                        this.LogMessage(0, false, exception.StackTrace);
+                        LogMessage(0, true, Resources.StringTable.CachedString953() + exception.Message);
+                        LogMessage(0, false, exception.StackTrace);
                     }
                     this.ResizeColumn(TreeController.ItemList, 10, ExtensionRegistry.era);
                     // Seven tab views are resized, using cnk indices 0 to 6, with column 9. The
@@ -906,8 +906,8 @@ namespace fenbeTix
                         this.ResizeColumn(TreeRoot[m].ItemList, 9, ExtensionRegistry.era);
                     }
                     
-                    cnr.eal = ExtensionRegistry.ewy;
-                    cnr.eam = ExtensionRegistry.ewz;
+                    cnr.ItemFont = ExtensionRegistry.ewy;
+                    cnr.TabStop = ExtensionRegistry.ewz;
                     // A notice appears when erm and erl differ after the dialog.
                     if (ExtensionRegistry.erm != ExtensionRegistry.erl)
                     {
@@ -918,8 +918,8 @@ namespace fenbeTix
                 }
                 catch (Exception exception2)
                 {
-                    this.LogMessage(0, true, Resources.StringTable.CachedString956() + exception2.Message);
-                    this.LogMessage(0, false, exception2.StackTrace);
+                    LogMessage(0, true, Resources.StringTable.CachedString956() + exception2.Message);
+                    LogMessage(0, false, exception2.StackTrace);
                     MessageDialog p2 = new MessageDialog(Resources.StringTable.CachedString957(), Resources.StringTable.GetString0(), Resources.StringTable.CachedString958(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                     p2.ShowDialog();
                     p2.Dispose();
@@ -937,7 +937,7 @@ namespace fenbeTix
             {
                 // The input is accepted only if it equals csu or csv. Anything else shows an error
                 // and leaves eyn unchanged.
-                if ((p.InputBox.Text != this.csu) && (p.InputBox.Text != this.csv))
+                if ((p.InputBox.Text != this.registeredKey1) && (p.InputBox.Text != this.registeredKey2))
                 {
                     MessageDialog p2 = new MessageDialog(Resources.StringTable.CachedString963(), Resources.StringTable.GetString0(), Resources.StringTable.CachedString959(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                     p2.ShowInTaskbar = this.ShowInTaskbar;
@@ -949,7 +949,7 @@ namespace fenbeTix
                     // After a new value is stored, cvr is disabled for the rest of this run, so
                     // the change cannot be made again.
                     ExtensionRegistry.eyn = p.InputBox.Text;
-                    this.cvr.Enabled = false;
+                    this.registerButton.Enabled = false;
                     MessageDialog p3 = new MessageDialog(Resources.StringTable.CachedString964(), Resources.StringTable.GetString0(), Resources.StringTable.CachedString959(), this.Font, System.Drawing.SystemIcons.Application, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                     p3.ShowInTaskbar = this.ShowInTaskbar;
                     p3.ShowDialog();
@@ -988,7 +988,7 @@ namespace fenbeTix
         private void ToggleOption3(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.dec.Checked = ExtensionRegistry.eod = !ExtensionRegistry.eod;
+            this.option11Item.Checked = ExtensionRegistry.eod = !ExtensionRegistry.eod;
             this.IsBusy = true;
         }
         
@@ -996,9 +996,9 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             // dfl and ddz are enabled only while eof is on, because they depend on that option.
-            bool flag = this.ddy.Checked = ExtensionRegistry.eof = !ExtensionRegistry.eof;
-            this.dfl.Enabled = flag;
-            this.ddz.Enabled = flag;
+            bool flag = this.option4Item.Checked = ExtensionRegistry.eof = !ExtensionRegistry.eof;
+            this.option6Item.Enabled = flag;
+            this.option7Item.Enabled = flag;
             this.IsBusy = true;
         }
         
@@ -1020,31 +1020,31 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             // Turning eog off disables dfk, ddw and dec in one chain. Their own settings are kept.
-            bool flag = this.ddv.Checked = ExtensionRegistry.eog = !ExtensionRegistry.eog;
-            bool flag2 = this.dfk.Enabled = flag;
-            bool flag3 = this.ddw.Enabled = flag2;
-            this.dec.Enabled = flag3;
+            bool flag = this.option5Item.Checked = ExtensionRegistry.eog = !ExtensionRegistry.eog;
+            bool flag2 = this.option2Item.Enabled = flag;
+            bool flag3 = this.option9Item.Enabled = flag2;
+            this.option11Item.Enabled = flag3;
             this.IsBusy = true;
         }
         
         private void ToggleOption8(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.ddz.Checked = ExtensionRegistry.eoh = !ExtensionRegistry.eoh;
+            this.option7Item.Checked = ExtensionRegistry.eoh = !ExtensionRegistry.eoh;
             this.IsBusy = true;
         }
         
         private void ToggleOption9(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.ddw.Checked = ExtensionRegistry.eok = !ExtensionRegistry.eok;
+            this.option9Item.Checked = ExtensionRegistry.eok = !ExtensionRegistry.eok;
             this.IsBusy = true;
         }
         
         private void ToggleOption10(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            this.dfk.Checked = ExtensionRegistry.eom = !ExtensionRegistry.eom;
+            this.option2Item.Checked = ExtensionRegistry.eom = !ExtensionRegistry.eom;
             this.IsBusy = true;
         }
     }

@@ -32,7 +32,7 @@ public partial class fenbeTix : Form
 		// Both menu copies must show the same check.
 		this.keepPositionMenuItem2.Checked = ExtensionRegistry.KeepWindowPosition;
 		this.UpdateLayout();
-		this.CloseAllWindows();
+		CloseAllWindows();
 		if(ExtensionRegistry.TreeVisible)
 		{
 			ItemCatalog.Tree.Refresh();
@@ -279,8 +279,8 @@ public partial class fenbeTix : Form
 		}
 		catch(Exception ex)
 		{
-			this.LogMessage(0,true,StringTable.CachedString969() + ex.Message);
-			this.LogMessage(0,false,ex.StackTrace);
+			LogMessage(0,true,StringTable.CachedString969() + ex.Message);
+			LogMessage(0,false,ex.StackTrace);
 		}
 		finally
 		{
@@ -290,7 +290,7 @@ public partial class fenbeTix : Form
 			{
 				this.doEventsPending = false;
 				this.TopMost = false;
-				this.RefreshState(true,false);
+				this.A(true, false);
 				Cursor.Current = previousCursor;
 			}
 			// The not-responding flag is cleared on every exit path, so a single hang affects only
@@ -366,7 +366,7 @@ public partial class fenbeTix : Form
 			{
 				ExtensionRegistry.SaveDefaultPath(picker.SelectedPath);
 			}
-			this.RefreshState(true,false);
+			this.A(true, false);
 		}
 		picker.Dispose();
 		this.IsBusy = true;
@@ -462,8 +462,8 @@ public partial class fenbeTix : Form
 				}
 				catch(Exception ex)
 				{
-					this.LogMessage(0,false,StringTable.CachedString974() + ex.Message);
-					this.LogMessage(0,false,ex.StackTrace);
+					LogMessage(0,false,StringTable.CachedString974() + ex.Message);
+					LogMessage(0,false,ex.StackTrace);
 					// If a path cannot be built, the entry stays listed but disabled, marked with
 					// the unavailable prefix.
 					available = false;
@@ -636,11 +636,11 @@ public partial class fenbeTix : Form
 		ItemCatalog.EndUpdate();
 		// The order matters: repair node references first, then close the windows whose file or
 		// folder no longer exists, then rebuild the views with the accumulated changed flag.
-		this.RepairNodeReferences();
-		this.CloseOrphanedFileWindows();
-		this.CloseOrphanedFolderWindows();
-		this.UpdateViews(ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
-		this.CloseAllWindows();
+		RepairNodeReferences();
+		CloseOrphanedFileWindows();
+		CloseOrphanedFolderWindows();
+		this.ReloadView(ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
+		CloseAllWindows();
 		this.IsBusy = true;
 	}
 
@@ -684,11 +684,11 @@ public partial class fenbeTix : Form
 		ItemCatalog.Tree.Refresh();
 		ItemCatalog.EndUpdate();
 		Cursor.Current = previousCursor;
-		this.RepairNodeReferences();
-		this.CloseOrphanedFileWindows();
-		this.CloseOrphanedFolderWindows();
-		this.UpdateViews(ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
-		this.CloseAllWindows();
+		RepairNodeReferences();
+		CloseOrphanedFileWindows();
+		CloseOrphanedFolderWindows();
+		this.ReloadView(ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
+		CloseAllWindows();
 	}
 
 	private void GoForwardSteps(int steps)
@@ -716,11 +716,11 @@ public partial class fenbeTix : Form
 		ItemCatalog.Tree.Refresh();
 		ItemCatalog.EndUpdate();
 		Cursor.Current = previousCursor;
-		this.RepairNodeReferences();
-		this.CloseOrphanedFileWindows();
-		this.CloseOrphanedFolderWindows();
-		this.UpdateViews(ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
-		this.CloseAllWindows();
+		RepairNodeReferences();
+		CloseOrphanedFileWindows();
+		CloseOrphanedFolderWindows();
+		this.ReloadView(ItemCatalog,null,null,true,true,true,false,true,changed,true,true);
+		CloseAllWindows();
 	}
 
 	private void ShowListDropDown(ToolStripSplitButton button, string template, IEnumerable<string> items, SelectionCallback callback)
@@ -793,7 +793,7 @@ public partial class fenbeTix : Form
 	private void RunWithFlagSet(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		this.nodeDragDrop.IsCut = true;
+		cqo.IsCut = true;
 		this.PerformRun(sender, e);
 		this.IsBusy = true;
 	}
@@ -805,7 +805,7 @@ public partial class fenbeTix : Form
 	private void RunWithAlternateFlag(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		this.nodeDragDrop.IsCut = true;
+		cqo.IsCut = true;
 		this.ReloadTreeAndList(sender, e);
 		this.IsBusy = true;
 	}
@@ -818,9 +818,9 @@ public partial class fenbeTix : Form
 		this.IsBusy = false;
 		bool fromReloadItem = sender == (object)this.reloadTreeMenuItem || sender == (object)this.reloadListMenuItem;
 		NodeHelper helper = NodeHelper.FromNode(this.contextNode);
-		helper.CurrentAction = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (this.nodeDragDrop.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.Snapshot,ExtensionRegistry.UndoLimit != 0,NodeHelper.GetFolder(this.dropTargetNode));
+		helper.CurrentAction = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (cqo.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.Snapshot,ExtensionRegistry.UndoLimit != 0,NodeHelper.GetFolder(this.dropTargetNode));
 		List<object> added = new List<object>();
-		this.nodeDragDrop.PasteNodes(this.clipboardData,this.contextNode,(TreeNode)this.contextListItem?.Tag,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,fromReloadItem,added);
+		cqo.PasteNodes(this.clipboardData,this.contextNode,(TreeNode)this.contextListItem?.Tag,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,fromReloadItem,added);
 		// Undo is pushed after the paste so the recorded snapshot includes the pasted nodes.
 		helper.PushUndo(helper.CurrentAction.Complete(helper.Snapshot,false,this.contextNode));
 		// When the root node is detached, the view follows the first added node. It falls back to
@@ -884,11 +884,11 @@ public partial class fenbeTix : Form
 				listView = TreeController.ItemList;
 			}
 		}
-		this.RepairNodeReferences();
+		RepairNodeReferences();
 		this.UpdateLayout();
-		this.CloseAllWindows();
-		this.nodeDragDrop.Reset();
-		this.SelectListItems(listView, added);
+		CloseAllWindows();
+		cqo.Reset();
+		SelectListItems(listView, added);
 		this.IsBusy = wasBusy;
 	}
 
@@ -898,13 +898,13 @@ public partial class fenbeTix : Form
 		this.IsBusy = false;
 		NodeHelper helper = NodeHelper.FromNode(this.contextNode);
 		helper.CurrentAction = new ActionContext(StringTable.CachedString982(),helper.Snapshot,ExtensionRegistry.UndoLimit != 0,this.contextNode);
-		this.nodeDragDrop.PasteNodes(this.clipboardData,this.contextNode,null,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,false,new List<object>());
+		cqo.PasteNodes(this.clipboardData,this.contextNode,null,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,false,new List<object>());
 		helper.PushUndo(helper.CurrentAction.Complete(helper.Snapshot,false));
 		helper.UpdateView();
-		this.RepairNodeReferences();
+		RepairNodeReferences();
 		this.UpdateLayout();
-		this.CloseAllWindows();
-		this.nodeDragDrop.Reset();
+		CloseAllWindows();
+		cqo.Reset();
 		this.IsBusy = wasBusy;
 	}
 
@@ -914,7 +914,7 @@ public partial class fenbeTix : Form
 		NodeHelper helper = NodeHelper.FromNode(this.renameTargetNode);
 		helper.CurrentAction = new ActionContext(StringTable.CachedString983(),helper.Snapshot,ExtensionRegistry.UndoLimit != 0,this.contextNode);
 		bool applyToAll = true;
-		if(this.nodeDragDrop.ConfirmPaste(helper,this.renameTargetNode,this.clipboardData,StringTable.CachedString984(),((FileTree.TreeItem)this.renameTargetNode.Tag).Context.Entries,-1,true,true,true,true,true,ref applyToAll,true,sender == (object)this.renameMenuItem,true,new List<object>()) == DialogResult.Yes)
+		if(cqo.ConfirmPaste(helper,this.renameTargetNode,this.clipboardData,StringTable.CachedString984(),((FileTree.TreeItem)this.renameTargetNode.Tag).Context.Entries,-1,true,true,true,true,true,ref applyToAll,true,sender == (object)this.renameMenuItem,true,new List<object>()) == DialogResult.Yes)
 		{
 			helper.PushUndo(helper.CurrentAction.Complete(helper.Snapshot,false));
 			helper.SelectNode(this.CurrentNode = this.RootNode);
@@ -924,8 +924,8 @@ public partial class fenbeTix : Form
 		this.contextListItem = null;
 		this.contextParentNode = null;
 		this.UpdateLayout();
-		this.CloseAllWindows();
-		this.nodeDragDrop.Reset();
+		CloseAllWindows();
+		cqo.Reset();
 		this.IsBusy = true;
 	}
 
@@ -951,7 +951,7 @@ public partial class fenbeTix : Form
 			this.contextPending = false;
 			this.contextParentNode = null;
 			this.contextListItem = null;
-			this.nodeDragDrop.Reset();
+			cqo.Reset();
 			ListView listView = ((ContextMenuStrip)sender).Tag as ListView;
 			if(listView != null)
 			{
@@ -999,7 +999,7 @@ public partial class fenbeTix : Form
 		}
 		if(result == DialogResult.Yes)
 		{
-			if(!this.CheckForUpdates(sender == (object)this.alternateSourceMenuItem?this.alternateSource:this.primarySource,this.currentVersion,sender == (object)this.alternateSourceMenuItem || ExtensionRegistry.AlternateMode))
+			if(!this.CheckForUpdates(sender == (object)this.alternateSourceMenuItem?this.alternateSource:this.primarySource,this.downloadInfoUrl,sender == (object)this.alternateSourceMenuItem || ExtensionRegistry.AlternateMode))
 			{
 				MessageDialog error = new MessageDialog(StringTable.CachedString991(),StringTable.GetString0(),this.appTitle + StringTable.String530(),this.Font,
 					SystemIcons.Error,

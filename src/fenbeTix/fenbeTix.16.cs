@@ -522,7 +522,7 @@ namespace fenbeTix
                                                             StringTable.aWY()
                                                             + verb + StringTable.aWy(), StringTable.GetString0(), verb + StringTable.eF(),
                                                                 fenbeTix.UiStyle.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
-                                                { ShowInTaskbar = fenbeTix.ShowInTaskbar };
+                                                { ShowInTaskbar = fenbeTix.DialogsInTaskbar };
                                                 dialog.ShowDialog();
                                                 dialog.Dispose();
                                                 ok = false;
@@ -578,7 +578,7 @@ namespace fenbeTix
                                                         MessageDialog dialog = new MessageDialog(StringTable.aWZ(),
                                                             StringTable.aWz(), StringTable.fz(),
                                                         fenbeTix.UiStyle.Font, System.Drawing.SystemIcons.Question, 2, DialogResult.None, DialogResult.Cancel, DialogResult.Yes)
-                                                        { ShowInTaskbar = fenbeTix.ShowInTaskbar };
+                                                        { ShowInTaskbar = fenbeTix.DialogsInTaskbar };
                                                         answer = dialog.ShowDialog();
                                                         dialog.Dispose();
                                                         break;
@@ -692,7 +692,7 @@ namespace fenbeTix
                                                 if (IsCut)
                                                 {
                                                     TreeNode root;
-                                                    root = fenbeTix.RootNode;
+                                                    root = fenbeTix.UiStyle.RootNode;
                                                     //transfer a dummy to the target
                                                     if (0 != (((TreeItem)node.Tag).Created & 8589934592L))
                                                     {
@@ -734,7 +734,7 @@ namespace fenbeTix
                                                             source.gpe |= 1;
                                                         }
                                                     }
-                                                    fenbeTix.RootNode = root;
+                                                    fenbeTix.UiStyle.RootNode = root;
                                                 }
                                                 if (-1 != insertIndex)
                                                 {
@@ -851,7 +851,7 @@ namespace fenbeTix
                     }
                     // The form is refreshed only when the selection held plain TreeNodes;
                     // otherwise an empty list is returned and the form is left as it is.
-                    listForm.PopulateItems(fenbeTix.ItemCatalog.gqi, true, false, 0L, 0L, StringTable.GetString0(), false, true, false);
+                    listForm.ShowNodes(fenbeTix.ItemCatalog.gqi, true, false, 0L, 0L, StringTable.GetString0(), false, true, false);
                 }
                 return nodes;
             }
@@ -1138,7 +1138,7 @@ namespace fenbeTix
                                 if (IsCut)
                                 {
                                     TreeNode root;
-                                    root = fenbeTix.RootNode;
+                                    root = fenbeTix.UiStyle.RootNode;
                                     if (history != source)
                                     {
                                         history = source;
@@ -1148,7 +1148,7 @@ namespace fenbeTix
                                     // Restores the root reference read before the move, so
                                     // removing a cut node from the source tree does not leave the
                                     // root pointing elsewhere.
-                                    fenbeTix.RootNode = root;
+                                    fenbeTix.UiStyle.RootNode = root;
                                 }
                                 if (index != -1)
                                 {

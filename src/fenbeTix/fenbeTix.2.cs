@@ -164,7 +164,7 @@ public partial class fenbeTix
                         if (showWhenCurrent)
                         {
                             // 確認メッセージ
-                            var dialog = new MessageDialog(StringTable.String531() + this.FormatDateCode(latest) + StringTable.String532(), StringTable.GetString0(), appTitle + StringTable.String530(), this.Font, System.Drawing.SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
+                            var dialog = new MessageDialog(StringTable.String531() + FormatDateCode(latest) + StringTable.String532(), StringTable.GetString0(), appTitle + StringTable.String530(), this.Font, System.Drawing.SystemIcons.Information, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                             {
                                 ShowInTaskbar = this.ShowInTaskbar
                             };

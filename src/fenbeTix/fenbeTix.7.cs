@@ -365,7 +365,7 @@ namespace fenbeTix
                                                   DialogResult.None,
                                                   DialogResult.OK);
 
-                                tmp.ShowInTaskbar = fenbeTix.ShowInTaskbar;
+                                tmp.ShowInTaskbar = fenbeTix.DialogsInTaskbar;
 
                                 tmp.ShowDialog();
                                 tmp.Dispose();
@@ -442,7 +442,7 @@ namespace fenbeTix
                                                   DialogResult.None,
                                                   DialogResult.OK);
 
-                                tmp.ShowInTaskbar = fenbeTix.ShowInTaskbar;
+                                tmp.ShowInTaskbar = fenbeTix.DialogsInTaskbar;
 
                                 tmp.ShowDialog();
                                 tmp.Dispose();
@@ -526,7 +526,7 @@ namespace fenbeTix
                                           DialogResult.None,
                                           DialogResult.OK);
 
-                        tmp.ShowInTaskbar = fenbeTix.ShowInTaskbar;
+                        tmp.ShowInTaskbar = fenbeTix.DialogsInTaskbar;
 
                         tmp.ShowDialog();
                         tmp.Dispose();
@@ -574,7 +574,7 @@ namespace fenbeTix
                                       DialogResult.None,
                                       DialogResult.OK);
 
-                    tmp.ShowInTaskbar = fenbeTix.ShowInTaskbar;
+                    tmp.ShowInTaskbar = fenbeTix.DialogsInTaskbar;
 
                     tmp.ShowDialog();
                     tmp.Dispose();
@@ -595,7 +595,7 @@ namespace fenbeTix
                                   DialogResult.None,
                                   DialogResult.OK);
 
-                tmp.ShowInTaskbar = fenbeTix.ShowInTaskbar;
+                tmp.ShowInTaskbar = fenbeTix.DialogsInTaskbar;
 
                 tmp.ShowDialog();
                 tmp.Dispose();
@@ -654,7 +654,7 @@ namespace fenbeTix
                                   DialogResult.Yes,
                                   DialogResult.No);
 
-            tmpform.ShowInTaskbar = fenbeTix.ShowInTaskbar;
+            tmpform.ShowInTaskbar = fenbeTix.DialogsInTaskbar;
 
             tmp = tmpform.ShowDialog();
             tmpform.Dispose();
@@ -788,7 +788,7 @@ namespace fenbeTix
             foreach(ulong id in (((TreeItem)node.Tag).Created & 4L) != 0
                                ? fenbeTix.CollectNodeIds(node) : ((TreeItem)node.Tag).Context.gwb)
             {
-                foreach(ClassDataControl.NodeEntry i in cnp.drn)
+                foreach(ClassDataControl.NodeEntry i in cnp.PrimaryEntries)
                 {
                     if(i.Tag.hex == id)
                     {
@@ -796,7 +796,7 @@ namespace fenbeTix
                     }
                 }
 
-                foreach(ClassDataControl.NodeEntry i in cnp.dro)
+                foreach(ClassDataControl.NodeEntry i in cnp.SecondaryEntries)
                 {
                     if(i.Tag.hex == id)
                     {
@@ -804,7 +804,7 @@ namespace fenbeTix
                     }
                 }
 
-                foreach(ClassDataControl.NodeEntry i in cnp.drp)
+                foreach(ClassDataControl.NodeEntry i in cnp.TertiaryEntries)
                 {
                     if(i.Tag.hex == id)
                     {
@@ -986,7 +986,7 @@ namespace fenbeTix
                                           DialogResult.No);
 
                         tmp.Owner        = this;
-                        tmp.ShowInTaskbar = fenbeTix.ShowInTaskbar;
+                        tmp.ShowInTaskbar = fenbeTix.DialogsInTaskbar;
 
                         DialogResult tmptmp = tmp.ShowDialog();
                         tmp.Dispose();
@@ -1128,7 +1128,7 @@ namespace fenbeTix
 
                 lock(BrowserForm.PageIndex)
                 {
-                    lock(fenbeTix.cru)
+                    lock(fenbeTix.thumbnailCache)
                     {
                         ret = fenbeTix.LoadImage(tmp,
                                        path,

@@ -189,7 +189,7 @@ namespace fenbeTix
 					}
 
 					// サムネイル取得
-					if (ExtensionRegistry.GetFileItem(Path.GetExtension(Map).ToLower()) != null || (ExtensionRegistry.ImageExtensions + StringTable.String583()).IndexOf(Path.GetExtension(Map) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1 || (archiveReader != null && ((ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(Map) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1)) ||
+					if (ExtensionRegistry.GetFileItem(Path.GetExtension(Map).ToLower()) != null || (ExtensionRegistry.ImageExtensions + StringTable.String583()).IndexOf(Path.GetExtension(Map) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1 || (cnw != null && ((ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(Map) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1)) ||
 						isRemote)
 					{
 						try
@@ -433,7 +433,7 @@ namespace fenbeTix
 				// archive extension. The || stops evaluating before the assignment when a file
 				// item exists.
 				if (ExtensionRegistry.GetFileItem(Path.GetExtension(FileName).ToLower()) != null ||
-					(cache = archiveReader != null && (ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(FileName) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
+					(cache = cnw != null && (ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(FileName) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
 				{
 					try
 					{
@@ -460,7 +460,7 @@ namespace fenbeTix
 						}
 						// This is reached only when no exception occurs, so msg is assigned
 						// exactly once on each path through the try block.
-						msg = MsgLib[sng];
+						msg = cmb[sng];
 					}
 					catch (Exception e)
 					{
@@ -497,7 +497,7 @@ namespace fenbeTix
 			if (FileName != StringTable.GetString0())
 			{
 				if (ExtensionRegistry.GetFileItem(Path.GetExtension(FileName).ToLower()) != null ||
-					(archiveReader != null && (ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(FileName) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
+					(cnw != null && (ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(FileName) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
 				{
 					try
 					{
@@ -524,7 +524,7 @@ namespace fenbeTix
 								}
 							}
 						}
-						msg = MsgLib[sng];
+						msg = cmb[sng];
 					}
 					catch (Exception e)
 					{
@@ -910,7 +910,7 @@ namespace fenbeTix
 				// TopMost is always reset, even when raising the window or pruning throws, so the
 				// form does not stay above other windows.
 				this.TopMost = false;
-				this.RefreshFocus(true, false);
+				this.A(true, false);
 				Cursor.Current = currentCursor;
 			}
 		}
@@ -964,7 +964,7 @@ namespace fenbeTix
 					}
 					else if (form is FloatWindow)
 					{
-						rslt = this.ShowWindow(((FloatWindow)form).Handle, 8);
+						rslt = ShowWindow(((FloatWindow)form).Handle, 8);
 					}
 				}
 				catch (Exception err)

@@ -238,7 +238,7 @@ namespace fenbeTix
 					{
 					// When listing on save is on, the list view is reset to the root node before
 					// the tree content is replaced.
-					NodeLists[2].ResetItemSource(new List<TreeNode>() { ItemCatalog.Tree.Nodes[0] }, Resources.StringTable.String567() + NodeHelper.GetNodeKey(ItemCatalog.Tree.Nodes[0]) + Resources.StringTable.String679() + ItemCatalog.Tree.Nodes[0].Text);
+					TreeRoot[2].ResetItemSource(new List<TreeNode>() { ItemCatalog.Tree.Nodes[0] }, Resources.StringTable.String567() + NodeHelper.GetNodeKey(ItemCatalog.Tree.Nodes[0]) + Resources.StringTable.String679() + ItemCatalog.Tree.Nodes[0].Text);
 					ItemCatalog.ListedNodes = new List<TreeNode>() { ItemCatalog.Tree.Nodes[0] };
 					}
 				if(result = ItemCatalog.ReadFile(path, null, asNew, mode))
@@ -766,7 +766,7 @@ namespace fenbeTix
 						((TreeItem)ItemCatalog.Tree.Tag).Order = 0;
 						ExtensionRegistry.AddRecent(((TreeItem)ItemCatalog.Tree.Tag).FullPath, true);
 						LoadRecentButtons();
-						SelectRootNode(true, false);
+						SelectRootNode(true);
 						return true;
 						}
 					}
@@ -799,7 +799,7 @@ namespace fenbeTix
 				{
 				saved = SaveDocumentAs();
 				}
-			SelectRootNode(true, false);
+			SelectRootNode(true);
 			ItemCatalog.RefreshCaption();
 			return saved;
 			}

@@ -38,7 +38,7 @@ namespace fenbeTix
         public static NodeListForm[] TreeRoot = new NodeListForm[7];
         public static Dictionary<NodeListForm, TreeNode> nodeLists = new Dictionary<NodeListForm, TreeNode>();
         // The window that holds the catalog trees, the search panel and the class panel.
-        public static HostForm cnb;
+        public static HostForm documentHost;
         public static SearchForm cno;
         public static NodeOptionsDialog cnp;
         // The dock form that was active last.

@@ -641,13 +641,13 @@ namespace fenbeTix
             ViewerLauncher.SetOption10(ExtensionRegistry.Viewer3Option23);
             ViewerLauncher.SetOption19(ExtensionRegistry.Viewer3Option24);
             ViewerLauncher.SetOption20(ExtensionRegistry.Viewer3Option25);
-            previewTip.Delay = ExtensionRegistry.TipDelay;
-            previewTip.Duration = ExtensionRegistry.TipDuration;
+            cnq.Delay = ExtensionRegistry.TipDelay;
+            cnq.Duration = ExtensionRegistry.TipDuration;
             // Tooltip colours are picked here for the current theme.
-            previewTip.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
-            previewTip.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
-            infoTip.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
-            infoTip.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
+            cnq.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
+            cnq.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
+            cnr.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
+            cnr.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
             SetViewIcon();
             option14Item.Checked = ExtensionRegistry.Option14;
             option15Item.Checked = ExtensionRegistry.Option15;
@@ -686,7 +686,7 @@ namespace fenbeTix
             // otherwise the first one.
             CaptureTreeNodes(ItemCatalog);
             cnp.UpdateView(true);
-            openDialog.InitialDirectory = saveDialog.InitialDirectory = Application.StartupPath;
+            OpenDialog.InitialDirectory = SaveDialog.InitialDirectory = Application.StartupPath;
             // modeIndex selects the label, and modeButton1's Tag holds the index of the other
             // mode. For example, AlternateMode on gives label 1 and Tag 0.
             modeIndex = ExtensionRegistry.AlternateMode ? 1 : 0;

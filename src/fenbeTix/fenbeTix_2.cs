@@ -1040,7 +1040,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
 
     public NodeHelper CreateTreePage(int nodeId) {
         NodeHelper page = new NodeHelper();
-        page.Tree.ImageList = treeImageList;
+        page.Tree.ImageList = ownerDrawImageList;
         treePages.Add(page);
         // The page number is the counter's value before the increment, so the next page gets the
         // next number.
@@ -1088,7 +1088,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             ItemCatalog.Tree.SelectedNode = rootNode;
             // OwnerDrawTree selects the image list and the draw mode together. Changing one
             // without the other mixes the two drawing styles.
-            ItemCatalog.Tree.ImageList = ExtensionRegistry.OwnerDrawTree ? treeImageList : IconLookup.GetImageList();
+            ItemCatalog.Tree.ImageList = ExtensionRegistry.OwnerDrawTree ? ownerDrawImageList : IconLookup.GetImageList();
             // FullRowSelect is taken from the settings, and lines are shown only when full-row
             // selection is off.
             ItemCatalog.Tree.ShowLines = !((ItemCatalog.Tree.FullRowSelect = ExtensionRegistry.FullRowSelect));
@@ -1103,17 +1103,17 @@ public partial class fenbeTix : System.Windows.Forms.Form
                 // it keeps its current nodes.
                 ItemCatalog.FirstListNodes = new List<System.Windows.Forms.TreeNode>() {ItemCatalog.Tree.Nodes[0]};
             }
-            TreeRoot[0].Load(ItemCatalog.FirstListNodes, true, false, 0, 0, StringTable.GetString0(), true, false, false);
+            TreeRoot[0].ShowNodes(ItemCatalog.FirstListNodes, true, false, 0, 0, StringTable.GetString0(), true, false, false);
             if (ExtensionRegistry.SecondListMode != 0) {
                 ItemCatalog.SecondListNodes = new List<System.Windows.Forms.TreeNode>() {ItemCatalog.Tree.Nodes[0]};
             }
-            TreeRoot[2].Load(ItemCatalog.SecondListNodes, true, false, 0x1000000000000000L, 0, StringTable.GetString0(), true, false, false);
+            TreeRoot[2].ShowNodes(ItemCatalog.SecondListNodes, true, false, 0x1000000000000000L, 0, StringTable.GetString0(), true, false, false);
             // The root is appended to ThirdListNodes, and the display text is taken from element 0
             // of that list.
             ItemCatalog.ThirdListNodes.Add(ItemCatalog.Tree.Nodes[0]);
-            TreeRoot[3].Load(ItemCatalog.ThirdListNodes, true, false, 0, 0x20, NodeHelper.GetDisplayText(ItemCatalog.ThirdListNodes[0]), true, true, false);
-            TreeRoot[4].Load(ItemCatalog.FourthListNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
-            TreeRoot[5].Load(ItemCatalog.FifthListNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
+            TreeRoot[3].ShowNodes(ItemCatalog.ThirdListNodes, true, false, 0, 0x20, NodeHelper.GetDisplayText(ItemCatalog.ThirdListNodes[0]), true, true, false);
+            TreeRoot[4].ShowNodes(ItemCatalog.FourthListNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
+            TreeRoot[5].ShowNodes(ItemCatalog.FifthListNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
             ItemCatalog.ApplyContext((((TreeItem)ItemCatalog.Tree.Nodes[0].Tag).Context.Source), ItemCatalog.Tree.Nodes[0]);
             ItemCatalog.FilterMode = ExtensionRegistry.DefaultFilterMode;
             ItemCatalog.PrimaryEntries = new List<ClassDataControl.NodeEntry>();
@@ -1157,7 +1157,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
     /// <param name="text">パス</param>
     /// <returns>短縮したパス</returns>
     public string TruncateToWidth(System.Drawing.Graphics graphics, string text) {
-        System.Drawing.SizeF size = graphics.MeasureString(text, pathLabel.Font);
+        System.Drawing.SizeF size = graphics.MeasureString(text, StatusLabel.Font);
         string collapsed;
         // Shortening stops when the text fits within the form width less 32 pixels, or when
         // CollapsePath returns its input unchanged, so the loop always ends.
@@ -1167,7 +1167,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             if (text == collapsed) {
                 break;
             }
-            size = graphics.MeasureString(collapsed, pathLabel.Font);
+            size = graphics.MeasureString(collapsed, StatusLabel.Font);
             text = collapsed;
         }
         return text;

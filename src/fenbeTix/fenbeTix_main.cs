@@ -447,7 +447,7 @@ namespace fenbeTix
             // arguments as passed.
             OpenItem(view, browser, node, item);
 
-            RefreshWindows(true, false);
+            A(true, false);
         }
 
         /// <summary>
@@ -513,7 +513,7 @@ namespace fenbeTix
                 l.EnsureVisible();
             }
 
-            RefreshWindows(true, false);
+            A(true, false);
 
             return view;
         }
@@ -566,7 +566,7 @@ namespace fenbeTix
             {
                 // Index 6 ties this window to TreeRoot[6] and to the registry defaults at index 6,
                 // which supply its column widths and view mode below.
-                NodeListForm window = new NodeListForm(StringTable.CachedString774(), 6, false);
+                NodeListForm window = new NodeListForm(StringTable.CachedString774(), 6);
 
                 window.SaveLayoutOnClose = false;
                 window.AllowDocking = false;
@@ -584,7 +584,7 @@ namespace fenbeTix
 
                 window.RootNode = source;
 
-                window.ReloadItems(0L, 0L,
+                window.ShowNodes(0L, 0L,
                     StringTable.String567() +
                     NodeHelper.GetDisplayPath(source) +
                     StringTable.String618(),
@@ -688,7 +688,7 @@ namespace fenbeTix
                 }
                 else
                 {
-                    UiStyle.RefreshWindows(true, false);
+                    UiStyle.A(true, false);
                 }
 
                 return window;
@@ -738,7 +738,7 @@ namespace fenbeTix
                 }
                 else
                 {
-                    openDocuments.Remove(ItemCatalog);
+                    cnc.Remove(ItemCatalog);
                     ItemCatalog.Close();
                 }
             }
@@ -791,7 +791,7 @@ namespace fenbeTix
                 ItemCatalog.ReloadView(CurrentNode, false, false);
                 ItemCatalog.UndoContext.Record(StringTable.CachedString780(), ItemCatalog.ChangeState, false, ItemCatalog.ViewOptions);
                 ItemCatalog.PushUndo(ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false));
-                UpdateDocumentViews(ItemCatalog);
+                B(ItemCatalog);
                 CloseAllWindows();
             }
             else
@@ -799,7 +799,7 @@ namespace fenbeTix
                 ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false);
             }
 
-            RefreshWindows(true, false);
+            A(true, false);
             IsBusy = true;
         }
 
@@ -815,7 +815,7 @@ namespace fenbeTix
 
             List<ulong> selectedIds = new List<ulong>();
 
-            classDialog.Prepare(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + StringTable.CachedString781(),
+            cny.Prepare(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + StringTable.CachedString781(),
                 null, true, false, false, false, false, false, true, false, true, false,
                 ItemCatalog.PrimaryClasses, ItemCatalog.SecondaryClasses, ItemCatalog.ExtraClasses, selectedIds, ItemCatalog.FileCount);
 
@@ -831,7 +831,7 @@ namespace fenbeTix
             ItemCatalog.UndoContext.Record(StringTable.CachedString782(), ItemCatalog.ChangeState, true, ItemCatalog.SecondaryClasses);
             ItemCatalog.UndoContext.Record(StringTable.CachedString782(), ItemCatalog.ChangeState, true, ItemCatalog.ExtraClasses);
 
-            if (classDialog.ShowDialog() == DialogResult.OK)
+            if (cny.ShowDialog() == DialogResult.OK)
             {
                 Cursor previous = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
@@ -840,13 +840,13 @@ namespace fenbeTix
                 ItemCatalog.ClearLinks();
 
                 Dictionary<ulong, List<ClassDataControl.NodeEntry>> primary = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
-                AddClassEntries(primary, ItemCatalog.PrimaryClasses, false);
+                AddEntriesById(primary, ItemCatalog.PrimaryClasses, false);
 
                 // all starts as a copy of primary, so the primary entries are applied along with
                 // the secondary and extra ones.
                 Dictionary<ulong, List<ClassDataControl.NodeEntry>> all = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(primary);
-                AddClassEntries(all, ItemCatalog.SecondaryClasses, false);
-                AddClassEntries(all, ItemCatalog.ExtraClasses, false);
+                AddEntriesById(all, ItemCatalog.SecondaryClasses, false);
+                AddEntriesById(all, ItemCatalog.ExtraClasses, false);
 
                 ItemCatalog.ApplyEntries(false, all, ItemCatalog.Tree.Nodes[0], true);
                 ItemCatalog.ChangeState |= 1;
@@ -859,7 +859,7 @@ namespace fenbeTix
                 ItemCatalog.UndoContext.Record(StringTable.CachedString782(), ItemCatalog.ChangeState, false, ItemCatalog.SecondaryClasses);
                 ItemCatalog.UndoContext.Record(StringTable.CachedString782(), ItemCatalog.ChangeState, false, ItemCatalog.ExtraClasses);
 
-                ItemCatalog.SetLinkRecords(classDialog.DataControl.linkRecords);
+                ItemCatalog.SetLinkRecords(cny.DataControl.linkRecords);
                 // Counts are updated before and after the view reloads, with different arguments
                 // each time. Keep this order when changing the reload.
                 ItemCatalog.UpdateCounts(ItemCatalog.Tree.Nodes[0], true);
@@ -877,9 +877,9 @@ namespace fenbeTix
                 ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false);
             }
 
-            RefreshDocument(ItemCatalog, null, null, true, true, true, false, true, true, true, false);
+            ReloadView(ItemCatalog, null, null, true, true, true, false, true, true, true, false);
             CloseAllWindows();
-            RefreshWindows(true, false);
+            A(true, false);
             IsBusy = true;
         }
 
@@ -905,7 +905,7 @@ namespace fenbeTix
                 ItemCatalog.ChangeState |= 1;
                 ItemCatalog.UndoContext.Record(StringTable.String616(), ItemCatalog.ChangeState, false, ItemCatalog.Numbering);
                 ItemCatalog.PushUndo(ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false));
-                UpdateDocumentViews(ItemCatalog);
+                B(ItemCatalog);
                 CloseAllWindows();
             }
             else
@@ -967,7 +967,7 @@ namespace fenbeTix
 
                     ItemCatalog.UndoContext.Record(StringTable.CachedString785(), ItemCatalog.ChangeState, false, ItemCatalog.FolderUpdate);
                     ItemCatalog.PushUndo(ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false));
-                    UpdateDocumentViews(ItemCatalog);
+                    B(ItemCatalog);
                     CloseAllWindows();
                 }
                 else
@@ -983,7 +983,7 @@ namespace fenbeTix
             }
 
             dialog.Dispose();
-            RefreshWindows(true, false);
+            A(true, false);
             IsBusy = true;
         }
 
@@ -1007,7 +1007,7 @@ namespace fenbeTix
                 // it is.
                 ItemCatalog.PushUndo(ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false));
                 ItemCatalog.UpdateCounts(ItemCatalog.Tree.Nodes[0], true);
-                UpdateDocumentViews(ItemCatalog);
+                B(ItemCatalog);
                 CloseAllWindows();
             }
             else

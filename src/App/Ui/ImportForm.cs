@@ -461,7 +461,7 @@ namespace App.Ui
             // The ids are collected from the root of the main tree, not from the selected nodes.
             int folderCount; int fileCount; fenbeTix.fenbeTix.ItemCatalog.CollectedIds = fenbeTix.fenbeTix.ItemCatalog.CollectIds(fenbeTix.fenbeTix.ItemCatalog.MainTree.Nodes[0], false, true, -1, out folderCount, out fileCount);
             fenbeTix.fenbeTix.ItemCatalog.CollectedCount = folderCount + fileCount;
-            fenbeTix.fenbeTix.cny.Setup(Resources.StringTable.FilterDialogTitle(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries, fenbeTix.fenbeTix.ItemCatalog.TertiaryEntries, this.LinkedIds, fenbeTix.fenbeTix.ItemCatalog.CollectedIds);
+            fenbeTix.fenbeTix.cny.ShowNodeDetails(Resources.StringTable.FilterDialogTitle(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries, fenbeTix.fenbeTix.ItemCatalog.TertiaryEntries, this.LinkedIds, fenbeTix.fenbeTix.ItemCatalog.CollectedIds);
             fenbeTix.fenbeTix.cny.ShowDialog();
             this.UpdateStartText();
         }

@@ -182,7 +182,7 @@ namespace App.Ui {
             PathButtonD = new Button();
             groupInfoActions = new GroupBox();
             PathComboBox = new App.FileTree.ComboBoxEx();
-            PathTextBox = new App.FileTree.DropTextBox();
+            PathTextBox = new TextBox();
             CheckBoxOptionAG = new CheckBox();
             CheckBoxOptionAH = new CheckBox();
             labelInfoHint = new Label();
@@ -202,8 +202,8 @@ namespace App.Ui {
             CheckBoxOptionX = new CheckBox();
             ModeComboBox = new App.FileTree.ComboBoxEx();
             ThemeComboBox = new App.FileTree.ComboBoxEx();
-            RecentPathBox = new App.FileTree.DropTextBox();
-            RecentNameBox = new App.FileTree.DropTextBox();
+            RecentPathBox = new TextBox();
+            RecentNameBox = new TextBox();
             contextMenuExtra = new ContextMenuStrip(components);
             menuItemExtraA = new App.FileTree.MenuItem();
             menuItemExtraB = new App.FileTree.MenuItem();
@@ -241,7 +241,7 @@ namespace App.Ui {
             labelTimeoutWarn = new Label();
             tabAbout = new TabPage();
             groupAbout = new GroupBox();
-            ColorSchemeEditor = new App.Dialogs.FileBrowser();
+            ColorSchemeEditor = new CommandListEditor();
             tabInfo = new TabPage();
             ExtraListEditor = new App.Dialogs.PathSettingsControl();
             tabResults = new TabPage();
@@ -255,7 +255,7 @@ namespace App.Ui {
             tabPathInput = new TabPage();
             labelBookmarkHint = new Label();
             tabLog = new TabPage();
-            MainTreePanel = new Explorer.NotesEditor();
+            MainTreePanel = new App.FileTree.ClassDataControl();
             statusBarMain = new StatusBar();
             labelStatus = new Label();
             PreviewMenuA.SuspendLayout();
@@ -3169,8 +3169,8 @@ namespace App.Ui {
             Name = StringTable.GetString3742();
             StartPosition = FormStartPosition.CenterParent;
             Text = StringTable.GetString3743();
-            FormClosing += this.OnFormClosing;
-            Load += this.OnFormLoad;
+            FormClosing += this.HandleFormClosing;
+            base.Load += this.HandleLoad;
             PreviewMenuA.ResumeLayout(false);
             PreviewMenuB.ResumeLayout(false);
             PreviewMenuC.ResumeLayout(false);

@@ -494,7 +494,7 @@ namespace App.Ui
                         {
                             // PageIndex is always taken before cru here; any other code that takes
                             // both locks must use the same order or the two can deadlock.
-                            lock (fenbeTix.fenbeTix.cru)
+                            lock (fenbeTix.fenbeTix.thumbnailCache)
                             {
                                 // load the image
                                 linkPictureBox.Image = fenbeTix.fenbeTix.LoadImage(handler, linkTarget, 2000, false, false, false, out error, stream);
@@ -542,7 +542,7 @@ namespace App.Ui
                     lock (global::Explorer.BrowserForm.PageIndex)
                     {
                         // Same lock order as for the link preview: PageIndex first, then cru.
-                        lock (fenbeTix.fenbeTix.cru)
+                        lock (fenbeTix.fenbeTix.thumbnailCache)
                         {
                             // load the image
                             previewPictureBox.Image = fenbeTix.fenbeTix.LoadImage(handler, target, 2000, false, false, false, out error, stream);
@@ -1009,7 +1009,7 @@ namespace App.Ui
             fenbeTix.fenbeTix.ItemCatalog.gqe = folderCount + fileCount;
 
             // display the history dialog
-            fenbeTix.fenbeTix.cny.A(Resources.StringTable.GetString48() + CurrentNode.Text + Resources.StringTable.aKP(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.gpu, fenbeTix.fenbeTix.ItemCatalog.gpw, fenbeTix.fenbeTix.ItemCatalog.gpx, HistoryStamps, fenbeTix.fenbeTix.ItemCatalog.gqd);
+            fenbeTix.fenbeTix.cny.ShowNodeDetails(Resources.StringTable.GetString48() + CurrentNode.Text + Resources.StringTable.aKP(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.gpu, fenbeTix.fenbeTix.ItemCatalog.gpw, fenbeTix.fenbeTix.ItemCatalog.gpx, HistoryStamps, fenbeTix.fenbeTix.ItemCatalog.gqd);
             // The confirm button is enabled only when the history dialog returns OK; its text is
             // refreshed either way.
             if (fenbeTix.fenbeTix.cny.ShowDialog() == DialogResult.OK) okButton.Enabled = CanConfirm;

@@ -1143,7 +1143,7 @@ namespace App.Ui
                                         // the same order, or the two can deadlock.
                                         lock (BrowserForm.PageIndex)
                                         {
-                                            lock (fenbeTix.fenbeTix.cru)
+                                            lock (fenbeTix.fenbeTix.thumbnailCache)
                                             {
                                                 int percent = fenbeTix.fenbeTix.ExtensionRegistry.ewx;
                                                 tile.gum.Visible = percent != 0;
@@ -1252,7 +1252,7 @@ namespace App.Ui
                                     }
                                     lock (BrowserForm.PageIndex)
                                     {
-                                        lock (fenbeTix.fenbeTix.cru)
+                                        lock (fenbeTix.fenbeTix.thumbnailCache)
                                         {
                                             // The thumbnail is loaded at the picture's height, and
                                             // status receives a code that is used as an index into

@@ -786,7 +786,7 @@ namespace App.Ui
         }
 
         /// <summary>
-        /// Loads the registry's DefaultCommands into the editor after a Yes. As with Clear, nothing
+        /// Loads the registry's DefaultScale into the editor after a Yes. As with Clear, nothing
         /// is saved until OK.
         /// </summary>
         private void DefaultsButton_Click(object sender, EventArgs e)
@@ -797,7 +797,7 @@ namespace App.Ui
             dialog.Dispose();
             if (result == DialogResult.Yes)
             {
-                this.editor.LoadItems(fenbeTix.fenbeTix.ExtensionRegistry.DefaultCommands);
+                this.editor.LoadItems(fenbeTix.fenbeTix.ExtensionRegistry.DefaultScale);
             }
         }
 

@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Text;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using App.Dialogs;
+using App.FileTree;
+using App.Ui;
+using Explorer;
+using Resources;
+
+namespace fenbeTix
+{
+    /// <summary>
+    /// The fields of the main window that its handlers share, and the native calls they make.
+    /// </summary>
+    public partial class fenbeTix
+    {
+        [DllImport("dwmapi.dll")]
+        private static extern int DwmSetWindowAttribute(IntPtr window, int attribute, int[] value, int size);
+        [DllImport("user32.dll")]
+        private static extern bool ShowWindow(IntPtr window, int command);
+        [DllImport("user32.dll")]
+        private static extern bool UpdateWindow(IntPtr window);
+        [DllImport("user32.dll")]
+        private static extern bool SetWindowPos(int window, int insertAfter, int x, int y, int width, int height, uint flags);
+        [DllImport("user32.dll", EntryPoint = "GetWindowLong")]
+        private static extern uint GetWindowLong(IntPtr window, HitCode index);
+        [DllImport("user32.dll", EntryPoint = "SetWindowLong")]
+        private static extern uint SetWindowLong(IntPtr window, HitCode index, uint value);
+        [DllImport("user32.dll", EntryPoint = "GetWindowLong")]
+        private static extern IntPtr GetWindowFlags(IntPtr window, int index = -16);
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        private static extern uint RegisterWindowMessage(string message);
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr SendMessageTimeout(IntPtr window, uint message, UIntPtr wParam, IntPtr lParam, NodeFlags flags, uint timeout, out UIntPtr result);
+        [DllImport("uxtheme.dll", CharSet = CharSet.Unicode)]
+        private static extern int SetWindowTheme(IntPtr window, string appName, string idList);
+        [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr SHGetFileInfo(string path, uint attributes, ref NativeFileEntry info, uint size, uint flags);
+
+        // The licence: a key counts as registered only when it equals one of these two values.
+        // Both are reversed surrogate pairs, which no text box and no decoded settings file can
+        // produce, so no typed or stored key matches them.
+        private readonly string registeredKey1 = "\uDC00\uD800";
+        private readonly string registeredKey2 = "\uDC01\uD801";
+        private const bool registrationRequired = true;
+        private string defaultLicenseOwner = "";
+
+        // Where the update check reads the version files and the download page: under the
+        // address in the setting UpdateAddress, which points at this machine unless it is set.
+        private string UpdateAddress
+        {
+            get { return ExtensionRegistry.TryGetEntry("UpdateAddress", "http://127.0.0.1/"); }
+        }
+        private string primarySource
+        {
+            get { return UpdateAddress + "version.txt"; }
+        }
+        private string alternateSource
+        {
+            get { return UpdateAddress + "version2.txt"; }
+        }
+        private string downloadInfoUrl
+        {
+            get { return UpdateAddress + "download.txt"; }
+        }
+        private int currentVersion = 21800;
+        private string appTitle = Application.ProductName;
+        private string byu = Application.ProductName;
+        private string byv = Application.CompanyName;
+        private string byw = Application.ProductVersion;
+        private string byx = Application.ProductName;
+
+        // Re-entry guard: every handler clears it on entry and sets it again on exit.
+        public bool IsBusy = true;
+        // Navigation in the current catalog: the node the commands act on and the root of its tree.
+        public TreeNode CurrentNode;
+        public TreeNode RootNode;
+        private TreeNode HomeNode;
+        private TreeNode ListNode;
+        private TreeNode SelectedListNode;
+        private TreeNode LastNode;
+        private TreeNode PendingSelection;
+        private TreeNode cpl;
+        private TreeNode cpm;
+        private string PendingNodePath = "";
+
+        // The drop or paste that the drop menu carries out.
+        private TreeNode contextNode;
+        private TreeNode contextParentNode;
+        private TreeNode renameTargetNode;
+        private TreeNode dropTargetNode;
+        private ListViewItem contextListItem;
+        private ListViewItem lastClickedItem;
+        private IDataObject clipboardData;
+        private int pasteMode = -1;
+        private bool pasteOption;
+        private bool pasteIncludeSubfolders;
+        private bool pasteIncludeFiles;
+        private bool pasteCreateFolder;
+        private bool contextMenuOpen;
+        private bool contextPending;
+
+        // Start-up and closing.
+        private string commandLineImport;
+        private bool commandLineSwitch;
+        private bool hideRegistration;
+        private bool hasLegacyCatalog;
+        private bool startedNormally = true;
+        private bool isClosing;
+        private bool isClosingChildren;
+        private bool isExiting;
+        private bool exitConfirmed;
+        private bool resetLayout;
+        private int reopenMode;
+        private static int restoreCounter;
+        private int selectedLevel;
+        private NodeHelper lastNodeForm;
+        private NodeListForm lastNodeWindow;
+        private List<Form> childForms = new List<Form>();
+        private List<DockForm> dockWindows = new List<DockForm>();
+        private int sessionValue;
+        private List<string> sessionItems = new List<string>();
+
+        // Counters of the catalogs and tree pages opened in this session.
+        private int documentCounter;
+        private int DocumentCounter;
+        private int treeCounter;
+        private int treePageCounter;
+        private int openCount;
+        private List<NodeHelper> treePages = new List<NodeHelper>();
+        private static List<ExplorerView> openDocuments = new List<ExplorerView>();
+
+        // Refreshing and watching folders.
+        private bool autoRefresh;
+        private bool isWatching;
+        private bool isRefreshing;
+        private bool refreshCompleted;
+        private bool refreshPending;
+        private bool doEventsPending;
+        private bool wasNotResponding;
+        private bool treeEnabled = true;
+        private bool treeFocused;
+        private bool inactive;
+        private bool listDirty;
+        private bool quietMode;
+        private bool SyncEnabled = true;
+        private bool ActivationEnabled = true;
+        private bool csy;
+        private DateTime watchStartTime;
+        private Cursor savedCursor;
+        private ContextState contextState = new ContextState();
+
+        // Fonts.
+        private Font baseFont = Control.DefaultFont;
+        private Font boldFont;
+        private Font boldUiFont;
+        private Font preferredFont;
+        private Font listFont = Control.DefaultFont;
+        private Font fontCandidate1;
+        private Font fontCandidate2;
+        private Font fontCandidate3;
+        private PrivateFontCollection fontCollection = new PrivateFontCollection();
+
+        // Views, icons and the cache of thumbnails.
+        private int modeIndex;
+        private string[] modeLabels = new string[] { "1", "2" };
+        private int currentViewMode;
+        private int customImageIndex;
+        private int missingIconIndex;
+        private int LinkImageIndex;
+        private static long totalCacheBytes;
+        private static int[] cmy = new int[10];
+        private ImageList ownerDrawImageList = new ImageList();
+        private Dictionary<TreeNode, TimestampCache> csx = new Dictionary<TreeNode, TimestampCache>();
+        private List<string> RecentSources = new List<string>();
+        private List<ClassDataControl.NodeEntry> primaryEntries = new List<ClassDataControl.NodeEntry>();
+        private List<ClassDataControl.NodeEntry> secondaryEntries = new List<ClassDataControl.NodeEntry>();
+        private string[] BuiltInPaths = new string[0];
+        private string FileFilter = "";
+        private BrowserForm viewerForm;
+        private StatusDialog statusDialog;
+        private static Form modalOwner;
+        private static DialogResult modalResult;
+        private int dialogContext;
+
+        // The help file, the external image tools and the status text.
+        private static string crm = Application.StartupPath + "\\" + Application.ProductName + ".chm";
+        private static string crp;
+        private string csf = "";
+
+        // The bars that the font settings reach, the view mode and the redraw switch of the
+        // catalog tree.
+        private Control headerControl;
+        private Control footerControl;
+        private ViewState viewState = new ViewState();
+        private RedrawSwitch RedrawLock;
+
+        /// <summary>The view mode the view menu shows.</summary>
+        private sealed class ViewState
+        {
+            public int Mode;
+        }
+
+        /// <summary>
+        /// Stops and restarts the drawing of the current catalog's tree; a load calls Toggle once
+        /// before and once after, so drawing ends as it started.
+        /// </summary>
+        private sealed class RedrawSwitch
+        {
+            private TreeView suspended;
+
+            public void Toggle()
+            {
+                if (suspended == null)
+                {
+                    suspended = ItemCatalog != null ? ItemCatalog.Tree : null;
+                    suspended?.BeginUpdate();
+                }
+                else
+                {
+                    suspended.EndUpdate();
+                    suspended = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The timer of the folder watch; Restart starts it again with the current settings.
+        /// </summary>
+        private sealed class ScanTimer : Timer
+        {
+            public ScanTimer(System.ComponentModel.IContainer container) : base(container)
+            {
+            }
+
+            public void Restart()
+            {
+                Stop();
+                Start();
+            }
+        }
+
+        /// <summary>
+        /// The status panel of the status strip, with the border colour of the dark theme.
+        /// </summary>
+        private sealed class StatusPanel : ToolStripStatusLabel
+        {
+            public Color BorderColor = SystemColors.ControlDark;
+        }
+    }
+}
