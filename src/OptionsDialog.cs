@@ -33,12 +33,12 @@ MainPanel.ApplySelection(_managerID,_checkboxIsVisible );}
  private void OnPanelLoad(object _manager_id,System.EventArgs _checkbox_visible)
 {if(fenbeTix.
 fenbeTix.
-DialogFont!=null)
+cou!=null)
 {Font=fenbeTix
 .
 fenbeTix
 .
-DialogFont;}
+cou;}
 AcceptButton=(System.
    Windows.
    Forms.

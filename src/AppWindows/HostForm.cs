@@ -101,7 +101,7 @@ namespace AppWindows
         {
             // Schedules the focus return only when the catalog grid exists and is not already
             // focused.
-            if ( fenbeTix.fenbeTix.ItemCatalog != null && fenbeTix.fenbeTix.ItemCatalog.gri != null && ! fenbeTix.fenbeTix.ItemCatalog.gri.Focused )
+            if ( fenbeTix.fenbeTix.ItemCatalog != null && fenbeTix.fenbeTix.ItemCatalog.TreeView != null && ! fenbeTix.fenbeTix.ItemCatalog.TreeView.Focused )
             {
                 // Stop and restart so repeated activations collapse into one tick. The 10 ms delay
                 // lets activation finish before focus is sent back to the grid.
@@ -117,7 +117,7 @@ namespace AppWindows
             this.focusTimer.Stop();
             try
             {
-                fenbeTix.fenbeTix.ItemCatalog.gri?.Focus();
+                fenbeTix.fenbeTix.ItemCatalog.TreeView?.Focus();
             }
             catch ( Exception m )
             {

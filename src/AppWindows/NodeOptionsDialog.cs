@@ -116,12 +116,12 @@ namespace AppWindows
 
                     // ダークテーマを適用する
                     DockForm.SetWindowTheme(Handle, "DarkMode_Explorer", null);
-                    BackColor = NodeHelper.gmn;
+                    BackColor = NodeHelper.DarkChromeColor;
                     DockForm.SetWindowTheme(contentPanel.Handle, "DarkMode_Explorer", null);
-                    contentPanel.BackColor = NodeHelper.gmn;
+                    contentPanel.BackColor = NodeHelper.DarkChromeColor;
                     DockForm.SetWindowTheme(HeaderPanel.Handle, "DarkMode_Explorer", null);
                     HeaderPanel.ForeColor = SystemColors.Control;
-                    HeaderPanel.BackColor = NodeHelper.gmn;
+                    HeaderPanel.BackColor = NodeHelper.DarkChromeColor;
                     HeaderPanel.A = SystemColors.ControlDarkDark;
                     DockForm.SetWindowTheme(applyButton.Handle, "DarkMode_Explorer", null);
                     applyButton.FlatStyle = FlatStyle.Flat;
@@ -149,7 +149,7 @@ namespace AppWindows
                     regularApplyCheckBox.ForeColor = SystemColors.Control;
                     DockForm.SetWindowTheme(SearchBox.Handle, "DarkMode_CFD", null);
                     SearchBox.ForeColor = SystemColors.Control;
-                    SearchBox.BackColor = NodeHelper.gmo;
+                    SearchBox.BackColor = NodeHelper.DeepChromeColor;
 
                     // コンテキストメニューはダークテーマのレンダリングマネージャを適用する
                     var menus = new List<ContextMenuStrip>();
@@ -246,12 +246,12 @@ namespace AppWindows
                             nodes[0] = fenbeTix.fenbeTix.coz;
                         }
 
-                        NodeHelper helper = NodeHelper.g(nodes[0]);
+                        NodeHelper helper = NodeHelper.GetOwnerFileTree(nodes[0]);
                         if ((helper != null) && !((nodes[0] == null)))
                         {
                             // A helper whose tree has no nodes leaves the panel untouched.
                             // SelectedNodes is not updated in that case either.
-                            if (helper.gri?.Nodes.Count != 0)
+                            if (helper.TreeView?.Nodes.Count != 0)
                             {
                                 // The reload request is kept in NeedsRefresh, so RebuildKeyMap
                                 // rebuilds the key map once even if this pass ends early.
@@ -259,7 +259,7 @@ namespace AppWindows
                                 // The tree is rebuilt only on reload, or when the helper or its
                                 // primary list is a different object. The same objects with new
                                 // contents get a refresh instead.
-                                bool reset = (reload || !ReferenceEquals(Helper, helper) || !ReferenceEquals(PrimaryEntries, helper.gpu));
+                                bool reset = (reload || !ReferenceEquals(Helper, helper) || !ReferenceEquals(PrimaryEntries, helper.PrimaryEntries));
 
                                 bool allowRadio = true;
                                 // Bit 4 of Created marks a project node. The same test is repeated
@@ -268,18 +268,18 @@ namespace AppWindows
                                 bool notProject = ((nodes[0].Tag as TreeItem).Created & 4L) == 0L;
                                 // Options are shown when bit 2 is clear, or, for a non-project
                                 // node, when NodeHelper.a reports bit 2 further up the tree.
-                                bool showOptions = ((nodes[0].Tag as TreeItem).Created & 2L) == 0L || (notProject && NodeHelper.a(nodes[0], 2L, false));
-                                bool optionsEnabled = NodeHelper.a(nodes[0], 4L, false);
+                                bool showOptions = ((nodes[0].Tag as TreeItem).Created & 2L) == 0L || (notProject && NodeHelper.HasFlag(nodes[0], 2L, false));
+                                bool optionsEnabled = NodeHelper.HasFlag(nodes[0], 4L, false);
 
                                 // With several nodes the title shows the count, for example "選択
                                 // 3件". With one node it shows the node text. A project node shows
                                 // a fixed text instead of its projection name.
-                                string title = (nodes.Count > 1 ? "選択 " + nodes.Count + "件" : nodes[0].Text) + " (投影:" + ((notProject) ? "変更不能" : NodeHelper.B(nodes[0])) + ") ドメイン設定";
+                                string title = (nodes.Count > 1 ? "選択 " + nodes.Count + "件" : nodes[0].Text) + " (投影:" + ((notProject) ? "変更不能" : NodeHelper.BuildNodeTags(nodes[0])) + ") ドメイン設定";
                                 // The two identical arguments are canApplyRegular and
                                 // defaultOptionA, both taken from bit 25 (33554432) of the node
                                 // that NodeHelper.A returns for bit 4. defaultOptionB comes from
                                 // bit 16 (65536) of that same node.
-                                ShowNodeDetails(title, nodes[0], reset, showOptions, optionsEnabled, ((NodeHelper.A(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.A(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.A(nodes[0], 4L, true).Tag as TreeItem).Created & 65536L) != 0L, nodes.Count == 1, true, false, allowRadio, helper.gpu, helper.gpw, helper.gpx, (nodes[0].Tag as TreeItem).Context.gwb, helper.gqd);
+                                ShowNodeDetails(title, nodes[0], reset, showOptions, optionsEnabled, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 65536L) != 0L, nodes.Count == 1, true, false, allowRadio, helper.PrimaryEntries, helper.SecondaryItems, helper.Entries, (nodes[0].Tag as TreeItem).Context.gwb, helper.NodesByKey);
 
                                 // SelectedNodes is stored last. The guard at the top compares the
                                 // next call against this list.
@@ -308,7 +308,7 @@ namespace AppWindows
 
             ShowOptions = showOptions;
             OptionAEnabled = optionsEnabled;
-            Helper = NodeHelper.g(node);
+            Helper = NodeHelper.GetOwnerFileTree(node);
             bool readOnly;
             // CurrentNode is assigned inside the test. A null node takes the else branch, which
             // clears every flag and leaves the panel editable.
@@ -326,14 +326,14 @@ namespace AppWindows
                 // && binds tighter than ||. A root node (no parent) is always editable. Any other
                 // node is editable only if it is flagged (NodeHelper.a on bit 2, or bit 1 of its
                 // own Created) and its Kind is 1.
-                IsCheckable = IsEditable = IsSelectable = node.Parent == null || (NodeHelper.a(node, 2L, true) || ((node.Tag as TreeItem).Created & 1L) != 0L) && (node.Tag as TreeItem).Kind == 1;
+                IsCheckable = IsEditable = IsSelectable = node.Parent == null || (NodeHelper.HasFlag(node, 2L, true) || ((node.Tag as TreeItem).Created & 1L) != 0L) && (node.Tag as TreeItem).Kind == 1;
                 ApplyAllFlag = ((node.Tag as TreeItem).Created & 2147483648L) != 0L;
                 bool parentLocked;
                 // The parent is consulted only when bit 2 is set. A missing parent counts as
                 // locked, and a parent with bit 1 or bit 2 (mask 3) set also locks.
                 if (((node.Tag as TreeItem).Created & 2L) != 0L)
                 {
-                    var parentItem = NodeHelper.H(node)?.Tag as TreeItem;
+                    var parentItem = NodeHelper.GetVisibleParent(node)?.Tag as TreeItem;
                     if ((parentItem == null))
                     {
                         parentLocked = true;
@@ -374,7 +374,7 @@ namespace AppWindows
             ToggleButton.Visible = !(CurrentNode != null | (regularCheckBox.Visible = visible));
             // The single-list import and export items show only when the helper has the gjm bit.
             // The same bit selects list kind 2 instead of 1 below.
-            import1MenuItem.Visible = export1MenuItem.Visible = (Helper.gpp & NodeHelper.gjm) != 0;
+            import1MenuItem.Visible = export1MenuItem.Visible = (Helper.SavedFlags & NodeHelper.ArchiveScanMask) != 0;
 
             if (IsProjectNode)
             {
@@ -413,7 +413,7 @@ namespace AppWindows
                 // Begin must be paired with an End.
                 NodeTree.BeginBulkUpdate();
 
-                NodeTree.BuildTree(((Helper.gpp & NodeHelper.gjm) != 0 ? 2 : 1), PrimaryEntries, EntryKeys, keyNodes, "");
+                NodeTree.BuildTree(((Helper.SavedFlags & NodeHelper.ArchiveScanMask) != 0 ? 2 : 1), PrimaryEntries, EntryKeys, keyNodes, "");
                 NodeTree.BuildTree(3, SecondaryEntries, EntryKeys, keyNodes, "");
                 NodeTree.BuildTree(4, TertiaryEntries, EntryKeys, keyNodes, "");
 
@@ -453,7 +453,7 @@ namespace AppWindows
             // the views.
             if (before)
             {
-                Helper.A(true, true, text, 0L, CurrentNode);
+                Helper.SaveNodeState(true, true, text, 0L, CurrentNode);
                 // The key list of the current node is captured before detaching and is kept as the
                 // checked ids. DetachNodeKeys restores the list on the node itself.
                 NodeTree.checkedIds = DetachNodeKeys(CurrentNode);
@@ -463,7 +463,7 @@ namespace AppWindows
                     {
                         continue;
                     }
-                    Helper.A(true, false, text, 0L, node);
+                    Helper.SaveNodeState(true, false, text, 0L, node);
                     DetachNodeKeys(node);
                 }
             }
@@ -473,8 +473,8 @@ namespace AppWindows
                 NodeTree.CollectCheckedIds(EntryKeys);
 
                 bool notProject = (((CurrentNode.Tag as TreeItem).Created & 4L) == 0);
-                bool showOptions = (((CurrentNode.Tag as TreeItem).Created & 2L) == 0) || (notProject && NodeHelper.a(CurrentNode, 2L, false));
-                bool optionsEnabled = NodeHelper.a(CurrentNode, 4L, false);
+                bool showOptions = (((CurrentNode.Tag as TreeItem).Created & 2L) == 0) || (notProject && NodeHelper.HasFlag(CurrentNode, 2L, false));
+                bool optionsEnabled = NodeHelper.HasFlag(CurrentNode, 4L, false);
                 bool isProject = (!notProject);
                 foreach (TreeNode node in SelectedNodes)
                 {
@@ -504,20 +504,20 @@ namespace AppWindows
 
                     (node.Tag as TreeItem).Created |= 4611686018427387904L;
                     (node.Tag as TreeItem).Context.gvu |= 524288L;
-                    Helper.a(node, false, false);
-                    Helper.A(node, true, false, true, 0);
-                    Helper.A(false, false, text, 0L, node);
+                    Helper.ApplyNodeColor(node, false, false);
+                    Helper.RefreshNodeState(node, true, false, true, 0);
+                    Helper.SaveNodeState(false, false, text, 0L, node);
                 }
 
                 // Keys are re-registered across the whole tree from the root, not only for the
                 // current node, so every node sharing a key rejoins its group.
-                AttachNodeKeys(Helper.gri.Nodes[0], (CurrentNode.Tag as TreeItem).Context.gwb);
-                Helper.A(false, true, text, 524288L, CurrentNode);
+                AttachNodeKeys(Helper.TreeView.Nodes[0], (CurrentNode.Tag as TreeItem).Context.gwb);
+                Helper.SaveNodeState(false, true, text, 524288L, CurrentNode);
 
-                Helper.gri.Refresh();
+                Helper.TreeView.Refresh();
 
-                fenbeTix.fenbeTix.ItemCatalog.a(CurrentNode, false, false);
-                fenbeTix.fenbeTix.ItemCatalog.A(CurrentNode, true, false, true, 0);
+                fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(CurrentNode, false, false);
+                fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(CurrentNode, true, false, true, 0);
 
                 fenbeTix.fenbeTix.UiStyle.A(null, null, null, true, true, true, false, notify, false, false, false);
                 fenbeTix.fenbeTix.CloseAllWindows();
@@ -528,12 +528,12 @@ namespace AppWindows
                 {
                     // The target is the current node if NodeHelper.P accepts it. Otherwise it is
                     // its parent from NodeHelper.H, or the node itself when there is no parent.
-                    var target = NodeHelper.P(CurrentNode) ? CurrentNode : NodeHelper.H(CurrentNode) ?? CurrentNode;
-                    var view = fenbeTix.fenbeTix.CreateListing(null, target, null, null, target, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out bool created);
+                    var target = NodeHelper.IsVisibleRoot(CurrentNode) ? CurrentNode : NodeHelper.GetVisibleParent(CurrentNode) ?? CurrentNode;
+                    var view = fenbeTix.fenbeTix.CreateListing(null, target, null, null, target, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out bool created);
                     fenbeTix.fenbeTix.RegisterDocument(view, null);
                     // For a non-P node the matching list item is selected. Otherwise the first
                     // item is selected, or null when the list is empty.
-                    fenbeTix.fenbeTix.OpenItem(view, null, CurrentNode, (!NodeHelper.P(CurrentNode) ? ExplorerView.FindListViewItem(view?.ItemList, CurrentNode, true) : view?.ItemList?.Items.Count != 0 ? view?.ItemList?.Items[0] : null));
+                    fenbeTix.fenbeTix.OpenItem(view, null, CurrentNode, (!NodeHelper.IsVisibleRoot(CurrentNode) ? ExplorerView.FindListViewItem(view?.ItemList, CurrentNode, true) : view?.ItemList?.Items.Count != 0 ? view?.ItemList?.Items[0] : null));
                 }
 
                 fenbeTix.fenbeTix.UiStyle.A(true, false);
@@ -547,8 +547,8 @@ namespace AppWindows
         {
             if (before)
             {
-                fenbeTix.fenbeTix.ItemCatalog.A(true, true, text);
-                fenbeTix.fenbeTix.ItemCatalog.A(true, false, text, 0L, CurrentNode);
+                fenbeTix.fenbeTix.ItemCatalog.SaveTreeState(true, true, text);
+                fenbeTix.fenbeTix.ItemCatalog.SaveNodeState(true, false, text, 0L, CurrentNode);
                 return;
             }
 
@@ -560,14 +560,14 @@ namespace AppWindows
             TertiaryEntries.Clear();
             // List kind 2 or 1 follows the gjm bit, the same rule used for building and closing,
             // so the lists keep their slots.
-            NodeTree.CollectNodes(((fenbeTix.fenbeTix.ItemCatalog.gpp & NodeHelper.gjm) != 0 ? 2 : 1), 0, PrimaryEntries, EntryKeys);
+            NodeTree.CollectNodes(((fenbeTix.fenbeTix.ItemCatalog.SavedFlags & NodeHelper.ArchiveScanMask) != 0 ? 2 : 1), 0, PrimaryEntries, EntryKeys);
             NodeTree.CollectNodes(3, 0, SecondaryEntries, EntryKeys);
             NodeTree.CollectNodes(4, 0, TertiaryEntries, EntryKeys);
 
-            fenbeTix.fenbeTix.ItemCatalog.A(false, false, text, 524288L, CurrentNode);
-            fenbeTix.fenbeTix.ItemCatalog.A(false, true, text);
-            fenbeTix.fenbeTix.ItemCatalog.a(CurrentNode, false, false);
-            fenbeTix.fenbeTix.ItemCatalog.A(CurrentNode, true, false, true, 0);
+            fenbeTix.fenbeTix.ItemCatalog.SaveNodeState(false, false, text, 524288L, CurrentNode);
+            fenbeTix.fenbeTix.ItemCatalog.SaveTreeState(false, true, text);
+            fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(CurrentNode, false, false);
+            fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(CurrentNode, true, false, true, 0);
 
             fenbeTix.fenbeTix.UiStyle.A(fenbeTix.fenbeTix.ItemCatalog, null, null, true, true, false, false, notify, false, false, false);
             fenbeTix.fenbeTix.CloseAllWindows();
@@ -580,7 +580,7 @@ namespace AppWindows
         public void AddKeyRange(ulong first, ulong second, bool notify)
         {
             // A single link from first to second is registered as a one-item list.
-            fenbeTix.fenbeTix.ItemCatalog.A(new List<NodeLink>() { new NodeLink(first, second) });
+            fenbeTix.fenbeTix.ItemCatalog.ApplyRenames(new List<NodeLink>() { new NodeLink(first, second) });
         }
 
         /// <summary>
@@ -640,8 +640,8 @@ namespace AppWindows
                             {
                                 // The key map is rebuilt and its total, keys plus nodes, is stored
                                 // so RebuildKeyMap can later detect a change.
-                                fenbeTix.fenbeTix.ItemCatalog.gqd = fenbeTix.fenbeTix.ItemCatalog.A(Helper.gri.Nodes[0], false, true, -1L, out int keyCount, out int nodeCount);
-                                fenbeTix.fenbeTix.ItemCatalog.gqe = keyCount + nodeCount;
+                                fenbeTix.fenbeTix.ItemCatalog.NodesByKey = fenbeTix.fenbeTix.ItemCatalog.IndexNodesById(Helper.TreeView.Nodes[0], false, true, -1L, out int keyCount, out int nodeCount);
+                                fenbeTix.fenbeTix.ItemCatalog.NodeCounter = keyCount + nodeCount;
 
                                 // ファイルのタイプを調べる
                                 string header = reader.ReadString();
@@ -696,9 +696,9 @@ namespace AppWindows
                                             }
                                         }
 
-                                        NodeHelper.A(reader, count, true, kind, false, true, matchIndex, entries, null, name);
+                                        NodeHelper.LoadEntries(reader, count, true, kind, false, true, matchIndex, entries, null, name);
                                         NodeTree.BeginBulkUpdate();
-                                        NodeTree.BuildTree(kind, entries, EntryKeys, fenbeTix.fenbeTix.ItemCatalog.gqd, name);
+                                        NodeTree.BuildTree(kind, entries, EntryKeys, fenbeTix.fenbeTix.ItemCatalog.NodesByKey, name);
                                         var allEntries = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
                                         fenbeTix.fenbeTix.AddEntriesById(allEntries, PrimaryEntries, false);
                                         fenbeTix.fenbeTix.AddEntriesById(allEntries, SecondaryEntries, false);
@@ -710,17 +710,17 @@ namespace AppWindows
                                         fenbeTix.fenbeTix.AddEntriesById(targetEntries, kind == 3 ? PrimaryEntries : SecondaryEntries, false);
                                         fenbeTix.fenbeTix.AddEntriesById(targetEntries, entries, false);
                                         var sharedEntries = new List<ClassDataControl.NodeEntry>(fenbeTix.fenbeTix.cst);
-                                        foreach (ulong key in fenbeTix.fenbeTix.ItemCatalog.gqd.Keys)
+                                        foreach (ulong key in fenbeTix.fenbeTix.ItemCatalog.NodesByKey.Keys)
                                         {
                                             if (!targetEntries.ContainsKey(key))
                                             {
-                                                fenbeTix.fenbeTix.ItemCatalog.A(sharedEntries, "SharedSubnet", allEntries, key);
+                                                fenbeTix.fenbeTix.ItemCatalog.InsertEntry(sharedEntries, "SharedSubnet", allEntries, key);
                                             }
                                         }
                                         NodeTree.BuildTree(4, sharedEntries, null, null, "");
                                         // The merge groups are rebuilt after the new lists are
                                         // added, so key links include the imported nodes.
-                                        NodeTree.mergeGroups = fenbeTix.fenbeTix.ItemCatalog.A(fenbeTix.fenbeTix.ItemCatalog.gri.Nodes[0], false, true, -1L, out int mergeKeyCount, out int mergeNodeCount);
+                                        NodeTree.mergeGroups = fenbeTix.fenbeTix.ItemCatalog.IndexNodesById(fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0], false, true, -1L, out int mergeKeyCount, out int mergeNodeCount);
                                         NodeTree.EndBulkUpdate();
                                     }
                                 }
@@ -788,7 +788,7 @@ namespace AppWindows
                             writer.Write(fenbeTix.fenbeTix.crk);
                             writer.Write(Bootstrap.ReservedFlag ? "易読形式のアドレスの情報ファイル" : "通常形式のアドレスの情報ファイル");
                             writer.Write(10000);
-                            NodeHelper.A(writer, entries, name);
+                            NodeHelper.WriteEntries(writer, entries, name);
                         }
                     }
                 }
@@ -810,20 +810,20 @@ namespace AppWindows
         {
             if ((SelectedNodes?.Count != 0))
             {
-                var helper = NodeHelper.g(SelectedNodes[0]);
+                var helper = NodeHelper.GetOwnerFileTree(SelectedNodes[0]);
                 if ((helper != null))
                 {
                     int keyCount = 0;
                     int nodeCount = 0;
                     // The map is rebuilt when forced, when the recounted total differs from the
                     // stored gqe, or when a reload was left pending.
-                    if (force || helper.gqe != helper.A(helper.gri.Nodes[0], true, -1L, ref keyCount, ref nodeCount, null) || NeedsRefresh)
+                    if (force || helper.NodeCounter != helper.CountAndTagNodes(helper.TreeView.Nodes[0], true, -1L, ref keyCount, ref nodeCount, null) || NeedsRefresh)
                     {
                         // The total stored in gqe must be keys plus nodes, the same formula used
                         // in ImportEntries, or the comparison above will always differ.
-                        helper.gqd = helper.A(helper.gri.Nodes[0], false, true, -1L, out int first, out int second);
-                        helper.gqe = first + second;
-                        NodeTree.mergeGroups = helper.gqd;
+                        helper.NodesByKey = helper.IndexNodesById(helper.TreeView.Nodes[0], false, true, -1L, out int first, out int second);
+                        helper.NodeCounter = first + second;
+                        NodeTree.mergeGroups = helper.NodesByKey;
                         NodeTree.RefreshTrees();
                         NeedsRefresh = false;
                     }
@@ -926,7 +926,7 @@ namespace AppWindows
                 }
 
                 // Walks the tree from the root one node at a time. A null result ends the loop.
-                next = NodeHelper.A(root, true, true, true, false, true, current);
+                next = NodeHelper.FindAdjacentNode(root, true, true, true, false, true, current);
                 current = next;
             }
             while (next != null);
@@ -971,7 +971,7 @@ namespace AppWindows
                 PrimaryEntries.Clear();
                 SecondaryEntries.Clear();
                 TertiaryEntries.Clear();
-                NodeTree.CollectNodes(((fenbeTix.fenbeTix.ItemCatalog.gpp & NodeHelper.gjm) != 0 ? 2 : 1), 0, PrimaryEntries, EntryKeys);
+                NodeTree.CollectNodes(((fenbeTix.fenbeTix.ItemCatalog.SavedFlags & NodeHelper.ArchiveScanMask) != 0 ? 2 : 1), 0, PrimaryEntries, EntryKeys);
                 NodeTree.CollectNodes(3, 0, SecondaryEntries, EntryKeys);
                 NodeTree.CollectNodes(4, 0, TertiaryEntries, EntryKeys);
                 WriteNodeFlags();
@@ -1178,10 +1178,10 @@ namespace AppWindows
 
             // Each 16-pixel band covers the default frame before the dark frame is drawn. The top
             // line sits 8 pixels down, in the middle of the caption.
-            e.Graphics.FillRectangle(new SolidBrush(NodeHelper.gmn), e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width, 16);
-            e.Graphics.FillRectangle(new SolidBrush(NodeHelper.gmn), e.ClipRectangle.Left, e.ClipRectangle.Top, 16, e.ClipRectangle.Height);
-            e.Graphics.FillRectangle(new SolidBrush(NodeHelper.gmn), e.ClipRectangle.Left, e.ClipRectangle.Bottom - 16, e.ClipRectangle.Width, 16);
-            e.Graphics.FillRectangle(new SolidBrush(NodeHelper.gmn), e.ClipRectangle.Right - 16, e.ClipRectangle.Top, 16, e.ClipRectangle.Height);
+            e.Graphics.FillRectangle(new SolidBrush(NodeHelper.DarkChromeColor), e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width, 16);
+            e.Graphics.FillRectangle(new SolidBrush(NodeHelper.DarkChromeColor), e.ClipRectangle.Left, e.ClipRectangle.Top, 16, e.ClipRectangle.Height);
+            e.Graphics.FillRectangle(new SolidBrush(NodeHelper.DarkChromeColor), e.ClipRectangle.Left, e.ClipRectangle.Bottom - 16, e.ClipRectangle.Width, 16);
+            e.Graphics.FillRectangle(new SolidBrush(NodeHelper.DarkChromeColor), e.ClipRectangle.Right - 16, e.ClipRectangle.Top, 16, e.ClipRectangle.Height);
             Graphics measure = Graphics.FromImage(new Bitmap(e.ClipRectangle.Width, 20));
             var format = new StringFormat();
             var textSize = measure.MeasureString(((ActionButtonHost)sender).Text, ((ActionButtonHost)sender).Font, e.ClipRectangle.Width, format);
@@ -1222,7 +1222,7 @@ namespace AppWindows
         /// </summary>
         private System.ComponentModel.IContainer components;
 
-        private Button applyButton;
+        public Button applyButton;
         private Button closeButton;
         private ToolTip toolTip;
         private CheckBox regularApplyCheckBox;

@@ -264,17 +264,17 @@ namespace AppWindows
         public void ApplyColorScheme()
         {
             SetWindowTheme(resultsPanel.Handle, StringTable.CachedString976(), null);
-            resultsPanel.BackColor = NodeHelper.gmo;
+            resultsPanel.BackColor = NodeHelper.DeepChromeColor;
             findNextButton.DarkMode = true;
-            findNextButton.BackColor = NodeHelper.gmn;
+            findNextButton.BackColor = NodeHelper.DarkChromeColor;
             findNextDeepButton.DarkMode = true;
-            findNextDeepButton.BackColor = NodeHelper.gmn;
+            findNextDeepButton.BackColor = NodeHelper.DarkChromeColor;
             findAllInNodeButton.DarkMode = true;
-            findAllInNodeButton.BackColor = NodeHelper.gmn;
+            findAllInNodeButton.BackColor = NodeHelper.DarkChromeColor;
             findAllButton.DarkMode = true;
-            findAllButton.BackColor = NodeHelper.gmn;
+            findAllButton.BackColor = NodeHelper.DarkChromeColor;
             helpButton.DarkMode = true;
-            helpButton.BackColor = NodeHelper.gmn;
+            helpButton.BackColor = NodeHelper.DarkChromeColor;
 
             foreach (Control control in resultsPanel.Controls)
             {
@@ -299,7 +299,7 @@ namespace AppWindows
                         SetWindowTheme(comboBox.Handle,
                             StringTable.aQo(), null);
                         comboBox.ForeColor = SystemColors.Control;
-                        comboBox.BackColor = NodeHelper.gmo;
+                        comboBox.BackColor = NodeHelper.DeepChromeColor;
 
                         ComboBoxInfo comboBoxInfo = new ComboBoxInfo();
                         // GetComboBoxInfo requires the structure size to be filled in first;
@@ -441,7 +441,7 @@ namespace AppWindows
         /// </summary>
         public void AddResultNode(TreeNode topNode, Int64 typeOptions, UInt64 advKeywordOption, Int64 advNegativeOption, bool defTypeOpts, bool defAdvOpts)
         {
-            fenbeTix.fenbeTix.TreeRoot[1].a(Results, StringTable.aXK() + String.Format(StringTable.aXk(), advKeywordOption) + StringTable.GetString51() + (topNode != null ? StringTable.Fx() + NodeHelper.B(topNode) + StringTable.gb() + topNode.Text + StringTable.CachedString870() : StringTable.aXL()));
+            fenbeTix.fenbeTix.TreeRoot[1].a(Results, StringTable.aXK() + String.Format(StringTable.aXk(), advKeywordOption) + StringTable.GetString51() + (topNode != null ? StringTable.Fx() + NodeHelper.BuildNodeTags(topNode) + StringTable.gb() + topNode.Text + StringTable.CachedString870() : StringTable.aXL()));
 
             // The last argument is true when useSubtreeCheck is clear, so a node that meets only
             // some of the chosen filters is still listed.
@@ -466,7 +466,7 @@ namespace AppWindows
         /// </summary>
         public TreeNode FindNextMatch(TreeNode topNode, Int64 typeOptions, bool matchCase)
         {
-            TreeNode treeNode = topNode ?? fenbeTix.fenbeTix.ItemCatalog.gri.Nodes[0];
+            TreeNode treeNode = topNode ?? fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0];
 
             bool hasDuplicates = false;
             Dictionary<String, Dictionary<String, List<TreeNode>>> groups = new Dictionary<String, Dictionary<String, List<TreeNode>>>();
@@ -497,7 +497,7 @@ namespace AppWindows
                                 // With FilterFlagThirtyOneBig duplicates are looked for separately
                                 // under each parent; otherwise all nodes share one group.
                                 String groupKey = (typeOptions & FilterFlagThirtyOneBig) != 0 ?
-                                    NodeHelper.H(treeNode).FullPath : StringTable.aeO();
+                                    NodeHelper.GetVisibleParent(treeNode).FullPath : StringTable.aeO();
 
                                 if (!groups.ContainsKey(groupKey)) {
                                     groups.Add(groupKey, new Dictionary<String, List<TreeNode>>()); }
@@ -523,7 +523,7 @@ namespace AppWindows
                     // listed.
                     return null;
                 }
-            } while ((treeNode = NodeHelper.A(topNode, matchCase, true, true, false, true, treeNode)) != null);
+            } while ((treeNode = NodeHelper.FindAdjacentNode(topNode, matchCase, true, true, false, true, treeNode)) != null);
 
             // Nothing is listed until the whole tree has been grouped, because the first member of
             // a set is only known to be a duplicate once the second one turns up.
@@ -541,7 +541,7 @@ namespace AppWindows
                             {
                                 Boolean flag = false;
 
-                                fenbeTix.fenbeTix.TreeRoot[1].A(duplicateNode, fenbeTix.fenbeTix.ItemCatalog.A(duplicateNode, ref flag));
+                                fenbeTix.fenbeTix.TreeRoot[1].A(duplicateNode, fenbeTix.fenbeTix.ItemCatalog.BuildAttributeText(duplicateNode, ref flag));
                             }
                         }
                     }
@@ -633,7 +633,7 @@ namespace AppWindows
         public TreeNode SearchNodes(TreeNode startNode, Int64 typeOptions, UInt64 advKeywordOption, Int64 advNegativeOption, bool matchCase, bool deepSearch, bool stopAtFirst, String keyword, bool acceptPartial)
         {
             TreeNode firstNode = startNode;
-            TreeNode currentNode = startNode ?? fenbeTix.fenbeTix.ItemCatalog.gri.Nodes[0];
+            TreeNode currentNode = startNode ?? fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0];
             Int64 remainingFlags = typeOptions;
 
             // When stopping at the first hit, the start node itself is skipped so repeated clicks
@@ -666,9 +666,9 @@ namespace AppWindows
 
                     if (stopAtFirst)
                     {
-                        fenbeTix.fenbeTix.ItemCatalog.A(fenbeTix.fenbeTix.ItemCatalog, null, currentNode);
+                        fenbeTix.fenbeTix.ItemCatalog.RecordNavigation(fenbeTix.fenbeTix.ItemCatalog, null, currentNode);
                         // coz records the hit and is the start point for the next find-next click.
-                        fenbeTix.fenbeTix.ItemCatalog.A(true,
+                        fenbeTix.fenbeTix.ItemCatalog.TrySelectNode(true,
                             null, fenbeTix.fenbeTix.coz = currentNode, false, true);
                         ActivateContent();
 
@@ -678,10 +678,10 @@ namespace AppWindows
                     {
                         Boolean flag = false;
                         fenbeTix.fenbeTix.TreeRoot[1].A(currentNode,
-                            fenbeTix.fenbeTix.ItemCatalog.A(currentNode, ref flag));
+                            fenbeTix.fenbeTix.ItemCatalog.BuildAttributeText(currentNode, ref flag));
                     }
                 }
-            } while ((currentNode = NodeHelper.A(
+            } while ((currentNode = NodeHelper.FindAdjacentNode(
                 startNode, deepSearch, true, true, false, true, currentNode)) != null);
 
             return currentNode;
@@ -715,9 +715,9 @@ namespace AppWindows
                     // is tested.
                     matched = matchFullPath ? fenbeTix.fenbeTix.MatchesFilter(keyword, ((TreeItem)node.Tag).FullPath, ignoreNameCase ? RegexOptions.IgnoreCase : RegexOptions.None, false, false) : fenbeTix.fenbeTix.MatchesFilter(keyword, Path.GetFileName(((TreeItem)node.Tag).FullPath), ignoreNameCase ? RegexOptions.IgnoreCase : RegexOptions.None, false, false);
                 }
-                else if (((flags & FilterFlagThirtyTwoBig) != 0) && ((fenbeTix.fenbeTix.ItemCatalog.gpp & NodeHelper.gjl) != 0))
+                else if (((flags & FilterFlagThirtyTwoBig) != 0) && ((fenbeTix.fenbeTix.ItemCatalog.SavedFlags & NodeHelper.ExtendedScanMask) != 0))
                 {
-                    matched = NodeHelper.A(ShellUtils.GetParentDirectory(((TreeItem)fenbeTix.fenbeTix.ItemCatalog.gri.Tag).FullPath, false), true, node, false) != 0;
+                    matched = NodeHelper.GetConflictKind(ShellUtils.GetParentDirectory(((TreeItem)fenbeTix.fenbeTix.ItemCatalog.TreeView.Tag).FullPath, false), true, node, false) != 0;
                 }
                 else if (((flags & FilterFlagThirtyFourBig) != 0) && ((TreeItem)node.Tag).Context.gwb.Contains(keywordOption))
                 {
@@ -745,7 +745,7 @@ namespace AppWindows
                         matched = true;
                     }
 
-                    if (((flags & FilterFlagFour) != 0) && ((TreeItem)node.Tag).Context.gwa != NodeHelper.gml)
+                    if (((flags & FilterFlagFour) != 0) && ((TreeItem)node.Tag).Context.gwa != NodeHelper.DefaultColor)
                     {
                         flags &= ~FilterFlagFour;
                         matched = true;
@@ -863,7 +863,7 @@ namespace AppWindows
 
                         // The scale comes from the parent node's view settings when esp is set and
                         // eeq is not; otherwise it comes from the current controller.
-                        if (fenbeTix.fenbeTix.ExtensionRegistry.esp && !fenbeTix.fenbeTix.TreeController.InTreeMode && (parentNode = NodeHelper.H(node)) != null)
+                        if (fenbeTix.fenbeTix.ExtensionRegistry.esp && !fenbeTix.fenbeTix.TreeController.InTreeMode && (parentNode = NodeHelper.GetVisibleParent(node)) != null)
                         {
                             scale = ((ViewSettings)((TreeItem)parentNode.Tag).Payload).Scale;
                         }
@@ -873,7 +873,7 @@ namespace AppWindows
                         }
 
                         // Precise bucketing is used when the scale lookup returns 10.
-                        if (MatchesSizeFilter(fenbeTix.fenbeTix.ItemCatalog.gpt.A(scale) == 10, negativeOption, ((TreeItem)node.Tag).Context.gvt))
+                        if (MatchesSizeFilter(fenbeTix.fenbeTix.ItemCatalog.Progress.A(scale) == 10, negativeOption, ((TreeItem)node.Tag).Context.gvt))
                         {
                             flags &= ~FilterFlagTwentySix;
                             matched = true;
@@ -884,7 +884,7 @@ namespace AppWindows
                     // the other variant only when bits 0 and 1 are both clear.
                     if (((flags & FilterFlagTwenty) != 0) && (((TreeItem)node.Tag).Order & 0x01) != 0)
                     {
-                        if (fenbeTix.fenbeTix.ItemCatalog.A((fenbeTix.fenbeTix.ItemCatalog.gqz.hns & 0x00004000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.gqz.hnv, null, new List<String>(), null, ((TreeItem)node.Tag).FullPath, null, out _) != StringTable.GetString0())
+                        if (fenbeTix.fenbeTix.ItemCatalog.FindMatchingPath((fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hns & 0x00004000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnv, null, new List<String>(), null, ((TreeItem)node.Tag).FullPath, null, out _) != StringTable.GetString0())
                         {
                             flags &= ~FilterFlagTwenty;
 
@@ -894,7 +894,7 @@ namespace AppWindows
 
                     if (((flags & FilterFlagTwentyOne) != 0) && (((TreeItem)node.Tag).Order & 0x03) == 0)
                     {
-                        if (fenbeTix.fenbeTix.ItemCatalog.A(false, false, true, false, fenbeTix.fenbeTix.ItemCatalog.gqz.B, null, new List<String>(), null, ((TreeItem)node.Tag).FullPath, null, out _) != StringTable.GetString0())
+                        if (fenbeTix.fenbeTix.ItemCatalog.FindMatchingPath(false, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.B, null, new List<String>(), null, ((TreeItem)node.Tag).FullPath, null, out _) != StringTable.GetString0())
                         {
                             flags &= ~FilterFlagTwentyOne;
 
@@ -908,7 +908,7 @@ namespace AppWindows
                         {
                             // Here a null result means a match, unlike the filters around it,
                             // which compare against a string.
-                            if (fenbeTix.fenbeTix.ItemCatalog.A((fenbeTix.fenbeTix.ItemCatalog.gqz.hns & 0x00004000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.gqz.hnv, null, fenbeTix.fenbeTix.ItemCatalog.gqz.hny, null, ((TreeItem)node.Tag).FullPath, null, out _) == null)
+                            if (fenbeTix.fenbeTix.ItemCatalog.FindMatchingPath((fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hns & 0x00004000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnv, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hny, null, ((TreeItem)node.Tag).FullPath, null, out _) == null)
                             {
                                 flags &= ~FilterFlagTwentyTwo;
 
@@ -917,7 +917,7 @@ namespace AppWindows
                         }
                         else if ((((TreeItem)node.Tag).Order & 0x02) == 0)
                         {
-                            if (fenbeTix.fenbeTix.ItemCatalog.A(false, false, true, false, fenbeTix.fenbeTix.ItemCatalog.gqz.B, null, fenbeTix.fenbeTix.ItemCatalog.gqz.hny, null, ((TreeItem)node.Tag).FullPath, null, out _) == null)
+                            if (fenbeTix.fenbeTix.ItemCatalog.FindMatchingPath(false, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.B, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hny, null, ((TreeItem)node.Tag).FullPath, null, out _) == null)
                             {
                                 flags &= ~FilterFlagTwentyTwo;
 
@@ -930,7 +930,7 @@ namespace AppWindows
                     {
                         if ((((TreeItem)node.Tag).Order & 0x01) != 0)
                         {
-                            if (fenbeTix.fenbeTix.ItemCatalog.A((fenbeTix.fenbeTix.ItemCatalog.gqz.hns & 0x00004000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.gqz.hnv, null, fenbeTix.fenbeTix.ItemCatalog.gqz.hny, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out _) != StringTable.GetString0())
+                            if (fenbeTix.fenbeTix.ItemCatalog.FindMatchingPath((fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hns & 0x00004000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnv, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hny, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out _) != StringTable.GetString0())
                             {
                                 flags &= ~FilterFlagTwentyThree;
 
@@ -939,7 +939,7 @@ namespace AppWindows
                         }
                         else if ((((TreeItem)node.Tag).Order & 0x02) == 0)
                         {
-                            if (fenbeTix.fenbeTix.ItemCatalog.A(false, false, true, false, fenbeTix.fenbeTix.ItemCatalog.gqz.B, null, fenbeTix.fenbeTix.ItemCatalog.gqz.hny, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out _) != StringTable.GetString0())
+                            if (fenbeTix.fenbeTix.ItemCatalog.FindMatchingPath(false, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.B, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hny, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out _) != StringTable.GetString0())
                             {
                                 flags &= ~FilterFlagTwentyThree;
 
@@ -952,7 +952,7 @@ namespace AppWindows
                     {
                         if ((((TreeItem)node.Tag).Order & 0x01) != 0)
                         {
-                            if (fenbeTix.fenbeTix.ItemCatalog.A((fenbeTix.fenbeTix.ItemCatalog.gqz.hns & 0x00004000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.gqz.hnv, null, fenbeTix.fenbeTix.ItemCatalog.gqz.hnz, null, ((TreeItem)node.Tag).FullPath, StringTable.fE(), out _) == StringTable.fE())
+                            if (fenbeTix.fenbeTix.ItemCatalog.FindMatchingPath((fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hns & 0x00004000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnv, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnz, null, ((TreeItem)node.Tag).FullPath, StringTable.fE(), out _) == StringTable.fE())
                             {
                                 flags &= ~FilterFlagTwentyFour;
 
@@ -961,7 +961,7 @@ namespace AppWindows
                         }
                         else if ((((TreeItem)node.Tag).Order & 0x02) == 0)
                         {
-                            if (fenbeTix.fenbeTix.ItemCatalog.A(false, false, true, false, fenbeTix.fenbeTix.ItemCatalog.gqz.B, null, fenbeTix.fenbeTix.ItemCatalog.gqz.hnz, null, ((TreeItem)node.Tag).FullPath, StringTable.fE(), out _) == StringTable.fE())
+                            if (fenbeTix.fenbeTix.ItemCatalog.FindMatchingPath(false, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.B, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnz, null, ((TreeItem)node.Tag).FullPath, StringTable.fE(), out _) == StringTable.fE())
                             {
                                 flags &= ~FilterFlagTwentyFour;
 
@@ -974,7 +974,7 @@ namespace AppWindows
                     {
                         if ((((TreeItem)node.Tag).Order & 0x01) != 0)
                         {
-                            if (fenbeTix.fenbeTix.ItemCatalog.A((fenbeTix.fenbeTix.ItemCatalog.gqz.hns & 0x00004000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.gqz.hnv, null, fenbeTix.fenbeTix.ItemCatalog.gqz.hnz, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out _) != StringTable.GetString0())
+                            if (fenbeTix.fenbeTix.ItemCatalog.FindMatchingPath((fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hns & 0x00004000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnv, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnz, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out _) != StringTable.GetString0())
                             {
                                 flags &= ~FilterFlagTwentyFive;
 
@@ -983,7 +983,7 @@ namespace AppWindows
                         }
                         else if ((((TreeItem)node.Tag).Order & 0x02) == 0)
                         {
-                            if (fenbeTix.fenbeTix.ItemCatalog.A(false, false, true, false, fenbeTix.fenbeTix.ItemCatalog.gqz.B, null, fenbeTix.fenbeTix.ItemCatalog.gqz.hnz, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out _) != StringTable.GetString0())
+                            if (fenbeTix.fenbeTix.ItemCatalog.FindMatchingPath(false, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.B, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnz, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out _) != StringTable.GetString0())
                             {
                                 flags &= ~FilterFlagTwentyFive;
 
@@ -1059,7 +1059,7 @@ namespace AppWindows
 
                 // These six filters apply only when hnr is set, matching the enabled state set in
                 // UpdateControlStates.
-                if (fenbeTix.fenbeTix.ItemCatalog.gqz.hnr)
+                if (fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnr)
                 {
                     if (optionCheckBox38.Checked) typeOptions |= FilterFlagTwentyTwo;
                     if (optionCheckBox36.Checked) typeOptions |= FilterFlagTwentyThree;
@@ -1177,7 +1177,7 @@ namespace AppWindows
                 filterRadio.Checked;
 
             optionCheckBox39.Enabled = optionCheckBox35.Enabled = optionCheckBox36.Enabled = optionCheckBox38.Enabled =
-                optionCheckBox37.Enabled = optionCheckBox40.Enabled = fenbeTix.fenbeTix.ItemCatalog.gqz.hnr && filterRadio.Checked;
+                optionCheckBox37.Enabled = optionCheckBox40.Enabled = fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.hnr && filterRadio.Checked;
 
             optionCheckBox26.Enabled = optionCheckBox27.Enabled =
                 optionCheckBox28.Enabled = optionCheckBox29.Enabled = optionCheckBox30.Enabled = filterRadio.Checked;
@@ -1228,12 +1228,12 @@ namespace AppWindows
             // search the whole catalogue.
             TreeNode startNode = sender == findAllInNodeButton || sender == findAllInNodeMenuItem ? fenbeTix.fenbeTix.cpg : null;
 
-            Results.Add(startNode != null ? fenbeTix.fenbeTix.cpg : fenbeTix.fenbeTix.ItemCatalog.gri.Nodes[0]);
+            Results.Add(startNode != null ? fenbeTix.fenbeTix.cpg : fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0]);
 
             AddToHistory();
 
             fenbeTix.fenbeTix.TreeRoot[1].a(Results,
-                startNode != null ? StringTable.Fx() + NodeHelper.B(startNode) + StringTable.gb() + startNode.Text + StringTable.CachedString870() : StringTable.aXL());
+                startNode != null ? StringTable.Fx() + NodeHelper.BuildNodeTags(startNode) + StringTable.gb() + startNode.Text + StringTable.CachedString870() : StringTable.aXL());
 
             RunSearch(startNode, true, false);
 

@@ -82,11 +82,11 @@ namespace Explorer {
                                     overlayButton1.Enabled = (treeListView.ParentHost2?.FindItemForNode(currentNode) != null);
                                     treeNode = treeListView.RootNode;
                                 } else {
-                                    overlayButton1.Enabled = (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem.Tag) || NodeHelper.GetFolderNode((System.Windows.Forms.TreeNode)currentItem.Tag) != null);
+                                    overlayButton1.Enabled = (NodeHelper.IsVisibleRoot((System.Windows.Forms.TreeNode)currentItem.Tag) || NodeHelper.GetVisibleParent((System.Windows.Forms.TreeNode)currentItem.Tag) != null);
                                 }
                                 overlayButton3.Text = ((DockForm)treeListView).TabText;
                             } else {
-                                System.Windows.Forms.TreeNode treeNode3 = NodeHelper.GetFolderNode((System.Windows.Forms.TreeNode)currentItem.Tag);
+                                System.Windows.Forms.TreeNode treeNode3 = NodeHelper.GetVisibleParent((System.Windows.Forms.TreeNode)currentItem.Tag);
                                 if (treeNode3 != null) {
                                     overlayButton3.Text = treeNode3.Text;
                                 } else {
@@ -118,18 +118,18 @@ namespace Explorer {
                 // In folder browse mode with a folder node, the primary button opens the folder
                 // and the parent button goes up a level. Every other case uses the back/forward or
                 // paging layout in the else branch.
-                if (browseMode == 0 && NodeHelper.IsFolder(node)) {
+                if (browseMode == 0 && NodeHelper.IsVisibleRoot(node)) {
                     overlayButton1.Image = IconResources.FolderImage();
                     // The primary button is enabled only when the current item is a folder whose
                     // kind is not 2 and the node being shown is that item.
-                    overlayButton1.Enabled = (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem?.Tag) && ((TreeItem)((System.Windows.Forms.TreeNode)currentItem?.Tag).Tag).Kind != 2 && currentNode == currentItem?.Tag);
+                    overlayButton1.Enabled = (NodeHelper.IsVisibleRoot((System.Windows.Forms.TreeNode)currentItem?.Tag) && ((TreeItem)((System.Windows.Forms.TreeNode)currentItem?.Tag).Tag).Kind != 2 && currentNode == currentItem?.Tag);
                     overlayButton3.Image = IconResources.UpImage();
                     System.Windows.Forms.ListViewItem ownerItem = currentItem?.ListView?.Tag as System.Windows.Forms.ListViewItem;
                     // When the node is the item itself, going up means the folder node's parent.
                     // Otherwise it means the folder node itself. Inside a node list form, going up
                     // is allowed only through an owner list item that differs from the current
                     // item and is not itself inside a node list form.
-                    overlayButton3.Enabled = (toolbarItem36.Enabled = (contextItem23.Enabled = (((node == currentItem?.Tag) ? NodeHelper.GetFolderNode(node)?.Parent : NodeHelper.GetFolderNode(node)) != null && (!(currentItem?.ListView?.Tag is NodeListForm) || (ownerItem != null && ownerItem != currentItem && !(ownerItem.ListView?.Tag is NodeListForm))))));
+                    overlayButton3.Enabled = (toolbarItem36.Enabled = (contextItem23.Enabled = (((node == currentItem?.Tag) ? NodeHelper.GetVisibleParent(node)?.Parent : NodeHelper.GetVisibleParent(node)) != null && (!(currentItem?.ListView?.Tag is NodeListForm) || (ownerItem != null && ownerItem != currentItem && !(ownerItem.ListView?.Tag is NodeListForm))))));
                     overlayButton2.Text = StringTable.GetString0();
                     // With no item tag there is nothing to open, so the node's own text is used as
                     // the parent caption.
@@ -138,7 +138,7 @@ namespace Explorer {
                         overlayButton3.Text = currentNode.Text;
                     }
                     contextItem28.Enabled = (toolbarItem25.Enabled = overlayButton1.Enabled);
-                    overlayButton1.Text = ((treeNode != null) ? treeNode.Text : (overlayButton1.Enabled && currentItem != null) ? (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem.Tag) ? ((System.Windows.Forms.TreeNode)currentItem.Tag).Text : NodeHelper.GetFolderNode((System.Windows.Forms.TreeNode)currentItem.Tag)?.Text) : StringTable.GetString0());
+                    overlayButton1.Text = ((treeNode != null) ? treeNode.Text : (overlayButton1.Enabled && currentItem != null) ? (NodeHelper.IsVisibleRoot((System.Windows.Forms.TreeNode)currentItem.Tag) ? ((System.Windows.Forms.TreeNode)currentItem.Tag).Text : NodeHelper.GetVisibleParent((System.Windows.Forms.TreeNode)currentItem.Tag)?.Text) : StringTable.GetString0());
                     subMenuItem2.Enabled = (toolbarItem18.Enabled = false);
                     contextItem22.Enabled = (toolbarItem34.Enabled = toolbarItem34.Visible);
                 } else {
@@ -149,7 +149,7 @@ namespace Explorer {
                     }
                     overlayButton1.Image = (overlayButton2.Image = (pageMode ? IconResources.PageImage() : IconResources.NextImage()));
                     overlayButton3.Image = IconResources.UpImage();
-                    toolbarItem25.Enabled = NodeHelper.IsFolder((System.Windows.Forms.TreeNode)currentItem?.Tag);
+                    toolbarItem25.Enabled = NodeHelper.IsVisibleRoot((System.Windows.Forms.TreeNode)currentItem?.Tag);
                     bool primaryEnabled;
                     if (browseMode == 0) {
                         TagRefresher refresher = infoLabel1.Tag as TagRefresher;
@@ -257,13 +257,13 @@ namespace Explorer {
                 // default, next and previous swap their sources, and so do the first and last
                 // toggles. The first and last buttons always take the unswapped flags.
                 bool nextEnabled = (useLocalDirection ? localReversed : defaultReversed) ? flag3 : flag;
-                sideButton2.Enabled = (toolbarItem30.Enabled = (contextItem13.Enabled = (dropDown4Item1.Enabled = (toolbarItem5.Enabled = nextEnabled))));
+                sideButton2.Enabled = (toolbarItem30.Enabled = (contextItem13.Enabled = (contextItem15.Enabled = (toolbarItem5.Enabled = nextEnabled))));
                 toolbarItem27.Enabled = (contextItem16.Enabled = ((useLocalDirection ? localReversed : defaultReversed) ? flag3 : flag2));
                 leftButton.Enabled = flag2;
                 toolbarItem26.Enabled = (contextItem17.Enabled = ((useLocalDirection ? localReversed : defaultReversed) ? flag2 : flag3));
                 rightButton.Enabled = flag3;
                 bool previousEnabled = (useLocalDirection ? localReversed : defaultReversed) ? flag : flag3;
-                sideButton1.Enabled = (toolbarItem31.Enabled = (contextItem12.Enabled = (dropDown4Item2.Enabled = (toolbarItem6.Enabled = previousEnabled))));
+                sideButton1.Enabled = (toolbarItem31.Enabled = (contextItem12.Enabled = (contextItem14.Enabled = (toolbarItem6.Enabled = previousEnabled))));
                 dropDown10Item1.Enabled = (dropDown10Item2.Enabled = overlayButton3.Enabled && browseMode == 0);
                 subMenuItem3.Enabled = (toolbarItem13.Enabled = overlayButton3.Enabled && browseMode == 0);
                 toolbarItem12.Enabled = (subMenuItem4.Enabled = !pageMode && browseMode != 2);
@@ -287,7 +287,7 @@ namespace Explorer {
                 UpdateHoverState(contentPanel.PointToClient(new System.Drawing.Point(System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y)));
                 // This overrides the earlier locate setting: it now depends only on whether the
                 // node has a folder node.
-                toolbarItem12.Enabled = subMenuItem4.Enabled = (NodeHelper.GetFolderNode(node) != null);
+                toolbarItem12.Enabled = subMenuItem4.Enabled = (NodeHelper.GetVisibleParent(node) != null);
                 // The text view is used for an empty path, and for images in folder browse mode
                 // with view style 2. Images are not loaded in that case.
                 if (path == StringTable.GetString0() || (isImage && browseMode == 0 && viewStyle == 2)) {
@@ -355,7 +355,7 @@ namespace Explorer {
                         } else {
                             // A supplied image takes priority over the loader. The loader sets num
                             // on failure.
-                            currentImage = (image ?? fenbeTix.fenbeTix.LoadImage(fenbeTix.fenbeTix.ExtensionRegistry.GetHandler(System.IO.Path.GetExtension(path).ToLower()), path, 100000, true, highQuality, false, out num, stream));
+                            currentImage = (image ?? fenbeTix.fenbeTix.LoadImage(fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(System.IO.Path.GetExtension(path).ToLower()), path, 100000, true, highQuality, false, out num, stream));
                             if (currentImage != null) {
                                 RotateTo(rotation, currentImage);
                                 FitImage();
@@ -457,7 +457,7 @@ namespace Explorer {
                             source = listViewItem;
                         }
                         ExplorerView view = ownerContext;
-                        if (NodeHelper.IsFolder((System.Windows.Forms.TreeNode)listViewItem.Tag)) {
+                        if (NodeHelper.IsVisibleRoot((System.Windows.Forms.TreeNode)listViewItem.Tag)) {
                             // A folder opens as a new listing. When paging through the folder's
                             // own items, the listing's matching item is selected, falling back to
                             // the original item.
@@ -486,13 +486,13 @@ namespace Explorer {
                         fenbeTix.fenbeTix.OpenItem(view, this, (System.Windows.Forms.TreeNode)listViewItem.Tag, openedItem);
                         FocusItemList();
                     } else {
-                        toolbarItem30.Enabled = (contextItem13.Enabled = (dropDown4Item1.Enabled = (toolbarItem5.Enabled = !(pageNodes.Count == pageIndex + 1))));
-                        toolbarItem31.Enabled = (contextItem12.Enabled = (dropDown4Item2.Enabled = (toolbarItem6.Enabled = pageIndex != 0)));
+                        toolbarItem30.Enabled = (contextItem13.Enabled = (contextItem15.Enabled = (toolbarItem5.Enabled = !(pageNodes.Count == pageIndex + 1))));
+                        toolbarItem31.Enabled = (contextItem12.Enabled = (contextItem14.Enabled = (toolbarItem6.Enabled = pageIndex != 0)));
                         fenbeTix.fenbeTix.PopulateListItem(ownerContext, this, currentNode, currentItem, previewTitle, StringTable.GetString0(), pageNodes, index);
                     }
                 } else {
-                    toolbarItem30.Enabled = (contextItem13.Enabled = (dropDown4Item1.Enabled = (toolbarItem5.Enabled = !(pageNodes.Count == pageIndex + 1))));
-                    toolbarItem31.Enabled = (contextItem12.Enabled = (dropDown4Item2.Enabled = (toolbarItem6.Enabled = pageIndex != 0)));
+                    toolbarItem30.Enabled = (contextItem13.Enabled = (contextItem15.Enabled = (toolbarItem5.Enabled = !(pageNodes.Count == pageIndex + 1))));
+                    toolbarItem31.Enabled = (contextItem12.Enabled = (contextItem14.Enabled = (toolbarItem6.Enabled = pageIndex != 0)));
                     fenbeTix.fenbeTix.PopulateListItem(ownerContext, this, currentNode, null, previewTitle, StringTable.GetString0(), pageNodes, index);
                 }
             } else if (wheelNavigates) {
@@ -585,7 +585,7 @@ namespace Explorer {
                 if (refresher != null && refresher.Nodes[1] != null) {
                     string fullPath = ((TreeItem)refresher.Nodes[1].Tag).FullPath;
                     if (fullPath != StringTable.GetString0()) {
-                        NodeHelper.CopyToClipboard(fullPath);
+                        NodeHelper.CopyFileToClipboard(fullPath);
                     }
                 }
             } else {

@@ -104,7 +104,7 @@ namespace Explorer
 							// The node list is only fetched again when the target differs from the
 							// current node, is virtual, or has items. Otherwise the list already
 							// held is kept.
-							if (treeNode != this.currentNode || NodeHelper.IsVirtualNode(this.currentNode) || ((TreeItem)treeNode.Tag).Context.Items.Count != 0)
+							if (treeNode != this.currentNode || NodeHelper.IsVisibleRoot(this.currentNode) || ((TreeItem)treeNode.Tag).Context.Items.Count != 0)
 							{
 								this.savedNodes = ((TreeItem)treeNode.Tag).Context.GetNodes();
 							}
@@ -127,7 +127,7 @@ namespace Explorer
 							this.visibleCount = ((this.pageNodes.Count > this.maxVisible) ? (this.maxVisible + 1) : this.pageNodes.Count);
 							// A virtual node has no place of its own in the list, so its context's
 							// first node is looked up instead.
-							TreeNode treeNode2 = NodeHelper.IsVirtualNode(treeNode) ? ((TreeItem)treeNode.Tag).Context.GetFirstNode() : treeNode;
+							TreeNode treeNode2 = NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)treeNode.Tag).Context.GetFirstNode() : treeNode;
 							if (treeNode2 != null)
 							{
 								if (this.pageNodes.Contains(treeNode2))
@@ -988,7 +988,7 @@ namespace Explorer
 				this.contextItem28.Tag = hovered;
 				// Opening the folder also needs a supported file, and a parent that has flag 2, or
 				// no item, or items.
-				this.contextItem28.Enabled = ((this.pageNodes == this.savedNodes || NodeHelper.IsFolderNode(hovered.Nodes[0])) && fenbeTix.fenbeTix.HasSupportedFile(hovered.Nodes[1]) && hovered.Nodes[0] != null && (NodeHelper.HasFlag(hovered.Nodes[0], 2L, true) || (TreeItem)hovered.Nodes[0]?.Tag == null || ((TreeItem)hovered.Nodes[0].Tag).Context.Items.Count != 0));
+				this.contextItem28.Enabled = ((this.pageNodes == this.savedNodes || NodeHelper.IsVisibleRoot(hovered.Nodes[0])) && fenbeTix.fenbeTix.HasSupportedFile(hovered.Nodes[1]) && hovered.Nodes[0] != null && (NodeHelper.HasFlag(hovered.Nodes[0], 2L, true) || (TreeItem)hovered.Nodes[0]?.Tag == null || ((TreeItem)hovered.Nodes[0].Tag).Context.Items.Count != 0));
 				this.contextItem28.Text = StringTable.OpenFolderText();
 				this.contextItem8.Text = StringTable.CopyImageText();
 			}
@@ -1002,7 +1002,7 @@ namespace Explorer
 				this.contextItem27.Visible = enabled2;
 				this.contextItem27.Text = ((TagRefresher)this.infoLabel2?.Tag == null) ? StringTable.OpenCurrentSheetText() : StringTable.OpenHoveredSheetText();
 				this.contextItem28.Tag = this.infoLabel1?.Tag;
-				this.contextItem28.Enabled = ((this.pageNodes == this.savedNodes || NodeHelper.IsFolderNode(selected?.Nodes[0])) && fenbeTix.fenbeTix.HasSupportedFile(selected?.Nodes[1]) && selected?.Nodes[0] != null && (NodeHelper.HasFlag(selected.Nodes[0], 2L, true) || (TreeItem)selected.Nodes[0]?.Tag == null || ((TreeItem)selected.Nodes[0].Tag).Context.Items.Count != 0));
+				this.contextItem28.Enabled = ((this.pageNodes == this.savedNodes || NodeHelper.IsVisibleRoot(selected?.Nodes[0])) && fenbeTix.fenbeTix.HasSupportedFile(selected?.Nodes[1]) && selected?.Nodes[0] != null && (NodeHelper.HasFlag(selected.Nodes[0], 2L, true) || (TreeItem)selected.Nodes[0]?.Tag == null || ((TreeItem)selected.Nodes[0].Tag).Context.Items.Count != 0));
 				this.contextItem28.Text = StringTable.OpenFolderPrefix() + (((TagRefresher)this.infoLabel2?.Tag != null) ? StringTable.HoveredLabel() : StringTable.GetString0()) + StringTable.OpenFolderSuffix();
 				this.contextItem8.Text = (this.hasSelection ? (((TagRefresher)this.infoLabel2?.Tag != null) ? StringTable.HoveredCopyLabel() : StringTable.GetString0()) + StringTable.SelectedCopyLabel() : StringTable.GetString0()) + StringTable.CopyText();
 				this.contextItem8.Enabled = (this.hasSelection || this.infoTextBox.SelectionLength != 0);

@@ -275,11 +275,11 @@ namespace Explorer
             contentPanel.Name = Resources.StringTable.GetString5555();
             contentPanel.Size = new System.Drawing.Size(784, 384);
             contentPanel.TabIndex = 3;
-            contentPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(OnContentPanelMouseDown);
-            contentPanel.MouseLeave += new System.EventHandler(OnContentPanelMouseLeave);
+            contentPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(HandleMouseDown);
+            contentPanel.MouseLeave += new System.EventHandler(DeactivateWindow);
             contentPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(UpdateStatusOnMove);
             contentPanel.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(OnContentPanelPreviewKeyDown);
-            contentPanel.Resize += new System.EventHandler(OnContentPanelResize);
+            contentPanel.Resize += new System.EventHandler(RefreshLayout);
             // 
             // mainContextMenu
             // 
@@ -772,7 +772,7 @@ namespace Explorer
             subMenuItem2.Name = Resources.StringTable.GetString5639();
             subMenuItem2.Size = new System.Drawing.Size(231, 22);
             subMenuItem2.Text = Resources.StringTable.GetString5640();
-            subMenuItem2.Click += new System.EventHandler(OnSubMenuItem2Click);
+            subMenuItem2.Click += new System.EventHandler(SelectCurrentItem);
             // 
             // subMenuItem3
             // 
@@ -1050,7 +1050,7 @@ namespace Explorer
             subMenuItem14.Size = new System.Drawing.Size(231, 22);
             subMenuItem14.Tag = Resources.StringTable.String428();
             subMenuItem14.Text = Resources.StringTable.GetString5689();
-            subMenuItem14.Click += new System.EventHandler(OnSubMenuItem14Click);
+            subMenuItem14.Click += new System.EventHandler(SetZoomFromTag);
             // 
             // subMenuItem15
             // 
@@ -1737,8 +1737,8 @@ namespace Explorer
             imageBox.ClientSizeChanged += new System.EventHandler(RefreshLayout);
             imageBox.MouseCaptureChanged += new System.EventHandler(HandleMouseCaptureChanged);
             imageBox.MouseDown += new System.Windows.Forms.MouseEventHandler(OnImageMouseDown);
-            imageBox.MouseEnter += new System.EventHandler(OnImageMouseEnter);
-            imageBox.MouseLeave += new System.EventHandler(OnImageMouseLeave);
+            imageBox.MouseEnter += new System.EventHandler(RefreshOnActivate);
+            imageBox.MouseLeave += new System.EventHandler(DeactivateWindow);
             imageBox.MouseMove += new System.Windows.Forms.MouseEventHandler(OnImageMouseMove);
             imageBox.MouseUp += new System.Windows.Forms.MouseEventHandler(OnImageMouseUp);
             // 
@@ -2069,7 +2069,7 @@ namespace Explorer
             toolbarItem18.Size = new System.Drawing.Size(23, 22);
             toolbarItem18.Text = Resources.StringTable.GetString1737();
             toolbarItem18.ToolTipText = Resources.StringTable.GetString5789();
-            toolbarItem18.Click += new System.EventHandler(OnSubMenuItem2Click);
+            toolbarItem18.Click += new System.EventHandler(SelectCurrentItem);
             // 
             // toolbarItem20
             // 
@@ -2444,7 +2444,7 @@ namespace Explorer
             FormClosing += new System.Windows.Forms.FormClosingEventHandler(HandleFormClosing);
             FormClosed += new System.Windows.Forms.FormClosedEventHandler(HandleFormClosed);
             Load += new System.EventHandler(HandleFormLoad);
-            ResizeEnd += new System.EventHandler(HandleResizeEnd);
+            ResizeEnd += new System.EventHandler(RefreshLayout);
             contentPanel.ResumeLayout(false);
             mainContextMenu.ResumeLayout(false);
             dropDown1.ResumeLayout(false);

@@ -255,7 +255,7 @@ namespace Explorer
 			List<TreeNode> children = new List<TreeNode>();
 			string name = StringTable.GetString0(), path = StringTable.GetString0(), caption = StringTable.GetString0(), size = StringTable.GetString0(), date = StringTable.GetString0(), type = StringTable.GetString0();
 			Image overlay, thumbnail;
-			NodeHelper.Resolve(node).ReadDetails((TreeNode)null, node, ref name, ref path, ref isFolder, ref count, ref children, ref caption, ref size, ref date, ref type, out overlay, out thumbnail);
+			NodeHelper.GetOwnerFileTree(node).ApplyNodeDisplay((TreeNode)null, node, ref name, ref path, ref isFolder, ref count, ref children, ref caption, ref size, ref date, ref type, out overlay, out thumbnail);
 			// The popup shows only for nodes with children and a nonzero preview delay; any other
 			// case dismisses it.
 			if (children.Count != 0 && fenbeTix.fenbeTix.UiStyle.PreviewDelay != 0)
@@ -482,7 +482,7 @@ namespace Explorer
 			created = false;
 			try
 			{
-				string key = NodeHelper.IsVirtual(node) ? ((TreeItem)node.Tag).Context.GetKey() : ((TreeItem)node.Tag).FullPath;
+				string key = NodeHelper.IsVisibleRoot(node) ? ((TreeItem)node.Tag).Context.GetKey() : ((TreeItem)node.Tag).FullPath;
 				ImageSource source = null;
 				OrderedDictionary pageIndex = PageIndex;
 				// Both dictionaries are always locked in the same order, PageIndex then
@@ -700,9 +700,9 @@ namespace Explorer
 						graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
 						graphics.DrawImage(icon, margin, margin, iconSize, iconSize);
 						offsetY += iconSize;
-						int index = ItemFinder.SearchIndex(pageNodes, NodeHelper.IsVirtual(source) ? ((TreeItem)source.Tag).Context.GetKey() : ((TreeItem)source.Tag).FullPath, true, false, false, -1, 1, true);
+						int index = ItemFinder.SearchIndex(pageNodes, NodeHelper.IsVisibleRoot(source) ? ((TreeItem)source.Tag).Context.GetKey() : ((TreeItem)source.Tag).FullPath, true, false, false, -1, 1, true);
 						Image linkIcon, stateIcon, badgeIcon;
-						if (index != -1 && fenbeTix.fenbeTix.LoadNodeIcons(NodeHelper.IsVirtual(source), true, pageNodes[index], out linkIcon, out stateIcon, out badgeIcon))
+						if (index != -1 && fenbeTix.fenbeTix.LoadNodeIcons(NodeHelper.IsVisibleRoot(source), true, pageNodes[index], out linkIcon, out stateIcon, out badgeIcon))
 						{
 							if (linkIcon != null)
 							{
@@ -877,10 +877,10 @@ namespace Explorer
 										TreeNode target = fenbeTix.fenbeTix.ResolveNode((TreeNode)((ListViewItem)entry).Tag, StringTable.GetString0(), viewStyle, FilterFlags, FilterRecursive, out resolvedPath);
 										if (target != null)
 										{
-											TreeNode container = NodeHelper.GetOwnerNode(target);
+											TreeNode container = NodeHelper.GetVisibleParent(target);
 											if (container != null)
 											{
-												if (NodeHelper.IsVirtual(target))
+												if (NodeHelper.IsVisibleRoot(target))
 												{
 													string key = ((TreeItem)target.Tag).Context.GetEntryKey();
 													if (key != null && key != StringTable.GetString0())
@@ -952,7 +952,7 @@ namespace Explorer
 								nodes.Insert(insertAt++, (TreeNode)item.Tag);
 							}
 							VisibleItems.Add(item);
-							TreeNode container = NodeHelper.GetOwnerNode((TreeNode)item.Tag);
+							TreeNode container = NodeHelper.GetVisibleParent((TreeNode)item.Tag);
 							if (ItemFinder.FindSiblingIndex(container != null ? ((TreeItem)container.Tag).Context.Items : pageNodes, (TreeNode)item.Tag, true, true, false, false, -1, 1, true) != -1)
 							{
 								MatchIndices.Add(index);
@@ -966,7 +966,7 @@ namespace Explorer
 							while (true)
 							{
 								ListViewItem current = item;
-								TreeNode container = NodeHelper.GetOwnerNode((TreeNode)item.Tag);
+								TreeNode container = NodeHelper.GetVisibleParent((TreeNode)item.Tag);
 								string text;
 								bool flag1, flag2;
 								if ((item = fenbeTix.fenbeTix.FindNextItem((List<ListViewItem>)null, current, StringTable.GetString0(), viewStyle, FilterFlags, FilterRecursive, false, false, 1, first, true, false, false, false, container != null ? ((TreeItem)container.Tag).Context.Items : pageNodes, -1, out text, out flag1, out flag2)) == null)

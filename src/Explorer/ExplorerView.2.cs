@@ -23,7 +23,7 @@ namespace Explorer
             {
                 item = new System.Windows.Forms.ListViewItem(node.Text);
             }
-            if ((hideIndex || (((TreeItem)node.Tag).Created & 2L) != 0 && !NodeHelper.CheckFlag(node, 2L, false)))
+            if ((hideIndex || (((TreeItem)node.Tag).Created & 2L) != 0 && !NodeHelper.HasFlag(node, 2L, false)))
             {
                 item.SubItems.Add(Resources.StringTable.GetString21());
             }
@@ -44,11 +44,11 @@ namespace Explorer
             }
             item.ImageIndex = NodeHelper.GetImageIndex(node);
             int scale = fenbeTix.fenbeTix.ExtensionRegistry.PerFolderSettings && !InTreeMode ? ((ViewSettings)((TreeItem)NodeHelper.GetParentNode(node).Tag).Payload).Scale : ColumnSettings.Scale;
-            string sizeText = NodeHelper.FormatSize(((fenbeTix.fenbeTix.ItemCatalog.DisplayFlags & NodeHelper.SizeFormatFlag) != 0) ? fenbeTix.fenbeTix.ItemCatalog.SizeFormatter : fenbeTix.fenbeTix.ExtensionRegistry.SizeFormatter, scale, ((TreeItem)node.Tag).Context.ByteSize);
+            string sizeText = NodeHelper.BuildLabel(((fenbeTix.fenbeTix.ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0) ? fenbeTix.fenbeTix.ItemCatalog.Progress : fenbeTix.fenbeTix.ExtensionRegistry.DefaultScale, scale, ((TreeItem)node.Tag).Context.ByteSize);
             string str_TotalSubdirsInBytes = Resources.StringTable.GetString0();
             string str_TotalFilesInBytes = Resources.StringTable.GetString0();
             string str_TotalFilesAndSubdirsInBytes = Resources.StringTable.GetString0();
-            NodeHelper.GetTotals(node, ref str_TotalSubdirsInBytes, ref str_TotalFilesInBytes, ref str_TotalFilesAndSubdirsInBytes);
+            NodeHelper.GetItemDetails(node, ref str_TotalSubdirsInBytes, ref str_TotalFilesInBytes, ref str_TotalFilesAndSubdirsInBytes);
             string detailText = NodeHelper.GetDetailText(node);
             bool hasDuration = false;
             string durationText = fenbeTix.fenbeTix.ItemCatalog.GetDurationText(node, ref hasDuration);
@@ -154,53 +154,53 @@ namespace Explorer
                         {
                             if ((((TreeItem)node.Tag).Created & 134217728L) != 0L)
                             {
-                                icon = NodeHelper.CheckFlag(node, 1L, false) ? IconResources.VolumeSharedExtMarkedOpen() : IconResources.VolumeSharedExtMarked();
+                                icon = NodeHelper.HasFlag(node, 1L, false) ? IconResources.VolumeSharedExtMarkedOpen() : IconResources.VolumeSharedExtMarked();
                             }
                             else
                             {
                                 // With only bit 268435456 set, the open state reuses
                                 // VolumeSharedOpen, so the Ext variant shows only while closed.
-                                icon = NodeHelper.CheckFlag(node, 1L, false) ? IconResources.VolumeSharedOpen() : IconResources.VolumeSharedExt();
+                                icon = NodeHelper.HasFlag(node, 1L, false) ? IconResources.VolumeSharedOpen() : IconResources.VolumeSharedExt();
                             }
                         }
                         else if ((((TreeItem)node.Tag).Created & 134217728L) != 0L)
                         {
-                            icon = NodeHelper.CheckFlag(node, 1L, false) ? IconResources.VolumeSharedMarkedOpen() : IconResources.VolumeSharedMarked();
+                            icon = NodeHelper.HasFlag(node, 1L, false) ? IconResources.VolumeSharedMarkedOpen() : IconResources.VolumeSharedMarked();
                         }
                         else
                         {
-                            icon = NodeHelper.CheckFlag(node, 1L, false) ? IconResources.VolumeSharedOpen() : IconResources.VolumeShared();
+                            icon = NodeHelper.HasFlag(node, 1L, false) ? IconResources.VolumeSharedOpen() : IconResources.VolumeShared();
                         }
                     }
                     else if ((((TreeItem)node.Tag).Created & 268435456L) != 0L)
                     {
                         if ((((TreeItem)node.Tag).Created & 134217728L) != 0L)
                         {
-                            icon = NodeHelper.CheckFlag(node, 1L, false) ? IconResources.VolumeExtMarkedOpen() : IconResources.VolumeExtMarked();
+                            icon = NodeHelper.HasFlag(node, 1L, false) ? IconResources.VolumeExtMarkedOpen() : IconResources.VolumeExtMarked();
                         }
                         else
                         {
-                            icon = NodeHelper.CheckFlag(node, 1L, false) ? IconResources.VolumeExtOpen() : IconResources.VolumeExt();
+                            icon = NodeHelper.HasFlag(node, 1L, false) ? IconResources.VolumeExtOpen() : IconResources.VolumeExt();
                         }
                     }
                     else if ((((TreeItem)node.Tag).Created & 134217728L) != 0L)
                     {
-                        icon = NodeHelper.CheckFlag(node, 1L, false) ? IconResources.VolumeMarkedOpen() : IconResources.VolumeMarked();
+                        icon = NodeHelper.HasFlag(node, 1L, false) ? IconResources.VolumeMarkedOpen() : IconResources.VolumeMarked();
                     }
                     else
                     {
-                        icon = NodeHelper.CheckFlag(node, 1L, false) ? IconResources.VolumeOpen() : IconResources.Volume();
+                        icon = NodeHelper.HasFlag(node, 1L, false) ? IconResources.VolumeOpen() : IconResources.Volume();
                     }
                 }
                 else if ((((TreeItem)node.Tag).Created & 4L) != 0L)
                 {
                     if ((((TreeItem)node.Tag).Created & 2L) != 0L)
                     {
-                        icon = NodeHelper.CheckFlag(node, 4L, false) ? IconResources.GroupWithFilesOpen() : IconResources.GroupWithFiles();
+                        icon = NodeHelper.HasFlag(node, 4L, false) ? IconResources.GroupWithFilesOpen() : IconResources.GroupWithFiles();
                     }
                     else
                     {
-                        icon = NodeHelper.CheckFlag(node, 4L, false) ? IconResources.GroupOpen() : IconResources.Group();
+                        icon = NodeHelper.HasFlag(node, 4L, false) ? IconResources.GroupOpen() : IconResources.Group();
                     }
                 }
                 else if ((((TreeItem)node.Tag).Created & 2L) != 0L)
@@ -229,7 +229,7 @@ namespace Explorer
                         }
                         else
                         {
-                            icon = NodeHelper.CheckFlag(node, 2L, false) ? IconResources.SharedFolderOpen() : IconResources.SharedFolder();
+                            icon = NodeHelper.HasFlag(node, 2L, false) ? IconResources.SharedFolderOpen() : IconResources.SharedFolder();
                         }
                     }
                     else if ((((TreeItem)node.Tag).Created & 134217728L) != 0L)
@@ -249,7 +249,7 @@ namespace Explorer
                     }
                     else
                     {
-                        icon = NodeHelper.CheckFlag(node, 2L, false) ? IconResources.FolderOpen() : IconResources.Folder();
+                        icon = NodeHelper.HasFlag(node, 2L, false) ? IconResources.FolderOpen() : IconResources.Folder();
                     }
                 }
                 else
@@ -323,7 +323,7 @@ namespace Explorer
                 {
                     // A folder path is tried first; the file path is read only when the folder
                     // path is empty.
-                    if ((path = NodeHelper.GetFolderPath((System.Windows.Forms.TreeNode)item.Tag)) != Resources.StringTable.GetString0())
+                    if ((path = NodeHelper.GetLocalPath((System.Windows.Forms.TreeNode)item.Tag)) != Resources.StringTable.GetString0())
                     {
                         if (Directory.Exists(path))
                         {
@@ -391,8 +391,8 @@ namespace Explorer
                         }
                         else
                         {
-                            fenbeTix.fenbeTix.ItemCatalog.SelectNode(fenbeTix.fenbeTix.ItemCatalog, NodeHelper.GetOwnerNode((System.Windows.Forms.TreeNode)item.Tag), (System.Windows.Forms.TreeNode)item.Tag);
-                            fenbeTix.fenbeTix.ItemCatalog.LoadNode(!InTreeMode, NodeHelper.GetOwnerNode((System.Windows.Forms.TreeNode)item.Tag), (System.Windows.Forms.TreeNode)item.Tag, true, true);
+                            fenbeTix.fenbeTix.ItemCatalog.RecordNavigation(fenbeTix.fenbeTix.ItemCatalog, NodeHelper.GetVisibleParent((System.Windows.Forms.TreeNode)item.Tag), (System.Windows.Forms.TreeNode)item.Tag);
+                            fenbeTix.fenbeTix.ItemCatalog.TrySelectNode(!InTreeMode, NodeHelper.GetVisibleParent((System.Windows.Forms.TreeNode)item.Tag), (System.Windows.Forms.TreeNode)item.Tag, true, true);
                         }
                     }
                     else if (((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).Kind == 2)
@@ -435,7 +435,7 @@ namespace Explorer
                 }
                 if (list.Count != 0)
                 {
-                    fenbeTix.fenbeTix.ItemCatalog.OpenFiles(list, toolPath);
+                    fenbeTix.fenbeTix.ItemCatalog.ExportNodes(list, toolPath);
                 }
             }
             Cursor.Current = current;
@@ -463,7 +463,7 @@ namespace Explorer
                 if (myTreeNode == null)
                 {
                     // reflesh picks the parent node; otherwise the owner node is used.
-                    System.Windows.Forms.TreeNode treeNode = reflesh ? NodeHelper.GetParentNode(currentNode) : NodeHelper.GetOwnerNode(currentNode);
+                    System.Windows.Forms.TreeNode treeNode = reflesh ? NodeHelper.GetParentNode(currentNode) : NodeHelper.GetVisibleParent(currentNode);
                     myTreeNode = treeNode;
                     if (treeNode == null)
                         return;
@@ -472,14 +472,14 @@ namespace Explorer
                 // ItemCatalog is replaced with the helper for myTreeNode, so every call below, and
                 // the ShowContent call, goes to the new helper.
                 fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0];
-                fenbeTix.fenbeTix.ItemCatalog = NodeHelper.FindHelper(myTreeNode);
+                fenbeTix.fenbeTix.ItemCatalog = NodeHelper.GetOwnerFileTree(myTreeNode);
                 // IsActive holds the action value only while LoadNode runs, and is set to true
                 // once the load has finished.
                 fenbeTix.fenbeTix.ItemCatalog.IsActive = action;
                 ((DockForm)fenbeTix.fenbeTix.ItemCatalog).ParentHost.ActivateTab(((DockForm)fenbeTix.fenbeTix.ItemCatalog).Content);
-                fenbeTix.fenbeTix.ItemCatalog.LoadNode(isSampling, myTreeNode, currentNode, initialize, action);
-                fenbeTix.fenbeTix.ItemCatalog.StartNode = myTreeNode;
-                fenbeTix.fenbeTix.ItemCatalog.TargetNode = currentNode;
+                fenbeTix.fenbeTix.ItemCatalog.TrySelectNode(isSampling, myTreeNode, currentNode, initialize, action);
+                fenbeTix.fenbeTix.ItemCatalog.ScratchNode = myTreeNode;
+                fenbeTix.fenbeTix.ItemCatalog.SourceNode = currentNode;
                 fenbeTix.fenbeTix.ItemCatalog.IsActive = true;
             }
         }
@@ -499,14 +499,14 @@ namespace Explorer
             bool isSelectedMul = ItemList.SelectedItems.Count >= 2;
             fenbeTix.fenbeTix.LastItem = ItemList.SelectedItems[0];
             fenbeTix.fenbeTix.ActiveNode = (System.Windows.Forms.TreeNode)fenbeTix.fenbeTix.LastItem.Tag;
-            fenbeTix.fenbeTix.ItemCatalog.ProcessedCount = 0;
-            fenbeTix.fenbeTix.ItemCatalog.TotalLength = 0L;
+            fenbeTix.fenbeTix.ItemCatalog.CopyPhase = 0;
+            fenbeTix.fenbeTix.ItemCatalog.TotalBytes = 0L;
             // TotalLength is summed only for a multi-selection and stays 0 for a single item.
-            if (fenbeTix.fenbeTix.ItemCatalog.IsMultiSelection = ItemList.SelectedItems.Count > 1)
+            if (fenbeTix.fenbeTix.ItemCatalog.IsProgressFixed = ItemList.SelectedItems.Count > 1)
             {
                 foreach (System.Windows.Forms.ListViewItem item in ItemList.SelectedItems)
                 {
-                    fenbeTix.fenbeTix.ItemCatalog.TotalLength += ((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).Length;
+                    fenbeTix.fenbeTix.ItemCatalog.TotalBytes += ((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).Length;
                 }
             }
             foreach (System.Windows.Forms.ListViewItem item in ItemList.SelectedItems)
@@ -515,13 +515,13 @@ namespace Explorer
                 // position from 1; every other item goes through RunOnFile.
                 if (((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).Kind == 2 && (((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).Created & 2097152L) != 0L)
                 {
-                    if (fenbeTix.fenbeTix.ItemCatalog.RunOnMedia(((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).FullPath, command, false, isSelectedMul, ItemList.SelectedItems.Count, position++, ref message, ref resultCode, ref cancelled, false))
+                    if (fenbeTix.fenbeTix.ItemCatalog.ExtractFileWithPrompt(((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).FullPath, command, false, isSelectedMul, ItemList.SelectedItems.Count, position++, ref message, ref resultCode, ref cancelled, false))
                     {
                         continue;
                     }
                     return;
                 }
-                else if (!fenbeTix.fenbeTix.ItemCatalog.RunOnFile(true, ((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).FullPath, command, ref message, ref resultCode, ref cancelled))
+                else if (!fenbeTix.fenbeTix.ItemCatalog.CopyTree(true, ((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).FullPath, command, ref message, ref resultCode, ref cancelled))
                 {
                     return;
                 }
@@ -555,19 +555,19 @@ namespace Explorer
         {
             System.Windows.Forms.TreeNode parent = node.Parent;
             int index = node.Index;
-            NodeHelper helper = NodeHelper.FindHelper(CurrentNode);
+            NodeHelper helper = NodeHelper.GetOwnerFileTree(CurrentNode);
             // The move is recorded before and after the change so the action holds both states for
             // undo.
-            helper.Actions.Record(Resources.StringTable.MoveDownActionText(), helper.ChangeFlags, true, node);
+            helper.ActiveEntry.AddNode(Resources.StringTable.MoveDownActionText(), helper.ChangeCount, true, node);
             // Index is read before Remove because Remove resets it; inserting at index + 1 after
             // the removal moves the node one step down.
             node.Remove();
             parent.Nodes.Insert(index + 1, node);
             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
             ((TreeItem)node.Tag).Total |= 262144L;
-            helper.MarkNodeChanged(node, false, false);
-            helper.ChangeFlags |= 1;
-            helper.Actions.Record(Resources.StringTable.MoveDownActionText(), helper.ChangeFlags, false, node);
+            helper.ApplyNodeColor(node, false, false);
+            helper.ChangeCount |= 1;
+            helper.ActiveEntry.AddNode(Resources.StringTable.MoveDownActionText(), helper.ChangeCount, false, node);
         }
 
         /// <summary>
@@ -577,15 +577,15 @@ namespace Explorer
         {
             System.Windows.Forms.TreeNode parent = node.Parent;
             int index = node.Index;
-            NodeHelper helper = NodeHelper.FindHelper(CurrentNode);
-            helper.Actions.Record(Resources.StringTable.MoveUpActionText(), helper.ChangeFlags, true, node);
+            NodeHelper helper = NodeHelper.GetOwnerFileTree(CurrentNode);
+            helper.ActiveEntry.AddNode(Resources.StringTable.MoveUpActionText(), helper.ChangeCount, true, node);
             node.Remove();
             parent.Nodes.Insert(index - 1, node);
             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
             ((TreeItem)node.Tag).Total |= 262144L;
-            helper.MarkNodeChanged(node, false, false);
-            helper.ChangeFlags |= 1;
-            helper.Actions.Record(Resources.StringTable.MoveUpActionText(), helper.ChangeFlags, false, node);
+            helper.ApplyNodeColor(node, false, false);
+            helper.ChangeCount |= 1;
+            helper.ActiveEntry.AddNode(Resources.StringTable.MoveUpActionText(), helper.ChangeCount, false, node);
         }
 
         /// <summary>
@@ -595,15 +595,15 @@ namespace Explorer
         public void ExplorerUi(System.Windows.Forms.TreeNode node)
         {
             System.Windows.Forms.TreeNode parent = node.Parent;
-            NodeHelper helper = NodeHelper.FindHelper(CurrentNode);
-            helper.Actions.Record(Resources.StringTable.MoveLastActionText(), helper.ChangeFlags, true, node);
+            NodeHelper helper = NodeHelper.GetOwnerFileTree(CurrentNode);
+            helper.ActiveEntry.AddNode(Resources.StringTable.MoveLastActionText(), helper.ChangeCount, true, node);
             node.Remove();
             parent.Nodes.Add(node);
             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
             ((TreeItem)node.Tag).Total |= 262144L;
-            helper.MarkNodeChanged(node, false, false);
-            helper.ChangeFlags |= 1;
-            helper.Actions.Record(Resources.StringTable.MoveLastActionText(), helper.ChangeFlags, false, node);
+            helper.ApplyNodeColor(node, false, false);
+            helper.ChangeCount |= 1;
+            helper.ActiveEntry.AddNode(Resources.StringTable.MoveLastActionText(), helper.ChangeCount, false, node);
         }
 
         /// <summary>
@@ -613,15 +613,15 @@ namespace Explorer
         public void MoveNodeToStart(System.Windows.Forms.TreeNode node)
         {
             System.Windows.Forms.TreeNode parent = node.Parent;
-            NodeHelper helper = NodeHelper.FindHelper(CurrentNode);
-            helper.Actions.Record(Resources.StringTable.MoveFirstActionText(), helper.ChangeFlags, true, node);
+            NodeHelper helper = NodeHelper.GetOwnerFileTree(CurrentNode);
+            helper.ActiveEntry.AddNode(Resources.StringTable.MoveFirstActionText(), helper.ChangeCount, true, node);
             node.Remove();
             parent.Nodes.Insert(0, node);
             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
             ((TreeItem)node.Tag).Total |= 262144L;
-            helper.MarkNodeChanged(node, false, false);
-            helper.ChangeFlags |= 1;
-            helper.Actions.Record(Resources.StringTable.MoveFirstActionText(), helper.ChangeFlags, false, node);
+            helper.ApplyNodeColor(node, false, false);
+            helper.ChangeCount |= 1;
+            helper.ActiveEntry.AddNode(Resources.StringTable.MoveFirstActionText(), helper.ChangeCount, false, node);
         }
 
         /// <summary>
@@ -630,16 +630,16 @@ namespace Explorer
         /// </summary>
         public void ArrangeChildren()
         {
-            NodeHelper helper = NodeHelper.FindHelper(fenbeTix.fenbeTix.SelectedNode);
-            helper.Actions.Record(Resources.StringTable.CachedString938(), helper.ChangeFlags, true, fenbeTix.fenbeTix.SelectedNode);
+            NodeHelper helper = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.SelectedNode);
+            helper.ActiveEntry.AddNode(Resources.StringTable.CachedString938(), helper.ChangeCount, true, fenbeTix.fenbeTix.SelectedNode);
             foreach (System.Windows.Forms.ListViewItem item in ItemList.Items)
             {
-                if ((((((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).Created & 2L) == 0L) || NodeHelper.CheckFlag((System.Windows.Forms.TreeNode)item.Tag, 2L, false)))
+                if ((((((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).Created & 2L) == 0L) || NodeHelper.HasFlag((System.Windows.Forms.TreeNode)item.Tag, 2L, false)))
                 {
-                    helper.Actions.Record(Resources.StringTable.CachedString938(), helper.ChangeFlags, true, (System.Windows.Forms.TreeNode)item.Tag);
+                    helper.ActiveEntry.AddNode(Resources.StringTable.CachedString938(), helper.ChangeCount, true, (System.Windows.Forms.TreeNode)item.Tag);
                     ((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).Created |= 4611686018427387904L;
                     ((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).Total |= 262144L;
-                    helper.MarkNodeChanged((System.Windows.Forms.TreeNode)item.Tag, false, false);
+                    helper.ApplyNodeColor((System.Windows.Forms.TreeNode)item.Tag, false, false);
                     // Nodes whose Kind has bit 1 are re-added under SelectedNode; the others are
                     // re-added under their own parent.
                     if ((((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).Kind & 1) != 0)
@@ -653,11 +653,11 @@ namespace Explorer
                         parent.Nodes.Remove((System.Windows.Forms.TreeNode)item.Tag);
                         parent.Nodes.Add((System.Windows.Forms.TreeNode)item.Tag);
                     }
-                    fenbeTix.fenbeTix.ItemCatalog.Actions.Record(Resources.StringTable.CachedString938(), helper.ChangeFlags, false, (System.Windows.Forms.TreeNode)item.Tag);
+                    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.CachedString938(), helper.ChangeCount, false, (System.Windows.Forms.TreeNode)item.Tag);
                 }
             }
-            helper.ChangeFlags |= 1;
-            helper.Actions.Record(Resources.StringTable.CachedString938(), helper.ChangeFlags, false, fenbeTix.fenbeTix.SelectedNode);
+            helper.ChangeCount |= 1;
+            helper.ActiveEntry.AddNode(Resources.StringTable.CachedString938(), helper.ChangeCount, false, fenbeTix.fenbeTix.SelectedNode);
         }
 
         /// <summary>
@@ -734,7 +734,7 @@ namespace Explorer
             System.Windows.Forms.TreeNode currentNode;
             foreach (ulong id in ((TreeItem)node.Tag).Context.Ids)
             {
-                bool contained = fenbeTix.fenbeTix.ItemCatalog.ContainsAny(targetNode, fenbeTix.fenbeTix.MapKeysByExtension(entries, new List<ulong>() { id }));
+                bool contained = fenbeTix.fenbeTix.ItemCatalog.MatchesFilters(targetNode, fenbeTix.fenbeTix.MapKeysByExtension(entries, new List<ulong>() { id }));
                 // An Id qualifies when it is in ids or contained in targetNode; with strict it
                 // must be contained in targetNode.
                 if ((ids.Contains(id) | contained) && (!strict | contained))
@@ -806,11 +806,11 @@ namespace Explorer
             else
             {
                 ///sort items by selected column title.
-                NodeHelper helper = NodeHelper.FindHelper(fenbeTix.fenbeTix.SelectedNode);
+                NodeHelper helper = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.SelectedNode);
                 // A new ActionContext replaces the helper's actions before recording, so an
                 // earlier pending action is dropped.
-                helper.Actions = new ActionContext(Resources.StringTable.SortActionText(), helper.ChangeFlags, (fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0), fenbeTix.fenbeTix.SelectedNode);
-                helper.Actions.Record(Resources.StringTable.SortActionText(), helper.ChangeFlags, true, fenbeTix.fenbeTix.SelectedNode);
+                helper.ActiveEntry = new ActionContext(Resources.StringTable.SortActionText(), helper.ChangeCount, (fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0), fenbeTix.fenbeTix.SelectedNode);
+                helper.ActiveEntry.AddNode(Resources.StringTable.SortActionText(), helper.ChangeCount, true, fenbeTix.fenbeTix.SelectedNode);
                 // Clicking the same ascending column switches it to descending; any other click
                 // sorts ascending.
                 Sorter.Order = ((Sorter.GetColumn() == column && Sorter.Order == System.Windows.Forms.SortOrder.Ascending) ? SortOrder.Descending : SortOrder.Ascending);
@@ -824,15 +824,15 @@ namespace Explorer
                 {
                     if (fenbeTix.fenbeTix.ExtensionRegistry.SaveSortOrder)
                     {
-                        helper.ChangeFlags |= 2;
+                        helper.ChangeCount |= 2;
                     }
 
-                    helper.Actions.Record(Resources.StringTable.SortActionText(), helper.ChangeFlags, false, fenbeTix.fenbeTix.SelectedNode);
-                    helper.ApplyResult(helper.Actions.Finish(helper.ChangeFlags, false));
+                    helper.ActiveEntry.AddNode(Resources.StringTable.SortActionText(), helper.ChangeCount, false, fenbeTix.fenbeTix.SelectedNode);
+                    helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                 }
                 else
                 {
-                    helper.Actions.Finish(helper.ChangeFlags, false);
+                    helper.ActiveEntry.BeginRange(helper.ChangeCount, false);
                 }
             }
             fenbeTix.fenbeTix.UiStyle.Refresh(true, false);
@@ -877,13 +877,13 @@ namespace Explorer
                 dialog.Dispose();
                 if (dialogResult == DialogResult.Yes)
                 {
-                    NodeHelper helper = NodeHelper.FindHelper(fenbeTix.fenbeTix.SelectedNode);
+                    NodeHelper helper = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.SelectedNode);
                     foreach (System.Windows.Forms.ListViewItem item in items)
                     {
-                        if (helper.CanRemove(((System.Windows.Forms.TreeNode)item.Tag), false))
+                        if (helper.ConfirmDelete(((System.Windows.Forms.TreeNode)item.Tag), false))
                         {
                             helper.RemoveNode(((System.Windows.Forms.TreeNode)item.Tag));
-                            helper.ChangeFlags |= 1;
+                            helper.ChangeCount |= 1;
                         }
                     }
                     // The clipboard is cleared and the transfer reset after a delete so a pending
@@ -946,7 +946,7 @@ namespace Explorer
                 }
                 if (list.Count != 0)
                 {
-                    fenbeTix.fenbeTix.ItemCatalog.CopyNodes(list, cut);
+                    fenbeTix.fenbeTix.ItemCatalog.CopyNodePaths(list, cut);
                 }
                 else
                 {
@@ -964,7 +964,7 @@ namespace Explorer
         {
             foreach (System.Windows.Forms.ListViewItem item in items)
             {
-                fenbeTix.fenbeTix.ItemCatalog.ApplyFlags(((System.Windows.Forms.TreeNode)item.Tag), first, second, third, fourth, ref changed);
+                fenbeTix.fenbeTix.ItemCatalog.ShowConfirmDialog(((System.Windows.Forms.TreeNode)item.Tag), first, second, third, fourth, ref changed);
             }
         }
 

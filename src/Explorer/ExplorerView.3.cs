@@ -35,26 +35,26 @@ namespace Explorer
 				TreeNode treeNode = current.Tag as TreeNode;
 				if (treeNode != null)
 				{
-					TreeNode treeNode2 = NodeHelper.H(treeNode);
-					NodeHelper f = NodeHelper.g(treeNode2);
+					TreeNode treeNode2 = NodeHelper.GetVisibleParent(treeNode);
+					NodeHelper f = NodeHelper.GetOwnerFileTree(treeNode2);
 					// With ag set, each parent is prepared by e only once, even if several
 					// selected items share it; the list records parents already done.
 					if (ag && !list.Contains(treeNode2))
 					{
-						f.e(treeNode2);
+						f.ClearChildren(treeNode2);
 						list.Add(treeNode2);
 					}
 					// When ai is 549755813888 and the entry cannot be found in the parent's list,
 					// ah is forced to 17179869184. The change is kept for later items in the same
 					// call.
-					if (ai == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.gvy, NodeHelper.P(treeNode) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath, true, false, false, -1, 1, true) == -1)
+					if (ai == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.gvy, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath, true, false, false, -1, 1, true) == -1)
 					{
 						ah = 17179869184L;
 					}
 					string pathName;
 					if (ae)
 					{
-						pathName = (NodeHelper.P(treeNode) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath);
+						pathName = (NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath);
 					}
 					else
 					{
@@ -67,20 +67,20 @@ namespace Explorer
 					{
 						return;
 					}
-					f.A(treeNode2, NodeListForm.B(((TreeItem)treeNode2.Tag).Context.gvy, pathName));
+					f.SetSelectedIndex(treeNode2, NodeListForm.B(((TreeItem)treeNode2.Tag).Context.gvy, pathName));
 
 					// The entry is looked up again after the dialog because the dialog may have
 					// changed the list; attribute values of -1 mean leave that field unchanged.
-					int idx = ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.gvy, NodeHelper.P((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
+					int idx = ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.gvy, NodeHelper.IsVisibleRoot((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
 					if (idx != -1)
 					{
 						if (ah != -1L)
 						{
-							f.A(treeNode2, idx, 17179869184L, ah);
+							f.UpdateChildFlags(treeNode2, idx, 17179869184L, ah);
 						}
 						if (ai != -1L)
 						{
-							f.A(treeNode2, idx, 1030792151040L, ai);
+							f.UpdateChildFlags(treeNode2, idx, 1030792151040L, ai);
 						}
 					}
 					// After the first item, num is 1 and is passed to the dialog for all later
@@ -103,20 +103,20 @@ namespace Explorer
 				bool alwaysYes = true;
 				List<TreeNode> list = new List<TreeNode>();
 				TreeNode treeNode = ac;
-				NodeHelper f = NodeHelper.g(treeNode);
+				NodeHelper f = NodeHelper.GetOwnerFileTree(treeNode);
 				if (ah && !list.Contains(treeNode))
 				{
-					f.e(treeNode);
+					f.ClearChildren(treeNode);
 					list.Add(treeNode);
 				}
-				if (aj == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.P(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true) == -1)
+				if (aj == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true) == -1)
 				{
 					ai = 17179869184L;
 				}
 				string pathName;
 				if (af)
 				{
-					pathName = (NodeHelper.P(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath);
+					pathName = (NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath);
 				}
 				else
 				{
@@ -127,18 +127,18 @@ namespace Explorer
 				{
 					return;
 				}
-				f.A(treeNode, NodeListForm.B(((TreeItem)treeNode.Tag).Context.gvy, pathName));
+				f.SetSelectedIndex(treeNode, NodeListForm.B(((TreeItem)treeNode.Tag).Context.gvy, pathName));
 
-				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.P(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
+				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
 				if (idx != -1)
 				{
 					if (ai != -1L)
 					{
-						f.A(treeNode, idx, 17179869184L, ai);
+						f.UpdateChildFlags(treeNode, idx, 17179869184L, ai);
 					}
 					if (aj != -1L)
 					{
-						f.A(treeNode, idx, 1030792151040L, aj);
+						f.UpdateChildFlags(treeNode, idx, 1030792151040L, aj);
 					}
 				}
 			}
@@ -152,13 +152,13 @@ namespace Explorer
 			}
 			foreach (ListViewItem current in ac)
 			{
-				TreeNode treeNode = NodeHelper.H((TreeNode)current.Tag);
-				NodeHelper f = NodeHelper.g(treeNode);
+				TreeNode treeNode = NodeHelper.GetVisibleParent((TreeNode)current.Tag);
+				NodeHelper f = NodeHelper.GetOwnerFileTree(treeNode);
 
-				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.P((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)NodeHelper.R((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
+				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.IsVisibleRoot((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)NodeHelper.GetActiveChild((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
 				if (idx != -1)
 				{
-					f.a(treeNode, ((TreeItem)treeNode.Tag).Context.gvy[idx]);
+					f.RemoveFileItem(treeNode, ((TreeItem)treeNode.Tag).Context.gvy[idx]);
 				}
 			}
 		}
@@ -170,12 +170,12 @@ namespace Explorer
 				return;
 			}
 
-			NodeHelper f = NodeHelper.g(ac);
+			NodeHelper f = NodeHelper.GetOwnerFileTree(ac);
 
-			int idx = ItemFinder.SearchIndex(((TreeItem)ac.Tag).Context.gvy, NodeHelper.P(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
+			int idx = ItemFinder.SearchIndex(((TreeItem)ac.Tag).Context.gvy, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
 			if (idx != -1)
 			{
-				f.a(ac, ((TreeItem)ac.Tag).Context.gvy[idx]);
+				f.RemoveFileItem(ac, ((TreeItem)ac.Tag).Context.gvy[idx]);
 			}
 		}
 
@@ -188,11 +188,11 @@ namespace Explorer
 			{
 				// OK copies the listing to the clipboard, Yes hands the same text to coi.I, and
 				// any other result does nothing.
-				Clipboard.SetDataObject(new DataObject(DataFormats.Text, fenbeTix.fenbeTix.ItemCatalog.A(fenbeTix.fenbeTix.ExtensionRegistry.euy, fenbeTix.fenbeTix.ExtensionRegistry.@as, fenbeTix.fenbeTix.ExtensionRegistry.aT, fenbeTix.fenbeTix.ExtensionRegistry.at)), false);
+				Clipboard.SetDataObject(new DataObject(DataFormats.Text, fenbeTix.fenbeTix.ItemCatalog.BuildListingText(fenbeTix.fenbeTix.ExtensionRegistry.euy, fenbeTix.fenbeTix.ExtensionRegistry.@as, fenbeTix.fenbeTix.ExtensionRegistry.aT, fenbeTix.fenbeTix.ExtensionRegistry.at)), false);
 			}
 			else if (n.DialogResult == DialogResult.Yes)
 			{
-				fenbeTix.fenbeTix.UiStyle.I(fenbeTix.fenbeTix.ItemCatalog.A(fenbeTix.fenbeTix.ExtensionRegistry.euy, fenbeTix.fenbeTix.ExtensionRegistry.@as, fenbeTix.fenbeTix.ExtensionRegistry.aT, fenbeTix.fenbeTix.ExtensionRegistry.at));
+				fenbeTix.fenbeTix.UiStyle.I(fenbeTix.fenbeTix.ItemCatalog.BuildListingText(fenbeTix.fenbeTix.ExtensionRegistry.euy, fenbeTix.fenbeTix.ExtensionRegistry.@as, fenbeTix.fenbeTix.ExtensionRegistry.aT, fenbeTix.fenbeTix.ExtensionRegistry.at));
 			}
 			n.Dispose();
 		}
@@ -250,7 +250,7 @@ namespace Explorer
 					if ((e.Created & 1L) != 0L)
 					{
 						num |= 1L;
-						if (!NodeHelper.a((TreeNode)listViewItem.Tag, 1L, false))
+						if (!NodeHelper.HasFlag((TreeNode)listViewItem.Tag, 1L, false))
 						{
 							flag4 = false;
 						}
@@ -260,7 +260,7 @@ namespace Explorer
 					// when ag is set.
 					if ((e.Created & 2L) != 0L)
 					{
-						if (!NodeHelper.a((TreeNode)listViewItem.Tag, 2L, false))
+						if (!NodeHelper.HasFlag((TreeNode)listViewItem.Tag, 2L, false))
 						{
 							return false;
 						}
@@ -269,7 +269,7 @@ namespace Explorer
 					if ((e.Created & 4L) != 0L)
 					{
 						num |= 4L;
-						if (!NodeHelper.a((TreeNode)listViewItem.Tag, 4L, false))
+						if (!NodeHelper.HasFlag((TreeNode)listViewItem.Tag, 4L, false))
 						{
 							flag4 = false;
 						}
@@ -277,7 +277,7 @@ namespace Explorer
 					if ((e.Created & 2097152L) != 0L)
 					{
 						num |= 2097152L;
-						if (!NodeHelper.a((TreeNode)listViewItem.Tag, 2097152L, false))
+						if (!NodeHelper.HasFlag((TreeNode)listViewItem.Tag, 2097152L, false))
 						{
 							flag4 = false;
 						}
@@ -353,7 +353,7 @@ namespace Explorer
 					if ((e.Created & 1L) != 0L)
 					{
 						num |= 1L;
-						if (!NodeHelper.a((TreeNode)listViewItem.Tag, 1L, false))
+						if (!NodeHelper.HasFlag((TreeNode)listViewItem.Tag, 1L, false))
 						{
 							flag3 = false;
 						}
@@ -361,7 +361,7 @@ namespace Explorer
 					if ((e.Created & 2L) != 0L)
 					{
 						num |= 2L;
-						if (!NodeHelper.a((TreeNode)listViewItem.Tag, 2L, false))
+						if (!NodeHelper.HasFlag((TreeNode)listViewItem.Tag, 2L, false))
 						{
 							flag3 = false;
 						}
@@ -369,7 +369,7 @@ namespace Explorer
 					if ((e.Created & 4L) != 0L)
 					{
 						num |= 4L;
-						if (!NodeHelper.a((TreeNode)listViewItem.Tag, 4L, false))
+						if (!NodeHelper.HasFlag((TreeNode)listViewItem.Tag, 4L, false))
 						{
 							flag3 = false;
 						}
@@ -377,7 +377,7 @@ namespace Explorer
 					if ((e.Created & 2097152L) != 0L)
 					{
 						num |= 2097152L;
-						if (!NodeHelper.a((TreeNode)listViewItem.Tag, 2097152L, false))
+						if (!NodeHelper.HasFlag((TreeNode)listViewItem.Tag, 2097152L, false))
 						{
 							flag3 = false;
 						}
@@ -455,7 +455,7 @@ namespace Explorer
 						return false;
 					}
 				}
-				if ((e2.Created & 2L) != 0L && !NodeHelper.a((TreeNode)listViewItem.Tag, 2L, false))
+				if ((e2.Created & 2L) != 0L && !NodeHelper.HasFlag((TreeNode)listViewItem.Tag, 2L, false))
 				{
 					return false;
 				}
@@ -507,7 +507,7 @@ namespace Explorer
 			{
 				ListViewItem listViewItem = (ListViewItem)obj;
 				TreeNode treeNode2 = (TreeNode)listViewItem.Tag;
-				if ((((TreeItem)treeNode2.Tag).Created & 2L) != 0L && !NodeHelper.a(treeNode2, 2L, false))
+				if ((((TreeItem)treeNode2.Tag).Created & 2L) != 0L && !NodeHelper.HasFlag(treeNode2, 2L, false))
 				{
 					return false;
 				}
@@ -592,7 +592,7 @@ namespace Explorer
 					// Editing is refused when this node is already being edited, or when it has
 					// bit 2 set, fails the NodeHelper.a check with mask 3, and its Order is not 2;
 					// in that case editingNode is cleared so a later call can start fresh.
-					if (this.editingNode == this.ItemList.Items[ac.Index].Tag || (((TreeItem)((TreeNode)this.ItemList.Items[ac.Index].Tag).Tag).Created & 2L) != 0L && !NodeHelper.a((TreeNode)this.ItemList.Items[ac.Index].Tag, 3L, true) && ((TreeItem)((TreeNode)this.ItemList.Items[ac.Index].Tag).Tag).Order != 2)
+					if (this.editingNode == this.ItemList.Items[ac.Index].Tag || (((TreeItem)((TreeNode)this.ItemList.Items[ac.Index].Tag).Tag).Created & 2L) != 0L && !NodeHelper.HasFlag((TreeNode)this.ItemList.Items[ac.Index].Tag, 3L, true) && ((TreeItem)((TreeNode)this.ItemList.Items[ac.Index].Tag).Tag).Order != 2)
 					{
 						this.editingNode = null;
 						return false;
@@ -650,8 +650,8 @@ namespace Explorer
 							};
 						}
 					}
-					NodeHelper tColumnSettings = NodeHelper.g(fenbeTix.fenbeTix.cpg);
-					tColumnSettings.grf = new ActionContext(StringTable.aZP(), tColumnSettings.gpe, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, (TreeNode)this.ItemList.Items[ac.Index].Tag);
+					NodeHelper tColumnSettings = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+					tColumnSettings.ActiveEntry = new ActionContext(StringTable.aZP(), tColumnSettings.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, (TreeNode)this.ItemList.Items[ac.Index].Tag);
 					// editingNode, con and hha are set only after the text box is built, so a
 					// failure while building leaves the list not in edit mode; the catch below
 					// also clears editingNode.
@@ -692,18 +692,18 @@ namespace Explorer
 							// The action context is opened before and closed after the rename, so
 							// the attribute bits, colour, font and text change are recorded as one
 							// step.
-							ac.grf.A(StringTable.aZP(), ac.gpe, true, treeNode);
+							ac.ActiveEntry.AddNode(StringTable.aZP(), ac.ChangeCount, true, treeNode);
 							((TreeItem)treeNode.Tag).Total |= 4096L;
 							((TreeItem)treeNode.Tag).Created |= 4611686018427387904L;
-							ac.a(treeNode, false, false);
+							ac.ApplyNodeColor(treeNode, false, false);
 							this.ItemList.Items[ae].ForeColor = treeNode.ForeColor;
 							this.ItemList.Items[ae].Font = treeNode.NodeFont;
 							treeNode.Text = ad;
-							ac.gpe |= 1;
+							ac.ChangeCount |= 1;
 							fenbeTix.fenbeTix.UiStyle.A(this.CurrentNode, treeNode);
 							fenbeTix.fenbeTix.CloseAllWindows();
-							ac.grf.A(StringTable.aZP(), ac.gpe, false, treeNode);
-							ac.A(ac.grf.A(ac.gpe, false));
+							ac.ActiveEntry.AddNode(StringTable.aZP(), ac.ChangeCount, false, treeNode);
+							ac.PushHistory(ac.ActiveEntry.BeginRange(ac.ChangeCount, false));
 						}
 						return true;
 					}
@@ -723,7 +723,7 @@ namespace Explorer
 			}
 			// Every path that does not rename, including an exception, ends by calling grf.A on
 			// gpe with false.
-			ac.grf.A(ac.gpe, false);
+			ac.ActiveEntry.BeginRange(ac.ChangeCount, false);
 			return false;
 		}
 		public void ApplyToSelection(bool ac, string ad)
@@ -734,8 +734,8 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.g(fenbeTix.fenbeTix.cpg);
-			fvars.A(list, ac, false, ad);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			fvars.TransferNodes(list, ac, false, ad);
 		}
 
 		public void ApplyFlagToSelection(bool ac)
@@ -746,8 +746,8 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.g(fenbeTix.fenbeTix.cpg);
-			fvars.A(list, ac, false);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			fvars.DeleteNodes(list, ac, false);
 		}
 		public void ApplyFlagWithText(bool ac, string ad)
 		{
@@ -757,8 +757,8 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.g(fenbeTix.fenbeTix.cpg);
-			fvars.A(list, ac, ad);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			fvars.RenameNodes(list, ac, ad);
 		}
 		public void ApplyAttributesToSelection(bool ac, string ad, string ae)
 		{
@@ -768,8 +768,8 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.g(fenbeTix.fenbeTix.cpg);
-			fvars.A(list, ac, ad, ae);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			fvars.TransferNodes(list, ac, ad, ae);
 		}
 		public void QueueSelectionChange(bool ac, string ad)
 		{
@@ -779,8 +779,8 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.g(fenbeTix.fenbeTix.cpg);
-			fvars.a(list, ac, false, ad);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			fvars.RebuildIndex(list, ac, false, ad);
 		}
 		public void ApplyFlagsToSelection(bool ac, bool ad, bool ae)
 		{
@@ -790,8 +790,8 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.g(fenbeTix.fenbeTix.cpg);
-			fvars.A(list, ac, ad, ae, false);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			fvars.IndexSelectedNodes(list, ac, ad, ae, false);
 		}
 
 		public ListViewItem FindItemForNode(TreeNode ac)
@@ -813,7 +813,7 @@ namespace Explorer
 				foreach (object obj in ac.Items)
 				{
 					ListViewItem listViewItem = (ListViewItem)obj;
-					if (NodeHelper.P((TreeNode)listViewItem.Tag))
+					if (NodeHelper.IsVisibleRoot((TreeNode)listViewItem.Tag))
 					{
 						if (treeNode2 != null)
 						{
@@ -830,7 +830,7 @@ namespace Explorer
 							return treeNode2;
 						}
 					}
-					else if (treeNode == null && fenbeTix.fenbeTix.ExtensionRegistry.C(Path.GetExtension(((TreeItem)((TreeNode)listViewItem.Tag).Tag).FullPath).ToLower()) != null)
+					else if (treeNode == null && fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(((TreeItem)((TreeNode)listViewItem.Tag).Tag).FullPath).ToLower()) != null)
 					{
 						treeNode = (TreeNode)listViewItem.Tag;
 						if (!ad)
@@ -887,7 +887,7 @@ namespace Explorer
 				ListViewItem item = (ListViewItem)obj;
 				// The extension plus the ff separator is searched in exb plus ff, so a short
 				// extension cannot match part of a longer one.
-				if (!NodeHelper.P((TreeNode)item.Tag) && ((TreeItem)((TreeNode)item.Tag).Tag).FullPath != StringTable.GetString0() && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(((TreeItem)((TreeNode)item.Tag).Tag).FullPath) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1)
+				if (!NodeHelper.IsVisibleRoot((TreeNode)item.Tag) && ((TreeItem)((TreeNode)item.Tag).Tag).FullPath != StringTable.GetString0() && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(((TreeItem)((TreeNode)item.Tag).Tag).FullPath) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1)
 				{
 					list.Add(item);
 				}

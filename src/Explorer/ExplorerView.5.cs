@@ -97,7 +97,7 @@ namespace Explorer
                     ArchiveEntry archiveEntry = null;
                     int linkIcon = 0, volumeIcon = 0, metaIcon = 0, tagIcon = 0, volumeErrorIcon = 0, noSourceIcon = 0, otherIcon = 0, combinedIcon = fenbeTix.fenbeTix.CombinedIconIndex;
                     bool altMatch = false;
-                    NodeHelper helper = NodeHelper.FromNode(CurrentNode);
+                    NodeHelper helper = NodeHelper.GetOwnerFileTree(CurrentNode);
 
                     if ((((TreeItem)((TreeNode)args.Item.Tag).Tag).Created & 0x200000000) != 0)
                     {
@@ -118,7 +118,7 @@ namespace Explorer
                         // Short-circuit order matters here. The archive lookup runs only when no
                         // plain file exists, and archiveEntry is assigned only in that case. A
                         // later image load depends on that value.
-                        imageExists = File.Exists(imagePath) || (archiveEntry = helper.FindArchiveEntry(imagePath, false, true)) != null;
+                        imageExists = File.Exists(imagePath) || (archiveEntry = helper.GetDirectoryEntry(imagePath, false, true)) != null;
                     }
                     if (showVolumeIcon && source != item && source.FullPath != StringTable.GetString0())
                     {
@@ -152,7 +152,7 @@ namespace Explorer
                     }
 
                     // look for a related image file next to the entry
-                    if (imagePath == StringTable.GetString0() || (helper.Options.Flags & 0x20000) != 0)
+                    if (imagePath == StringTable.GetString0() || (helper.ActiveHeader.Flags & 0x20000) != 0)
                     {
                         string related;
                         // Order 1 searches with the catalog-wide scope, and Order 2 does no
@@ -160,14 +160,14 @@ namespace Explorer
                         // scope.
                         if (item.Order == 1)
                         {
-                            related = helper.FindRelatedFile((helper.Options.Flags & 0x4000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.Options.SearchScope, null, fenbeTix.fenbeTix.ItemCatalog.Options.PrimaryPatterns, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out altMatch);
+                            related = helper.FindMatchingPath((helper.ActiveHeader.Flags & 0x4000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.SearchScope, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.PrimaryPatterns, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out altMatch);
                             if (hasSource = related != StringTable.GetString0())
                             {
                                 linkIcon = altMatch ? fenbeTix.fenbeTix.AltMatchIconIndex : fenbeTix.fenbeTix.MatchIconIndex;
                                 // Flag 0x80 decides whether the related file is shown as the
                                 // thumbnail. When the flag is off, the path is cleared and only
                                 // the match icon appears.
-                                if (!(imageExists = (helper.Options.Flags & 0x80) != 0))
+                                if (!(imageExists = (helper.ActiveHeader.Flags & 0x80) != 0))
                                 {
                                     imagePath = StringTable.GetString0();
                                 }
@@ -176,18 +176,18 @@ namespace Explorer
                                     imagePath = related;
                                 }
                             }
-                            else if (hasSource = helper.FindRelatedFile((helper.Options.Flags & 0x4000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.Options.SearchScope, null, fenbeTix.fenbeTix.ItemCatalog.Options.SecondaryPatterns, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out altMatch) != StringTable.GetString0())
+                            else if (hasSource = helper.FindMatchingPath((helper.ActiveHeader.Flags & 0x4000) == 0, false, true, false, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.SearchScope, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.SecondaryPatterns, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out altMatch) != StringTable.GetString0())
                             {
                                 linkIcon = altMatch ? fenbeTix.fenbeTix.AltMatchIconIndex : fenbeTix.fenbeTix.MatchIconIndex;
                             }
                         }
                         else if (item.Order != 2)
                         {
-                            related = helper.FindRelatedFile(false, false, true, false, helper.Options.LocalScope, null, fenbeTix.fenbeTix.ItemCatalog.Options.PrimaryPatterns, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out altMatch);
+                            related = helper.FindMatchingPath(false, false, true, false, helper.ActiveHeader.LocalScope, null, fenbeTix.fenbeTix.ItemCatalog.ActiveHeader.PrimaryPatterns, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out altMatch);
                             if (hasSource = related != StringTable.GetString0())
                             {
                                 linkIcon = altMatch ? fenbeTix.fenbeTix.AltMatchIconIndex : fenbeTix.fenbeTix.MatchIconIndex;
-                                if (!(imageExists = (helper.Options.Flags & 0x80) != 0))
+                                if (!(imageExists = (helper.ActiveHeader.Flags & 0x80) != 0))
                                 {
                                     imagePath = StringTable.GetString0();
                                 }
@@ -196,7 +196,7 @@ namespace Explorer
                                     imagePath = related;
                                 }
                             }
-                            else if (hasSource = helper.FindRelatedFile(false, false, true, false, helper.Options.LocalScope, null, helper.Options.SecondaryPatterns, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out altMatch) != StringTable.GetString0())
+                            else if (hasSource = helper.FindMatchingPath(false, false, true, false, helper.ActiveHeader.LocalScope, null, helper.ActiveHeader.SecondaryPatterns, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out altMatch) != StringTable.GetString0())
                             {
                                 linkIcon = altMatch ? fenbeTix.fenbeTix.AltMatchIconIndex : fenbeTix.fenbeTix.MatchIconIndex;
                             }
@@ -213,7 +213,7 @@ namespace Explorer
                             // system.
                             if ((item.Created & 0x200000) != 0)
                             {
-                                imageExists = (archiveEntry = helper.FindArchiveEntry(imagePath, false, true)) != null;
+                                imageExists = (archiveEntry = helper.GetDirectoryEntry(imagePath, false, true)) != null;
                             }
                             else
                             {
@@ -283,7 +283,7 @@ namespace Explorer
                                     // Only extensions known to the registry are loaded from disk.
                                     // Others can still get a video frame or a node bitmap further
                                     // down.
-                                    if ((fileItem = fenbeTix.fenbeTix.ExtensionRegistry.Find(Path.GetExtension(imagePath).ToLower())) != null)
+                                    if ((fileItem = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(imagePath).ToLower())) != null)
                                     {
                                         ImageSource stored = fenbeTix.fenbeTix.thumbnailCache[imagePath.ToLower()] as ImageSource;
                                         if (stored != null)
@@ -476,7 +476,7 @@ namespace Explorer
                             , fenbeTix.fenbeTix.ExtensionRegistry.ShowMetaOverlays && ((item.Total & 75866302320067L) != 0
                             || (item.Context.Flags & 142936511610880L) != 0
                             || (item.Created & 0xE0000) != 0
-                            || (fenbeTix.fenbeTix.ItemCatalog.State & NodeHelper.RootFilterFlag) != 0 && NodeHelper.CountMatches(ShellUtils.GetParentDirectory(((TreeItem)fenbeTix.fenbeTix.ItemCatalog.RootNode.Tag).FullPath, false), true, (TreeNode)args.Item.Tag, false) != 0)
+                            || (fenbeTix.fenbeTix.ItemCatalog.SavedFlags & NodeHelper.ExtendedScanMask) != 0 && NodeHelper.GetConflictKind(ShellUtils.GetParentDirectory(((TreeItem)fenbeTix.fenbeTix.ItemCatalog.RootNode.Tag).FullPath, false), true, (TreeNode)args.Item.Tag, false) != 0)
                             , forceMark || (source.Total & 0x1000000000000) != 0
                             , (source.Created & 0x400000000) != 0
                             );
@@ -539,7 +539,7 @@ namespace Explorer
                             NodeListForm listForm = args.Item.ListView.Tag as NodeListForm;
                             // Inside a collection root shown in mode 6, an entry that points to
                             // itself gets a distinct icon from one that points elsewhere.
-                            if (listForm == null || listForm.Mode != 6 || !NodeHelper.IsCollectionRoot(listForm.RootNode))
+                            if (listForm == null || listForm.Mode != 6 || !NodeHelper.IsVisibleRoot(listForm.RootNode))
                             {
                                 linkImage = fenbeTix.fenbeTix.IconLookup.GetImage(linkIcon);
                             }
@@ -729,7 +729,7 @@ namespace Explorer
                         {
                             // The separator colour depends on the theme. It reuses backColor, so
                             // the no-image text colour above must be drawn first.
-                            backColor = fenbeTix.fenbeTix.ExtensionRegistry.DarkTheme ? NodeHelper.SeparatorColor : Color.LightGray;
+                            backColor = fenbeTix.fenbeTix.ExtensionRegistry.DarkTheme ? NodeHelper.RaisedChromeColor : Color.LightGray;
                             using (Pen pen = new Pen(backColor))
                             {
                                 pen.DashStyle = DashStyle.Solid;
@@ -789,7 +789,7 @@ namespace Explorer
 
                         if (drawSeparator)
                         {
-                            backColor = fenbeTix.fenbeTix.ExtensionRegistry.DarkTheme ? NodeHelper.SeparatorColor : Color.LightGray;
+                            backColor = fenbeTix.fenbeTix.ExtensionRegistry.DarkTheme ? NodeHelper.RaisedChromeColor : Color.LightGray;
                             using (Pen pen = new Pen(backColor))
                             {
                                 pen.DashStyle = DashStyle.Solid;

@@ -19,7 +19,7 @@ namespace Explorer
 
         private void HandleDragDrop(object ac, DragEventArgs ad)
         {
-            NodeHelper ae = NodeHelper.FromNode(CurrentNode);
+            NodeHelper ae = NodeHelper.GetOwnerFileTree(CurrentNode);
             //变量定义
             //----------------------------
             try
@@ -80,7 +80,7 @@ namespace Explorer
                             bool ah = false;
                             if (fenbeTix.fenbeTix.CheckDropOptions)
                             {
-                                NodeHelper.GetDropOptions(fenbeTix.fenbeTix.DropTargetNode, fenbeTix.fenbeTix.DropParentNode, false, false, ref ag, ref ah);
+                                NodeHelper.ResolveDropTarget(fenbeTix.fenbeTix.DropTargetNode, fenbeTix.fenbeTix.DropParentNode, false, false, ref ag, ref ah);
                             }
                             else
                             {
@@ -240,7 +240,7 @@ namespace Explorer
                 //----------------------------------------
                 if (editingNode == (TreeNode)ItemList.Items[ad.Item].Tag ||
                 (((TreeItem)((TreeNode)ItemList.Items[ad.Item].Tag).Tag).Created & 2) != 0 &&
-                !NodeHelper.HasRestriction((TreeNode)ItemList.Items[ad.Item].Tag, 3, true) &&
+                !NodeHelper.HasAnyFlag((TreeNode)ItemList.Items[ad.Item].Tag, 3, true) &&
                 ((TreeItem)((TreeNode)ItemList.Items[ad.Item].Tag).Tag).Order != 2)
                 {
                     ad.CancelEdit = true;
@@ -260,9 +260,9 @@ namespace Explorer
                     //----------------------------------------
                     if (ViewMode == 4)
                     {
-                        NodeHelper ai = NodeHelper.FromNode(CurrentNode);
-                        ai.PendingAction = new ActionContext(
-                            StringTable.RenameActionName(), ai.ChangeFlags,
+                        NodeHelper ai = NodeHelper.GetOwnerFileTree(CurrentNode);
+                        ai.ActiveEntry = new ActionContext(
+                            StringTable.RenameActionName(), ai.ChangeCount,
                             fenbeTix.fenbeTix.ExtensionRegistry.RenameMode != 0,
                             (TreeNode)ItemList.Items[ad.Item].Tag);
                     }
@@ -293,7 +293,7 @@ namespace Explorer
             fenbeTix.fenbeTix.EventsEnabled = false;
             try
             {
-                NodeHelper ae = NodeHelper.FromNode(CurrentNode);
+                NodeHelper ae = NodeHelper.GetOwnerFileTree(CurrentNode);
                 // A false result from CommitRename makes the list keep the old label.
                 if (!this.CommitRename(ae, ad.Label, ad.Item, ae.ImeMode))
                 {
@@ -340,7 +340,7 @@ namespace Explorer
         private void HandleItemLayout(object ac, ShellUtils.ImeAwareTextBox.ImeTextEventArgs ad)
         {
             fenbeTix.fenbeTix.EventsEnabled = false;
-            NodeHelper ae = NodeHelper.FromNode(CurrentNode);
+            NodeHelper ae = NodeHelper.GetOwnerFileTree(CurrentNode);
             this.CommitRename(ae, ad.Text, ad.MaxLength, ad.Mode);
             ItemList.Focus();
             if (!ItemList.FullRowSelect)
@@ -514,7 +514,7 @@ namespace Explorer
                     //---------------------------------
                     Image az;
                     Image ba;
-                    NodeHelper.FromNode(CurrentNode).GetNodeDetails(CurrentNode, al, ref @as,
+                    NodeHelper.GetOwnerFileTree(CurrentNode).ApplyNodeDisplay(CurrentNode, al, ref @as,
                         ref at, ref ap, ref aq,
                         ref ar, ref au, ref av, ref aw, ref ax, out az, out ba);
                     fenbeTix.fenbeTix.UiStyle.StatusLabel.Text =
@@ -735,7 +735,7 @@ namespace Explorer
                     // selected give 5 - 3 = 2 = 3 - 1, so no refresh happens.
                     if (ItemList.SelectedItems.Count < 2 || ItemList.SelectedItems[ItemList.SelectedItems.Count - 1].Index - ItemList.SelectedItems[0].Index != ItemList.SelectedItems.Count - 1)
                     {
-                        fenbeTix.fenbeTix.UiStyle.RefreshListing(NodeHelper.FromNode(CurrentNode), null, null, true, false, false, false, false, false, false, false);
+                        fenbeTix.fenbeTix.UiStyle.RefreshListing(NodeHelper.GetOwnerFileTree(CurrentNode), null, null, true, false, false, false, false, false, false, false);
                         fenbeTix.fenbeTix.CloseAllWindows();
                     }
                 }
@@ -748,7 +748,7 @@ namespace Explorer
             // Selection changes made while the list is being filled are ignored.
             if (!IsUpdating)
             {
-                NodeHelper ae = NodeHelper.FromNode(CurrentNode);
+                NodeHelper ae = NodeHelper.GetOwnerFileTree(CurrentNode);
                 // When this item becomes the only selection, it is the focused node everywhere.
                 if (ad.Item.Selected && ItemList.SelectedItems.Count == 1)
                 {
@@ -756,8 +756,8 @@ namespace Explorer
                     fenbeTix.fenbeTix.FocusedNode = fenbeTix.fenbeTix.SelectedNode = NextNode = lastSelectedNode = (TreeNode)ad.Item.Tag;
                     if (!InTreeMode)
                     {
-                        ae.ActiveNode = (TreeNode)ad.Item.Tag;
-                        ae.ActiveParent = CurrentNode;
+                        ae.SourceNode = (TreeNode)ad.Item.Tag;
+                        ae.ScratchNode = CurrentNode;
                     }
                 }
                 else
@@ -771,7 +771,7 @@ namespace Explorer
                         {
                             if (!InTreeMode)
                             {
-                                ae.ActiveNode = (TreeNode)ItemList.SelectedItems[0].Tag;
+                                ae.SourceNode = (TreeNode)ItemList.SelectedItems[0].Tag;
                             }
                             fenbeTix.fenbeTix.FocusedNode = fenbeTix.fenbeTix.SelectedNode = NextNode = lastSelectedNode = (TreeNode)ItemList.SelectedItems[0].Tag;
                         }
@@ -782,7 +782,7 @@ namespace Explorer
                         // source.
                         if (!InTreeMode)
                         {
-                            ae.ActiveNode = ae.ActiveParent = CurrentNode;
+                            ae.SourceNode = ae.ScratchNode = CurrentNode;
                         }
                         fenbeTix.fenbeTix.FocusedNode = fenbeTix.fenbeTix.DragSourceNode = NextNode = lastSelectedNode = CurrentNode;
                         fenbeTix.fenbeTix.SelectedNode = CurrentNode;

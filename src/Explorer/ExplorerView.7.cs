@@ -40,19 +40,19 @@ namespace Explorer
 				{
 					// A pending selection uses the node captured in Tag. Otherwise the tree's
 					// current selection wins, since it may have moved since the timer started.
-					TreeNode node = this.IsSelectionPending ? pendingNode : fenbeTix.fenbeTix.ItemCatalog.Tree.SelectedNode;
-					NodeHelper.GetOwner(node).SetSelection(((TreeItem)node.Tag).Context.Items, node);
+					TreeNode node = this.IsSelectionPending ? pendingNode : fenbeTix.fenbeTix.ItemCatalog.TreeView.SelectedNode;
+					NodeHelper.GetOwnerFileTree(node).RefreshPanel(((TreeItem)node.Tag).Context.Items, node);
 					fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode>() { node });
 					// Reopening is skipped when the same node was the last one opened, so repeated
 					// ticks on one node do not rebuild its listing.
 					if (fenbeTix.fenbeTix.LastOpenedNode != pendingNode)
 					{
-						if (NodeHelper.IsContainer(pendingNode))
+						if (NodeHelper.IsVisibleRoot(pendingNode))
 						{
 							// Containers get their own listing document. The last-but-one flag
 							// passed here is true, while the calls made from the list side pass
 							// true for the final flag as well.
-							ExplorerView openedView = fenbeTix.fenbeTix.CreateListing(null, pendingNode, null, null, pendingNode, fenbeTix.fenbeTix.ExtensionRegistry.DefaultSortColumn, fenbeTix.fenbeTix.ExtensionRegistry.DefaultSortOrder, 0L, 0, 0, false, false, false, false, false, false, false, true, false, out created);
+							ExplorerView openedView = fenbeTix.fenbeTix.CreateListing(null, pendingNode, null, null, pendingNode, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, false, out created);
 							if (openedView != null)
 							{
 								fenbeTix.fenbeTix.RegisterDocument(openedView, null);
@@ -88,8 +88,8 @@ namespace Explorer
 						{
 							if (this.ItemList.SelectedItems.Count == 1)
 							{
-								NodeHelper owner = NodeHelper.GetOwner(this.CurrentNode);
-								owner.SetSelection(((TreeItem)((TreeNode)this.ItemList.SelectedItems[0].Tag).Tag).Context.Items, (TreeNode)this.ItemList.SelectedItems[0].Tag);
+								NodeHelper owner = NodeHelper.GetOwnerFileTree(this.CurrentNode);
+								owner.RefreshPanel(((TreeItem)((TreeNode)this.ItemList.SelectedItems[0].Tag).Tag).Context.Items, (TreeNode)this.ItemList.SelectedItems[0].Tag);
 								if (!fenbeTix.fenbeTix.ExtensionRegistry.KeepTreeSelection)
 								{
 									// The tree is re-synced only when the extension registry does
@@ -109,12 +109,12 @@ namespace Explorer
 									{
 										ListViewItem targetItem = this.ItemList.SelectedItems[0];
 										ExplorerView targetView = this;
-										if (NodeHelper.IsContainer((TreeNode)clickedItem.Tag))
+										if (NodeHelper.IsVisibleRoot((TreeNode)clickedItem.Tag))
 										{
 											// When bit 4 of the current node's Created flags is
 											// set, the new listing gets the ListViewItem as its
 											// source. Otherwise it gets the row's TreeNode.
-											targetView = fenbeTix.fenbeTix.CreateListing(null, (TreeNode)this.ItemList.SelectedItems[0].Tag, null, null, (((TreeItem)this.CurrentNode.Tag).Created & 4L) != 0L ? this.ItemList.SelectedItems[0] : this.ItemList.SelectedItems[0].Tag, fenbeTix.fenbeTix.ExtensionRegistry.DefaultSortColumn, fenbeTix.fenbeTix.ExtensionRegistry.DefaultSortOrder, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out created);
+											targetView = fenbeTix.fenbeTix.CreateListing(null, (TreeNode)this.ItemList.SelectedItems[0].Tag, null, null, (((TreeItem)this.CurrentNode.Tag).Created & 4L) != 0L ? this.ItemList.SelectedItems[0] : this.ItemList.SelectedItems[0].Tag, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out created);
 											ListView targetList = targetView != null ? targetView.ItemList : null;
 											// If the listing could not be created or is empty, the
 											// clicked row itself stays the target.
@@ -140,7 +140,7 @@ namespace Explorer
 								// multi-item flag set, and LastOpenedNode is reset so that a later
 								// single click always reopens.
 								fenbeTix.fenbeTix.cnp.UpdateSelection(selectedNodes.Count != 0, true, false, selectedNodes);
-								NodeHelper.GetOwner(fenbeTix.fenbeTix.ActiveNode).SetSelection(((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Context.Items, fenbeTix.fenbeTix.ActiveNode);
+								NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode).RefreshPanel(((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Context.Items, fenbeTix.fenbeTix.ActiveNode);
 								ToolStripStatusLabel statusLabel = fenbeTix.fenbeTix.UiStyle.StatusLabel;
 								// The count is appended to whatever the status label already
 								// shows, not written in place of it.
@@ -150,11 +150,11 @@ namespace Explorer
 						}
 						else if (fenbeTix.fenbeTix.ActiveNode != null)
 						{
-							ExplorerView activeView = fenbeTix.fenbeTix.CreateListing(null, fenbeTix.fenbeTix.ActiveNode, null, null, fenbeTix.fenbeTix.ActiveNode, fenbeTix.fenbeTix.ExtensionRegistry.DefaultSortColumn, fenbeTix.fenbeTix.ExtensionRegistry.DefaultSortOrder, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out created);
+							ExplorerView activeView = fenbeTix.fenbeTix.CreateListing(null, fenbeTix.fenbeTix.ActiveNode, null, null, fenbeTix.fenbeTix.ActiveNode, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out created);
 							fenbeTix.fenbeTix.RegisterDocument(activeView, null);
 							ListView activeList = activeView != null ? activeView.ItemList : null;
 							fenbeTix.fenbeTix.OpenItem(activeView, null, fenbeTix.fenbeTix.ActiveNode, activeList != null && activeList.Items.Count != 0 ? activeList.Items[0] : null);
-							NodeHelper.GetOwner(fenbeTix.fenbeTix.ActiveNode).SetSelection(((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Context.Items, fenbeTix.fenbeTix.ActiveNode);
+							NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode).RefreshPanel(((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Context.Items, fenbeTix.fenbeTix.ActiveNode);
 							fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode>() { fenbeTix.fenbeTix.ActiveNode });
 							fenbeTix.fenbeTix.LastOpenedNode = fenbeTix.fenbeTix.ActiveNode;
 						}
@@ -222,13 +222,13 @@ namespace Explorer
 					{
 						this.hotColumn = -1;
 					}
-					e.Graphics.FillRectangle(new System.Drawing.SolidBrush(flag ? SystemColors.ControlDarkDark : NodeHelper.HeaderBackColor), e.Bounds);
+					e.Graphics.FillRectangle(new System.Drawing.SolidBrush(flag ? SystemColors.ControlDarkDark : NodeHelper.ChromeColor), e.Bounds);
 					System.Drawing.StringFormat columnHeaderStringFormat = new System.Drawing.StringFormat();
 					columnHeaderStringFormat.LineAlignment = System.Drawing.StringAlignment.Center;
 					columnHeaderStringFormat.Trimming = System.Drawing.StringTrimming.EllipsisCharacter;
 					columnHeaderStringFormat.FormatFlags |= System.Drawing.StringFormatFlags.NoWrap;
 					Graphics graphics = e.Graphics;
-					Pen pen = new Pen(NodeHelper.HeaderLineColor);
+					Pen pen = new Pen(NodeHelper.GrayBorderColor);
 					bounds = e.Bounds;
 					int x3 = bounds.Right - 1;
 					bounds = e.Bounds;
@@ -267,12 +267,12 @@ namespace Explorer
 			TreeNode itemNode = (TreeNode)e.Item.Tag;
 			if ((((TreeItem)sourceDir.Tag).Created & 4L) != 0L)
 			{
-				sourceDir = NodeHelper.GetParent(itemNode);
+				sourceDir = NodeHelper.GetVisibleParent(itemNode);
 			}
 			// The lookup key is the context key for containers, for items with the 8589934592 bit,
 			// and for items with children. Any other item is looked up by full path. When nothing
 			// is found (-1), the row's own node is drawn, with no active or source highlighting.
-			if (sourceDir != null && (nodeSourceDirIndex = ItemFinder.SearchIndex(((TreeItem)sourceDir.Tag).Context.Items, NodeHelper.IsContainer(itemNode) ? ((TreeItem)itemNode.Tag).Context.GetKey() : (((TreeItem)itemNode.Tag).Created & 8589934592L) != 0L || ((TreeItem)itemNode.Tag).Context.Items.Count != 0 ? ((TreeItem)itemNode.Tag).Context.GetKey() : ((TreeItem)itemNode.Tag).FullPath, true, false, false, -1, 1, true)) != -1)
+			if (sourceDir != null && (nodeSourceDirIndex = ItemFinder.SearchIndex(((TreeItem)sourceDir.Tag).Context.Items, NodeHelper.IsVisibleRoot(itemNode) ? ((TreeItem)itemNode.Tag).Context.GetKey() : (((TreeItem)itemNode.Tag).Created & 8589934592L) != 0L || ((TreeItem)itemNode.Tag).Context.Items.Count != 0 ? ((TreeItem)itemNode.Tag).Context.GetKey() : ((TreeItem)itemNode.Tag).FullPath, true, false, false, -1, 1, true)) != -1)
 			{
 				item = ((TreeItem)sourceDir.Tag).Context.Items[nodeSourceDirIndex];
 				// A row is marked as the active position when its index in the source context
@@ -313,7 +313,7 @@ namespace Explorer
 			// Otherwise navigation is handed to the shared UI.
 			if (this.InTreeMode)
 			{
-				TreeNode parent = NodeHelper.GetParent(this.CurrentNode);
+				TreeNode parent = NodeHelper.GetVisibleParent(this.CurrentNode);
 				if (parent != null)
 				{
 					TreeNode previous = this.CurrentNode;
@@ -455,7 +455,7 @@ namespace Explorer
 			System.Windows.Forms.Cursor.Current = previousCursor;
 			// The only differences between the ascending and descending handlers are the flag
 			// passed to ToggleSort and the fourth argument here.
-			fenbeTix.fenbeTix.UiStyle.ReloadView(NodeHelper.GetOwner(this.CurrentNode), null, null, true, false, false, false, false, false, false, false);
+			fenbeTix.fenbeTix.UiStyle.ReloadView(NodeHelper.GetOwnerFileTree(this.CurrentNode), null, null, true, false, false, false, false, false, false, false);
 			fenbeTix.fenbeTix.CloseAllWindows();
 			fenbeTix.fenbeTix.EventsEnabled = true;
 		}
@@ -469,7 +469,7 @@ namespace Explorer
 			this.ToggleSort((int)((MenuItem)sender).Tag, true);
 			this.EndBulkUpdate();
 			System.Windows.Forms.Cursor.Current = previousCursor;
-			fenbeTix.fenbeTix.UiStyle.ReloadView(NodeHelper.GetOwner(this.CurrentNode), null, null, false, false, false, false, false, false, false, false);
+			fenbeTix.fenbeTix.UiStyle.ReloadView(NodeHelper.GetOwnerFileTree(this.CurrentNode), null, null, false, false, false, false, false, false, false, false);
 			fenbeTix.fenbeTix.CloseAllWindows();
 			fenbeTix.fenbeTix.EventsEnabled = true;
 		}
@@ -581,12 +581,12 @@ namespace Explorer
 		private void OnColumnToggleClick(object sender, System.EventArgs e)
 		{
 			fenbeTix.fenbeTix.EventsEnabled = false;
-			NodeHelper owner = NodeHelper.GetOwner(this.CurrentNode);
+			NodeHelper owner = NodeHelper.GetOwnerFileTree(this.CurrentNode);
 			// Each toggle starts a new undo action and records the state before the change. The
 			// last argument records it against the active node. Undo is enabled only when
 			// UndoLevels is not zero.
-			owner.PendingAction = new ActionContext(Resources.StringTable.ToggleColumnText(), owner.ChangeFlags, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, fenbeTix.fenbeTix.ActiveNode);
-			owner.PendingAction.Record(Resources.StringTable.ToggleColumnText(), owner.ChangeFlags, true, fenbeTix.fenbeTix.ActiveNode);
+			owner.ActiveEntry = new ActionContext(Resources.StringTable.ToggleColumnText(), owner.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, fenbeTix.fenbeTix.ActiveNode);
+			owner.ActiveEntry.AddNode(Resources.StringTable.ToggleColumnText(), owner.ChangeCount, true, fenbeTix.fenbeTix.ActiveNode);
 			MenuItem clicked = (MenuItem)sender;
 			if (clicked == this.PrimaryMenuItem)
 			{
@@ -719,13 +719,13 @@ namespace Explorer
 				{
 					if (NodeHelper.HasFlag(fenbeTix.fenbeTix.ActiveNode, 2L, false) || (((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Created & 2L) == 0L)
 					{
-						owner.ChangeFlags |= 2;
+						owner.ChangeCount |= 2;
 					}
 				}
 				// The state after the change is recorded, then applied as a snapshot. The view is
 				// reloaded after that.
-				owner.PendingAction.Record(Resources.StringTable.ToggleColumnText(), owner.ChangeFlags, false, fenbeTix.fenbeTix.ActiveNode);
-				owner.ApplySnapshot(owner.PendingAction.Snapshot(owner.ChangeFlags, false));
+				owner.ActiveEntry.AddNode(Resources.StringTable.ToggleColumnText(), owner.ChangeCount, false, fenbeTix.fenbeTix.ActiveNode);
+				owner.PushHistory(owner.ActiveEntry.BeginRange(owner.ChangeCount, false));
 				fenbeTix.fenbeTix.UiStyle.ReloadView(owner, this.CurrentNode, null, true, false, false, false, false, false, false, false);
 				fenbeTix.fenbeTix.CloseAllWindows();
 			}
@@ -736,7 +736,7 @@ namespace Explorer
 				this.BeginBulkUpdate();
 				this.EndBulkUpdate();
 			}
-			owner.PendingAction.Snapshot(owner.ChangeFlags, false);
+			owner.ActiveEntry.BeginRange(owner.ChangeCount, false);
 			fenbeTix.fenbeTix.UiStyle.UpdateToolbar(true, false);
 			this.ApplyColumnOrder();
 			fenbeTix.fenbeTix.ResizeColumn(this.ItemList, 10, fenbeTix.fenbeTix.ExtensionRegistry.AutoSizeLastColumn);
@@ -754,9 +754,9 @@ namespace Explorer
 			// action.
 			if (!this.IsColumnResizing)
 			{
-				NodeHelper owner = NodeHelper.GetOwner(this.CurrentNode);
-				owner.PendingAction = new ActionContext(Resources.StringTable.ResizeColumnText(), owner.ChangeFlags, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, fenbeTix.fenbeTix.ActiveNode);
-				owner.PendingAction.Record(Resources.StringTable.ResizeColumnText(), owner.ChangeFlags, true, fenbeTix.fenbeTix.ActiveNode);
+				NodeHelper owner = NodeHelper.GetOwnerFileTree(this.CurrentNode);
+				owner.ActiveEntry = new ActionContext(Resources.StringTable.ResizeColumnText(), owner.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, fenbeTix.fenbeTix.ActiveNode);
+				owner.ActiveEntry.AddNode(Resources.StringTable.ResizeColumnText(), owner.ChangeCount, true, fenbeTix.fenbeTix.ActiveNode);
 			}
 			this.IsColumnResizing = true;
 			if (this.ItemList.Columns.Count != 0 && e.ColumnIndex == 0)
@@ -811,20 +811,20 @@ namespace Explorer
 							}
 						}
 						this.SaveColumnWidth(e.ColumnIndex, width);
-						owner = NodeHelper.GetOwner(this.CurrentNode);
+						owner = NodeHelper.GetOwnerFileTree(this.CurrentNode);
 						if (fenbeTix.fenbeTix.ExtensionRegistry.PersistColumns && !this.InTreeMode)
 						{
 							if (fenbeTix.fenbeTix.ExtensionRegistry.MarkModified)
 							{
 								if (NodeHelper.HasFlag(fenbeTix.fenbeTix.ActiveNode, 2L, false) || (((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Created & 2L) == 0L)
 								{
-									owner.ChangeFlags |= 2;
+									owner.ChangeCount |= 2;
 								}
 							}
-							owner.PendingAction.Record(Resources.StringTable.ResizeColumnText(), owner.ChangeFlags, false, fenbeTix.fenbeTix.ActiveNode);
-							owner.ApplySnapshot(owner.PendingAction.Snapshot(owner.ChangeFlags, false));
+							owner.ActiveEntry.AddNode(Resources.StringTable.ResizeColumnText(), owner.ChangeCount, false, fenbeTix.fenbeTix.ActiveNode);
+							owner.PushHistory(owner.ActiveEntry.BeginRange(owner.ChangeCount, false));
 						}
-						owner.PendingAction.Snapshot(owner.ChangeFlags, false);
+						owner.ActiveEntry.BeginRange(owner.ChangeCount, false);
 						if (fenbeTix.fenbeTix.ExtensionRegistry.PersistColumns && !this.InTreeMode)
 						{
 							fenbeTix.fenbeTix.UiStyle.ReloadView(owner, null, null, true, false, false, false, false, false, false, false);

@@ -62,12 +62,12 @@ namespace Explorer
       }
       if(fenbeTix.fenbeTix.ExtensionRegistry.PerFolderViews && !this.InTreeMode)
       {
-        NodeHelper helper = NodeHelper.ForNode(this.CurrentNode);
+        NodeHelper helper = NodeHelper.GetOwnerFileTree(this.CurrentNode);
         // The undo action is recorded twice around the change: once with true before it and once
         // with false after it, then built and committed. Applying the mode before the first Record
         // would lose the prior state.
-        helper.UndoAction = new ActionContext(StringTable.GetViewModeText(), helper.ChangeFlags, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, this.CurrentNode);
-        helper.UndoAction.Record(StringTable.GetViewModeText(), helper.ChangeFlags, true, this.CurrentNode);
+        helper.ActiveEntry = new ActionContext(StringTable.GetViewModeText(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, this.CurrentNode);
+        helper.ActiveEntry.AddNode(StringTable.GetViewModeText(), helper.ChangeCount, true, this.CurrentNode);
         this.ApplyViewMode(mode, size, this.IsCompact);
         // ApplyViewMode runs first so that ViewMode and PreviousViewMode hold the applied values
         // when they are copied into the per-folder column settings.
@@ -77,13 +77,13 @@ namespace Explorer
         {
           // The change bit 2 is set only when the node already has state 2 or its Created value
           // lacks bit 2.
-          if(NodeHelper.HasState(this.CurrentNode, 2L, false) || (((TreeItem)this.CurrentNode.Tag).Created & 2) == 0)
+          if(NodeHelper.HasFlag(this.CurrentNode, 2L, false) || (((TreeItem)this.CurrentNode.Tag).Created & 2) == 0)
           {
-            helper.ChangeFlags |= 2;
+            helper.ChangeCount |= 2;
           }
         }
-        helper.UndoAction.Record(StringTable.GetViewModeText(), helper.ChangeFlags, false, this.CurrentNode);
-        helper.Commit(helper.UndoAction.Build(helper.ChangeFlags, false));
+        helper.ActiveEntry.AddNode(StringTable.GetViewModeText(), helper.ChangeCount, false, this.CurrentNode);
+        helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
         fenbeTix.fenbeTix.UiStyle.ApplyView(helper, this.CurrentNode, null, true, false, false, false, false, false, false, false);
         // Other windows are closed after the view is applied per folder, presumably because they
@@ -133,35 +133,35 @@ namespace Explorer
       // restored.
       if(!this.IsLoaded)
       {
-        NodeHelper helper = NodeHelper.ForNode(this.CurrentNode);
+        NodeHelper helper = NodeHelper.GetOwnerFileTree(this.CurrentNode);
         if(!this.InTreeMode)
         {
           if(fenbeTix.fenbeTix.ExtensionRegistry.PerFolderViews)
           {
             // If an undo action is already open, this change joins it and is not committed here;
             // only a fresh action is built and committed.
-            bool flag = helper.UndoAction.IsOpen;
+            bool flag = helper.ActiveEntry.isPending;
             if(!flag)
             {
-              helper.UndoAction = new ActionContext(StringTable.GetScaleText(), helper.ChangeFlags, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, fenbeTix.fenbeTix.ActiveNode);
+              helper.ActiveEntry = new ActionContext(StringTable.GetScaleText(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, fenbeTix.fenbeTix.ActiveNode);
             }
             // The undo step here records against the global ActiveNode, while the helper and
             // ApplyView use CurrentNode.
-            helper.UndoAction.Record(StringTable.GetScaleText(), helper.ChangeFlags, true, fenbeTix.fenbeTix.ActiveNode);
+            helper.ActiveEntry.AddNode(StringTable.GetScaleText(), helper.ChangeCount, true, fenbeTix.fenbeTix.ActiveNode);
             // The sender must be a MenuItem whose Tag is a string holding an integer, or the cast
             // or parse throws.
             this.ColumnSettings.Scale = int.Parse((string)((MenuItem)sender).Tag);
             if(fenbeTix.fenbeTix.ExtensionRegistry.MarkChanged)
             {
-              if(NodeHelper.HasState(fenbeTix.fenbeTix.ActiveNode, 2L, false) || (((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Created & 2) == 0)
+              if(NodeHelper.HasFlag(fenbeTix.fenbeTix.ActiveNode, 2L, false) || (((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Created & 2) == 0)
               {
-                helper.ChangeFlags |= 2;
+                helper.ChangeCount |= 2;
               }
             }
-            helper.UndoAction.Record(StringTable.GetScaleText(), helper.ChangeFlags, false, fenbeTix.fenbeTix.ActiveNode);
+            helper.ActiveEntry.AddNode(StringTable.GetScaleText(), helper.ChangeCount, false, fenbeTix.fenbeTix.ActiveNode);
             if(!flag)
             {
-              helper.Commit(helper.UndoAction.Build(helper.ChangeFlags, false));
+              helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
             }
           }
           else
@@ -172,7 +172,7 @@ namespace Explorer
           fenbeTix.fenbeTix.CloseAllWindows();
           if(fenbeTix.fenbeTix.ExtensionRegistry.RefreshTreeOnChange)
           {
-            helper.Tree.Refresh();
+            helper.TreeView.Refresh();
           }
         }
         else
@@ -215,7 +215,7 @@ namespace Explorer
       // the clipboard state. A clicked item keeps them for its own handler.
       if(e.CloseReason != ToolStripDropDownCloseReason.ItemClicked)
       {
-        fenbeTix.fenbeTix.ItemCatalog.Tree.SelectedNode = this.NextNode = this.CurrentNode;
+        fenbeTix.fenbeTix.ItemCatalog.TreeView.SelectedNode = this.NextNode = this.CurrentNode;
         fenbeTix.fenbeTix.MenuClosed = true;
         fenbeTix.fenbeTix.PendingDrop = null;
         fenbeTix.fenbeTix.cqn.Reset();
@@ -273,11 +273,11 @@ namespace Explorer
           // The selected item is matched among the current node's children by key for virtual
           // nodes and by full path otherwise. A result of -1 means no match and falls through to
           // the defaults below.
-          if((index = ItemFinder.SearchIndex(((TreeItem)this.CurrentNode.Tag).Context.Children, NodeHelper.IsVirtual(tag2) ? ((TreeItem)tag2.Tag).Context.GetKey() : ((TreeItem)tag2.Tag).FullPath, true, false, false, -1, 1, true)) != -1)
+          if((index = ItemFinder.SearchIndex(((TreeItem)this.CurrentNode.Tag).Context.Children, NodeHelper.IsVisibleRoot(tag2) ? ((TreeItem)tag2.Tag).Context.GetKey() : ((TreeItem)tag2.Tag).FullPath, true, false, false, -1, 1, true)) != -1)
           {
             this.MoveButton.Checked = (((TreeItem)((TreeItem)this.CurrentNode.Tag).Context.Children[index].Tag).Created & 17179869184L) == 0;
 
-            TreeNode ap = NodeHelper.IsVirtual(tag2) ? null : ((TreeItem)this.CurrentNode.Tag).Context.Children[index];
+            TreeNode ap = NodeHelper.IsVisibleRoot(tag2) ? null : ((TreeItem)this.CurrentNode.Tag).Context.Children[index];
             if(ap != null)
             {
               long created = ((TreeItem)ap.Tag).Created;
@@ -342,27 +342,27 @@ namespace Explorer
     {
       fenbeTix.fenbeTix.HandlersEnabled = false;
 
-      NodeHelper helper = NodeHelper.ForNode(this.NextNode);
+      NodeHelper helper = NodeHelper.GetOwnerFileTree(this.NextNode);
 
-      helper.UndoAction = new ActionContext(StringTable.GetPasteText(), helper.ChangeFlags, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, this.NextNode);
-      helper.UndoAction.Record(StringTable.GetPasteText(), helper.ChangeFlags, true, this.NextNode);
+      helper.ActiveEntry = new ActionContext(StringTable.GetPasteText(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, this.NextNode);
+      helper.ActiveEntry.AddNode(StringTable.GetPasteText(), helper.ChangeCount, true, this.NextNode);
       // The paste target is the first selected item, so at least one item must be selected or the
       // indexer throws. Flags and undo are committed only when Paste reports success.
       if(fenbeTix.fenbeTix.cqn.Paste(null, (TreeNode)this.ItemList.SelectedItems[0]?.Tag, true))
       {
         ((TreeItem)this.NextNode.Tag).Context.Flags |= 16777216;
         ((TreeItem)this.NextNode.Tag).Created |= 4611686018427387904L;
-        helper.RefreshNode(this.NextNode, false, false);
-        helper.UpdateNode(this.NextNode, true, false, true, 0);
-        helper.ChangeFlags |= 1;
-        helper.UndoAction.Record(StringTable.GetPasteText(), helper.ChangeFlags, false, this.NextNode);
-        helper.Commit(helper.UndoAction.Build(helper.ChangeFlags, false));
+        helper.ApplyNodeColor(this.NextNode, false, false);
+        helper.RefreshNodeState(this.NextNode, true, false, true, 0);
+        helper.ChangeCount |= 1;
+        helper.ActiveEntry.AddNode(StringTable.GetPasteText(), helper.ChangeCount, false, this.NextNode);
+        helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
       }
       fenbeTix.fenbeTix.UiStyle.UpdateNode(this.NextNode);
 
       fenbeTix.fenbeTix.CloseAllWindows();
       // The tree controller is refreshed only for non-virtual nodes.
-      if(!NodeHelper.IsVirtual(this.NextNode))
+      if(!NodeHelper.IsVisibleRoot(this.NextNode))
       {
         fenbeTix.fenbeTix.TreeController.Refresh();
       }
@@ -374,18 +374,18 @@ namespace Explorer
     {
       fenbeTix.fenbeTix.HandlersEnabled = false;
 
-      NodeHelper helper = NodeHelper.ForNode(this.CurrentNode);
+      NodeHelper helper = NodeHelper.GetOwnerFileTree(this.CurrentNode);
 
-      helper.UndoAction = new ActionContext(StringTable.CachedString1004(), helper.ChangeFlags, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, this.NextNode);
+      helper.ActiveEntry = new ActionContext(StringTable.CachedString1004(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, this.NextNode);
       // The link to remove is the current node's child whose path matches the first selected item.
       // That item must exist.
-      helper.RemoveLink(this.CurrentNode, ((TreeItem)this.CurrentNode.Tag).Context.FindNode(((TreeItem)((TreeNode)this.ItemList.SelectedItems[0].Tag).Tag).FullPath));
-      helper.Commit(helper.UndoAction.Build(helper.ChangeFlags, false));
+      helper.RemoveFileItem(this.CurrentNode, ((TreeItem)this.CurrentNode.Tag).Context.FindNode(((TreeItem)((TreeNode)this.ItemList.SelectedItems[0].Tag).Tag).FullPath));
+      helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
       fenbeTix.fenbeTix.UiStyle.UpdateNode(this.CurrentNode);
 
       fenbeTix.fenbeTix.CloseAllWindows();
-      if(!NodeHelper.IsVirtual(this.CurrentNode))
+      if(!NodeHelper.IsVisibleRoot(this.CurrentNode))
       {
         fenbeTix.fenbeTix.TreeController.Refresh();
       }

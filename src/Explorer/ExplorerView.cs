@@ -206,7 +206,7 @@ namespace Explorer
 
                 // The title is built in steps: path now, node name after filling, then item and
                 // file counts.
-                this.Text = TabText + StringTable.TitlePathPrefix() + NodeHelper.NodePath(CurrentNode) + StringTable.TitlePathSuffix();
+                this.Text = TabText + StringTable.TitlePathPrefix() + NodeHelper.GetNodeFullPath(CurrentNode) + StringTable.TitlePathSuffix();
 
                 // The previous cursor is saved so it can be restored even when waitCursor did not
                 // change it.
@@ -231,10 +231,10 @@ namespace Explorer
                         // The primary entries are searched first and the secondary entries only
                         // when the id is not found there; the same order applies to the path
                         // filter below.
-                        if ((idbRec = ClassDataControl.FindEntryById(firstDBid, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries)) != null || (idbRec = ClassDataControl.FindEntryById(firstDBid, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries)) != null)
+                        if ((idbRec = ClassDataControl.FindEntryById(firstDBid, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries)) != null || (idbRec = ClassDataControl.FindEntryById(firstDBid, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems)) != null)
                         {
                             List<ClassDataControl.NodeEntry> brethList;
-                            if ((brethList = ClassDataControl.FilterEntriesByPath(idbRec.Path, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries)).Count != 0 || (brethList = ClassDataControl.FilterEntriesByPath(idbRec.Path, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries)).Count != 0)
+                            if ((brethList = ClassDataControl.FilterEntriesByPath(idbRec.Path, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries)).Count != 0 || (brethList = ClassDataControl.FilterEntriesByPath(idbRec.Path, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems)).Count != 0)
                             {
                                 foreach (ClassDataControl.NodeEntry brh in brethList)
                                 {
@@ -243,7 +243,7 @@ namespace Explorer
                                     TreeNode[] fnd = CurrentNode.Nodes.Find(brh.Path, false);
                                     if (fnd.Length != 0)
                                     {
-                                        fenbeTix.fenbeTix.ItemCatalog.RefreshNode(fnd[0], false, false);
+                                        fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(fnd[0], false, false);
                                     }
                                     else
                                     {
@@ -252,16 +252,16 @@ namespace Explorer
                                             // The status text is shown with true just before
                                             // CreateNode and cleared with false right after, so it
                                             // stays up only while the node is being built.
-                                            fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.RefolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, true, CurrentNode);
+                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.RefolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
                                         }
 
-                                        TreeNode fnd2 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, ClassDataControl.LeafName(brh.Path), brh.Path, 0, 2717908998L, false, new List<ulong>(), new List<ulong> { brh.Tag.Id }, DateTime.Now, FileAttributes.Normal, 0, StringTable.GetString0(), new List<ulong>(), 0);
+                                        TreeNode fnd2 = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, ClassDataControl.LeafName(brh.Path), brh.Path, 0, 2717908998L, false, new List<ulong>(), new List<ulong> { brh.Tag.Id }, DateTime.Now, FileAttributes.Normal, 0, StringTable.GetString0(), new List<ulong>(), 0);
                                         if (messages)
                                         {
-                                            fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.RefolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, false, CurrentNode);
+                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.RefolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
                                         }
 
-                                        fenbeTix.fenbeTix.ItemCatalog.RefreshNode(fnd2, false, false);
+                                        fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(fnd2, false, false);
                                     }
                                 }
                             }
@@ -306,7 +306,7 @@ namespace Explorer
                     {
                         fenbeTix.fenbeTix.ItemCatalog.RefolderParent = CurrentNode;
                         fenbeTix.fenbeTix.ItemCatalog.RefolderChildren = nnodes;
-                        fenbeTix.fenbeTix.TreeRoot[5].ShowNodes(fenbeTix.fenbeTix.ItemCatalog.RefolderChildren, true, false, 0L, 0L, StringTable.RefolderTitlePrefix() + NodeHelper.NodePath(CurrentNode) + StringTable.TitlePathSuffix() + CurrentNode.Text, false, true, false);
+                        fenbeTix.fenbeTix.TreeRoot[5].ShowNodes(fenbeTix.fenbeTix.ItemCatalog.RefolderChildren, true, false, 0L, 0L, StringTable.RefolderTitlePrefix() + NodeHelper.GetNodeFullPath(CurrentNode) + StringTable.TitlePathSuffix() + CurrentNode.Text, false, true, false);
                     }
                 }
                 else
@@ -359,7 +359,7 @@ namespace Explorer
                                         // stops repeats when many entries share it.
                                         if (fname.IndexOf(val) == 0 && fname.Length > negDir)
                                         {
-                                            if ((NdRulName = NodeHelper.FirstSegment(fname.Substring(negDir, fname.Length - negDir))) != StringTable.GetString0())
+                                            if ((NdRulName = NodeHelper.GetFirstSegment(fname.Substring(negDir, fname.Length - negDir))) != StringTable.GetString0())
                                             {
                                                 cPath = val + StringTable.GetString20() + NdRulName;
                                                 fnd = CurrentNode.Nodes.Find(cPath, false);
@@ -367,7 +367,7 @@ namespace Explorer
                                                 {
                                                     if (ItemList.Items.Find(cPath, false).Length == 0)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.RefreshNode(fnd[0], false, false);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(fnd[0], false, false);
                                                         BuildListViewItem(fnd[0], false, ItemList.Items.Add(((TreeItem)fnd[0].Tag).FullPath, fnd[0].Text, fnd[0].ImageIndex)).Selected = NodeList.Contains(fnd[0]);
                                                     }
                                                 }
@@ -375,17 +375,17 @@ namespace Explorer
                                                 {
                                                     if (messages)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, true, CurrentNode);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
                                                     }
 
-                                                    nsu = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(cPath), cPath, 0, 35651586L | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), item.LastModified(), item.Attributes(), 0, StringTable.GetString0(), new List<ulong>(), 0);
+                                                    nsu = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(cPath), cPath, 0, 35651586L | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), item.LastModified(), item.Attributes(), 0, StringTable.GetString0(), new List<ulong>(), 0);
 
                                                     if (messages)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, false, CurrentNode);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
                                                     }
 
-                                                    fenbeTix.fenbeTix.ItemCatalog.RefreshNode(nsu, false, false);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(nsu, false, false);
                                                     BuildListViewItem(nsu, false, ItemList.Items.Add(cPath, nsu.Text, nsu.ImageIndex));
                                                 }
                                             }
@@ -409,7 +409,7 @@ namespace Explorer
                                                 {
                                                     if (ItemList.Items.Find(((TreeItem)brFind[0].Tag).FullPath, false).Length == 0)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.RefreshNode(brFind[0], false, false);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(brFind[0], false, false);
                                                         BuildListViewItem(brFind[0], false, ItemList.Items.Add(((TreeItem)brFind[0].Tag).FullPath, brFind[0].Text, brFind[0].ImageIndex)).Selected = NodeList.Contains(brFind[0]);
                                                     }
                                                 }
@@ -417,17 +417,17 @@ namespace Explorer
                                                 {
                                                     if (messages)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, true, CurrentNode);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
                                                     }
 
-                                                    nsu2 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(fname), fname, 0, 35651586L | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), item.LastModified(), item.Attributes(), 0, StringTable.GetString0(), new List<ulong>(), 0);
+                                                    nsu2 = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(fname), fname, 0, 35651586L | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), item.LastModified(), item.Attributes(), 0, StringTable.GetString0(), new List<ulong>(), 0);
 
                                                     if (messages)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, false, CurrentNode);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
                                                     }
 
-                                                    fenbeTix.fenbeTix.ItemCatalog.RefreshNode(nsu2, false, false);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(nsu2, false, false);
                                                     BuildListViewItem(nsu2, false, ItemList.Items.Add(((TreeItem)nsu2.Tag).FullPath, nsu2.Text, nsu2.ImageIndex));
                                                 }
                                             }
@@ -438,10 +438,10 @@ namespace Explorer
                                                 // added to the catalogue tree itself.
                                                 ttn2 = new TreeNode
                                                 {
-                                                    Tag = fenbeTix.fenbeTix.ItemCatalog.CreateChildTag(CurrentNode, (TreeItem)CurrentNode.Tag)
+                                                    Tag = fenbeTix.fenbeTix.ItemCatalog.CreateNodeData(CurrentNode, (TreeItem)CurrentNode.Tag)
                                                 };
-                                                nsu3 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(ttn2, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fname, 1, 2097154L | (item.IsNotStored() ? 8388608L : 0L) | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), item.LastModified(), item.Size(), item.Attributes(), 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
-                                                fenbeTix.fenbeTix.ItemCatalog.RefreshNode(nsu3, false, false);
+                                                nsu3 = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(ttn2, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fname, 1, 2097154L | (item.IsNotStored() ? 8388608L : 0L) | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), item.LastModified(), item.Size(), item.Attributes(), 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                                                fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(nsu3, false, false);
                                                 // Throwaway file nodes are never in NodeList, so
                                                 // their selection is worked out with ContainsNode
                                                 // instead.
@@ -527,24 +527,24 @@ namespace Explorer
                                                     TreeNode[] dtFound = CurrentNode.Nodes.Find(dirshu.FullName, false);
                                                     if (dtFound.Length != 0)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.RefreshNode(dtFound[0], false, false);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(dtFound[0], false, false);
                                                         BuildListViewItem(dtFound[0], false, ItemList.Items.Add(((TreeItem)dtFound[0].Tag).FullPath, dtFound[0].Text, dtFound[0].ImageIndex)).Selected = NodeList.Contains(dtFound[0]);
                                                     }
                                                     else
                                                     {
                                                         if (messages)
                                                         {
-                                                            fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.FolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, true, CurrentNode);
+                                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.FolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
                                                         }
 
-                                                        nsu3 = fenbeTix.fenbeTix.ItemCatalog.CreateNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(dirshu.FullName), dirshu.FullName, 0, 33554434L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(dirshu.FullName)), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), Directory.GetLastWriteTime(dirshu.FullName), new FileInfo(dirshu.FullName).Attributes, 0, StringTable.GetString0(), new List<ulong>(), 0);
+                                                        nsu3 = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(dirshu.FullName), dirshu.FullName, 0, 33554434L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(dirshu.FullName)), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), Directory.GetLastWriteTime(dirshu.FullName), new FileInfo(dirshu.FullName).Attributes, 0, StringTable.GetString0(), new List<ulong>(), 0);
 
                                                         if (messages)
                                                         {
-                                                            fenbeTix.fenbeTix.ItemCatalog.StatusBar.SetText(StringTable.FolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.StatusTitle, false, CurrentNode);
+                                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.FolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
                                                         }
 
-                                                        fenbeTix.fenbeTix.ItemCatalog.RefreshNode(nsu3, false, false);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(nsu3, false, false);
                                                         BuildListViewItem(nsu3, false, ItemList.Items.Add(((TreeItem)nsu3.Tag).FullPath, nsu3.Text, nsu3.ImageIndex));
                                                     }
                                                 }
@@ -571,13 +571,13 @@ namespace Explorer
                                     {
                                         TreeNode temmmp2 = new TreeNode
                                         {
-                                            Tag = fenbeTix.fenbeTix.ItemCatalog.CreateChildTag(CurrentNode, (TreeItem)CurrentNode.Tag)
+                                            Tag = fenbeTix.fenbeTix.ItemCatalog.CreateNodeData(CurrentNode, (TreeItem)CurrentNode.Tag)
                                         };
 
                                         foreach (FileInfo filese in fi)
                                         {
-                                            nsu = fenbeTix.fenbeTix.ItemCatalog.CreateNode(temmmp2, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, filese.FullName, 1, 2L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(filese.FullName)), File.GetLastWriteTime(filese.FullName), new FileInfo(filese.FullName).Length, new FileInfo(filese.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
-                                            fenbeTix.fenbeTix.ItemCatalog.RefreshNode(nsu, false, false);
+                                            nsu = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(temmmp2, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, filese.FullName, 1, 2L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(filese.FullName)), File.GetLastWriteTime(filese.FullName), new FileInfo(filese.FullName).Length, new FileInfo(filese.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                                            fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(nsu, false, false);
                                             BuildListViewItem(nsu, false, ItemList.Items.Add(((TreeItem)nsu.Tag).FullPath, nsu.Text, nsu.ImageIndex)).Selected = ContainsNode(nsu);
                                         }
                                     }
@@ -626,8 +626,8 @@ namespace Explorer
                                 {
                                     Dictionary<ulong, List<ClassDataControl.NodeEntry>> entries = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
                                     fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, false);
-                                    fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries, false);
-                                    fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.ExtraEntries, false);
+                                    fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, false);
+                                    fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.Entries, false);
                                     filtered = true;
                                     extensions = fenbeTix.fenbeTix.MapKeysByExtension(entries, ((TreeItem)CurrentNode.Tag).Hashes);
                                 }
@@ -651,10 +651,10 @@ namespace Explorer
                                                 {
                                                     TreeNode holder = new TreeNode
                                                     {
-                                                        Tag = fenbeTix.fenbeTix.ItemCatalog.CreateChildTag(CurrentNode, (TreeItem)CurrentNode.Tag)
+                                                        Tag = fenbeTix.fenbeTix.ItemCatalog.CreateNodeData(CurrentNode, (TreeItem)CurrentNode.Tag)
                                                     };
-                                                    TreeNode entryNode = fenbeTix.fenbeTix.ItemCatalog.CreateNode(holder, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, entryPath, 1, 2097154L | (entry.IsNotStored() ? 8388608L : 0L) | fenbeTix.fenbeTix.ToNativeAttributes(entry.Attributes()), entry.LastModified(), entry.Size(), entry.Attributes(), 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
-                                                    fenbeTix.fenbeTix.ItemCatalog.RefreshNode(entryNode, false, false);
+                                                    TreeNode entryNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(holder, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, entryPath, 1, 2097154L | (entry.IsNotStored() ? 8388608L : 0L) | fenbeTix.fenbeTix.ToNativeAttributes(entry.Attributes()), entry.LastModified(), entry.Size(), entry.Attributes(), 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(entryNode, false, false);
                                                     BuildListViewItem(entryNode, false, ItemList.Items.Add(((TreeItem)entryNode.Tag).FullPath, entryNode.Text, entryNode.ImageIndex)).Selected = ContainsNode(entryNode);
                                                 }
                                             }
@@ -663,7 +663,7 @@ namespace Explorer
                                     else if (Directory.Exists(((TreeItem)CurrentNode.Tag).FullPath))
                                     {
                                         TreeNode folderHolder = new TreeNode();
-                                        folderHolder.Tag = fenbeTix.fenbeTix.ItemCatalog.CreateChildTag(CurrentNode, (TreeItem)CurrentNode.Tag);
+                                        folderHolder.Tag = fenbeTix.fenbeTix.ItemCatalog.CreateNodeData(CurrentNode, (TreeItem)CurrentNode.Tag);
                                         DirectoryInfo folderInfo = new DirectoryInfo(((TreeItem)CurrentNode.Tag).FullPath);
                                         FileInfo[] files = folderInfo.GetFiles();
                                         if (files.Length != 0)
@@ -681,12 +681,12 @@ namespace Explorer
                                             {
                                                 TreeNode holder = new TreeNode
                                                 {
-                                                    Tag = fenbeTix.fenbeTix.ItemCatalog.CreateChildTag(CurrentNode, (TreeItem)CurrentNode.Tag)
+                                                    Tag = fenbeTix.fenbeTix.ItemCatalog.CreateNodeData(CurrentNode, (TreeItem)CurrentNode.Tag)
                                                 };
                                                 if (!filtered || extensions.ContainsKey(file.Extension.ToLower()))
                                                 {
-                                                    TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.CreateNode(holder, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, file.FullName, 1, 2L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(file.FullName)), File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
-                                                    fenbeTix.fenbeTix.ItemCatalog.RefreshNode(fileNode, false, false);
+                                                    TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(holder, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, file.FullName, 1, 2L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(file.FullName)), File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(fileNode, false, false);
                                                     BuildListViewItem(fileNode, false, ItemList.Items.Add(((TreeItem)fileNode.Tag).FullPath, fileNode.Text, fileNode.ImageIndex)).Selected = ContainsNode(fileNode);
                                                     shownnum++;
                                                 }
@@ -797,17 +797,17 @@ namespace Explorer
             if (startrefNode != null && startrefNode.TreeView != null && (((TreeItem)startrefNode.Tag).Created & 4L) != 0 && ((TreeItem)startrefNode.Tag).Context.Ids.Count != 0)
             {
                 stopAfter = itemRetrieved;
-                TreeNode firstIdaTv = NodeHelper.FindFlaggedChild(startrefNode, 4L, false);
+                TreeNode firstIdaTv = NodeHelper.FindAncestorWithFlag(startrefNode, 4L, false);
                 TreeNode theNode = firstIdaTv;
                 // Ids are inherited from firstIdaTv only when the flagged child found by the
                 // second search has bit 65536 set; otherwise inheritFrom is null and each node
                 // uses only its own ids.
-                TreeNode inheritFrom = (((TreeItem)NodeHelper.FindFlaggedChild(startrefNode, 4L, true).Tag).Created & 65536L) != 0 ? firstIdaTv : null;
+                TreeNode inheritFrom = (((TreeItem)NodeHelper.FindAncestorWithFlag(startrefNode, 4L, true).Tag).Created & 65536L) != 0 ? firstIdaTv : null;
 
                 Dictionary<ulong, List<ClassDataControl.NodeEntry>> entries = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
                 fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, false);
-                fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries, false);
-                fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.ExtraEntries, false);
+                fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, false);
+                fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.Entries, false);
                 // The id list is copied, so MapKeysByExtension cannot change the refolder's stored
                 // ids.
                 Dictionary<string, List<ulong>> extensions = fenbeTix.fenbeTix.MapKeysByExtension(entries, new List<ulong>(((TreeItem)startrefNode.Tag).Context.Ids));
@@ -815,7 +815,7 @@ namespace Explorer
                 // The walk starts at the first flagged child and goes on from the last node
                 // returned until null; whether it goes into subfolders depends on bit 33554432 of
                 // the flagged child.
-                while ((theNode = NodeHelper.NextMatchingNode(firstIdaTv, true, (((TreeItem)NodeHelper.FindFlaggedChild(startrefNode, 4L, true).Tag).Created & 33554432L) != 0, true, false, true, theNode)) != null)
+                while ((theNode = NodeHelper.FindAdjacentNode(firstIdaTv, true, (((TreeItem)NodeHelper.FindAncestorWithFlag(startrefNode, 4L, true).Tag).Created & 33554432L) != 0, true, false, true, theNode)) != null)
                 {
                     // Nested refolders are skipped so one refolder never collects the results of
                     // another.
@@ -824,7 +824,7 @@ namespace Explorer
                         List<ulong> anothrefoldrRefoldDbs = CollectInheritedIds(theNode, inheritFrom, new List<ulong>(((TreeItem)theNode.Tag).Context.Ids));
                         // A node qualifies through its own or inherited ids, or when its
                         // extensions match those of the refolder's entries.
-                        if (anothrefoldrRefoldDbs.Count != 0 || fenbeTix.fenbeTix.ItemCatalog.MatchesExtensions(theNode, extensions))
+                        if (anothrefoldrRefoldDbs.Count != 0 || fenbeTix.fenbeTix.ItemCatalog.MatchesFilters(theNode, extensions))
                         {
                             bool includeSubsToo = (((TreeItem)startrefNode.Tag).Created & 2147483648L) != 0;
                             bool showGoodStuffOnly = (((TreeItem)startrefNode.Tag).Created & 536870912L) != 0;
@@ -856,7 +856,7 @@ namespace Explorer
 
             // The catalogue's own size format is used when its option flag is set, otherwise the
             // default format from the registry.
-            CommandMenuItem efm = (fenbeTix.fenbeTix.ItemCatalog.Options & NodeHelper.CustomSizeFormatFlag) != 0 ? fenbeTix.fenbeTix.ItemCatalog.SizeFormat : fenbeTix.fenbeTix.ExtensionRegistry.DefaultSizeFormat;
+            CommandMenuItem efm = (fenbeTix.fenbeTix.ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0 ? fenbeTix.fenbeTix.ItemCatalog.Progress : fenbeTix.fenbeTix.ExtensionRegistry.DefaultScale;
 
             if (nbr != 0)
             {

@@ -337,7 +337,7 @@ namespace Explorer
 				{
 					if (IsVisibleRoot(target))
 					{
-						view = fenbeTix.fenbeTix.CreateListing(null, target, null, null, target, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out created);
+						view = fenbeTix.fenbeTix.CreateListing(null, target, null, null, target, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out created);
 						if (view != null)
 						{
 							fenbeTix.fenbeTix.RegisterDocument(view, null);
@@ -363,7 +363,7 @@ namespace Explorer
 			}
 			if (open)
 			{
-				view = fenbeTix.fenbeTix.CreateListing(null, parent, null, null, parent, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out created);
+				view = fenbeTix.fenbeTix.CreateListing(null, parent, null, null, parent, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out created);
 				if (view != null)
 				{
 					fenbeTix.fenbeTix.RegisterDocument(view, null);

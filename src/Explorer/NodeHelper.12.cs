@@ -402,13 +402,13 @@ namespace Explorer
                 }
 
                 Size extraSize = new Size(0, 0);
-                if (((((fenbeTix.fenbeTix.ExtensionRegistry.eon && fenbeTix.fenbeTix.ExtensionRegistry.eqi)) && (((App.FileTree.TreeItem)node.Tag).Context.gvt != 0))))
+                if (((((fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw && fenbeTix.fenbeTix.ExtensionRegistry.eqi)) && (((App.FileTree.TreeItem)node.Tag).Context.gvt != 0))))
                 {
                     TreeNode parentNode = GetVisibleParent(node);
                     if (((parentNode != null)))
                     {
                         int columnScale = fenbeTix.fenbeTix.ExtensionRegistry.esp ? ((App.FileTree.ViewSettings)((App.FileTree.TreeItem)parentNode.Tag).Payload).Scale : fenbeTix.fenbeTix.TreeController.ColumnSettings.Scale;
-                        string label = BuildLabel(((SavedFlags & AltSourceFlag) != 0 ? Progress : fenbeTix.fenbeTix.ExtensionRegistry.exj), columnScale, ((App.FileTree.TreeItem)node.Tag).Context.gvt);
+                        string label = BuildLabel(((SavedFlags & AltSourceFlag) != 0 ? Progress : fenbeTix.fenbeTix.ExtensionRegistry.DefaultScale), columnScale, ((App.FileTree.TreeItem)node.Tag).Context.gvt);
 
                         if ((label != Resources.StringTable.GetString0()))
                         {
@@ -455,7 +455,7 @@ namespace Explorer
 
                     // The note is dropped when eog is off. It is also dropped when the pointer is
                     // off the label, unless eoy is on and eod is off.
-                    if (!fenbeTix.fenbeTix.ExtensionRegistry.eog || (!bounds.Contains(e.X, e.Y) && (!fenbeTix.fenbeTix.ExtensionRegistry.eoy || fenbeTix.fenbeTix.ExtensionRegistry.eod)))
+                    if (!fenbeTix.fenbeTix.ExtensionRegistry.eog || (!bounds.Contains(e.X, e.Y) && (!fenbeTix.fenbeTix.ExtensionRegistry.TreeFullRowSelect || fenbeTix.fenbeTix.ExtensionRegistry.eod)))
                     {
                         noteTitle = Resources.StringTable.GetString0();
                         noteText = Resources.StringTable.GetString0();
@@ -471,11 +471,11 @@ namespace Explorer
                     // it calls cnq.A(50).
                     if (!fenbeTix.fenbeTix.con && (previewNodes.Count != 0) && (fenbeTix.fenbeTix.UiStyle.cB != 0))
                     {
-                        if (((bounds.Contains(e.X, e.Y) || ((fenbeTix.fenbeTix.ExtensionRegistry.eoy) && !fenbeTix.fenbeTix.ExtensionRegistry.eoc))))
+                        if (((bounds.Contains(e.X, e.Y) || ((fenbeTix.fenbeTix.ExtensionRegistry.TreeFullRowSelect) && !fenbeTix.fenbeTix.ExtensionRegistry.eoc))))
                         {
                             fenbeTix.fenbeTix.cnq.Dismiss(50);
-                            fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.erh;
-                            fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.eri;
+                            fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+                            fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
 
                             if (!fenbeTix.fenbeTix.cnq.ShowNodes(ScratchNode, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, true,
                                 true, true, true,
@@ -504,10 +504,10 @@ namespace Explorer
                         {
                             string suffix = Resources.StringTable.GetString0();
                             TreeNode visibleParent = GetVisibleParent(node);
-                            if (((fenbeTix.fenbeTix.ExtensionRegistry.eon && fenbeTix.fenbeTix.ExtensionRegistry.eqi && ((visibleParent != null)))))
+                            if (((fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw && fenbeTix.fenbeTix.ExtensionRegistry.eqi && ((visibleParent != null)))))
                             {
                                 int parentScale = fenbeTix.fenbeTix.ExtensionRegistry.esp ? ((App.FileTree.ViewSettings)((App.FileTree.TreeItem)visibleParent.Tag).Payload).Scale : fenbeTix.fenbeTix.TreeController.ColumnSettings.Scale;
-                                suffix = BuildLabel(((SavedFlags & AltSourceFlag) != 0 ? Progress : fenbeTix.fenbeTix.ExtensionRegistry.exj), parentScale, ((App.FileTree.TreeItem)node.Tag).Context.gvt);
+                                suffix = BuildLabel(((SavedFlags & AltSourceFlag) != 0 ? Progress : fenbeTix.fenbeTix.ExtensionRegistry.DefaultScale), parentScale, ((App.FileTree.TreeItem)node.Tag).Context.gvt);
                                 if (suffix != Resources.StringTable.GetString0())
                                 {
                                     suffix = Resources.StringTable.Gl() + suffix + Resources.StringTable.GetString51();
@@ -522,8 +522,8 @@ namespace Explorer
                         {
                             noteText = noteText.Replace(Resources.StringTable.wM(), new string(' ', (fenbeTix.fenbeTix.ExtensionRegistry.ewz)));
                             fenbeTix.fenbeTix.cnr.Dismiss(50);
-                            fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.erh;
-                            fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.eri;
+                            fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+                            fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
                             if ((!fenbeTix.fenbeTix.cnr.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, fenbeTix.fenbeTix.ExtensionRegistry.evi, tipText + ((detailText != Resources.StringTable.GetString0()) ? (Resources.StringTable.aZx() + detailText) : Resources.StringTable.GetString0()),
                                 (fenbeTix.fenbeTix.ExtensionRegistry.eoi || ((tipText == Resources.StringTable.GetString0()) && (detailText == Resources.StringTable.GetString0()))) ? null : fenbeTix.fenbeTix.IconLookup.A().Images[node.ImageIndex],
                                 noteTitle, noteText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || (noteText == Resources.StringTable.GetString0())) ? null : noteImage,
@@ -565,7 +565,7 @@ namespace Explorer
             // The remembered node becomes the selection on mouse up only when eon and eqi are on,
             // cqy is off, and it differs from the current selection. cpf is cleared on every mouse
             // up.
-            if (((fenbeTix.fenbeTix.ExtensionRegistry.eon && fenbeTix.fenbeTix.ExtensionRegistry.eqi && !fenbeTix.fenbeTix.cqy && (fenbeTix.fenbeTix.cpf != null)) && ((object)fenbeTix.fenbeTix.cpf != (object)TreeView.SelectedNode)))
+            if (((fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw && fenbeTix.fenbeTix.ExtensionRegistry.eqi && !fenbeTix.fenbeTix.cqy && (fenbeTix.fenbeTix.cpf != null)) && ((object)fenbeTix.fenbeTix.cpf != (object)TreeView.SelectedNode)))
             {
                 TreeView.SelectedNode = fenbeTix.fenbeTix.cpf;
             }
@@ -611,7 +611,7 @@ namespace Explorer
 
                         if (!hadEditNode)
                             fenbeTix.fenbeTix.cpz = null;
-                        fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.cnb;
+                        fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.documentHost;
                     }
 
                 }
@@ -668,8 +668,8 @@ namespace Explorer
                                 null,
                                 e.Node,
                                 e.Node,
-                                fenbeTix.fenbeTix.ExtensionRegistry.erp,
-                                fenbeTix.fenbeTix.ExtensionRegistry.erq,
+                                fenbeTix.fenbeTix.ExtensionRegistry.SortColumn,
+                                fenbeTix.fenbeTix.ExtensionRegistry.SortDirection,
                                 0,
                                 0,
                                 0,
@@ -709,7 +709,7 @@ namespace Explorer
             if (!IsExtracting)
             {
                 if (!ActiveEntry.isEnabled)
-                    ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.GetString6231(), ChangeCount, false, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, e.Node);
+                    ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.GetString6231(), ChangeCount, false, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, e.Node);
                 ActiveEntry.AddNode(Resources.StringTable.GetString6231(), ChangeCount, true, e.Node);
             }
             fenbeTix.fenbeTix.cog = true;
@@ -728,7 +728,7 @@ namespace Explorer
                     e.Node.ImageIndex = fenbeTix.fenbeTix.CD;
                     e.Node.SelectedImageIndex = fenbeTix.fenbeTix.CD;
                 }
-                else if (!fenbeTix.fenbeTix.ExtensionRegistry.eon)
+                else if (!fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw)
                 {
                     // Kind 1 nodes take their icon from coa when collapsed and cob when expanded,
                     // unless eon is on.
@@ -755,7 +755,7 @@ namespace Explorer
             if (!IsExtracting)
             {
                 if (!ActiveEntry.isEnabled)
-                    ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.GetString6232(), ChangeCount, false, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, e.Node);
+                    ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.GetString6232(), ChangeCount, false, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, e.Node);
                 ActiveEntry.AddNode(Resources.StringTable.GetString6232(), ChangeCount, true, e.Node);
             }
             fenbeTix.fenbeTix.cog = true;
@@ -771,7 +771,7 @@ namespace Explorer
                     e.Node.ImageIndex = fenbeTix.fenbeTix.CD;
                     e.Node.SelectedImageIndex = fenbeTix.fenbeTix.CD;
                 }
-                else if (!fenbeTix.fenbeTix.ExtensionRegistry.eon)
+                else if (!fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw)
                 {
                     e.Node.ImageIndex = e.Node.SelectedImageIndex = ResolveIconIndex(e.Node, fenbeTix.fenbeTix.FolderClosedIcons[fenbeTix.fenbeTix.ExtensionRegistry.eyj]);
                 }
@@ -803,7 +803,7 @@ namespace Explorer
                 }
                 else
                 {
-                    ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.aZP(), ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, e.Node);
+                    ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.aZP(), ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, e.Node);
 
                     // con stays set while the rename box is open and suppresses the hover tooltips
                     // and preview.

@@ -2,6 +2,7 @@ using App.Dialogs;
 using App.FileTree;
 using Resources;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
@@ -432,7 +433,7 @@ namespace Explorer
 						{
 							fenbeTix.fenbeTix.cml = 2;
 						}
-						_ = fenbeTix.fenbeTix.ExtensionRegistry.ese;
+						_ = fenbeTix.fenbeTix.ExtensionRegistry.TreeBackColor;
 					}
 					else
 					{
@@ -737,6 +738,23 @@ namespace Explorer
 		private void OnMouseHover(object sender, EventArgs e)
 		{
 		}
+
+		// Set by the main window while it docks this form and by the file list while it loads a
+		// node of this catalog.
+		public bool IsDocking;
+		public bool IsAttaching;
+		public bool IsActive;
+
+		// State of the file list kept per catalog, reset when the catalog's tree is rebuilt.
+		public int PendingCount;
+		public int StartIndex;
+		public int ItemHeight;
+		public int ScrollPosition;
+		public List<TreeNode> SkippedNodes = new List<TreeNode>();
+		public List<TreeNode> VisitedNodes = new List<TreeNode>();
+		public List<TreeNode> MarkedNodes = new List<TreeNode>();
+		public List<TreeNode> RefolderChildren = new List<TreeNode>();
+		public TreeNode RefolderParent;
 
 		/// <summary>
 		/// True when the point lies outside the band from bounds.Bottom - 15 to bounds.Bottom - 5,

@@ -125,7 +125,7 @@ namespace Explorer {
                                     found = ((TreeItem)item.Tag).Name;
 
                                 // A target is made only for an existing file whose lowercased
-                                // extension ExtensionRegistry.C knows.
+                                // extension ExtensionRegistry.GetFileItem knows.
                                 if (found != StringTable.GetString0() && File.Exists(found) && (fenbeTix.fenbeTix.ExtensionRegistry.C(Path.GetExtension(found).ToLower()) != null)) {
                                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                                         targetImage = IconResources.bi();

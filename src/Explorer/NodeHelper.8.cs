@@ -694,7 +694,7 @@ namespace Explorer
                                     DefaultView.SenaryEntries = ReadString2(reader, isBinary);
 
                                     DefaultView.NormalizeEntries();
-                                    ActiveHeader = DefaultView.ScanEnabled ? DefaultView : fenbeTix.fenbeTix.ExtensionRegistry.exk;
+                                    ActiveHeader = DefaultView.ScanEnabled ? DefaultView : fenbeTix.fenbeTix.ExtensionRegistry.DefaultSettings;
                                 }
                                 else
                                 {

@@ -14,7 +14,7 @@ namespace Resources
     /// </summary>
     internal partial class StringTable
     {
-        internal static readonly string[] Cache = new string[8810];
+        internal static readonly string[] Cache = new string[8840];
 
         internal static string DecodeAndCache(int slot, int offset, int length)
         {
@@ -18404,6 +18404,156 @@ namespace Resources
     public static string CachedString8809()
     {
         return Cache[8809] ?? DecodeAndCache(8809, -1, -1);
+    }
+
+    public static string CachedString8810()
+    {
+        return Cache[8810] ?? DecodeAndCache(8810, -1, -1);
+    }
+
+    public static string CachedString8811()
+    {
+        return Cache[8811] ?? DecodeAndCache(8811, -1, -1);
+    }
+
+    public static string CachedString8812()
+    {
+        return Cache[8812] ?? DecodeAndCache(8812, -1, -1);
+    }
+
+    public static string CachedString8813()
+    {
+        return Cache[8813] ?? DecodeAndCache(8813, -1, -1);
+    }
+
+    public static string CachedString8814()
+    {
+        return Cache[8814] ?? DecodeAndCache(8814, -1, -1);
+    }
+
+    public static string CachedString8815()
+    {
+        return Cache[8815] ?? DecodeAndCache(8815, -1, -1);
+    }
+
+    public static string CachedString8816()
+    {
+        return Cache[8816] ?? DecodeAndCache(8816, -1, -1);
+    }
+
+    public static string CachedString8817()
+    {
+        return Cache[8817] ?? DecodeAndCache(8817, -1, -1);
+    }
+
+    public static string CachedString8818()
+    {
+        return Cache[8818] ?? DecodeAndCache(8818, -1, -1);
+    }
+
+    public static string CachedString8819()
+    {
+        return Cache[8819] ?? DecodeAndCache(8819, -1, -1);
+    }
+
+    public static string CachedString8820()
+    {
+        return Cache[8820] ?? DecodeAndCache(8820, -1, -1);
+    }
+
+    public static string CachedString8821()
+    {
+        return Cache[8821] ?? DecodeAndCache(8821, -1, -1);
+    }
+
+    public static string CachedString8822()
+    {
+        return Cache[8822] ?? DecodeAndCache(8822, -1, -1);
+    }
+
+    public static string CachedString8823()
+    {
+        return Cache[8823] ?? DecodeAndCache(8823, -1, -1);
+    }
+
+    public static string CachedString8824()
+    {
+        return Cache[8824] ?? DecodeAndCache(8824, -1, -1);
+    }
+
+    public static string CachedString8825()
+    {
+        return Cache[8825] ?? DecodeAndCache(8825, -1, -1);
+    }
+
+    public static string CachedString8826()
+    {
+        return Cache[8826] ?? DecodeAndCache(8826, -1, -1);
+    }
+
+    public static string CachedString8827()
+    {
+        return Cache[8827] ?? DecodeAndCache(8827, -1, -1);
+    }
+
+    public static string CachedString8828()
+    {
+        return Cache[8828] ?? DecodeAndCache(8828, -1, -1);
+    }
+
+    public static string CachedString8829()
+    {
+        return Cache[8829] ?? DecodeAndCache(8829, -1, -1);
+    }
+
+    public static string CachedString8830()
+    {
+        return Cache[8830] ?? DecodeAndCache(8830, -1, -1);
+    }
+
+    public static string CachedString8831()
+    {
+        return Cache[8831] ?? DecodeAndCache(8831, -1, -1);
+    }
+
+    public static string CachedString8832()
+    {
+        return Cache[8832] ?? DecodeAndCache(8832, -1, -1);
+    }
+
+    public static string CachedString8833()
+    {
+        return Cache[8833] ?? DecodeAndCache(8833, -1, -1);
+    }
+
+    public static string CachedString8834()
+    {
+        return Cache[8834] ?? DecodeAndCache(8834, -1, -1);
+    }
+
+    public static string CachedString8835()
+    {
+        return Cache[8835] ?? DecodeAndCache(8835, -1, -1);
+    }
+
+    public static string CachedString8836()
+    {
+        return Cache[8836] ?? DecodeAndCache(8836, -1, -1);
+    }
+
+    public static string CachedString8837()
+    {
+        return Cache[8837] ?? DecodeAndCache(8837, -1, -1);
+    }
+
+    public static string CachedString8838()
+    {
+        return Cache[8838] ?? DecodeAndCache(8838, -1, -1);
+    }
+
+    public static string CachedString8839()
+    {
+        return Cache[8839] ?? DecodeAndCache(8839, -1, -1);
     }
     }
 }

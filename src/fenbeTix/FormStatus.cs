@@ -313,8 +313,8 @@ namespace Explorer
 		{
 			// The date format comes from the node's volume root when the per-volume setting is on
 			// and a root exists, and from the global default otherwise.
-			int zDisplayFormat = fenbeTix.ExtensionRegistry.bjy && eh.gwc(pNode) != null ? ((fd)((fc)eh.gwc(pNode).Tag).ddg).dee : fenbeTix.ExtensionRegistry.ble.dee;
-			string zDate = eh.cwa((fenbeTix.ItemCatalog.cum & eh.ctk) != 0 ? fenbeTix.ItemCatalog.cup : fenbeTix.ExtensionRegistry.bot, zDisplayFormat, ((fc)pNode.Tag).ddv.avc);
+			int zDisplayFormat = fenbeTix.ExtensionRegistry.bjy && eh.GetDisplayNode(pNode) != null ? ((fd)((fc)eh.GetDisplayNode(pNode).Tag).ddg).dee : fenbeTix.ExtensionRegistry.ble.dee;
+			string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.bot, zDisplayFormat, ((fc)pNode.Tag).ddv.avc);
 
 			string zColorRed = string.Empty;
 			string zColorGreen = string.Empty;
@@ -349,12 +349,12 @@ namespace Explorer
 				case 5:
 					// Kind 5 enables the mark commands only while the marked root is valid, and
 					// clears the show-marked flag when it is not.
-					ClearMarksToolStripButton.Enabled = ClearMarksToolStripMenuItem.Enabled = ShowMarkedToolStripMenuItem.Enabled = ShowMarkedToolStripButton.Enabled = zUpdate = eh.cwe(fenbeTix.ItemCatalog.cvb);
+					ClearMarksToolStripButton.Enabled = ClearMarksToolStripMenuItem.Enabled = ShowMarkedToolStripMenuItem.Enabled = ShowMarkedToolStripButton.Enabled = zUpdate = eh.cwe(fenbeTix.ItemCatalog.RootNode);
 					if (zUpdate == false)
 					{
-						fenbeTix.ItemCatalog.cvd = false;
+						fenbeTix.ItemCatalog.IsArchiveOpen = false;
 					}
-					ShowMarkedToolStripMenuItem.Checked = ShowMarkedToolStripButton.Checked = zUpdate = fenbeTix.ItemCatalog.cvd;
+					ShowMarkedToolStripMenuItem.Checked = ShowMarkedToolStripButton.Checked = zUpdate = fenbeTix.ItemCatalog.IsArchiveOpen;
 					break;
 				case 6:
 					// Kind 6 disables the list when the current node fails the check and shows a
@@ -385,11 +385,11 @@ namespace Explorer
 			}
 			else if (CurrentNode != null)
 			{
-				FilterCaption = al.agl(-1212100661) + eh.gva(CurrentNode) + al.agl(-1212106481);
+				FilterCaption = al.agl(-1212100661) + eh.GetNodeLabel(CurrentNode) + al.agl(-1212106481);
 			}
 			else if (zNodes.Count != 0)
 			{
-				FilterCaption = pNodes.Count == 1 ? al.agl(-1212100661) + eh.gva(pNodes[0]) + al.agl(-1212106481) : al.agl(-1212081495);
+				FilterCaption = pNodes.Count == 1 ? al.agl(-1212100661) + eh.GetNodeLabel(pNodes[0]) + al.agl(-1212106481) : al.agl(-1212081495);
 			}
 			else
 			{
@@ -426,7 +426,7 @@ namespace Explorer
 						{
 							ListViewItem zItem;
 							bool zDisplay = false;
-							string zPictureSize = fenbeTix.ItemCatalog.cwa(zNode1, ref zDisplay);
+							string zPictureSize = fenbeTix.ItemCatalog.BuildAttributeText(zNode1, ref zDisplay);
 							if (pIncludeAll | zDisplay)
 							{
 								zItem = AddNodeItem(zNode1, zPictureSize);
@@ -445,7 +445,7 @@ namespace Explorer
 					}
 					// Steps to the next node under zNode0, with zNode1 as the cursor; the loop
 					// ends when this returns null.
-					TreeNode zNode2 = eh.cwa(zNode0, true, true, true, false, true, zNode1);
+					TreeNode zNode2 = eh.FindAdjacentNode(zNode0, true, true, true, false, true, zNode1);
 					zNode1 = zNode2;
 				}
 			}
@@ -493,8 +493,8 @@ namespace Explorer
 				{
 					zItem.SubItems[0].Text = zNode.Text;
 					TreeNode zVolumeNode;
-					int zDisplayFormat = (fenbeTix.ExtensionRegistry.bjy && fenbeTix.ewv.aos == false ? (zVolumeNode = eh.gwc(zNode)) != null ? ((fd)((fc)zVolumeNode.Tag).ddg).dee : fenbeTix.ewv.apa.dee : fenbeTix.ewv.apa.dee);
-					string zDate = eh.cwa((fenbeTix.ItemCatalog.cum & eh.ctk) != 0 ? fenbeTix.ItemCatalog.cup : fenbeTix.ExtensionRegistry.bot, zDisplayFormat, ((fc)zNode.Tag).ddv.avc);
+					int zDisplayFormat = (fenbeTix.ExtensionRegistry.bjy && fenbeTix.ewv.aos == false ? (zVolumeNode = eh.GetDisplayNode(zNode)) != null ? ((fd)((fc)zVolumeNode.Tag).ddg).dee : fenbeTix.ewv.apa.dee : fenbeTix.ewv.apa.dee);
+					string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.bot, zDisplayFormat, ((fc)zNode.Tag).ddv.avc);
 
 					string zColorRed = string.Empty;
 					string zColorGreen = string.Empty;
@@ -507,7 +507,7 @@ namespace Explorer
 					zItem.SubItems[5].Text = eh.cwd(zNode);
 
 					bool zDisplay = false;
-					zItem.SubItems[6].Text = fenbeTix.ItemCatalog.cwa(zNode, ref zDisplay);
+					zItem.SubItems[6].Text = fenbeTix.ItemCatalog.BuildAttributeText(zNode, ref zDisplay);
 
 					string zLinkNode = string.Empty;
 					string zKeywords = string.Empty;
@@ -646,7 +646,7 @@ namespace Explorer
 			zItem.SubItems.Add(pDateMod);
 			zItem.SubItems.Add(pRecordLink);
 			zItem.SubItems.Add(pKeywords);
-			zItem.ImageIndex = eh.gvb(pTag);
+			zItem.ImageIndex = eh.GetImageIndex(pTag);
 			RecordListView.Items.Add(zItem);
 			return zItem;
         }
@@ -768,7 +768,7 @@ namespace Explorer
 			{
 				TreeNode zRootNode;
 				TreeNode zNode = (TreeNode)RecordListView.SelectedItems[0].Tag;
-				if ((zRootNode = eh.gwc(zNode)) == null)
+				if ((zRootNode = eh.GetDisplayNode(zNode)) == null)
 				{
 					zRootNode = zNode;
 				}
@@ -778,7 +778,7 @@ namespace Explorer
 				// The shared current node must be set before the two navigation calls, which read
 				// it.
 				fenbeTix.ezs = (TreeNode)RecordListView.SelectedItems[0].Tag;
-				fenbeTix.ItemCatalog.cwa(zMDI, (TreeNode)null, fenbeTix.ezs);
+				fenbeTix.ItemCatalog.RecordNavigation(zMDI, (TreeNode)null, fenbeTix.ezs);
 				fenbeTix.ItemCatalog.cwa(fenbeTix.ewv.aos == false, (TreeNode)null, fenbeTix.ezs, true);
 			}
 		}
@@ -821,9 +821,9 @@ namespace Explorer
 			// committed.
 			if (FrameKind == 6)
 			{
-				eh zVolumeView = eh.gvg(CurrentNode);
-				zVolumeView.cvv = new fu(al.agl(-1212104417), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
-				zVolumeView.cvv.dqv(al.agl(-1212104417), zVolumeView.cuh, true, CurrentNode);
+				eh zVolumeView = eh.GetOwnerFileTree(CurrentNode);
+				zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212104417), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+				zVolumeView.ActiveEntry.AddNode(al.agl(-1212104417), zVolumeView.ChangeCount, true, CurrentNode);
 			}
 			foreach (ListViewItem zItem in RecordListView.SelectedItems)
 			{
@@ -834,12 +834,12 @@ namespace Explorer
 			{
 				((fc)CurrentNode.Tag).ddb |= 0x4000000000000000L;
 				((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
-				eh zVolumeView = eh.gvg(CurrentNode);
-				zVolumeView.cuh |= 1;
-				zVolumeView.gwl(CurrentNode, false, false);
-				zVolumeView.cwa(CurrentNode, true, false, true, 0);
-				zVolumeView.cvv.dqv(al.agl(-1212104417), zVolumeView.cuh, false, CurrentNode);
-				zVolumeView.cwa(zVolumeView.cvv.dqv(zVolumeView.cuh, false));
+				eh zVolumeView = eh.GetOwnerFileTree(CurrentNode);
+				zVolumeView.ChangeCount |= 1;
+				zVolumeView.ApplyNodeColor(CurrentNode, false, false);
+				zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
+				zVolumeView.ActiveEntry.AddNode(al.agl(-1212104417), zVolumeView.ChangeCount, false, CurrentNode);
+				zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
 				fenbeTix.ezd.hdq(CurrentNode);
 			}
 			fenbeTix.ezd.fua(true, false);
@@ -853,23 +853,23 @@ namespace Explorer
 			{
 				if (FrameKind == 4)
 				{
-					fenbeTix.ItemCatalog.cuz = new List<TreeNode>();
-					ShowNodes(fenbeTix.ItemCatalog.cuz, true, false, 0, 0, string.Empty, false, true, false);
+					fenbeTix.ItemCatalog.MatchedNodes = new List<TreeNode>();
+					ShowNodes(fenbeTix.ItemCatalog.MatchedNodes, true, false, 0, 0, string.Empty, false, true, false);
 				}
 				else if (FrameKind == 6)
 				{
-					eh zVolumeView = eh.gvg(CurrentNode);
-					zVolumeView.cvv = new fu(al.agl(-1212081643), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
-					zVolumeView.cvv.dqv(al.agl(-1212081643), zVolumeView.cuh, true, CurrentNode);
+					eh zVolumeView = eh.GetOwnerFileTree(CurrentNode);
+					zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081643), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+					zVolumeView.ActiveEntry.AddNode(al.agl(-1212081643), zVolumeView.ChangeCount, true, CurrentNode);
 					Nodes.Clear();
 					ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
 					((fc)CurrentNode.Tag).ddb |= 0x4000000000000000L;
 					((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
-					zVolumeView.cuh |= 1;
-					zVolumeView.gwl(CurrentNode, false, false);
-					zVolumeView.cwa(CurrentNode, true, false, true, 0);
-					zVolumeView.cvv.dqv(al.agl(-1212104417), zVolumeView.cuh, false, CurrentNode);
-					zVolumeView.cwa(zVolumeView.cvv.dqv(zVolumeView.cuh, false));
+					zVolumeView.ChangeCount |= 1;
+					zVolumeView.ApplyNodeColor(CurrentNode, false, false);
+					zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
+					zVolumeView.ActiveEntry.AddNode(al.agl(-1212104417), zVolumeView.ChangeCount, false, CurrentNode);
+					zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
 					fenbeTix.ezd.hdq(CurrentNode);
 				}
 				fenbeTix.ezd.fua(true, false);
@@ -879,7 +879,7 @@ namespace Explorer
 		{
 			CheckBoxesToolStripMenuItem.Checked = CheckBoxesToolStripButton.Checked = ShowCheckBoxes = !ShowCheckBoxes;
 			// Nodes[0] is read for the filter caption, so this throws when the list is empty.
-			ShowNodes(ShowCheckBoxes == false ? fenbeTix.ItemCatalog.cuy : new List<TreeNode>() { fenbeTix.faa }, true, false, 0, 32, eh.gva(Nodes[0]), true, true, false);
+			ShowNodes(ShowCheckBoxes == false ? fenbeTix.ItemCatalog.TopNodes : new List<TreeNode>() { fenbeTix.faa }, true, false, 0, 32, eh.GetNodeLabel(Nodes[0]), true, true, false);
         }
         private void MarkSelected_Click(object sender, EventArgs e)
 		{
@@ -887,26 +887,26 @@ namespace Explorer
 			fenbeTix.ItemCatalog.cwe();
 			foreach (ListViewItem zItem in RecordListView.SelectedItems)
 			{
-				fenbeTix.ItemCatalog.cwa((TreeNode)zItem.Tag, true, true);
+				fenbeTix.ItemCatalog.SetExpandedState((TreeNode)zItem.Tag, true, true);
 			}
 			System.Windows.Forms.Cursor.Current = Cursors.Default;
 			fenbeTix.ItemCatalog.cwf();
-			ShowNodes(0, 32, eh.gva(Nodes[0]), true, true, false);
+			ShowNodes(0, 32, eh.GetNodeLabel(Nodes[0]), true, true, false);
 		}
 		private void ClearMarks_Click(object sender, EventArgs e)
 		{
-			fenbeTix.ItemCatalog.cwa(true, (TreeNode)null, fenbeTix.ItemCatalog.cvb, true);
+			fenbeTix.ItemCatalog.cwa(true, (TreeNode)null, fenbeTix.ItemCatalog.RootNode, true);
 		}
 		private void ToggleShowMarked_Click(object sender, EventArgs e)
 		{
-			ShowMarkedToolStripMenuItem.Checked = ShowMarkedToolStripButton.Checked = fenbeTix.ItemCatalog.cvd = !ShowMarkedToolStripButton.Checked;
+			ShowMarkedToolStripMenuItem.Checked = ShowMarkedToolStripButton.Checked = fenbeTix.ItemCatalog.IsArchiveOpen = !ShowMarkedToolStripButton.Checked;
 		}
 		private void AddCell_Click(object sender, EventArgs e)
 		{
-			var zVolumeView = eh.gvg(CurrentNode);
-			zVolumeView.cvv = new fu(al.agl(-1212081550), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
-			zVolumeView.cwa(CurrentNode, RecordListView.SelectedItems[0].Index);
-			zVolumeView.cwa(zVolumeView.cvv.dqv(zVolumeView.cuh, false));
+			var zVolumeView = eh.GetOwnerFileTree(CurrentNode);
+			zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081550), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+			zVolumeView.SetSelectedIndex(CurrentNode, RecordListView.SelectedItems[0].Index);
+			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
 			fenbeTix.ezd.hdq(CurrentNode);
 		}
 		private void InsertCell_Click(object sender, EventArgs e)
@@ -915,9 +915,9 @@ namespace Explorer
 			// record menu item always sets it, and the node item always clears it.
 			bool zShowHide = sender == InsertCellSplitButton;
 			bool zShow = sender == InsertRecordToolStripMenuItem;
-			var zVolumeView = eh.gvg(CurrentNode);
-			zVolumeView.cvv = new fu(al.agl(-1212081583), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
-			zVolumeView.cvv.dqv(al.agl(-1212081583), zVolumeView.cuh, true, CurrentNode);
+			var zVolumeView = eh.GetOwnerFileTree(CurrentNode);
+			zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081583), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081583), zVolumeView.ChangeCount, true, CurrentNode);
 			foreach (ListViewItem zItem in RecordListView.SelectedItems)
 			{
 				if (zShowHide)
@@ -936,11 +936,11 @@ namespace Explorer
 			ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
 			((fc)CurrentNode.Tag).ddb |= 0x4000000000000000L;
 			((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
-			zVolumeView.cuh |= 1;
-			zVolumeView.gwl(CurrentNode, false, false);
-			zVolumeView.cwa(CurrentNode, true, false, true, 0);
-			zVolumeView.cvv.dqv(al.agl(-1212081583), zVolumeView.cuh, false, CurrentNode);
-			zVolumeView.cwa(zVolumeView.cvv.dqv(zVolumeView.cuh, false));
+			zVolumeView.ChangeCount |= 1;
+			zVolumeView.ApplyNodeColor(CurrentNode, false, false);
+			zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
+			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081583), zVolumeView.ChangeCount, false, CurrentNode);
+			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
 			fenbeTix.ezd.hdq(CurrentNode);
         }
 		private void DeleteCell_Click(object sender, EventArgs e)
@@ -948,9 +948,9 @@ namespace Explorer
 			// Same toggle, set and clear scheme as insert, but on the next flag bit.
 			bool zSelectOption = sender == DeleteCellSplitButton;
 			bool zSelect = sender == DeleteRecordToolStripMenuItem;
-			var zVolumeView = eh.gvg(CurrentNode);
-			zVolumeView.cvv = new fu(al.agl(-1212081224), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
-			zVolumeView.cvv.dqv(al.agl(-1212081224), zVolumeView.cuh, true, CurrentNode);
+			var zVolumeView = eh.GetOwnerFileTree(CurrentNode);
+			zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081224), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081224), zVolumeView.ChangeCount, true, CurrentNode);
 			foreach (ListViewItem zItem in RecordListView.SelectedItems)
 			{
 				if (zSelectOption)
@@ -969,11 +969,11 @@ namespace Explorer
 			ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
 			((fc)CurrentNode.Tag).ddb |= 0x4000000000000000L;
 			((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
-			zVolumeView.cuh |= 1;
-			zVolumeView.gwl(CurrentNode, false, false);
-			zVolumeView.cwa(CurrentNode, true, false, true, 0);
-			zVolumeView.cvv.dqv(al.agl(-1212081224), zVolumeView.cuh, false, CurrentNode);
-			zVolumeView.cwa(zVolumeView.cvv.dqv(zVolumeView.cuh, false));
+			zVolumeView.ChangeCount |= 1;
+			zVolumeView.ApplyNodeColor(CurrentNode, false, false);
+			zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
+			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081224), zVolumeView.ChangeCount, false, CurrentNode);
+			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
 			fenbeTix.ezd.hdq(CurrentNode);
 		}
 		private void MoveUp_Click(object sender, EventArgs e)
@@ -985,15 +985,15 @@ namespace Explorer
 			// Move-first goes to index 0, otherwise one up. The command is enabled only when the
 			// single selected item is not first.
 			int zIndex = sender == MoveFirstToolStripButton ? 0 : zSelectedItem.Index - 1;
-			var zVolumeView = eh.gvg(CurrentNode);
-			zVolumeView.cvv = new fu(al.agl(-1212081277), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+			var zVolumeView = eh.GetOwnerFileTree(CurrentNode);
+			zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081277), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			RecordListView.SelectedItems[0].Remove();
 			RecordListView.Items.Insert(zIndex, zSelectedItem);
-			zVolumeView.cwa(CurrentNode, zItem.Index);
-			zVolumeView.cvv.dqv(al.agl(-1212081154), zVolumeView.cuh, true, CurrentNode);
+			zVolumeView.SetSelectedIndex(CurrentNode, zItem.Index);
+			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, true, CurrentNode);
 			SyncNodesFromItems();
-			zVolumeView.cvv.dqv(al.agl(-1212081154), zVolumeView.cuh, false, CurrentNode);
-			zVolumeView.cwa(zVolumeView.cvv.dqv(zVolumeView.cuh, false));
+			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
+			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
 			fenbeTix.ezd.hdq(CurrentNode);
 		}
 		private void MoveDown_Click(object sender, EventArgs e)
@@ -1003,15 +1003,15 @@ namespace Explorer
 			// Move-last targets Count-1; after the item is removed, an insert at that index places
 			// it last.
 			int zIndex = sender == MoveLastToolStripButton ? RecordListView.Items.Count - 1 : zSelectedItem.Index + 1;
-			var zVolumeView = eh.gvg(CurrentNode);
-			zVolumeView.cvv = new fu(al.agl(-1212081277), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+			var zVolumeView = eh.GetOwnerFileTree(CurrentNode);
+			zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081277), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			RecordListView.SelectedItems[0].Remove();
 			RecordListView.Items.Insert(zIndex, zSelectedItem);
-			zVolumeView.cwa(CurrentNode, zItem.Index);
-			zVolumeView.cvv.dqv(al.agl(-1212081154), zVolumeView.cuh, true, CurrentNode);
+			zVolumeView.SetSelectedIndex(CurrentNode, zItem.Index);
+			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, true, CurrentNode);
 			SyncNodesFromItems();
-			zVolumeView.cvv.dqv(al.agl(-1212081154), zVolumeView.cuh, false, CurrentNode);
-			zVolumeView.cwa(zVolumeView.cvv.dqv(zVolumeView.cuh, false));
+			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
+			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
 			fenbeTix.ezd.hdq(CurrentNode);
 		}
 		private void ListContextMenu_Opening(object sender, CancelEventArgs e)
@@ -1027,14 +1027,14 @@ namespace Explorer
 				if (FrameKind == 6)
 				{
 					ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.avf];
-					eh zVolumeView = eh.gvg(CurrentNode);
-					zVolumeView.cvv = new fu(al.agl(-1212081185), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+					eh zVolumeView = eh.GetOwnerFileTree(CurrentNode);
+					zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081185), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 					SortByColumn(e.Column, true);
-					zVolumeView.cwa(CurrentNode, zItem.Index);
-					zVolumeView.cvv.dqv(al.agl(-1212081154), zVolumeView.cuh, true, CurrentNode);
+					zVolumeView.SetSelectedIndex(CurrentNode, zItem.Index);
+					zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, true, CurrentNode);
 					SyncNodesFromItems();
-					zVolumeView.cvv.dqv(al.agl(-1212081154), zVolumeView.cuh, false, CurrentNode);
-					zVolumeView.cwa(zVolumeView.cvv.dqv(zVolumeView.cuh, false));
+					zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
+					zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
 					fenbeTix.ezd.hdq(CurrentNode);
 				}
 				else
@@ -1058,14 +1058,14 @@ namespace Explorer
 			if (FrameKind == 6)
 			{
 				ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.avf];
-				eh zVolumeView = eh.gvg(CurrentNode);
-				zVolumeView.cvv = new fu(al.agl(-1212081185), zVolumeView.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+				eh zVolumeView = eh.GetOwnerFileTree(CurrentNode);
+				zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081185), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 				SortByColumn(int.Parse((string)((ToolStripMenuItem)sender).Tag), true);
-				zVolumeView.cwa(CurrentNode, zItem.Index);
-				zVolumeView.cvv.dqv(al.agl(-1212081154), zVolumeView.cuh, true, CurrentNode);
+				zVolumeView.SetSelectedIndex(CurrentNode, zItem.Index);
+				zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, true, CurrentNode);
 				SyncNodesFromItems();
-				zVolumeView.cvv.dqv(al.agl(-1212081154), zVolumeView.cuh, false, CurrentNode);
-				zVolumeView.cwa(zVolumeView.cvv.dqv(zVolumeView.cuh, false));
+				zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
+				zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
 				fenbeTix.ezd.hdq(CurrentNode);
 			}
 			else
@@ -1346,8 +1346,8 @@ namespace Explorer
 			eh zMDI = null;
 			if (FrameKind == 6)
 			{
-				zMDI = eh.gvg(CurrentNode);
-				zMDI.cvv = new fu(al.agl(-1212115501), zMDI.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+				zMDI = eh.GetOwnerFileTree(CurrentNode);
+				zMDI.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212115501), zMDI.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			}
 			if (fenbeTix.fau.gaw(zMDI, CurrentNode, (IDataObject)null, al.agl(-1212104014), Nodes, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6))
 			{
@@ -1355,7 +1355,7 @@ namespace Explorer
 				if (FrameKind == 6)
 				{
 					((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
-					zMDI.cwa(zMDI.cvv.dqv(zMDI.cuh, false));
+					zMDI.PushHistory(zMDI.ActiveEntry.BeginRange(zMDI.ChangeCount, false));
 				}
 				fenbeTix.ezd.hdq(CurrentNode);
 				fenbeTix.ezd.fua(true, false);
@@ -1650,7 +1650,7 @@ namespace Explorer
             {
                 if (Control.MouseButtons != MouseButtons.None && RecordListView.SelectedItems.Count != 0)
                 {
-                    eh.gvg(CurrentNode);
+                    eh.GetOwnerFileTree(CurrentNode);
                     fenbeTix.fbg = fenbeTix.fbh = true;
                     fenbeTix.fav.gaw();
                     fenbeTix.fav.gaw(CurrentNode, RecordListView.SelectedItems);
@@ -1679,13 +1679,13 @@ namespace Explorer
         {
             if (FrameKind == 6 && eh.cwe(CurrentNode))
             {
-                var zMDI = eh.gvg(CurrentNode);
-                zMDI.cvv = new fu(al.agl(-1212081348), zMDI.cuh, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
+                var zMDI = eh.GetOwnerFileTree(CurrentNode);
+                zMDI.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081348), zMDI.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
                 if (fenbeTix.fav.gaw(zMDI, CurrentNode, e.Data, al.agl(-1212104014), Nodes, true, true, true, true, true))
                 {
                     ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
                     ((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
-                    zMDI.cwa(zMDI.cvv.dqv(zMDI.cuh, false));
+                    zMDI.PushHistory(zMDI.ActiveEntry.BeginRange(zMDI.ChangeCount, false));
                 }
                 fenbeTix.ezd.hdq(CurrentNode);
             }
@@ -1695,21 +1695,21 @@ namespace Explorer
                 {
                     foreach (TreeNode zNode in fenbeTix.fav.gav)
                     {
-                        if (fenbeTix.ItemCatalog.cuz.Contains(zNode) == false)
+                        if (fenbeTix.ItemCatalog.MatchedNodes.Contains(zNode) == false)
                         {
                             // Duplicates are skipped, so dropping the same node twice adds it
                             // once.
-                            fenbeTix.ItemCatalog.cuz.Add(zNode);
+                            fenbeTix.ItemCatalog.MatchedNodes.Add(zNode);
                         }
                     }
-                    ShowNodes(fenbeTix.ItemCatalog.cuz, true, false, 0, 0, string.Empty, false, true, false);
+                    ShowNodes(fenbeTix.ItemCatalog.MatchedNodes, true, false, 0, 0, string.Empty, false, true, false);
                 }
                 else if (FrameKind == 5)
                 {
-                    fenbeTix.ItemCatalog.cvb = (TreeNode)fenbeTix.fav.gav[0];
-                    fenbeTix.ItemCatalog.cva = new List<TreeNode>();
-                    fenbeTix.ewv.asa(true, fenbeTix.ItemCatalog.cvb, fenbeTix.ItemCatalog.cva, new List<TreeNode>());
-                    ShowNodes(fenbeTix.ItemCatalog.cva, true, false, 0, 0, string.Empty, false, true, false);
+                    fenbeTix.ItemCatalog.RootNode = (TreeNode)fenbeTix.fav.gav[0];
+                    fenbeTix.ItemCatalog.PendingNodes = new List<TreeNode>();
+                    fenbeTix.ewv.asa(true, fenbeTix.ItemCatalog.RootNode, fenbeTix.ItemCatalog.PendingNodes, new List<TreeNode>());
+                    ShowNodes(fenbeTix.ItemCatalog.PendingNodes, true, false, 0, 0, string.Empty, false, true, false);
                 }
             }
             fenbeTix.fbg = false;
@@ -1735,7 +1735,7 @@ namespace Explorer
             {
                 // Kind 5 accepts a single node with flag bit 0x4 set that differs from the current
                 // marked root.
-                if (fenbeTix.fav.gav.Count == 1 && (((fc)((TreeNode)fenbeTix.fav.gav[0]).Tag).ddb & 0x4L) != 0L && ReferenceEquals(fenbeTix.ItemCatalog.cvb, (TreeNode)fenbeTix.fav.gav[0]) == false)
+                if (fenbeTix.fav.gav.Count == 1 && (((fc)((TreeNode)fenbeTix.fav.gav[0]).Tag).ddb & 0x4L) != 0L && ReferenceEquals(fenbeTix.ItemCatalog.RootNode, (TreeNode)fenbeTix.fav.gav[0]) == false)
                 {
                     e.Effect = DragDropEffects.Copy;
                     fenbeTix.ewn = 1;
@@ -1787,7 +1787,7 @@ namespace Explorer
         {
             var zNode = (TreeNode)RecordListView.SelectedItems[0].Tag;
             string zFilePath;
-            if ((zFilePath = eh.gww(zNode)) != string.Empty)
+            if ((zFilePath = eh.GetFilePath(zNode)) != string.Empty)
             {
                 if (File.Exists(zFilePath))
                 {

@@ -31,7 +31,7 @@ namespace fenbeTix
             if ((((TreeItem)node.Tag).Created & 8589934592) == 0)
             {
                 if ((links = ((TreeItem)node.Tag).Context.Links).Count == 0 && ((TreeItem)node.Tag).Context.GetTarget() != StringTable.GetString0())
-                    links = new List<TreeNode> { ItemCatalog.CreateNode(((TreeItem)node.Tag).Context.GetTarget(), ((TreeItem)node.Tag).Created | 8589934592) };
+                    links = new List<TreeNode> { ItemCatalog.AddFileNode(((TreeItem)node.Tag).Context.GetTarget(), ((TreeItem)node.Tag).Created | 8589934592) };
             }
             // The count is taken before the try block, from the stored or synthetic links.
             // Replacing the list later at flag 32 does not change this count.
@@ -57,14 +57,14 @@ namespace fenbeTix
                     // The link alternative is searched for only when a text alternative exists. If
                     // the text lookup returns the empty marker, linkTarget stays empty and
                     // linkMissing stays false.
-                    if ((altFile = ItemCatalog.FindAlternative((ItemCatalog.Options.Flags & 16384) == 0, false, (ItemCatalog.Options.Flags & 1048576) != 0, false, ItemCatalog.Options.PrimaryFilter, null, ItemCatalog.Options.TextFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out textMissing)) != StringTable.GetString0())
+                    if ((altFile = ItemCatalog.FindMatchingPath((ItemCatalog.ActiveHeader.Flags & 16384) == 0, false, (ItemCatalog.ActiveHeader.Flags & 1048576) != 0, false, ItemCatalog.ActiveHeader.PrimaryFilter, null, ItemCatalog.ActiveHeader.TextFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out textMissing)) != StringTable.GetString0())
                     {
-                        linkTarget = ItemCatalog.FindAlternative((ItemCatalog.Options.Flags & 16384) == 0, false, (ItemCatalog.Options.Flags & 2097152) != 0, false, ItemCatalog.Options.PrimaryFilter, null, ItemCatalog.Options.LinkFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out linkMissing);
+                        linkTarget = ItemCatalog.FindMatchingPath((ItemCatalog.ActiveHeader.Flags & 16384) == 0, false, (ItemCatalog.ActiveHeader.Flags & 2097152) != 0, false, ItemCatalog.ActiveHeader.PrimaryFilter, null, ItemCatalog.ActiveHeader.LinkFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out linkMissing);
                     }
                 }
                 else if (((TreeItem)node.Tag).Order != 2)
                 {
-                    linkTarget = ItemCatalog.FindAlternative(false, false, (ItemCatalog.Options.Flags & 2097152) != 0, false, ItemCatalog.Options.FallbackFilter, null, ItemCatalog.Options.LinkFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out linkMissing);
+                    linkTarget = ItemCatalog.FindMatchingPath(false, false, (ItemCatalog.ActiveHeader.Flags & 2097152) != 0, false, ItemCatalog.ActiveHeader.FallbackFilter, null, ItemCatalog.ActiveHeader.LinkFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out linkMissing);
                 }
                 else
                 {
@@ -76,7 +76,7 @@ namespace fenbeTix
                 // textMissing come out the same.
                 if (((TreeItem)node.Tag).Order == 1)
                 {
-                    if ((altFile = ItemCatalog.FindAlternative((ItemCatalog.Options.Flags & 16384) == 0, false, (ItemCatalog.Options.Flags & 1048576) != 0, false, ItemCatalog.Options.PrimaryFilter, null, ItemCatalog.Options.TextFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out textMissing)) != StringTable.GetString0())
+                    if ((altFile = ItemCatalog.FindMatchingPath((ItemCatalog.ActiveHeader.Flags & 16384) == 0, false, (ItemCatalog.ActiveHeader.Flags & 1048576) != 0, false, ItemCatalog.ActiveHeader.PrimaryFilter, null, ItemCatalog.ActiveHeader.TextFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out textMissing)) != StringTable.GetString0())
                     {
                         // With getAlt false the file is never read and a fixed placeholder text is
                         // used. Callers that only need paths, such as CollectSupportedNodes, pass
@@ -86,7 +86,7 @@ namespace fenbeTix
                 }
                 else if (((TreeItem)node.Tag).Order != 2)
                 {
-                    if ((altFile = ItemCatalog.FindAlternative(false, false, (ItemCatalog.Options.Flags & 1048576) != 0, false, ItemCatalog.Options.FallbackFilter, null, ItemCatalog.Options.TextFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out textMissing)) != StringTable.GetString0())
+                    if ((altFile = ItemCatalog.FindMatchingPath(false, false, (ItemCatalog.ActiveHeader.Flags & 1048576) != 0, false, ItemCatalog.ActiveHeader.FallbackFilter, null, ItemCatalog.ActiveHeader.TextFilter, null, ((TreeItem)node.Tag).FullPath, StringTable.GetString0(), out textMissing)) != StringTable.GetString0())
                     {
                         altText = (getAlt ? ShellUtils.ReadFileText(altFile) : StringTable.String742());
                     }
@@ -95,32 +95,32 @@ namespace fenbeTix
                 // The link label changes when the node has no existing links, or when flag 131072
                 // is set and an alternative link was found. && binds tighter than ||, so the
                 // empty-target check only guards the flag-131072 case.
-                if ((linkCount == 0) || (ItemCatalog.Options.Flags & 131072) != 0 && linkTarget != StringTable.GetString0())
+                if ((linkCount == 0) || (ItemCatalog.ActiveHeader.Flags & 131072) != 0 && linkTarget != StringTable.GetString0())
                 {
                     linkLabel = (linkMissing ? StringTable.String744() : StringTable.String743());
-                    if ((ItemCatalog.Options.Flags & 32) != 0 && linkTarget != StringTable.GetString0())
+                    if ((ItemCatalog.ActiveHeader.Flags & 32) != 0 && linkTarget != StringTable.GetString0())
                     {
-                        links = new List<TreeNode> { ItemCatalog.CreateNode(linkTarget, 8589934592) };
+                        links = new List<TreeNode> { ItemCatalog.AddFileNode(linkTarget, 8589934592) };
                         linkIndex = 0;
                     }
-                    if ((ItemCatalog.Options.Flags & 64) != 0 && linkTarget != StringTable.GetString0())
+                    if ((ItemCatalog.ActiveHeader.Flags & 64) != 0 && linkTarget != StringTable.GetString0())
                     {
                         // The list built under flag 64 is local and never assigned to links; only
                         // linkIndex is reset to 0.
-                        List<TreeNode> tN = new List<TreeNode>(); tN.Add(ItemCatalog.CreateNode(linkTarget, 8589934592)); linkIndex = 0;
+                        List<TreeNode> tN = new List<TreeNode>(); tN.Add(ItemCatalog.AddFileNode(linkTarget, 8589934592)); linkIndex = 0;
                     }
                 }
                 // The caption is replaced when it is empty, or when flag 65536 is set and
                 // alternative text exists. Flag 2 feeds the text into caption and flag 4 into
                 // displayText, independently of each other.
-                if ((caption == StringTable.GetString0()) || (ItemCatalog.Options.Flags & 65536) != 0 && altText != StringTable.GetString0())
+                if ((caption == StringTable.GetString0()) || (ItemCatalog.ActiveHeader.Flags & 65536) != 0 && altText != StringTable.GetString0())
                 {
                     textLabel = (textMissing ? StringTable.String744() : StringTable.String743());
-                    if ((ItemCatalog.Options.Flags & 2) != 0)
+                    if ((ItemCatalog.ActiveHeader.Flags & 2) != 0)
                     {
                         caption = altText;
                     }
-                    if ((ItemCatalog.Options.Flags & 4) != 0)
+                    if ((ItemCatalog.ActiveHeader.Flags & 4) != 0)
                     {
                         displayText = altText;
                     }
@@ -304,7 +304,7 @@ namespace fenbeTix
                                             UiStyle.C(RootNodeT, found);
                                             // Cancel from the confirmation aborts the whole
                                             // listing. The subview is not disposed on that path.
-                                            if (o.ConfirmChanges(RootNodeT, false, !doNotAdjust, true, true, ref traversalCancelled) == DialogResult.Cancel)
+                                            if (o.ShowConfirmDialog(RootNodeT, false, !doNotAdjust, true, true, ref traversalCancelled) == DialogResult.Cancel)
                                                 return null;
                                         }
                                     }
@@ -336,7 +336,7 @@ namespace fenbeTix
                             if (found2 != null)
                             {
                                 UiStyle.C(RootNodeT, found2);
-                                if (o.ConfirmChanges(RootNodeT, false, !doNotAdjust, true, true, ref traversalCancelled) == DialogResult.Cancel)
+                                if (o.ShowConfirmDialog(RootNodeT, false, !doNotAdjust, true, true, ref traversalCancelled) == DialogResult.Cancel)
                                     return null;
                             }
                             subView.Dispose();
@@ -393,7 +393,7 @@ namespace fenbeTix
             {
                 // Link nodes are checked by their target and other nodes by their own path. Both
                 // are lowercased before the extension test.
-                string file = (NodeHelper.IsLinkNode(treeNode) ? ((TreeItem)treeNode.Tag).Context.GetTarget().ToLower() : ((TreeItem)treeNode.Tag)?.FullPath.ToLower());
+                string file = (NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)treeNode.Tag).Context.GetTarget().ToLower() : ((TreeItem)treeNode.Tag)?.FullPath.ToLower());
                 if (file != null)
                 {
                     if (Path.GetExtension(file).Equals(StringTable.String548(), StringComparison.OrdinalIgnoreCase))
@@ -427,11 +427,11 @@ namespace fenbeTix
                     // place only when links are not preferred and the file is known.
                     if (viewer.LinkMode == 1 && tmp_Links.Count != 0 && (ViewDefaults.PreferLinks || tmp_Caption == StringTable.GetString0()))
                     {
-                        PopulateListItem(view, viewer, treeNode, item, StringTable.String567() + tmp_LinkLabel + StringTable.String618(), StringTable.GetString0(), (ViewDefaults.PreferLinks || tmp_File == StringTable.GetString0() ? tmp_Links : new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) }), tmp_LinkIndex);
+                        PopulateListItem(view, viewer, treeNode, item, StringTable.String567() + tmp_LinkLabel + StringTable.String618(), StringTable.GetString0(), (ViewDefaults.PreferLinks || tmp_File == StringTable.GetString0() ? tmp_Links : new List<TreeNode>() { ItemCatalog.AddFileNode(tmp_File, 8589934592) }), tmp_LinkIndex);
                     }
                     else if (viewer.LinkMode == 1 && tmp_Caption != StringTable.GetString0())
                     {
-                        PopulateListItem(view, viewer, treeNode, item, StringTable.String567() + tmp_TextLabel + StringTable.String618(), tmp_Caption, (ViewDefaults.PreferLinks && tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
+                        PopulateListItem(view, viewer, treeNode, item, StringTable.String567() + tmp_TextLabel + StringTable.String618(), tmp_Caption, (ViewDefaults.PreferLinks && tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.AddFileNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                     }
                     else if (tmp_FolderCaption != StringTable.GetString0())
                     {
@@ -439,7 +439,7 @@ namespace fenbeTix
                     }
                     else if (ExtensionRegistry.ShowLinkedFiles)
                     {
-                        PopulateListItem(view, viewer, treeNode, item, StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
+                        PopulateListItem(view, viewer, treeNode, item, StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.AddFileNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                     }
                     else
                     {
@@ -482,7 +482,7 @@ namespace fenbeTix
                 {
                     // For link nodes, every label is prefixed with the link's source and the node
                     // text, so the viewer shows where the link came from.
-                    string relPath = (NodeHelper.IsLinkNode(treeNode) ? StringTable.String567() + NodeHelper.GetLinkSource(treeNode) + StringTable.String618() + treeNode.Text : StringTable.GetString0());
+                    string relPath = (NodeHelper.IsVisibleRoot(treeNode) ? StringTable.String567() + NodeHelper.BuildNodeTags(treeNode) + StringTable.String618() + treeNode.Text : StringTable.GetString0());
 
                     // A null viewer updates the list writer, the launcher and the default viewer
                     // in that order. A specific viewer returns after its own block.
@@ -494,9 +494,9 @@ namespace fenbeTix
                         }
                         else if (ExtensionRegistry.PreviewLinkedImages && (ExtensionRegistry.GetViewer(Path.GetExtension(tmp_File).ToLower()) != null || cro != null && (ExtensionRegistry.PreviewExtensions + StringTable.String583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
                         {
-                            PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
+                            PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.AddFileNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                         }
-                        else if (NodeHelper.IsLinkNode(treeNode))
+                        else if (NodeHelper.IsVisibleRoot(treeNode))
                         {
                             PopulateListItem(view, ListViewWriter, treeNode, item, relPath, StringTable.GetString0(), tmp_Links, tmp_LinkIndex);
                         }
@@ -514,13 +514,13 @@ namespace fenbeTix
                         }
                         else if (ExtensionRegistry.OpenLinkedInViewer && tmp_File != StringTable.GetString0() && (ExtensionRegistry.ViewerExtensions + StringTable.String583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1)
                         {
-                            PopulateListItem(view, ViewerLauncher, treeNode, item, relPath + StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
+                            PopulateListItem(view, ViewerLauncher, treeNode, item, relPath + StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.AddFileNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                         }
                         else if (tmp_FolderCaption != StringTable.GetString0())
                         {
                             PopulateListItem(view, ViewerLauncher, treeNode, item, relPath + StringTable.CachedString751(), tmp_FolderCaption, new List<TreeNode>(), 0);
                         }
-                        else if (NodeHelper.IsLinkNode(treeNode))
+                        else if (NodeHelper.IsVisibleRoot(treeNode))
                         {
                             PopulateListItem(view, ViewerLauncher, treeNode, item, relPath, StringTable.GetString0(), new List<TreeNode>(), 0);
                         }
@@ -548,9 +548,9 @@ namespace fenbeTix
                         }
                         else if (ExtensionRegistry.ShowLinkedFiles)
                         {
-                            PopulateListItem(view, viewer, treeNode, item, relPath + (tmp_FileLabel != StringTable.GetString0() ? StringTable.String567() + tmp_FileLabel + StringTable.String618() : StringTable.GetString0()), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.CreateNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
+                            PopulateListItem(view, viewer, treeNode, item, relPath + (tmp_FileLabel != StringTable.GetString0() ? StringTable.String567() + tmp_FileLabel + StringTable.String618() : StringTable.GetString0()), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.AddFileNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                         }
-                        else if (NodeHelper.IsLinkNode(treeNode))
+                        else if (NodeHelper.IsVisibleRoot(treeNode))
                         {
                             PopulateListItem(view, viewer, treeNode, item, relPath, StringTable.GetString0(), tmp_Links, tmp_LinkIndex);
                         }
@@ -596,7 +596,7 @@ namespace fenbeTix
         {
             // The current node is refreshed unless arrays are requested or the current node
             // already is the root.
-            cnp.Refresh(true, false, false, new List<TreeNode>() { RefreshArrays == false && UiStyle.CurrentNode != UiStyle.RootNode ? UiStyle.CurrentNode : UiStyle.RootNode });
+            cnp.UpdateSelection(true, false, false, new List<TreeNode>() { RefreshArrays == false && UiStyle.CurrentNode != UiStyle.RootNode ? UiStyle.CurrentNode : UiStyle.RootNode });
         }
 
         public List<TreeNode> CollectSupportedNodes(ListView LV, int RequestType)
@@ -642,16 +642,16 @@ namespace fenbeTix
             // is forced.
             if (((TreeItem)rootNodeT.Tag).Owner != newtags || updateEvenIfNoChange)
             {
-                NodeHelper helper = NodeHelper.FromNode(RootNode);
-                helper.History.Record(StringTable.CachedString754(), helper.ChangeFlags, true, rootNodeT);
+                NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode);
+                helper.ActiveEntry.AddNode(StringTable.CachedString754(), helper.ChangeCount, true, rootNodeT);
                 ((TreeItem)rootNodeT.Tag).Owner = newtags;
                 ((TreeItem)rootNodeT.Tag).Total |= 4194304;
-                helper.ChangeFlags |= 1;
+                helper.ChangeCount |= 1;
                 ((TreeItem)rootNodeT.Tag).Created |= 4611686018427387904;
 
-                helper.InvalidateNode(rootNodeT, false, false);
-                helper.RefreshNode(rootNodeT, true, false, true, 0);
-                helper.History.Record(StringTable.CachedString754(), helper.ChangeFlags, false, rootNodeT);
+                helper.ApplyNodeColor(rootNodeT, false, false);
+                helper.RefreshNodeState(rootNodeT, true, false, true, 0);
+                helper.ActiveEntry.AddNode(StringTable.CachedString754(), helper.ChangeCount, false, rootNodeT);
                 return true;
             }
             return false;

@@ -60,7 +60,7 @@ namespace fenbeTix
             // Looks up the target in cpm's list. A folder-like node is matched by Context.A(), any
             // other node by its full path.
             if (target != null)
-            { int index = ItemFinder.SearchIndex(((TreeItem)cpm?.Tag).Context.gvy, NodeHelper.P(target) ? ((TreeItem)target?.Tag).Context.A() : ((TreeItem)target?.Tag).FullPath, true, false, false, -1, 1, true);
+            { int index = ItemFinder.SearchIndex(((TreeItem)cpm?.Tag).Context.gvy, NodeHelper.IsVisibleRoot(target) ? ((TreeItem)target?.Tag).Context.A() : ((TreeItem)target?.Tag).FullPath, true, false, false, -1, 1, true);
 
                 // Bit 34 (17179869184) is the mark being toggled. If it is clear on the found
                 // entry, the toggle value is that bit; if it is set, the toggle value is 0.
@@ -80,7 +80,7 @@ namespace fenbeTix
 
                     // A node that has children in gvy is matched by Context.A(), the same as a
                     // folder-like node. Only a childless plain node is matched by its full path.
-                    index = ItemFinder.SearchIndex(((TreeItem)RootNode.Tag).Context.gvy, NodeHelper.P(selected) ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).Context.gvy.Count != 0 ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).FullPath, true, false, false, -1, 1, true);
+                    index = ItemFinder.SearchIndex(((TreeItem)RootNode.Tag).Context.gvy, NodeHelper.IsVisibleRoot(selected) ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).Context.gvy.Count != 0 ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).FullPath, true, false, false, -1, 1, true);
 
                     if (index != -1)
                     { toggledFlag = (((TreeItem)((TreeItem)RootNode.Tag).Context.gvy[index]?.Tag).Created & 17179869184L) == 0 ? 17179869184L : 0L; } }
@@ -127,13 +127,13 @@ namespace fenbeTix
             // Changes are recorded under an ActionContext on the owner's helper. When a context
             // target exists the owner is cpm, otherwise it is the root. The context is later
             // committed through helper.A(helper.grf.A(...)).
-            TreeNode owner = target != null ? cpm : RootNode; NodeHelper helper = NodeHelper.g(owner); helper.grf = new ActionContext(StringTable.CachedString831(), helper.gpe, ExtensionRegistry.eqh != 0, owner);
+            TreeNode owner = target != null ? cpm : RootNode; NodeHelper helper = NodeHelper.GetOwnerFileTree(owner); helper.ActiveEntry = new ActionContext(StringTable.CachedString831(), helper.ChangeCount, ExtensionRegistry.eqh != 0, owner);
 
             Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor;
 
             // helper.C() and helper.c() bracket the edits. Every branch below runs between them,
             // so the pair stays balanced on each path that returns normally.
-            helper.C();
+            helper.BeginTreeUpdate();
 
             bool commit = true, proceed = true;
 
@@ -166,24 +166,24 @@ namespace fenbeTix
 
                   { view.ApplyNodeChange(owner, target, optionA, optionB, optionC, optionD, flagValue, groupBits); } } }
 
-            else if (helper.gri.Focused)
+            else if (helper.TreeView.Focused)
 
             { if (iconAction)
 
-              { helper.q(CurrentNode); }
+              { helper.RemoveSelectedChild(CurrentNode); }
 
               else
 
               { if (optionD)
 
-                { helper.e(CurrentNode); }
+                { helper.ClearChildren(CurrentNode); }
 
                 // Without a listing, the tree or the list is edited directly, depending on which
                 // of them has focus.
-                helper.A(CurrentNode, optionA, optionB, optionC, false, ref proceed); }
+                helper.ShowConfirmDialog(CurrentNode, optionA, optionB, optionC, false, ref proceed); }
 
             // Reselects CurrentNode in the tree so its display picks up the change.
-            helper.a(true, CurrentNode, (TreeNode)null, true, true); }
+            helper.ApplySelection(true, CurrentNode, (TreeNode)null, true, true); }
 
             else if (TreeController.ItemList.Focused)
 
@@ -193,7 +193,7 @@ namespace fenbeTix
 
                 { TreeController.UpdateNodeImages(TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList()); }
 
-                else if (TreeController.ItemList.SelectedItems[0] is ListViewItem item && item.Tag is TreeNode itemNode && NodeHelper.R(itemNode) is TreeNode resolved)
+                else if (TreeController.ItemList.SelectedItems[0] is ListViewItem item && item.Tag is TreeNode itemNode && NodeHelper.GetActiveChild(itemNode) is TreeNode resolved)
 
                 { if (unlinkAction)
 
@@ -217,19 +217,19 @@ namespace fenbeTix
 
               else
 
-              { helper.A(owner, optionA, optionB, optionC, false, ref proceed);
+              { helper.ShowConfirmDialog(owner, optionA, optionB, optionC, false, ref proceed);
 
                 // With nothing selected in the list, the change goes to the owner and the current
                 // node is reopened.
                 OpenItem((ExplorerView)null, (BrowserForm)null, CurrentNode, (ListViewItem)null); } }
 
-            helper.c();
+            helper.EndTreeUpdate();
 
             // If commit is false, the ActionContext set up above is left without being committed.
-            if (commit) { helper.A(helper.grf.A(helper.gpe, false)); }
+            if (commit) { helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false)); }
 
             // refreshAll chooses between a full refresh and the lighter one.
-            ReloadView(NodeHelper.g(owner), NodeHelper.H(owner), owner, true, true, true, refreshAll, true, false, false, false);
+            ReloadView(NodeHelper.GetOwnerFileTree(owner), NodeHelper.GetVisibleParent(owner), owner, true, true, true, refreshAll, true, false, false, false);
 
             // The wait cursor is restored only after the refresh has finished.
             CloseWindowsExcept(browser); Cursor.Current = previousCursor;
@@ -241,37 +241,37 @@ namespace fenbeTix
         /// false) runs in either case.
         /// </summary>
         private void OnDeleteClick(object sender, EventArgs e)
-        { IsBusy = false; if (NodeHelper.g(RootNode).gri.Focused) { NodeHelper.l(CurrentNode); }
+        { IsBusy = false; if (NodeHelper.GetOwnerFileTree(RootNode).TreeView.Focused) { NodeHelper.CopyPathToClipboard(CurrentNode); }
 
             else if (TreeController.ItemList.Focused) { ExplorerView.CopyFilePaths(TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList()); }
 
             A(true, false); IsBusy = true; }
 
         private void OnCutClick(object sender, EventArgs e)
-        { IsBusy = false; NodeHelper helper = NodeHelper.g(RootNode); helper.grf = new ActionContext(StringTable.CachedString832(), helper.gpe, ExtensionRegistry.eqh != 0, CurrentNode);
+        { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); helper.ActiveEntry = new ActionContext(StringTable.CachedString832(), helper.ChangeCount, ExtensionRegistry.eqh != 0, CurrentNode);
 
-            Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; helper.C();
+            Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; helper.BeginTreeUpdate();
 
             // Items pasted into the list are collected so they can be selected again once the
             // refresh is done.
-            List<object> pasted = new List<object>(); if (helper.gri.Focused || TreeController.ItemList.Focused)
+            List<object> pasted = new List<object>(); if (helper.TreeView.Focused || TreeController.ItemList.Focused)
             { cqn.PasteNodes((IDataObject)null, CurrentNode, (TreeNode)null, ExtensionRegistry.eop ? 0 : -1, false, false, true, false, false, false, false, pasted); }
 
-            helper.c(); Cursor.Current = previousCursor;
+            helper.EndTreeUpdate(); Cursor.Current = previousCursor;
 
-            helper.A(helper.grf.A(helper.gpe, false)); RefreshTree(RootNode, null); CloseAllWindows(); if (TreeController.ItemList.Focused) { SelectListItems(TreeController.ItemList, pasted); } IsBusy = true; }
+            helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false)); RefreshTree(RootNode, null); CloseAllWindows(); if (TreeController.ItemList.Focused) { SelectListItems(TreeController.ItemList, pasted); } IsBusy = true; }
 
         private void OnPasteClick(object sender, EventArgs e)
-        { IsBusy = false; NodeHelper helper = NodeHelper.g(RootNode); helper.grf = new ActionContext(StringTable.CachedString833(), helper.gpe, ExtensionRegistry.eqh != 0, CurrentNode);
+        { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); helper.ActiveEntry = new ActionContext(StringTable.CachedString833(), helper.ChangeCount, ExtensionRegistry.eqh != 0, CurrentNode);
 
-            Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; helper.C(); List<object> pasted = new List<object>();
+            Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; helper.BeginTreeUpdate(); List<object> pasted = new List<object>();
 
             TreeNode destination = CurrentNode; bool handled = false;
 
             // A copy (not a cut) of exactly one source node with bit 2 (value 4) set pastes into
             // that source node. The nodes pasted are the current selection, not the clipboard.
             if (!cqn.IsCut && cqn.SelectedNodes.Count == 1 && cqn.SelectedNodes[0] is TreeNode source && (((TreeItem)source.Tag).Created & 4L) != 0)
-            { destination = source; NodeDragDrop selection = new NodeDragDrop(); if (helper.gri.Focused) { selection.A(RootNode, CurrentNode); }
+            { destination = source; NodeDragDrop selection = new NodeDragDrop(); if (helper.TreeView.Focused) { selection.A(RootNode, CurrentNode); }
 
                               else if (TreeController.ItemList.Focused) { selection.A(RootNode, TreeController.ItemList.SelectedItems); }
 
@@ -287,11 +287,11 @@ namespace fenbeTix
 
             { cqn.PasteNodes((IDataObject)null, destination, (TreeNode)null, ExtensionRegistry.eop ? 0 : -1, false, false, sender == dkh || sender == dki, true, sender == dkg, sender == dkj, false, pasted); }
 
-            helper.c(); Cursor.Current = previousCursor;
+            helper.EndTreeUpdate(); Cursor.Current = previousCursor;
 
             // The commit here passes CurrentNode. The node references are then repaired before any
             // windows close or list items are reselected.
-            helper.A(helper.grf.A(helper.gpe, false, CurrentNode)); helper.f(); RepairNodeReferences(); M(); CloseAllWindows(); SelectListItems(TreeController.ItemList, pasted); IsBusy = true; }
+            helper.PushHistory(helper.ActiveEntry.BeginRangeWithValue(helper.ChangeCount, false, CurrentNode)); helper.RefreshList(); RepairNodeReferences(); M(); CloseAllWindows(); SelectListItems(TreeController.ItemList, pasted); IsBusy = true; }
 
         private void OnNoOpClick(object sender, EventArgs e)
         { }
@@ -313,23 +313,23 @@ namespace fenbeTix
 
             else { node = CurrentNode; }
 
-            NodeHelper helper = NodeHelper.g(RootNode); helper.grf = new ActionContext(StringTable.CachedString834(), helper.gpe, ExtensionRegistry.eqh != 0, CurrentNode);
+            NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); helper.ActiveEntry = new ActionContext(StringTable.CachedString834(), helper.ChangeCount, ExtensionRegistry.eqh != 0, CurrentNode);
 
             Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor;
 
-            helper.C(); changed = helper.A(node, secondOption, firstOption);
+            helper.BeginTreeUpdate(); changed = helper.SetExpandedState(node, secondOption, firstOption);
 
             if (multiple)
 
-            { foreach (ListViewItem item in selected) { if ((TreeNode)item.Tag != node && helper.A((TreeNode)item.Tag, secondOption, firstOption)) { changed = true; } } }
+            { foreach (ListViewItem item in selected) { if ((TreeNode)item.Tag != node && helper.SetExpandedState((TreeNode)item.Tag, secondOption, firstOption)) { changed = true; } } }
 
-            helper.c(); Cursor.Current = previousCursor;
+            helper.EndTreeUpdate(); Cursor.Current = previousCursor;
 
             // Bit 0 of gpe records that something changed. It is set before the action is
             // committed, so the commit carries that bit.
-            if (changed) { helper.gpe |= 1; RefreshTree(RootNode, (TreeNode)null); CloseAllWindows(); }
+            if (changed) { helper.ChangeCount |= 1; RefreshTree(RootNode, (TreeNode)null); CloseAllWindows(); }
 
-            helper.A(helper.grf.A(helper.gpe, false)); A(true, false); IsBusy = true; }
+            helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false)); A(true, false); IsBusy = true; }
 
         private void OnNavigateClick(object sender, EventArgs e)
         { IsBusy = false; if (cxb == sender || cxc == sender)
@@ -340,13 +340,13 @@ namespace fenbeTix
 
           else
 
-          { NodeHelper helper = NodeHelper.g(RootNode); TreeNode node = CurrentNode; TreeNode boundary = null; bool forward = true, deep = true, wide = true;
+          { NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); TreeNode node = CurrentNode; TreeNode boundary = null; bool forward = true, deep = true, wide = true;
 
             // Senders in this list search backwards. The next list limits the search to the parent
             // of the starting node.
             if (cwy == sender || cwl == sender || dla == sender || dky == sender || cxc == sender) { forward = false; }
 
-            if (dky == sender || dkz == sender || dla == sender || dlb == sender) { wide = false; boundary = NodeHelper.H(node); }
+            if (dky == sender || dkz == sender || dla == sender || dlb == sender) { wide = false; boundary = NodeHelper.GetVisibleParent(node); }
 
             // Every sender that is not shallow restarts from the root when the root's Created
             // flags have bit 2 set. The search itself still starts from the node captured before
@@ -357,20 +357,20 @@ namespace fenbeTix
 
             // Stops at the first node with bit 5 (value 32) set and selects it. When no node
             // matches, the selection stays as it was.
-            while ((node = NodeHelper.A(boundary, forward, deep, true, false, wide, node)) != null)
+            while ((node = NodeHelper.FindAdjacentNode(boundary, forward, deep, true, false, wide, node)) != null)
 
-            { if ((((TreeItem)node.Tag).Created & 32L) != 0) { helper.A(helper, (TreeNode)null, node);
+            { if ((((TreeItem)node.Tag).Created & 32L) != 0) { helper.RecordNavigation(helper, (TreeNode)null, node);
 
-                               helper.A(true, (TreeNode)null, CurrentNode = node, true, true); break; } } }
+                               helper.TrySelectNode(true, (TreeNode)null, CurrentNode = node, true, true); break; } } }
 
             IsBusy = true; }
 
         private void OnConfirmDeleteClick(object sender, EventArgs e)
-        { IsBusy = false; NodeHelper helper = NodeHelper.g(RootNode); TreeNode node = CurrentNode; bool changed = false;
+        { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); TreeNode node = CurrentNode; bool changed = false;
 
             // The prompt names the node only when the tree has focus. With the list focused, the
             // generic text is used.
-            string prompt = StringTable.CachedString835(); if (helper.gri.Focused) { prompt = StringTable.FP() + node.Text + StringTable.CachedString836(); }
+            string prompt = StringTable.CachedString835(); if (helper.TreeView.Focused) { prompt = StringTable.FP() + node.Text + StringTable.CachedString836(); }
 
             MessageDialog dialog = new MessageDialog(prompt + StringTable.CachedString837(),
 
@@ -384,33 +384,33 @@ namespace fenbeTix
 
             if (result == DialogResult.Yes)
 
-            { helper.grf = new ActionContext(StringTable.CachedString839(), helper.gpe, ExtensionRegistry.eqh != 0, CurrentNode);
+            { helper.ActiveEntry = new ActionContext(StringTable.CachedString839(), helper.ChangeCount, ExtensionRegistry.eqh != 0, CurrentNode);
 
-                Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; helper.C();
+                Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; helper.BeginTreeUpdate();
 
-                if (helper.gri.Focused) { TreeNode current = node; TreeNode next;
+                if (helper.TreeView.Focused) { TreeNode current = node; TreeNode next;
 
                                       // Walks the subtree under the node, with the node itself as
                                       // the boundary. The node is handled before the walk, so a
                                       // node with no descendants is still handled.
-                                      do { if (helper.A(current, false, false)) { changed = true; }
+                                      do { if (helper.SetExpandedState(current, false, false)) { changed = true; }
 
-                                           next = NodeHelper.A(node, true, true, true, false, true, current); current = next; }
+                                           next = NodeHelper.FindAdjacentNode(node, true, true, true, false, true, current); current = next; }
 
                                       while (next != null); }
 
-                else if (TreeController.ItemList.Focused) { foreach (ListViewItem item in TreeController.ItemList.Items) { if (helper.A((TreeNode)item.Tag, false, false)) { changed = true; } } }
+                else if (TreeController.ItemList.Focused) { foreach (ListViewItem item in TreeController.ItemList.Items) { if (helper.SetExpandedState((TreeNode)item.Tag, false, false)) { changed = true; } } }
 
                 Cursor.Current = previousCursor;
 
-                helper.c();
+                helper.EndTreeUpdate();
 
                 if (changed)
 
-                { helper.gpe |= 1; B(helper); CloseAllWindows(); }
+                { helper.ChangeCount |= 1; B(helper); CloseAllWindows(); }
 
               // The commit runs only after a Yes answer, because the context is created only then.
-              helper.A(helper.grf.A(helper.gpe, false)); }
+              helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false)); }
 
             IsBusy = true; }
 
@@ -420,11 +420,11 @@ namespace fenbeTix
         /// not in tree mode.
         /// </summary>
         private void BuildContextMenu(object sender, CancelEventArgs e)
-        { IsBusy = false; string label = StringTable.GetString0(); NodeHelper helper = NodeHelper.g(RootNode); CommandMenuItem labels = (ItemCatalog.gpp & NodeHelper.gjn) != 0 ? helper.gpt : ExtensionRegistry.exj; ddn.Items.Clear();
+        { IsBusy = false; string label = StringTable.GetString0(); NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); CommandMenuItem labels = (ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0 ? helper.Progress : ExtensionRegistry.exj; ddn.Items.Clear();
 
             int viewKind = TreeController.ColumnSettings.Scale; TreeNode target;
 
-            if (CurrentNode != null) { TreeNode parent = NodeHelper.H(CurrentNode);
+            if (CurrentNode != null) { TreeNode parent = NodeHelper.GetVisibleParent(CurrentNode);
 
                               if (parent != null) { viewKind = ExtensionRegistry.esp && !TreeController.InTreeMode ? ((ViewSettings)((TreeItem)parent.Tag).Payload).Scale : TreeController.ColumnSettings.Scale; } }
 
@@ -608,7 +608,7 @@ namespace fenbeTix
             { ((MenuItem)sender).Tag = dialog.CurrentValue; SetPriority(sender, e); } dialog.Dispose(); IsBusy = true; }
 
         private void BuildSubmenu(object sender, CancelEventArgs e)
-        { IsBusy = false; NodeHelper helper = NodeHelper.g(RootNode); CommandMenuItem labels = (ItemCatalog.gpp & NodeHelper.gjn) != 0 ? helper.gpt : ExtensionRegistry.exj; int baseValue = (int)((ContextMenuStrip)sender).OwnerItem.Tag;
+        { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); CommandMenuItem labels = (ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0 ? helper.Progress : ExtensionRegistry.exj; int baseValue = (int)((ContextMenuStrip)sender).OwnerItem.Tag;
 
             dgw.Items.Clear(); TreeNode target = null; if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count == 1)
             { target = (TreeNode)TreeController.ItemList.SelectedItems[0].Tag; } else { target = CurrentNode; }

@@ -40,27 +40,27 @@ namespace fenbeTix {
         }
       }
 
-      Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
-      helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString845(), ItemCatalog.State, ExtensionRegistry.UndoLevels != 0, (object)CurrentNode);
+      Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
+      helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString845(), ItemCatalog.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object)CurrentNode);
 
       {
         System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursor.Current;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-        helper.BeginUpdate();
+        helper.BeginTreeUpdate();
         // Each node's change is bracketed by a pair of Record calls, one before the mutation
         // (true) and one after it (false). This pairing is presumably what lets undo capture the
         // before and after state; keep the pair around any new mutation.
-        helper.Action.Record(Resources.StringTable.CachedString845(), helper.State, true, node);
+        helper.ActiveEntry.AddNode(Resources.StringTable.CachedString845(), helper.ChangeCount, true, node);
         ((App.FileTree.TreeItem) node.Tag).Created |= 4611686018427387904L;
         ((App.FileTree.TreeItem) node.Tag).Context.Value = value;
         ((App.FileTree.TreeItem) node.Tag).Context.Flags |= 8388608L;
-        helper.UpdateNode(node, false, false);
-        helper.RefreshNode(node, true, false, true, 0);
+        helper.ApplyNodeColor(node, false, false);
+        helper.RefreshNodeState(node, true, false, true, 0);
         // State bit 1 is set after the first node changes, and the closing Record and Complete
         // receive the updated state.
-        helper.State |= 1;
-        helper.Action.Record(Resources.StringTable.CachedString845(), helper.State, false, node);
+        helper.ChangeCount |= 1;
+        helper.ActiveEntry.AddNode(Resources.StringTable.CachedString845(), helper.ChangeCount, false, node);
 
         {
           if (multiple) {
@@ -68,21 +68,21 @@ namespace fenbeTix {
               // The anchor node has already been handled above, so it is skipped by reference
               // here. This keeps it from being recorded twice in the same action.
               if ((object) (System.Windows.Forms.TreeNode) item.Tag != (object) node) {
-                helper.Action.Record(Resources.StringTable.CachedString845(), helper.State, true, (System.Windows.Forms.TreeNode) item.Tag);
+                helper.ActiveEntry.AddNode(Resources.StringTable.CachedString845(), helper.ChangeCount, true, (System.Windows.Forms.TreeNode) item.Tag);
                 ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Created |= 4611686018427387904L;
                 ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Context.Value = value;
                 ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Context.Flags |= 8388608L;
-                helper.UpdateNode((System.Windows.Forms.TreeNode) item.Tag, false, false);
-                helper.RefreshNode((System.Windows.Forms.TreeNode) item.Tag, true, false, true, 0);
-                helper.Action.Record(Resources.StringTable.CachedString845(), helper.State, false, (System.Windows.Forms.TreeNode) item.Tag);
+                helper.ApplyNodeColor((System.Windows.Forms.TreeNode) item.Tag, false, false);
+                helper.RefreshNodeState((System.Windows.Forms.TreeNode) item.Tag, true, false, true, 0);
+                helper.ActiveEntry.AddNode(Resources.StringTable.CachedString845(), helper.ChangeCount, false, (System.Windows.Forms.TreeNode) item.Tag);
               }
             }
           }
         }
 
-        helper.EndUpdate();
+        helper.EndTreeUpdate();
         System.Windows.Forms.Cursor.Current = cursor;
-        helper.Commit(helper.Action.Complete(helper.State, false));
+        helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
         {
           // The preview and info windows are hidden before the tree repaints, so they do not show
@@ -93,7 +93,7 @@ namespace fenbeTix {
           if (cnr.Visible) {
             cnr.Hide();
           }
-          helper.Tree.Refresh();
+          helper.TreeView.Refresh();
         }
         this.B(helper);
         CloseAllWindows();
@@ -130,11 +130,11 @@ namespace fenbeTix {
       } else {
         node = CurrentNode;
         title = node.Text;
-        scaleNode = global::Explorer.NodeHelper.GetTopNode(RootNode);
+        scaleNode = global::Explorer.NodeHelper.GetDisplayNode(RootNode);
       }
       title += Resources.StringTable.CachedString847();
 
-      App.Dialogs.CommandMenuItem command = new App.Dialogs.CommandMenuItem((ItemCatalog.Flags & global::Explorer.NodeHelper.ScaleFlag) != 0 ? ItemCatalog.Scale : ExtensionRegistry.DefaultScale);
+      App.Dialogs.CommandMenuItem command = new App.Dialogs.CommandMenuItem((ItemCatalog.SavedFlags & global::Explorer.NodeHelper.AltSourceFlag) != 0 ? ItemCatalog.Scale : ExtensionRegistry.DefaultScale);
       System.Collections.Generic.List<int> scores = new System.Collections.Generic.List<int>();
       App.Ui.OptionsDialog optionsDialog = new App.Ui.OptionsDialog(((App.FileTree.ViewSettings) ((App.FileTree.TreeItem) scaleNode.Tag).Payload).Scale, ! fromList, command);
       optionsDialog.Text = title;
@@ -146,14 +146,14 @@ namespace fenbeTix {
       // The scores list is only populated by the dialog. If it is cancelled, nothing is recorded
       // or committed, but the dialog is still disposed and the busy flag is still set.
       if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-        Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
+        Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
 
-        helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString848(), ItemCatalog.State, ExtensionRegistry.UndoLevels != 0, (object)CurrentNode);
+        helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString848(), ItemCatalog.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object)CurrentNode);
 
         System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursor.Current;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-        helper.BeginUpdate();
+        helper.BeginTreeUpdate();
 
         if (fromList) {
           foreach (System.Windows.Forms.ListViewItem item in items) {
@@ -163,13 +163,13 @@ namespace fenbeTix {
               // 1 gives 10 - 1 = 9. The scores list filled by the dialog therefore needs at least
               // ten entries, or the indexer throws. Entries whose score is 0 are skipped, so they
               // never reach the lookup.
-              helper.Action.Record(Resources.StringTable.CachedString845(), helper.State, true, (System.Windows.Forms.TreeNode) item.Tag);
+              helper.ActiveEntry.AddNode(Resources.StringTable.CachedString845(), helper.ChangeCount, true, (System.Windows.Forms.TreeNode) item.Tag);
               ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Created |= 4611686018427387904L;
               ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Context.Value = scores[10 - (((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Context.Value + 9) / 10];
               ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Context.Flags |= 8388608L;
-              helper.UpdateNode((System.Windows.Forms.TreeNode) item.Tag, false, false);
-              helper.RefreshNode((System.Windows.Forms.TreeNode) item.Tag, true, false, true, 0);
-              helper.Action.Record(Resources.StringTable.CachedString845(), helper.State, false, (System.Windows.Forms.TreeNode) item.Tag);
+              helper.ApplyNodeColor((System.Windows.Forms.TreeNode) item.Tag, false, false);
+              helper.RefreshNodeState((System.Windows.Forms.TreeNode) item.Tag, true, false, true, 0);
+              helper.ActiveEntry.AddNode(Resources.StringTable.CachedString845(), helper.ChangeCount, false, (System.Windows.Forms.TreeNode) item.Tag);
             }
           }
         } else {
@@ -181,30 +181,30 @@ namespace fenbeTix {
               // Only scored nodes whose top node uses the same scale as the chosen command are
               // remapped. Nodes under a differently scaled top node keep their value, because
               // their bucket boundaries differ.
-              if (((App.FileTree.TreeItem) node.Tag).Context.Value != 0 && ((App.FileTree.ViewSettings) ((App.FileTree.TreeItem) global::Explorer.NodeHelper.GetTopNode(node).Tag).Payload).Scale == command.Kind) {
-                helper.Action.Record(Resources.StringTable.CachedString845(), helper.State, true, node);
+              if (((App.FileTree.TreeItem) node.Tag).Context.Value != 0 && ((App.FileTree.ViewSettings) ((App.FileTree.TreeItem) global::Explorer.NodeHelper.GetDisplayNode(node).Tag).Payload).Scale == command.Kind) {
+                helper.ActiveEntry.AddNode(Resources.StringTable.CachedString845(), helper.ChangeCount, true, node);
                 ((App.FileTree.TreeItem) node.Tag).Created |= 4611686018427387904L;
                 ((App.FileTree.TreeItem) node.Tag).Context.Value = scores[10 - (((App.FileTree.TreeItem) node.Tag).Context.Value + 9) / 10];
                 ((App.FileTree.TreeItem) node.Tag).Context.Flags |= 8388608L;
-                helper.UpdateNode(node, false, false);
-                helper.RefreshNode(node, true, false, true, 0);
-                helper.State |= 1;
-                helper.Action.Record(Resources.StringTable.CachedString845(), helper.State, false, node);
+                helper.ApplyNodeColor(node, false, false);
+                helper.RefreshNodeState(node, true, false, true, 0);
+                helper.ChangeCount |= 1;
+                helper.ActiveEntry.AddNode(Resources.StringTable.CachedString845(), helper.ChangeCount, false, node);
               }
             }
             // The walk starts at the chosen node and advances with NodeHelper.Next, scoped to
             // CurrentNode, until it returns null. The first node is processed before any null
             // test, so node must not be null on entry.
-            next = global::Explorer.NodeHelper.Next(CurrentNode, true, true, true, false, true, node);
+            next = global::Explorer.NodeHelper.FindAdjacentNode(CurrentNode, true, true, true, false, true, node);
             node = next;
           } while (next != null);
         }
 
-        helper.EndUpdate();
+        helper.EndTreeUpdate();
         System.Windows.Forms.Cursor.Current = cursor;
-        helper.Commit(helper.Action.Complete(helper.State, false));
+        helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
-        helper.Tree.Refresh();
+        helper.TreeView.Refresh();
         this.B(helper);
         CloseAllWindows();
       }
@@ -219,10 +219,10 @@ namespace fenbeTix {
     private void RemoveSelected(object sender, System.EventArgs e) {
       IsBusy = false;
 
-      Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
+      Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
       // Only one target is removed: the current tree node, or a single list item. A
       // multi-selection in the list does nothing here.
-      if (helper.Tree.Focused) {
+      if (helper.TreeView.Focused) {
         helper.RemoveNode(CurrentNode);
       } else if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count == 1) {
         TreeController.ConfirmDelete(new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>() { TreeController.ItemList.SelectedItems[0] });
@@ -235,7 +235,7 @@ namespace fenbeTix {
     private void ExcludeItem(object sender, System.EventArgs e) {
       IsBusy = false;
 
-      global::Explorer.NodeHelper.Of(RootNode).ApplyRating(new System.Collections.Generic.List<System.Windows.Forms.TreeNode>() { CurrentNode }, Resources.StringTable.GetString0());
+      global::Explorer.NodeHelper.GetOwnerFileTree(RootNode).ExportNodes(new System.Collections.Generic.List<System.Windows.Forms.TreeNode>() { CurrentNode }, Resources.StringTable.GetString0());
       this.A(true, false);
 
       IsBusy = true;
@@ -246,7 +246,7 @@ namespace fenbeTix {
 
       // Unlike ExcludeItem, which applies the rating to a one-node list, this applies it across
       // CurrentNode's subtree.
-      global::Explorer.NodeHelper.Of(RootNode).ApplyRatingTree(CurrentNode, Resources.StringTable.GetString0());
+      global::Explorer.NodeHelper.GetOwnerFileTree(RootNode).ExportNode(CurrentNode, Resources.StringTable.GetString0());
       this.A(true, false);
 
       IsBusy = true;
@@ -255,11 +255,11 @@ namespace fenbeTix {
     private void SetRating(object sender, System.EventArgs e) {
       IsBusy = false;
 
-      Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
-      if (helper.Tree.Focused) {
+      Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
+      if (helper.TreeView.Focused) {
         // The menu item's Tag indexes ExtensionRegistry.Ratings, so it must be a valid index into
         // that list.
-        helper.ApplyRating(new System.Collections.Generic.List<System.Windows.Forms.TreeNode>() { CurrentNode }, ExtensionRegistry.Ratings[(int)((App.FileTree.MenuItem)sender).Tag]);
+        helper.ExportNodes(new System.Collections.Generic.List<System.Windows.Forms.TreeNode>() { CurrentNode }, ExtensionRegistry.Ratings[(int)((App.FileTree.MenuItem)sender).Tag]);
       } else if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count != 0) {
         System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
         TreeController.ApplyRating(items, false, ExtensionRegistry.Ratings[(int)((App.FileTree.MenuItem)sender).Tag]);
@@ -289,14 +289,14 @@ namespace fenbeTix {
         node = CurrentNode;
       }
 
-      Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
-      helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString849(), helper.State, ExtensionRegistry.UndoLevels != 0, (object)CurrentNode);
+      Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
+      helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString849(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object)CurrentNode);
 
       {
         System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursor.Current;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-        helper.BeginUpdate();
+        helper.BeginTreeUpdate();
         this.RenameNode(node, path, false);
 
         if (manySelected) {
@@ -307,9 +307,9 @@ namespace fenbeTix {
           }
         }
 
-        helper.EndUpdate();
+        helper.EndTreeUpdate();
         System.Windows.Forms.Cursor.Current = cursor;
-        helper.Commit(helper.Action.Complete(helper.State, false));
+        helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
         this.B(helper);
         CloseAllWindows();
@@ -335,14 +335,14 @@ namespace fenbeTix {
         node = CurrentNode;
       }
 
-      Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
-      helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString850(), helper.State, ExtensionRegistry.UndoLevels != 0, (object)CurrentNode);
+      Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
+      helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString850(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object)CurrentNode);
 
       {
         System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursor.Current;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-        helper.BeginUpdate();
+        helper.BeginTreeUpdate();
 
         if (ExtensionRegistry.SourceEntries[index].IsBuiltIn) {
           this.RenameNode(node, BuiltInPaths[ExtensionRegistry.SourceEntries[index].Index], false);
@@ -366,8 +366,8 @@ namespace fenbeTix {
 
           // The guards keep Sources and RecentSources free of duplicate keys, so repeated
           // assignment does not grow either list.
-          if (!helper.Sources.ContainsKey(key)) {
-            helper.Sources.Add(key, ExtensionRegistry.SourceEntries[index].Title);
+          if (!helper.DisplayNames.ContainsKey(key)) {
+            helper.DisplayNames.Add(key, ExtensionRegistry.SourceEntries[index].Title);
           }
 
           if (!RecentSources.Contains(key)) {
@@ -383,9 +383,9 @@ namespace fenbeTix {
           }
         }
 
-        helper.EndUpdate();
+        helper.EndTreeUpdate();
         System.Windows.Forms.Cursor.Current = cursor;
-        helper.Commit(helper.Action.Complete(helper.State, false));
+        helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
         this.RefreshTree(RootNode, (System.Windows.Forms.TreeNode) null);
         CloseAllWindows();
@@ -443,7 +443,7 @@ namespace fenbeTix {
         LogMessage(0, false, ex.StackTrace);
       }
 
-      helper = global::Explorer.NodeHelper.Of(RootNode);
+      helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
 
       System.Windows.Forms.ToolStripMenuItem sourceItem;
       bool isSelected;
@@ -455,10 +455,10 @@ namespace fenbeTix {
         SourceMenu.Items.Clear();
         // An empty Sources list leaves the parent item's previous check state untouched; it is
         // only disabled.
-        if (helper.Sources.Count != 0) {
+        if (helper.DisplayNames.Count != 0) {
           SourceMenuItem.Checked = false;
-          foreach (string key in helper.Sources.Keys) {
-            sourceItem = new System.Windows.Forms.ToolStripMenuItem(helper.Sources[key].Replace(Resources.StringTable.String539(), Resources.StringTable.String540()), IconLookup.Get(key)) { Tag = (object) key };
+          foreach (string key in helper.DisplayNames.Keys) {
+            sourceItem = new System.Windows.Forms.ToolStripMenuItem(helper.DisplayNames[key].Replace(Resources.StringTable.String539(), Resources.StringTable.String540()), IconLookup.Get(key)) { Tag = (object) key };
 
             sourceItem.Click += new System.EventHandler(AddSourceFile);
 
@@ -487,7 +487,7 @@ namespace fenbeTix {
           foreach (string path in RecentSources) {
             // Recent paths that are already in Sources are skipped, so a file never appears in
             // both menus.
-            if (!helper.Sources.ContainsKey(path)) {
+            if (!helper.DisplayNames.ContainsKey(path)) {
               System.Windows.Forms.ToolStripMenuItem recentItem = new System.Windows.Forms.ToolStripMenuItem(System.IO.Path.GetFileName(path).Replace(Resources.StringTable.String539(), Resources.StringTable.String540()), IconLookup.Get(path)) { Tag = (object) path };
 
               recentItem.Click += new System.EventHandler(AddSourceFile);
@@ -528,18 +528,18 @@ namespace fenbeTix {
         node = CurrentNode;
       }
 
-      Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
-      helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString854(), helper.State, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
+      Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
+      helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString854(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
 
       {
         System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursor.Current;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-        helper.BeginUpdate();
+        helper.BeginTreeUpdate();
         this.RenameNode(node, path, false);
 
-        if (!helper.Sources.ContainsKey(path)) {
-          helper.Sources.Add(path, System.IO.Path.GetFileName(path));
+        if (!helper.DisplayNames.ContainsKey(path)) {
+          helper.DisplayNames.Add(path, System.IO.Path.GetFileName(path));
         }
 
         if (manySelected) {
@@ -550,9 +550,9 @@ namespace fenbeTix {
           }
         }
 
-        helper.EndUpdate();
+        helper.EndTreeUpdate();
         System.Windows.Forms.Cursor.Current = cursor;
-        helper.Commit(helper.Action.Complete(helper.State, false));
+        helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
         this.RefreshTree(RootNode, (System.Windows.Forms.TreeNode) null);
         CloseAllWindows();
@@ -575,14 +575,14 @@ namespace fenbeTix {
         node = CurrentNode;
       }
 
-      Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
-      helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString855(), helper.State, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
+      Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
+      helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString855(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
 
       {
         System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursor.Current;
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-        helper.BeginUpdate();
+        helper.BeginTreeUpdate();
         // Resetting assigns the same string resource that OpenLocation compares locations against.
         this.RenameNode(node, Resources.StringTable.GetString0(), false);
 
@@ -594,9 +594,9 @@ namespace fenbeTix {
           }
         }
 
-        helper.EndUpdate();
+        helper.EndTreeUpdate();
         System.Windows.Forms.Cursor.Current = cursor;
-        helper.Commit(helper.Action.Complete(helper.State, false));
+        helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
         this.RefreshTree(RootNode, (System.Windows.Forms.TreeNode) null);
         CloseAllWindows();
@@ -632,20 +632,20 @@ namespace fenbeTix {
         IconLookup.Store(path, IconLookup.Load(FileDialog.FileName), 3);
         thumbnailCache.Store(path, thumbnailCache.Load(FileDialog.FileName), 3);
 
-        Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
-        helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString856(), helper.State, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
+        Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
+        helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString856(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
 
         {
           System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursor.Current;
           System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-          helper.BeginUpdate();
+          helper.BeginTreeUpdate();
           // This call passes true to RenameNode, while the other label and source handlers pass
           // false.
           this.RenameNode(node, path, true);
 
-          if (!helper.Sources.ContainsKey(path)) {
-            helper.Sources.Add(path, System.IO.Path.GetFileName(path));
+          if (!helper.DisplayNames.ContainsKey(path)) {
+            helper.DisplayNames.Add(path, System.IO.Path.GetFileName(path));
           }
 
           if (!RecentSources.Contains(path)) {
@@ -660,9 +660,9 @@ namespace fenbeTix {
             }
           }
 
-          helper.EndUpdate();
+          helper.EndTreeUpdate();
           System.Windows.Forms.Cursor.Current = cursor;
-          helper.Commit(helper.Action.Complete(helper.State, false));
+          helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
           this.RefreshTree(RootNode, (System.Windows.Forms.TreeNode) null);
           CloseAllWindows();
@@ -675,13 +675,13 @@ namespace fenbeTix {
     private void DeleteEntry(object sender, System.EventArgs e) {
       IsBusy = false;
 
-      Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
-      helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString858(), helper.State, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
+      Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
+      helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString858(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
       // Unlike the other edit handlers, there is no Begin/EndUpdate bracket and no wait cursor
       // around this call.
       this.EditNodeContents(CurrentNode);
 
-      helper.Commit(helper.Action.Complete(helper.State, false));
+      helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
       this.RefreshTree(RootNode, CurrentNode);
       CloseAllWindows();
 
@@ -693,11 +693,11 @@ namespace fenbeTix {
 
       System.Collections.Generic.List<System.Windows.Forms.TreeNode> nodes = new System.Collections.Generic.List<System.Windows.Forms.TreeNode>();
 
-      Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
+      Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
       System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursor.Current;
       System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-      helper.BeginUpdate();
+      helper.BeginTreeUpdate();
 
       if (TreeController.ItemList.Focused) {
         foreach (System.Windows.Forms.ListViewItem item in TreeController.ItemList.SelectedItems) {
@@ -709,20 +709,20 @@ namespace fenbeTix {
         nodes.Add(RootNode);
       }
 
-      helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString859(), helper.State, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
+      helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString859(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
 
       int changeCount = helper.ChangeCount;
       bool rescan = false;
       // Commit runs before the result is checked. If the user cancels after changes were made, as
       // seen from the ChangeCount difference, the committed action is undone and the helper is
       // rebuilt.
-      System.Windows.Forms.DialogResult result = ItemCatalog.Edit(nodes, ref rescan);
+      System.Windows.Forms.DialogResult result = ItemCatalog.ShowPropertiesDialog(nodes, ref rescan);
 
-      helper.Commit(helper.Action.Complete(helper.State, false));
+      helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
       System.Windows.Forms.Cursor.Current = cursor;
 
-      helper.EndUpdate();
+      helper.EndTreeUpdate();
 
       if (result == System.Windows.Forms.DialogResult.Cancel && changeCount != helper.ChangeCount) {
         UndoLastAction(sender, e);
@@ -735,10 +735,10 @@ namespace fenbeTix {
         // A rescan request rebuilds the edited nodes through the first root, with the selection
         // replaced by exactly those nodes.
         if (rescan) {
-          helper.Selection.Clear();
+          helper.ChildNodes.Clear();
 
-          helper.Selection.AddRange(nodes);
-          TreeRoot[0].ShowNodes(helper.Selection, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
+          helper.ChildNodes.AddRange(nodes);
+          TreeRoot[0].ShowNodes(helper.ChildNodes, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
         }
 
         this.RefreshTree(RootNode, CurrentNode);
@@ -771,45 +771,45 @@ namespace fenbeTix {
       confirm.Dispose();
 
       if (result == System.Windows.Forms.DialogResult.Yes) {
-        Explorer.NodeHelper helper = global::Explorer.NodeHelper.Of(RootNode);
-        helper.Action = new App.Ui.ActionContext(Resources.StringTable.CachedString863(), helper.State, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
+        Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
+        helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString863(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);
 
         {
           System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursor.Current;
           System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-          helper.BeginUpdate();
-          helper.Action.Record(Resources.StringTable.CachedString863(), helper.State, true, node);
+          helper.BeginTreeUpdate();
+          helper.ActiveEntry.AddNode(Resources.StringTable.CachedString863(), helper.ChangeCount, true, node);
           // Here state bit 1 is set before the mutation, unlike SetPriority, so the opening Record
           // sees the earlier state and the closing one sees the new state.
-          helper.State |= 1;
+          helper.ChangeCount |= 1;
           ((App.FileTree.TreeItem) node.Tag).FullPath = Resources.StringTable.GetString0();
           ((App.FileTree.TreeItem) node.Tag).Created |= 4611686018427387904L;
           ((App.FileTree.TreeItem) node.Tag).Total |= 32768L;
           // RefreshNode runs before UpdateNode here, the reverse of the order used in SetPriority.
-          helper.RefreshNode(node, true, false, true, 0);
-          helper.UpdateNode(node, false, false);
-          helper.Action.Record(Resources.StringTable.CachedString863(), helper.State, false, node);
+          helper.RefreshNodeState(node, true, false, true, 0);
+          helper.ApplyNodeColor(node, false, false);
+          helper.ActiveEntry.AddNode(Resources.StringTable.CachedString863(), helper.ChangeCount, false, node);
 
           {
             if (multiple) {
               foreach (System.Windows.Forms.ListViewItem item in items) {
                 if ((object) (System.Windows.Forms.TreeNode) item.Tag != (object) node) {
-                  helper.Action.Record(Resources.StringTable.CachedString863(), helper.State, true, (System.Windows.Forms.TreeNode) item.Tag);
+                  helper.ActiveEntry.AddNode(Resources.StringTable.CachedString863(), helper.ChangeCount, true, (System.Windows.Forms.TreeNode) item.Tag);
                   ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).FullPath = Resources.StringTable.GetString0();
                   ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Created |= 4611686018427387904L;
                   ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Total |= 32768L;
-                  helper.RefreshNode((System.Windows.Forms.TreeNode) item.Tag, true, false, true, 0);
-                  helper.UpdateNode((System.Windows.Forms.TreeNode) item.Tag, false, false);
-                  helper.Action.Record(Resources.StringTable.CachedString863(), helper.State, false, (System.Windows.Forms.TreeNode) item.Tag);
+                  helper.RefreshNodeState((System.Windows.Forms.TreeNode) item.Tag, true, false, true, 0);
+                  helper.ApplyNodeColor((System.Windows.Forms.TreeNode) item.Tag, false, false);
+                  helper.ActiveEntry.AddNode(Resources.StringTable.CachedString863(), helper.ChangeCount, false, (System.Windows.Forms.TreeNode) item.Tag);
                 }
               }
             }
           }
 
-          helper.EndUpdate();
+          helper.EndTreeUpdate();
           System.Windows.Forms.Cursor.Current = cursor;
-          helper.Commit(helper.Action.Complete(helper.State, false));
+          helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
 
           this.RefreshTree(RootNode, (System.Windows.Forms.TreeNode) null);
           CloseAllWindows();
@@ -834,7 +834,7 @@ namespace fenbeTix {
 
       string path;
       bool isFolder;
-      string location = (isFolder = global::Explorer.NodeHelper.IsFolder(CurrentNode)) ? global::Explorer.NodeHelper.GetFolderPath(CurrentNode) : global::Explorer.NodeHelper.GetFilePath(CurrentNode);
+      string location = (isFolder = global::Explorer.NodeHelper.IsVisibleRoot(CurrentNode)) ? global::Explorer.NodeHelper.GetLocalPath(CurrentNode) : global::Explorer.NodeHelper.GetFilePath(CurrentNode);
 
       path = location;
       // An empty location means there is nothing to open, and no message is shown.

@@ -49,16 +49,16 @@ namespace fenbeTix
                 bMultiSelect = false;
             }
 
-            NodeHelper IndexForm = NodeHelper.FromRoot(this.RootNode);
+            NodeHelper IndexForm = NodeHelper.GetOwnerFileTree(this.RootNode);
             
             var colForm = new PropertiesDialog(bMultiSelect, StringTable.CachedString868() + Title, ((TreeItem)nNode.Tag).Context.ColorIndex)
             { ShowInTaskbar = this.ShowInTaskbar };
             if (colForm.ShowDialog() == DialogResult.OK)
             {
-                IndexForm.Action = new ActionContext(StringTable.CachedString869(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+                IndexForm.ActiveEntry = new ActionContext(StringTable.CachedString869(), IndexForm.ChangeCount, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
                 // Every change is bracketed by a true record before it and a false record after
                 // it, so undo can restore the earlier state.
-                IndexForm.Action.AddNode(StringTable.CachedString869(), IndexForm.State, true, nNode);
+                IndexForm.ActiveEntry.AddNode(StringTable.CachedString869(), IndexForm.ChangeCount, true, nNode);
                 ((TreeItem)nNode.Tag).Created |= 0x4000000000000000L;
                 ((TreeItem)nNode.Tag).Context.ColorIndex = colForm.SelectedIndex;
                 ((TreeItem)nNode.Tag).Context.ChangedFields |= 0x10000L;
@@ -67,42 +67,42 @@ namespace fenbeTix
                 // their own.
                 if (((TreeItem)nNode.Tag).Order == 2)
                     ((TreeItem)nNode.Tag).Modified = DateTime.Now.ToBinary();
-                IndexForm.UpdateNode(nNode, false, false);
+                IndexForm.ApplyNodeColor(nNode, false, false);
 
-                IndexForm.State |= 1;
-                IndexForm.Action.AddNode(StringTable.CachedString869(), IndexForm.State, false, nNode);
+                IndexForm.ChangeCount |= 1;
+                IndexForm.ActiveEntry.AddNode(StringTable.CachedString869(), IndexForm.ChangeCount, false, nNode);
 
 
                 if (bMultiSelect)
                 {
                     Cursor current = Cursor.Current;
                     Cursor.Current = Cursors.WaitCursor;
-                    IndexForm.BeginUpdate();
+                    IndexForm.BeginTreeUpdate();
                     foreach (ListViewItem mNode in selected)
                     {
                         // The source item is skipped here because it was already updated and
                         // recorded above. Recording it twice would add a duplicate undo pair.
                         if (((TreeNode)mNode.Tag) != nNode)
                         {
-                            IndexForm.Action.AddNode(StringTable.CachedString869(), IndexForm.State, true, (TreeNode)mNode.Tag);
+                            IndexForm.ActiveEntry.AddNode(StringTable.CachedString869(), IndexForm.ChangeCount, true, (TreeNode)mNode.Tag);
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Created |= 0x4000000000000000L;
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ColorIndex = ((TreeItem)nNode.Tag).Context.ColorIndex;
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ChangedFields |= 0x10000L;
                             if (((TreeItem)nNode.Tag).Order == 2)
                                 ((TreeItem)((TreeNode)mNode.Tag).Tag).Modified = DateTime.Now
                                     .ToBinary();
-                            IndexForm.UpdateNode((TreeNode)mNode.Tag, false, false);
+                            IndexForm.ApplyNodeColor((TreeNode)mNode.Tag, false, false);
 
-                            IndexForm.Action.AddNode(StringTable.CachedString869(), IndexForm.State, false, (TreeNode)mNode.Tag);
+                            IndexForm.ActiveEntry.AddNode(StringTable.CachedString869(), IndexForm.ChangeCount, false, (TreeNode)mNode.Tag);
                         }
 
                     }
-                    IndexForm.EndUpdate();
+                    IndexForm.EndTreeUpdate();
                     Cursor.Current = current;
                 }
 
                 // All records from the whole selection go onto a single undo step.
-                IndexForm.PushUndo(IndexForm.Action.BeginRange(IndexForm.State, false));
+                IndexForm.PushHistory(IndexForm.ActiveEntry.BeginRange(IndexForm.ChangeCount, false));
             }
 
             colForm.Dispose();
@@ -138,7 +138,7 @@ namespace fenbeTix
                 {
                     // Refresh is offered only when every selected item has all the 0x200007 flags.
                     // One item without them turns it off for the whole selection.
-                    if (!NodeHelper.HasFlags((TreeNode)item.Tag, 0x200007L, true))
+                    if (!NodeHelper.HasFlag((TreeNode)item.Tag, 0x200007L, true))
                     {
                         bRefresh = false;
                         break;
@@ -151,68 +151,68 @@ namespace fenbeTix
                 Title = nNode.Text;
 
                 bMultiSelect = false;
-                bRefresh = NodeHelper.HasFlags(nNode, 0x200007L, true);
+                bRefresh = NodeHelper.HasFlag(nNode, 0x200007L, true);
             }
-            var IndexForm = NodeHelper.FromRoot(this.RootNode);
+            var IndexForm = NodeHelper.GetOwnerFileTree(this.RootNode);
             int iCount, iFolderCount;
-            IndexForm.NodeTotal = IndexForm.CountNodes(IndexForm.Tree.Nodes[0], false, true, -1, out iCount, out iFolderCount);
-            IndexForm.ItemCount = iCount + iFolderCount;
+            IndexForm.NodesByKey = IndexForm.CountNodes(IndexForm.TreeView.Nodes[0], false, true, -1, out iCount, out iFolderCount);
+            IndexForm.NodeCounter = iCount + iFolderCount;
 
             // These states are read before the dialog opens. They describe the item as it was, and
             // the multi-select copy below branches on them rather than on the edited values.
             bFlagState = (((TreeItem)nNode.Tag).Created & 4L) == 0;
             // When bit 4 is clear, bit 2 also counts as clear if it is inherited from an ancestor.
             // This matches how the dialog shows it.
-            bFavState = (((TreeItem)nNode.Tag).Created & 2L) == 0 || bFlagState && NodeHelper.IsInherited(nNode, 2L, false);
-            bFavFolder = NodeHelper.IsInherited(nNode, 4L, false);
+            bFavState = (((TreeItem)nNode.Tag).Created & 2L) == 0 || bFlagState && NodeHelper.HasFlag(nNode, 2L, false);
+            bFavFolder = NodeHelper.HasFlag(nNode, 4L, false);
             bGridSelected = !bFlagState;
             bLinkState = (((TreeItem)nNode.Tag).Created & 0x100000000L) != 0;
 
-            cny.Prepare(Title +
-                StringTable.CachedString870() + ((bFlagState) ? StringTable.CachedString871() : NodeHelper.DescribeLabel(nNode)) +
+            cny.ShowNodeDetails(Title +
+                StringTable.CachedString870() + ((bFlagState) ? StringTable.CachedString871() : NodeHelper.BuildNodeTags(nNode)) +
                 StringTable.CachedString872(),
                 nNode,
                 true,
                 bFavState,
                 bFavFolder,
-                (((TreeItem)NodeHelper.FindFlagSource(nNode, 4L, true).Tag).Created & 0x2000000L) != 0,
-                (((TreeItem)NodeHelper.FindFlagSource(nNode, 4L, true).Tag).Created & 0x2000000L) != 0,
-                (((TreeItem)NodeHelper.FindFlagSource(nNode, 4L, true).Tag).Created & 0x10000L) != 0,
-                true, true, false, bRefresh, IndexForm.PrimaryEntries, IndexForm.SecondaryEntries, IndexForm.ExtraEntries, ((TreeItem)nNode.Tag).Context.LinkIds,
-				IndexForm.NodeTotal);
+                (((TreeItem)NodeHelper.FindAncestorWithFlag(nNode, 4L, true).Tag).Created & 0x2000000L) != 0,
+                (((TreeItem)NodeHelper.FindAncestorWithFlag(nNode, 4L, true).Tag).Created & 0x2000000L) != 0,
+                (((TreeItem)NodeHelper.FindAncestorWithFlag(nNode, 4L, true).Tag).Created & 0x10000L) != 0,
+                true, true, false, bRefresh, IndexForm.PrimaryEntries, IndexForm.SecondaryItems, IndexForm.Entries, ((TreeItem)nNode.Tag).Context.LinkIds,
+				IndexForm.NodesByKey);
             // The "before" snapshots are recorded ahead of ShowDialog because the dialog edits
             // nNode and the entry lists directly. On Cancel the action is completed without
             // PushUndo, so nothing is added to the undo stack.
-            IndexForm.Action = new ActionContext(StringTable.CachedString873(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
-            IndexForm.Action.AddNode(StringTable.CachedString873(), IndexForm.State, true, nNode);
+            IndexForm.ActiveEntry = new ActionContext(StringTable.CachedString873(), IndexForm.ChangeCount, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+            IndexForm.ActiveEntry.AddNode(StringTable.CachedString873(), IndexForm.ChangeCount, true, nNode);
             // The primary list is snapshotted only when PrimaryOption is set. The matching "after"
             // record further down uses the same test, so the before and after records stay paired.
-            if ((IndexForm.Options & NodeHelper.PrimaryOption) != 0)
-                IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, true, (object)IndexForm.PrimaryEntries);
+            if ((IndexForm.SavedFlags & NodeHelper.ArchiveScanMask) != 0)
+                IndexForm.ActiveEntry.AddObject(StringTable.CachedString782(), IndexForm.ChangeCount, true, (object)IndexForm.PrimaryEntries);
 
-            IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, true, (object)IndexForm.SecondaryEntries);
-            IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, true, (object)IndexForm.ExtraEntries);
+            IndexForm.ActiveEntry.AddObject(StringTable.CachedString782(), IndexForm.ChangeCount, true, (object)IndexForm.SecondaryItems);
+            IndexForm.ActiveEntry.AddObject(StringTable.CachedString782(), IndexForm.ChangeCount, true, (object)IndexForm.Entries);
 
             if (cny.ShowDialog() == DialogResult.OK)
             {
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
-                IndexForm.BeginUpdate();
-                IndexForm.State |= 1;
+                IndexForm.BeginTreeUpdate();
+                IndexForm.ChangeCount |= 1;
                 ((TreeItem)nNode.Tag).Created |= 0x4000000000000000L;
                 ((TreeItem)nNode.Tag).Context.ChangedFields |= 0x80000L;
                 // The edited item is updated and its catalog entry refreshed before the "after"
                 // records are taken.
-                IndexForm.UpdateNode(nNode, false, false);
+                IndexForm.ApplyNodeColor(nNode, false, false);
 
-                ItemCatalog.UpdateEntry(nNode, true, false, true, 0);
+                ItemCatalog.RefreshNodeState(nNode, true, false, true, 0);
 
-                IndexForm.Action.AddNode(StringTable.CachedString873(), IndexForm.State, false, nNode);
-                if ((IndexForm.Options & NodeHelper.PrimaryOption) != 0)
-                    IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, false, (object)IndexForm.PrimaryEntries);
+                IndexForm.ActiveEntry.AddNode(StringTable.CachedString873(), IndexForm.ChangeCount, false, nNode);
+                if ((IndexForm.SavedFlags & NodeHelper.ArchiveScanMask) != 0)
+                    IndexForm.ActiveEntry.AddObject(StringTable.CachedString782(), IndexForm.ChangeCount, false, (object)IndexForm.PrimaryEntries);
 
-                IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, false, (object)IndexForm.SecondaryEntries);
-                IndexForm.Action.AddObject(StringTable.CachedString782(), IndexForm.State, false, (object)IndexForm.ExtraEntries);
+                IndexForm.ActiveEntry.AddObject(StringTable.CachedString782(), IndexForm.ChangeCount, false, (object)IndexForm.SecondaryItems);
+                IndexForm.ActiveEntry.AddObject(StringTable.CachedString782(), IndexForm.ChangeCount, false, (object)IndexForm.Entries);
                 
 
 
@@ -223,7 +223,7 @@ namespace fenbeTix
                     {
                         if ((TreeNode)mNode.Tag != nNode)
                         {
-                            IndexForm.Action.AddNode(StringTable.CachedString873(), IndexForm.State, true, (TreeNode)mNode.Tag);
+                            IndexForm.ActiveEntry.AddNode(StringTable.CachedString873(), IndexForm.ChangeCount, true, (TreeNode)mNode.Tag);
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.LinkIds = new List<ulong>(((TreeItem)nNode.Tag).Context.LinkIds);
                             // bGridSelected is the inverse of bFlagState, so exactly one of these
                             // branches is chosen from the pre-dialog state of bit 4. Each copy
@@ -267,10 +267,10 @@ namespace fenbeTix
                                 ((TreeNode)mNode.Tag).SelectedImageIndex =
                                     IndexForm.GetImageIndex((TreeNode)mNode.Tag,
                                                 ((TreeNode)mNode.Tag).ImageIndex);
-                            IndexForm.UpdateNode((TreeNode)mNode.Tag, false, false);
-                            ItemCatalog.UpdateEntry((TreeNode)mNode.Tag, true, false, true, 0);
+                            IndexForm.ApplyNodeColor((TreeNode)mNode.Tag, false, false);
+                            ItemCatalog.RefreshNodeState((TreeNode)mNode.Tag, true, false, true, 0);
 
-                            IndexForm.Action.AddNode(StringTable.CachedString873(), IndexForm.State, false, (TreeNode)mNode.Tag);
+                            IndexForm.ActiveEntry.AddNode(StringTable.CachedString873(), IndexForm.ChangeCount, false, (TreeNode)mNode.Tag);
                         }
                     }
                 }
@@ -293,19 +293,19 @@ namespace fenbeTix
 
                     if (dialog == DialogResult.Yes)
                     {
-                        Dictionary<string, List<ulong>> linkMap = IndexForm.BuildLinkMap();
+                        Dictionary<string, List<ulong>> linkMap = IndexForm.BuildIndexMap();
                         TreeNode tNode = nNode;
                         // NextNode walks the tree below nNode, starting from tNode and handing
                         // back each following node until it returns null. bSubCheck is the inverse
                         // of the dialog's third option, so that option changes how far the walk
                         // reaches.
-                        while ((tNode = NodeHelper.NextNode(nNode, true, bSubCheck, true, false, false, tNode)) != null)
+                        while ((tNode = NodeHelper.FindAdjacentNode(nNode, true, bSubCheck, true, false, false, tNode)) != null)
                         {
                             // Only items that do not carry bit 0x100000000 themselves take the
                             // parent's links. Items with their own setting keep their link list.
                             if ((((TreeItem)tNode.Tag).Created & 0x100000000L) == 0)
                             {
-                                IndexForm.Action.AddNode(StringTable.CachedString886(), IndexForm.State, true, tNode);
+                                IndexForm.ActiveEntry.AddNode(StringTable.CachedString886(), IndexForm.ChangeCount, true, tNode);
                                 // The copy depends on the edited item's current bit. When it is
                                 // set, each descendant gets its own copy of the link list, so
                                 // later edits to one list do not change the others. When it is
@@ -320,9 +320,9 @@ namespace fenbeTix
                                 }
                                 ((TreeItem)tNode.Tag).Created |= 0x4000000000000000L;
                                 ((TreeItem)tNode.Tag).Context.ChangedFields |= 0x80000L;
-                                IndexForm.ApplyLinkMap(tNode, linkMap);
+                                IndexForm.AttachFilterItems(tNode, linkMap);
 
-                                IndexForm.Action.AddNode(StringTable.CachedString886(), IndexForm.State, false, tNode);
+                                IndexForm.ActiveEntry.AddNode(StringTable.CachedString886(), IndexForm.ChangeCount, false, tNode);
                             }
 
                         }
@@ -332,17 +332,17 @@ namespace fenbeTix
 
                 // Link records collected by the dialog are applied after all per-item copies.
                 // RefreshState then recomputes the state from the root.
-                IndexForm.ApplyLinks(cny.DataControl.linkRecords);
-                IndexForm.RefreshState(IndexForm.Tree.Nodes[0], true);
-                IndexForm.EndUpdate();
+                IndexForm.ApplyRenames(cny.NodeTree.linkRecords);
+                IndexForm.RefreshVisibleNodes(IndexForm.TreeView.Nodes[0], true);
+                IndexForm.EndTreeUpdate();
                 Cursor.Current = current;
-                IndexForm.PushUndo(IndexForm.Action.BeginRange(IndexForm.State, false));
-                IndexForm.FinishChanges();
+                IndexForm.PushHistory(IndexForm.ActiveEntry.BeginRange(IndexForm.ChangeCount, false));
+                IndexForm.RefreshView();
                 this.ReloadView(IndexForm, this.RootNode, null, true, true, true, false, true, true, true, false);
                 CloseAllWindows();
             }
             else
-                IndexForm.Action.BeginRange(IndexForm.State, false);
+                IndexForm.ActiveEntry.BeginRange(IndexForm.ChangeCount, false);
 
             this.A(true, false);
 
@@ -359,11 +359,11 @@ namespace fenbeTix
             TreeNode nNode = this.CurrentNode;
             var strTitle = StringTable.CachedString808();
             var selected = new List<ListViewItem>();
-            NodeHelper IndexForm = NodeHelper.FromRoot(this.RootNode);
+            NodeHelper IndexForm = NodeHelper.GetOwnerFileTree(this.RootNode);
             bool blFocus;
             // blFocus keeps the tree-focus state from before the dialog. The dialog can take
             // focus, yet the later Tree.Focused test is still made after it closes.
-            if (blFocus = IndexForm.Tree.Focused)
+            if (blFocus = IndexForm.TreeView.Focused)
                 strTitle = StringTable.String550() + nNode.Text + StringTable.CachedString887();
             else
             {
@@ -386,15 +386,15 @@ namespace fenbeTix
 
             if (Result == DialogResult.Yes)
             {
-                IndexForm.Action = new ActionContext(StringTable.CachedString891(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+                IndexForm.ActiveEntry = new ActionContext(StringTable.CachedString891(), IndexForm.ChangeCount, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
-                IndexForm.BeginUpdate();
+                IndexForm.BeginTreeUpdate();
                 // The extension index is built once, before the loop, and passed to ApplyLinkMap
                 // for every item.
                 Dictionary<string, List<ulong>> extensionIndex = BuildExtensionIndex(IndexForm.PrimaryEntries, false);
 
-                if (IndexForm.Tree.Focused)
+                if (IndexForm.TreeView.Focused)
                 {
                     TreeNode tNode = nNode;
 
@@ -402,8 +402,8 @@ namespace fenbeTix
                     // while blFocus is true.
                     do
                     {
-                        IndexForm.ApplyLinkMap(tNode, extensionIndex);
-                    } while ((blFocus & (tNode = NodeHelper.NextNode(nNode,
+                        IndexForm.AttachFilterItems(tNode, extensionIndex);
+                    } while ((blFocus & (tNode = NodeHelper.FindAdjacentNode(nNode,
                                 true, true, true, false, true, tNode)) != null));
 
                 }
@@ -413,13 +413,13 @@ namespace fenbeTix
 
                     foreach (ListViewItem mNode in selected)
                     {
-                        IndexForm.ApplyLinkMap((TreeNode)mNode.Tag, extensionIndex);
+                        IndexForm.AttachFilterItems((TreeNode)mNode.Tag, extensionIndex);
                     }
 
                 }
                 Cursor.Current = current;
-                IndexForm.EndUpdate();
-                IndexForm.PushUndo(IndexForm.Action.BeginRange(IndexForm.State, false));
+                IndexForm.EndTreeUpdate();
+                IndexForm.PushHistory(IndexForm.ActiveEntry.BeginRange(IndexForm.ChangeCount, false));
 
 
                 this.RefreshTree(this.RootNode, null);
@@ -436,31 +436,31 @@ namespace fenbeTix
         private void NavigateToMenuTarget(object sender, System.EventArgs e)
         {
             this.IsBusy = false;
-            NodeHelper IndexForm = NodeHelper.FromRoot(this.RootNode);
+            NodeHelper IndexForm = NodeHelper.GetOwnerFileTree(this.RootNode);
             // The clicked menu item's Tag must be a NodeEntry. The id is resolved in the primary
             // list first and then in the secondary list. An id found in neither list adds nothing.
             ulong id = ((ClassDataControl.NodeEntry)((ToolStripItem)sender).Tag).Tag.Id;
             ClassDataControl.NodeEntry entry;
             if ((entry = ClassDataControl.FindEntryById(id, IndexForm.PrimaryEntries)) != null ||
-                (entry = ClassDataControl.FindEntryById(id, IndexForm.SecondaryEntries)) != null)
+                (entry = ClassDataControl.FindEntryById(id, IndexForm.SecondaryItems)) != null)
             {
                 TreeNode nNode = this.CurrentNode;
-                IndexForm.Action = new ActionContext(StringTable.CachedString892(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
-                IndexForm.Action.AddNode(StringTable.CachedString892(), IndexForm.State, true, nNode);
+                IndexForm.ActiveEntry = new ActionContext(StringTable.CachedString892(), IndexForm.ChangeCount, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+                IndexForm.ActiveEntry.AddNode(StringTable.CachedString892(), IndexForm.ChangeCount, true, nNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
-                IndexForm.BeginUpdate();
+                IndexForm.BeginTreeUpdate();
                 // The new link node is selected in whichever view had focus, so the selection
                 // lands on it.
-                if (IndexForm.Tree.Focused)
-                    IndexForm.Tree.SelectedNode = IndexForm.AddLinkNode(this.CurrentNode, this.LinkImageIndex, 2717908998L, entry.Tag.Id, ClassDataControl.LeafName(entry.Path));
+                if (IndexForm.TreeView.Focused)
+                    IndexForm.TreeView.SelectedNode = IndexForm.AddNodeWithId(this.CurrentNode, this.LinkImageIndex, 2717908998L, entry.Tag.Id, ClassDataControl.LeafName(entry.Path));
                 else if (TreeController.ItemList.Focused)
-                    this.CurrentNode = IndexForm.AddLinkNode(this.CurrentNode, this.LinkImageIndex, 2717908998L, entry.Tag.Id, ClassDataControl.LeafName(entry.Path));
-                IndexForm.EndUpdate();
+                    this.CurrentNode = IndexForm.AddNodeWithId(this.CurrentNode, this.LinkImageIndex, 2717908998L, entry.Tag.Id, ClassDataControl.LeafName(entry.Path));
+                IndexForm.EndTreeUpdate();
                 Cursor.Current = current;
-                IndexForm.Action.AddNode(StringTable.CachedString892(), IndexForm.State, false, nNode);
+                IndexForm.ActiveEntry.AddNode(StringTable.CachedString892(), IndexForm.ChangeCount, false, nNode);
                 // The current node is passed with the completed action so undo can reselect it.
-                IndexForm.PushUndo(IndexForm.Action.BeginRangeWithValue(IndexForm.State, false, (object)this.CurrentNode));
+                IndexForm.PushHistory(IndexForm.ActiveEntry.BeginRangeWithValue(IndexForm.ChangeCount, false, (object)this.CurrentNode));
                 this.LastNode = null;
                 this.RefreshTree(this.RootNode, this.CurrentNode);
                 CloseAllWindows();
@@ -483,7 +483,7 @@ namespace fenbeTix
                 // entries searched, so the two lists are never merged. An entry with no children
                 // in either list yields null and adds nothing to the menu.
                 if ((children = ClassDataControl.FilterEntriesByPath(entry.Path, ItemCatalog.PrimaryEntries)).Count != 0 ||
-                    (children = ClassDataControl.FilterEntriesByPath(entry.Path, ItemCatalog.SecondaryEntries)).Count != 0)
+                    (children = ClassDataControl.FilterEntriesByPath(entry.Path, ItemCatalog.SecondaryItems)).Count != 0)
                 {
                     // The label is the path leaf, followed by the comment wrapped in the two fixed
                     // strings when the comment is not empty.
@@ -600,11 +600,11 @@ namespace fenbeTix
             this.PrimaryPresetsItem.DropDown = primaryMenu;
             this.BuildMenuItems(primaryMenu, true, ItemCatalog.PrimaryEntries[0], StringTable.CachedString755());
 
-            this.SecondaryPresetsItem.Tag = ItemCatalog.SecondaryEntries[0];
+            this.SecondaryPresetsItem.Tag = ItemCatalog.SecondaryItems[0];
             this.SecondaryPresetsItem.Theme = ExtensionRegistry.MenuTheme;
             var secondaryMenu = new App.FileTree.ContextMenu();
             this.SecondaryPresetsItem.DropDown = secondaryMenu;
-            this.BuildMenuItems(secondaryMenu, true, ItemCatalog.SecondaryEntries[0], StringTable.CachedString755());
+            this.BuildMenuItems(secondaryMenu, true, ItemCatalog.SecondaryItems[0], StringTable.CachedString755());
             this.IsBusy = true;
         }
 
@@ -614,7 +614,7 @@ namespace fenbeTix
             // Primary entries are searched first and secondary entries only as a fallback, the
             // same as in BuildMenuItems.
             if ((children = ClassDataControl.FilterEntriesByPath(path, ItemCatalog.PrimaryEntries)).Count != 0 ||
-                (children = ClassDataControl.FilterEntriesByPath(path, ItemCatalog.SecondaryEntries)).Count != 0)
+                (children = ClassDataControl.FilterEntriesByPath(path, ItemCatalog.SecondaryItems)).Count != 0)
             {
                 var menu = new App.FileTree.ContextMenu();
                 parent.DropDown = menu;
@@ -665,25 +665,25 @@ namespace fenbeTix
                 bMultiSelect = false;
             }
 
-            NodeHelper IndexForm = NodeHelper.FromRoot(this.RootNode);
+            NodeHelper IndexForm = NodeHelper.GetOwnerFileTree(this.RootNode);
             this.ColorPicker.CustomColors = ExtensionRegistry.CustomColors;
             // The picker is preset only when the item has a non-default color. Otherwise it keeps
             // its last color.
-            if (((TreeItem)nNode.Tag).Context.ForeColor != NodeHelper.DefaultNodeColor)
+            if (((TreeItem)nNode.Tag).Context.ForeColor != NodeHelper.DefaultColor)
                 this.ColorPicker.Color = ((TreeItem)nNode.Tag).Context.ForeColor;
 
             if (this.ColorPicker.ShowDialog() == DialogResult.OK)
             {
-                IndexForm.Action = new ActionContext(StringTable.CachedString894(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+                IndexForm.ActiveEntry = new ActionContext(StringTable.CachedString894(), IndexForm.ChangeCount, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
-                IndexForm.BeginUpdate();
-                IndexForm.Action.AddNode(StringTable.CachedString894(), IndexForm.State, true, nNode);
+                IndexForm.BeginTreeUpdate();
+                IndexForm.ActiveEntry.AddNode(StringTable.CachedString894(), IndexForm.ChangeCount, true, nNode);
                 ((TreeItem)nNode.Tag).Created |= 0x4000000000000000L;
                 ((TreeItem)nNode.Tag).Context.ChangedFields |= 0x4000L;
                 ((TreeItem)nNode.Tag).Context.ForeColor = nNode.ForeColor = this.ColorPicker.Color;
-                IndexForm.State |= 1;
-                IndexForm.Action.AddNode(StringTable.CachedString894(), IndexForm.State, false, nNode);
+                IndexForm.ChangeCount |= 1;
+                IndexForm.ActiveEntry.AddNode(StringTable.CachedString894(), IndexForm.ChangeCount, false, nNode);
 
                 if (bMultiSelect)
                 {
@@ -694,11 +694,11 @@ namespace fenbeTix
                     {
                         if ((TreeNode)mNode.Tag != nNode)
                         {
-                            IndexForm.Action.AddNode(StringTable.CachedString894(), IndexForm.State, true, (TreeNode)mNode.Tag);
+                            IndexForm.ActiveEntry.AddNode(StringTable.CachedString894(), IndexForm.ChangeCount, true, (TreeNode)mNode.Tag);
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Created |= 0x4000000000000000L;
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ChangedFields |= 0x4000L;
                             ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ForeColor = ((TreeNode)mNode.Tag).ForeColor = nNode.ForeColor;
-                            IndexForm.Action.AddNode(StringTable.CachedString894(), IndexForm.State, false, (TreeNode)mNode.Tag);
+                            IndexForm.ActiveEntry.AddNode(StringTable.CachedString894(), IndexForm.ChangeCount, false, (TreeNode)mNode.Tag);
                         }
                     }
                     TreeController.EndBulkUpdate();
@@ -707,10 +707,10 @@ namespace fenbeTix
                 // Custom colors edited in the picker are written back so they persist for the next
                 // use.
                 ExtensionRegistry.CustomColors = this.ColorPicker.CustomColors;
-                IndexForm.RefreshBranch(IndexForm.Tree.Nodes[0], false, true);
-                IndexForm.EndUpdate();
+                IndexForm.RefreshSubtree(IndexForm.TreeView.Nodes[0], false, true);
+                IndexForm.EndTreeUpdate();
                 Cursor.Current = current;
-                IndexForm.PushUndo(IndexForm.Action.BeginRange(IndexForm.State, false));
+                IndexForm.PushHistory(IndexForm.ActiveEntry.BeginRange(IndexForm.ChangeCount, false));
             }
 
             // The shared ColorPicker is disposed after every use.
@@ -730,11 +730,11 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             TreeNode nNode = this.CurrentNode;
-            NodeHelper IndexForm = NodeHelper.FromRoot(this.RootNode);
+            NodeHelper IndexForm = NodeHelper.GetOwnerFileTree(this.RootNode);
             bool blFocus;
             var strTitle = StringTable.CachedString808();
             var selected = new List<ListViewItem>();
-            if (blFocus = IndexForm.Tree.Focused)
+            if (blFocus = IndexForm.TreeView.Focused)
                 strTitle = nNode.Text;
             else
             {
@@ -761,13 +761,13 @@ namespace fenbeTix
             if (Result == DialogResult.Yes)
             {
                 
-                IndexForm.Action = new ActionContext(StringTable.CachedString900(), IndexForm.State, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
+                IndexForm.ActiveEntry = new ActionContext(StringTable.CachedString900(), IndexForm.ChangeCount, ExtensionRegistry.UndoMode != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
-                IndexForm.BeginUpdate();
+                IndexForm.BeginTreeUpdate();
 
                 
-                if (IndexForm.Tree.Focused)
+                if (IndexForm.TreeView.Focused)
                 {
                     TreeNode tNode = nNode;
                     
@@ -775,16 +775,16 @@ namespace fenbeTix
                     // third option was checked.
                     do
                     {
-                        IndexForm.Action.AddNode(StringTable.CachedString900(), IndexForm.State, true, tNode);
-                        ((TreeItem)tNode.Tag).Context.ForeColor = NodeHelper.DefaultNodeColor;
+                        IndexForm.ActiveEntry.AddNode(StringTable.CachedString900(), IndexForm.ChangeCount, true, tNode);
+                        ((TreeItem)tNode.Tag).Context.ForeColor = NodeHelper.DefaultColor;
                         
-                        IndexForm.UpdateNode(tNode, true, true);
+                        IndexForm.ApplyNodeColor(tNode, true, true);
 
                         // State bit 1 is set before each "after" record, so the record captures
                         // the changed state.
-                        IndexForm.State |= 1;
-                        IndexForm.Action.AddNode(StringTable.CachedString900(), IndexForm.State, false, tNode);
-                    } while ((blFocus & (tNode = NodeHelper.NextNode(nNode, true, true, true, false, true, tNode)) != null));
+                        IndexForm.ChangeCount |= 1;
+                        IndexForm.ActiveEntry.AddNode(StringTable.CachedString900(), IndexForm.ChangeCount, false, tNode);
+                    } while ((blFocus & (tNode = NodeHelper.FindAdjacentNode(nNode, true, true, true, false, true, tNode)) != null));
 
                 }
                 else
@@ -792,12 +792,12 @@ namespace fenbeTix
                     {
                         foreach (ListViewItem mNode in selected)
                         {
-                            IndexForm.Action.AddNode(StringTable.CachedString900(), IndexForm.State, true, (TreeNode)mNode.Tag);
-                            ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ForeColor = NodeHelper.DefaultNodeColor;
-                            IndexForm.UpdateNode((TreeNode)mNode.Tag, true, true);
+                            IndexForm.ActiveEntry.AddNode(StringTable.CachedString900(), IndexForm.ChangeCount, true, (TreeNode)mNode.Tag);
+                            ((TreeItem)((TreeNode)mNode.Tag).Tag).Context.ForeColor = NodeHelper.DefaultColor;
+                            IndexForm.ApplyNodeColor((TreeNode)mNode.Tag, true, true);
 
-                            IndexForm.State |= 1;
-                            IndexForm.Action.AddNode(StringTable.CachedString900(), IndexForm.State, false, (TreeNode)mNode.Tag);
+                            IndexForm.ChangeCount |= 1;
+                            IndexForm.ActiveEntry.AddNode(StringTable.CachedString900(), IndexForm.ChangeCount, false, (TreeNode)mNode.Tag);
                         }
 
                     }
@@ -805,9 +805,9 @@ namespace fenbeTix
                 Cursor.Current = current;
                 // The whole branch is redrawn from the root after the reset, because the colors
                 // may have changed deep in the subtree.
-                IndexForm.RefreshBranch(IndexForm.Tree.Nodes[0], false, true);
-                IndexForm.PushUndo(IndexForm.Action.BeginRange(IndexForm.State, false));
-                IndexForm.EndUpdate();
+                IndexForm.RefreshSubtree(IndexForm.TreeView.Nodes[0], false, true);
+                IndexForm.PushHistory(IndexForm.ActiveEntry.BeginRange(IndexForm.ChangeCount, false));
+                IndexForm.EndTreeUpdate();
 
                 this.RefreshTree(this.RootNode, null);
                 CloseAllWindows();

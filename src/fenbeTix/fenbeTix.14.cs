@@ -27,24 +27,24 @@ namespace fenbeTix
             // The node is captured before the refresh so it can be reselected in gri afterwards,
             // but only if gri still has focus.
             TreeNode node = this.CurrentNode;
-            NodeHelper f = NodeHelper.g(this.RootNode);
-            f.grf = new ActionContext(Resources.StringTable.CachedString934(), f.gpe, ExtensionRegistry.eqh != 0, this.CurrentNode);
+            NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
+            f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString934(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.CurrentNode);
             // The true/false pair of grf.A calls brackets the work between C() and c(). Both calls
             // use the node returned by H for CurrentNode.
-            f.grf.A(Resources.StringTable.CachedString934(), f.gpe, true, NodeHelper.H(this.CurrentNode));
+            f.ActiveEntry.AddNode(Resources.StringTable.CachedString934(), f.ChangeCount, true, NodeHelper.GetVisibleParent(this.CurrentNode));
             Cursor current = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             // The calls C() and c() enclose the tree change. Every handler here keeps that order,
             // with the wait cursor restored after c().
-            f.C();
+            f.BeginTreeUpdate();
             TreeController.MoveNodeToStart(this.CurrentNode);
-            f.c();
+            f.EndTreeUpdate();
             Cursor.Current = current;
-            f.grf.A(Resources.StringTable.CachedString934(), f.gpe, false, NodeHelper.H(this.CurrentNode));
-            f.A(f.grf.A(f.gpe, false));
-            if (f.gri.Focused)
+            f.ActiveEntry.AddNode(Resources.StringTable.CachedString934(), f.ChangeCount, false, NodeHelper.GetVisibleParent(this.CurrentNode));
+            f.PushHistory(f.ActiveEntry.BeginRange(f.ChangeCount, false));
+            if (f.TreeView.Focused)
             {
-                f.gri.SelectedNode = node;
+                f.TreeView.SelectedNode = node;
             }
             this.RefreshTree(this.RootNode, (TreeNode)null);
             CloseAllWindows();
@@ -63,16 +63,16 @@ namespace fenbeTix
             p.Dispose();
             if (result == DialogResult.Yes)
             {
-                NodeHelper f = NodeHelper.g(this.RootNode);
-                f.grf = new ActionContext(Resources.StringTable.CachedString938(), f.gpe, ExtensionRegistry.eqh != 0, this.RootNode);
+                NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
+                f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString938(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.RootNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
-                f.C();
+                f.BeginTreeUpdate();
                 TreeController.ArrangeChildren();
-                f.c();
+                f.EndTreeUpdate();
                 Cursor.Current = current;
                 
-                f.A(f.grf.A(f.gpe, false));
+                f.PushHistory(f.ActiveEntry.BeginRange(f.ChangeCount, false));
                 this.B(f);
                 CloseAllWindows();
             }
@@ -86,8 +86,8 @@ namespace fenbeTix
             // node2 is H of the current node. When it is null, no navigation happens, but A(true,
             // false) still runs and IsBusy is restored.
             TreeNode node = TreeController.CurrentNode;
-            TreeNode node2 = NodeHelper.H(TreeController.CurrentNode);
-            NodeHelper f = NodeHelper.g(this.RootNode);
+            TreeNode node2 = NodeHelper.GetVisibleParent(TreeController.CurrentNode);
+            NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
             if (node2 != null)
             {
                 // In tree mode, CurrentNode, RootNode and cng.CurrentNode all move to node2 before
@@ -104,7 +104,7 @@ namespace fenbeTix
                 else
                 {
                     cpb = null;
-                    f.a(true, node2, node, true, true);
+                    f.ApplySelection(true, node2, node, true, true);
                 }
             }
             this.A(true, false);
@@ -119,22 +119,22 @@ namespace fenbeTix
             this.IsBusy = false;
             DialogResult cancel = DialogResult.Cancel;
             List<TreeNode> selectedItems = new List<TreeNode>();
-            NodeHelper f = NodeHelper.g(this.RootNode);
-            f.grf = new ActionContext(Resources.StringTable.CachedString939(), f.gpe, ExtensionRegistry.eqh != 0, this.CurrentNode);
-            f.grf.A(Resources.StringTable.CachedString939(), f.gpe, true, this.CurrentNode);
-            if (f.gri.Focused)
+            NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
+            f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString939(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.CurrentNode);
+            f.ActiveEntry.AddNode(Resources.StringTable.CachedString939(), f.ChangeCount, true, this.CurrentNode);
+            if (f.TreeView.Focused)
             {
                 // A tree node whose TreeItem has Kind 2 is never passed on, and cancel then stays
                 // Cancel. The same applies when neither the tree nor the list has focus.
                 if (((TreeItem) this.CurrentNode.Tag).Kind != 2)
                 {
                     selectedItems.Add(this.CurrentNode);
-                    cancel = f.A(selectedItems);
+                    cancel = f.ApplyRenames(selectedItems);
                 }
             }
             else if (TreeController.ItemList.Focused)
             {
-                f.gqg = new List<TreeNode>();
+                f.ExpandedNodes = new List<TreeNode>();
                 // With no list selection, the current node stands in as the only item.
                 if (TreeController.ItemList.SelectedItems.Count != 0)
                 {
@@ -149,9 +149,9 @@ namespace fenbeTix
                 }
                 cancel = TreeController.ChooseSelectionAction(selectedItems);
             }    
-            f.grf.A(Resources.StringTable.CachedString939(), f.gpe, false, this.CurrentNode);
+            f.ActiveEntry.AddNode(Resources.StringTable.CachedString939(), f.ChangeCount, false, this.CurrentNode);
            
-            f.A(f.grf.A(f.gpe, false));
+            f.PushHistory(f.ActiveEntry.BeginRange(f.ChangeCount, false));
             // Only OK leads to showing the result in cnk[2]. Any other result calls be and f.d()
             // before B(f).
             if (cancel == DialogResult.OK)
@@ -164,7 +164,7 @@ namespace fenbeTix
             else
             {
                 this.be(da, db);
-                f.d();
+                f.TrimForwardHistory();
                 this.B(f);
                 CloseAllWindows();
             }
@@ -186,15 +186,15 @@ namespace fenbeTix
                 List<string> extraTargetPaths = list2;
                 DialogResult result = DialogResult.Cancel;
                 this.csx = new Dictionary<TreeNode, TimestampCache>();
-                NodeHelper f = NodeHelper.g(this.RootNode);
+                NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
                 // A tree node of Kind 2, or a list with no selection, leaves the result as Cancel,
                 // so the import stops silently.
-                if (f.gri.Focused)
+                if (f.TreeView.Focused)
                 {
                     if (((TreeItem) this.CurrentNode.Tag).Kind != 2)
                     {
                         selectedItems.Add(this.CurrentNode);
-                        result = ItemCatalog.A(selectedItems, extraTargetPaths, this.csx);
+                        result = ItemCatalog.ConfirmOverwrite(selectedItems, extraTargetPaths, this.csx);
                     }
                 }
                 else if (TreeController.ItemList.Focused && (TreeController.ItemList.SelectedItems.Count != 0))
@@ -209,7 +209,7 @@ namespace fenbeTix
                 // of the && short-circuit, its result is checked only in that case.
                 if ((result == DialogResult.OK) && (new FileSelectionDialog(this.FolderDialog.SelectedPath, this.csx).ShowDialog() == DialogResult.OK))
                 {
-                    f.gqg = selectedItems;
+                    f.ExpandedNodes = selectedItems;
                     TreeRoot[2].ResetItemSource(selectedItems, Resources.StringTable.GetString0());
                     this.B(f);
                     TreeRoot[2].ActivateView(true);
@@ -222,16 +222,16 @@ namespace fenbeTix
         private void RenameItem(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            NodeHelper f = NodeHelper.g(this.RootNode);
-            f.grf = new ActionContext(Resources.StringTable.CachedString941(), f.gpe, ExtensionRegistry.eqh != 0, this.CurrentNode);
-            f.grf.A(Resources.StringTable.CachedString941(), f.gpe, true, this.CurrentNode);
+            NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
+            f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString941(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.CurrentNode);
+            f.ActiveEntry.AddNode(Resources.StringTable.CachedString941(), f.ChangeCount, true, this.CurrentNode);
             // CX is post-incremented, so ExportNode receives the value from before the increment,
             // and CX goes up by one whether or not the export succeeds.
             if (this.ExportNode(this.CurrentNode, true, BatchNumber++))
             {
-                f.grf.A(Resources.StringTable.CachedString941(), f.gpe, false, this.CurrentNode);
+                f.ActiveEntry.AddNode(Resources.StringTable.CachedString941(), f.ChangeCount, false, this.CurrentNode);
                 
-                f.A(f.grf.A(f.gpe, false, this.CurrentNode));
+                f.PushHistory(f.ActiveEntry.BeginRangeWithValue(f.ChangeCount, false, this.CurrentNode));
                 this.B(f);
                 CloseAllWindows();
             }
@@ -239,7 +239,7 @@ namespace fenbeTix
             {
                 // On failure, only the closing grf.A call runs. Neither f.A nor B(f) is called,
                 // and windows stay open.
-                f.grf.A(f.gpe, false);
+                f.ActiveEntry.BeginRange(f.ChangeCount, false);
             }
             this.IsBusy = true;
         }
@@ -254,10 +254,10 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             TreeNode currentNode = this.CurrentNode;
-            NodeHelper f = NodeHelper.g(this.RootNode);
+            NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
             string str2 = Resources.StringTable.CachedString808();
             List<ListViewItem> selectedItems = new List<ListViewItem>();
-            if (f.gri.Focused)
+            if (f.TreeView.Focused)
             {
                 str2 = Resources.StringTable.FP() + currentNode.Text + Resources.StringTable.CachedString901();
             }
@@ -277,16 +277,16 @@ namespace fenbeTix
             {
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
-                f.C();
+                f.BeginTreeUpdate();
                 // gqf is cleared so that only this deletion's nodes reach cnk[0]. Nodes from an
                 // earlier call are not carried over.
-                f.gqf.Clear();
+                f.ChildNodes.Clear();
                 // Focus is checked again after the dialog closes. If neither the tree nor the list
                 // has focus at that point, gqf stays empty and an empty list is passed to
                 // PopulateItems.
-                if (f.gri.Focused)
+                if (f.TreeView.Focused)
                 {
-                    f.gqf.Add(this.CurrentNode);
+                    f.ChildNodes.Add(this.CurrentNode);
                 }
                 else if (TreeController.ItemList.Focused)
                 {
@@ -294,17 +294,17 @@ namespace fenbeTix
                     {
                         foreach (ListViewItem item2 in selectedItems)
                         {
-                            f.gqf.Add((TreeNode) item2.Tag);
+                            f.ChildNodes.Add((TreeNode) item2.Tag);
                         }
                     }
                     else
                     {
-                        f.gqf.Add(this.CurrentNode);
+                        f.ChildNodes.Add(this.CurrentNode);
                     }
                 }
                 Cursor.Current = current;
-                f.c();
-                TreeRoot[0].ShowNodes(f.gqf, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
+                f.EndTreeUpdate();
+                TreeRoot[0].ShowNodes(f.ChildNodes, true, true, 0L, 0L, Resources.StringTable.GetString0(), true, false, false);
             }
             this.IsBusy = true;
         }
@@ -313,10 +313,10 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             TreeNode currentNode = this.CurrentNode;
-            NodeHelper f = NodeHelper.g(this.RootNode);
+            NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
             string str2 = Resources.StringTable.CachedString808();
             List<ListViewItem> selectedItems = new List<ListViewItem>();
-            if (f.gri.Focused)
+            if (f.TreeView.Focused)
             {
                 str2 = Resources.StringTable.FP() + currentNode.Text + Resources.StringTable.CachedString901();
             }
@@ -332,18 +332,18 @@ namespace fenbeTix
             if (result == DialogResult.Yes)
             {
                 
-                f.grf = new ActionContext(Resources.StringTable.CachedString948(), f.gpe, ExtensionRegistry.eqh != 0, this.CurrentNode);
+                f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString948(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
-                f.C();
-                if (f.gri.Focused)
+                f.BeginTreeUpdate();
+                if (f.TreeView.Focused)
                 {
                     TreeNode node2;
                     // The tree's selected node is adopted only when the sender is not dlx. When
                     // the sender is dlx, the existing CurrentNode is kept.
-                    if ((da != this.dlx) && (f.gri.SelectedNode != null))
+                    if ((da != this.dlx) && (f.TreeView.SelectedNode != null))
                     {
-                        this.CurrentNode = f.gri.SelectedNode;
+                        this.CurrentNode = f.TreeView.SelectedNode;
                     }
                     TreeNode nodeA = this.CurrentNode;
                     // The walk starts at CurrentNode and asks NodeHelper.A for the next node after
@@ -351,17 +351,17 @@ namespace fenbeTix
                     // body runs at least once even if there is no next node.
                     do
                     {
-                        node2 = NodeHelper.A(this.CurrentNode, true, true, true, false, true, nodeA);
+                        node2 = NodeHelper.FindAdjacentNode(this.CurrentNode, true, true, true, false, true, nodeA);
                         nodeA = node2;
                     }
                     while (node2 != null);
                     // Bit 1 of gpe is set after the walk, whether or not any node was visited.
-                    f.gpe |= 1;
+                    f.ChangeCount |= 1;
                 }
-                f.c();
+                f.EndTreeUpdate();
                 Cursor.Current = current;
        
-                f.A(f.grf.A(f.gpe, false));
+                f.PushHistory(f.ActiveEntry.BeginRange(f.ChangeCount, false));
             }
             this.RefreshTree(this.RootNode, (TreeNode)null);
             CloseAllWindows();
@@ -372,10 +372,10 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             TreeNode currentNode = this.CurrentNode;
-            NodeHelper f = NodeHelper.g(this.RootNode);
+            NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
             string str2 = Resources.StringTable.CachedString808();
             List<ListViewItem> selectedItems = new List<ListViewItem>();
-            if (f.gri.Focused)
+            if (f.TreeView.Focused)
             {
                 str2 = Resources.StringTable.FP() + currentNode.Text + Resources.StringTable.CachedString901();
             }
@@ -389,12 +389,12 @@ namespace fenbeTix
             p.Dispose();
             if (result == DialogResult.Yes)
             {
-                f.grf = new ActionContext(Resources.StringTable.CachedString951(), f.gpe, ExtensionRegistry.eqh != 0, this.CurrentNode);
+                f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString951(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
-                f.C();
+                f.BeginTreeUpdate();
                 TreeNode node = this.CurrentNode;
-                if (f.gri.Focused)
+                if (f.TreeView.Focused)
                 {
                     // The walk is do-while, so the starting node is always checked. The next node
                     // comes from NodeHelper.A scoped to CurrentNode and the loop stops when it
@@ -404,18 +404,18 @@ namespace fenbeTix
                         // A node is renamed only when Q gives a non-empty value and its text
                         // differs from the file name part of its FullPath. Nodes that already
                         // match are skipped and leave no ActionContext entries.
-                        if ((NodeHelper.Q(node) != Resources.StringTable.GetString0()) && (node.Text != Path.GetFileName(((TreeItem) node.Tag).FullPath)))
+                        if ((NodeHelper.GetDisplayName(node) != Resources.StringTable.GetString0()) && (node.Text != Path.GetFileName(((TreeItem) node.Tag).FullPath)))
                         {
                             // Each rename is bracketed by a true/false pair of grf.A calls around
                             // the text change, with bit 1 of gpe set between them. The same order
                             // is repeated in the list branch below.
-                            f.grf.A(Resources.StringTable.CachedString951(), f.gpe, true, node);
+                            f.ActiveEntry.AddNode(Resources.StringTable.CachedString951(), f.ChangeCount, true, node);
                             node.Text = Path.GetFileName(((TreeItem) node.Tag).FullPath);
-                            f.gpe |= 1;
-                            f.a(node, false, false);
-                            f.grf.A(Resources.StringTable.CachedString951(), f.gpe, false, node);
+                            f.ChangeCount |= 1;
+                            f.ApplyNodeColor(node, false, false);
+                            f.ActiveEntry.AddNode(Resources.StringTable.CachedString951(), f.ChangeCount, false, node);
                         }
-                        TreeNode node2 = NodeHelper.A(this.CurrentNode, true, true, true, false, true, node);
+                        TreeNode node2 = NodeHelper.FindAdjacentNode(this.CurrentNode, true, true, true, false, true, node);
                         node = node2;
                     }
                     while (node != null);
@@ -427,19 +427,19 @@ namespace fenbeTix
                     foreach (ListViewItem item2 in selectedItems)
                     {
                         node = (TreeNode) item2.Tag;
-                        if ((NodeHelper.Q(node) != Resources.StringTable.GetString0()) && (node.Text != Path.GetFileName(((TreeItem) node.Tag).FullPath)))
+                        if ((NodeHelper.GetDisplayName(node) != Resources.StringTable.GetString0()) && (node.Text != Path.GetFileName(((TreeItem) node.Tag).FullPath)))
                         {
-                            f.grf.A(Resources.StringTable.CachedString951(), f.gpe, true, node);
+                            f.ActiveEntry.AddNode(Resources.StringTable.CachedString951(), f.ChangeCount, true, node);
                             node.Text = Path.GetFileName(((TreeItem) node.Tag).FullPath);
-                            f.gpe |= 1;
-                            f.a(node, false, false);
-                            f.grf.A(Resources.StringTable.CachedString951(), f.gpe, false, node);
+                            f.ChangeCount |= 1;
+                            f.ApplyNodeColor(node, false, false);
+                            f.ActiveEntry.AddNode(Resources.StringTable.CachedString951(), f.ChangeCount, false, node);
                         }
                     }
                 }
-                f.c();
+                f.EndTreeUpdate();
                 Cursor.Current = current;
-                f.A(f.grf.A(f.gpe, false));
+                f.PushHistory(f.ActiveEntry.BeginRange(f.ChangeCount, false));
                 this.B(f);
                 CloseAllWindows();
             }
@@ -451,7 +451,7 @@ namespace fenbeTix
             this.IsBusy = false;
             // This acts only when the list has focus with at least one selection and the cnd tree
             // does not have focus. Otherwise the handler only toggles IsBusy.
-            if (!ItemCatalog.gri.Focused && (TreeController.ItemList.Focused && (TreeController.ItemList.SelectedItems.Count != 0)))
+            if (!ItemCatalog.TreeView.Focused && (TreeController.ItemList.Focused && (TreeController.ItemList.SelectedItems.Count != 0)))
             {
                 // The selection is copied to a list first, because removing nodes from RootNode
                 // may change the ListView's live SelectedItems while it is being iterated.
@@ -474,7 +474,7 @@ namespace fenbeTix
                     else
                     {
                         ((TreeItem)node.Tag).Created |= 0x100000L;
-                        NodeHelper.g(this.RootNode).A(this.RootNode, node);
+                        NodeHelper.GetOwnerFileTree(this.RootNode).AddChildNode(this.RootNode, node);
                     }
                 }
             }
@@ -552,7 +552,7 @@ namespace fenbeTix
         private void ShowNotes(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            cno.A(true);
+            cno.SetActiveState(true);
             this.IsBusy = true;
         }
         
@@ -613,10 +613,10 @@ namespace fenbeTix
         private void SelectRootNode(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            cnp.B(true);
+            cnp.HandleActivation(true);
             // If gpk is null, the tree's first root node is used instead. That requires gri to
             // have at least one node.
-            cnp.A(true, true, true, new List<TreeNode>(new TreeNode[] { ItemCatalog.gpk ?? ItemCatalog.gri.Nodes[0] }));
+            cnp.UpdateSelection(true, true, true, new List<TreeNode>(new TreeNode[] { ItemCatalog.ScratchNode ?? ItemCatalog.TreeView.Nodes[0] }));
             this.IsBusy = true;
         }
         
@@ -630,7 +630,7 @@ namespace fenbeTix
             try
             {
                 TreeController.DelayTimer.Stop();
-                NodeHelper.g(this.RootNode);
+                NodeHelper.GetOwnerFileTree(this.RootNode);
                 // A right-click on a tree with no selected node cancels the menu. The finally
                 // block still sets IsBusy to true.
                 TreeView sourceControl = ((ContextMenuStrip) da).SourceControl as TreeView;
@@ -697,22 +697,22 @@ namespace fenbeTix
         private void ToolItemClicked(object da, ToolStripItemClickedEventArgs db)
         {
             this.IsBusy = false;
-            if (ItemCatalog.gri.Focused)
+            if (ItemCatalog.TreeView.Focused)
             {
                 // With no selection, an error is shown and CurrentNode falls back to the first
                 // root node, but RootNode is left unchanged.
-                if (ItemCatalog.gri.SelectedNode == null)
+                if (ItemCatalog.TreeView.SelectedNode == null)
                 {
                     MessageDialog p = new MessageDialog(Resources.StringTable.CachedString952(), Resources.StringTable.GetString0(), Resources.StringTable.FQ(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                     p.ShowInTaskbar = this.ShowInTaskbar;
                     p.ShowDialog();
                     p.Dispose();
-                    this.CurrentNode = ItemCatalog.gri.Nodes[0];
+                    this.CurrentNode = ItemCatalog.TreeView.Nodes[0];
                 }
                 else
                 {
-                    this.CurrentNode = ItemCatalog.gri.SelectedNode;
-                    this.RootNode = ItemCatalog.gri.SelectedNode;
+                    this.CurrentNode = ItemCatalog.TreeView.SelectedNode;
+                    this.RootNode = ItemCatalog.TreeView.SelectedNode;
                 }
             }
             this.IsBusy = true;
@@ -808,43 +808,43 @@ namespace fenbeTix
                     // handlers above.
                     for (int i = cnc.Count - 1; i >= 0; i--)
                     {
-                        cnc[i].C();
-                        if (cnc[i].gri.BackColor != ExtensionRegistry.ese)
+                        cnc[i].BeginTreeUpdate();
+                        if (cnc[i].TreeView.BackColor != ExtensionRegistry.ese)
                         {
-                            cnc[i].gri.BackColor = ExtensionRegistry.ese;
+                            cnc[i].TreeView.BackColor = ExtensionRegistry.ese;
                         }
-                        cnc[i].gri.FullRowSelect = ExtensionRegistry.eoy;
+                        cnc[i].TreeView.FullRowSelect = ExtensionRegistry.eoy;
                         // FullRowSelect and ShowLines are always opposite to each other.
-                        cnc[i].gri.ShowLines = !ExtensionRegistry.eoy;
+                        cnc[i].TreeView.ShowLines = !ExtensionRegistry.eoy;
                         if (eon != ExtensionRegistry.eon)
                         {
-                            cnc[i].gri.ImageList = ExtensionRegistry.eon ? this.ownerDrawImageList : IconLookup.A();
-                            cnc[i].gri.DrawMode = ExtensionRegistry.eon ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
-                            cnc[i].A();
+                            cnc[i].TreeView.ImageList = ExtensionRegistry.eon ? this.ownerDrawImageList : IconLookup.A();
+                            cnc[i].TreeView.DrawMode = ExtensionRegistry.eon ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+                            cnc[i].InitializeComponent();
                         }
                         else if (eqy != ExtensionRegistry.eqy)
                         {
-                            cnc[i].A();
+                            cnc[i].InitializeComponent();
                         }
                         // Node entries are rebuilt only when bE is set and the tree's gpp has no
                         // gjm bits. After that, gpv is reset to a copy of exh.
-                        if (ExtensionRegistry.bE && ((cnc[i].gpp & NodeHelper.gjm) == 0L))
+                        if (ExtensionRegistry.bE && ((cnc[i].SavedFlags & NodeHelper.ArchiveScanMask) == 0L))
                         {
                             Dictionary<ulong, List<ClassDataControl.NodeEntry>> dictionary2 = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(dictionary);
-                            AddEntriesById(dictionary2, cnc[i].gpv, true);
-                            AddEntriesById(dictionary2, cnc[i].gpw, false);
-                            AddEntriesById(dictionary2, cnc[i].gpx, false);
-                            cnc[i].A(false, dictionary2, cnc[i].gri.Nodes[0], true);
-                            cnc[i].gpv = new List<ClassDataControl.NodeEntry>(ExtensionRegistry.exh);
+                            AddEntriesById(dictionary2, cnc[i].LoadedEntries, true);
+                            AddEntriesById(dictionary2, cnc[i].SecondaryItems, false);
+                            AddEntriesById(dictionary2, cnc[i].Entries, false);
+                            cnc[i].ApplyMarks(false, dictionary2, cnc[i].TreeView.Nodes[0], true);
+                            cnc[i].LoadedEntries = new List<ClassDataControl.NodeEntry>(ExtensionRegistry.exh);
                         }
-                        cnc[i].B();
-                        cnc[i].c(cnc[i].gri.Nodes[0], false, true);
-                        cnc[i].c();
+                        cnc[i].SetTooltipDelay();
+                        cnc[i].RefreshNodes(cnc[i].TreeView.Nodes[0], false, true);
+                        cnc[i].EndTreeUpdate();
                         // D() is called on each tree only when eqh is 0. The same value sets the
                         // last ActionContext argument to false in the handlers above.
                         if (ExtensionRegistry.eqh == 0)
                         {
-                            cnc[i].D();
+                            cnc[i].ResetHistory();
                         }
                     }
                     this.csy = true;
@@ -854,7 +854,7 @@ namespace fenbeTix
                     this.modeIndex = ExtensionRegistry.bc ? 1 : 0;
                     this.modeButton1.Text = this.modeLabels[this.modeIndex];
                     this.modeButton1.Tag = ExtensionRegistry.bc ? 0 : 1;
-                    cno.D();
+                    cno.UpdateControlStates();
                     // All 16 button and menu slots are blanked before being filled again, so slots
                     // left over from earlier settings are emptied.
                     for (int j = 0; j < 0x10; j++)
@@ -877,8 +877,8 @@ namespace fenbeTix
                     OpenItem(ListViewWriter.fot, ListViewWriter, ListViewWriter.fmr, ListViewWriter.fmv);
                     ViewerLauncher.A();
                     OpenItem(ViewerLauncher.fot, ViewerLauncher, ViewerLauncher.fmr, ViewerLauncher.fmv);
-                    cno.B();
-                    cnp.a();
+                    cno.ApplyFont();
+                    cnp.ApplyFont();
                     // A panel failure here is logged and skipped, so column sizing and the
                     // remaining steps still run. Errors outside this inner block go to the outer
                     // handler, which logs and shows an error.

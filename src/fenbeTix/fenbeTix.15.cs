@@ -35,7 +35,7 @@ public partial class fenbeTix : Form
 		CloseAllWindows();
 		if(ExtensionRegistry.TreeVisible)
 		{
-			ItemCatalog.Tree.Refresh();
+			ItemCatalog.TreeView.Refresh();
 		}
 		this.IsBusy = true;
 	}
@@ -264,7 +264,7 @@ public partial class fenbeTix : Form
 				// rebuilt from the first explorer view's current node.
 				if(ItemCatalog != catalog && ItemCatalog.IsDisposed)
 				{
-					ItemCatalog = NodeHelper.FromNode(cnf[0].CurrentNode);
+					ItemCatalog = NodeHelper.GetOwnerFileTree(cnf[0].CurrentNode);
 				}
 				if(this.doEventsPending)
 				{
@@ -326,8 +326,8 @@ public partial class fenbeTix : Form
 	private void ShowPropertiesDialog(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		NodeHelper helper = NodeHelper.FromNode(this.RootNode);
-		bool treeFocused = helper.Tree.Focused;
+		NodeHelper helper = NodeHelper.GetOwnerFileTree(this.RootNode);
+		bool treeFocused = helper.TreeView.Focused;
 		bool listFocused = TreeController.ItemList.Focused;
 		// The export covers the current tree node when the tree has focus, otherwise the list. The
 		// picker starts in the root folder's parent directory.
@@ -343,7 +343,7 @@ public partial class fenbeTix : Form
 			this.SetFormEnabled(helper,false);
 			if(treeFocused)
 			{
-				helper.ExportTree(picker.OptionChecked,((FileTree.TreeItem)this.CurrentNode.Tag).FullPath,picker.SelectedPath,ref message,ref count,ref cancelled);
+				helper.CopyTree(picker.OptionChecked,((FileTree.TreeItem)this.CurrentNode.Tag).FullPath,picker.SelectedPath,ref message,ref count,ref cancelled);
 			}
 			else if(listFocused)
 			{
@@ -379,7 +379,7 @@ public partial class fenbeTix : Form
 	private void NavigateBackward(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		int index = ItemCatalog.HistoryIndex;
+		int index = ItemCatalog.ExtractCount;
 		try
 		{
 			do
@@ -393,13 +393,13 @@ public partial class fenbeTix : Form
 				}
 				index--;
 			}
-			while(!(ItemCatalog.IsNodeAvailable(ItemCatalog.History[index - 1].Node) & TreeController.AddNodesRecursive(false,ItemCatalog.History[index - 1].ParentNode,null,new List<TreeNode>(){ItemCatalog.History[index - 1].Node})));
-			ItemCatalog.HistoryIndex = index;
-			TreeNode parent = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].ParentNode;
-			TreeNode node = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].Node;
+			while(!(ItemCatalog.IsNodeAttached(ItemCatalog.History[index - 1].Node) & TreeController.AddNodesRecursive(false,ItemCatalog.History[index - 1].ParentNode,null,new List<TreeNode>(){ItemCatalog.History[index - 1].Node})));
+			ItemCatalog.ExtractCount = index;
+			TreeNode parent = ItemCatalog.History[ItemCatalog.ExtractCount - 1].ParentNode;
+			TreeNode node = ItemCatalog.History[ItemCatalog.ExtractCount - 1].Node;
 			// A null node, or a node equal to its parent, navigates to the folder itself rather
 			// than to an item inside it.
-			ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
+			ItemCatalog.TrySelectNode(parent == node || node == null,parent,node,true,true);
 		}
 		finally
 		{
@@ -410,7 +410,7 @@ public partial class fenbeTix : Form
 	private void NavigateForward(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		int index = ItemCatalog.HistoryIndex;
+		int index = ItemCatalog.ExtractCount;
 		try
 		{
 			do
@@ -423,11 +423,11 @@ public partial class fenbeTix : Form
 				}
 				index++;
 			}
-			while(!(ItemCatalog.IsNodeAvailable(ItemCatalog.History[index - 1].Node) & TreeController.AddNodesRecursive(false,ItemCatalog.History[index - 1].ParentNode,null,new List<TreeNode>(){ItemCatalog.History[index - 1].Node})));
-			ItemCatalog.HistoryIndex = index;
-			TreeNode parent = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].ParentNode;
-			TreeNode node = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].Node;
-			ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
+			while(!(ItemCatalog.IsNodeAttached(ItemCatalog.History[index - 1].Node) & TreeController.AddNodesRecursive(false,ItemCatalog.History[index - 1].ParentNode,null,new List<TreeNode>(){ItemCatalog.History[index - 1].Node})));
+			ItemCatalog.ExtractCount = index;
+			TreeNode parent = ItemCatalog.History[ItemCatalog.ExtractCount - 1].ParentNode;
+			TreeNode node = ItemCatalog.History[ItemCatalog.ExtractCount - 1].Node;
+			ItemCatalog.TrySelectNode(parent == node || node == null,parent,node,true,true);
 		}
 		finally
 		{
@@ -447,7 +447,7 @@ public partial class fenbeTix : Form
 			{
 				// Building this menu calls AddNodesRecursive for each entry, the same check the
 				// Back and Forward walks use.
-				bool available = ItemCatalog.IsNodeAvailable(ItemCatalog.History[i - 1].Node) & TreeController.AddNodesRecursive(false,ItemCatalog.History[i - 1].ParentNode,null,new List<TreeNode>(){ItemCatalog.History[i - 1].Node});
+				bool available = ItemCatalog.IsNodeAttached(ItemCatalog.History[i - 1].Node) & TreeController.AddNodesRecursive(false,ItemCatalog.History[i - 1].ParentNode,null,new List<TreeNode>(){ItemCatalog.History[i - 1].Node});
 				string text = available?StringTable.GetString0():StringTable.CachedString973();
 				try
 				{
@@ -477,10 +477,10 @@ public partial class fenbeTix : Form
 				{
 					item.Click += new EventHandler(this.OnHistoryItemClicked);
 				}
-				item.Image = ExtensionRegistry.UseSystemIcons?IconLookup.GetImageList().Images[ItemCatalog.History[i - 1].Node.ImageIndex]:ItemCatalog.Tree.ImageList.Images[ItemCatalog.History[i - 1].Node.ImageIndex];
+				item.Image = ExtensionRegistry.UseSystemIcons?IconLookup.GetImageList().Images[ItemCatalog.History[i - 1].Node.ImageIndex]:ItemCatalog.TreeView.ImageList.Images[ItemCatalog.History[i - 1].Node.ImageIndex];
 				// The current position is highlighted. Other entries take the node's own colour
 				// only when ColorHistoryItems is on.
-				if(i == ItemCatalog.HistoryIndex)
+				if(i == ItemCatalog.ExtractCount)
 				{
 					item.BackColor = ExtensionRegistry.DarkMode?Color.Black:Color.Cyan;
 				}
@@ -500,10 +500,10 @@ public partial class fenbeTix : Form
 	private void OnHistoryItemClicked(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		ItemCatalog.HistoryIndex = (int)((ToolStripItem)sender).Tag;
-		TreeNode parent = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].ParentNode;
-		TreeNode node = ItemCatalog.History[ItemCatalog.HistoryIndex - 1].Node;
-		ItemCatalog.NavigateTo(parent == node || node == null,parent,node,true,true);
+		ItemCatalog.ExtractCount = (int)((ToolStripItem)sender).Tag;
+		TreeNode parent = ItemCatalog.History[ItemCatalog.ExtractCount - 1].ParentNode;
+		TreeNode node = ItemCatalog.History[ItemCatalog.ExtractCount - 1].Node;
+		ItemCatalog.TrySelectNode(parent == node || node == null,parent,node,true,true);
 		this.IsBusy = true;
 	}
 
@@ -511,9 +511,9 @@ public partial class fenbeTix : Form
 	{
 		this.IsBusy = false;
 		FileTree.ContextMenu menu = new FileTree.ContextMenu(){Tag = -1};
-		for(int i = ItemCatalog.UndoPosition; i != 0; i--)
+		for(int i = ItemCatalog.CurrentIndex; i != 0; i--)
 		{
-			ToolStripItem item = menu.Items.Add(ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.String539(),StringTable.String540()));
+			ToolStripItem item = menu.Items.Add(ItemCatalog.HistoryItems[i - 1].label.Replace(StringTable.String539(),StringTable.String540()));
 			// The undo menu tags each entry with its 0-based index. NavigateToHistoryItem then
 			// undoes down to that index, inclusive.
 			item.Tag = i - 1;
@@ -527,9 +527,9 @@ public partial class fenbeTix : Form
 	{
 		this.IsBusy = false;
 		FileTree.ContextMenu menu = new FileTree.ContextMenu(){Tag = -1};
-		for(int i = ItemCatalog.UndoPosition; i != ItemCatalog.UndoCount; i++)
+		for(int i = ItemCatalog.CurrentIndex; i != ItemCatalog.EntryCount; i++)
 		{
-			ToolStripItem item = menu.Items.Add(ItemCatalog.UndoHistory[i].Description.Replace(StringTable.String539(),StringTable.String540()));
+			ToolStripItem item = menu.Items.Add(ItemCatalog.HistoryItems[i].label.Replace(StringTable.String539(),StringTable.String540()));
 			// Redo tags are 0-based too. NavigateToHistoryItem adds one, so the chosen entry
 			// itself gets redone.
 			item.Tag = i;
@@ -549,15 +549,15 @@ public partial class fenbeTix : Form
 		// carry their own 1-based index. After the current entry is reached, the rest use index -
 		// 1, like the button menus.
 		int offset = fromMenuItem?0:1;
-		for(int i = ItemCatalog.UndoCount; i != 0; i--)
+		for(int i = ItemCatalog.EntryCount; i != 0; i--)
 		{
 			// The menu item lists every step. The undo button lists only steps at or before
 			// UndoPosition. Any other sender, which is the redo button, lists only steps after it.
-			if(fromMenuItem || (fromUndoButton && i <= ItemCatalog.UndoPosition || !fromUndoButton && i > ItemCatalog.UndoPosition))
+			if(fromMenuItem || (fromUndoButton && i <= ItemCatalog.CurrentIndex || !fromUndoButton && i > ItemCatalog.CurrentIndex))
 			{
-				FileTree.MenuItem item = new FileTree.MenuItem(ItemCatalog.UndoHistory[i - 1].Description.Replace(StringTable.String539(),StringTable.String540())){Tag = i - offset,ShowCheckMark = ExtensionRegistry.DarkMode};
+				FileTree.MenuItem item = new FileTree.MenuItem(ItemCatalog.HistoryItems[i - 1].label.Replace(StringTable.String539(),StringTable.String540())){Tag = i - offset,ShowCheckMark = ExtensionRegistry.DarkMode};
 				menu.Items.Add(item);
-				if(fromMenuItem && i == ItemCatalog.UndoPosition)
+				if(fromMenuItem && i == ItemCatalog.CurrentIndex)
 				{
 					// XOR with 0xFFFFFF flips the red, green and blue bits and keeps alpha, so the
 					// current entry shows in inverted colours; for example white 0xFFFFFFFF
@@ -589,51 +589,51 @@ public partial class fenbeTix : Form
 		// A target at or past UndoPosition is a redo. The loop must stop one past the target's
 		// index, because redoing entry k leaves UndoPosition at k + 1. For example, from position
 		// 2 a tag of 4 redoes entries 2, 3 and 4 and ends at 5.
-		bool forward = target >= ItemCatalog.UndoPosition;
+		bool forward = target >= ItemCatalog.CurrentIndex;
 		bool changed = false;
 		if(forward)
 		{
 			target++;
 		}
-		ItemCatalog.BeginUpdate();
+		ItemCatalog.BeginTreeUpdate();
 		// IsReplaying and IsUndoing are set while history is replayed. They are cleared before the
 		// final refresh, and CurrentAction is replaced with a fresh context so the next user edit
 		// starts clean.
-		ItemCatalog.CurrentAction.IsReplaying = true;
-		ItemCatalog.IsUndoing = true;
+		ItemCatalog.ActiveEntry.isPending = true;
+		ItemCatalog.IsExtracting = true;
 		TreeNode node = null;
 		// Each pass applies exactly one entry and moves the position by one, so the loop ends only
 		// if the target lies in the range 0..UndoCount.
-		while(ItemCatalog.UndoPosition != target)
+		while(ItemCatalog.CurrentIndex != target)
 		{
 			if(forward)
 			{
 				// Redo reads the entry at UndoPosition before the increment. Undo reads the entry
 				// at UndoPosition - 1 before the decrement. Swapping either order would replay the
 				// wrong entry.
-				ItemCatalog.Snapshot = ItemCatalog.UndoHistory[ItemCatalog.UndoPosition].Redo(ref changed);
-				node = (TreeNode)ItemCatalog.UndoHistory[ItemCatalog.UndoPosition].RedoTarget;
-				ItemCatalog.UndoPosition++;
+				ItemCatalog.ChangeCount = ItemCatalog.HistoryItems[ItemCatalog.CurrentIndex].ApplyToUnselected(ref changed);
+				node = (TreeNode)ItemCatalog.HistoryItems[ItemCatalog.CurrentIndex].secondaryValue;
+				ItemCatalog.CurrentIndex++;
 			}
 			else
 			{
-				ItemCatalog.Snapshot = ItemCatalog.UndoHistory[ItemCatalog.UndoPosition - 1].Undo(ref changed);
-				node = (TreeNode)ItemCatalog.UndoHistory[ItemCatalog.UndoPosition - 1].UndoTarget;
-				ItemCatalog.UndoPosition--;
+				ItemCatalog.ChangeCount = ItemCatalog.HistoryItems[ItemCatalog.CurrentIndex - 1].ApplyToSelected(ref changed);
+				node = (TreeNode)ItemCatalog.HistoryItems[ItemCatalog.CurrentIndex - 1].primaryValue;
+				ItemCatalog.CurrentIndex--;
 			}
 			// Each changed node is refreshed during the replay. Only the last touched node decides
 			// the final selection.
-			ItemCatalog.RefreshNode(node,false,false);
+			ItemCatalog.ApplyNodeColor(node,false,false);
 		}
-		ItemCatalog.IsUndoing = false;
-		ItemCatalog.CurrentAction = new ActionContext();
+		ItemCatalog.IsExtracting = false;
+		ItemCatalog.ActiveEntry = new ActionContext();
 		if(node != null)
 		{
 			// A file node selects its folder instead, so the tree always lands on a folder.
-			ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
+			ItemCatalog.SelectNode(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
 		}
-		ItemCatalog.Tree.Refresh();
-		ItemCatalog.EndUpdate();
+		ItemCatalog.TreeView.Refresh();
+		ItemCatalog.EndTreeUpdate();
 		// The order matters: repair node references first, then close the windows whose file or
 		// folder no longer exists, then rebuild the views with the accumulated changed flag.
 		RepairNodeReferences();
@@ -658,31 +658,31 @@ public partial class fenbeTix : Form
 	{
 		// steps must not exceed UndoPosition. Otherwise the target is never reached and the index
 		// drops below zero.
-		int target = ItemCatalog.UndoPosition - steps;
+		int target = ItemCatalog.CurrentIndex - steps;
 		bool changed = false;
 		Cursor previousCursor = Cursor.Current;
 		Cursor.Current = Cursors.WaitCursor;
-		ItemCatalog.BeginUpdate();
-		ItemCatalog.CurrentAction.IsReplaying = true;
+		ItemCatalog.BeginTreeUpdate();
+		ItemCatalog.ActiveEntry.isPending = true;
 		TreeNode node = null;
-		while(ItemCatalog.UndoPosition != target)
+		while(ItemCatalog.CurrentIndex != target)
 		{
 			// Undo the entry just before the position, then step down. For example, position 3
 			// with 2 steps undoes entries 2 and 1 and ends at 1.
-			ItemCatalog.Snapshot = ItemCatalog.UndoHistory[ItemCatalog.UndoPosition - 1].Undo(ref changed);
-			node = (TreeNode)ItemCatalog.UndoHistory[ItemCatalog.UndoPosition - 1].UndoTarget;
-			ItemCatalog.RefreshNode(node,false,false);
-			ItemCatalog.UndoPosition--;
+			ItemCatalog.ChangeCount = ItemCatalog.HistoryItems[ItemCatalog.CurrentIndex - 1].ApplyToSelected(ref changed);
+			node = (TreeNode)ItemCatalog.HistoryItems[ItemCatalog.CurrentIndex - 1].primaryValue;
+			ItemCatalog.ApplyNodeColor(node,false,false);
+			ItemCatalog.CurrentIndex--;
 		}
 		// Only IsReplaying is reset here; CurrentAction itself is kept. GoForwardSteps replaces it
 		// instead.
-		ItemCatalog.CurrentAction.IsReplaying = false;
+		ItemCatalog.ActiveEntry.isPending = false;
 		if(node != null)
 		{
-			ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
+			ItemCatalog.SelectNode(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
 		}
-		ItemCatalog.Tree.Refresh();
-		ItemCatalog.EndUpdate();
+		ItemCatalog.TreeView.Refresh();
+		ItemCatalog.EndTreeUpdate();
 		Cursor.Current = previousCursor;
 		RepairNodeReferences();
 		CloseOrphanedFileWindows();
@@ -694,27 +694,27 @@ public partial class fenbeTix : Form
 	private void GoForwardSteps(int steps)
 	{
 		// steps + UndoPosition must not exceed UndoCount, or the entry read runs past the history.
-		int target = steps + ItemCatalog.UndoPosition;
+		int target = steps + ItemCatalog.CurrentIndex;
 		bool changed = false;
 		Cursor previousCursor = Cursor.Current;
 		Cursor.Current = Cursors.WaitCursor;
-		ItemCatalog.BeginUpdate();
-		ItemCatalog.CurrentAction.IsReplaying = true;
+		ItemCatalog.BeginTreeUpdate();
+		ItemCatalog.ActiveEntry.isPending = true;
 		TreeNode node = null;
-		while(ItemCatalog.UndoPosition != target)
+		while(ItemCatalog.CurrentIndex != target)
 		{
-			ItemCatalog.Snapshot = ItemCatalog.UndoHistory[ItemCatalog.UndoPosition].Redo(ref changed);
-			node = (TreeNode)ItemCatalog.UndoHistory[ItemCatalog.UndoPosition].RedoTarget;
-			ItemCatalog.RefreshNode(node,false,false);
-			ItemCatalog.UndoPosition++;
+			ItemCatalog.ChangeCount = ItemCatalog.HistoryItems[ItemCatalog.CurrentIndex].ApplyToUnselected(ref changed);
+			node = (TreeNode)ItemCatalog.HistoryItems[ItemCatalog.CurrentIndex].secondaryValue;
+			ItemCatalog.ApplyNodeColor(node,false,false);
+			ItemCatalog.CurrentIndex++;
 		}
-		ItemCatalog.CurrentAction = new ActionContext();
+		ItemCatalog.ActiveEntry = new ActionContext();
 		if(node != null)
 		{
-			ItemCatalog.SelectNode(NodeHelper.IsFolder(node)?node:NodeHelper.GetFolder(node));
+			ItemCatalog.SelectNode(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
 		}
-		ItemCatalog.Tree.Refresh();
-		ItemCatalog.EndUpdate();
+		ItemCatalog.TreeView.Refresh();
+		ItemCatalog.EndTreeUpdate();
 		Cursor.Current = previousCursor;
 		RepairNodeReferences();
 		CloseOrphanedFileWindows();
@@ -753,11 +753,11 @@ public partial class fenbeTix : Form
 		if(ExtensionRegistry.DarkMode)
 		{
 			SetWindowTheme(panel.Handle, StringTable.CachedString976(), null);
-			panel.BackColor = NodeHelper.DarkBackColor;
+			panel.BackColor = NodeHelper.DarkChromeColor;
 			ShellUtils.ContextMenuBlocker blocker = new ShellUtils.ContextMenuBlocker();
 			blocker.AssignHandle(popup.ItemList.Handle);
 			SetWindowTheme(popup.ItemList.Handle, StringTable.CachedString976(), null);
-			popup.ItemList.BackColor = NodeHelper.DarkListBackColor;
+			popup.ItemList.BackColor = NodeHelper.DeepChromeColor;
 			popup.ItemList.ForeColor = SystemColors.Control;
 			SetWindowTheme(popup.DropDown.Handle, StringTable.CachedString976(), null);
 			popup.DropDown.ForeColor = SystemColors.Control;
@@ -817,12 +817,12 @@ public partial class fenbeTix : Form
 		bool wasBusy = this.IsBusy;
 		this.IsBusy = false;
 		bool fromReloadItem = sender == (object)this.reloadTreeMenuItem || sender == (object)this.reloadListMenuItem;
-		NodeHelper helper = NodeHelper.FromNode(this.contextNode);
-		helper.CurrentAction = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (cqo.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.Snapshot,ExtensionRegistry.UndoLimit != 0,NodeHelper.GetFolder(this.dropTargetNode));
+		NodeHelper helper = NodeHelper.GetOwnerFileTree(this.contextNode);
+		helper.ActiveEntry = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (cqo.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.ChangeCount,ExtensionRegistry.UndoLimit != 0,NodeHelper.GetVisibleParent(this.dropTargetNode));
 		List<object> added = new List<object>();
 		cqo.PasteNodes(this.clipboardData,this.contextNode,(TreeNode)this.contextListItem?.Tag,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,fromReloadItem,added);
 		// Undo is pushed after the paste so the recorded snapshot includes the pasted nodes.
-		helper.PushUndo(helper.CurrentAction.Complete(helper.Snapshot,false,this.contextNode));
+		helper.PushHistory(helper.ActiveEntry.BeginRangeWithValue(helper.ChangeCount,false,this.contextNode));
 		// When the root node is detached, the view follows the first added node. It falls back to
 		// the context node when a list item was targeted or nothing was added.
 		if(this.RootNode.Parent == null && ((FileTree.TreeItem)this.RootNode.Tag).Kind != 0)
@@ -843,7 +843,7 @@ public partial class fenbeTix : Form
 			{
 				this.RootNode = added.Count == 0?this.contextNode:(TreeNode)added[0];
 				helper.SelectNode(this.RootNode);
-				helper.UpdateView();
+				helper.RefreshView();
 			}
 		}
 		// Context state is cleared before refocusing so later handlers do not reuse a stale
@@ -879,7 +879,7 @@ public partial class fenbeTix : Form
 			if(targetTree != null)
 			{
 				helper.SelectNode(this.RootNode);
-				helper.UpdateView();
+				helper.RefreshView();
 				targetTree.Refresh();
 				listView = TreeController.ItemList;
 			}
@@ -896,11 +896,11 @@ public partial class fenbeTix : Form
 	{
 		bool wasBusy = this.IsBusy;
 		this.IsBusy = false;
-		NodeHelper helper = NodeHelper.FromNode(this.contextNode);
-		helper.CurrentAction = new ActionContext(StringTable.CachedString982(),helper.Snapshot,ExtensionRegistry.UndoLimit != 0,this.contextNode);
+		NodeHelper helper = NodeHelper.GetOwnerFileTree(this.contextNode);
+		helper.ActiveEntry = new ActionContext(StringTable.CachedString982(),helper.ChangeCount,ExtensionRegistry.UndoLimit != 0,this.contextNode);
 		cqo.PasteNodes(this.clipboardData,this.contextNode,null,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,false,new List<object>());
-		helper.PushUndo(helper.CurrentAction.Complete(helper.Snapshot,false));
-		helper.UpdateView();
+		helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount,false));
+		helper.RefreshView();
 		RepairNodeReferences();
 		this.UpdateLayout();
 		CloseAllWindows();
@@ -911,12 +911,12 @@ public partial class fenbeTix : Form
 	private void RenameSelectedItem(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		NodeHelper helper = NodeHelper.FromNode(this.renameTargetNode);
-		helper.CurrentAction = new ActionContext(StringTable.CachedString983(),helper.Snapshot,ExtensionRegistry.UndoLimit != 0,this.contextNode);
+		NodeHelper helper = NodeHelper.GetOwnerFileTree(this.renameTargetNode);
+		helper.ActiveEntry = new ActionContext(StringTable.CachedString983(),helper.ChangeCount,ExtensionRegistry.UndoLimit != 0,this.contextNode);
 		bool applyToAll = true;
 		if(cqo.ConfirmPaste(helper,this.renameTargetNode,this.clipboardData,StringTable.CachedString984(),((FileTree.TreeItem)this.renameTargetNode.Tag).Context.Entries,-1,true,true,true,true,true,ref applyToAll,true,sender == (object)this.renameMenuItem,true,new List<object>()) == DialogResult.Yes)
 		{
-			helper.PushUndo(helper.CurrentAction.Complete(helper.Snapshot,false));
+			helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount,false));
 			helper.SelectNode(this.CurrentNode = this.RootNode);
 		}
 		this.contextNode = null;

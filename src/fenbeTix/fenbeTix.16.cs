@@ -39,8 +39,8 @@ namespace fenbeTix
                         // carries flag 1 without confirmation and the target is not its
                         // NodeHelper.H result.
                         if (node == selected || (0 != ((selected.Tag as TreeItem).Created & 8589934592L)) || (0 != ((selected.Tag as TreeItem).Created & 2L) 
-                            && !NodeHelper.a(selected, 2L, false)) || (0 != ((selected.Tag as TreeItem).Created & 1L) 
-                            && !NodeHelper.a(selected, 1L, false) && node != NodeHelper.H(selected)))
+                            && !NodeHelper.HasFlag(selected, 2L, false)) || (0 != ((selected.Tag as TreeItem).Created & 1L) 
+                            && !NodeHelper.HasFlag(selected, 1L, false) && node != NodeHelper.GetVisibleParent(selected)))
                         {
                             // One blocking selected node is enough; selection entries that are not
                             // TreeNodes are skipped and never block.
@@ -68,7 +68,7 @@ namespace fenbeTix
                         // Unlike CanMoveTo, flag 1 is not tested here, so only the target itself,
                         // flag 8589934592 and unconfirmed flag 2 block.
                         if (node == selected || 0 != ((selected.Tag as TreeItem).Created & 8589934592L) || ((selected.Tag as TreeItem).Created & 2L) != 0
-                            && !NodeHelper.a(selected, 2L, false))
+                            && !NodeHelper.HasFlag(selected, 2L, false))
                         {
                             return false;
                         }
@@ -204,7 +204,7 @@ namespace fenbeTix
                             if (node != null)
                             {
                                 NameFilterTwo filter = new NameFilterTwo();
-                                filter.TargetName = NodeHelper.n(node);
+                                filter.TargetName = NodeHelper.GetFilePath(node);
                                 string path = filter.TargetName;
                                 if (Path.GetExtension(path).Equals(StringTable.FO(), StringComparison.OrdinalIgnoreCase))
                                 {
@@ -327,7 +327,7 @@ namespace fenbeTix
                             TreeNode node = item as TreeNode;
                             // Selected nodes are compared by the path NodeHelper.n returns,
                             // ignoring case, the same as the dropped files.
-                            if (null != node && NodeHelper.n(node).Equals(name, StringComparison.OrdinalIgnoreCase))
+                            if (null != node && NodeHelper.GetFilePath(node).Equals(name, StringComparison.OrdinalIgnoreCase))
                             {
                                 return true;
                             }
@@ -380,9 +380,9 @@ namespace fenbeTix
                     data = dataObject;
                 }
                 NodeHelper source;
-                source = NodeHelper.g(SelectedNode);
+                source = NodeHelper.GetOwnerFileTree(SelectedNode);
                 NodeHelper target;
-                target = NodeHelper.g(targetNode);
+                target = NodeHelper.GetOwnerFileTree(targetNode);
                 DialogResult answer = DialogResult.Yes;
                 bool ok = true;
                 try
@@ -413,11 +413,11 @@ namespace fenbeTix
                                 int state;
                                 // The container state is saved before the dialog so that a cancel
                                 // can undo any change the dialog made to target.gpe.
-                                state = target.gpe;
+                                state = target.ChangeCount;
                                 if (!(ok = DialogResult.Cancel != fenbeTix.ShowModalChoice(0, targets, insertIndex, true, files, StringTable.gz(), StringTable.aWX(), false, null, ids, 0)))
                                 {
                                     //restore the container state after a cancel
-                                    target.gpe = state;
+                                    target.ChangeCount = state;
                                 }
                             }
                         }
@@ -457,14 +457,14 @@ namespace fenbeTix
                                                     // Each change is wrapped between an opening and a
                                                     // closing grf.A call with the same text, so it is
                                                     // recorded as one undo step.
-                                                    source.grf.A(StringTable.aWx(), source.gpe, true, 
+                                                    source.ActiveEntry.AddNode(StringTable.aWx(), source.ChangeCount, true, 
                                                         node);
                                                     ((TreeItem)node.Tag).Context.gwb.Clear();
                                                     ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                                                     ((TreeItem)node.Tag).Context.gvu |= 524288L;
-                                                    source.a(node, false, false);
-                                                    source.gpe |= 1;
-                                                    source.grf.A(StringTable.aWx(), source.gpe, false, 
+                                                    source.ApplyNodeColor(node, false, false);
+                                                    source.ChangeCount |= 1;
+                                                    source.ActiveEntry.AddNode(StringTable.aWx(), source.ChangeCount, false, 
                                                         node);
                                                 }
                                                 // Unless skipReset is set, every collected id that
@@ -475,15 +475,15 @@ namespace fenbeTix
                                                     foreach (ulong id in ids)
                                                     {
                                                         if (!((TreeItem)node.Tag).Context.gwb.Contains(id) 
-                                                            && null != ClassDataControl.FindEntryById(id, target.gpw))
+                                                            && null != ClassDataControl.FindEntryById(id, target.SecondaryItems))
                                                         {
-                                                            source.grf.A(StringTable.CachedString873(), source.gpe, true, node);
+                                                            source.ActiveEntry.AddNode(StringTable.CachedString873(), source.ChangeCount, true, node);
                                                             ((TreeItem)node.Tag).Context.gwb.Add(id);
                                                             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                                                             ((TreeItem)node.Tag).Context.gvu |= 524288L;
-                                                            source.a(node, false, false);
-                                                            source.gpe |= 1;
-                                                            source.grf.A(StringTable.CachedString873(), source.gpe, false, node);
+                                                            source.ApplyNodeColor(node, false, false);
+                                                            source.ChangeCount |= 1;
+                                                            source.ActiveEntry.AddNode(StringTable.CachedString873(), source.ChangeCount, false, node);
                                                         }
                                                     }
                                                 }
@@ -507,12 +507,12 @@ namespace fenbeTix
                                         // This first pass only validates: NodeHelper.A finds the
                                         // parent each node would be inserted under, and a null
                                         // parent marks the paste as failed.
-                                        if (null != (parent = NodeHelper.A(targetNode, node, keepLevel, autoSort, ref keep, ref fault)))
+                                        if (null != (parent = NodeHelper.ResolveDropTarget(targetNode, node, keepLevel, autoSort, ref keep, ref fault)))
                                         {
                                             // When target.D returns true for a node and its
                                             // parent, the node is allowed; any other node shows an
                                             // error and stops the validation pass.
-                                            if (target.D(node, parent))
+                                            if (target.IsValidDropTarget(node, parent))
                                             {
                                                 continue;
                                             }
@@ -544,7 +544,7 @@ namespace fenbeTix
                                     // flag gjl and the ept setting must also both be set.
                                     if (target != source || fenbeTix.ExtensionRegistry.epu)
                                     {
-                                        if ((target.gpp & NodeHelper.gjl) != 0 &&
+                                        if ((target.SavedFlags & NodeHelper.ExtendedScanMask) != 0 &&
                                             fenbeTix.ExtensionRegistry.ept)
                                         {
                                             foreach (object item in SelectedNodes)
@@ -558,18 +558,18 @@ namespace fenbeTix
                                                     // NodeHelper.O or NodeHelper.n value is non-empty.
                                                     do
                                                     {
-                                                        bool content = StringTable.GetString0() != NodeHelper.O(current) || StringTable.GetString0() != NodeHelper.n(current);
+                                                        bool content = StringTable.GetString0() != NodeHelper.GetLocalPath(current) || StringTable.GetString0() != NodeHelper.GetFilePath(current);
                                                         hasContent = content;
                                                         if (content)
                                                         {
-                                                            if ((answer = target.A(ref applyAll, verb, ((TreeItem)current.Tag).FullPath,
+                                                            if ((answer = target.ConfirmOverwrite(ref applyAll, verb, ((TreeItem)current.Tag).FullPath,
                                                                     false, hasContent,
                                                                     1 != SelectedNodes.Count, true, node)) == DialogResult.No)
                                                             {
                                                                 break;
                                                             }
                                                         }
-                                                    } while (null != (current = NodeHelper.A(node, true, true, true, false, true, current)));
+                                                    } while (null != (current = NodeHelper.FindAdjacentNode(node, true, true, true, false, true, current)));
                                                     // A No on any overwrite prompt leads to one last
                                                     // confirmation; its answer replaces answer and stops
                                                     // further prompting.
@@ -597,7 +597,7 @@ namespace fenbeTix
                                     bool applyAllMove;
                                     applyAllMove = true;
                                     Dictionary<string, List<ulong>> map;
-                                    map = target.e();
+                                    map = target.BuildIndexMap();
                                     //check only one time for sorting inconsistency
                                     bool sortChecked;
                                     sortChecked = false;
@@ -612,7 +612,7 @@ namespace fenbeTix
                                             // The parent is looked up again here because earlier
                                             // inserts in this loop can change where later nodes
                                             // belong.
-                                            bool found = null != (parent = NodeHelper.A(targetNode, node, keepLevel, autoSort, ref keep, ref fault));
+                                            bool found = null != (parent = NodeHelper.ResolveDropTarget(targetNode, node, keepLevel, autoSort, ref keep, ref fault));
                                             ok = found;
                                             if (found)
                                             {
@@ -621,11 +621,11 @@ namespace fenbeTix
                                                     // A cut that keeps its level and already sits under
                                                     // the chosen parent is moved without asking.
                                                     if (!keepLevel || !IsCut || 
-                                                        NodeHelper.H(node) != parent)    
+                                                        NodeHelper.GetVisibleParent(node) != parent)    
                                                     {
                                                         hasContent = StringTable.GetString0() !=
-                                                        NodeHelper.O(node);
-                                                        switch (target.a(ref applyAllMove, verb, ((
+                                                        NodeHelper.GetLocalPath(node);
+                                                        switch (target.ConfirmMerge(ref applyAllMove, verb, ((
                                                             TreeItem)node.Tag).FullPath, hasContent, optionX, optionY, 1 != SelectedNodes.Count, parent))
                                                         {
                                                             case DialogResult.No:
@@ -680,15 +680,15 @@ namespace fenbeTix
                                             {
                                                 // The insert is bracketed by two grf.A calls so it
                                                 // forms one undo step on the target.
-                                                target.grf.A(StringTable.VB(), target.gpe, true, parent);
+                                                target.ActiveEntry.AddNode(StringTable.VB(), target.ChangeCount, true, parent);
                                                 TreeNode inserted;
                                                 // The node is copied when this is not a cut
                                                 // (!IsCut); the result is recorded in insertedNodes
                                                 // for the caller.
-                                                insertedNodes.Add(inserted = target.A(target, parent, insertIndex, 60129542144L, 
+                                                insertedNodes.Add(inserted = target.CloneNodeInto(target, parent, insertIndex, 60129542144L, 
                                                     137438953472L, node, referenceNode, true, !IsCut
                                                     , insertOption, map, ids, promptState));
-                                                target.grf.A(StringTable.VB(), target.gpe, false, parent);
+                                                target.ActiveEntry.AddNode(StringTable.VB(), target.ChangeCount, false, parent);
                                                 if (IsCut)
                                                 {
                                                     TreeNode root;
@@ -702,10 +702,10 @@ namespace fenbeTix
                                                         if (history != source)
                                                         {
                                                             history = source;
-                                                            source.grf = new ActionContext(StringTable.Yb(), source.gpe, 0 != fenbeTix.ExtensionRegistry
+                                                            source.ActiveEntry = new ActionContext(StringTable.Yb(), source.ChangeCount, 0 != fenbeTix.ExtensionRegistry
                                                                 .eqh, SelectedNode);
                                                         }
-                                                        source.a(SelectedNode, node);
+                                                        source.RemoveFileItem(SelectedNode, node);
                                                     }
                                                     else
                                                     {
@@ -714,13 +714,13 @@ namespace fenbeTix
                                                         // them, or it already hangs directly under the
                                                         // target.
                                                         if (0 == (((TreeItem)node.Tag).Created & 3L) ||
-                                                                NodeHelper.a(node, 3L, false) ||
-                                                                NodeHelper.H(node) == targetNode)
+                                                                NodeHelper.HasFlag(node, 3L, false) ||
+                                                                NodeHelper.GetVisibleParent(node) == targetNode)
                                                         {
                                                             if (history != source)
                                                             {
                                                                 history = source;
-                                                                source.grf = new ActionContext(StringTable.CachedString807(), source.gpe, 0 != fenbeTix.ExtensionRegistry.eqh, node);
+                                                                source.ActiveEntry = new ActionContext(StringTable.CachedString807(), source.ChangeCount, 0 != fenbeTix.ExtensionRegistry.eqh, node);
                                                             }
                                                             // If the root node itself is moved, the root
                                                             // reference follows its inserted copy, so removing
@@ -730,8 +730,8 @@ namespace fenbeTix
                                                             {
                                                                 root = inserted;
                                                             }
-                                                            source.E(node);
-                                                            source.gpe |= 1;
+                                                            source.RemoveNode(node);
+                                                            source.ChangeCount |= 1;
                                                         }
                                                     }
                                                     fenbeTix.UiStyle.RootNode = root;
@@ -749,9 +749,9 @@ namespace fenbeTix
                                                 }
                                                 // The two target.A calls with true and false bracket
                                                 // the merge of source data into the inserted node.
-                                                target.A(true, false, StringTable.awb());
-                                                target.A(source, inserted, true);
-                                                target.A(false, false, StringTable.awb());
+                                                target.SaveTreeState(true, false, StringTable.awb());
+                                                target.RebuildTree(source, inserted, true);
+                                                target.SaveTreeState(false, false, StringTable.awb());
                                             }
                                             else
                                             {
@@ -762,7 +762,7 @@ namespace fenbeTix
                                         // the target nothing was removed from another helper.
                                         if (history != target)
                                         {
-                                            history.A(history.grf.A(history.gpe, false));
+                                            history.PushHistory(history.ActiveEntry.BeginRange(history.ChangeCount, false));
                                         }
                                     }
                                 }
@@ -838,20 +838,20 @@ namespace fenbeTix
                             nodes.Add(node);
                             // An entry already in the shared catalogue list stays where it is
                             // unless moveToEnd moves it to the end, so it is never listed twice.
-                            if (fenbeTix.ItemCatalog.gqi.Contains(node))
+                            if (fenbeTix.ItemCatalog.MatchedNodes.Contains(node))
                             {
                                 if (!moveToEnd)
                                 {
                                     continue;
                                 }
-                                fenbeTix.ItemCatalog.gqi.Remove(node);
+                                fenbeTix.ItemCatalog.MatchedNodes.Remove(node);
                             }
-                            fenbeTix.ItemCatalog.gqi.Add(node);
+                            fenbeTix.ItemCatalog.MatchedNodes.Add(node);
                         }
                     }
                     // The form is refreshed only when the selection held plain TreeNodes;
                     // otherwise an empty list is returned and the form is left as it is.
-                    listForm.ShowNodes(fenbeTix.ItemCatalog.gqi, true, false, 0L, 0L, StringTable.GetString0(), false, true, false);
+                    listForm.ShowNodes(fenbeTix.ItemCatalog.MatchedNodes, true, false, 0L, 0L, StringTable.GetString0(), false, true, false);
                 }
                 return nodes;
             }
@@ -865,8 +865,8 @@ namespace fenbeTix
             /// <returns>True if anything was linked or false otherwise.</returns>
             public bool LinkFiles(IDataObject dataObject, TreeNode targetNode, bool clearFirst)
             {
-                NodeHelper source = NodeHelper.g(SelectedNode);
-                NodeHelper target = NodeHelper.g(targetNode);
+                NodeHelper source = NodeHelper.GetOwnerFileTree(SelectedNode);
+                NodeHelper target = NodeHelper.GetOwnerFileTree(targetNode);
                 bool linked = false;
                 IDataObject data;
                 //try to get access to the clipboard's data
@@ -922,12 +922,12 @@ namespace fenbeTix
                                     // The file node is created before the overwrite prompt, so the
                                     // prompt can show it; when the answer is No the node is not
                                     // linked.
-                                    node = target.A(file, 8589934592L);
+                                    node = target.CreateNodeForPath(file, 8589934592L);
                                     if (target != source || fenbeTix.ExtensionRegistry.epu)
                                     {
-                                        if ((target.gpp & NodeHelper.gjl) != 0 && fenbeTix.ExtensionRegistry.ept)
+                                        if ((target.SavedFlags & NodeHelper.ExtendedScanMask) != 0 && fenbeTix.ExtensionRegistry.ept)
                                         {
-                                            if ((answer = target.A(ref applyAll, StringTable.QV(), file, false, false, 1 != files.Count, true, node)) == DialogResult.No)
+                                            if ((answer = target.ConfirmOverwrite(ref applyAll, StringTable.QV(), file, false, false, 1 != files.Count, true, node)) == DialogResult.No)
                                             {
                                                 continue;
                                             }
@@ -964,7 +964,7 @@ namespace fenbeTix
                             TreeNode node = item as TreeNode;
                             if (node != null)
                             {
-                                string path = NodeHelper.n(node);
+                                string path = NodeHelper.GetFilePath(node);
                                 if (Path.GetExtension(path).Equals(StringTable.FO(), StringComparison.OrdinalIgnoreCase))
                                 {
                                     string resolved;
@@ -981,9 +981,9 @@ namespace fenbeTix
                                 {
                                     if (target != source || fenbeTix.ExtensionRegistry.epu)
                                     {
-                                        if ((target.gpp & NodeHelper.gjl) != 0 && fenbeTix.ExtensionRegistry.ept)
+                                        if ((target.SavedFlags & NodeHelper.ExtendedScanMask) != 0 && fenbeTix.ExtensionRegistry.ept)
                                         {
-                                            if ((answer = target.A(ref applyAll, StringTable.QV(), ((TreeItem)node.Tag).FullPath, false, false, 1 != SelectedNodes.Count, true, node)) == DialogResult.No)
+                                            if ((answer = target.ConfirmOverwrite(ref applyAll, StringTable.QV(), ((TreeItem)node.Tag).FullPath, false, false, 1 != SelectedNodes.Count, true, node)) == DialogResult.No)
                                             {
                                                 continue;
                                             }
@@ -998,7 +998,7 @@ namespace fenbeTix
                                         ((TreeItem)targetNode.Tag).Context.gvy.Clear();
                                         clearFirst = false;
                                     }
-                                    ((TreeItem)targetNode.Tag).Context.A(target.A(path, ((TreeItem)node.Tag).Created | 8589934592L));
+                                    ((TreeItem)targetNode.Tag).Context.A(target.CreateNodeForPath(path, ((TreeItem)node.Tag).Created | 8589934592L));
                                     linked = true;
                                 }
                             }
@@ -1112,7 +1112,7 @@ namespace fenbeTix
                         NodeHelper original;
                         original = helper;
                         NodeHelper source;
-                        source = NodeHelper.g(SelectedNode);
+                        source = NodeHelper.GetOwnerFileTree(SelectedNode);
                         int position;
                         position = 0;
                         foreach (object item in SelectedNodes)
@@ -1142,9 +1142,9 @@ namespace fenbeTix
                                     if (history != source)
                                     {
                                         history = source;
-                                        source.grf = new ActionContext(StringTable.Yb(), source.gpe, fenbeTix.ExtensionRegistry.eqh != 0, SelectedNode);
+                                        source.ActiveEntry = new ActionContext(StringTable.Yb(), source.ChangeCount, fenbeTix.ExtensionRegistry.eqh != 0, SelectedNode);
                                     }
-                                    source.a(SelectedNode, node);
+                                    source.RemoveFileItem(SelectedNode, node);
                                     // Restores the root reference read before the move, so
                                     // removing a cut node from the source tree does not leave the
                                     // root pointing elsewhere.
@@ -1164,7 +1164,7 @@ namespace fenbeTix
                         // removals from one cut can be undone together.
                         if (history != original)
                         {
-                            history.A(history.grf.A(history.gpe, false));
+                            history.PushHistory(history.ActiveEntry.BeginRange(history.ChangeCount, false));
                         }
                     }
                     // A cut is finished once its nodes have moved, so the clipboard and selection

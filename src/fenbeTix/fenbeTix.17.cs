@@ -64,7 +64,7 @@ namespace fenbeTix
 							}
 						}
 					}
-					string path = NodeHelper.n(sourceNode);
+					string path = NodeHelper.GetFilePath(sourceNode);
 					// A path equal to the empty-path string has nothing to add, so the entry is
 					// skipped.
 					if (path == Resources.StringTable.GetString0())
@@ -92,9 +92,9 @@ namespace fenbeTix
 					System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.Yes;
 					// The prompt appears only while confirm is still true; after the user chooses
 					// "to all", confirmAll is copied into confirm and later calls stop asking.
-					if (confirm && (tree != NodeHelper.g(SelectedNode) || ExtensionRegistry.epu) && (tree.gpp & NodeHelper.gjl) != 0L && ExtensionRegistry.ept)
+					if (confirm && (tree != NodeHelper.GetOwnerFileTree(SelectedNode) || ExtensionRegistry.epu) && (tree.SavedFlags & NodeHelper.ExtendedScanMask) != 0L && ExtensionRegistry.ept)
 					{
-						result = tree.A(ref confirmAll, targetPath, path, false, false, promptOption, true, sourceNode);
+						result = tree.ConfirmOverwrite(ref confirmAll, targetPath, path, false, false, promptOption, true, sourceNode);
 						if (result == System.Windows.Forms.DialogResult.Cancel)
 						{
 							return result;
@@ -124,9 +124,9 @@ namespace fenbeTix
 								{
 									// The true/false calls on grf bracket the removal, and a
 									// matching pair brackets the insertion below.
-									tree.grf.A(Resources.StringTable.Yb(), tree.gpe, true, targetNode);
+									tree.ActiveEntry.AddNode(Resources.StringTable.Yb(), tree.ChangeCount, true, targetNode);
 									items.Remove(existing);
-									tree.grf.A(Resources.StringTable.Yb(), tree.gpe, false, targetNode);
+									tree.ActiveEntry.AddNode(Resources.StringTable.Yb(), tree.ChangeCount, false, targetNode);
 									break;
 								}
 								return System.Windows.Forms.DialogResult.No;
@@ -135,10 +135,10 @@ namespace fenbeTix
 					}
 					if (copyNode)
 					{
-						tree.grf.A(Resources.StringTable.awe(), tree.gpe, true, targetNode);
+						tree.ActiveEntry.AddNode(Resources.StringTable.awe(), tree.ChangeCount, true, targetNode);
 						// The copy is created with bit 33 set, so it always carries that flag
 						// regardless of the source.
-						System.Windows.Forms.TreeNode copy = tree.A(((TreeItem)sourceNode.Tag).FullPath, ((TreeItem)sourceNode.Tag).Created | 8589934592L);
+						System.Windows.Forms.TreeNode copy = tree.CreateNodeForPath(((TreeItem)sourceNode.Tag).FullPath, ((TreeItem)sourceNode.Tag).Created | 8589934592L);
 						// When the source already had bit 33, its linked context node is
 						// transferred to the copy and the linked node's path is re-read from the
 						// source's context.
@@ -173,11 +173,11 @@ namespace fenbeTix
 						{
 							((TreeItem)targetNode.Tag).Created |= 4611686018427387904L;
 							((TreeItem)targetNode.Tag).Context.gvu |= 16777216L;
-							tree.a(targetNode, false, false);
-							tree.A(targetNode, true, false, true, 0);
-							tree.gpe |= 1;
+							tree.ApplyNodeColor(targetNode, false, false);
+							tree.RefreshNodeState(targetNode, true, false, true, 0);
+							tree.ChangeCount |= 1;
 						}
-						tree.grf.A(Resources.StringTable.awe(), tree.gpe, false, targetNode);
+						tree.ActiveEntry.AddNode(Resources.StringTable.awe(), tree.ChangeCount, false, targetNode);
 					}
 					else if (insertIndex == -1 || items.Count <= insertIndex)
 					{
@@ -221,10 +221,10 @@ namespace fenbeTix
 					System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.Yes;
 					// The node is created before prompting so the prompt can show it; when the
 					// user declines, it is dropped without being added.
-					System.Windows.Forms.TreeNode node = tree.A(filePath, 8589934592L);
-					if (confirm && (tree != NodeHelper.g(SelectedNode) || ExtensionRegistry.epu) && (tree.gpp & NodeHelper.gjl) != 0L && ExtensionRegistry.ept)
+					System.Windows.Forms.TreeNode node = tree.CreateNodeForPath(filePath, 8589934592L);
+					if (confirm && (tree != NodeHelper.GetOwnerFileTree(SelectedNode) || ExtensionRegistry.epu) && (tree.SavedFlags & NodeHelper.ExtendedScanMask) != 0L && ExtensionRegistry.ept)
 					{
-						result = tree.A(ref confirmAll, targetPath, filePath, false, false, promptOption, true, node);
+						result = tree.ConfirmOverwrite(ref confirmAll, targetPath, filePath, false, false, promptOption, true, node);
 						if (result == System.Windows.Forms.DialogResult.Yes)
 						{
 							confirm = confirmAll;
@@ -245,9 +245,9 @@ namespace fenbeTix
 								// is kept and the new entry skipped.
 								if (insertIndex != -1)
 								{
-									tree.grf.A(Resources.StringTable.Yb(), tree.gpe, true, targetNode);
+									tree.ActiveEntry.AddNode(Resources.StringTable.Yb(), tree.ChangeCount, true, targetNode);
 									items.Remove(existing);
-									tree.grf.A(Resources.StringTable.Yb(), tree.gpe, false, targetNode);
+									tree.ActiveEntry.AddNode(Resources.StringTable.Yb(), tree.ChangeCount, false, targetNode);
 									// After removal, an insertIndex past the shortened list is
 									// clamped to Count so Insert cannot throw. Both paths leave
 									// the loop because items was modified.
@@ -267,7 +267,7 @@ namespace fenbeTix
 					}
 					if (addNode)
 					{
-						tree.grf.A(Resources.StringTable.awe(), tree.gpe, true, targetNode);
+						tree.ActiveEntry.AddNode(Resources.StringTable.awe(), tree.ChangeCount, true, targetNode);
 						added.Add(node);
 						if (insertIndex == -1)
 						{
@@ -281,11 +281,11 @@ namespace fenbeTix
 						{
 							((TreeItem)targetNode.Tag).Created |= 4611686018427387904L;
 							((TreeItem)targetNode.Tag).Context.gvu |= 16777216L;
-							tree.a(targetNode, false, false);
-							tree.A(targetNode, true, false, true, 0);
-							tree.gpe |= 1;
+							tree.ApplyNodeColor(targetNode, false, false);
+							tree.RefreshNodeState(targetNode, true, false, true, 0);
+							tree.ChangeCount |= 1;
 						}
-						tree.grf.A(Resources.StringTable.awe(), tree.gpe, false, targetNode);
+						tree.ActiveEntry.AddNode(Resources.StringTable.awe(), tree.ChangeCount, false, targetNode);
 					}
 					return result;
 				}
@@ -317,7 +317,7 @@ namespace fenbeTix
 		/// Caches, per lower-cased folder path, the names of its files and subfolders keyed by
 		/// creation time in DateTime.ToBinary form. Several names can share one stamp.
 		/// </summary>
-		public class PathRegistry
+		public partial class PathRegistry
 		{
 			public System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<long, System.Collections.Generic.List<string>>> FileEntries = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<long, System.Collections.Generic.List<string>>>();
 			public System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<long, System.Collections.Generic.List<string>>> FolderEntries = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<long, System.Collections.Generic.List<string>>>();
@@ -802,13 +802,13 @@ namespace fenbeTix
 				else
 				{
 					this.state = -1;
-					this.index = ItemCatalog.grd;
+					this.index = ItemCatalog.CurrentIndex;
 				}
-				if (this.index == ItemCatalog.grc)
+				if (this.index == ItemCatalog.EntryCount)
 				{
 					return false;
 				}
-				this.current = ItemCatalog.grb[this.index].grq.Replace(Resources.StringTable.Fj(), Resources.StringTable.FK());
+				this.current = ItemCatalog.HistoryItems[this.index].label.Replace(Resources.StringTable.Fj(), Resources.StringTable.FK());
 				this.state = 1;
 				return true;
 			}
@@ -892,13 +892,13 @@ namespace fenbeTix
 				else
 				{
 					this.state = -1;
-					this.index = ItemCatalog.grd;
+					this.index = ItemCatalog.CurrentIndex;
 				}
 				if (this.index == 0)
 				{
 					return false;
 				}
-				this.current = ItemCatalog.grb[this.index - 1].grq.Replace(Resources.StringTable.Fj(), Resources.StringTable.FK());
+				this.current = ItemCatalog.HistoryItems[this.index - 1].label.Replace(Resources.StringTable.Fj(), Resources.StringTable.FK());
 				this.state = 1;
 				return true;
 			}

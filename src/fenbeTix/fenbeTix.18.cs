@@ -13,9 +13,9 @@ namespace fenbeTix
         {
             // Walks forwards from the current index and stops at the end index; the end index
             // itself is never returned.
-            for (int i = ItemCatalog.cvt; i != ItemCatalog.cvs; i++)
+            for (int i = ItemCatalog.CurrentIndex; i != ItemCatalog.EntryCount; i++)
             {
-                yield return ItemCatalog.cvr[i].dql.Replace(al.agl(-1212102787), al.agl(-1212102811));
+                yield return ItemCatalog.HistoryItems[i].label.Replace(al.agl(-1212102787), al.agl(-1212102811));
             }
         }
 
@@ -23,9 +23,9 @@ namespace fenbeTix
         {
             // Walks backwards, yielding items before the current one, so the current item itself
             // is never included.
-            for (int i = ItemCatalog.cvt; i != 0; --i)
+            for (int i = ItemCatalog.CurrentIndex; i != 0; --i)
             {
-                yield return ItemCatalog.cvr[i - 1].dql.Replace(al.agl(-1212102787), al.agl(-1212102811));
+                yield return ItemCatalog.HistoryItems[i - 1].label.Replace(al.agl(-1212102787), al.agl(-1212102811));
             }
         }
     }

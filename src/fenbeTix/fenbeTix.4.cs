@@ -34,7 +34,7 @@ public partial class fenbeTix
         }
 
         // サイドパネル
-        cno.HeaderBar.Enabled = cno.ContentView.Enabled = enabled;
+        cno.toolBar.Enabled = cno.resultsPanel.Enabled = enabled;
 
         // ブラウザー
         ViewerLauncher.ToolBar.Enabled = ViewerLauncher.ContentPanel.Enabled = enabled;
@@ -42,7 +42,7 @@ public partial class fenbeTix
         ViewDefaults.ToolBar.Enabled = ViewDefaults.ContentPanel.Enabled = enabled;
 
         // 分類パネル
-        cnp.ButtonHost.Enabled = cnp.ApplyButton.Enabled = cnp.DataControl.Enabled = enabled;
+        cnp.HeaderPanel.Enabled = cnp.applyButton.Enabled = cnp.NodeTree.Enabled = enabled;
 
         // 一覧
         for (int n = 6; n >= 0; n--)
@@ -51,7 +51,7 @@ public partial class fenbeTix
         }
 
         // ツリー
-        nodeForm.Tree.Enabled = enabled;
+        nodeForm.TreeView.Enabled = enabled;
 
         // メインウィンドウのメニュー ここまで
         // エクスプローラー ここから
@@ -131,7 +131,7 @@ public partial class fenbeTix
         Enabled = enabled;
 
         // ツリー
-        if (nodeForm != null && nodeForm.Tree.FindForm() != null)
+        if (nodeForm != null && nodeForm.TreeView.FindForm() != null)
         {
             // Every branch sets the same Enabled value, so the end result equals the first
             // assignment.
@@ -197,13 +197,13 @@ public partial class fenbeTix
         }
 
         // 分類パネル
-        if (cnp?.DataControl.FindForm() != null)
+        if (cnp?.NodeTree.FindForm() != null)
         {
             Enabled = enabled;
         }
 
         // サイドパネル
-        if (cno?.ContentView.FindForm() != null)
+        if (cno?.resultsPanel.FindForm() != null)
         {
             Enabled = enabled;
         }

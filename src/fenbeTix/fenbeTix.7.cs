@@ -700,14 +700,14 @@ namespace fenbeTix
         {
             if(node != null && (((TreeItem)node.Tag).Created & 4L) != 0)
             {
-                TreeNode tmp  = NodeHelper.A(node,
+                TreeNode tmp  = NodeHelper.FindAncestorWithFlag(node,
                                               4L,
                                               false);
 
                 // The found node is passed on only if includeLinked is set and the node found with
                 // the other lookup mode carries flag 65536. Otherwise null is passed.
                 TreeNode tmp2 = includeLinked
-                                && (((TreeItem)NodeHelper.A(node,
+                                && (((TreeItem)NodeHelper.FindAncestorWithFlag(node,
                                                         4L,
                                                         true).Tag).Created
                                     & 65536L)
@@ -736,11 +736,11 @@ namespace fenbeTix
         {
             if((((TreeItem)node.Tag).Created & 4L) != 0)
             {
-                TreeNode tmp  = NodeHelper.A(node,
+                TreeNode tmp  = NodeHelper.FindAncestorWithFlag(node,
                                               4L,
                                               false);
 
-                TreeNode tmp2 = (((TreeItem)NodeHelper.A(node,
+                TreeNode tmp2 = (((TreeItem)NodeHelper.FindAncestorWithFlag(node,
                                                      4L,
                                                      true).Tag).Created
                                  & 65536L)
@@ -885,9 +885,9 @@ namespace fenbeTix
             string ret = Resources.StringTable.GetString0();
 
             // The first flag never needs a separator, because ret is always empty at this point.
-            if((ItemCatalog.gpp & NodeHelper.gjl) != 0) ret += Resources.StringTable.fu();
+            if((ItemCatalog.SavedFlags & NodeHelper.ExtendedScanMask) != 0) ret += Resources.StringTable.fu();
 
-            if((ItemCatalog.gpp & NodeHelper.gjm) != 0)
+            if((ItemCatalog.SavedFlags & NodeHelper.ArchiveScanMask) != 0)
             {
                 if(ret != Resources.StringTable.GetString0()) ret += Resources.StringTable.fV();
                 else ret += Resources.StringTable.Fx();
@@ -895,7 +895,7 @@ namespace fenbeTix
                 ret += Resources.StringTable.fv();
             }
 
-            if((ItemCatalog.gpp & NodeHelper.gjn) != 0)
+            if((ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0)
             {
                 if(ret != Resources.StringTable.GetString0()) ret += Resources.StringTable.fV();
                 else ret += Resources.StringTable.Fx();
@@ -903,7 +903,7 @@ namespace fenbeTix
                 ret += Resources.StringTable.fW();
             }
             
-            if(ItemCatalog.gra.hnr)
+            if(ItemCatalog.DefaultView.hnr)
             {
                 if(ret != Resources.StringTable.GetString0()) ret += Resources.StringTable.fV();
                 else ret += Resources.StringTable.Fx();
@@ -959,9 +959,9 @@ namespace fenbeTix
         bool   askUser,
         bool   outsideAll)
         {
-            if((ItemCatalog.gpp & NodeHelper.gjl) != 0)
+            if((ItemCatalog.SavedFlags & NodeHelper.ExtendedScanMask) != 0)
             {
-                string rt = ShellUtils.GetParentDirectory(((TreeItem)ItemCatalog.gri.Tag).FullPath, false);
+                string rt = ShellUtils.GetParentDirectory(((TreeItem)ItemCatalog.TreeView.Tag).FullPath, false);
 
                 // The parent plus a separator has to match at position 0, so a sibling folder
                 // whose name merely starts the same way counts as outside.
@@ -1682,10 +1682,10 @@ namespace fenbeTix
             // item's own node is used only when it differs from node and the browser flag fkn is
             // set.
             string sbrt = nodes.Count != 0
-                          ? (NodeHelper.P(nodes[index])
+                          ? (NodeHelper.IsVisibleRoot(nodes[index])
                              ? ((TreeItem)nodes[index].Tag).Context.A()
                              : ((TreeItem)nodes[index].Tag).FullPath)
-                          : (!NodeHelper.P(node) && browser.fkn && item != null && node != item.Tag
+                          : (!NodeHelper.IsVisibleRoot(node) && browser.fkn && item != null && node != item.Tag
                              ? ((TreeItem)((TreeNode)item.Tag).Tag).FullPath
                              : Resources.StringTable.GetString0());
 
@@ -1724,7 +1724,7 @@ namespace fenbeTix
                 {
                     // A null result means the path isn't inside an archive, so the file is read
                     // from disk.
-                    ArchiveEntry byTemp = ItemCatalog.b(sbrt,
+                    ArchiveEntry byTemp = ItemCatalog.GetDirectoryEntry(sbrt,
                                        false,
                                        true);
 
@@ -1904,7 +1904,7 @@ namespace fenbeTix
                     return;
                 }
 
-                if(NodeHelper.P(node))
+                if(NodeHelper.IsVisibleRoot(node))
                 {
                     browser.A(view,
                          node,

@@ -122,7 +122,7 @@ namespace fenbeTix
 				for (; (Startnum < nodes.Count) && (ImageCount < columns * rows); Startnum++)
 				{
 					TreeItem item = (TreeItem)nodes[Startnum].Tag;
-					int BookMemoIdx = ItemFinder.SearchIndex(fullpath_nodes, NodeHelper.IsRemote(nodes[Startnum]) ? item.Context.GetPath() : ((item.Created & 8589934592L) != 0 ? item.FullPath : (item.Context.Entries.Count != 0 ? item.Context.GetPath() : item.FullPath)), true, false, false, -1, 1, true);
+					int BookMemoIdx = ItemFinder.SearchIndex(fullpath_nodes, NodeHelper.IsVisibleRoot(nodes[Startnum]) ? item.Context.GetPath() : ((item.Created & 8589934592L) != 0 ? item.FullPath : (item.Context.Entries.Count != 0 ? item.Context.GetPath() : item.FullPath)), true, false, false, -1, 1, true);
 
 					string Map;
 					ResolveIndexNode(nodes[Startnum], mylistcomment, lineFeedLength, maxLine, isnotice, out Map);
@@ -138,7 +138,7 @@ namespace fenbeTix
 					// This dereferences the owner's Tag, so Owntn (or Parenttn when fullpath_nodes
 					// is null) must carry a TreeItem.
 					Image BookMarks = ((TreeItem)ownerTag).Context.GetPath().Equals(Map, StringComparison.OrdinalIgnoreCase) ? IconResources.GetString292() : null;
-					Image linkIcon = (!NodeHelper.IsRemote(Parenttn) && (((TreeItem)node.Tag).Created & 8589934592L) != 0) ? IconResources.GetString200() : null;
+					Image linkIcon = (!NodeHelper.IsVisibleRoot(Parenttn) && (((TreeItem)node.Tag).Created & 8589934592L) != 0) ? IconResources.GetString200() : null;
 					Image statusIcon = null;
 					bool isRemote = false;
 					bool listed = false;
@@ -149,7 +149,7 @@ namespace fenbeTix
 						if (lvi != null)
 						{
 							listed = true;
-							isRemote = NodeHelper.IsRemote(node);
+							isRemote = NodeHelper.IsVisibleRoot(node);
 							detail += ShowHistory ? StringTable.String647() + node.Text + StringTable.String648() : StringTable.String646();
 							indexText += (lvi.Index + 1).ToString();
 							statusIcon = ExplorerView.GetNodeBitmap(node);
@@ -174,7 +174,7 @@ namespace fenbeTix
 
 					if (!listed)
 					{
-						if (!(isRemote = NodeHelper.IsRemote(node)))
+						if (!(isRemote = NodeHelper.IsVisibleRoot(node)))
 						{
 							detail += ShowHistory ? StringTable.String649() + node.Text + StringTable.String648() : StringTable.String591();
 						}
@@ -194,7 +194,7 @@ namespace fenbeTix
 					{
 						try
 						{
-							ArchiveEntry vt = ItemCatalog.FindEntry(Map, false, true);
+							ArchiveEntry vt = ItemCatalog.GetDirectoryEntry(Map, false, true);
 							if (vt != null)
 							{
 								// A locked entry still uses up a cell: a text label is drawn and
@@ -301,9 +301,9 @@ namespace fenbeTix
 						// BookMemoSet is 2.
 						if (indexText != StringTable.GetString0() || BookMemoSet == 2)
 						{
-							if (BookMemoIdx != -1 && LoadNodeIcons(NodeHelper.IsRemote(Owntn), true, fullpath_nodes[BookMemoIdx], out Image statusImage, out Image memoImage, out Image createDateImage))
+							if (BookMemoIdx != -1 && LoadNodeIcons(NodeHelper.IsVisibleRoot(Owntn), true, fullpath_nodes[BookMemoIdx], out Image statusImage, out Image memoImage, out Image createDateImage))
 							{
-								if (!NodeHelper.IsRemote(Owntn) && LoadNodeIcons(false, true, fullpath_nodes[BookMemoIdx], out Image RemoteMemoImage, out _, out _) &&
+								if (!NodeHelper.IsVisibleRoot(Owntn) && LoadNodeIcons(false, true, fullpath_nodes[BookMemoIdx], out Image RemoteMemoImage, out _, out _) &&
 									RemoteMemoImage != null)
 								{
 									g.DrawImage(RemoteMemoImage, ((ImageCount % columns) * ThumbZoomPer) + 10, ((ImageCount / columns) * ThumbZoomPer) + height42, 32, 32);
@@ -441,7 +441,7 @@ namespace fenbeTix
 						MemoryStream ms = null;
 						if ((bi = ExtensionRegistry.GetFileItem(Path.GetExtension(FileName).ToLower())) != null)
 						{
-							ArchiveEntry vt = Filer?.FindEntry(FileName, false, FromSecondarySearch);
+							ArchiveEntry vt = Filer?.GetDirectoryEntry(FileName, false, FromSecondarySearch);
 							if (vt != null)
 							{
 								// sng 7 marks a locked entry. LoadImage is then skipped, and msg
@@ -503,7 +503,7 @@ namespace fenbeTix
 					{
 						if (ExtensionRegistry.GetFileItem(Path.GetExtension(FileName).ToLower()) != null)
 						{
-							ArchiveEntry vt = Filer?.FindEntry(FileName, false, direct);
+							ArchiveEntry vt = Filer?.GetDirectoryEntry(FileName, false, direct);
 							if (vt != null)
 							{
 								if (vt.IsLocked())
@@ -889,7 +889,7 @@ namespace fenbeTix
 				}
 				// If the catalog was replaced and the new one is already disposed, it is rebuilt
 				// from the first explorer view's current node.
-				if (!ReferenceEquals(ItemCatalog, filer) && ItemCatalog.IsDisposed) ItemCatalog = NodeHelper.FromNode(cnf[0].CurrentNode);
+				if (!ReferenceEquals(ItemCatalog, filer) && ItemCatalog.IsDisposed) ItemCatalog = NodeHelper.GetOwnerFileTree(cnf[0].CurrentNode);
 				bool error = viewerForm == null;
 				if ((TreeController = cnf[0]).ItemList.Focused && !ExtensionRegistry.SuppressAutoSelect)
 				{

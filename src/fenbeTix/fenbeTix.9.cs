@@ -24,8 +24,8 @@ namespace fenbeTix
 			{
 			Dictionary<ulong, List<ClassDataControl.NodeEntry>> entriesById = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
 			AddEntriesById(entriesById, entries, includeAll);
-			AddEntriesById(entriesById, ItemCatalog.SecondaryEntries, includeAll);
-			AddEntriesById(entriesById, ItemCatalog.TertiaryEntries, includeAll);
+			AddEntriesById(entriesById, ItemCatalog.SecondaryItems, includeAll);
+			AddEntriesById(entriesById, ItemCatalog.Entries, includeAll);
 			return MapKeysByExtension(entriesById, new List<ulong>(entriesById.Keys));
 			}
 		/// <summary>
@@ -209,9 +209,9 @@ namespace fenbeTix
 		public bool ConfirmDiscardChanges()
 			{
 			bool proceed = true;
-			if(ItemCatalog.ChangeFlags != 0)
+			if(ItemCatalog.ChangeCount != 0)
 				{
-				MessageDialog questionDialog = new MessageDialog(GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + Resources.StringTable.String676(), Resources.StringTable.String677(), Resources.StringTable.String678(), Font, SystemIcons.Question, 3, DialogResult.Yes, DialogResult.No, DialogResult.Cancel) { ShowInTaskbar = ShowInTaskbar };
+				MessageDialog questionDialog = new MessageDialog(GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + Resources.StringTable.String676(), Resources.StringTable.String677(), Resources.StringTable.String678(), Font, SystemIcons.Question, 3, DialogResult.Yes, DialogResult.No, DialogResult.Cancel) { ShowInTaskbar = ShowInTaskbar };
 				DialogResult answer = questionDialog.ShowDialog();
 				questionDialog.Dispose();
 				if(answer == DialogResult.Yes)
@@ -238,21 +238,21 @@ namespace fenbeTix
 					{
 					// When listing on save is on, the list view is reset to the root node before
 					// the tree content is replaced.
-					TreeRoot[2].ResetItemSource(new List<TreeNode>() { ItemCatalog.Tree.Nodes[0] }, Resources.StringTable.String567() + NodeHelper.GetNodeKey(ItemCatalog.Tree.Nodes[0]) + Resources.StringTable.String679() + ItemCatalog.Tree.Nodes[0].Text);
-					ItemCatalog.ListedNodes = new List<TreeNode>() { ItemCatalog.Tree.Nodes[0] };
+					TreeRoot[2].ResetItemSource(new List<TreeNode>() { ItemCatalog.TreeView.Nodes[0] }, Resources.StringTable.String567() + NodeHelper.BuildNodeTags(ItemCatalog.TreeView.Nodes[0]) + Resources.StringTable.String679() + ItemCatalog.TreeView.Nodes[0].Text);
+					ItemCatalog.ExpandedNodes = new List<TreeNode>() { ItemCatalog.TreeView.Nodes[0] };
 					}
-				if(result = ItemCatalog.ReadFile(path, null, asNew, mode))
+				if(result = ItemCatalog.LoadIndex(path, null, asNew, mode))
 					{
-					((TreeItem)ItemCatalog.Tree.Tag).Kind = 1;
-					((TreeItem)ItemCatalog.Tree.Tag).Order = 0;
-					((TreeItem)ItemCatalog.Tree.Tag).FullPath = path;
+					((TreeItem)ItemCatalog.TreeView.Tag).Kind = 1;
+					((TreeItem)ItemCatalog.TreeView.Tag).Order = 0;
+					((TreeItem)ItemCatalog.TreeView.Tag).FullPath = path;
 					// Both versions match after a load, so the document counts as unchanged.
-					ItemCatalog.SavedVersion = ItemCatalog.LoadedVersion = ExtensionRegistry.CurrentVersion;
-					ExtensionRegistry.AddRecent(((TreeItem)ItemCatalog.Tree.Tag).FullPath, true);
+					ItemCatalog.SavedVersion = ItemCatalog.Depth = ExtensionRegistry.CurrentVersion;
+					ExtensionRegistry.AddRecent(((TreeItem)ItemCatalog.TreeView.Tag).FullPath, true);
 					LoadRecentButtons();
 					if(!ExtensionRegistry.OwnerDrawNodes)
 						{
-						ItemCatalog.RefreshNode(ItemCatalog.Tree.Nodes[0], false, true);
+						ItemCatalog.ApplyNodeColor(ItemCatalog.TreeView.Nodes[0], false, true);
 						}
 					if(ItemCatalog.AutoExport.Enabled)
 						{
@@ -275,7 +275,7 @@ namespace fenbeTix
 					errorDialog.Dispose();
 					}
 				}
-			ItemCatalog.Tree.Focus();
+			ItemCatalog.TreeView.Focus();
 			return result;
 			}
 		/// <summary>
@@ -295,16 +295,16 @@ namespace fenbeTix
 					// order below, on success and on failure alike.
 					ActivationEnabled = false;
 					existing = ItemCatalog;
-					existing.SuspendUpdates();
+					existing.BeginTreeUpdate();
 					ItemCatalog = new NodeHelper();
-					ItemCatalog.SuspendUpdates();
+					ItemCatalog.BeginTreeUpdate();
 					BuildTree(DocumentCounter, mode);
 					SyncEnabled = false;
 					SetControlsEnabled(existing, false);
 					SetFormEnabled(existing, false);
 					// Owner drawing is off during the load and is restored from settings only
 					// after a successful load.
-					ItemCatalog.Tree.DrawMode = TreeViewDrawMode.Normal;
+					ItemCatalog.TreeView.DrawMode = TreeViewDrawMode.Normal;
 					// RedrawLock.Toggle is called exactly twice, once around the load, so the lock
 					// ends in the state it started in.
 					RedrawLock.Toggle();
@@ -316,8 +316,8 @@ namespace fenbeTix
 						CaptureTreeNodes(ItemCatalog);
 						cnc.Add(ItemCatalog);
 						((DockForm)ItemCatalog).TabText = ItemCatalog.Text = GetFileNameWithoutExtension(path);
-						ItemCatalog.Tree.DrawMode = ExtensionRegistry.OwnerDrawNodes ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
-						ItemCatalog.SavedVersion = ItemCatalog.LoadedVersion = ExtensionRegistry.CurrentVersion;
+						ItemCatalog.TreeView.DrawMode = ExtensionRegistry.OwnerDrawNodes ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+						ItemCatalog.SavedVersion = ItemCatalog.Depth = ExtensionRegistry.CurrentVersion;
 						DocumentCounter++;
 						if(ItemCatalog.ShowOpenNotice)
 							{
@@ -325,7 +325,7 @@ namespace fenbeTix
 							noticeDialog.ShowDialog();
 							noticeDialog.Dispose();
 							}
-						else if(ItemCatalog.FileVersion < 20800)
+						else if(ItemCatalog.SavedVersion < 20800)
 							{
 							ReservedHook();
 							}
@@ -340,20 +340,20 @@ namespace fenbeTix
 					SyncEnabled = true;
 					SetFormEnabled(existing, true);
 					SetControlsEnabled(existing, true);
-					existing.ResumeUpdates();
-					ItemCatalog.ResumeUpdates();
+					existing.EndTreeUpdate();
+					ItemCatalog.EndTreeUpdate();
 					}
 				else
 					{
 					ItemCatalog = existing;
-					ItemCatalog.ActivateDocument(true);
+					ItemCatalog.SetExpanded(true);
 					}
 				}
 			// The null-conditional yields null for a missing tree, and null != 0 is true. Focus()
 			// is then called on that null tree.
-			if(ItemCatalog.Tree?.Nodes.Count != 0)
+			if(ItemCatalog.TreeView?.Nodes.Count != 0)
 				{
-				ItemCatalog.Tree.Focus();
+				ItemCatalog.TreeView.Focus();
 				}
 			// Activation is re-enabled on every path, including when the file is missing.
 			ActivationEnabled = true;
@@ -378,14 +378,14 @@ namespace fenbeTix
 		public bool CloseDocument(int mode)
 			{
 			bool closed;
-			TreeNode topNode = ItemCatalog.TopNode;
-			TreeNode activeNode = ItemCatalog.ActiveNode;
+			TreeNode topNode = ItemCatalog.RootNode;
+			TreeNode activeNode = ItemCatalog.SourceNode;
 
 			if(closed = ConfirmDiscardChanges())
 				{
 				// Recent entries are keyed by the lowercased path, so removing and re-inserting
 				// moves the entry to the front and leaves no duplicate.
-				string key = ((TreeItem)ItemCatalog.Tree.Tag).FullPath.ToLower();
+				string key = ((TreeItem)ItemCatalog.TreeView.Tag).FullPath.ToLower();
 
 				if(ExtensionRegistry.RecentFiles.Contains(key))
 					{
@@ -393,7 +393,7 @@ namespace fenbeTix
 					}
 				// When the top and active nodes are the same, a suffix string is appended to mark
 				// that case.
-				ExtensionRegistry.RecentFiles.Insert(0, key, NodeHelper.GetRelativePath(topNode, activeNode, Resources.StringTable.GetString0()) + (topNode == activeNode ? Resources.StringTable.GetString20() : Resources.StringTable.GetString0()));
+				ExtensionRegistry.RecentFiles.Insert(0, key, NodeHelper.BuildPathKey(topNode, activeNode, Resources.StringTable.GetString0()) + (topNode == activeNode ? Resources.StringTable.GetString20() : Resources.StringTable.GetString0()));
 				if(cnc.Count > 1)
 					{
 					cnc.Remove(ItemCatalog);
@@ -404,7 +404,7 @@ namespace fenbeTix
 					BuildTree(DocumentCounter++, mode);
 					// Every navigation pointer is reset to the new root so that none refers to a
 					// node in the discarded tree.
-					cnf[0].lastSelectedNode = cnf[0].NextNode = cnf[0].CurrentNode = RootNode = CurrentNode = HomeNode = ItemCatalog.ActiveNode = ItemCatalog.TopNode = ItemCatalog.Tree.Nodes[0];
+					cnf[0].lastSelectedNode = cnf[0].NextNode = cnf[0].CurrentNode = RootNode = CurrentNode = HomeNode = ItemCatalog.SourceNode = ItemCatalog.RootNode = ItemCatalog.TreeView.Nodes[0];
 					ResetNavigation();
 					OpenItem(null, null, RootNode, null);
 					closed = false;
@@ -462,7 +462,7 @@ namespace fenbeTix
 				// A docked window is closed only when its root node is no longer alive.
 				if(((DockForm)window).ParentHost != null)
 					{
-					if(!NodeHelper.IsNodeAlive(window.RootNode))
+					if(!NodeHelper.IsAttachedToTree(window.RootNode))
 						{
 						((DockForm)window).ParentHost.FindForm().Close();
 						}
@@ -480,7 +480,7 @@ namespace fenbeTix
 				{
 				if(((DockForm)browser).ParentHost != null)
 					{
-					if(!NodeHelper.IsNodeAlive(browser.SourceNode))
+					if(!NodeHelper.IsAttachedToTree(browser.SourceNode))
 						{
 						((DockForm)browser).ParentHost.FindForm().Close();
 						}
@@ -513,7 +513,7 @@ namespace fenbeTix
 					{
 					if(((DockForm)browser).ParentHost != null)
 						{
-						if(browser.SourceNode != null && !NodeHelper.IsNodeAlive(browser.SourceNode))
+						if(browser.SourceNode != null && !NodeHelper.IsAttachedToTree(browser.SourceNode))
 							{
 							((DockForm)browser).ParentHost.FindForm().Close();
 							ResetSelection(browser);
@@ -560,27 +560,27 @@ namespace fenbeTix
 				 && !string.Equals(((TreeItem)node.Tag).FullPath, OpenDialog.FileName,
 					StringComparison.OrdinalIgnoreCase))
 					{
-					if((ItemCatalog.Features & NodeHelper.ExternalFeature) != 0 && ExtensionRegistry.CheckLinks)
+					if((ItemCatalog.SavedFlags & NodeHelper.ExtendedScanMask) != 0 && ExtensionRegistry.CheckLinks)
 						{
 						// The linked check runs before the external-reference check, and the
 						// second only runs while the answer is still Yes.
-						answer = ItemCatalog.ConfirmLinkedChange(ref askLinked, Resources.StringTable.String691(), OpenDialog.FileName, false, false, false, true, null);
+						answer = ItemCatalog.ConfirmOverwrite(ref askLinked, Resources.StringTable.String691(), OpenDialog.FileName, false, false, false, true, null);
 						}
 					if(checkReferences && answer == DialogResult.Yes)
 						{
-						answer = ItemCatalog.ConfirmExternalChange(ref askExternal, Resources.StringTable.String691(), OpenDialog.FileName, false, checkFiles, checkFolders, false, NodeHelper.GetRootNode(node));
+						answer = ItemCatalog.ConfirmMerge(ref askExternal, Resources.StringTable.String691(), OpenDialog.FileName, false, checkFiles, checkFolders, false, NodeHelper.GetDisplayNode(node));
 						}
 					if(answer == DialogResult.Yes)
 						{
-						ItemCatalog.History.Record(Resources.StringTable.String692(), ItemCatalog.ChangeFlags, true, node);
+						ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.String692(), ItemCatalog.ChangeCount, true, node);
 						((TreeItem)node.Tag).FullPath = OpenDialog.FileName;
-						ItemCatalog.ChangeFlags |= 1;
-						ItemCatalog.UpdateNode(node, true, false, true, 0);
+						ItemCatalog.ChangeCount |= 1;
+						ItemCatalog.RefreshNodeState(node, true, false, true, 0);
 						((TreeItem)node.Tag).Total |= 32768;
 						((TreeItem)node.Tag).Total &= ~1L;
 						((TreeItem)node.Tag).Created |= 4611686018427387904L;
-						ItemCatalog.RefreshItem(node, false, false);
-						ItemCatalog.History.Record(Resources.StringTable.String692(), ItemCatalog.ChangeFlags, false, node);
+						ItemCatalog.ApplyNodeColor(node, false, false);
+						ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.String692(), ItemCatalog.ChangeCount, false, node);
 						changed = true;
 						}
 					}
@@ -600,11 +600,11 @@ namespace fenbeTix
 				DirectoryPickerForm picker = new DirectoryPickerForm(node) { ShowInTaskbar = ShowInTaskbar };
 				if(changed = picker.ShowDialog() == DialogResult.OK)
 					{
-					ItemCatalog.History.Record(Resources.StringTable.String697(), ItemCatalog.ChangeFlags, true, node);
-					ItemCatalog.ChangeFlags |= 1;
+					ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.String697(), ItemCatalog.ChangeCount, true, node);
+					ItemCatalog.ChangeCount |= 1;
 					((TreeItem)node.Tag).Total |= 32768;
-					ItemCatalog.RefreshItem(node, false, false);
-					ItemCatalog.History.Record(Resources.StringTable.String697(), ItemCatalog.ChangeFlags, false, node);
+					ItemCatalog.ApplyNodeColor(node, false, false);
+					ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.String697(), ItemCatalog.ChangeCount, false, node);
 					}
 				}
 			else if((((TreeItem)node.Tag).Created & (4)) == 0)
@@ -623,13 +623,13 @@ namespace fenbeTix
 						{
 						selectedPath = selectedPath.Replace(Resources.StringTable.GetString20(), Resources.StringTable.GetString0());
 						}
-					if ((ItemCatalog.Features & NodeHelper.ExternalFeature) != 0 && ExtensionRegistry.CheckLinks)
+					if ((ItemCatalog.SavedFlags & NodeHelper.ExtendedScanMask) != 0 && ExtensionRegistry.CheckLinks)
 						{
-						answer = ItemCatalog.ConfirmLinkedChange(ref askLinked, Resources.StringTable.String691(), selectedPath, false, true, false, true, null);
+						answer = ItemCatalog.ConfirmOverwrite(ref askLinked, Resources.StringTable.String691(), selectedPath, false, true, false, true, null);
 						}
 					if(checkReferences && answer == DialogResult.Yes)
 						{
-						answer = ItemCatalog.ConfirmExternalChange(ref askExternal, Resources.StringTable.String691(), selectedPath, true, checkFiles, checkFolders, false, NodeHelper.GetRootNode(node));
+						answer = ItemCatalog.ConfirmMerge(ref askExternal, Resources.StringTable.String691(), selectedPath, true, checkFiles, checkFolders, false, NodeHelper.GetDisplayNode(node));
 						}
 					if(answer == DialogResult.Yes)
 						{
@@ -653,7 +653,7 @@ namespace fenbeTix
 										}
 									if(answer == DialogResult.Yes)
 										{
-										ItemCatalog.RelinkNode(node, newPath, newBasePath, ((TreeItem)node.Tag).Context.LinkedNodes.FindIndex(item=>object.ReferenceEquals(item, linked)), false);
+										ItemCatalog.ApplyRename(node, newPath, newBasePath, ((TreeItem)node.Tag).Context.LinkedNodes.FindIndex(item=>object.ReferenceEquals(item, linked)), false);
 										}
 									}
 								}
@@ -661,20 +661,20 @@ namespace fenbeTix
 							// the new location.
 							node.Nodes.Clear();
 							}
-						ItemCatalog.History.Record(Resources.StringTable.String703(), ItemCatalog.ChangeFlags, true, node);
-						ItemCatalog.ChangeFlags |= 1;
+						ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.String703(), ItemCatalog.ChangeCount, true, node);
+						ItemCatalog.ChangeCount |= 1;
 						((TreeItem)node.Tag).FullPath = FolderDialog.SelectedPath;
-						ItemCatalog.UpdateNode(node, true, false, true, 0);
+						ItemCatalog.RefreshNodeState(node, true, false, true, 0);
 						((TreeItem)node.Tag).Total |= 32768;
-						ItemCatalog.RefreshItem(node, false, false);
-						ItemCatalog.History.Record(Resources.StringTable.String703(), ItemCatalog.ChangeFlags, false, node);
+						ItemCatalog.ApplyNodeColor(node, false, false);
+						ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.String703(), ItemCatalog.ChangeCount, false, node);
 						changed = true;
 						}
 					}
 				}
 			if(changed)
 				{
-				ItemCatalog.RefreshNode(ItemCatalog.Tree.Nodes[0], false, true);
+				ItemCatalog.ApplyNodeColor(ItemCatalog.TreeView.Nodes[0], false, true);
 				}
 			return changed;
 			}
@@ -698,7 +698,7 @@ namespace fenbeTix
 				questionDialog.Dispose();
 				if(answer == DialogResult.Yes)
 					{
-					if(!(result = ItemCatalog.ReadFile(OpenDialog.FileName, node, merge, mode)))
+					if(!(result = ItemCatalog.LoadIndex(OpenDialog.FileName, node, merge, mode)))
 						{
 						MessageDialog errorDialog = new MessageDialog(OpenDialog.FileName + Resources.StringTable.String709(), Resources.StringTable.GetString0(), Resources.StringTable.String710(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 						errorDialog.ShowDialog();
@@ -715,17 +715,17 @@ namespace fenbeTix
 		public bool SaveDocumentAs()
 			{
 			SaveDialog.DefaultExt = Resources.StringTable.String711();
-			SaveDialog.Title = Resources.StringTable.String712() + GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + Resources.StringTable.GetString51();
+			SaveDialog.Title = Resources.StringTable.String712() + GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + Resources.StringTable.GetString51();
 			// Kind 0 marks a document never saved to disk, which starts in the application folder.
-			if(((TreeItem)ItemCatalog.Tree.Tag).Kind != 0)
+			if(((TreeItem)ItemCatalog.TreeView.Tag).Kind != 0)
 				{
-				SaveDialog.InitialDirectory = GetDirectoryName(((TreeItem)ItemCatalog.Tree.Tag).FullPath);
+				SaveDialog.InitialDirectory = GetDirectoryName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath);
 				}
 			else
 				{
 				SaveDialog.InitialDirectory = Application.StartupPath;
 				}
-			SaveDialog.FileName = GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath);
+			SaveDialog.FileName = GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath);
 			SaveDialog.FilterIndex = 1;
 			SaveDialog.Filter = FileFilter + Resources.StringTable.String675();
 
@@ -737,10 +737,10 @@ namespace fenbeTix
 					// With the external feature on, moving the file to another folder asks for
 					// confirmation first. The paths are compared lowercased, and No aborts without
 					// writing.
-					if(((TreeItem)ItemCatalog.Tree.Tag).Kind != 0 
-						&& (ItemCatalog.Features & NodeHelper.ExternalFeature) != 0 
-						&& ((TreeItem)ItemCatalog.Tree.Tag).FullPath.ToLower() != SaveDialog.FileName.ToLower() 
-						&& GetDirectoryName(((TreeItem)ItemCatalog.Tree.Tag).FullPath).ToLower() != GetDirectoryName(SaveDialog.FileName).ToLower())
+					if(((TreeItem)ItemCatalog.TreeView.Tag).Kind != 0 
+						&& (ItemCatalog.SavedFlags & NodeHelper.ExtendedScanMask) != 0 
+						&& ((TreeItem)ItemCatalog.TreeView.Tag).FullPath.ToLower() != SaveDialog.FileName.ToLower() 
+						&& GetDirectoryName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath).ToLower() != GetDirectoryName(SaveDialog.FileName).ToLower())
 						{
 						DialogResult answer = DialogResult.Yes;
 						MessageDialog questionDialog = new MessageDialog(Resources.StringTable.String713(), Resources.StringTable.String677(), Resources.StringTable.String714(), Font, SystemIcons.Question, 3, DialogResult.None, DialogResult.Yes, DialogResult.No)
@@ -759,12 +759,12 @@ namespace fenbeTix
 					PendingNodePath = Resources.StringTable.GetString0();
 					// The final argument tells WriteFile whether the target is the document's own
 					// file, compared ignoring case.
-					if(ItemCatalog.WriteFile(SaveDialog.FileName, null, ((TreeItem)ItemCatalog.Tree.Tag).FullPath.Equals(SaveDialog.FileName, StringComparison.OrdinalIgnoreCase)))
+					if(ItemCatalog.SaveWorkspace(SaveDialog.FileName, null, ((TreeItem)ItemCatalog.TreeView.Tag).FullPath.Equals(SaveDialog.FileName, StringComparison.OrdinalIgnoreCase)))
 						{
-						((TreeItem)ItemCatalog.Tree.Tag).FullPath = SaveDialog.FileName;
-						((TreeItem)ItemCatalog.Tree.Tag).Kind = 1;
-						((TreeItem)ItemCatalog.Tree.Tag).Order = 0;
-						ExtensionRegistry.AddRecent(((TreeItem)ItemCatalog.Tree.Tag).FullPath, true);
+						((TreeItem)ItemCatalog.TreeView.Tag).FullPath = SaveDialog.FileName;
+						((TreeItem)ItemCatalog.TreeView.Tag).Kind = 1;
+						((TreeItem)ItemCatalog.TreeView.Tag).Order = 0;
+						ExtensionRegistry.AddRecent(((TreeItem)ItemCatalog.TreeView.Tag).FullPath, true);
 						LoadRecentButtons();
 						SelectRootNode(true);
 						return true;
@@ -773,7 +773,7 @@ namespace fenbeTix
 				else
 					{
 					ItemCatalog = existing;
-					ItemCatalog.ActivateDocument(true);
+					ItemCatalog.SetExpanded(true);
 					}
 				}
 			return false;
@@ -785,12 +785,12 @@ namespace fenbeTix
 		public bool SaveDocument()
 			{
 			bool saved;
-			if(((TreeItem)ItemCatalog.Tree.Tag).Kind != 0)
+			if(((TreeItem)ItemCatalog.TreeView.Tag).Kind != 0)
 				{
 				PendingNodePath = Resources.StringTable.GetString0();
-				if(!(saved = ItemCatalog.WriteFile(((TreeItem)ItemCatalog.Tree.Tag).FullPath, null, true)))
+				if(!(saved = ItemCatalog.SaveWorkspace(((TreeItem)ItemCatalog.TreeView.Tag).FullPath, null, true)))
 					{
-					MessageDialog errorDialog = new MessageDialog(GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + Resources.StringTable.String715(), Resources.StringTable.GetString0(), Resources.StringTable.String716(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
+					MessageDialog errorDialog = new MessageDialog(GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + Resources.StringTable.String715(), Resources.StringTable.GetString0(), Resources.StringTable.String716(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK) { ShowInTaskbar = ShowInTaskbar };
 					errorDialog.ShowDialog();
 					errorDialog.Dispose();
 					}
@@ -800,7 +800,7 @@ namespace fenbeTix
 				saved = SaveDocumentAs();
 				}
 			SelectRootNode(true);
-			ItemCatalog.RefreshCaption();
+			ItemCatalog.NotifyChanged();
 			return saved;
 			}
 		/// <summary>
@@ -811,7 +811,7 @@ namespace fenbeTix
 			{
 			SaveDialog.Title = Resources.StringTable.String717();
 			SaveDialog.DefaultExt = Resources.StringTable.String711();
-			SaveDialog.InitialDirectory = GetDirectoryName(((TreeItem)ItemCatalog.Tree.Tag).FullPath);
+			SaveDialog.InitialDirectory = GetDirectoryName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath);
 			SaveDialog.FileName = Resources.StringTable.String718();
 			SaveDialog.FilterIndex = 1;
 			SaveDialog.Filter = FileFilter + Resources.StringTable.String675();
@@ -828,15 +828,15 @@ namespace fenbeTix
 						{
 						// The branch's root path plus a separator tells WriteFile which subtree to
 						// write.
-						PendingNodePath = NodeHelper.GetRootNode(node).FullPath + Resources.StringTable.GetString20();
-						ItemCatalog.WriteFile(SaveDialog.FileName, node, ((TreeItem)ItemCatalog.Tree.Tag).FullPath.Equals(SaveDialog.FileName, StringComparison.OrdinalIgnoreCase));
+						PendingNodePath = NodeHelper.GetDisplayNode(node).FullPath + Resources.StringTable.GetString20();
+						ItemCatalog.SaveWorkspace(SaveDialog.FileName, node, ((TreeItem)ItemCatalog.TreeView.Tag).FullPath.Equals(SaveDialog.FileName, StringComparison.OrdinalIgnoreCase));
 						return true;
 						}
 					}
 				else
 					{
 					ItemCatalog = existing;
-					ItemCatalog.ActivateDocument(true);
+					ItemCatalog.SetExpanded(true);
 					}
 				}
 			return false;
@@ -860,14 +860,14 @@ namespace fenbeTix
 				{
 				Dictionary<ulong, List<ClassDataControl.NodeEntry>> entriesById = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
 				AddEntriesById(entriesById, ItemCatalog.PrimaryEntries, false);
-				AddEntriesById(entriesById, ItemCatalog.SecondaryEntries, false);
-				AddEntriesById(entriesById, ItemCatalog.TertiaryEntries, false);
+				AddEntriesById(entriesById, ItemCatalog.SecondaryItems, false);
+				AddEntriesById(entriesById, ItemCatalog.Entries, false);
 				Dictionary<string, List<ulong>> idsByExtension = MapKeysByExtension(entriesById, new List<ulong>(entriesById.Keys));
 				Cursor previousCursor = Cursor.Current;
 				Cursor.Current = Cursors.WaitCursor;
 				// Updates stay suspended across the whole batch, and the cursor is restored before
 				// resuming.
-				ItemCatalog.SuspendUpdates();
+				ItemCatalog.BeginTreeUpdate();
 				foreach(string fileName in OpenDialog.FileNames)
 					{
 					if((added = ItemCatalog.AddFileNode(parent, fileName, mode)) != null)
@@ -879,7 +879,7 @@ namespace fenbeTix
 						}
 					}
 				Cursor.Current = previousCursor;
-				ItemCatalog.ResumeUpdates();
+				ItemCatalog.EndTreeUpdate();
 				}
 			return added;
 			}
@@ -899,25 +899,25 @@ namespace fenbeTix
 				&& ConfirmOutsideFolder(FolderDialog.SelectedPath, Resources.StringTable.String725(), true, false) != -1)
 				{
 
-				int historyId = ItemCatalog.History.Record(Resources.StringTable.String726(), ItemCatalog.ChangeFlags, true, parent).Id;
-				int previousFlags = ItemCatalog.ChangeFlags;
+				int historyId = ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.String726(), ItemCatalog.ChangeCount, true, parent).GetLastIndex();
+				int previousFlags = ItemCatalog.ChangeCount;
 				List<string> paths = new List<string>();
 				List<TreeNode> parents = new List<TreeNode>();
 				paths.Add(FolderDialog.SelectedPath);
 				parents.Add(parent);
 				if(ShowModalChoice(0, parents, ExtensionRegistry.IncludeSubfolders ? 0 : -1, true, paths, Resources.StringTable.String727(), Resources.StringTable.String728(), false, null, ids, mode) == DialogResult.Cancel)
 					{
-					ItemCatalog.ChangeFlags = previousFlags;
-					ItemCatalog.History.Restore(historyId);
+					ItemCatalog.ChangeCount = previousFlags;
+					ItemCatalog.ActiveEntry.TruncateTo(historyId);
 					}
 				else
 					{
-					ItemCatalog.History.Record(Resources.StringTable.String726(), ItemCatalog.ChangeFlags, false, parent);
+					ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.String726(), ItemCatalog.ChangeCount, false, parent);
 					}
 				return parent;
 				}
 			// When nothing is added, the current selection is returned instead of parent.
-			return ItemCatalog.Tree.SelectedNode;
+			return ItemCatalog.TreeView.SelectedNode;
 			}
 		}
 	}

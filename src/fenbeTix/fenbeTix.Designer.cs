@@ -10,10 +10,10 @@ namespace fenbeTix
         {
             checked
             {
-                int i = ItemCatalog.cvt;
-                while (i != ItemCatalog.cvs)
+                int i = ItemCatalog.CurrentIndex;
+                while (i != ItemCatalog.EntryCount)
                 {
-                    yield return ItemCatalog.cvr[i].dql.Replace(al.agl(21831323), al.agl(21831299));
+                    yield return ItemCatalog.HistoryItems[i].label.Replace(al.agl(21831323), al.agl(21831299));
                     i++;
                 }
             }
@@ -23,10 +23,10 @@ namespace fenbeTix
         {
             checked
             {
-                int i = ItemCatalog.cvt;
+                int i = ItemCatalog.CurrentIndex;
                 while (i != 0)
                 {
-                    yield return ItemCatalog.cvr[i - 1].dql.Replace(al.agl(21831323), al.agl(21831299));
+                    yield return ItemCatalog.HistoryItems[i - 1].label.Replace(al.agl(21831323), al.agl(21831299));
                     i--;
                 }
             }

@@ -73,6 +73,7 @@ namespace fenbeTix
             this.components = new System.ComponentModel.Container();
             this.contextMenu1 = new App.FileTree.ContextMenu();
             this.contextMenu2 = new App.FileTree.ContextMenu();
+            this.DropMenu = new App.FileTree.ContextMenu();
             this.contextMenu3 = new App.FileTree.ContextMenu();
             this.contextMenu4 = new App.FileTree.ContextMenu();
             this.contextMenu5 = new App.FileTree.ContextMenu();
@@ -440,6 +441,7 @@ namespace fenbeTix
             this.ProgressBar = new ToolStripProgressBar();
             this.contextMenu1.SuspendLayout();
             this.contextMenu2.SuspendLayout();
+            this.DropMenu.SuspendLayout();
             this.contextMenu3.SuspendLayout();
             this.contextMenu4.SuspendLayout();
             this.contextMenu5.SuspendLayout();
@@ -524,7 +526,11 @@ namespace fenbeTix
             // 
             // contextMenu2
             // 
-            this.contextMenu2.Items.AddRange(new ToolStripItem[] {
+            this.contextMenu2.Name = "contextMenu2";
+            // 
+            // DropMenu
+            // 
+            this.DropMenu.Items.AddRange(new ToolStripItem[] {
             this.reloadListMenuItem,
             this.reloadTreeMenuItem,
             this.dropSeparator1,
@@ -537,9 +543,9 @@ namespace fenbeTix
             this.newFolderMenuItem,
             this.renameMenuItem,
             this.moveRenameMenuItem});
-            this.contextMenu2.Name = "contextMenu2";
-            this.contextMenu2.Opened += new EventHandler(this.OnContextMenuOpening);
-            this.contextMenu2.Closed += new ToolStripDropDownClosedEventHandler(this.OnContextMenuClosed);
+            this.DropMenu.Name = "DropMenu";
+            this.DropMenu.Opened += new EventHandler(this.OnContextMenuOpening);
+            this.DropMenu.Closed += new ToolStripDropDownClosedEventHandler(this.OnContextMenuClosed);
             // 
             // contextMenu3
             // 
@@ -2794,7 +2800,6 @@ namespace fenbeTix
             this.Controls.Add(this.mainToolStrip);
             this.Controls.Add(this.mainMenu);
             this.MainMenuStrip = this.mainMenu;
-            this.IsMdiContainer = true;
             this.KeyPreview = true;
             this.Name = "fenbeTix";
             this.Load += new EventHandler(this.HandleLoad);
@@ -2825,6 +2830,7 @@ namespace fenbeTix
         private ColorDialog ColorPicker;
         private App.FileTree.ContextMenu contextMenu1;
         private App.FileTree.ContextMenu contextMenu2;
+        public App.FileTree.ContextMenu DropMenu;
         private App.FileTree.ContextMenu contextMenu3;
         private App.FileTree.ContextMenu contextMenu4;
         private App.FileTree.ContextMenu contextMenu5;
@@ -2875,7 +2881,7 @@ namespace fenbeTix
         private ContextMenuStrip contextMenuStrip13;
         private ContextMenuStrip customMenu1;
         private ContextMenuStrip customMenu2;
-        private MenuStrip mainMenu;
+        public MenuStrip mainMenu;
         private App.FileTree.MenuItem fileMenu;
         private App.FileTree.MenuItem newMenuItem;
         private App.FileTree.MenuItem openMenuItem;
@@ -3157,7 +3163,7 @@ namespace fenbeTix
         private App.FileTree.MenuItem searchItem13;
         private App.FileTree.MenuItem searchItem14;
         private App.FileTree.MenuItem searchItem15;
-        private ToolStrip mainToolStrip;
+        public ToolStrip mainToolStrip;
         private ToolStripButton newButton;
         private ToolStripButton openButton;
         private ToolStripButton saveButton;
@@ -3185,10 +3191,10 @@ namespace fenbeTix
         private App.FileTree.AddressBox addressBox;
         private App.FileTree.AddressBox searchBox;
         private ToolStripButton registerButton;
-        private StatusStrip statusStrip;
-        private ToolStripStatusLabel StatusLabel;
-        private ToolStripStatusLabel BusyLabel;
+        public StatusStrip statusStrip;
+        public ToolStripStatusLabel StatusLabel;
+        public ToolStripStatusLabel BusyLabel;
         private StatusPanel statusPanel;
-        private ToolStripProgressBar ProgressBar;
+        public ToolStripProgressBar ProgressBar;
     }
 }

@@ -73,8 +73,14 @@ namespace fenbeTix
         private string byw = Application.ProductVersion;
         private string byx = Application.ProductName;
 
-        // Re-entry guard: every handler clears it on entry and sets it again on exit.
-        public bool IsBusy = true;
+        // Re-entry guard: every handler clears it on entry and sets it again on exit. It is the
+        // guard that the viewers, lists and trees clear (HandlersEnabled): true while no
+        // handler runs.
+        public bool IsBusy
+        {
+            get { return HandlersEnabled; }
+            set { HandlersEnabled = value; }
+        }
         // Navigation in the current catalog: the node the commands act on and the root of its tree.
         public TreeNode CurrentNode;
         public TreeNode RootNode;
@@ -87,21 +93,70 @@ namespace fenbeTix
         private TreeNode cpm;
         private string PendingNodePath = "";
 
-        // The drop or paste that the drop menu carries out.
-        private TreeNode contextNode;
-        private TreeNode contextParentNode;
+        // The drop or paste that the drop menu carries out. The lists record the drop in the
+        // shared drop state (DropTargetNode and the others); the handlers of the drop menu read
+        // it here.
+        private TreeNode contextNode
+        {
+            get { return DropTargetNode; }
+            set { DropTargetNode = value; }
+        }
+        private TreeNode contextParentNode
+        {
+            get { return DropParentNode; }
+            set { DropParentNode = value; }
+        }
+        private TreeNode dropTargetNode
+        {
+            get { return DropInsertNode; }
+            set { DropInsertNode = value; }
+        }
+        private ListViewItem contextListItem
+        {
+            get { return DropTargetItem; }
+            set { DropTargetItem = value; }
+        }
+        private IDataObject clipboardData
+        {
+            get { return DropData; }
+            set { DropData = value; }
+        }
+        private int pasteMode
+        {
+            get { return DropIndex; }
+            set { DropIndex = value; }
+        }
+        private bool contextPending
+        {
+            get { return DropIsPending; }
+            set { DropIsPending = value; }
+        }
         private TreeNode renameTargetNode;
-        private TreeNode dropTargetNode;
-        private ListViewItem contextListItem;
         private ListViewItem lastClickedItem;
-        private IDataObject clipboardData;
-        private int pasteMode = -1;
-        private bool pasteOption;
-        private bool pasteIncludeSubfolders;
-        private bool pasteIncludeFiles;
-        private bool pasteCreateFolder;
+        // The four options of the paste that the drop records in the same order (the lists as
+        // DropRefreshList, DropIsCut, DropIsLink, DropIsPending; the trees as cpn, cpq, cpr, cpp);
+        // the new-folder items of the drop menu change the last three.
+        private bool pasteOption
+        {
+            get { return DropRefreshList; }
+            set { DropRefreshList = value; }
+        }
+        private bool pasteIncludeSubfolders
+        {
+            get { return DropIsCut; }
+            set { DropIsCut = value; }
+        }
+        private bool pasteCreateFolder
+        {
+            get { return DropIsLink; }
+            set { DropIsLink = value; }
+        }
+        private bool pasteIncludeFiles
+        {
+            get { return DropIsPending; }
+            set { DropIsPending = value; }
+        }
         private bool contextMenuOpen;
-        private bool contextPending;
 
         // Start-up and closing.
         private string commandLineImport;
@@ -178,7 +233,10 @@ namespace fenbeTix
         private List<string> RecentSources = new List<string>();
         private List<ClassDataControl.NodeEntry> primaryEntries = new List<ClassDataControl.NodeEntry>();
         private List<ClassDataControl.NodeEntry> secondaryEntries = new List<ClassDataControl.NodeEntry>();
-        private string[] BuiltInPaths = new string[0];
+        private string[] BuiltInPaths
+        {
+            get { return RecordKeys; }
+        }
         private string FileFilter = "";
         private BrowserForm viewerForm;
         private StatusDialog statusDialog;
@@ -216,7 +274,7 @@ namespace fenbeTix
             {
                 if (suspended == null)
                 {
-                    suspended = ItemCatalog != null ? ItemCatalog.Tree : null;
+                    suspended = ItemCatalog != null ? ItemCatalog.TreeView : null;
                     suspended?.BeginUpdate();
                 }
                 else

@@ -24,9 +24,9 @@ namespace fenbeTix
         /// </summary>
         public void A(bool updateMenus, bool updateToolbar)
         {
-            bool treeFocused = ItemCatalog != null && ItemCatalog.Tree != null && ItemCatalog.Tree.Focused;
+            bool treeFocused = ItemCatalog != null && ItemCatalog.TreeView != null && ItemCatalog.TreeView.Focused;
             bool listFocused = TreeController != null && TreeController.ItemList != null && TreeController.ItemList.Focused;
-            bool hasSelection = treeFocused ? ItemCatalog.Tree.SelectedNode != null : listFocused && TreeController.ItemList.SelectedItems.Count != 0;
+            bool hasSelection = treeFocused ? ItemCatalog.TreeView.SelectedNode != null : listFocused && TreeController.ItemList.SelectedItems.Count != 0;
             if (updateMenus)
             {
                 cutMenuItem.Enabled = copyPathMenuItem.Enabled = deleteMenuItem.Enabled = removeMenuItem.Enabled = hasSelection;
@@ -44,9 +44,9 @@ namespace fenbeTix
         /// </summary>
         public void ReloadView(NodeHelper catalog, TreeNode node, TreeNode selectNode, bool refreshTree, bool refreshLists, bool refreshNodeLists, bool refreshAll, bool updateCommands, bool changed, bool refreshWindows, bool refreshViewers)
         {
-            if (refreshTree && catalog != null && catalog.Tree != null)
+            if (refreshTree && catalog != null && catalog.TreeView != null)
             {
-                catalog.Tree.Refresh();
+                catalog.TreeView.Refresh();
             }
             if (refreshLists)
             {
@@ -100,13 +100,13 @@ namespace fenbeTix
         /// </summary>
         public void RefreshTree(TreeNode root, TreeNode selectNode)
         {
-            NodeHelper catalog = root != null ? NodeHelper.FromNode(root) : ItemCatalog;
-            if (catalog != null && catalog.Tree != null)
+            NodeHelper catalog = root != null ? NodeHelper.GetOwnerFileTree(root) : ItemCatalog;
+            if (catalog != null && catalog.TreeView != null)
             {
-                catalog.Tree.Refresh();
-                if (selectNode != null && selectNode.TreeView == catalog.Tree)
+                catalog.TreeView.Refresh();
+                if (selectNode != null && selectNode.TreeView == catalog.TreeView)
                 {
-                    catalog.Tree.SelectedNode = selectNode;
+                    catalog.TreeView.SelectedNode = selectNode;
                 }
             }
             A(true, false);
@@ -145,6 +145,15 @@ namespace fenbeTix
         }
 
         /// <summary>
+        /// Carries out a drop without asking: the dropped items are pasted at the recorded drop
+        /// target, moved when the drag source was cut.
+        /// </summary>
+        public void ExecuteDefaultDrop(object sender, DragEventArgs e)
+        {
+            ReloadTreeAndList(sender, e);
+        }
+
+        /// <summary>
         /// Undoes the last recorded change of the current catalog.
         /// </summary>
         private void UndoLastAction(object sender, EventArgs e)
@@ -158,8 +167,8 @@ namespace fenbeTix
         /// </summary>
         public void RefreshStatus()
         {
-            Text = ItemCatalog != null && ItemCatalog.Tree != null && ItemCatalog.Tree.Tag is TreeItem
-                ? Path.GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + StringTable.GetString51() + appTitle
+            Text = ItemCatalog != null && ItemCatalog.TreeView != null && ItemCatalog.TreeView.Tag is TreeItem
+                ? Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.GetString51() + appTitle
                 : appTitle;
             A(true, true);
         }
@@ -297,18 +306,185 @@ namespace fenbeTix
 
     public partial class fenbeTix
     {
+        /// <summary>
+        /// The names under which the catalogs, the import and the scans reach the registry of
+        /// creation stamps.
+        /// </summary>
+        public partial class PathRegistry
+        {
+            public long b(string path)
+            {
+                return GetFileCreationStamp(path);
+            }
+
+            public long ForFile(string path)
+            {
+                return GetFileCreationStamp(path);
+            }
+
+            public long GetId(string path)
+            {
+                return GetFileCreationStamp(path);
+            }
+
+            public long GetFileStamp(string path)
+            {
+                return GetFileCreationStamp(path);
+            }
+
+            public long Compute(string path)
+            {
+                return GetFileCreationStamp(path);
+            }
+
+            public long C(string path)
+            {
+                return GetFolderCreationStamp(path);
+            }
+
+            public long ForDirectory(string path)
+            {
+                return GetFolderCreationStamp(path);
+            }
+
+            public bool IsKnownArchive(string folder)
+            {
+                return ScanFiles(folder);
+            }
+
+            public string ReadEntry(string folder, long stamp, ref bool ambiguous)
+            {
+                return GetFileName(folder, stamp, ref ambiguous);
+            }
+
+            public bool LoadArchive(string folder)
+            {
+                return ScanFolders(folder);
+            }
+
+            public string FindEntry(string folder, long stamp, ref bool ambiguous)
+            {
+                return GetFolderName(folder, stamp, ref ambiguous);
+            }
+
+            public void Flush()
+            {
+                ClearAll();
+            }
+        }
+
         public partial class NodeDragDrop
         {
             /// <summary>The nodes or list items that were cut, copied or dragged.</summary>
             public List<object> SelectedNodes = new List<object>();
+            /// <summary>The node that holds the selection (the folder it was taken from).</summary>
+            public TreeNode SelectedNode;
             /// <summary>Set when the selection was cut, so that pasting moves it.</summary>
             public bool IsCut;
+            /// <summary>Set to carry out a drop at once, without the drop menu.</summary>
+            public bool UseDefaultDrop;
 
             /// <summary>Forgets the selection.</summary>
             public void ClearSelection()
             {
                 SelectedNodes.Clear();
+                SelectedNode = null;
                 IsCut = false;
+            }
+
+            // The names under which the trees, lists and dialogs reach the selection and the
+            // methods above.
+            public List<object> Items
+            {
+                get { return SelectedNodes; }
+            }
+            public List<object> dmo
+            {
+                get { return SelectedNodes; }
+            }
+            public List<object> CutNodes
+            {
+                get { return SelectedNodes; }
+            }
+            public bool dmn
+            {
+                get { return UseDefaultDrop; }
+                set { UseDefaultDrop = value; }
+            }
+            public bool IsCutPending
+            {
+                get { return IsCut; }
+                set { IsCut = value; }
+            }
+
+            public void Reset()
+            {
+                ClearSelection();
+            }
+
+            public void ClearCutNodes()
+            {
+                ClearSelection();
+            }
+
+            /// <summary>Makes node, taken from source, the selection.</summary>
+            public void A(TreeNode source, TreeNode node)
+            {
+                ClearSelection();
+                SelectedNode = source;
+                if (node != null)
+                {
+                    SelectedNodes.Add(node);
+                }
+            }
+
+            /// <summary>Makes the nodes of the list items, taken from source, the selection.</summary>
+            public void A(TreeNode source, ListView.SelectedListViewItemCollection items)
+            {
+                ClearSelection();
+                SelectedNode = source;
+                foreach (ListViewItem item in items)
+                {
+                    SelectedNodes.Add(item.Tag);
+                }
+            }
+
+            /// <summary>
+            /// Whether the selection may be inserted between other nodes: it holds tree nodes only.
+            /// </summary>
+            public bool a()
+            {
+                return SelectedNodes.Count != 0 && SelectedNodes.TrueForAll(item => item is TreeNode);
+            }
+
+            public bool A(List<TreeNode> otherNodes, IDataObject dataObject, bool allowDummies, bool requireNew, bool strict, bool singleOnly)
+            {
+                return CanPasteNodes(otherNodes, dataObject, allowDummies, requireNew, strict, singleOnly);
+            }
+
+            public bool CanPaste(List<TreeNode> otherNodes, IDataObject dataObject, bool allowDummies, bool requireNew, bool strict, bool singleOnly)
+            {
+                return CanPasteNodes(otherNodes, dataObject, allowDummies, requireNew, strict, singleOnly);
+            }
+
+            public bool Begin(IDataObject dataObject, TreeNode targetNode, TreeNode referenceNode, int insertIndex, bool keepLevel, bool insertOption, bool recurse, bool linkOnly, bool singleCreate, bool skipReset, bool autoSort, List<object> insertedNodes)
+            {
+                return PasteNodes(dataObject, targetNode, referenceNode, insertIndex, keepLevel, insertOption, recurse, linkOnly, singleCreate, skipReset, autoSort, insertedNodes);
+            }
+
+            public bool Paste(IDataObject dataObject, TreeNode targetNode, bool clearFirst)
+            {
+                return LinkFiles(dataObject, targetNode, clearFirst);
+            }
+
+            public DialogResult A(NodeHelper tree, TreeNode targetNode, string targetPath, TreeNode sourceNode, List<TreeNode> items, int insertIndex, int insertStep, bool checkDuplicates, bool replaceDuplicates, bool copyNode, bool requireSupported, bool includeChildren, bool currentOnly, bool promptOption, bool markModified, ref bool confirm, ref bool confirmAll, List<object> added)
+            {
+                return AddNodeRecursive(tree, targetNode, targetPath, sourceNode, items, insertIndex, insertStep, checkDuplicates, replaceDuplicates, copyNode, requireSupported, includeChildren, currentOnly, promptOption, markModified, ref confirm, ref confirmAll, added);
+            }
+
+            public DialogResult ShowTransferDialog(NodeHelper helper, TreeNode targetNode, IDataObject dataObject, string targetPath, List<TreeNode> siblings, int index, bool option1, bool option2, bool option3, bool option4, bool multiple, ref bool applyToAll, bool option5, bool option6, bool deferred, List<object> pendingItems)
+            {
+                return ConfirmPaste(helper, targetNode, dataObject, targetPath, siblings, index, option1, option2, option3, option4, multiple, ref applyToAll, option5, option6, deferred, pendingItems);
             }
         }
     }

@@ -65,6 +65,18 @@ namespace fenbeTix
         public static NodeDragDrop cqn = new NodeDragDrop();
         public static NodeDragDrop cqo = new NodeDragDrop();
         public static PathRegistry cqp = new PathRegistry();
+        // The same registry of creation stamps, as the catalogs (MetadataStore) and the import
+        // (HashCache) reach it.
+        public static PathRegistry MetadataStore
+        {
+            get { return cqp; }
+        }
+        public static PathRegistry HashCache
+        {
+            get { return cqp; }
+        }
+        // The paths of the built-in entries (labels, sources and settings records), by index.
+        public static string[] RecordKeys = new string[0];
         // Where menus are shown once, off screen, to build their windows.
         public static int OffscreenPosition = -32000;
         // Dialogs show in the taskbar when the main window does.
@@ -102,26 +114,12 @@ namespace fenbeTix
         public static object cpb;
         public static ListViewItem LastItem;
         public static ListViewItem HighlightedItem;
-        // Drag and drop over the trees (set by NodeHelper) and over the lists (set by ExplorerView).
+        // Drag and drop over the trees: the node under the pointer and where a drop would insert.
         public static TreeNode cpd;
-        public static TreeNode cpi;
-        public static TreeNode cph;
-        public static TreeNode cpj;
-        public static TreeNode cpu;
-        public static int bP;
         public static int cml;
-        public static int CZ;
         public static int cmi;
         public static int cmj;
         public static MouseButtons cmk;
-        public static bool cmm;
-        public static bool cmn;
-        public static bool cmo;
-        public static bool cmp;
-        public static bool cpn;
-        public static bool cpp;
-        public static bool cpq;
-        public static bool cpr;
         public static bool cqz;
         public static bool cra;
         public static Cursor cmu;
@@ -153,7 +151,6 @@ namespace fenbeTix
         public static bool coj;
         public static bool con;
         public static bool cpv;
-        public static bool cqy;
         public static bool coh;
         public static bool coe;
         public static bool cof;
@@ -257,9 +254,96 @@ namespace fenbeTix
         public static int ActiveFontProfile;
         public static int LargeFontProfile = 1;
         public static BrowserForm ActiveBrowser;
-        // Cleared while a handler of a viewer, a list or a tree runs.
+        // Cleared while a handler of a viewer, a list or a tree runs: one guard, which the
+        // viewers, the lists, the trees and the main window (IsBusy) read under their own names.
         public static bool HandlersEnabled = true;
-        public static bool EventsEnabled = true;
-        public static bool cog = true;
+        public static bool EventsEnabled
+        {
+            get { return HandlersEnabled; }
+            set { HandlersEnabled = value; }
+        }
+        public static bool cog
+        {
+            get { return HandlersEnabled; }
+            set { HandlersEnabled = value; }
+        }
+
+        // The drop that the trees record (NodeHelper) is the same record that the lists fill
+        // (ExplorerView) and that the handlers of the drop menu carry out.
+        public static TreeNode cph
+        {
+            get { return DropParentNode; }
+            set { DropParentNode = value; }
+        }
+        public static TreeNode cpi
+        {
+            get { return DropTargetNode; }
+            set { DropTargetNode = value; }
+        }
+        public static TreeNode cpj
+        {
+            get { return DropInsertNode; }
+            set { DropInsertNode = value; }
+        }
+        public static IDataObject cpu
+        {
+            get { return DropData; }
+            set { DropData = value; }
+        }
+        public static int CZ
+        {
+            get { return DropIndex; }
+            set { DropIndex = value; }
+        }
+        public static int bP
+        {
+            get { return DropMenuMode; }
+            set { DropMenuMode = value; }
+        }
+        public static bool cpn
+        {
+            get { return DropRefreshList; }
+            set { DropRefreshList = value; }
+        }
+        public static bool cpq
+        {
+            get { return DropIsCut; }
+            set { DropIsCut = value; }
+        }
+        public static bool cpr
+        {
+            get { return DropIsLink; }
+            set { DropIsLink = value; }
+        }
+        public static bool cpp
+        {
+            get { return DropIsPending; }
+            set { DropIsPending = value; }
+        }
+        public static bool cmm
+        {
+            get { return AllowCopy; }
+            set { AllowCopy = value; }
+        }
+        public static bool cmn
+        {
+            get { return AllowMove; }
+            set { AllowMove = value; }
+        }
+        public static bool cmo
+        {
+            get { return AllowLink; }
+            set { AllowLink = value; }
+        }
+        public static bool cmp
+        {
+            get { return CheckDropOptions; }
+            set { CheckDropOptions = value; }
+        }
+        public static bool cqy
+        {
+            get { return IsInternalDrag; }
+            set { IsInternalDrag = value; }
+        }
     }
 }

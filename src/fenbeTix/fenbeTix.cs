@@ -24,7 +24,7 @@ namespace fenbeTix
             contextMenu23.Show(OffscreenPosition, OffscreenPosition);
             contextMenu23.Close();
             contextMenu23.Close();
-            ItemCatalog.Tree.Scrollable = true;
+            ItemCatalog.TreeView.Scrollable = true;
             // args[0] is the executable path, so both passes over the arguments start at index 1.
             string[] args = Environment.GetCommandLineArgs();
             if (args.Length > 1)
@@ -79,8 +79,8 @@ namespace fenbeTix
                     DwmSetWindowAttribute(this.FindForm().Handle, 20, new int[] { 1 }, 4);
                 }
                 dockHost.ApplyDarkTheme();
-                cno.ApplyDarkMode(true);
-                cnp.ApplyDarkMode(true);
+                cno.ApplyColorScheme();
+                cnp.SetCustomDrawn(true);
                 ExtensionRegistry.DarkAccentColor = Color.FromArgb(0, 0, 0, 0);
                 contextMenu1.DarkMode = true;
                 foreach (ContextMenuStrip menu in new List<ContextMenuStrip>
@@ -100,7 +100,7 @@ namespace fenbeTix
                 dropDownButton1.DarkMode = dropDownButton2.DarkMode = dropDownButton3.DarkMode = dropDownButton4.DarkMode = dropDownButton5.DarkMode = dropDownButton6.DarkMode = dropDownButton7.DarkMode = searchBox.DarkMode = addressBox.DarkMode = true;
                 mainToolStrip.RenderMode = ToolStripRenderMode.ManagerRenderMode;
                 statusPanel.ForeColor = SystemColors.Highlight;
-                statusPanel.BackColor = NodeHelper.DarkBackColor;
+                statusPanel.BackColor = NodeHelper.DarkChromeColor;
                 statusPanel.BorderColor = SystemColors.ControlDarkDark;
                 ToolStripManager.Renderer = new TintedMenuRenderer(Color.FromArgb(241, 241, 241), new DarkColorTable())
                 {
@@ -155,12 +155,12 @@ namespace fenbeTix
                 ExtensionRegistry.DataFolder = Application.StartupPath;
             }
             customImageIndex = IconLookup.GetImageList().Images.Add(IconResources.CustomIcon(), Color.Silver);
-            ItemCatalog.Tree.FullRowSelect = ExtensionRegistry.TreeFullRowSelect;
-            ItemCatalog.Tree.ShowLines = !ExtensionRegistry.TreeFullRowSelect;
+            ItemCatalog.TreeView.FullRowSelect = ExtensionRegistry.TreeFullRowSelect;
+            ItemCatalog.TreeView.ShowLines = !ExtensionRegistry.TreeFullRowSelect;
             // Owner-drawn trees use their own image list. The normal tree uses the shared icon
             // cache, which also receives customImageIndex above.
-            ItemCatalog.Tree.ImageList = ExtensionRegistry.TreeOwnerDraw ? ownerDrawImageList : IconLookup.GetImageList();
-            ItemCatalog.Tree.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+            ItemCatalog.TreeView.ImageList = ExtensionRegistry.TreeOwnerDraw ? ownerDrawImageList : IconLookup.GetImageList();
+            ItemCatalog.TreeView.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
             TreeController.List.FullRowSelect = ExtensionRegistry.ListFullRowSelect;
             TreeController.GridLines = ExtensionRegistry.GridLines;
             if (!ExtensionRegistry.DarkMode)
@@ -207,7 +207,7 @@ namespace fenbeTix
             RefreshHistoryButtons();
             RefreshFavoriteButtons();
             UpdateViewChecks(ExtensionRegistry.ViewMode);
-            cnp.Prepare();
+            cnp.RefreshLayout();
             autoRefreshButton.Checked = autoRefresh = ExtensionRegistry.AutoRefresh;
             // The first catalog that loads fills initialSource, which is the original
             // SourceSelector. Only later catalogs go into extraSources, keyed by the path exactly
@@ -255,7 +255,7 @@ namespace fenbeTix
                                 ItemCatalog.TabText = ItemCatalog.Text = Path.GetFileNameWithoutExtension(args[index]);
                                 // The flag is set once any loaded catalog has FormatVersion below
                                 // 20800 and is never cleared here.
-                                if (!hasLegacyCatalog && ItemCatalog.FormatVersion < 20800)
+                                if (!hasLegacyCatalog && ItemCatalog.SavedVersion < 20800)
                                 {
                                     hasLegacyCatalog = true;
                                 }
@@ -311,7 +311,7 @@ namespace fenbeTix
                             // Reopened catalogs also take the global TreeOption1 as their default.
                             // Catalogs from the command line skip this step.
                             ItemCatalog.TreeOption1Default = ItemCatalog.TreeOption1 = ExtensionRegistry.TreeOption1;
-                            if (!hasLegacyCatalog && ItemCatalog.FormatVersion < 20800)
+                            if (!hasLegacyCatalog && ItemCatalog.SavedVersion < 20800)
                             {
                                 hasLegacyCatalog = true;
                             }
@@ -366,8 +366,8 @@ namespace fenbeTix
             // BeginLoad and EndLoad bracket all of the layout and settings work below. The tree
             // draws normally in between and gets its owner-draw mode back only just before
             // EndLoad.
-            ItemCatalog.BeginLoad();
-            ItemCatalog.Tree.DrawMode = TreeViewDrawMode.Normal;
+            ItemCatalog.BeginTreeUpdate();
+            ItemCatalog.TreeView.DrawMode = TreeViewDrawMode.Normal;
             DockingHost.AllowDocking = ExtensionRegistry.AllowDocking;
             DockingHost.IsLocked = ExtensionRegistry.LockLayout;
             DockingHost.HasChanges = ExtensionRegistry.LayoutChanged;
@@ -519,22 +519,22 @@ namespace fenbeTix
             }
             // The ApplySettings calls follow the order of the dock windows rather than the array
             // index. TreeRoot[0..2] come before navigationWindow and [3..6] after it.
-            ItemCatalog.ApplySettings();
+            ItemCatalog.InitializeComponent();
             TreeController.ApplySettings();
             documentHost.ApplySettings();
-            cno.ApplySettings();
+            cno.RefreshView();
             ViewDefaults.ApplySettings();
             ListViewWriter.ApplySettings();
             ViewerLauncher.ApplySettings();
             TreeRoot[0].ApplySettings();
             TreeRoot[1].ApplySettings();
             TreeRoot[2].ApplySettings();
-            cnp.ApplySettings();
+            cnp.RefreshLayout();
             TreeRoot[3].ApplySettings();
             TreeRoot[4].ApplySettings();
             TreeRoot[5].ApplySettings();
             TreeRoot[6].ApplySettings();
-            cnp.ApplySettings();
+            cnp.RefreshLayout();
             TreeController.SetDetailsVisible(ExtensionRegistry.ShowDetails);
             TreeController.RestoreView(ExtensionRegistry.ViewColumn0, ExtensionRegistry.ViewOrder0, ExtensionRegistry.ViewFlag0);
             // Saved view slots 1 to 7 map to roots 0, 2, 1, 3, 4, 5, 6. Slots 2 and 3 cross over,
@@ -641,8 +641,8 @@ namespace fenbeTix
             ViewerLauncher.SetOption10(ExtensionRegistry.Viewer3Option23);
             ViewerLauncher.SetOption19(ExtensionRegistry.Viewer3Option24);
             ViewerLauncher.SetOption20(ExtensionRegistry.Viewer3Option25);
-            cnq.Delay = ExtensionRegistry.TipDelay;
-            cnq.Duration = ExtensionRegistry.TipDuration;
+            cnq.HideIntervalMs = ExtensionRegistry.TipDelay;
+            cnq.ShowIntervalMs = ExtensionRegistry.TipDuration;
             // Tooltip colours are picked here for the current theme.
             cnq.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
             cnq.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
@@ -664,28 +664,28 @@ namespace fenbeTix
                 dialog.Dispose();
                 Environment.Exit(0);
             }
-            ItemCatalog.Tree.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
-            ItemCatalog.EndLoad();
+            ItemCatalog.TreeView.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+            ItemCatalog.EndTreeUpdate();
             // Extra catalogs are docked as further document tabs after the main one, in dictionary
             // enumeration order. Each one is bracketed by BeginLoad and EndLoad with the same
             // draw-mode switch as the main one.
             foreach (string file in extraSources.Keys)
             {
                 ItemCatalog = extraSources[file];
-                ItemCatalog.BeginLoad();
-                ItemCatalog.Tree.DrawMode = TreeViewDrawMode.Normal;
+                ItemCatalog.BeginTreeUpdate();
+                ItemCatalog.TreeView.DrawMode = TreeViewDrawMode.Normal;
                 ItemCatalog.IsAttaching = true;
                 documentHost.DockArea.AddContent(ItemCatalog, DockStyle.Fill);
                 ItemCatalog.IsAttaching = false;
                 cnc.Add(ItemCatalog);
                 ItemCatalog.TabText = ItemCatalog.Text = Path.GetFileNameWithoutExtension(file);
-                ItemCatalog.Tree.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
-                ItemCatalog.EndLoad();
+                ItemCatalog.TreeView.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+                ItemCatalog.EndTreeUpdate();
             }
             // After that loop SourceSelector is the last extra catalog when any exist, and
             // otherwise the first one.
             CaptureTreeNodes(ItemCatalog);
-            cnp.UpdateView(true);
+            cnp.RebuildKeyMap(true);
             OpenDialog.InitialDirectory = SaveDialog.InitialDirectory = Application.StartupPath;
             // modeIndex selects the label, and modeButton1's Tag holds the index of the other
             // mode. For example, AlternateMode on gives label 1 and Tag 0.

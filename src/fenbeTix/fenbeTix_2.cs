@@ -986,7 +986,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             // The excluded page is the only one not put into BeginUpdate. The caller must balance
             // these calls with EndUpdate.
             if ((treePages[i] != except)) {
-                treePages[i].Tree.BeginUpdate();
+                treePages[i].TreeView.BeginUpdate();
             }
         }
     }
@@ -1030,17 +1030,17 @@ public partial class fenbeTix : System.Windows.Forms.Form
     }
 
     public void CaptureTreeNodes(NodeHelper page) {
-        TreeRoot[0].Nodes = page.FirstListNodes;
-        TreeRoot[2].Nodes = page.SecondListNodes;
-        TreeRoot[3].Nodes = page.ThirdListNodes;
-        TreeRoot[4].Nodes = page.FourthListNodes;
-        TreeRoot[5].Nodes = page.FifthListNodes;
-        TreeRoot[6].SelectedNode = page.Tree.SelectedNode;
+        TreeRoot[0].Nodes = page.ChildNodes;
+        TreeRoot[2].Nodes = page.ExpandedNodes;
+        TreeRoot[3].Nodes = page.TopNodes;
+        TreeRoot[4].Nodes = page.MatchedNodes;
+        TreeRoot[5].Nodes = page.PendingNodes;
+        TreeRoot[6].SelectedNode = page.TreeView.SelectedNode;
     }
 
     public NodeHelper CreateTreePage(int nodeId) {
         NodeHelper page = new NodeHelper();
-        page.Tree.ImageList = ownerDrawImageList;
+        page.TreeView.ImageList = ownerDrawImageList;
         treePages.Add(page);
         // The page number is the counter's value before the increment, so the next page gets the
         // next number.
@@ -1067,7 +1067,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             ItemCatalog.SkippedNodes.Clear();
             ItemCatalog.ItemHeight = 0;
             // 先頭以外のルートノードを削除し、先頭ノードの子ノードを削除する
-            foreach (System.Windows.Forms.TreeNode node in ItemCatalog.Tree.Nodes) {
+            foreach (System.Windows.Forms.TreeNode node in ItemCatalog.TreeView.Nodes) {
                 // Root node 0 is kept and reused. Only its children are cleared, and every other
                 // root is removed.
                 if ((node.Index == 0)) {
@@ -1077,23 +1077,23 @@ public partial class fenbeTix : System.Windows.Forms.Form
                 }
             }
             title = (StringTable.String561() + pageNumber.ToString() + StringTable.String496());
-            ItemCatalog.Tree.PathSeparator = StringTable.GetString20();
-            ItemCatalog.Tree.Tag = ItemCatalog.CreateTag(null, nodeId, 0, 0, 1, 33554432, new ViewSettings(), 0, title, DateTime.Now.ToBinary(), 0, StringTable.GetString0(), System.IO.FileAttributes.Normal, ItemCatalog, null, 0, StringTable.GetString0());
-            ItemCatalog.Tree.Nodes[0].Text = StringTable.String562();
-            ItemCatalog.Tree.Nodes[0].Tag = ItemCatalog.CreateTag(ItemCatalog.Tree.Nodes[0], nodeId, 0, 0, 0, 33554432, new ViewSettings(), 0, StringTable.GetString0(), 0, 0, StringTable.GetString0(), System.IO.FileAttributes.Normal, null, null, 0, StringTable.GetString0());
-            ItemCatalog.Tree.Nodes[0].ForeColor = ExtensionRegistry.RootNodeColor;
-            System.Windows.Forms.TreeNode rootNode = ItemCatalog.Tree.Nodes[0];
+            ItemCatalog.TreeView.PathSeparator = StringTable.GetString20();
+            ItemCatalog.TreeView.Tag = ItemCatalog.CreateNodeData(null, nodeId, 0, 0, 1, 33554432, new ViewSettings(), 0, title, DateTime.Now.ToBinary(), 0, StringTable.GetString0(), System.IO.FileAttributes.Normal, ItemCatalog, null, 0, StringTable.GetString0());
+            ItemCatalog.TreeView.Nodes[0].Text = StringTable.String562();
+            ItemCatalog.TreeView.Nodes[0].Tag = ItemCatalog.CreateNodeData(ItemCatalog.TreeView.Nodes[0], nodeId, 0, 0, 0, 33554432, new ViewSettings(), 0, StringTable.GetString0(), 0, 0, StringTable.GetString0(), System.IO.FileAttributes.Normal, null, null, 0, StringTable.GetString0());
+            ItemCatalog.TreeView.Nodes[0].ForeColor = ExtensionRegistry.RootNodeColor;
+            System.Windows.Forms.TreeNode rootNode = ItemCatalog.TreeView.Nodes[0];
             RootNode = rootNode;
             CurrentNode = rootNode;
-            ItemCatalog.Tree.SelectedNode = rootNode;
+            ItemCatalog.TreeView.SelectedNode = rootNode;
             // OwnerDrawTree selects the image list and the draw mode together. Changing one
             // without the other mixes the two drawing styles.
-            ItemCatalog.Tree.ImageList = ExtensionRegistry.OwnerDrawTree ? ownerDrawImageList : IconLookup.GetImageList();
+            ItemCatalog.TreeView.ImageList = ExtensionRegistry.OwnerDrawTree ? ownerDrawImageList : IconLookup.GetImageList();
             // FullRowSelect is taken from the settings, and lines are shown only when full-row
             // selection is off.
-            ItemCatalog.Tree.ShowLines = !((ItemCatalog.Tree.FullRowSelect = ExtensionRegistry.FullRowSelect));
-            ItemCatalog.Tree.DrawMode = ExtensionRegistry.OwnerDrawTree ? System.Windows.Forms.TreeViewDrawMode.OwnerDrawText : System.Windows.Forms.TreeViewDrawMode.Normal;
-            ItemCatalog.Tree.BackColor = ExtensionRegistry.TreeBackColor;
+            ItemCatalog.TreeView.ShowLines = !((ItemCatalog.TreeView.FullRowSelect = ExtensionRegistry.FullRowSelect));
+            ItemCatalog.TreeView.DrawMode = ExtensionRegistry.OwnerDrawTree ? System.Windows.Forms.TreeViewDrawMode.OwnerDrawText : System.Windows.Forms.TreeViewDrawMode.Normal;
+            ItemCatalog.TreeView.BackColor = ExtensionRegistry.TreeBackColor;
             ((DockForm)ItemCatalog).TabText = ItemCatalog.Text = (StringTable.String561() + pageNumber.ToString());
             ItemCatalog.ScrollPosition = 0;
             ItemCatalog.VisitedNodes.Clear();
@@ -1101,20 +1101,20 @@ public partial class fenbeTix : System.Windows.Forms.Form
             if (ExtensionRegistry.ShowFirstList) {
                 // The first list is seeded with the root only when ShowFirstList is set. Otherwise
                 // it keeps its current nodes.
-                ItemCatalog.FirstListNodes = new List<System.Windows.Forms.TreeNode>() {ItemCatalog.Tree.Nodes[0]};
+                ItemCatalog.ChildNodes = new List<System.Windows.Forms.TreeNode>() {ItemCatalog.TreeView.Nodes[0]};
             }
-            TreeRoot[0].ShowNodes(ItemCatalog.FirstListNodes, true, false, 0, 0, StringTable.GetString0(), true, false, false);
+            TreeRoot[0].ShowNodes(ItemCatalog.ChildNodes, true, false, 0, 0, StringTable.GetString0(), true, false, false);
             if (ExtensionRegistry.SecondListMode != 0) {
-                ItemCatalog.SecondListNodes = new List<System.Windows.Forms.TreeNode>() {ItemCatalog.Tree.Nodes[0]};
+                ItemCatalog.ExpandedNodes = new List<System.Windows.Forms.TreeNode>() {ItemCatalog.TreeView.Nodes[0]};
             }
-            TreeRoot[2].ShowNodes(ItemCatalog.SecondListNodes, true, false, 0x1000000000000000L, 0, StringTable.GetString0(), true, false, false);
+            TreeRoot[2].ShowNodes(ItemCatalog.ExpandedNodes, true, false, 0x1000000000000000L, 0, StringTable.GetString0(), true, false, false);
             // The root is appended to ThirdListNodes, and the display text is taken from element 0
             // of that list.
-            ItemCatalog.ThirdListNodes.Add(ItemCatalog.Tree.Nodes[0]);
-            TreeRoot[3].ShowNodes(ItemCatalog.ThirdListNodes, true, false, 0, 0x20, NodeHelper.GetDisplayText(ItemCatalog.ThirdListNodes[0]), true, true, false);
-            TreeRoot[4].ShowNodes(ItemCatalog.FourthListNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
-            TreeRoot[5].ShowNodes(ItemCatalog.FifthListNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
-            ItemCatalog.ApplyContext((((TreeItem)ItemCatalog.Tree.Nodes[0].Tag).Context.Source), ItemCatalog.Tree.Nodes[0]);
+            ItemCatalog.TopNodes.Add(ItemCatalog.TreeView.Nodes[0]);
+            TreeRoot[3].ShowNodes(ItemCatalog.TopNodes, true, false, 0, 0x20, NodeHelper.GetNodeLabel(ItemCatalog.TopNodes[0]), true, true, false);
+            TreeRoot[4].ShowNodes(ItemCatalog.MatchedNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
+            TreeRoot[5].ShowNodes(ItemCatalog.PendingNodes, true, false, 0, 0, StringTable.GetString0(), false, true, false);
+            ItemCatalog.ApplyContext((((TreeItem)ItemCatalog.TreeView.Nodes[0].Tag).Context.Source), ItemCatalog.TreeView.Nodes[0]);
             ItemCatalog.FilterMode = ExtensionRegistry.DefaultFilterMode;
             ItemCatalog.PrimaryEntries = new List<ClassDataControl.NodeEntry>();
             // The entries are copied into new lists, so changes made through the page do not alter
@@ -1122,13 +1122,13 @@ public partial class fenbeTix : System.Windows.Forms.Form
             foreach (ClassDataControl.NodeEntry entry in primaryEntries) {
                 ItemCatalog.PrimaryEntries.Add(entry);
             }
-            ItemCatalog.SecondaryEntries = new List<ClassDataControl.NodeEntry>();
+            ItemCatalog.SecondaryItems = new List<ClassDataControl.NodeEntry>();
             foreach (ClassDataControl.NodeEntry entry in secondaryEntries) {
-                ItemCatalog.SecondaryEntries.Add(entry);
+                ItemCatalog.SecondaryItems.Add(entry);
             }
             // ツリーを更新する
-            ItemCatalog.LoadChildren(ItemCatalog.Tree.Nodes[0], true, false, true, 0);
-            ItemCatalog.Tree.Refresh();
+            ItemCatalog.RefreshNodeState(ItemCatalog.TreeView.Nodes[0], true, false, true, 0);
+            ItemCatalog.TreeView.Refresh();
             ItemCatalog.AddressMode = ExtensionRegistry.DefaultAddressMode;
             ItemCatalog.AddressBar.Reset();
         }
@@ -1139,7 +1139,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
         foreach (NodeHelper page in treePages) {
             // The path comparison ignores case. The first matching page other than excluded is
             // returned after a dialog is shown.
-            if (string.Equals(((TreeItem)page.Tree.Tag).FullPath, path, System.StringComparison.OrdinalIgnoreCase) && (page != excluded)) {
+            if (string.Equals(((TreeItem)page.TreeView.Tag).FullPath, path, System.StringComparison.OrdinalIgnoreCase) && (page != excluded)) {
                 MessageDialog dialog = new MessageDialog((System.IO.Path.GetFileName(path) + StringTable.String563()), StringTable.GetString0(), StringTable.String564(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                 dialog.ShowInTaskbar = ShowInTaskbar;
                 dialog.ShowDialog();

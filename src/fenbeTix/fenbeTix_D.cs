@@ -211,7 +211,7 @@ public partial class fenbeTix
                 }
 
                 // 次回起動時に開くパスを記録する
-                if (reopenMode != 0 && ((TreeItem)nodeForm.Tree.Tag).Kind != 0)
+                if (reopenMode != 0 && ((TreeItem)nodeForm.TreeView.Tag).Kind != 0)
                 {
                     // In mode 4 only the last tree form is reopened, so the list is cleared first
                     // to leave just its path.
@@ -224,12 +224,12 @@ public partial class fenbeTix
                     // last form only. Kind 0 is never saved.
                     if (reopenMode == 1 || (reopenMode == 2 && nodeForm.IsPinned) || (reopenMode == 3 && !nodeForm.IsPinned) || (reopenMode == 4 && lastNodeForm == nodeForm))
                     {
-                        ExtensionRegistry.ReopenPaths.Add(((TreeItem)nodeForm.Tree.Tag).FullPath);
+                        ExtensionRegistry.ReopenPaths.Add(((TreeItem)nodeForm.TreeView.Tag).FullPath);
                     }
                 }
 
                 // Cleared before Close so the form's own close logic sees no pending state.
-                nodeForm.PendingState = 0;
+                nodeForm.ChangeCount = 0;
                 // The result is checked through IsDisposed afterwards, because Close can be
                 // cancelled by the form.
                 nodeForm.Close();
@@ -262,7 +262,7 @@ public partial class fenbeTix
             }
 
             // 終了をやめる場合
-            if (!canClose && ItemCatalog.PendingState != 0)
+            if (!canClose && ItemCatalog.ChangeCount != 0)
             {
                 // Closing continues only when the cancelled form still has pending state;
                 // otherwise shutdown goes ahead.
@@ -588,7 +588,7 @@ public partial class fenbeTix
                 ExtensionRegistry.PreviewDelay = BrowserForm.LoadDelayMs;
 
                 // 保存
-                cno.SaveSettings();
+                cno.SaveOptions();
                 // The side panel writes its values into AppSettings first, so they are included
                 // when Save runs.
                 ExtensionRegistry.Save();
@@ -621,7 +621,7 @@ public partial class fenbeTix
                 this.Visible = false;
 
                 // ツリーの描画を標準に戻す
-                ItemCatalog.Tree.DrawMode = TreeViewDrawMode.Normal;
+                ItemCatalog.TreeView.DrawMode = TreeViewDrawMode.Normal;
 
                 // 終了処理
                 this.Dispose();

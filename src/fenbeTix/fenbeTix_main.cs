@@ -27,10 +27,10 @@ namespace fenbeTix
             string indent = StringTable.GetString0();
 
             //get view settings
-            NodeHelper document = NodeHelper.FromNode(RootNode);
+            NodeHelper document = NodeHelper.GetOwnerFileTree(RootNode);
 
             //get numbering symbol settings
-            CommandMenuItem numbering = ((ItemCatalog.Flags & NodeHelper.AdvancedFlag) != 0) ? document.Numbering : ExtensionRegistry.DefaultNumbering;
+            CommandMenuItem numbering = ((ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0) ? document.Progress : ExtensionRegistry.DefaultNumbering;
 
             //empty the navigation menu items
             menu.Items.Clear();
@@ -41,7 +41,7 @@ namespace fenbeTix
             //node to get view from
             if (CurrentNode != null)
             {
-                TreeNode sn = NodeHelper.GetTopNode(CurrentNode);
+                TreeNode sn = NodeHelper.GetDisplayNode(CurrentNode);
 
                 if (sn != null)
                 {
@@ -586,7 +586,7 @@ namespace fenbeTix
 
                 window.ShowNodes(0L, 0L,
                     StringTable.String567() +
-                    NodeHelper.GetDisplayPath(source) +
+                    NodeHelper.BuildNodeTags(source) +
                     StringTable.String618(),
                     false, true, true);
 
@@ -728,7 +728,7 @@ namespace fenbeTix
             if (result == DialogResult.Yes && AddDocument(documentCounter))
             {
                 // The new catalog is flagged pending before its first save.
-                ItemCatalog.Flags |= NodeHelper.PendingFlag;
+                ItemCatalog.SavedFlags |= NodeHelper.ExtendedScanMask;
 
                 if (SaveDocumentAs())
                 {
@@ -775,28 +775,28 @@ namespace fenbeTix
         {
             IsBusy = false;
 
-            viewSettingsDialog.Prepare(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + StringTable.CachedString779(), ItemCatalog.ViewOptions);
+            viewSettingsDialog.Prepare(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.CachedString779(), ItemCatalog.ViewOptions);
 
             // Undo pattern used by the settings handlers: open a context, record the state before
             // (true), and on OK record the state after (false) and push the committed entry. On
             // cancel the context is still committed but nothing is pushed.
-            ItemCatalog.UndoContext = new ActionContext(StringTable.CachedString780(), ItemCatalog.ChangeState, ExtensionRegistry.UndoLevels != 0, null);
-            ItemCatalog.UndoContext.Record(StringTable.CachedString780(), ItemCatalog.ChangeState, true, ItemCatalog.ViewOptions);
+            ItemCatalog.ActiveEntry = new ActionContext(StringTable.CachedString780(), ItemCatalog.ChangeCount, ExtensionRegistry.UndoLevels != 0, null);
+            ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString780(), ItemCatalog.ChangeCount, true, ItemCatalog.ViewOptions);
 
             if (DialogResult.OK == viewSettingsDialog.ShowDialog())
             {
                 // Bit 1 of ChangeState marks the document as modified. It is set before the
                 // after-state is recorded, so the undo entry captures it.
-                ItemCatalog.ChangeState |= 1;
-                ItemCatalog.ReloadView(CurrentNode, false, false);
-                ItemCatalog.UndoContext.Record(StringTable.CachedString780(), ItemCatalog.ChangeState, false, ItemCatalog.ViewOptions);
-                ItemCatalog.PushUndo(ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false));
+                ItemCatalog.ChangeCount |= 1;
+                ItemCatalog.RefreshNodes(CurrentNode, false, false);
+                ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString780(), ItemCatalog.ChangeCount, false, ItemCatalog.ViewOptions);
+                ItemCatalog.PushHistory(ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false));
                 B(ItemCatalog);
                 CloseAllWindows();
             }
             else
             {
-                ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false);
+                ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false);
             }
 
             A(true, false);
@@ -810,26 +810,26 @@ namespace fenbeTix
             int folders, files;
             // Counts from the tree's first root node. TotalCount is folders plus files, while
             // FileCount holds the method's own return value.
-            ItemCatalog.FileCount = ItemCatalog.CountItems(ItemCatalog.Tree.Nodes[0], false, true, -1L, out folders, out files);
-            ItemCatalog.TotalCount = folders + files;
+            ItemCatalog.NodesByKey = ItemCatalog.IndexNodesById(ItemCatalog.TreeView.Nodes[0], false, true, -1L, out folders, out files);
+            ItemCatalog.NodeCounter = folders + files;
 
             List<ulong> selectedIds = new List<ulong>();
 
-            cny.Prepare(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + StringTable.CachedString781(),
+            cny.ShowNodeDetails(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.CachedString781(),
                 null, true, false, false, false, false, false, true, false, true, false,
-                ItemCatalog.PrimaryClasses, ItemCatalog.SecondaryClasses, ItemCatalog.ExtraClasses, selectedIds, ItemCatalog.FileCount);
+                ItemCatalog.PrimaryEntries, ItemCatalog.SecondaryItems, ItemCatalog.Entries, selectedIds, ItemCatalog.NodesByKey);
 
-            ItemCatalog.UndoContext = new ActionContext(StringTable.CachedString782(), ItemCatalog.ChangeState, ExtensionRegistry.UndoLevels != 0, null);
+            ItemCatalog.ActiveEntry = new ActionContext(StringTable.CachedString782(), ItemCatalog.ChangeCount, ExtensionRegistry.UndoLevels != 0, null);
 
             // The primary class list takes part in undo only when PrimaryListFlag is set. The
             // secondary and extra lists always do.
-            if ((ItemCatalog.Flags & NodeHelper.PrimaryListFlag) != 0)
+            if ((ItemCatalog.SavedFlags & NodeHelper.ArchiveScanMask) != 0)
             {
-                ItemCatalog.UndoContext.Record(StringTable.CachedString782(), ItemCatalog.ChangeState, true, ItemCatalog.PrimaryClasses);
+                ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, true, ItemCatalog.PrimaryEntries);
             }
 
-            ItemCatalog.UndoContext.Record(StringTable.CachedString782(), ItemCatalog.ChangeState, true, ItemCatalog.SecondaryClasses);
-            ItemCatalog.UndoContext.Record(StringTable.CachedString782(), ItemCatalog.ChangeState, true, ItemCatalog.ExtraClasses);
+            ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, true, ItemCatalog.SecondaryItems);
+            ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, true, ItemCatalog.Entries);
 
             if (cny.ShowDialog() == DialogResult.OK)
             {
@@ -840,41 +840,41 @@ namespace fenbeTix
                 ItemCatalog.ClearLinks();
 
                 Dictionary<ulong, List<ClassDataControl.NodeEntry>> primary = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
-                AddEntriesById(primary, ItemCatalog.PrimaryClasses, false);
+                AddEntriesById(primary, ItemCatalog.PrimaryEntries, false);
 
                 // all starts as a copy of primary, so the primary entries are applied along with
                 // the secondary and extra ones.
                 Dictionary<ulong, List<ClassDataControl.NodeEntry>> all = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(primary);
-                AddEntriesById(all, ItemCatalog.SecondaryClasses, false);
-                AddEntriesById(all, ItemCatalog.ExtraClasses, false);
+                AddEntriesById(all, ItemCatalog.SecondaryItems, false);
+                AddEntriesById(all, ItemCatalog.Entries, false);
 
-                ItemCatalog.ApplyEntries(false, all, ItemCatalog.Tree.Nodes[0], true);
-                ItemCatalog.ChangeState |= 1;
+                ItemCatalog.ApplyMarks(false, all, ItemCatalog.TreeView.Nodes[0], true);
+                ItemCatalog.ChangeCount |= 1;
 
-                if ((ItemCatalog.Flags & NodeHelper.PrimaryListFlag) != 0)
+                if ((ItemCatalog.SavedFlags & NodeHelper.ArchiveScanMask) != 0)
                 {
-                    ItemCatalog.UndoContext.Record(StringTable.CachedString782(), ItemCatalog.ChangeState, false, ItemCatalog.PrimaryClasses);
+                    ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, false, ItemCatalog.PrimaryEntries);
                 }
 
-                ItemCatalog.UndoContext.Record(StringTable.CachedString782(), ItemCatalog.ChangeState, false, ItemCatalog.SecondaryClasses);
-                ItemCatalog.UndoContext.Record(StringTable.CachedString782(), ItemCatalog.ChangeState, false, ItemCatalog.ExtraClasses);
+                ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, false, ItemCatalog.SecondaryItems);
+                ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, false, ItemCatalog.Entries);
 
-                ItemCatalog.SetLinkRecords(cny.DataControl.linkRecords);
+                ItemCatalog.ApplyRenames(cny.NodeTree.linkRecords);
                 // Counts are updated before and after the view reloads, with different arguments
                 // each time. Keep this order when changing the reload.
-                ItemCatalog.UpdateCounts(ItemCatalog.Tree.Nodes[0], true);
-                ItemCatalog.ReloadView(CurrentNode, false, false);
-                ItemCatalog.UpdateCounts(ItemCatalog.Tree.Nodes[0], false, true);
+                ItemCatalog.RefreshVisibleNodes(ItemCatalog.TreeView.Nodes[0], true);
+                ItemCatalog.RefreshNodes(CurrentNode, false, false);
+                ItemCatalog.RefreshNodes(ItemCatalog.TreeView.Nodes[0], false, true);
                 ItemCatalog.UpdateCounts();
 
                 // The cursor is restored before the undo entry is pushed.
                 Cursor.Current = previous;
 
-                ItemCatalog.PushUndo(ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false));
+                ItemCatalog.PushHistory(ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false));
             }
             else
             {
-                ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false);
+                ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false);
             }
 
             ReloadView(ItemCatalog, null, null, true, true, true, false, true, true, true, false);
@@ -887,30 +887,30 @@ namespace fenbeTix
         {
             IsBusy = false;
 
-            OptionsForm dialog = new OptionsForm(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + StringTable.CachedString783(),
-                ItemCatalog.Numbering, (ItemCatalog.Flags & NodeHelper.AdvancedFlag) != 0)
+            OptionsForm dialog = new OptionsForm(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.CachedString783(),
+                ItemCatalog.Progress, (ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0)
             {
                 ShowInTaskbar = ShowInTaskbar
             };
 
-            ItemCatalog.UndoContext = new ActionContext(StringTable.String616(), ItemCatalog.ChangeState, ExtensionRegistry.UndoLevels != 0, null);
-            ItemCatalog.UndoContext.Record(StringTable.String616(), ItemCatalog.ChangeState, true, ItemCatalog.Numbering);
+            ItemCatalog.ActiveEntry = new ActionContext(StringTable.String616(), ItemCatalog.ChangeCount, ExtensionRegistry.UndoLevels != 0, null);
+            ItemCatalog.ActiveEntry.AddObject(StringTable.String616(), ItemCatalog.ChangeCount, true, ItemCatalog.Progress);
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 // The advanced flag is cleared first, so unchecking it in the dialog also takes
                 // effect.
-                ItemCatalog.Flags &= ~NodeHelper.AdvancedFlag;
-                ItemCatalog.Flags |= dialog.AdvancedEnabled ? NodeHelper.AdvancedFlag : 0;
-                ItemCatalog.ChangeState |= 1;
-                ItemCatalog.UndoContext.Record(StringTable.String616(), ItemCatalog.ChangeState, false, ItemCatalog.Numbering);
-                ItemCatalog.PushUndo(ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false));
+                ItemCatalog.SavedFlags &= ~NodeHelper.AltSourceFlag;
+                ItemCatalog.SavedFlags |= dialog.AdvancedEnabled ? NodeHelper.AltSourceFlag : 0;
+                ItemCatalog.ChangeCount |= 1;
+                ItemCatalog.ActiveEntry.AddObject(StringTable.String616(), ItemCatalog.ChangeCount, false, ItemCatalog.Progress);
+                ItemCatalog.PushHistory(ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false));
                 B(ItemCatalog);
                 CloseAllWindows();
             }
             else
             {
-                ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false);
+                ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false);
             }
 
             dialog.Dispose();
@@ -921,14 +921,14 @@ namespace fenbeTix
         {
             IsBusy = false;
 
-            FolderSettingsForm dialog = new FolderSettingsForm(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.Tree.Tag).FullPath) + StringTable.CachedString784(),
-                ItemCatalog.FolderUpdate)
+            FolderSettingsForm dialog = new FolderSettingsForm(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.CachedString784(),
+                ItemCatalog.DefaultView)
             {
                 ShowInTaskbar = ShowInTaskbar
             };
 
-            ItemCatalog.UndoContext = new ActionContext(StringTable.CachedString785(), ItemCatalog.ChangeState, ExtensionRegistry.UndoLevels != 0, null);
-            ItemCatalog.UndoContext.Record(StringTable.CachedString785(), ItemCatalog.ChangeState, true, ItemCatalog.FolderUpdate);
+            ItemCatalog.ActiveEntry = new ActionContext(StringTable.CachedString785(), ItemCatalog.ChangeCount, ExtensionRegistry.UndoLevels != 0, null);
+            ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString785(), ItemCatalog.ChangeCount, true, ItemCatalog.DefaultView);
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
@@ -942,31 +942,31 @@ namespace fenbeTix
 
                 // Asks about a rescan only when scanning is enabled, the document is pending, and
                 // confirmation is configured. In every other case the answer stays Yes.
-                if (settings.ScanEnabled && (ItemCatalog.Flags & NodeHelper.PendingFlag) != 0 && ExtensionRegistry.ConfirmRescan)
+                if (settings.ScanEnabled && (ItemCatalog.SavedFlags & NodeHelper.ExtendedScanMask) != 0 && ExtensionRegistry.ConfirmRescan)
                 {
-                    answer = ItemCatalog.AskRescan(ref rescan, StringTable.CachedString786(), dialog.FolderTree.PathTextBox.Text, true, true, false, true, null);
+                    answer = ItemCatalog.ConfirmOverwrite(ref rescan, StringTable.CachedString786(), dialog.FolderTree.PathTextBox.Text, true, true, false, true, null);
                 }
 
                 if (answer == DialogResult.Yes)
                 {
-                    dialog.FolderTree.SaveSettings(ItemCatalog.FolderUpdate);
-                    ItemCatalog.FolderUpdate.NormalizeEntries();
+                    dialog.FolderTree.SaveSettings(ItemCatalog.DefaultView);
+                    ItemCatalog.DefaultView.NormalizeEntries();
 
                     // ActiveUpdate is recorded before and after the change, and the overload with
                     // the extra flag is used for it.
-                    ItemCatalog.UndoContext.Record(StringTable.CachedString785(), ItemCatalog.ChangeState, true, true, ItemCatalog.ActiveUpdate);
+                    ItemCatalog.ActiveEntry.AddValue(StringTable.CachedString785(), ItemCatalog.ChangeCount, true, true, ItemCatalog.ActiveHeader);
                     // When scanning is off, the registry default settings become active instead of
                     // the document's own.
-                    ItemCatalog.ActiveUpdate = ItemCatalog.FolderUpdate.ScanEnabled ? ItemCatalog.FolderUpdate : ExtensionRegistry.DefaultUpdate;
-                    ItemCatalog.UndoContext.Record(StringTable.CachedString785(), ItemCatalog.ChangeState, false, true, ItemCatalog.ActiveUpdate);
+                    ItemCatalog.ActiveHeader = ItemCatalog.DefaultView.ScanEnabled ? ItemCatalog.DefaultView : ExtensionRegistry.DefaultUpdate;
+                    ItemCatalog.ActiveEntry.AddValue(StringTable.CachedString785(), ItemCatalog.ChangeCount, false, true, ItemCatalog.ActiveHeader);
 
-                    ItemCatalog.ChangeState |= 1;
+                    ItemCatalog.ChangeCount |= 1;
                     // The scanner restarts after the settings change, so it runs with the new
                     // active settings.
                     folderScanner.Restart();
 
-                    ItemCatalog.UndoContext.Record(StringTable.CachedString785(), ItemCatalog.ChangeState, false, ItemCatalog.FolderUpdate);
-                    ItemCatalog.PushUndo(ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false));
+                    ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString785(), ItemCatalog.ChangeCount, false, ItemCatalog.DefaultView);
+                    ItemCatalog.PushHistory(ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false));
                     B(ItemCatalog);
                     CloseAllWindows();
                 }
@@ -974,12 +974,12 @@ namespace fenbeTix
                 {
                     // A rescan answer other than Yes discards the change. The dialog's values are
                     // never written to the catalog.
-                    ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false);
+                    ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false);
                 }
             }
             else
             {
-                ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false);
+                ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false);
             }
 
             dialog.Dispose();
@@ -991,7 +991,7 @@ namespace fenbeTix
         {
             IsBusy = false;
 
-            TreeNode root = ItemCatalog.Tree.Nodes[0];
+            TreeNode root = ItemCatalog.TreeView.Nodes[0];
 
             // The properties dialog always opens on the first root node of the tree.
             NodePropertiesForm dialog = new NodePropertiesForm(true, root, null)
@@ -999,20 +999,20 @@ namespace fenbeTix
                 ShowInTaskbar = ShowInTaskbar
             };
 
-            ItemCatalog.UndoContext = new ActionContext(StringTable.CachedString787(), ItemCatalog.ChangeState, ExtensionRegistry.UndoLevels != 0, null);
+            ItemCatalog.ActiveEntry = new ActionContext(StringTable.CachedString787(), ItemCatalog.ChangeCount, ExtensionRegistry.UndoLevels != 0, null);
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 // No before and after states are recorded here. The committed context is pushed as
                 // it is.
-                ItemCatalog.PushUndo(ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false));
-                ItemCatalog.UpdateCounts(ItemCatalog.Tree.Nodes[0], true);
+                ItemCatalog.PushHistory(ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false));
+                ItemCatalog.RefreshVisibleNodes(ItemCatalog.TreeView.Nodes[0], true);
                 B(ItemCatalog);
                 CloseAllWindows();
             }
             else
             {
-                ItemCatalog.UndoContext.Commit(ItemCatalog.ChangeState, false);
+                ItemCatalog.ActiveEntry.BeginRange(ItemCatalog.ChangeCount, false);
             }
 
             dialog.Dispose();

@@ -114,7 +114,7 @@ public void ActivateHoveredContent(DockHost pane)
 	if (helper != null) {
 		if (helper != fenbeTix.fenbeTix.coo) {
 			if (fenbeTix.fenbeTix.ExtensionRegistry.ers & helper != fenbeTix.fenbeTix.ItemCatalog) {
-				helper.G();
+				helper.ShowSelection();
 			}
 			fenbeTix.fenbeTix.coo = helper;
 		}
@@ -134,7 +134,7 @@ public void ActivateHoveredContent(DockHost pane)
 		// ItemCatalog is made active and focused only long enough to schedule the first view's
 		// refresh; then the host becomes the active view.
 		fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.ItemCatalog;
-		fenbeTix.fenbeTix.ItemCatalog.gri.Focus();
+		fenbeTix.fenbeTix.ItemCatalog.TreeView.Focus();
 		fenbeTix.fenbeTix.cnf[0].ScheduleSelection(500, false);
 		fenbeTix.fenbeTix.coo = host;
 	}
@@ -273,7 +273,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 			if (host != null && fenbeTix.fenbeTix.crd) {
 				host.IsDirty = true;
 				fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.ItemCatalog;
-				fenbeTix.fenbeTix.ItemCatalog.gri.Focus();
+				fenbeTix.fenbeTix.ItemCatalog.TreeView.Focus();
 				fenbeTix.fenbeTix.cnf[0].ScheduleSelection(500, false);
 				fenbeTix.fenbeTix.coo = host;
 				return;

@@ -88,6 +88,7 @@ namespace App.FileTree
         public int Level { get { return gvs; } set { gvs = value; } }
 
         public int Value { get { return gvt; } set { gvt = value; } }
+        public int avc { get { return gvt; } set { gvt = value; } }
         public int IconIndex { get { return gvt; } set { gvt = value; } }
         public int ByteSize { get { return gvt; } set { gvt = value; } }
 
@@ -95,6 +96,7 @@ namespace App.FileTree
         public long StateFlags { get { return gvu; } set { gvu = value; } }
         public long DirtyFlags { get { return gvu; } set { gvu = value; } }
         public long ChangedFields { get { return gvu; } set { gvu = value; } }
+        public long avd { get { return gvu; } set { gvu = value; } }
 
         public string Memo { get { return gvv; } set { gvv = value; } }
         public string Caption { get { return gvv; } set { gvv = value; } }
@@ -105,6 +107,7 @@ namespace App.FileTree
         public int SelectedIndex { get { return gvw; } set { gvw = value; } }
         public int ActiveIndex { get { return gvw; } set { gvw = value; } }
         public int Label { get { return gvw; } set { gvw = value; } }
+        public int avf { get { return gvw; } set { gvw = value; } }
 
         public string GetPath() { return A(); }
         public string GetCurrentPath() { return A(); }

@@ -4509,5 +4509,245 @@ namespace App.FileTree {
             object obj = Manager.GetObject(global::Resources.StringTable.CachedString8809(), resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dfu() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8810(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dfw() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8811(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dfx() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8812(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dgk() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8813(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dgq() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8814(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dgr() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8815(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dgs() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8816(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dgt() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8817(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dgu() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8818(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dgv() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8819(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dgy() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8820(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dhm() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8821(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dhn() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8822(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dho() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8823(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dhu() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8824(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dhv() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8825(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dhw() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8826(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dig() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8827(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dii() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8828(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap din() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8829(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap diq() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8830(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap djd() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8831(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap djm() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8832(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap djn() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8833(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap djo() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8834(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dju() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8835(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dka() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8836(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dkm() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8837(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dkp() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8838(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap dkv() {
+            object obj = Manager.GetObject(global::Resources.StringTable.CachedString8839(), resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
     }
 }

@@ -178,6 +178,7 @@ namespace App.FileTree
         public bool ShowPreviews = true;
         public bool ShowStatus = true;
         public bool ShowToolbar = true;
+        public int dee { get { return Scale; } set { Scale = value; } }
         public ViewSettings() { }
 
         /// <summary>
@@ -221,6 +222,14 @@ namespace App.FileTree
         public string Note;
         public ContextState Context;
         public Image Preview;
+        // The names under which FormStatus reaches the fields above.
+        public long ddb { get { return Created; } set { Created = value; } }
+        public int dde { get { return Order; } set { Order = value; } }
+        public object ddg { get { return Payload; } set { Payload = value; } }
+        public string ddi { get { return FullPath; } set { FullPath = value; } }
+        public long ddq { get { return Total; } set { Total = value; } }
+        public object ddr { get { return Extra; } set { Extra = value; } }
+        public ContextState ddv { get { return Context; } set { Context = value; } }
         public TreeItem() { }
         /// <summary>
         /// Builds a fresh ContextState tagged with contextId. The other constructors take a

@@ -76,7 +76,7 @@ namespace App.Ui
 			ActiveControl = okButton;
 			// The extra 1 keeps the maximum above zero for an empty subtree; the same total
 			// appears in the count label.
-			progressBar.Maximum = fenbeTix.fenbeTix.ItemCatalog.A(SourceNode, true, 1L, ref countA, ref countB, null) + 1;
+			progressBar.Maximum = fenbeTix.fenbeTix.ItemCatalog.CountAndTagNodes(SourceNode, true, 1L, ref countA, ref countB, null) + 1;
 			progressBar.Minimum = 0;
 			progressBar.Step = 1;
 			targetPathTextBox.ContextMenuStrip = new ShellUtils.TextBoxContextMenu(targetPathTextBox, false);
@@ -116,7 +116,7 @@ namespace App.Ui
 						// catalog.
 						if (!string.Equals(text5, ((TreeItem)((TreeItem)treeNode.Tag).Context.gvy[i].Tag).FullPath, StringComparison.OrdinalIgnoreCase))
 						{
-							fenbeTix.fenbeTix.ItemCatalog.A(treeNode, text5, text6, i, false);
+							fenbeTix.fenbeTix.ItemCatalog.ApplyRename(treeNode, text5, text6, i, false);
 						}
 					}
 				}
@@ -128,12 +128,12 @@ namespace App.Ui
 					((TreeItem)treeNode.Tag).FullPath = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)treeNode.Tag).FullPath, text, text3, 1, true);
 					num++;
 					countLabel.Text = num + text4;
-					fenbeTix.fenbeTix.ItemCatalog.a(treeNode, false, false);
-					if (fenbeTix.fenbeTix.ItemCatalog.A(treeNode, true, false, true, 0))
+					fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(treeNode, false, false);
+					if (fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(treeNode, true, false, true, 0))
 					{
 						((TreeItem)treeNode.Tag).Created |= 4611686018427387904L;
 						((TreeItem)treeNode.Tag).Total |= 32768L;
-						fenbeTix.fenbeTix.ItemCatalog.a(treeNode, false, false);
+						fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(treeNode, false, false);
 					}
 					fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKa(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, treeNode);
 				}
@@ -144,7 +144,7 @@ namespace App.Ui
 				{
 					Application.DoEvents();
 				}
-				TreeNode treeNode2 = NodeHelper.A(rootNode, true, true, true, false, true, treeNode);
+				TreeNode treeNode2 = NodeHelper.FindAdjacentNode(rootNode, true, true, true, false, true, treeNode);
 				if (treeNode2 != null)
 				{
 					treeNode = treeNode2;
@@ -205,13 +205,13 @@ namespace App.Ui
 				bool secondConfirmed = true;
 				// The first confirmation runs only when the catalog flag and setting allow it; a
 				// second runs only if the first answered Yes.
-				if ((fenbeTix.fenbeTix.ItemCatalog.gpp & NodeHelper.gjl) != 0 && fenbeTix.fenbeTix.ExtensionRegistry.ept)
+				if ((fenbeTix.fenbeTix.ItemCatalog.SavedFlags & NodeHelper.ExtendedScanMask) != 0 && fenbeTix.fenbeTix.ExtensionRegistry.ept)
 				{
-					dialogResult = fenbeTix.fenbeTix.ItemCatalog.A(ref firstConfirmed, Resources.StringTable.gh(), text, true, true, false, true, null);
+					dialogResult = fenbeTix.fenbeTix.ItemCatalog.ConfirmOverwrite(ref firstConfirmed, Resources.StringTable.gh(), text, true, true, false, true, null);
 				}
 				if (checkTarget && dialogResult == DialogResult.Yes)
 				{
-					dialogResult = fenbeTix.fenbeTix.ItemCatalog.a(ref secondConfirmed, Resources.StringTable.gh(), text, true, targetOption, showGridLines, false, NodeHelper.H(SourceNode));
+					dialogResult = fenbeTix.fenbeTix.ItemCatalog.ConfirmMerge(ref secondConfirmed, Resources.StringTable.gh(), text, true, targetOption, showGridLines, false, NodeHelper.GetVisibleParent(SourceNode));
 				}
 				if (dialogResult == DialogResult.Yes)
 				{
@@ -220,7 +220,7 @@ namespace App.Ui
 					// C() and c() bracket the whole move; the order from here to c() has OK
 					// disabled and Cancelled set before the tree walk so re-entrant clicks during
 					// DoEvents cannot start a second move.
-					fenbeTix.fenbeTix.ItemCatalog.C();
+					fenbeTix.fenbeTix.ItemCatalog.BeginTreeUpdate();
 					fenbeTix.fenbeTix.cmq = Keys.None;
 					okButton.Enabled = false;
 					Cancelled = true;
@@ -233,7 +233,7 @@ namespace App.Ui
 					okButton.Enabled = true;
 					toolTip.SetToolTip(okButton, Resources.StringTable.aKD());
 					cancelButton.Enabled = false;
-					fenbeTix.fenbeTix.ItemCatalog.c();
+					fenbeTix.fenbeTix.ItemCatalog.EndTreeUpdate();
 					Cursor.Current = current;
 				}
 			}

@@ -316,7 +316,7 @@ namespace App.Ui
 					string displayName = fileName = Path.GetFileName(filePath);
 					// Extensions known to the registry get an image preview; listed text
 					// extensions get a text preview of at most the first 4096 bytes.
-					if (fenbeTix.fenbeTix.ExtensionRegistry.C(Path.GetExtension(filePath).ToLower()) != null)
+					if (fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(filePath).ToLower()) != null)
 					{
 						imagePath = filePath;
 					}
@@ -336,8 +336,8 @@ namespace App.Ui
 					if (imagePath != Resources.StringTable.GetString0())
 					{
 						fenbeTix.fenbeTix.cnq.Dismiss(50);
-						fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.erh;
-						fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.eri;
+						fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+						fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
 						TreeNode treeNode = new TreeNode(imagePath)
 						{
 							Tag = new TreeItem
@@ -361,8 +361,8 @@ namespace App.Ui
 						// before display.
 						previewText = previewText.Replace(Resources.StringTable.wM(), new string(' ', fenbeTix.fenbeTix.ExtensionRegistry.ewz));
 						fenbeTix.fenbeTix.cnr.Dismiss(50);
-						fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.erh;
-						fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.eri;
+						fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+						fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
 						if (!fenbeTix.fenbeTix.cnr.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, fenbeTix.fenbeTix.ExtensionRegistry.evi, previewTitle, (fenbeTix.fenbeTix.ExtensionRegistry.eoi || !(previewTitle != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], displayName, previewText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || !(previewText != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
 						{
 							fenbeTix.fenbeTix.cnr.Dismiss(50);

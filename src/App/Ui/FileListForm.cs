@@ -100,7 +100,7 @@ namespace App.Ui
 			
 			// Walks every node of the catalog tree from its first root, collecting each distinct
 			// non-empty Owner; those keys mark entries as in use and block their removal.
-			TreeNode node = fenbeTix.fenbeTix.ItemCatalog.gri.Nodes[0], root = node, next = null;
+			TreeNode node = fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0], root = node, next = null;
 			
 			do
 			{
@@ -111,7 +111,7 @@ namespace App.Ui
 				
 				// NodeHelper.A returns the node after the current one, or null when the walk ends,
 				// which stops the loop.
-				next = Explorer.NodeHelper.A(root, true, true, true, false, true, node);
+				next = Explorer.NodeHelper.FindAdjacentNode(root, true, true, true, false, true, node);
 				
 				node = next;
 			}
@@ -442,15 +442,15 @@ namespace App.Ui
 				addDropDown.Items.RemoveAt(3);
 			}
 			
-			if (fenbeTix.fenbeTix.ExtensionRegistry.eyu.Count > 0)
+			if (fenbeTix.fenbeTix.ExtensionRegistry.SourceItems.Count > 0)
 			{
 				// At most 20 registered entries are shown; entries with icon index 0 or already in
 				// the list appear disabled.
 				for (int i = 0; i < 20; i++)
 				{
-					if (i < fenbeTix.fenbeTix.ExtensionRegistry.eyu.Count)
+					if (i < fenbeTix.fenbeTix.ExtensionRegistry.SourceItems.Count)
 					{
-						Record record = fenbeTix.fenbeTix.ExtensionRegistry.eyu[i];
+						Record record = fenbeTix.fenbeTix.ExtensionRegistry.SourceItems[i];
 						
 						ToolStripItem menuItem = addDropDown.Items.Add(record.Name, fenbeTix.fenbeTix.IconLookup.A().Images[fenbeTix.fenbeTix.IconLookup.a(record.Path)]);
 						menuItem.Enabled = fenbeTix.fenbeTix.IconLookup.a(record.Path) != 0 && !CurrentList.Items.ContainsKey(fenbeTix.fenbeTix.DescribeFile(record.Path));

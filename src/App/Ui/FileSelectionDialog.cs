@@ -154,7 +154,7 @@ public class FileSelectionDialog : Form {
          Cursor.Current        = Cursors.WaitCursor;
          // The write loop sits between this call and the matching ItemCatalog.c() call after it.
          // Keep new writes inside that pair.
-         fenbeTix.fenbeTix.ItemCatalog.C();
+         fenbeTix.fenbeTix.ItemCatalog.BeginTreeUpdate();
 
          foreach (ListViewItem item in nodeListView.Items) {
            if (item.Checked) {
@@ -173,7 +173,7 @@ public class FileSelectionDialog : Form {
                                = cache.Entries[path].Timestamp;
                  // FullPath and Offset are set on the item before this call, so the call works
                  // with the chosen path and timestamp.
-                 fenbeTix.fenbeTix.ItemCatalog.A(node, true, true, true, 0);
+                 fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(node, true, true, true, 0);
                  fenbeTix.fenbeTix.ItemCatalog.ChangeCount
                     |= 1;
                  ((TreeItem)node.Tag).Total
@@ -182,14 +182,14 @@ public class FileSelectionDialog : Form {
                     |= 1152921504606846976L;
                  ((TreeItem)node.Tag).Created
                     |= 4611686018427387904L;
-                 fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
+                 fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
                  break;
                }
              }
            }
          }
 
-         fenbeTix.fenbeTix.ItemCatalog.c();
+         fenbeTix.fenbeTix.ItemCatalog.EndTreeUpdate();
          Cursor.Current        = cursor;
          DialogResult          = DialogResult.OK;
 
@@ -294,7 +294,7 @@ public class FileSelectionDialog : Form {
 
         if (count != 0) {
           ListViewItem item    = new ListViewItem(
-                                    (showLabelCheckBox.Checked ? NodeHelper.C(node)
+                                    (showLabelCheckBox.Checked ? NodeHelper.GetNodeFullPath(node)
                                                                : node.Text))
                                     {
                                       // A row starts checked only when the node has an enabled
@@ -363,7 +363,7 @@ public class FileSelectionDialog : Form {
     // returns something other than StringTable.GetString0(). Exactly one of the two add buttons is
     // enabled.
     addFolderButton.Enabled    = FolderMode
-                               = NodeHelper.O((TreeNode)nodeItem.Tag) != StringTable.GetString0();
+                               = NodeHelper.GetLocalPath((TreeNode)nodeItem.Tag) != StringTable.GetString0();
     addFilesButton.Enabled     = !FolderMode;
 
     // The rows are sorted again on the path column after the refill, so new entries land in sorted

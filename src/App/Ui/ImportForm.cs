@@ -62,7 +62,7 @@ namespace App.Ui
             }
         }
         private void HandleStartClick(object sender, EventArgs e) {
-            fenbeTix.fenbeTix.ItemCatalog.PendingItems.Clear();
+            fenbeTix.fenbeTix.ItemCatalog.PendingNodes.Clear();
             // Mode -1 means an operation already finished and the Start button now reads Close, so
             // a second press only closes the form. The other values are 0 to add, 1 to update
             // flags, 2 to rescan and 3 to compare.
@@ -71,10 +71,10 @@ namespace App.Ui
             }
             // PendingKey is reset before any work starts, so an Escape recorded during an earlier
             // run cannot cancel this one.
-            int depthMode; int level = (depthMode = 0); bool useLinked = false; bool subOption = false; bool option4; bool ok = true; fenbeTix.fenbeTix.ItemCatalog.TargetNodes = this.SelectedNodes; long folderFlags = 0L, itemFlags = 0L, typeFlags = 0L; int folderCount, fileCount; fenbeTix.fenbeTix.cmq = Keys.None;
+            int depthMode; int level = (depthMode = 0); bool useLinked = false; bool subOption = false; bool option4; bool ok = true; fenbeTix.fenbeTix.ItemCatalog.TopNodes = this.SelectedNodes; long folderFlags = 0L, itemFlags = 0L, typeFlags = 0L; int folderCount, fileCount; fenbeTix.fenbeTix.cmq = Keys.None;
             // Entries from all three catalog lists are merged into one dictionary keyed by id. It
             // feeds the extension map and is passed to the update and rescan passes.
-            fenbeTix.fenbeTix.ExtensionRegistry.Reload(); Dictionary<ulong, List<ClassDataControl.NodeEntry>> entries = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, false); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries, false); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.TertiaryEntries, false);
+            fenbeTix.fenbeTix.ExtensionRegistry.Reload(); Dictionary<ulong, List<ClassDataControl.NodeEntry>> entries = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, false); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, false); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.Entries, false);
             // Linked ids are used only while the filter button is enabled and the list is
             // non-empty. Otherwise every key in the merged entries is used.
             List<ulong> ids; if (this.filterButton.Enabled && this.LinkedIds.Count != 0) {
@@ -85,7 +85,7 @@ namespace App.Ui
             Dictionary<string, List<ulong>> extensionMap = fenbeTix.fenbeTix.MapKeysByExtension(entries, ids);
             // BeginUpdate is paired with EndUpdate after the switch. Start stays disabled while
             // the run is in progress.
-            Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; fenbeTix.fenbeTix.ItemCatalog.BeginUpdate(); this.startButton.Enabled = false;
+            Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; fenbeTix.fenbeTix.ItemCatalog.BeginTreeUpdate(); this.startButton.Enabled = false;
             bool applyAll = this.applyAllCheck.Checked; bool flatten = this.flattenCheck.Checked;
             bool confirmAdd, confirmOption1, confirmOption2, confirmAddAgain, confirmPath, confirmPathAgain; int index; bool added; TreeNode target; bool promptDone; Dictionary<string, TreeNode> folderNodes; DialogResult archiveChoice; string historyText; bool warned;
             switch (this.Mode) {
@@ -119,7 +119,7 @@ namespace App.Ui
                     // "again" flag, only the value for the rest of this batch changes, not the
                     // registry setting. The path check applies only when the catalog carries
                     // ConfirmFlag and ConfirmOutside is set.
-                    this.progressPanel.FilesVisited = (this.progressPanel.FoldersVisited = (this.progressPanel.ItemsMatched = 0));this.progressPanel.FilesFound = (this.progressPanel.FoldersFound = 0);this.optionsGroup.Enabled = (this.modeGroup.Enabled = (this.archiveGroup.Enabled = (this.rescanGroup.Enabled = false)));confirmAdd = fenbeTix.fenbeTix.ExtensionRegistry.ConfirmAdd;confirmOption1 = fenbeTix.fenbeTix.ExtensionRegistry.ConfirmAddOption1;confirmOption2 = fenbeTix.fenbeTix.ExtensionRegistry.ConfirmAddOption2;confirmAddAgain = true;confirmPath = (fenbeTix.fenbeTix.ItemCatalog.Flags & NodeHelper.ConfirmFlag) != 0 && fenbeTix.fenbeTix.ExtensionRegistry.ConfirmOutside;confirmPathAgain = true;
+                    this.progressPanel.FilesVisited = (this.progressPanel.FoldersVisited = (this.progressPanel.ItemsMatched = 0));this.progressPanel.FilesFound = (this.progressPanel.FoldersFound = 0);this.optionsGroup.Enabled = (this.modeGroup.Enabled = (this.archiveGroup.Enabled = (this.rescanGroup.Enabled = false)));confirmAdd = fenbeTix.fenbeTix.ExtensionRegistry.ConfirmAdd;confirmOption1 = fenbeTix.fenbeTix.ExtensionRegistry.ConfirmAddOption1;confirmOption2 = fenbeTix.fenbeTix.ExtensionRegistry.ConfirmAddOption2;confirmAddAgain = true;confirmPath = (fenbeTix.fenbeTix.ItemCatalog.SavedFlags & NodeHelper.ExtendedScanMask) != 0 && fenbeTix.fenbeTix.ExtensionRegistry.ConfirmOutside;confirmPathAgain = true;
                     // archiveChoice starts as OK and keeps the last answer across iterations. When
                     // the archive prompt is switched off, every later archive reuses that answer.
                     index = 0;added = false;target = this.SelectedNodes[0];promptDone = false;folderNodes = new Dictionary<string, TreeNode>();archiveChoice = DialogResult.OK;
@@ -142,7 +142,7 @@ namespace App.Ui
                                 }
                                 // isFolder becomes true for a file whose extension has a registry
                                 // entry, so an archive follows the folder branch.
-                                if (isFolder = fenbeTix.fenbeTix.ExtensionRegistry.Find(Path.GetExtension(resolved).ToLower()) != null) {
+                                if (isFolder = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(resolved).ToLower()) != null) {
                                     if (fenbeTix.fenbeTix.ExtensionRegistry.AskArchiveImport && fenbeTix.fenbeTix.ExtensionRegistry.AskArchiveImport) {
                                         MessageDialog dialog = new MessageDialog(Path.GetFileName(path) + Resources.StringTable.ArchivePromptSuffix(), Resources.StringTable.ArchivePromptTitle(), Resources.StringTable.ArchivePromptNote(), this.Font, SystemIcons.Information, fenbeTix.fenbeTix.ImportHelpTopic, 3, DialogResult.Abort, Resources.StringTable.ArchiveButtonText(), DialogResult.Cancel, Resources.StringTable.GetString0(), DialogResult.OK, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false, Resources.StringTable.ArchiveCheckText(), Resources.StringTable.ArchiveCheckTip(), false, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), false);
                                         dialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;archiveChoice = dialog.ShowDialog(); fenbeTix.fenbeTix.ExtensionRegistry.AskArchiveImport = !dialog.ThirdOptionChecked; dialog.Dispose();
@@ -167,7 +167,7 @@ namespace App.Ui
                                     // The "more items" argument is true whenever there is more
                                     // than one source path. It lets the dialog offer choices that
                                     // apply to the rest of the batch.
-                                    switch (fenbeTix.fenbeTix.ItemCatalog.ConfirmPath(ref confirmPathAgain, Resources.StringTable.ConfirmAddTitle(), resolved, true, !File.Exists(path), !(SourcePaths.Count == 1), false, null)) {
+                                    switch (fenbeTix.fenbeTix.ItemCatalog.ConfirmOverwrite(ref confirmPathAgain, Resources.StringTable.ConfirmAddTitle(), resolved, true, !File.Exists(path), !(SourcePaths.Count == 1), false, null)) {
                                         case DialogResult.No:
                                             continue;
                                         case DialogResult.Yes:
@@ -183,10 +183,10 @@ namespace App.Ui
                                 bool resolveNew = true; bool resolveChanged = false;
                                 // If no target node can be resolved, ok becomes false and the loop
                                 // stops after this path.
-                                if (ok = (target = NodeHelper.ResolveTarget(target, null, false, false, ref resolveNew, ref resolveChanged)) != null) {
+                                if (ok = (target = NodeHelper.ResolveDropTarget(target, null, false, false, ref resolveNew, ref resolveChanged)) != null) {
                                     if (ok) {
                                         if (confirmAdd) {
-                                            switch (fenbeTix.fenbeTix.ItemCatalog.ConfirmTarget(ref confirmAddAgain, Resources.StringTable.ConfirmAddTitle(), path, isFolder, confirmOption1, confirmOption2, !(SourcePaths.Count == 1), target)) {
+                                            switch (fenbeTix.fenbeTix.ItemCatalog.ConfirmMerge(ref confirmAddAgain, Resources.StringTable.ConfirmAddTitle(), path, isFolder, confirmOption1, confirmOption2, !(SourcePaths.Count == 1), target)) {
                                                 case DialogResult.No:
                                                     continue;
                                                 case DialogResult.Yes:
@@ -219,16 +219,16 @@ namespace App.Ui
                                                 // same parent folder share one folder node rather
                                                 // than creating duplicates.
                                                 if (!folderNodes.ContainsKey(path)) {
-                                                    fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, true, target);
-                                                    TreeNode folderNode = fenbeTix.fenbeTix.ItemCatalog.AddNode(target, this.ParentIndex, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(path), path, 0, folderFlags, useLinked, ids, new List<ulong>(), Directory.GetLastWriteTime(path), new FileInfo(path).Attributes, 0, Resources.StringTable.GetString0(), this.Filters, this.Sequence);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, target);
+                                                    TreeNode folderNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(target, this.ParentIndex, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(path), path, 0, folderFlags, useLinked, ids, new List<ulong>(), Directory.GetLastWriteTime(path), new FileInfo(path).Attributes, 0, Resources.StringTable.GetString0(), this.Filters, this.Sequence);
                                                     ((TreeItem)folderNode.Tag).FileFlags = new FileInfo(((TreeItem)folderNode.Tag).FullPath).Attributes;
-                                                    fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, false, target);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, target);
                                                     // A single-folder add counts as one step, so Maximum
                                                     // and Value are both set to 1.
                                                     this.progressPanel.ProgressBar.Maximum = (this.progressPanel.ProgressBar.Value = 1); this.statusLabel.Text = Resources.StringTable.StatusAdding(); this.progressPanel.CurrentPathLabel.Text = path; this.progressPanel.FoldersVisited++; this.progressPanel.FoldersFound++; folderNodes.Add(path, folderNode);
                                                 }
                                                 if (innerFile != null) {
-                                                    fenbeTix.fenbeTix.ItemCatalog.AddItems(folderNodes[path], !(this.ParentIndex == -1), true, true, true, ref confirmPath, new List<object>() { innerFile });
+                                                    fenbeTix.fenbeTix.ItemCatalog.ShowConfirmDialogWith(folderNodes[path], !(this.ParentIndex == -1), true, true, true, ref confirmPath, new List<object>() { innerFile });
                                                 }
                                             } else {
                                                 this.statusLabel.Text = Resources.StringTable.StatusCounting();
@@ -243,9 +243,9 @@ namespace App.Ui
                                                 // of 41. A count of -1 gives 0, which sets ok to
                                                 // false and skips the add.
                                                 if (ok = (this.progressPanel.ProgressBar.Maximum = this.progressPanel.CountEntries(Resources.StringTable.CountOperationName(), 0, useLinked, depthMode, false, path, ref ok) + 1) != 0) {
-                                                    fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, true, target);
-                                                    TreeNode newFolderNode = fenbeTix.fenbeTix.ItemCatalog.AddNode(target, this.ParentIndex, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(path), path, 0, folderFlags, useLinked, ids, new List<ulong>(), Directory.GetLastWriteTime(path), new FileInfo(path).Attributes, 0, Resources.StringTable.GetString0(), this.Filters, this.Sequence);
-                                                    fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, false, target);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, target);
+                                                    TreeNode newFolderNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(target, this.ParentIndex, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(path), path, 0, folderFlags, useLinked, ids, new List<ulong>(), Directory.GetLastWriteTime(path), new FileInfo(path).Attributes, 0, Resources.StringTable.GetString0(), this.Filters, this.Sequence);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, target);
                                                     this.statusLabel.Text = Resources.StringTable.StatusAdding();
                                                     // When the build fails, the partly built node is
                                                     // removed, so a cancelled folder leaves nothing
@@ -260,7 +260,7 @@ namespace App.Ui
                                             // `itemFlags & ~3L` clears bits 1 and 2, which the
                                             // mode radios may have set. A single file never
                                             // carries them.
-                                            fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.LogAddFile(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, true, target);fenbeTix.fenbeTix.ItemCatalog.AddNode(target, fenbeTix.fenbeTix.ExtensionRegistry.UseSubIndex ? 0 : -1, fenbeTix.fenbeTix.BatchNumber, fenbeTix.fenbeTix.HashCache.Compute(path), 0L, path, 1, itemFlags & ~3L, File.GetLastWriteTime(path), new FileInfo(path).Length, new FileInfo(path).Attributes, 0, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), extensionMap, this.Filters, this.Sequence);fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.LogAddFile(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, false, target);Archive2 archive = null;
+                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.LogAddFile(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, target);fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(target, fenbeTix.fenbeTix.ExtensionRegistry.UseSubIndex ? 0 : -1, fenbeTix.fenbeTix.BatchNumber, fenbeTix.fenbeTix.HashCache.Compute(path), 0L, path, 1, itemFlags & ~3L, File.GetLastWriteTime(path), new FileInfo(path).Length, new FileInfo(path).Attributes, 0, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), extensionMap, this.Filters, this.Sequence);fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.LogAddFile(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, target);Archive2 archive = null;
                                             // The extension is lower-cased and one spelling is
                                             // mapped onto the archive extension before the
                                             // comparison. An archive is opened only when applyAll
@@ -271,22 +271,22 @@ namespace App.Ui
                                             if (archive != null) {
                                                 this.progressPanel.ProgressBar.Minimum = 0; this.progressPanel.ProgressBar.Step = 1;
                                                 if (this.modeRadio3.Checked) {
-                                                    fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, true, target);
-                                                    TreeNode archiveNode = fenbeTix.fenbeTix.ItemCatalog.AddNode(target, this.ParentIndex, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(path), path, 0, folderFlags | 2097152L, useLinked, ids, new List<ulong>(), File.GetLastWriteTime(path), new FileInfo(path).Attributes, 0, Resources.StringTable.GetString0(), this.Filters, this.Sequence);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, target);
+                                                    TreeNode archiveNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(target, this.ParentIndex, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(path), path, 0, folderFlags | 2097152L, useLinked, ids, new List<ulong>(), File.GetLastWriteTime(path), new FileInfo(path).Attributes, 0, Resources.StringTable.GetString0(), this.Filters, this.Sequence);
                                                     ((TreeItem)archiveNode.Tag).FileFlags = new FileInfo(((TreeItem)archiveNode.Tag).FullPath).Attributes;
-                                                    fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, false, target);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, target);
                                                     this.progressPanel.ProgressBar.Maximum = (this.progressPanel.ProgressBar.Value = 1); this.statusLabel.Text = Resources.StringTable.StatusAdding(); this.progressPanel.CurrentPathLabel.Text = path; this.progressPanel.FoldersVisited++; this.progressPanel.FoldersFound++;
                                                 } else {
                                                     this.statusLabel.Text = Resources.StringTable.StatusReadingArchive();
                                                     if (depthMode != 0 && (typeFlags & 2L) != 0) {
                                                         depthMode = 1;
                                                     }
-                                                    this.progressPanel.ProgressBar.Maximum = 1;fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, true, target);
+                                                    this.progressPanel.ProgressBar.Maximum = 1;fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, target);
                                                     // ~16777217L clears bit 1 and bit 16777216 (16777216
                                                     // + 1). The archive root is always added at index -1
                                                     // with bits 2097152 and 2 set.
-                                                    TreeNode archiveRoot = fenbeTix.fenbeTix.ItemCatalog.AddNode(target, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(path), path, 0, (folderFlags | 2097152L | 2L) & ~16777217L, useLinked, ids, new List<ulong>(), File.GetLastWriteTime(path), new FileInfo(path).Attributes, 0, Resources.StringTable.GetString0(), this.Filters, this.Sequence);
-                                                    fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, false, target);
+                                                    TreeNode archiveRoot = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(target, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(path), path, 0, (folderFlags | 2097152L | 2L) & ~16777217L, useLinked, ids, new List<ulong>(), File.GetLastWriteTime(path), new FileInfo(path).Attributes, 0, Resources.StringTable.GetString0(), this.Filters, this.Sequence);
+                                                    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.LogAddFolder(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, target);
                                                     if (flatten) {
                                                         // Only in flatten mode are the archive's entries
                                                         // added to Maximum and read. The archive is reset to
@@ -327,7 +327,7 @@ namespace App.Ui
                     // A run counts as finished only when nothing was cancelled and at least one
                     // item was added. A run where every path was skipped is reported as cancelled.
                     if (ok && added) {
-                        fenbeTix.fenbeTix.ItemCatalog.Log.Write(Resources.StringTable.CachedString803(), fenbeTix.fenbeTix.ItemCatalog.LogTarget, false, target);this.progressPanel.ProgressBar.Value = this.progressPanel.ProgressBar.Maximum;this.statusLabel.Text = Resources.StringTable.StatusImportDone();this.startButton.Text = Resources.StringTable.CloseText();this.startButton.Enabled = true;this.cancelButton.Enabled = (this.helpButton.Enabled = false);this.Mode = -1;
+                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.CachedString803(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, target);this.progressPanel.ProgressBar.Value = this.progressPanel.ProgressBar.Maximum;this.statusLabel.Text = Resources.StringTable.StatusImportDone();this.startButton.Text = Resources.StringTable.CloseText();this.startButton.Enabled = true;this.cancelButton.Enabled = (this.helpButton.Enabled = false);this.Mode = -1;
                     }
                     else {
                         this.statusLabel.Text = Resources.StringTable.StatusImportCancelled();
@@ -369,7 +369,7 @@ namespace App.Ui
                     // A history label with a path is built only for a single selection. For
                     // several nodes the label stays empty.
                     if (this.SelectedNodes.Count == 1) {
-                        historyText = Resources.StringTable.HistoryPrefix() + NodeHelper.GetPath(this.SelectedNodes[0]) + Resources.StringTable.HistorySeparator() + this.SelectedNodes[0].Text;
+                        historyText = Resources.StringTable.HistoryPrefix() + NodeHelper.BuildNodeTags(this.SelectedNodes[0]) + Resources.StringTable.HistorySeparator() + this.SelectedNodes[0].Text;
                     }
                     fenbeTix.fenbeTix.TreeRoot[2].Record(this.SelectedNodes, historyText);
                     // folderCount starts at 1 in recursive mode, so the maximum holds one extra
@@ -410,7 +410,7 @@ namespace App.Ui
                     // The compare uses the same plus-one count as an add. Flags are reset on the
                     // selected nodes before matching begins.
                     if (ok = (this.progressPanel.ProgressBar.Maximum = this.progressPanel.CountEntries(Resources.StringTable.CountOperationName(), 0, true, -1, false, this.SourcePaths[0], ref ok) + 1) != 0) {
-                        this.statusLabel.Text = Resources.StringTable.StatusComparing();fenbeTix.fenbeTix.ItemCatalog.ResetFlags(this.SelectedNodes, this.NodeMap, this.Recursive, 1152921504606846976L);
+                        this.statusLabel.Text = Resources.StringTable.StatusComparing();fenbeTix.fenbeTix.ItemCatalog.ClearFlagOnNodes(this.SelectedNodes, this.NodeMap, this.Recursive, 1152921504606846976L);
                         ok = this.progressPanel.MarkMatchingNodes(Resources.StringTable.CompareOperationName(), this.SourcePaths[0], this.compareOptionCheck.Checked, this.NodeMap);
                     }
                     // This step runs even when counting failed.
@@ -424,7 +424,7 @@ namespace App.Ui
                     this.IsProcessing = false;
                     break;
             }
-            fenbeTix.fenbeTix.ItemCatalog.EndUpdate(); Cursor.Current = previousCursor;
+            fenbeTix.fenbeTix.ItemCatalog.EndTreeUpdate(); Cursor.Current = previousCursor;
             // A failed or cancelled run always closes the form. A successful one closes only when
             // closeWhenDoneCheck is set.
             if (this.closeWhenDoneCheck.Checked || !ok) {
@@ -459,9 +459,9 @@ namespace App.Ui
         }
         private void HandleFilterClick(object sender, EventArgs e) {
             // The ids are collected from the root of the main tree, not from the selected nodes.
-            int folderCount; int fileCount; fenbeTix.fenbeTix.ItemCatalog.CollectedIds = fenbeTix.fenbeTix.ItemCatalog.CollectIds(fenbeTix.fenbeTix.ItemCatalog.MainTree.Nodes[0], false, true, -1, out folderCount, out fileCount);
-            fenbeTix.fenbeTix.ItemCatalog.CollectedCount = folderCount + fileCount;
-            fenbeTix.fenbeTix.cny.ShowNodeDetails(Resources.StringTable.FilterDialogTitle(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryEntries, fenbeTix.fenbeTix.ItemCatalog.TertiaryEntries, this.LinkedIds, fenbeTix.fenbeTix.ItemCatalog.CollectedIds);
+            int folderCount; int fileCount; fenbeTix.fenbeTix.ItemCatalog.NodesByKey = fenbeTix.fenbeTix.ItemCatalog.IndexNodesById(fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0], false, true, -1, out folderCount, out fileCount);
+            fenbeTix.fenbeTix.ItemCatalog.NodeCounter = folderCount + fileCount;
+            fenbeTix.fenbeTix.cny.ShowNodeDetails(Resources.StringTable.FilterDialogTitle(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, fenbeTix.fenbeTix.ItemCatalog.Entries, this.LinkedIds, fenbeTix.fenbeTix.ItemCatalog.NodesByKey);
             fenbeTix.fenbeTix.cny.ShowDialog();
             this.UpdateStartText();
         }

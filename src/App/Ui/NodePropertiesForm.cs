@@ -92,16 +92,16 @@ namespace App.Ui
                 if ((commentTextBox.Text = ((TreeItem)CurrentNode.Tag).Context.A()) != Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Context.gvu & 0x20000000000L) != 0) commentTextBox.ForeColor = Color.Gray;
 
                 // check if an image exists or it is a virtual folder
-                if (global::Explorer.NodeHelper.H(CurrentNode) != null || (((TreeItem)CurrentNode.Tag).Created & 0x00000002) != 0)
+                if (global::Explorer.NodeHelper.GetVisibleParent(CurrentNode) != null || (((TreeItem)CurrentNode.Tag).Created & 0x00000002) != 0)
                 {
                     // display the image
                     iconPictureBox.Image = global::Explorer.ExplorerView.GetNodeBitmap(CurrentNode);
 
 				    // count all sub folders and files
-				    fenbeTix.fenbeTix.ItemCatalog.A(node, true, -1, ref firstCount, ref secondCount, null);
+				    fenbeTix.fenbeTix.ItemCatalog.CountAndTagNodes(node, true, -1, ref firstCount, ref secondCount, null);
 
                     // determine if the comment and results should be visible and the title editable
-                    bool editable = (((TreeItem)CurrentNode.Tag).Created & 0x00000002) == 0 | global::Explorer.NodeHelper.a(CurrentNode, 0x00000002, false);
+                    bool editable = (((TreeItem)CurrentNode.Tag).Created & 0x00000002) == 0 | global::Explorer.NodeHelper.HasFlag(CurrentNode, 0x00000002, false);
                     commentLabel.Visible = commentTextBox.Visible = resultsGroupBox.Visible = editable;
                     titleTextBox.ReadOnly = !editable;
 				
@@ -112,7 +112,7 @@ namespace App.Ui
                         modifiedLabel.Visible = modifiedValueLabel.Visible = (((TreeItem)CurrentNode.Tag).Created & 0x00200000) != 0;
 
                         // determine if the contents options should be displayed
-                        contentsGroupBox.Visible = contentsCheckBox.Visible = (((TreeItem)CurrentNode.Tag).Created & 0x00000001) != 0 | global::Explorer.NodeHelper.a(CurrentNode, 0x00000003, false);
+                        contentsGroupBox.Visible = contentsCheckBox.Visible = (((TreeItem)CurrentNode.Tag).Created & 0x00000001) != 0 | global::Explorer.NodeHelper.HasFlag(CurrentNode, 0x00000003, false);
 
                         // display the file location
                         directoryTextBox.Text = Resources.StringTable.GetString20() + System.IO.Path.GetDirectoryName(CurrentNode.FullPath);
@@ -145,7 +145,7 @@ namespace App.Ui
                         }
 
                         // display the author
-                        authorTextBox.Text = global::Explorer.NodeHelper.B(CurrentNode);
+                        authorTextBox.Text = global::Explorer.NodeHelper.BuildNodeTags(CurrentNode);
 
                         // determine if the file options should be displayed
                         fileGroupBox.Visible = contentsCheckBox.Visible = (((TreeItem)CurrentNode.Tag).Created & 1) != 0;
@@ -158,7 +158,7 @@ namespace App.Ui
 						    resultsGroupBox.Text = resultsCheckBox.Text.Substring(0, resultsCheckBox.Text.Length - 4);
 
                             // check if the results may be edited
-                            resultsGroupBox.Enabled = global::Explorer.NodeHelper.a(node, 0x00000002, true);
+                            resultsGroupBox.Enabled = global::Explorer.NodeHelper.HasFlag(node, 0x00000002, true);
 						
 						    // hide the controls that do not apply
 						    contentsCheckBox.Visible = resultsCheckBox.Visible = ignoreDuplicatesCheckBox.Visible = sizeCaptionLabel.Visible = typeCaptionLabel.Visible = false;
@@ -211,7 +211,7 @@ namespace App.Ui
                         modifiedValueLabel.Text = System.DateTime.FromBinary(((TreeItem)CurrentNode.Tag).Modified).ToString(fenbeTix.fenbeTix.DateFormat);
 
                         // display the author
-                        authorTextBox.Text = global::Explorer.NodeHelper.B(CurrentNode);
+                        authorTextBox.Text = global::Explorer.NodeHelper.BuildNodeTags(CurrentNode);
                         typeCaptionLabel.Visible = sizeCaptionLabel.Visible = ignoreDuplicatesCheckBox.Visible = fileGroupBox.Visible = false;
 
                         // save the index and the entries
@@ -234,7 +234,7 @@ namespace App.Ui
                     iconPictureBox.Image = global::Explorer.ExplorerView.GetNodeBitmap(CurrentNode);
 
 				    // count all sub folders and files
-				    fenbeTix.fenbeTix.ItemCatalog.A(node, true, -1, ref firstCount, ref secondCount, null);
+				    fenbeTix.fenbeTix.ItemCatalog.CountAndTagNodes(node, true, -1, ref firstCount, ref secondCount, null);
 
 				    // allow editing the node title
                     titleTextBox.ReadOnly = false;
@@ -266,7 +266,7 @@ namespace App.Ui
                     iconPictureBox.Image = (Image)IconResources.au().ToBitmap();
 				
 				    // count all sub folders and files
-				    fenbeTix.fenbeTix.ItemCatalog.A(node, true, -1, ref firstCount, ref secondCount, null);
+				    fenbeTix.fenbeTix.ItemCatalog.CountAndTagNodes(node, true, -1, ref firstCount, ref secondCount, null);
 
                     // lock the node title
                     titleTextBox.ReadOnly = true;
@@ -275,7 +275,7 @@ namespace App.Ui
 				    linkedFileTextBox.Text = ((TreeItem)CurrentNode.TreeView.Tag).FullPath;
 
 				    // display the collection file stamp
-				    modifiedValueLabel.Text = System.DateTime.FromBinary(((TreeItem)CurrentNode.TreeView.Tag).Modified).ToString(fenbeTix.fenbeTix.DateFormat) + (fenbeTix.fenbeTix.ItemCatalog.gpr != 0 ? Resources.StringTable.aKk() + fenbeTix.fenbeTix.FormatDateCode(fenbeTix.fenbeTix.ItemCatalog.gpr) + Resources.StringTable.GetString51() : Resources.StringTable.GetString0());
+				    modifiedValueLabel.Text = System.DateTime.FromBinary(((TreeItem)CurrentNode.TreeView.Tag).Modified).ToString(fenbeTix.fenbeTix.DateFormat) + (fenbeTix.fenbeTix.ItemCatalog.Depth != 0 ? Resources.StringTable.aKk() + fenbeTix.fenbeTix.FormatDateCode(fenbeTix.fenbeTix.ItemCatalog.Depth) + Resources.StringTable.GetString51() : Resources.StringTable.GetString0());
 
 				    // display the file name as title
 				    titleTextBox.Text = System.IO.Path.GetFileName(linkedFileTextBox.Text);
@@ -284,7 +284,7 @@ namespace App.Ui
                     directoryTextBox.Text = Resources.StringTable.GetString20() + System.IO.Path.GetFileNameWithoutExtension(linkedFileTextBox.Text);
 
 				    // display the author
-				    authorTextBox.Text = Resources.StringTable.CachedString787() + (fenbeTix.fenbeTix.ItemCatalog.gpq != 0 ? Resources.StringTable.aKL() + fenbeTix.fenbeTix.FormatDateCode(fenbeTix.fenbeTix.ItemCatalog.gpq) + Resources.StringTable.GetString51() : Resources.StringTable.GetString0());
+				    authorTextBox.Text = Resources.StringTable.CachedString787() + (fenbeTix.fenbeTix.ItemCatalog.SavedVersion != 0 ? Resources.StringTable.aKL() + fenbeTix.fenbeTix.FormatDateCode(fenbeTix.fenbeTix.ItemCatalog.SavedVersion) + Resources.StringTable.GetString51() : Resources.StringTable.GetString0());
 
 				    // hide the controls that do not apply to a collection
 				    commentLabel.Visible = commentTextBox.Visible = resultsCheckBox.Visible = contentsCheckBox.Visible = fileGroupBox.Visible = resultsGroupBox.Visible = contentsGroupBox.Visible = ignoreDuplicatesCheckBox.Visible = false;
@@ -297,8 +297,8 @@ namespace App.Ui
 				    multipleAssignCheckBox.Visible = destinationOnlyCheckBox.Visible = true;
 
 				    // check the collection options
-				    multipleAssignCheckBox.Checked = (fenbeTix.fenbeTix.ItemCatalog.gpp & global::Explorer.NodeHelper.gjl) != 0;
-				    destinationOnlyCheckBox.Enabled = !(destinationOnlyCheckBox.Checked = (fenbeTix.fenbeTix.ItemCatalog.gpp & global::Explorer.NodeHelper.gjm) != 0);
+				    multipleAssignCheckBox.Checked = (fenbeTix.fenbeTix.ItemCatalog.SavedFlags & global::Explorer.NodeHelper.ExtendedScanMask) != 0;
+				    destinationOnlyCheckBox.Enabled = !(destinationOnlyCheckBox.Checked = (fenbeTix.fenbeTix.ItemCatalog.SavedFlags & global::Explorer.NodeHelper.ArchiveScanMask) != 0);
 
                     // save the index and the entries
                     CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.gvw;
@@ -462,10 +462,10 @@ namespace App.Ui
                 }
 
                 // get the handler for the file type
-                if ((handler = fenbeTix.fenbeTix.ExtensionRegistry.C(System.IO.Path.GetExtension(linkTarget).ToLower())) != null)
+                if ((handler = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(System.IO.Path.GetExtension(linkTarget).ToLower())) != null)
                 {
                     // get the archive entry
-                    entry = fenbeTix.fenbeTix.ItemCatalog.b(linkPath, false, true);
+                    entry = fenbeTix.fenbeTix.ItemCatalog.GetDirectoryEntry(linkPath, false, true);
                     // Any exception while reading the archive entry is logged and turned into
                     // error 6 instead of reaching the caller.
                     try
@@ -516,10 +516,10 @@ namespace App.Ui
             }
 
             // get the handler for the file type
-            if ((handler = fenbeTix.fenbeTix.ExtensionRegistry.C(System.IO.Path.GetExtension(target).ToLower())) != null)
+            if ((handler = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(System.IO.Path.GetExtension(target).ToLower())) != null)
             {
                 // get the archive entry
-                entry = fenbeTix.fenbeTix.ItemCatalog.b(path, false, true);
+                entry = fenbeTix.fenbeTix.ItemCatalog.GetDirectoryEntry(path, false, true);
                 // Read failures are logged and mapped to error 6, just as for the link preview.
                 try
                 {
@@ -668,7 +668,7 @@ namespace App.Ui
                     ((TreeItem)node.Tag).Created |= executeCheckBox.Checked ? 0x01000000 : 0;
 
                     // rebuild the context with the new bit flags
-                    ((TreeItem)node.Tag).Context = fenbeTix.fenbeTix.ItemCatalog.A(((TreeItem)node.Tag).Order, ((TreeItem)node.Tag).Created, ((TreeItem)node.Tag).FullPath, ((TreeItem)node.Tag).Context);
+                    ((TreeItem)node.Tag).Context = fenbeTix.fenbeTix.ItemCatalog.InternNode(((TreeItem)node.Tag).Order, ((TreeItem)node.Tag).Created, ((TreeItem)node.Tag).FullPath, ((TreeItem)node.Tag).Context);
 
                     // mark the node as changed
                     ((TreeItem)node.Tag).Created |= 0x4000000000000000;
@@ -728,7 +728,7 @@ namespace App.Ui
 				    // save the history stamps
 				    if (historyButton.Enabled) ((TreeItem)node.Tag).Hashes = new List<ulong>(HistoryStamps);
 				    // Runs only for normal files whose file options are shown.
-				    fenbeTix.fenbeTix.ItemCatalog.B(node, true, true);
+				    fenbeTix.fenbeTix.ItemCatalog.RefreshNodeFlags(node, true, true);
                 }
 				
 				// Clearing the sub nodes, the link bit and the link path turns the linked node
@@ -750,10 +750,10 @@ namespace App.Ui
                         ulong id = ((TreeItem)node.Tag).Context.gwb[0]; NodeEntry found;
 
                         // look the entry up in both lists
-                        if ((found = global::App.FileTree.ClassDataControl.FindEntryById(id, fenbeTix.fenbeTix.ItemCatalog.gpu)) != null || (found = global::App.FileTree.ClassDataControl.FindEntryById(id, fenbeTix.fenbeTix.ItemCatalog.gpw)) != null)
+                        if ((found = global::App.FileTree.ClassDataControl.FindEntryById(id, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries)) != null || (found = global::App.FileTree.ClassDataControl.FindEntryById(id, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems)) != null)
                         {
                             // build the sub nodes
-                            fenbeTix.fenbeTix.ItemCatalog.A(node, found.Path, false);
+                            fenbeTix.fenbeTix.ItemCatalog.AddEntries(node, found.Path, false);
                         }
                     }
 
@@ -762,16 +762,16 @@ namespace App.Ui
                 }
 
                 // save the node
-                fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
+                fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
 
                 // check if at least one change was made
-                if (fenbeTix.fenbeTix.ItemCatalog.A(node, true, false, true, 0))
+                if (fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(node, true, false, true, 0))
                 {
                     // mark the node as changed
                     ((TreeItem)node.Tag).Created |= 0x4000000000000000;
 
                     // save the node
-                    fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
+                    fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
                 }
 
                 // notify the end of the node change
@@ -781,7 +781,7 @@ namespace App.Ui
                 if (!ignoreDuplicatesCheckBox.Checked) break;
 
                 // get the next node
-                next = global::Explorer.NodeHelper.A(root, true, true, true, false, true, node);
+                next = global::Explorer.NodeHelper.FindAdjacentNode(root, true, true, true, false, true, node);
             }
             while ((node = next) != null);
 
@@ -791,7 +791,7 @@ namespace App.Ui
                 // update all sub nodes
                 bool visitChildren = false, changed = false; node = root;
                 // visitChildren is false only for the first step from root and true afterwards.
-                while ((node = global::Explorer.NodeHelper.A(root, true, true, visitChildren, false, true, node)) != null)
+                while ((node = global::Explorer.NodeHelper.FindAdjacentNode(root, true, true, visitChildren, false, true, node)) != null)
                 {
                     // notify the start of the node change
                     fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKm(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, node);
@@ -805,15 +805,15 @@ namespace App.Ui
                     else { ((TreeItem)node.Tag).Created &= ~0x00040000; ((TreeItem)node.Tag).Total |= 0x00000400; changed = true; }
 
                     // save the node
-                    fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
+                    fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
 
 				    // mark the node as changed and save it again
-				    if (changed = changed | fenbeTix.fenbeTix.ItemCatalog.A(node, true, false, true, 0))
+				    if (changed = changed | fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(node, true, false, true, 0))
                     {
                         ((TreeItem)node.Tag).Created |= 0x4000000000000000;
                         // Once changed is true it stays true, so after the first changed node
                         // every later node is marked and saved a second time.
-                        fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
+                        fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
                     }
 
                     // visit the sub nodes from now on
@@ -847,39 +847,39 @@ namespace App.Ui
                 if (IsGlobalMode)
                 {
 				    // notify the start of the flags change
-				    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddObject(Resources.StringTable.CachedString787(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, fenbeTix.fenbeTix.ItemCatalog.gpp);
+				    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddObject(Resources.StringTable.CachedString787(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, fenbeTix.fenbeTix.ItemCatalog.SavedFlags);
 
 				    // set the multiple assignments flag
-				    fenbeTix.fenbeTix.ItemCatalog.gpp &= ~global::Explorer.NodeHelper.gjl; fenbeTix.fenbeTix.ItemCatalog.gpp |= multipleAssignCheckBox.Checked ? global::Explorer.NodeHelper.gjl : 0;
+				    fenbeTix.fenbeTix.ItemCatalog.SavedFlags &= ~global::Explorer.NodeHelper.ExtendedScanMask; fenbeTix.fenbeTix.ItemCatalog.SavedFlags |= multipleAssignCheckBox.Checked ? global::Explorer.NodeHelper.ExtendedScanMask : 0;
 
                     // check if the destination only option is requested
                     if (destinationOnlyCheckBox.Enabled & destinationOnlyCheckBox.Checked)
                     {
 					    // notify the start of the list change
-					    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddValue(Resources.StringTable.CachedString782(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, true, fenbeTix.fenbeTix.ItemCatalog.gpu);
+					    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddValue(Resources.StringTable.CachedString782(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, true, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries);
 
 					    // set the destination only flag
-					    fenbeTix.fenbeTix.ItemCatalog.gpp |= destinationOnlyCheckBox.Checked ? global::Explorer.NodeHelper.gjm : 0;
+					    fenbeTix.fenbeTix.ItemCatalog.SavedFlags |= destinationOnlyCheckBox.Checked ? global::Explorer.NodeHelper.ArchiveScanMask : 0;
 
                         // clear the entries
-					    fenbeTix.fenbeTix.ItemCatalog.gpu = new List<NodeEntry>();
+					    fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries = new List<NodeEntry>();
 
                         // copy the registered entries
-                        foreach (NodeEntry entry in fenbeTix.fenbeTix.ExtensionRegistry.exh)
+                        foreach (NodeEntry entry in fenbeTix.fenbeTix.ExtensionRegistry.SelectedItems)
                         {
                             // skip the dividers
-                            if (entry.Path != Resources.StringTable.GetString0()) fenbeTix.fenbeTix.ItemCatalog.gpu.Add(new NodeEntry(2, Resources.StringTable.aKN() + entry.Path.Substring(Resources.StringTable.aKn().Length), entry.IsExpanded, entry.Stamp, entry.Tag.hex, entry.Tag.hey, entry.Tag.hez));
+                            if (entry.Path != Resources.StringTable.GetString0()) fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries.Add(new NodeEntry(2, Resources.StringTable.aKN() + entry.Path.Substring(Resources.StringTable.aKn().Length), entry.IsExpanded, entry.Stamp, entry.Tag.Id, entry.Tag.IsChecked, entry.Tag.Path));
                         }
 
                         // add the separator to the list
-                        fenbeTix.fenbeTix.ItemCatalog.gpu.Add(new NodeEntry(0, Resources.StringTable.GetString0(), false, 0, 0, false, Resources.StringTable.GetString0()));
+                        fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries.Add(new NodeEntry(0, Resources.StringTable.GetString0(), false, 0, 0, false, Resources.StringTable.GetString0()));
 					
 					    // notify the end of the list change
-					    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddValue(Resources.StringTable.CachedString782(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, true, fenbeTix.fenbeTix.ItemCatalog.gpu);
+					    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddValue(Resources.StringTable.CachedString782(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, true, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries);
                     }
 				
 				    // notify the end of the flags change
-				    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddObject(Resources.StringTable.CachedString787(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, fenbeTix.fenbeTix.ItemCatalog.gpp);
+				    fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddObject(Resources.StringTable.CachedString787(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, fenbeTix.fenbeTix.ItemCatalog.SavedFlags);
                 }
 			    else
                 {
@@ -919,13 +919,13 @@ namespace App.Ui
                 Cursor previousCursor = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 // C() and c() bracket the whole save; nothing between them returns early.
-                fenbeTix.fenbeTix.ItemCatalog.C();
+                fenbeTix.fenbeTix.ItemCatalog.BeginTreeUpdate();
 
                 // save the node
                 ApplyNodeChanges(CurrentNode);
 
                 // Called even when nothing was changed.
-                fenbeTix.fenbeTix.ItemCatalog.c();
+                fenbeTix.fenbeTix.ItemCatalog.EndTreeUpdate();
 
                 // restore the previous cursor
                 Cursor.Current = previousCursor;
@@ -937,13 +937,13 @@ namespace App.Ui
                 Cursor.Current = Cursors.WaitCursor;
 
                 // The same bracket is used for a multiple selection, around all nodes at once.
-                fenbeTix.fenbeTix.ItemCatalog.C();
+                fenbeTix.fenbeTix.ItemCatalog.BeginTreeUpdate();
 
                 // save all selected nodes
                 foreach (object listItem in SelectedItems) ApplyNodeChanges((TreeNode)((ListViewItem)listItem).Tag);
 
                 // Closes the bracket opened by C() above.
-                fenbeTix.fenbeTix.ItemCatalog.c();
+                fenbeTix.fenbeTix.ItemCatalog.EndTreeUpdate();
 
                 // restore the previous cursor
                 Cursor.Current = previousCursor;
@@ -1004,12 +1004,12 @@ namespace App.Ui
             int folderCount, fileCount;
 
             // count the sub folders and files of the root
-            fenbeTix.fenbeTix.ItemCatalog.gqd = fenbeTix.fenbeTix.ItemCatalog.A(fenbeTix.fenbeTix.ItemCatalog.gri.Nodes[0], false, true, -1, out folderCount, out fileCount);
+            fenbeTix.fenbeTix.ItemCatalog.NodesByKey = fenbeTix.fenbeTix.ItemCatalog.IndexNodesById(fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0], false, true, -1, out folderCount, out fileCount);
             // The history dialog gets the summed count of sub folders and files under the root.
-            fenbeTix.fenbeTix.ItemCatalog.gqe = folderCount + fileCount;
+            fenbeTix.fenbeTix.ItemCatalog.NodeCounter = folderCount + fileCount;
 
             // display the history dialog
-            fenbeTix.fenbeTix.cny.ShowNodeDetails(Resources.StringTable.GetString48() + CurrentNode.Text + Resources.StringTable.aKP(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.gpu, fenbeTix.fenbeTix.ItemCatalog.gpw, fenbeTix.fenbeTix.ItemCatalog.gpx, HistoryStamps, fenbeTix.fenbeTix.ItemCatalog.gqd);
+            fenbeTix.fenbeTix.cny.ShowNodeDetails(Resources.StringTable.GetString48() + CurrentNode.Text + Resources.StringTable.aKP(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, fenbeTix.fenbeTix.ItemCatalog.Entries, HistoryStamps, fenbeTix.fenbeTix.ItemCatalog.NodesByKey);
             // The confirm button is enabled only when the history dialog returns OK; its text is
             // refreshed either way.
             if (fenbeTix.fenbeTix.cny.ShowDialog() == DialogResult.OK) okButton.Enabled = CanConfirm;
@@ -1188,7 +1188,7 @@ namespace App.Ui
 							if (fileName.Equals(((TreeItem)current.Tag).FullPath, StringComparison.OrdinalIgnoreCase)) break;
 							
 							// get the node of the linked file
-							TreeNode linked = fenbeTix.fenbeTix.ItemCatalog.A(fileName, 0x200000000);
+							TreeNode linked = fenbeTix.fenbeTix.ItemCatalog.CreateNodeForPath(fileName, 0x200000000);
 							// Only a file that ItemCatalog.A finds a node for can become a link;
 							// otherwise nothing happens for it.
 							if (linked != null)
@@ -1333,7 +1333,7 @@ namespace App.Ui
 			{
 				// Checks the dialog's own copy of the entries rather than the node's list.
 				canPaste = fenbeTix.fenbeTix.cqn.CanPasteNodes(NodeList, null, false, false, true, false);
-                hasLinks = global::Explorer.NodeHelper.P(CurrentNode);
+                hasLinks = global::Explorer.NodeHelper.IsVisibleRoot(CurrentNode);
 			}
 			else
 			{

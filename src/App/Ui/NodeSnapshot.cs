@@ -208,7 +208,7 @@ namespace App.Ui
                             // the current list.
                             if (this.IsShared)
                             {
-                                fenbeTix.fenbeTix.ItemCatalog.gpu = Entries;
+                                fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries = Entries;
                             }
                             else
                             {
@@ -222,7 +222,7 @@ namespace App.Ui
                             // values into the live object.
                             if (this.IsShared)
                             {
-                                fenbeTix.fenbeTix.ItemCatalog.gqz = Selection;
+                                fenbeTix.fenbeTix.ItemCatalog.ActiveHeader = Selection;
                             }
                             else
                             {
@@ -230,7 +230,7 @@ namespace App.Ui
                             }
                             break;
                         case int value:
-                            fenbeTix.fenbeTix.ItemCatalog.gpp = value;
+                            fenbeTix.fenbeTix.ItemCatalog.SavedFlags = value;
                             break;
                     }
                     break;

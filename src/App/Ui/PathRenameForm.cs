@@ -75,7 +75,7 @@ namespace App.Ui {
                 RadioButton radio = this.itemsOnlyRadio;
                 // Folder modes are enabled only while every node is unlocked, or NodeHelper.a
                 // accepts it. The first node that fails selects items-only and stops the scan.
-                this.bothRadio.Enabled = editable = this.foldersOnlyRadio.Enabled = (((TreeItem)node.Tag).Created & 1L) == 0L || NodeHelper.a(node, 1L, false);
+                this.bothRadio.Enabled = editable = this.foldersOnlyRadio.Enabled = (((TreeItem)node.Tag).Created & 1L) == 0L || NodeHelper.HasFlag(node, 1L, false);
                 radio.Checked = locked = !editable;
                 if (locked) {
                     break;
@@ -169,13 +169,13 @@ namespace App.Ui {
                                     // node.
                                     fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.XA(), fenbeTix.ItemCatalog.ChangeCount, true, node);
                                     ((TreeItem)node.Tag).FullPath = newPath;
-                                    fenbeTix.ItemCatalog.a(node, false, false);
+                                    fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
                                     fenbeTix.ItemCatalog.ChangeCount = fenbeTix.ItemCatalog.ChangeCount | 1;
-                                    if (fenbeTix.ItemCatalog.A(node, true, false, false, 0)) {
+                                    if (fenbeTix.ItemCatalog.RefreshNodeState(node, true, false, false, 0)) {
                                         TreeItem item = (TreeItem)node.Tag;
                                         item.Created = item.Created | 0x4000000000000000L;
-                                        fenbeTix.ItemCatalog.a(node, false, false);
-                                        fenbeTix.ItemCatalog.r(node);
+                                        fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
+                                        fenbeTix.ItemCatalog.ExpandNode(node);
                                     }
                                     fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.XA(), fenbeTix.ItemCatalog.ChangeCount, false, node);
                                 }
@@ -209,13 +209,13 @@ namespace App.Ui {
                                     }
                                 }
                                 if (changed) {
-                                    fenbeTix.ItemCatalog.a(node, false, false);
+                                    fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
                                     fenbeTix.ItemCatalog.ChangeCount = fenbeTix.ItemCatalog.ChangeCount | 1;
-                                    if (fenbeTix.ItemCatalog.A(node, true, false, false, 0)) {
+                                    if (fenbeTix.ItemCatalog.RefreshNodeState(node, true, false, false, 0)) {
                                         TreeItem item = (TreeItem)node.Tag;
                                         item.Created = item.Created | 0x4000000000000000L;
-                                        fenbeTix.ItemCatalog.a(node, false, false);
-                                        fenbeTix.ItemCatalog.r(node);
+                                        fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
+                                        fenbeTix.ItemCatalog.ExpandNode(node);
                                     }
                                 }
                                 fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Xa(), fenbeTix.ItemCatalog.ChangeCount, false, node);
@@ -231,7 +231,7 @@ namespace App.Ui {
                         // Advance to the next node under root. This runs even when the node was
                         // skipped, so skipped nodes still step the progress bar. The loop ends
                         // when the walk returns null.
-                        node = NodeHelper.A(root, true, includeChildren, true, false, true, node);
+                        node = NodeHelper.FindAdjacentNode(root, true, includeChildren, true, false, true, node);
                     } while (node != null);
                 }
             }
@@ -278,7 +278,7 @@ namespace App.Ui {
                     TreeNode current = root;
                     while (true) {
                         total++;
-                        TreeNode next = NodeHelper.A(root, true, includeChildren, true, false, true, current);
+                        TreeNode next = NodeHelper.FindAdjacentNode(root, true, includeChildren, true, false, true, current);
                         current = next;
                         if (next == null) {
                             break;

@@ -734,7 +734,7 @@ namespace App.Ui
             TreeNode sourceTreeNode = SourceItem as TreeNode;
             if (sourceTreeNode != null)
             {
-                folder = NodeHelper.H(sourceTreeNode);
+                folder = NodeHelper.GetVisibleParent(sourceTreeNode);
                 sourceNode = sourceTreeNode;
             }
             else
@@ -742,19 +742,19 @@ namespace App.Ui
                 ListViewItem sourceListItem = SourceItem as ListViewItem;
                 if (sourceListItem != null)
                 {
-                    folder = NodeHelper.P((TreeNode)sourceListItem.Tag) ? (TreeNode)sourceListItem.Tag : sourceListItem.ListView?.Tag is TreeNode ? (TreeNode)sourceListItem.ListView?.Tag : NodeHelper.H((TreeNode)sourceListItem.Tag);
+                    folder = NodeHelper.IsVisibleRoot((TreeNode)sourceListItem.Tag) ? (TreeNode)sourceListItem.Tag : sourceListItem.ListView?.Tag is TreeNode ? (TreeNode)sourceListItem.ListView?.Tag : NodeHelper.GetVisibleParent((TreeNode)sourceListItem.Tag);
                     sourceNode = (TreeNode)sourceListItem.Tag;
                 }
             }
             // A listing is built for the source node, or its parent, so each thumbnail can be
             // matched to a list item and opened from it later.
-            TreeNode viewNode = NodeHelper.P(sourceNode) ? sourceNode : NodeHelper.H(sourceNode);
+            TreeNode viewNode = NodeHelper.IsVisibleRoot(sourceNode) ? sourceNode : NodeHelper.GetVisibleParent(sourceNode);
             if (viewNode != null)
             {
                 bool unused;
                 // This listing is also registered, so hovering creates and registers a document
                 // even if nothing is clicked.
-                ExplorerView created = fenbeTix.fenbeTix.CreateListing(null, viewNode, null, null, SourceItem, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, false, false, out unused);
+                ExplorerView created = fenbeTix.fenbeTix.CreateListing(null, viewNode, null, null, SourceItem, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, false, false, out unused);
                 if (created != null)
                 {
                     fenbeTix.fenbeTix.RegisterDocument(created, null);
@@ -830,7 +830,7 @@ namespace App.Ui
                         bool isCurrent;
                         if (listItem != null)
                         {
-                            if (NodeHelper.P((TreeNode)listItem.Tag))
+                            if (NodeHelper.IsVisibleRoot((TreeNode)listItem.Tag))
                             {
                                 icon = fenbeTix.fenbeTix.IconLookup.A(((TreeNode)listItem.Tag).ImageIndex);
                                 // isCurrent means the listed node's main file is this entry. Paths
@@ -901,7 +901,7 @@ namespace App.Ui
                         // Starts from the node's own path. A non-empty context path either
                         // replaces it or, when Created bit 33 is set, is kept as a linked path
                         // beside it.
-                        string path = NodeHelper.n(entry);
+                        string path = NodeHelper.GetFilePath(entry);
                         string linkedPath = StringTable.GetString0();
                         if (((TreeItem)entry.Tag).Context.A() != StringTable.GetString0())
                         {
@@ -918,7 +918,7 @@ namespace App.Ui
                         bool isAttached = false;
                         // The folder is recomputed for each entry, replacing the value set before
                         // the loop. When not "in folder", baseFolder is used unchanged.
-                        folder = inFolder ? NodeHelper.H(SourceItem is ListViewItem ? (TreeNode)((ListViewItem)SourceItem).Tag : SourceItem is TreeNode ? (TreeNode)SourceItem : baseFolder) : baseFolder;
+                        folder = inFolder ? NodeHelper.GetVisibleParent(SourceItem is ListViewItem ? (TreeNode)((ListViewItem)SourceItem).Tag : SourceItem is TreeNode ? (TreeNode)SourceItem : baseFolder) : baseFolder;
                         // An entry already attached to this folder shows its own full path, and
                         // its context path becomes the linked path.
                         if (folder != null && ((TreeItem)folder.Tag).Context.a(path) != null)
@@ -948,7 +948,7 @@ namespace App.Ui
                             owner = (TreeNode)ownerItem.Tag;
                             TreeNode linkedNode = null;
                             bool linked = false;
-                            if (!NodeHelper.P((TreeNode)ownerItem.Tag))
+                            if (!NodeHelper.IsVisibleRoot((TreeNode)ownerItem.Tag))
                             {
                                 if (((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.a(((TreeItem)entry.Tag).FullPath) == null)
                                 {
@@ -977,7 +977,7 @@ namespace App.Ui
                             hasLink = linked;
                             if (linked)
                             {
-                                if (!NodeHelper.P((TreeNode)ownerItem.Tag))
+                                if (!NodeHelper.IsVisibleRoot((TreeNode)ownerItem.Tag))
                                 {
                                     icon = IconResources.bY();
                                 }
@@ -998,7 +998,7 @@ namespace App.Ui
                             if (ownerNode != null)
                             {
                                 owner = ownerNode;
-                                TreeNode linkedChild = NodeHelper.P(ownerNode) ? ((TreeItem)ownerNode.Tag).Context.a(((TreeItem)entry.Tag).FullPath) : null;
+                                TreeNode linkedChild = NodeHelper.IsVisibleRoot(ownerNode) ? ((TreeItem)ownerNode.Tag).Context.a(((TreeItem)entry.Tag).FullPath) : null;
                                 if (linkedChild != null)
                                 {
                                     hasLink = true;
@@ -1047,8 +1047,8 @@ namespace App.Ui
                                 // Attached entries whose owner's parent also links them, or whose
                                 // owner fails NodeHelper.P, get a second icon beside the first.
                                 // This happens only when markCurrent is set.
-                                TreeNode ownerParent = NodeHelper.H(owner);
-                                if ((ownerParent != null && (linkedTarget = ((TreeItem)ownerParent.Tag).Context.a(((TreeItem)entry.Tag).FullPath)) != null) || !NodeHelper.P(owner))
+                                TreeNode ownerParent = NodeHelper.GetVisibleParent(owner);
+                                if ((ownerParent != null && (linkedTarget = ((TreeItem)ownerParent.Tag).Context.a(((TreeItem)entry.Tag).FullPath)) != null) || !NodeHelper.IsVisibleRoot(owner))
                                 {
                                     tile.E.Enabled = tile.E.Visible = markCurrent;
                                     if (markCurrent)
@@ -1118,7 +1118,7 @@ namespace App.Ui
                                     }
                                     if (resolved != StringTable.GetString0())
                                     {
-                                        if (File.Exists(resolved) && (fileType = fenbeTix.fenbeTix.ExtensionRegistry.C(Path.GetExtension(resolved).ToLower())) != null)
+                                        if (File.Exists(resolved) && (fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(resolved).ToLower())) != null)
                                         {
                                             path = resolved;
                                         }
@@ -1136,7 +1136,7 @@ namespace App.Ui
                                     // or when cro is set and the extension appears in the exb
                                     // list. Each list item is matched with its trailing separator
                                     // so one extension cannot match inside a longer one.
-                                    if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.C(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.cro != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
+                                    if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.cro != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
                                     {
                                         // Both locks are always taken in this order: PageIndex
                                         // first, then cru. Any other code that takes both must use
@@ -1202,11 +1202,11 @@ namespace App.Ui
                             }
                             if (path != StringTable.GetString0())
                             {
-                                if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.C(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.cro != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
+                                if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.cro != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
                                 {
                                     // For a path inside an archive, the entry is copied into a
                                     // memory stream, and the thumbnail is loaded from that stream.
-                                    ArchiveEntry archive = fenbeTix.fenbeTix.ItemCatalog.b(path, false, true);
+                                    ArchiveEntry archive = fenbeTix.fenbeTix.ItemCatalog.GetDirectoryEntry(path, false, true);
                                     try
                                     {
                                         if (archive != null)
@@ -1240,7 +1240,7 @@ namespace App.Ui
                                         {
                                             // The type check uses the shortcut's own extension,
                                             // not the extension of its target.
-                                            if (File.Exists(shortcutTarget) && (fileType = fenbeTix.fenbeTix.ExtensionRegistry.C(Path.GetExtension(path).ToLower())) != null)
+                                            if (File.Exists(shortcutTarget) && (fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null)
                                             {
                                                 path = shortcutTarget;
                                             }
@@ -1548,10 +1548,10 @@ namespace App.Ui
                 {
                     // Items where NodeHelper.P holds get their own listing, so the clicked entry
                     // opens selected inside it, or the first row when it is not found.
-                    if (NodeHelper.P((TreeNode)tile.gui.Tag))
+                    if (NodeHelper.IsVisibleRoot((TreeNode)tile.gui.Tag))
                     {
                         bool unused;
-                        ExplorerView view = fenbeTix.fenbeTix.CreateListing(null, (TreeNode)tile.gui.Tag, null, null, tile.gui.Tag, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
+                        ExplorerView view = fenbeTix.fenbeTix.CreateListing(null, (TreeNode)tile.gui.Tag, null, null, tile.gui.Tag, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
                         fenbeTix.fenbeTix.RegisterDocument(view, null);
                         // Uses view without a null check, although CreateListing may return null
                         // just as in ShowNodes.
@@ -1571,7 +1571,7 @@ namespace App.Ui
                         TreeNode sourceNode = SourceItem as TreeNode;
                         if (sourceNode != null)
                         {
-                            if (NodeHelper.P(sourceNode))
+                            if (NodeHelper.IsVisibleRoot(sourceNode))
                             {
                                 fenbeTix.fenbeTix.OpenItem(ActiveFolder, null, (TreeNode)tile.gui.Tag, tile.gui);
                             }
@@ -1585,7 +1585,7 @@ namespace App.Ui
                             ListViewItem sourceItem = SourceItem as ListViewItem;
                             if (sourceItem != null)
                             {
-                                if (NodeHelper.P((TreeNode)sourceItem.Tag))
+                                if (NodeHelper.IsVisibleRoot((TreeNode)sourceItem.Tag))
                                 {
                                     fenbeTix.fenbeTix.OpenItem(ActiveFolder, null, (TreeNode)tile.gui.Tag, tile.gui);
                                 }
@@ -1642,10 +1642,10 @@ namespace App.Ui
                         owner = node;
                     }
                 }
-                if (NodeHelper.P(owner))
+                if (NodeHelper.IsVisibleRoot(owner))
                 {
                     bool unused;
-                    ExplorerView view = fenbeTix.fenbeTix.CreateListing(null, owner, null, null, SourceItem, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
+                    ExplorerView view = fenbeTix.fenbeTix.CreateListing(null, owner, null, null, SourceItem, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
                     ListViewItem target = null;
                     if (view != null)
                     {
@@ -1661,10 +1661,10 @@ namespace App.Ui
                             ListViewItem related = fenbeTix.fenbeTix.ViewDefaults.A(match, SourceNodes, SourceNodes.IndexOf(node));
                             if (related != null)
                             {
-                                view = fenbeTix.fenbeTix.CreateListing(null, NodeHelper.P((TreeNode)match.Tag) ? (TreeNode)related.Tag : owner, null, null, NodeHelper.P((TreeNode)match.Tag) ? (TreeNode)related.Tag : SourceItem, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
+                                view = fenbeTix.fenbeTix.CreateListing(null, NodeHelper.IsVisibleRoot((TreeNode)match.Tag) ? (TreeNode)related.Tag : owner, null, null, NodeHelper.IsVisibleRoot((TreeNode)match.Tag) ? (TreeNode)related.Tag : SourceItem, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
                                 fenbeTix.fenbeTix.RegisterDocument(view, null);
                                 bool resolved = false;
-                                if (NodeHelper.P((TreeNode)match.Tag))
+                                if (NodeHelper.IsVisibleRoot((TreeNode)match.Tag))
                                 {
                                     ListView relatedList = view != null ? view.ItemList : null;
                                     ListViewItem first = relatedList != null && relatedList.Items.Count != 0 ? relatedList.Items[0] : null;
@@ -1693,7 +1693,7 @@ namespace App.Ui
                             }
                             else
                             {
-                                view = fenbeTix.fenbeTix.CreateListing(null, (TreeNode)match.Tag, null, null, NodeHelper.P((TreeNode)match.Tag) ? (TreeNode)match.Tag : node, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
+                                view = fenbeTix.fenbeTix.CreateListing(null, (TreeNode)match.Tag, null, null, NodeHelper.IsVisibleRoot((TreeNode)match.Tag) ? (TreeNode)match.Tag : node, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
                                 fenbeTix.fenbeTix.RegisterDocument(view, null);
                                 ListViewItem located = ExplorerView.FindListViewItem((ListView)(view != null ? view.ItemList : null), node, false);
                                 if (located != null)
@@ -1757,7 +1757,7 @@ namespace App.Ui
                         {
                             if ((((TreeItem)listFolder.Tag).Created & 4L) != 0L)
                             {
-                                folder = NodeHelper.H((TreeNode)sourceItem.Tag);
+                                folder = NodeHelper.GetVisibleParent((TreeNode)sourceItem.Tag);
                             }
                             else
                             {
@@ -1771,7 +1771,7 @@ namespace App.Ui
                             {
                                 // List windows in mode 6 use their root node as the folder. Other
                                 // modes use the item's parent.
-                                folder = listForm.Mode != 6 ? NodeHelper.H((TreeNode)sourceItem.Tag) : listForm.RootNode;
+                                folder = listForm.Mode != 6 ? NodeHelper.GetVisibleParent((TreeNode)sourceItem.Tag) : listForm.RootNode;
                             }
                             else
                             {
@@ -1794,21 +1794,21 @@ namespace App.Ui
                 MenuCloseTimer.Interval = 200;
                 MenuCloseTimer.Enabled = true;
                 MenuCloseTimer.Start();
-                openWindowMenuItem.Enabled = (folder != null && (((TreeItem)folder.Tag).Created & 2L) == 0L) || NodeHelper.a(folder, 2L, false);
+                openWindowMenuItem.Enabled = (folder != null && (((TreeItem)folder.Tag).Created & 2L) == 0L) || NodeHelper.HasFlag(folder, 2L, false);
                 if (CurrentNode != null)
                 {
                     TreeNode parent;
                     TreeNode linked;
                     // Attach is offered only when the item's parent does not yet link this tile's
                     // path. Detach below is the opposite test.
-                    attachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.H(item)) != null && ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) == null;
-                    setMainMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.H(item)) != null && !((TreeItem)parent.Tag).Context.A().Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                    attachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) == null;
+                    setMainMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && !((TreeItem)parent.Tag).Context.A().Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                     pasteMenuItem.Enabled = item != null && tile.guh != null && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
-                    clearMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.H(item)) != null && (linked = ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.gvy.Count != 0;
-                    detachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.H(item)) != null && ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) != null;
+                    clearMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && (linked = ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.gvy.Count != 0;
+                    detachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) != null;
                     parentSetMainMenuItem.Enabled = item != null && tile.guh != null && (((TreeItem)tile.guh.Tag).Created & 8589934592L) != 0L && !((TreeItem)item.Tag).Context.A().Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
-                    parentPasteMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.P(item) && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
-                    parentClearMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.P(item) && (linked = ((TreeItem)item.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.gvy.Count != 0;
+                    parentPasteMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
+                    parentClearMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && (linked = ((TreeItem)item.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.gvy.Count != 0;
                     // When the item is the tile's own node, the folder is searched. Otherwise the
                     // item is searched. Created bit 34 on the found link picks unhide; a clear bit
                     // picks hide.
@@ -1865,13 +1865,13 @@ namespace App.Ui
                                         ListViewItem sourceItem = SourceItem as ListViewItem;
                                         if (sourceItem != null && sourceItem.ListView?.Tag is NodeListForm)
                                         {
-                                            if (NodeHelper.P((TreeNode)sourceItem.Tag))
+                                            if (NodeHelper.IsVisibleRoot((TreeNode)sourceItem.Tag))
                                             {
-                                                ExplorerView view = fenbeTix.fenbeTix.CreateListing(null, (TreeNode)sourceItem.Tag, null, null, (TreeNode)sourceItem.Tag, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
+                                                ExplorerView view = fenbeTix.fenbeTix.CreateListing(null, (TreeNode)sourceItem.Tag, null, null, (TreeNode)sourceItem.Tag, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
                                                 if (view != null)
                                                 {
                                                     ListViewItem match = ExplorerView.FindListViewItem((ListView)view.ItemList, tile.guh, false);
-                                                    if (match != null && NodeHelper.P((TreeNode)match.Tag))
+                                                    if (match != null && NodeHelper.IsVisibleRoot((TreeNode)match.Tag))
                                                     {
                                                         sourceItem = match;
                                                     }
@@ -1880,7 +1880,7 @@ namespace App.Ui
                                             }
                                             else
                                             {
-                                                TreeNode parent = NodeHelper.H((TreeNode)sourceItem.Tag);
+                                                TreeNode parent = NodeHelper.GetVisibleParent((TreeNode)sourceItem.Tag);
                                                 if (parent != null)
                                                 {
                                                     fenbeTix.fenbeTix.UiStyle.A(parent, parent, parent, sourceItem, false);
@@ -1893,7 +1893,7 @@ namespace App.Ui
                                             TreeNode listFolder = listItem != null ? listItem.ListView?.Tag as TreeNode : null;
                                             if (listFolder != null)
                                             {
-                                                if (NodeHelper.P((TreeNode)listItem.Tag))
+                                                if (NodeHelper.IsVisibleRoot((TreeNode)listItem.Tag))
                                                 {
                                                     // Both branches of this condition give listItem.
                                                     object context = (((TreeItem)listFolder.Tag).Created & 4L) != 0L ? listItem : listItem;
@@ -1910,7 +1910,7 @@ namespace App.Ui
                                                 TreeNode sourceNode = SourceItem as TreeNode;
                                                 if (sourceNode != null)
                                                 {
-                                                    if (NodeHelper.P((TreeNode)tile.gui?.Tag))
+                                                    if (NodeHelper.IsVisibleRoot((TreeNode)tile.gui?.Tag))
                                                     {
                                                         fenbeTix.fenbeTix.UiStyle.A(sourceNode, (TreeNode)tile.gui?.Tag, (TreeNode)tile.gui?.Tag, null, false);
                                                     }
@@ -1924,7 +1924,7 @@ namespace App.Ui
                                     }
                                     else if (sender == showInFolderMenuItem)
                                     {
-                                        ExplorerView view = fenbeTix.fenbeTix.UiStyle.a(NodeHelper.H((TreeNode)tile.gui.Tag), (TreeNode)tile.gui.Tag);
+                                        ExplorerView view = fenbeTix.fenbeTix.UiStyle.a(NodeHelper.GetVisibleParent((TreeNode)tile.gui.Tag), (TreeNode)tile.gui.Tag);
                                         if (view != null)
                                         {
                                             ListViewItem match = ExplorerView.FindListViewItem((ListView)view.ItemList, (TreeNode)tile.gui.Tag, false);
@@ -1963,7 +1963,7 @@ namespace App.Ui
                                         {
                                             if ((((TreeItem)listFolder.Tag).Created & 4L) != 0L)
                                             {
-                                                ApplyMenuAction((TreeNode)listItem.Tag, NodeHelper.H((TreeNode)listItem.Tag), CurrentNode);
+                                                ApplyMenuAction((TreeNode)listItem.Tag, NodeHelper.GetVisibleParent((TreeNode)listItem.Tag), CurrentNode);
                                             }
                                             else
                                             {
@@ -1975,7 +1975,7 @@ namespace App.Ui
                                             ListViewItem otherItem = SourceItem as ListViewItem;
                                             if (otherItem != null && otherItem.ListView?.Tag is NodeListForm)
                                             {
-                                                TreeNode parent = NodeHelper.H((TreeNode)otherItem.Tag);
+                                                TreeNode parent = NodeHelper.GetVisibleParent((TreeNode)otherItem.Tag);
                                                 // This path passes PreviousNode, which ShowNodes'
                                                 // finally block sets to null after every layout.
                                                 ApplyMenuAction((TreeNode)otherItem.Tag, parent, PreviousNode);
@@ -2005,7 +2005,7 @@ namespace App.Ui
                                             }
                                             else
                                             {
-                                                selected = NodeHelper.P((TreeNode)listItem?.Tag) ? (TreeNode)listItem?.Tag : NodeHelper.H((TreeNode)listItem?.Tag);
+                                                selected = NodeHelper.IsVisibleRoot((TreeNode)listItem?.Tag) ? (TreeNode)listItem?.Tag : NodeHelper.GetVisibleParent((TreeNode)listItem?.Tag);
                                                 // Casts the tree view's Tag to TreeItem without a
                                                 // check; a tree view with another kind of Tag throws
                                                 // here.
@@ -2021,11 +2021,11 @@ namespace App.Ui
                                             TreeNode target = listForm.RootNode ?? (TreeNode)listItem.Tag;
                                             if (target != null)
                                             {
-                                                if ((selected = NodeHelper.H(target)) == null)
+                                                if ((selected = NodeHelper.GetVisibleParent(target)) == null)
                                                 {
                                                     selected = target;
                                                 }
-                                                if (((TreeItem)selected?.TreeView.Tag).Extra is NodeHelper && NodeHelper.P(target))
+                                                if (((TreeItem)selected?.TreeView.Tag).Extra is NodeHelper && NodeHelper.IsVisibleRoot(target))
                                                 {
                                                     selected = target;
                                                     target = tile.guh;
@@ -2078,11 +2078,11 @@ namespace App.Ui
                                         {
                                             if (sender == openMenuItem)
                                             {
-                                                ExplorerView view = fenbeTix.fenbeTix.CreateListing(null, node, null, null, node, fenbeTix.fenbeTix.ExtensionRegistry.erp, fenbeTix.fenbeTix.ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
+                                                ExplorerView view = fenbeTix.fenbeTix.CreateListing(null, node, null, null, node, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);
                                                 if (view != null)
                                                 {
                                                     ListViewItem match = ExplorerView.FindListViewItem((ListView)view.ItemList, tile.guh, false);
-                                                    if (match != null && NodeHelper.P((TreeNode)match.Tag))
+                                                    if (match != null && NodeHelper.IsVisibleRoot((TreeNode)match.Tag))
                                                     {
                                                         node = (TreeNode)match.Tag;
                                                     }
@@ -2124,7 +2124,7 @@ namespace App.Ui
                                             }
                                             else
                                             {
-                                                ApplyMenuAction(node, node, NodeHelper.H(node));
+                                                ApplyMenuAction(node, node, NodeHelper.GetVisibleParent(node));
                                             }
                                         }
                                     }
@@ -2151,7 +2151,7 @@ namespace App.Ui
             {
                 if (targetNode != null && tile.guh != null)
                 {
-                    NodeHelper helper = NodeHelper.g(targetNode);
+                    NodeHelper helper = NodeHelper.GetOwnerFileTree(targetNode);
                     // For an entry with Created bit 33 and a different path, parent-level commands
                     // act on the target node itself rather than on its parent.
                     if (!((TreeItem)targetNode.Tag).FullPath.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase) && (((TreeItem)tile.guh.Tag).Created & 8589934592L) != 0L && sender != setMainMenuItem && sender != detachMenuItem && sender != attachMenuItem && sender != clearMenuItem)
@@ -2162,7 +2162,7 @@ namespace App.Ui
                     {
                         if (sender == attachMenuItem || sender == setMainMenuItem || sender == pasteMenuItem || sender == clearMenuItem)
                         {
-                            helper.ActiveEntry = new ActionContext(StringTable.YA(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, currentNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.YA(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, currentNode);
                             // Attach runs whenever the attach item was enabled when the menu
                             // opened, not only when it was clicked. Set-main, paste and clear on
                             // an unattached tile therefore attach it first.
@@ -2186,7 +2186,7 @@ namespace App.Ui
                         }
                         else if (sender == detachMenuItem)
                         {
-                            helper.ActiveEntry = new ActionContext(StringTable.Ya(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, currentNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.Ya(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, currentNode);
                             fenbeTix.fenbeTix.UiStyle.b(currentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
@@ -2195,37 +2195,37 @@ namespace App.Ui
                     {
                         if (sender == parentSetMainMenuItem)
                         {
-                            helper.ActiveEntry = new ActionContext(StringTable.YB(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.YB(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.D(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == parentDetachMenuItem)
                         {
-                            helper.ActiveEntry = new ActionContext(StringTable.Yb(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.Yb(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.b(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == parentPasteMenuItem)
                         {
-                            helper.ActiveEntry = new ActionContext(StringTable.YC(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.YC(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.C(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == parentClearMenuItem)
                         {
-                            helper.ActiveEntry = new ActionContext(StringTable.CachedString1004(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.CachedString1004(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.c(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == unhideMenuItem)
                         {
-                            helper.ActiveEntry = new ActionContext(StringTable.Yc(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.Yc(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.d(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == hideMenuItem)
                         {
-                            helper.ActiveEntry = new ActionContext(StringTable.YD(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.eqh != 0, targetNode);
+                            helper.ActiveEntry = new ActionContext(StringTable.YD(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
                             fenbeTix.fenbeTix.UiStyle.E(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }

@@ -138,7 +138,7 @@ namespace App.Ui {
             foreach (DirectoryInfo subDirectory in subDirectories) {
               if (fenbeTix.fenbeTix.AcceptPath(subDirectory.FullName)) {
                 Application.DoEvents();
-                TreeNode folderNode = fenbeTix.fenbeTix.ItemCatalog.A(parent, -1, index, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(subDirectory.FullName), subDirectory.FullName, 0, folderFlags, filterByExtension, keys, new List<ulong>(), Directory.GetLastWriteTime(subDirectory.FullName), new FileInfo(subDirectory.FullName).Attributes, 0, StringTable.GetString0(), tags, order);
+                TreeNode folderNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(parent, -1, index, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(subDirectory.FullName), subDirectory.FullName, 0, folderFlags, filterByExtension, keys, new List<ulong>(), Directory.GetLastWriteTime(subDirectory.FullName), new FileInfo(subDirectory.FullName).Attributes, 0, StringTable.GetString0(), tags, order);
                 ProgressBar.PerformStep();
                 FoldersVisited++;
                 CurrentPathLabel.Text = subDirectory.FullName;
@@ -180,7 +180,7 @@ namespace App.Ui {
                 if ((folderFlags & 268435456L) == 0 && skipFiles == false) {
                   FilesVisited++;
                   CurrentPathLabel.Text = file.FullName;
-                  TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.A(parent, index, -1, fenbeTix.fenbeTix.cqp.b(file.FullName), stateFlag, file.FullName, 1, fileFlags, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), tags, order);
+                  TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(parent, index, -1, fenbeTix.fenbeTix.cqp.b(file.FullName), stateFlag, file.FullName, 1, fileFlags, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), tags, order);
                   // The file's key list is merged with the keys for its extension, and Union drops
                   // any duplicates.
                   if (extensionKeys.ContainsKey(file.Extension.ToLower())) {
@@ -189,10 +189,10 @@ namespace App.Ui {
                 }
                 if (includeArchives && file.Extension.ToLower().Replace(StringTable.GetString312(), StringTable.EC()) == StringTable.EC()) {
                   Archive2 archive;
-                  if ((archive = fenbeTix.fenbeTix.ItemCatalog.a(file.FullName, true, true)) != null) {
+                  if ((archive = fenbeTix.fenbeTix.ItemCatalog.OpenArchive(file.FullName, true, true)) != null) {
                     // An archive is entered as a folder node. Its flags are folderFlags with bits
                     // 2097152 and 2 set and bit 1 cleared.
-                    TreeNode archiveNode = fenbeTix.fenbeTix.ItemCatalog.A(parent, -1, index, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(file.FullName), file.FullName, 0, (folderFlags | 2097152 | 2) & ~1, filterByExtension, keys, new List<ulong>(), File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), tags, order);
+                    TreeNode archiveNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(parent, -1, index, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(file.FullName), file.FullName, 0, (folderFlags | 2097152 | 2) & ~1, filterByExtension, keys, new List<ulong>(), File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), tags, order);
                     if (scanArchives) {
                       // The bar's maximum grows by the archive's entry count, so stepping through
                       // the entries does not overrun it.
@@ -225,7 +225,7 @@ namespace App.Ui {
         DockHelper.ShowMainFormWithText(false, ex.StackTrace);
         ((TreeItem)parent.Tag).Total |= 2048L;
         ((TreeItem)parent.Tag).Created |= 4611686018427387904L;
-        fenbeTix.fenbeTix.ItemCatalog.a(parent, false, false);
+        fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(parent, false, false);
         fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
       }
       Application.DoEvents();
@@ -260,12 +260,12 @@ namespace App.Ui {
         // Only entries below basePath with at least one character after the separator can produce
         // an intermediate folder.
         if (entryPath.IndexOf(basePath) == 0 && entryPath.Length > prefixLength) {
-          if ((folderName = NodeHelper.c(entryPath.Substring(prefixLength, entryPath.Length - prefixLength))) != StringTable.GetString0()) {
+          if ((folderName = NodeHelper.GetFirstSegment(entryPath.Substring(prefixLength, entryPath.Length - prefixLength))) != StringTable.GetString0()) {
             string folderPath = basePath + StringTable.GetString20() + folderName;
             // Find with the folder path as key keeps a folder from being created twice when
             // several entries share it.
             if (parent.Nodes.Find(folderPath, false).Length == 0) {
-              TreeNode folderNode = fenbeTix.fenbeTix.ItemCatalog.A(parent, -1, order, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(folderPath), folderPath, 0, folderFlags | 2097152, filterByExtension, keys, new List<ulong>(), entry.b(), entry.f(), 0, StringTable.GetString0(), new List<ulong>(), 0);
+              TreeNode folderNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(parent, -1, order, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(folderPath), folderPath, 0, folderFlags | 2097152, filterByExtension, keys, new List<ulong>(), entry.b(), entry.f(), 0, StringTable.GetString0(), new List<ulong>(), 0);
               created.Add(entryPath, folderNode);
               FoldersVisited++;
               FolderCountLabel.Text = FoldersVisited.ToString() + (FoldersFound != 0 ? StringTable.GetString19() + FoldersFound.ToString() : StringTable.GetString0());
@@ -293,7 +293,7 @@ namespace App.Ui {
               ((TreeItem)found[0].Tag).Modified = entry.b().ToBinary();
               ((TreeItem)found[0].Tag).FileFlags = entry.f();
             } else {
-              TreeNode node = fenbeTix.fenbeTix.ItemCatalog.A(parent, -1, order, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(entryPath), entryPath, 0, folderFlags | 2097152, filterByExtension, keys, new List<ulong>(), entry.b(), entry.f(), 0, StringTable.GetString0(), new List<ulong>(), 0);
+              TreeNode node = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(parent, -1, order, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(entryPath), entryPath, 0, folderFlags | 2097152, filterByExtension, keys, new List<ulong>(), entry.b(), entry.f(), 0, StringTable.GetString0(), new List<ulong>(), 0);
               created.Add(entryPath, node);
               FoldersVisited++;
               FolderCountLabel.Text = FoldersVisited.ToString() + (FoldersFound != 0 ? StringTable.GetString19() + FoldersFound.ToString() : StringTable.GetString0());
@@ -301,7 +301,7 @@ namespace App.Ui {
             }
           } else {
             if ((folderFlags & 268435456L) == 0 && skipFiles == false) {
-              fenbeTix.fenbeTix.ItemCatalog.A(parent, -1, order, 0L, stateFlag, entryPath, 1, fileFlags | 2097152, entry.b(), entry.m(), entry.f(), 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+              fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(parent, -1, order, 0L, stateFlag, entryPath, 1, fileFlags | 2097152, entry.b(), entry.m(), entry.f(), 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
               FilesVisited++;
               FilesFound++;
               FileCountLabel.Text = FilesVisited.ToString() + (FilesFound != 0 ? StringTable.GetString19() + FilesFound.ToString() : StringTable.GetString0());
@@ -313,9 +313,9 @@ namespace App.Ui {
                 // node. Its walk result is ignored.
                 if (Path.GetExtension(entryPath).ToLower().Replace(StringTable.GetString312(), StringTable.EC()) == StringTable.EC()) {
                   Archive2 nested;
-                  if ((nested = fenbeTix.fenbeTix.ItemCatalog.a(entryPath, true, true)) != null) {
+                  if ((nested = fenbeTix.fenbeTix.ItemCatalog.OpenArchive(entryPath, true, true)) != null) {
                     ProgressBar.Maximum += nested.v();
-                    TreeNode nestedNode = fenbeTix.fenbeTix.ItemCatalog.A(parent, -1, order, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(entryPath), entryPath, 0, folderFlags | 2097152, filterByExtension, keys, new List<ulong>(), entry.b(), entry.f(), 0, StringTable.GetString0(), new List<ulong>(), 0);
+                    TreeNode nestedNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(parent, -1, order, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(entryPath), entryPath, 0, folderFlags | 2097152, filterByExtension, keys, new List<ulong>(), entry.b(), entry.f(), 0, StringTable.GetString0(), new List<ulong>(), 0);
                     AddArchiveEntries(caption, level + 1, nested, nestedNode, expand, skipFiles, stateFlag, depth - 1, entryPath, entryPath, folderFlags, fileFlags, filterByExtension, keys, extensionKeys, scanArchives, 0, order);
                   }
                 }
@@ -372,12 +372,12 @@ namespace App.Ui {
               }
               ((TreeItem)node.Tag).Created &= ~524288L;
             }
-            fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
+            fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
             ((TreeItem)node.Tag).Total &= ~stateFlag;
             ((TreeItem)node.Tag).Total &= ~35184372088832L;
             // |= does not short-circuit, so the catalogue check always runs. A filter change alone
             // is enough to mark the node.
-            if (visible |= fenbeTix.fenbeTix.ItemCatalog.A(node, !force, true, true, mode)) {
+            if (visible |= fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(node, !force, true, true, mode)) {
               ItemsMatched++;
               ((TreeItem)node.Tag).Index = index + 1;
               if ((((TreeItem)node.Tag).Total & 35184372088832L) != 0) {
@@ -385,18 +385,18 @@ namespace App.Ui {
               }
               ((TreeItem)node.Tag).Total |= stateFlag;
               ((TreeItem)node.Tag).Created |= 4611686018427387904L;
-              fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
+              fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
               fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
             }
           }
         } else {
           ProgressBar.PerformStep();
           FoldersVisited++;
-          fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
+          fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
           ((TreeItem)node.Tag).Total &= ~stateFlag;
           ((TreeItem)node.Tag).Total &= ~35184372088832L;
           bool visible;
-          if (visible = fenbeTix.fenbeTix.ItemCatalog.A(node, !force, true, true, mode)) {
+          if (visible = fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(node, !force, true, true, mode)) {
             ItemsMatched++;
             ((TreeItem)node.Tag).Index = index + 1;
             if ((((TreeItem)node.Tag).Total & 35184372088832L) != 0) {
@@ -405,11 +405,11 @@ namespace App.Ui {
             ((TreeItem)node.Tag).Total |= stateFlag;
             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
             // Handed to the catalogue again only when gwa equals NodeHelper.gml.
-            if (((TreeItem)node.Tag).Context.gwa == NodeHelper.gml) {
-              fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
+            if (((TreeItem)node.Tag).Context.gwa == NodeHelper.DefaultColor) {
+              fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
             }
             fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
-            fenbeTix.fenbeTix.ItemCatalog.r(node);
+            fenbeTix.fenbeTix.ItemCatalog.ExpandNode(node);
           }
           FolderCountLabel.Text = FoldersVisited.ToString();
           MatchedCountLabel.Text = ItemsMatched.ToString();
@@ -467,10 +467,10 @@ namespace App.Ui {
                   ((TreeItem)item.Tag).Total &= ~1024L;
                   ((TreeItem)item.Tag).Created |= 524288L;
                 }
-                fenbeTix.fenbeTix.ItemCatalog.a(item, false, false);
+                fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(item, false, false);
                 ((TreeItem)item.Tag).Total &= ~stateFlag;
                 ((TreeItem)item.Tag).Total &= ~35184372088832L;
-                if (visible |= fenbeTix.fenbeTix.ItemCatalog.A(item, !force, true, true, mode)) {
+                if (visible |= fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(item, !force, true, true, mode)) {
                   anyChanged = true;
                   ItemsMatched++;
                   ((TreeItem)item.Tag).Index = index + 1;
@@ -479,8 +479,8 @@ namespace App.Ui {
                   }
                   ((TreeItem)item.Tag).Total |= stateFlag;
                   ((TreeItem)item.Tag).Created |= 4611686018427387904L;
-                  if (((TreeItem)item.Tag).Context.gwa == NodeHelper.gml) {
-                    fenbeTix.fenbeTix.ItemCatalog.a(item, false, false);
+                  if (((TreeItem)item.Tag).Context.gwa == NodeHelper.DefaultColor) {
+                    fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(item, false, false);
                   }
                   fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
                 }
@@ -490,7 +490,7 @@ namespace App.Ui {
               fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Ed(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, item);
             }
             if (anyChanged) {
-              fenbeTix.fenbeTix.ItemCatalog.r(node);
+              fenbeTix.fenbeTix.ItemCatalog.ExpandNode(node);
             }
             // The disk check runs only on nodes with Created bit 1, and it clears Total bit 2048
             // first.
@@ -533,7 +533,7 @@ namespace App.Ui {
                         folderPaths.Add(subDirectory.FullName.ToLower());
                         // The new folder inherits the parent's Created bits within mask 520093696,
                         // with bit 1 set.
-                        TreeNode folderNode = fenbeTix.fenbeTix.ItemCatalog.A(node, -1, index, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(subDirectory.FullName), subDirectory.FullName, 0, ((TreeItem)node.Tag).Created & 520093696L | 1L, filterByExtension, keys, new List<ulong>(), Directory.GetLastWriteTime(subDirectory.FullName), new FileInfo(subDirectory.FullName).Attributes, 0, StringTable.GetString0(), new List<ulong>(), 0);
+                        TreeNode folderNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(node, -1, index, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(subDirectory.FullName), subDirectory.FullName, 0, ((TreeItem)node.Tag).Created & 520093696L | 1L, filterByExtension, keys, new List<ulong>(), Directory.GetLastWriteTime(subDirectory.FullName), new FileInfo(subDirectory.FullName).Attributes, 0, StringTable.GetString0(), new List<ulong>(), 0);
                         FoldersVisited++;
                         ItemsMatched++;
                         CurrentPathLabel.Text = folderNode.Text;
@@ -577,7 +577,7 @@ namespace App.Ui {
                     if (found == false) {
                       if (filterByExtension == false || extensionKeys.ContainsKey(file.Extension.ToLower())) {
                         if ((((TreeItem)node.Tag).Created & 268435456L) == 0) {
-                          TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.A(node, -1, index, fenbeTix.fenbeTix.cqp.b(file.FullName), stateFlag, file.FullName, 1, ((TreeItem)node.Tag).Created & 218103808L | 1L, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                          TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(node, -1, index, fenbeTix.fenbeTix.cqp.b(file.FullName), stateFlag, file.FullName, 1, ((TreeItem)node.Tag).Created & 218103808L | 1L, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
                           FilesVisited++;
                           ItemsMatched++;
                           FileCountLabel.Text = FilesVisited.ToString();
@@ -595,8 +595,8 @@ namespace App.Ui {
                     if (includeArchives && file.Extension.ToLower().Replace(StringTable.GetString312(), StringTable.EC()) == StringTable.EC()) {
                       if (!folderPaths.Contains(file.FullName.ToLower())) {
                         Archive2 archive;
-                        if ((archive = fenbeTix.fenbeTix.ItemCatalog.a(file.FullName, true, true)) != null) {
-                          TreeNode archiveNode = fenbeTix.fenbeTix.ItemCatalog.A(node, -1, index, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(file.FullName), file.FullName, 0, (((TreeItem)node.Tag).Created | 2097152 | 2) & ~1, filterByExtension, keys, new List<ulong>(), File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), new List<ulong>(), 0);
+                        if ((archive = fenbeTix.fenbeTix.ItemCatalog.OpenArchive(file.FullName, true, true)) != null) {
+                          TreeNode archiveNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(node, -1, index, 0L, stateFlag, fenbeTix.fenbeTix.GetLastSegment(file.FullName), file.FullName, 0, (((TreeItem)node.Tag).Created | 2097152 | 2) & ~1, filterByExtension, keys, new List<ulong>(), File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), new List<ulong>(), 0);
                           FoldersVisited++;
                           ItemsMatched++;
                           FolderCountLabel.Text = FoldersVisited.ToString();
@@ -632,9 +632,9 @@ namespace App.Ui {
           ((TreeItem)node.Tag).Total |= stateFlag;
           ((TreeItem)node.Tag).Total |= 2048L;
           ((TreeItem)node.Tag).Created |= 4611686018427387904L;
-          fenbeTix.fenbeTix.ItemCatalog.a(node, false, false);
+          fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
           fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
-          fenbeTix.fenbeTix.ItemCatalog.A(node, !force, false, true, mode);
+          fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(node, !force, false, true, mode);
         }
       }
       Application.DoEvents();
@@ -748,8 +748,8 @@ namespace App.Ui {
           }
         }
         if (skip == false) {
-          fenbeTix.fenbeTix.ItemCatalog.a(current, false, false);
-          if (fenbeTix.fenbeTix.ItemCatalog.A(current, true, true, true, 0)) {
+          fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(current, false, false);
+          if (fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(current, true, true, true, 0)) {
             ((TreeItem)current.Tag).Total |= stateFlag;
             // ItemsMatched is not incremented here; the label only repaints the current value.
             MatchedCountLabel.Text = ItemsMatched.ToString();
@@ -760,7 +760,7 @@ namespace App.Ui {
         if (ShouldContinue(caption) == false) {
           return false;
         }
-        TreeNode next = NodeHelper.A(root, true, true, true, false, true, current);
+        TreeNode next = NodeHelper.FindAdjacentNode(root, true, true, true, false, true, current);
         current = next;
       } while (current != null);
       Application.DoEvents();
@@ -803,8 +803,8 @@ namespace App.Ui {
           }
         }
         if (skip == false) {
-          fenbeTix.fenbeTix.ItemCatalog.a(current, false, false);
-          if (fenbeTix.fenbeTix.ItemCatalog.A(current, true, true, true, mode)) {
+          fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(current, false, false);
+          if (fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(current, true, true, true, mode)) {
             ((TreeItem)current.Tag).Total |= stateFlag;
             MatchedCountLabel.Text = ItemsMatched.ToString();
           }
@@ -812,7 +812,7 @@ namespace App.Ui {
         if (ShouldContinue(caption) == false) {
           return false;
         }
-        TreeNode next = NodeHelper.A(root, true, true, true, false, true, current);
+        TreeNode next = NodeHelper.FindAdjacentNode(root, true, true, true, false, true, current);
         current = next;
       } while (current != null);
       Application.DoEvents();

@@ -612,14 +612,14 @@ namespace App.Ui
             // The stored count is the full key count, but the loop below writes at most 100 pairs.
             // With 130 keys, for example, the count reads 130 while only indexes 0 to 99 exist in
             // the store.
-            this.AddEntry(StringTable.OrderedSettingCountKey(), this.orderedSettings.Keys.Count.ToString());
+            this.AddEntry(StringTable.OrderedSettingCountKey(), this.RecentFiles.Keys.Count.ToString());
             int keyIndex = 0;
-            foreach (string key in this.orderedSettings.Keys)
+            foreach (string key in this.RecentFiles.Keys)
             {
                 this.AddEntry(StringTable.OrderedSettingNameKey() + keyIndex.ToString(), key);
                 // The values are cast to string, so every value in orderedSettings must be a
                 // string or null. Any other type throws InvalidCastException.
-                this.AddEntry(StringTable.OrderedSettingValueKey() + keyIndex.ToString(), (string)this.orderedSettings[key]);
+                this.AddEntry(StringTable.OrderedSettingValueKey() + keyIndex.ToString(), (string)this.RecentFiles[key]);
                 keyIndex++;
                 if (keyIndex >= 100)
                 {
@@ -734,7 +734,6 @@ namespace App.Ui
         public List<Record> SourceItems = new List<Record>();
         public List<Record> TargetItems = new List<Record>();
         public List<ClassDataControl.NodeEntry> SelectedItems = new List<ClassDataControl.NodeEntry>();
-        public Dictionary<string, string> orderedSettings = new Dictionary<string, string>();
         public Dictionary<string, ShellUtils.FileItem> ItemSettings = new Dictionary<string, ShellUtils.FileItem>();
         public Dictionary<string, Record> ItemsByName = new Dictionary<string, Record>();
         public Dictionary<string, Record> ItemsByKey = new Dictionary<string, Record>();
@@ -1759,9 +1758,9 @@ namespace App.Ui
             this.SettingFlag112 = this.GetFlag(StringTable.SettingFlag112Key(), this.SettingFlag112);
             if (this.entries.ContainsKey(StringTable.OrderedSettingCountKey()))
             {
-                this.orderedSettings.Clear();
+                this.RecentFiles.Clear();
                 for (int i = 0; i < this.GetInt(StringTable.OrderedSettingCountKey(), 0) && i < 100; i++)
-                    this.orderedSettings[this.GetEntry(StringTable.OrderedSettingNameKey() + i.ToString())] = this.GetEntry(StringTable.OrderedSettingValueKey() + i.ToString());
+                    this.RecentFiles[this.GetEntry(StringTable.OrderedSettingNameKey() + i.ToString())] = this.GetEntry(StringTable.OrderedSettingValueKey() + i.ToString());
             }
             this.SettingValue75 = this.GetInt(StringTable.SettingValue75Key(), this.SettingValue75);
             // The selected items carry no count: indexes are read until one is missing.
