@@ -624,7 +624,7 @@ namespace Explorer {
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
-        private void FocusPreview(object sender, System.EventArgs e) {
+        public void FocusPreview(object sender, System.EventArgs e) {
             bool handlersEnabled = fenbeTix.fenbeTix.HandlersEnabled;
             fenbeTix.fenbeTix.HandlersEnabled = false;
             fenbeTix.fenbeTix.UiStyle.SetFocusState(true, false);

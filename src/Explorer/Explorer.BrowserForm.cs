@@ -2135,5 +2135,110 @@ namespace Explorer
 		}
 
 		#endregion
+
+		#region Members used by the main window
+
+		/// <summary>
+		/// True while this viewer's pane is the active one.
+		/// </summary>
+		public bool PreviewFocused
+		{
+			get { return previewFocused; }
+			set { previewFocused = value; }
+		}
+
+		/// <summary>
+		/// When set, a listed file whose node differs from the shown node is shown in its place.
+		/// </summary>
+		public bool FollowSelection
+		{
+			get { return followSelection; }
+			set { followSelection = value; }
+		}
+
+		/// <summary>
+		/// The nodes collected for the shown item, and the index of the one shown.
+		/// </summary>
+		public List<TreeNode> SupportedNodes
+		{
+			get { return pageNodes; }
+		}
+
+		public int CurrentIndex
+		{
+			get { return pageIndex; }
+			set { pageIndex = value; }
+		}
+
+		/// <summary>
+		/// Makes the next show of the current item read its file again.
+		/// </summary>
+		public void ResetPreview()
+		{
+			clearPathPending = true;
+		}
+
+		/// <summary>
+		/// Shows this viewer's status in the main window.
+		/// </summary>
+		public void RefreshStatus()
+		{
+			UpdateStatusBar();
+		}
+
+		/// <summary>
+		/// The entry of item's listing that shows nodes[index], or null.
+		/// </summary>
+		public ListViewItem FindRelatedItem(ListViewItem item, List<TreeNode> nodes, int index)
+		{
+			if (item?.ListView == null || nodes == null || index < 0 || index >= nodes.Count)
+			{
+				return null;
+			}
+			return ExplorerView.FindListViewItem(item.ListView, nodes[index], false);
+		}
+
+		public void SetSortMode(int column, SortOrder order)
+		{
+			SortColumn = column;
+			SortOrder = order;
+		}
+
+		/// <summary>
+		/// Sorts and shows the current content again.
+		/// </summary>
+		public void RefreshContents()
+		{
+			if (browseMode != 0)
+			{
+				ApplySorting();
+			}
+			else if (currentNode != null)
+			{
+				ReloadNode(currentNode, currentItem);
+			}
+		}
+
+		/// <summary>
+		/// Closes the tip and thumbnail windows of this viewer and stops its background scan.
+		/// </summary>
+		public void CloseWindow()
+		{
+			thumbnailQueue.CancelAndWait();
+			HidePopups();
+		}
+
+		/// <summary>
+		/// Takes the sheet settings from the options; later changes are written back.
+		/// </summary>
+		public void ApplySettings()
+		{
+			viewMode = fenbeTix.fenbeTix.ExtensionRegistry.ViewMode;
+			zoomLevel = fenbeTix.fenbeTix.ExtensionRegistry.ZoomLevel;
+			ApplyViewSettings(viewMode, zoomLevel);
+			saveSettings = true;
+		}
+
+		#endregion
 	}
 }

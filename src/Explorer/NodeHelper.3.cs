@@ -126,7 +126,7 @@ namespace Explorer {
 
                                 // A target is made only for an existing file whose lowercased
                                 // extension ExtensionRegistry.GetFileItem knows.
-                                if (found != StringTable.GetString0() && File.Exists(found) && (fenbeTix.fenbeTix.ExtensionRegistry.C(Path.GetExtension(found).ToLower()) != null)) {
+                                if (found != StringTable.GetString0() && File.Exists(found) && (fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(found).ToLower()) != null)) {
                                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                                         targetImage = IconResources.bi();
 
@@ -141,7 +141,7 @@ namespace Explorer {
                                     targets = new List<TreeNode>() {CreateNodeForPath(path, 0L)};
                                 }
                             }
-                            else if (File.Exists(path) && (fenbeTix.fenbeTix.ExtensionRegistry.C(Path.GetExtension(path).ToLower()) != null)) {
+                            else if (File.Exists(path) && (fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower()) != null)) {
                                 if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                                     targetImage = IconResources.bI();
 

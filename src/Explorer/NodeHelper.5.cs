@@ -514,7 +514,7 @@ namespace Explorer
                                     linkedPath = ((TreeItem)linked.Tag).Name;
                                 }
                             }
-                            if (fenbeTix.fenbeTix.ExtensionRegistry.Find(Path.GetExtension(linkedPath).ToLower()) != null)
+                            if (fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(linkedPath).ToLower()) != null)
                             {
                                 return child;
                             }
@@ -536,7 +536,7 @@ namespace Explorer
                             childPath = ((TreeItem)child.Tag).Name;
                         }
                     }
-                    if (fenbeTix.fenbeTix.ExtensionRegistry.Find(Path.GetExtension(childPath).ToLower()) != null)
+                    if (fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(childPath).ToLower()) != null)
                     {
                         return child;
                     }

@@ -403,7 +403,7 @@ namespace fenbeTix
                         if ((file = ShellUtils.ResolveShortcutPath(file, 1000)) == StringTable.GetString0()) file = ((TreeItem)treeNode.Tag).Name;
                     }
 
-                    if (file != StringTable.GetString0() && ExtensionRegistry.GetViewer(Path.GetExtension(file)) != null) return true;
+                    if (file != StringTable.GetString0() && ExtensionRegistry.GetFileItem(Path.GetExtension(file)) != null) return true;
                 }
             }
 
@@ -492,7 +492,7 @@ namespace fenbeTix
                         {
                             PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.String567() + tmp_LinkLabel + StringTable.String618(), StringTable.GetString0(), tmp_Links, tmp_LinkIndex);
                         }
-                        else if (ExtensionRegistry.PreviewLinkedImages && (ExtensionRegistry.GetViewer(Path.GetExtension(tmp_File).ToLower()) != null || cro != null && (ExtensionRegistry.PreviewExtensions + StringTable.String583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
+                        else if (ExtensionRegistry.PreviewLinkedImages && (ExtensionRegistry.GetFileItem(Path.GetExtension(tmp_File).ToLower()) != null || cro != null && (ExtensionRegistry.PreviewExtensions + StringTable.String583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
                         {
                             PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.AddFileNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                         }
@@ -584,7 +584,7 @@ namespace fenbeTix
                     string newFile;
                     if ((newFile = ShellUtils.ResolveShortcutPath(file, 1000)) != StringTable.GetString0()) file = newFile; else file = ((TreeItem)((TreeNode)CurrentListViewItem.Tag).Tag).Name;
                 }
-                if (file != StringTable.GetString0() && ExtensionRegistry.GetViewer(Path.GetExtension(file).ToLower()) != null)
+                if (file != StringTable.GetString0() && ExtensionRegistry.GetFileItem(Path.GetExtension(file).ToLower()) != null)
                 {
                     ListViewWriter.SupportedNodes.Add((TreeNode)CurrentListViewItem.Tag); ListViewWriter.CurrentIndex = 0;
                     ViewDefaults.SupportedNodes.Add((TreeNode)CurrentListViewItem.Tag); ViewDefaults.CurrentIndex = 0;
@@ -624,7 +624,7 @@ namespace fenbeTix
                             string newFile;
                             if ((newFile = ShellUtils.ResolveShortcutPath(file, 1000)) != StringTable.GetString0()) file = newFile; else file = ((TreeItem)node.Tag).Name;
                         }
-                        if ((file != StringTable.GetString0() && ExtensionRegistry.GetViewer(Path.GetExtension(file).ToLower()) != null))
+                        if ((file != StringTable.GetString0() && ExtensionRegistry.GetFileItem(Path.GetExtension(file).ToLower()) != null))
                         {
                             tN.Add(node);
                         }

@@ -127,7 +127,7 @@ namespace fenbeTix
             // Changes are recorded under an ActionContext on the owner's helper. When a context
             // target exists the owner is cpm, otherwise it is the root. The context is later
             // committed through helper.A(helper.grf.A(...)).
-            TreeNode owner = target != null ? cpm : RootNode; NodeHelper helper = NodeHelper.GetOwnerFileTree(owner); helper.ActiveEntry = new ActionContext(StringTable.CachedString831(), helper.ChangeCount, ExtensionRegistry.eqh != 0, owner);
+            TreeNode owner = target != null ? cpm : RootNode; NodeHelper helper = NodeHelper.GetOwnerFileTree(owner); helper.ActiveEntry = new ActionContext(StringTable.CachedString831(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, owner);
 
             Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor;
 
@@ -140,7 +140,7 @@ namespace fenbeTix
             // The changes are applied through a listing built for the owner. When BuildListing
             // returns null, nothing is applied, but the commit and refresh below still run.
             if (target != null)
-            { ExplorerView view = BuildListing((NodeHelper)null, owner, (TreeNode)null, (TreeNode)null, owner, ExtensionRegistry.erp, ExtensionRegistry.erq, 0L, 0, 0, false, false, false, false, false, false, false, true, true, ref proceed, out bool _);
+            { ExplorerView view = BuildListing((NodeHelper)null, owner, (TreeNode)null, (TreeNode)null, owner, ExtensionRegistry.SortColumn, ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, ref proceed, out bool _);
 
                 if (view != null)
 
@@ -248,7 +248,7 @@ namespace fenbeTix
             A(true, false); IsBusy = true; }
 
         private void OnCutClick(object sender, EventArgs e)
-        { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); helper.ActiveEntry = new ActionContext(StringTable.CachedString832(), helper.ChangeCount, ExtensionRegistry.eqh != 0, CurrentNode);
+        { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); helper.ActiveEntry = new ActionContext(StringTable.CachedString832(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, CurrentNode);
 
             Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; helper.BeginTreeUpdate();
 
@@ -262,7 +262,7 @@ namespace fenbeTix
             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false)); RefreshTree(RootNode, null); CloseAllWindows(); if (TreeController.ItemList.Focused) { SelectListItems(TreeController.ItemList, pasted); } IsBusy = true; }
 
         private void OnPasteClick(object sender, EventArgs e)
-        { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); helper.ActiveEntry = new ActionContext(StringTable.CachedString833(), helper.ChangeCount, ExtensionRegistry.eqh != 0, CurrentNode);
+        { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); helper.ActiveEntry = new ActionContext(StringTable.CachedString833(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, CurrentNode);
 
             Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; helper.BeginTreeUpdate(); List<object> pasted = new List<object>();
 
@@ -313,7 +313,7 @@ namespace fenbeTix
 
             else { node = CurrentNode; }
 
-            NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); helper.ActiveEntry = new ActionContext(StringTable.CachedString834(), helper.ChangeCount, ExtensionRegistry.eqh != 0, CurrentNode);
+            NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); helper.ActiveEntry = new ActionContext(StringTable.CachedString834(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, CurrentNode);
 
             Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor;
 
@@ -384,7 +384,7 @@ namespace fenbeTix
 
             if (result == DialogResult.Yes)
 
-            { helper.ActiveEntry = new ActionContext(StringTable.CachedString839(), helper.ChangeCount, ExtensionRegistry.eqh != 0, CurrentNode);
+            { helper.ActiveEntry = new ActionContext(StringTable.CachedString839(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, CurrentNode);
 
                 Cursor previousCursor = Cursor.Current; Cursor.Current = Cursors.WaitCursor; helper.BeginTreeUpdate();
 
@@ -420,7 +420,7 @@ namespace fenbeTix
         /// not in tree mode.
         /// </summary>
         private void BuildContextMenu(object sender, CancelEventArgs e)
-        { IsBusy = false; string label = StringTable.GetString0(); NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); CommandMenuItem labels = (ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0 ? helper.Progress : ExtensionRegistry.exj; ddn.Items.Clear();
+        { IsBusy = false; string label = StringTable.GetString0(); NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); CommandMenuItem labels = (ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0 ? helper.Progress : ExtensionRegistry.DefaultScale; ddn.Items.Clear();
 
             int viewKind = TreeController.ColumnSettings.Scale; TreeNode target;
 
@@ -608,7 +608,7 @@ namespace fenbeTix
             { ((MenuItem)sender).Tag = dialog.CurrentValue; SetPriority(sender, e); } dialog.Dispose(); IsBusy = true; }
 
         private void BuildSubmenu(object sender, CancelEventArgs e)
-        { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); CommandMenuItem labels = (ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0 ? helper.Progress : ExtensionRegistry.exj; int baseValue = (int)((ContextMenuStrip)sender).OwnerItem.Tag;
+        { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); CommandMenuItem labels = (ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0 ? helper.Progress : ExtensionRegistry.DefaultScale; int baseValue = (int)((ContextMenuStrip)sender).OwnerItem.Tag;
 
             dgw.Items.Clear(); TreeNode target = null; if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count == 1)
             { target = (TreeNode)TreeController.ItemList.SelectedItems[0].Tag; } else { target = CurrentNode; }

@@ -28,7 +28,7 @@ namespace fenbeTix
             // but only if gri still has focus.
             TreeNode node = this.CurrentNode;
             NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
-            f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString934(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.CurrentNode);
+            f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString934(), f.ChangeCount, ExtensionRegistry.UndoLevels != 0, this.CurrentNode);
             // The true/false pair of grf.A calls brackets the work between C() and c(). Both calls
             // use the node returned by H for CurrentNode.
             f.ActiveEntry.AddNode(Resources.StringTable.CachedString934(), f.ChangeCount, true, NodeHelper.GetVisibleParent(this.CurrentNode));
@@ -64,7 +64,7 @@ namespace fenbeTix
             if (result == DialogResult.Yes)
             {
                 NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
-                f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString938(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.RootNode);
+                f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString938(), f.ChangeCount, ExtensionRegistry.UndoLevels != 0, this.RootNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 f.BeginTreeUpdate();
@@ -120,7 +120,7 @@ namespace fenbeTix
             DialogResult cancel = DialogResult.Cancel;
             List<TreeNode> selectedItems = new List<TreeNode>();
             NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
-            f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString939(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.CurrentNode);
+            f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString939(), f.ChangeCount, ExtensionRegistry.UndoLevels != 0, this.CurrentNode);
             f.ActiveEntry.AddNode(Resources.StringTable.CachedString939(), f.ChangeCount, true, this.CurrentNode);
             if (f.TreeView.Focused)
             {
@@ -223,7 +223,7 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
-            f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString941(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.CurrentNode);
+            f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString941(), f.ChangeCount, ExtensionRegistry.UndoLevels != 0, this.CurrentNode);
             f.ActiveEntry.AddNode(Resources.StringTable.CachedString941(), f.ChangeCount, true, this.CurrentNode);
             // CX is post-incremented, so ExportNode receives the value from before the increment,
             // and CX goes up by one whether or not the export succeeds.
@@ -332,7 +332,7 @@ namespace fenbeTix
             if (result == DialogResult.Yes)
             {
                 
-                f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString948(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.CurrentNode);
+                f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString948(), f.ChangeCount, ExtensionRegistry.UndoLevels != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 f.BeginTreeUpdate();
@@ -389,7 +389,7 @@ namespace fenbeTix
             p.Dispose();
             if (result == DialogResult.Yes)
             {
-                f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString951(), f.ChangeCount, ExtensionRegistry.eqh != 0, this.CurrentNode);
+                f.ActiveEntry = new ActionContext(Resources.StringTable.CachedString951(), f.ChangeCount, ExtensionRegistry.UndoLevels != 0, this.CurrentNode);
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 f.BeginTreeUpdate();
@@ -750,40 +750,40 @@ namespace fenbeTix
             this.IsBusy = false;
             // eon and eqy are saved before the dialog so the code can tell whether icons or font
             // size changed. The image lists and fonts are rebuilt only when they did.
-            bool eon = ExtensionRegistry.eon;
-            int eqy = ExtensionRegistry.eqy;
+            bool eon = ExtensionRegistry.TreeOwnerDraw;
+            int eqy = ExtensionRegistry.FontSizeIndex;
             ExtensionRegistry.ShowDialog();
             Cursor current = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             // bd decides whether any settings are applied. When it is false, only the cursor and
             // IsBusy are restored.
-            if (ExtensionRegistry.bd)
+            if (ExtensionRegistry.SuppressChangeEvents)
             {
                 try
                 {
                     foreach (ExplorerView c2 in cnf)
                     {
-                        c2.ItemList.BackColor = ExtensionRegistry.esf;
-                        c2.ItemList.FullRowSelect = ExtensionRegistry.eoz;
+                        c2.ItemList.BackColor = ExtensionRegistry.ListBackColor;
+                        c2.ItemList.FullRowSelect = ExtensionRegistry.ListFullRowSelect;
                         c2.ApplyToolTipDelay();
                     }
-                    TreeRoot[0].ItemList.BackColor = ExtensionRegistry.esg;
+                    TreeRoot[0].ItemList.BackColor = ExtensionRegistry.RootBackColor1;
                     TreeRoot[0].ConfigureTooltipDelay();
-                    TreeRoot[2].ItemList.BackColor = ExtensionRegistry.esh;
+                    TreeRoot[2].ItemList.BackColor = ExtensionRegistry.RootBackColor2;
                     TreeRoot[2].ConfigureTooltipDelay();
-                    TreeRoot[1].ItemList.BackColor = ExtensionRegistry.esi;
+                    TreeRoot[1].ItemList.BackColor = ExtensionRegistry.RootBackColor3;
                     TreeRoot[1].ConfigureTooltipDelay();
-                    TreeRoot[3].ItemList.BackColor = ExtensionRegistry.esj;
+                    TreeRoot[3].ItemList.BackColor = ExtensionRegistry.RootBackColor4;
                     TreeRoot[3].ConfigureTooltipDelay();
-                    TreeRoot[4].ItemList.BackColor = ExtensionRegistry.esk;
+                    TreeRoot[4].ItemList.BackColor = ExtensionRegistry.RootBackColor5;
                     TreeRoot[4].ConfigureTooltipDelay();
-                    TreeRoot[5].ItemList.BackColor = ExtensionRegistry.esl;
+                    TreeRoot[5].ItemList.BackColor = ExtensionRegistry.RootBackColor6;
                     TreeRoot[5].ConfigureTooltipDelay();
-                    TreeRoot[6].ItemList.BackColor = ExtensionRegistry.esm;
+                    TreeRoot[6].ItemList.BackColor = ExtensionRegistry.RootBackColor7;
                     TreeRoot[6].ConfigureTooltipDelay();
                     foreach (NodeListForm e2 in nodeLists.Keys)
                     {
-                        e2.ItemList.BackColor = ExtensionRegistry.esf;
+                        e2.ItemList.BackColor = ExtensionRegistry.ListBackColor;
                         e2.ItemList.BackgroundImage = null;
                         e2.ConfigureTooltipDelay();
                     }
@@ -791,14 +791,14 @@ namespace fenbeTix
                     // its gpv, gpw and gpx entries added, so one tree's entries do not leak into
                     // another's.
                     Dictionary<ulong, List<ClassDataControl.NodeEntry>> dictionary = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
-                    AddEntriesById(dictionary, ExtensionRegistry.exh, false);
+                    AddEntriesById(dictionary, ExtensionRegistry.SelectedItems, false);
                     this.SetViewIcon();
-                    if (eqy != ExtensionRegistry.eqy)
+                    if (eqy != ExtensionRegistry.FontSizeIndex)
                     {
                         // The bold font is rebuilt from cou's family with the size found in cov at
                         // index eqy. This needs cou to be non-null and eqy to be within cov's
                         // range.
-                        this.boldFont = new Font(cou.Name, (float) FontSizes[ExtensionRegistry.eqy], FontStyle.Bold);
+                        this.boldFont = new Font(cou.Name, (float) FontSizes[ExtensionRegistry.FontSizeIndex], FontStyle.Bold);
                     }
                     // csy is false while the trees are reworked and set back to true after the
                     // loop.
@@ -809,20 +809,20 @@ namespace fenbeTix
                     for (int i = cnc.Count - 1; i >= 0; i--)
                     {
                         cnc[i].BeginTreeUpdate();
-                        if (cnc[i].TreeView.BackColor != ExtensionRegistry.ese)
+                        if (cnc[i].TreeView.BackColor != ExtensionRegistry.TreeBackColor)
                         {
-                            cnc[i].TreeView.BackColor = ExtensionRegistry.ese;
+                            cnc[i].TreeView.BackColor = ExtensionRegistry.TreeBackColor;
                         }
-                        cnc[i].TreeView.FullRowSelect = ExtensionRegistry.eoy;
+                        cnc[i].TreeView.FullRowSelect = ExtensionRegistry.TreeFullRowSelect;
                         // FullRowSelect and ShowLines are always opposite to each other.
-                        cnc[i].TreeView.ShowLines = !ExtensionRegistry.eoy;
-                        if (eon != ExtensionRegistry.eon)
+                        cnc[i].TreeView.ShowLines = !ExtensionRegistry.TreeFullRowSelect;
+                        if (eon != ExtensionRegistry.TreeOwnerDraw)
                         {
-                            cnc[i].TreeView.ImageList = ExtensionRegistry.eon ? this.ownerDrawImageList : IconLookup.A();
-                            cnc[i].TreeView.DrawMode = ExtensionRegistry.eon ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+                            cnc[i].TreeView.ImageList = ExtensionRegistry.TreeOwnerDraw ? this.ownerDrawImageList : IconLookup.A();
+                            cnc[i].TreeView.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
                             cnc[i].InitializeComponent();
                         }
-                        else if (eqy != ExtensionRegistry.eqy)
+                        else if (eqy != ExtensionRegistry.FontSizeIndex)
                         {
                             cnc[i].InitializeComponent();
                         }
@@ -835,14 +835,14 @@ namespace fenbeTix
                             AddEntriesById(dictionary2, cnc[i].SecondaryItems, false);
                             AddEntriesById(dictionary2, cnc[i].Entries, false);
                             cnc[i].ApplyMarks(false, dictionary2, cnc[i].TreeView.Nodes[0], true);
-                            cnc[i].LoadedEntries = new List<ClassDataControl.NodeEntry>(ExtensionRegistry.exh);
+                            cnc[i].LoadedEntries = new List<ClassDataControl.NodeEntry>(ExtensionRegistry.SelectedItems);
                         }
                         cnc[i].SetTooltipDelay();
                         cnc[i].RefreshNodes(cnc[i].TreeView.Nodes[0], false, true);
                         cnc[i].EndTreeUpdate();
                         // D() is called on each tree only when eqh is 0. The same value sets the
                         // last ActionContext argument to false in the handlers above.
-                        if (ExtensionRegistry.eqh == 0)
+                        if (ExtensionRegistry.UndoLevels == 0)
                         {
                             cnc[i].ResetHistory();
                         }
@@ -851,9 +851,9 @@ namespace fenbeTix
                     this.SaveDialog.InitialDirectory = this.OpenDialog.InitialDirectory = System.Windows.Forms.Application.StartupPath;
                     // Cx is 1 when bc is set and 0 otherwise. The button's Tag holds the opposite
                     // value.
-                    this.modeIndex = ExtensionRegistry.bc ? 1 : 0;
+                    this.modeIndex = ExtensionRegistry.AlternateMode ? 1 : 0;
                     this.modeButton1.Text = this.modeLabels[this.modeIndex];
-                    this.modeButton1.Tag = ExtensionRegistry.bc ? 0 : 1;
+                    this.modeButton1.Tag = ExtensionRegistry.AlternateMode ? 0 : 1;
                     cno.UpdateControlStates();
                     // All 16 button and menu slots are blanked before being filled again, so slots
                     // left over from earlier settings are emptied.

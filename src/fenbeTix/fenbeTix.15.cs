@@ -818,7 +818,7 @@ public partial class fenbeTix : Form
 		this.IsBusy = false;
 		bool fromReloadItem = sender == (object)this.reloadTreeMenuItem || sender == (object)this.reloadListMenuItem;
 		NodeHelper helper = NodeHelper.GetOwnerFileTree(this.contextNode);
-		helper.ActiveEntry = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (cqo.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.ChangeCount,ExtensionRegistry.UndoLimit != 0,NodeHelper.GetVisibleParent(this.dropTargetNode));
+		helper.ActiveEntry = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (cqo.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.ChangeCount,ExtensionRegistry.UndoLevels != 0,NodeHelper.GetVisibleParent(this.dropTargetNode));
 		List<object> added = new List<object>();
 		cqo.PasteNodes(this.clipboardData,this.contextNode,(TreeNode)this.contextListItem?.Tag,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,fromReloadItem,added);
 		// Undo is pushed after the paste so the recorded snapshot includes the pasted nodes.
@@ -897,7 +897,7 @@ public partial class fenbeTix : Form
 		bool wasBusy = this.IsBusy;
 		this.IsBusy = false;
 		NodeHelper helper = NodeHelper.GetOwnerFileTree(this.contextNode);
-		helper.ActiveEntry = new ActionContext(StringTable.CachedString982(),helper.ChangeCount,ExtensionRegistry.UndoLimit != 0,this.contextNode);
+		helper.ActiveEntry = new ActionContext(StringTable.CachedString982(),helper.ChangeCount,ExtensionRegistry.UndoLevels != 0,this.contextNode);
 		cqo.PasteNodes(this.clipboardData,this.contextNode,null,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,false,new List<object>());
 		helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount,false));
 		helper.RefreshView();
@@ -912,7 +912,7 @@ public partial class fenbeTix : Form
 	{
 		this.IsBusy = false;
 		NodeHelper helper = NodeHelper.GetOwnerFileTree(this.renameTargetNode);
-		helper.ActiveEntry = new ActionContext(StringTable.CachedString983(),helper.ChangeCount,ExtensionRegistry.UndoLimit != 0,this.contextNode);
+		helper.ActiveEntry = new ActionContext(StringTable.CachedString983(),helper.ChangeCount,ExtensionRegistry.UndoLevels != 0,this.contextNode);
 		bool applyToAll = true;
 		if(cqo.ConfirmPaste(helper,this.renameTargetNode,this.clipboardData,StringTable.CachedString984(),((FileTree.TreeItem)this.renameTargetNode.Tag).Context.Entries,-1,true,true,true,true,true,ref applyToAll,true,sender == (object)this.renameMenuItem,true,new List<object>()) == DialogResult.Yes)
 		{

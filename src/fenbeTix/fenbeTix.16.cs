@@ -162,7 +162,7 @@ namespace fenbeTix
                                 }
                                 // A null lookup marks an unsupported extension; in strict mode one
                                 // such file rejects the whole drop, otherwise it is skipped.
-                                if (null == fenbeTix.ExtensionRegistry.C(Path.GetExtension(path).ToLower()))
+                                if (null == fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower()))
                                 {
                                     if (!strict)
                                     {
@@ -217,7 +217,7 @@ namespace fenbeTix
                                         path = ((TreeItem)node.Tag).Name;
                                     }
                                 }
-                                if (null == fenbeTix.ExtensionRegistry.C(Path.GetExtension(path).ToLower()))
+                                if (null == fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower()))
                                 {
                                     // An unsupported extension is tolerated only when allowDummies
                                     // is set, the node's context value is not empty and its list
@@ -720,7 +720,7 @@ namespace fenbeTix
                                                             if (history != source)
                                                             {
                                                                 history = source;
-                                                                source.ActiveEntry = new ActionContext(StringTable.CachedString807(), source.ChangeCount, 0 != fenbeTix.ExtensionRegistry.eqh, node);
+                                                                source.ActiveEntry = new ActionContext(StringTable.CachedString807(), source.ChangeCount, 0 != fenbeTix.ExtensionRegistry.UndoLevels, node);
                                                             }
                                                             // If the root node itself is moved, the root
                                                             // reference follows its inserted copy, so removing
@@ -912,12 +912,12 @@ namespace fenbeTix
                                     // A shortcut whose target type is unsupported is skipped, but
                                     // one that cannot be resolved falls through to the check on
                                     // the shortcut file itself.
-                                    if (resolved != StringTable.GetString0() && null == fenbeTix.ExtensionRegistry.C(Path.GetExtension(resolved).ToLower()))
+                                    if (resolved != StringTable.GetString0() && null == fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(resolved).ToLower()))
                                     {
                                         continue;
                                     }
                                 }
-                                if (null != fenbeTix.ExtensionRegistry.C(Path.GetExtension(file).ToLower()))
+                                if (null != fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(file).ToLower()))
                                 {
                                     // The file node is created before the overwrite prompt, so the
                                     // prompt can show it; when the answer is No the node is not
@@ -977,7 +977,7 @@ namespace fenbeTix
                                         path = ((TreeItem)node.Tag).Name;
                                     }
                                 }
-                                if (null != fenbeTix.ExtensionRegistry.C(Path.GetExtension(path).ToLower()))
+                                if (null != fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower()))
                                 {
                                     if (target != source || fenbeTix.ExtensionRegistry.epu)
                                     {
@@ -1142,7 +1142,7 @@ namespace fenbeTix
                                     if (history != source)
                                     {
                                         history = source;
-                                        source.ActiveEntry = new ActionContext(StringTable.Yb(), source.ChangeCount, fenbeTix.ExtensionRegistry.eqh != 0, SelectedNode);
+                                        source.ActiveEntry = new ActionContext(StringTable.Yb(), source.ChangeCount, fenbeTix.ExtensionRegistry.UndoLevels != 0, SelectedNode);
                                     }
                                     source.RemoveFileItem(SelectedNode, node);
                                     // Restores the root reference read before the move, so

@@ -84,7 +84,7 @@ namespace fenbeTix
 								return System.Windows.Forms.DialogResult.No;
 							}
 						}
-						if (ExtensionRegistry.C(System.IO.Path.GetExtension(resolvedPath).ToLower()) == null)
+						if (ExtensionRegistry.GetFileItem(System.IO.Path.GetExtension(resolvedPath).ToLower()) == null)
 						{
 							return System.Windows.Forms.DialogResult.No;
 						}
@@ -214,7 +214,7 @@ namespace fenbeTix
 							return System.Windows.Forms.DialogResult.No;
 						}
 					}
-					if (requireSupported && ExtensionRegistry.C(System.IO.Path.GetExtension(resolvedPath).ToLower()) == null)
+					if (requireSupported && ExtensionRegistry.GetFileItem(System.IO.Path.GetExtension(resolvedPath).ToLower()) == null)
 					{
 						return System.Windows.Forms.DialogResult.No;
 					}

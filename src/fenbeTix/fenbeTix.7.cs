@@ -79,7 +79,7 @@ namespace fenbeTix
                 }
             }
             
-            if(ExtensionRegistry.C(Path.GetExtension(path).ToLower()) == null) return false;
+            if(ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower()) == null) return false;
             
             return true;
         }
@@ -116,7 +116,7 @@ namespace fenbeTix
                     if((tmp2 = ShellUtils.ResolveShortcutPath(path, 1000)) != Resources.StringTable.GetString0()) path = tmp2;
                 }
 
-                if((tmp = ExtensionRegistry.C(Path.GetExtension(path).ToLower())) != null)
+                if((tmp = ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null)
                 {
                     if(tmp.UseBitmap)
                     {
@@ -1124,7 +1124,7 @@ namespace fenbeTix
                 }
 
                 // A null entry here makes LoadImage take the video-tool path or report status 2.
-                tmp = ExtensionRegistry.C(Path.GetExtension(path).ToLower());
+                tmp = ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower());
 
                 lock(BrowserForm.PageIndex)
                 {
@@ -1705,7 +1705,7 @@ namespace fenbeTix
 
                 // thumb is true for files with a handler and for video files when the tool is set.
                 // Files that only match the exa list still get a preview, but with thumb false.
-                if((thumb = ExtensionRegistry.C(Path.GetExtension(sbrt).ToLower())
+                if((thumb = ExtensionRegistry.GetFileItem(Path.GetExtension(sbrt).ToLower())
                             != null ||
                             (cro != null &&
                              (ExtensionRegistry.exb + Resources.StringTable.ff()).IndexOf(Path.GetExtension(

@@ -248,7 +248,7 @@ namespace fenbeTix
 					((TreeItem)ItemCatalog.TreeView.Tag).FullPath = path;
 					// Both versions match after a load, so the document counts as unchanged.
 					ItemCatalog.SavedVersion = ItemCatalog.Depth = ExtensionRegistry.CurrentVersion;
-					ExtensionRegistry.AddRecent(((TreeItem)ItemCatalog.TreeView.Tag).FullPath, true);
+					ExtensionRegistry.SetItemSelected(((TreeItem)ItemCatalog.TreeView.Tag).FullPath, true);
 					LoadRecentButtons();
 					if(!ExtensionRegistry.OwnerDrawNodes)
 						{
@@ -764,7 +764,7 @@ namespace fenbeTix
 						((TreeItem)ItemCatalog.TreeView.Tag).FullPath = SaveDialog.FileName;
 						((TreeItem)ItemCatalog.TreeView.Tag).Kind = 1;
 						((TreeItem)ItemCatalog.TreeView.Tag).Order = 0;
-						ExtensionRegistry.AddRecent(((TreeItem)ItemCatalog.TreeView.Tag).FullPath, true);
+						ExtensionRegistry.SetItemSelected(((TreeItem)ItemCatalog.TreeView.Tag).FullPath, true);
 						LoadRecentButtons();
 						SelectRootNode(true);
 						return true;

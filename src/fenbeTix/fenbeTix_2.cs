@@ -358,16 +358,16 @@ public partial class fenbeTix : System.Windows.Forms.Form
                 // hidden.
                 if (i < ExtensionRegistry.FileCount) {
                     // ファイルが存在しない場合エラーメッセージを表示する
-                    if (!(exists = System.IO.File.Exists(ExtensionRegistry.FilePaths[i]))) {
-                        MessageDialog dialog = new MessageDialog((StringTable.String543() + System.IO.Path.GetFileName(ExtensionRegistry.FilePaths[i]) + StringTable.String544()), StringTable.GetString0(), StringTable.String545(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                    if (!(exists = System.IO.File.Exists(ExtensionRegistry.SourcePaths[i]))) {
+                        MessageDialog dialog = new MessageDialog((StringTable.String543() + System.IO.Path.GetFileName(ExtensionRegistry.SourcePaths[i]) + StringTable.String544()), StringTable.GetString0(), StringTable.String545(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                         dialog.ShowInTaskbar = ShowInTaskbar;
                         dialog.ShowDialog();
                         dialog.Dispose();
                         iconIndex = missingIconIndex;
                     } else {
-                        iconIndex = IconLookup.GetIconIndex(ExtensionRegistry.FilePaths[i]);
+                        iconIndex = IconLookup.GetIconIndex(ExtensionRegistry.SourcePaths[i]);
                     }
-                    this.SetToolButton(i, ExtensionRegistry.FileNames[i], IconLookup.GetImageList().Images[iconIndex], true, exists);
+                    this.SetToolButton(i, ExtensionRegistry.SourceNames[i], IconLookup.GetImageList().Images[iconIndex], true, exists);
                 } else {
                     this.SetToolButton(i, StringTable.GetString0(), null, false, false);
                 }
@@ -798,7 +798,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
     public void RefreshHistoryButtons() {
         // The 20 slots match SetTabButton. Slots beyond the record count are cleared and hidden.
         for (int i = 0; (i < 20); i++) {
-            if (i < ExtensionRegistry.TabRecords.Count) {
+            if (i < ExtensionRegistry.SourceItems.Count) {
                 Record record = ExtensionRegistry.TabRecords[i];
                 // A slot is enabled only when the icon index is not 0. GetIconIndex is called
                 // twice per record for the image and the check.

@@ -121,7 +121,7 @@ public void ActivateHoveredContent(DockHost pane)
 	}
 	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null && fenbeTix.fenbeTix.coh == false) {
-		browser.J();
+		browser.RefreshStatus();
 	}
 	global::AppWindows.NodeOptionsDialog dialog = pane?.ActiveTab?.Window as global::AppWindows.NodeOptionsDialog;
 	if (dialog != null) {
@@ -213,12 +213,12 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null) {
 		if (fenbeTix.fenbeTix.coh == false) {
-			browser.J();
+			browser.RefreshStatus();
 		}
-		browser.fmi = true;
+		browser.PreviewFocused = true;
 		if (browser != fenbeTix.fenbeTix.coo) {
 			ActiveDockForm = browser;
-			ClickHoveredToolStripItem(browser.fqm);
+			ClickHoveredToolStripItem(browser.ToolBar);
 			return;
 		}
 	} else {
@@ -226,12 +226,12 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 		global::Explorer.BrowserForm browser2 = pane?.GetTopPanel()?.ActiveTab?.Window as global::Explorer.BrowserForm;
 		if (browser2 != null) {
 			if (fenbeTix.fenbeTix.coh == false) {
-				browser2.J();
+				browser2.RefreshStatus();
 			}
-			browser2.fmi = true;
+			browser2.PreviewFocused = true;
 			if (browser2 != fenbeTix.fenbeTix.coo) {
 				ActiveDockForm = browser2;
-				ClickHoveredToolStripItem(browser2.fqm);
+				ClickHoveredToolStripItem(browser2.ToolBar);
 				return;
 			}
 		} else {
@@ -313,7 +313,7 @@ public void RaiseContentEvent(DockHost pane)
 {
 	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null) {
-		browser.aG(browser, new EventArgs());
+		browser.FocusPreview(browser, new EventArgs());
 	}
 }
 
@@ -366,14 +366,14 @@ public void DeactivateContent(DockHost pane)
 		if (fenbeTix.fenbeTix.UiStyle.dhn.Visible) {
 			fenbeTix.fenbeTix.UiStyle.dhn.Close();
 		}
-		browser.fmi = false;
+		browser.PreviewFocused = false;
 	} else {
 		global::Explorer.BrowserForm browser2 = pane?.GetTopPanel()?.ActiveTab?.Window as global::Explorer.BrowserForm;
 		if (browser2 != null) {
 			if (fenbeTix.fenbeTix.UiStyle.dhn.Visible) {
 				fenbeTix.fenbeTix.UiStyle.dhn.Close();
 			}
-			browser2.fmi = false;
+			browser2.PreviewFocused = false;
 		}
 	}
 	fenbeTix.fenbeTix.UiStyle.A(true, false);
