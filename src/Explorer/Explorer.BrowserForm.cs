@@ -1165,6 +1165,11 @@ namespace Explorer
 
 		private void SetSheetMode(int mode)
 		{
+			// The item shown before a sheet is entered is shown again when the sheet is left.
+			if (browseMode == 0 && mode != 0)
+			{
+				originalItem = currentItem;
+			}
 			browseMode = mode;
 			if (mode == 0)
 			{
@@ -2237,6 +2242,20 @@ namespace Explorer
 			zoomLevel = fenbeTix.fenbeTix.ExtensionRegistry.ZoomLevel;
 			ApplyViewSettings(viewMode, zoomLevel);
 			saveSettings = true;
+		}
+
+		/// <summary>
+		/// Sets the colour behind the picture and text, and the picture file drawn behind them
+		/// (none when imagePath is null, empty or missing).
+		/// </summary>
+		public void SetBackground(Color color, string imagePath)
+		{
+			contentPanel.BackColor = color;
+			imageBox.BackColor = color;
+			infoTextBox.BackColor = color;
+			Image old = contentPanel.BackgroundImage;
+			contentPanel.BackgroundImage = (!string.IsNullOrEmpty(imagePath) && File.Exists(imagePath)) ? Image.FromFile(imagePath) : null;
+			old?.Dispose();
 		}
 
 		#endregion

@@ -93,11 +93,11 @@ namespace Explorer
         {
             if (((TreeItem)node.Tag).Owner != Resources.StringTable.GetString0())
             {
-                if (fenbeTix.fenbeTix.ExtensionRegistry.IconAliases.ContainsKey(((TreeItem)node.Tag).Owner))
+                if (fenbeTix.fenbeTix.ExtensionRegistry.ItemsByName.ContainsKey(((TreeItem)node.Tag).Owner))
                 {
                     // IconCache.IndexOf is looked up by the alias Target, not by the Owner key
                     // itself.
-                    return fenbeTix.fenbeTix.IconLookup.GetImageList().Images[fenbeTix.fenbeTix.IconLookup.IndexOf(fenbeTix.fenbeTix.ExtensionRegistry.IconAliases[((TreeItem)node.Tag).Owner].Target)];
+                    return fenbeTix.fenbeTix.IconLookup.GetImageList().Images[fenbeTix.fenbeTix.IconLookup.IndexOf(fenbeTix.fenbeTix.ExtensionRegistry.ItemsByName[((TreeItem)node.Tag).Owner].Path)];
                 }
                 return fenbeTix.fenbeTix.IconLookup.GetImageList().Images[fenbeTix.fenbeTix.IconLookup.IndexOf(((TreeItem)node.Tag).Owner)];
             }

@@ -715,7 +715,7 @@ namespace Explorer
 			// Created bit 2 is clear.
 			if (fenbeTix.fenbeTix.ExtensionRegistry.PersistColumns && !this.InTreeMode)
 			{
-				if (fenbeTix.fenbeTix.ExtensionRegistry.MarkModified)
+				if (fenbeTix.fenbeTix.ExtensionRegistry.MarkChanged)
 				{
 					if (NodeHelper.HasFlag(fenbeTix.fenbeTix.ActiveNode, 2L, false) || (((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Created & 2L) == 0L)
 					{
@@ -814,7 +814,7 @@ namespace Explorer
 						owner = NodeHelper.GetOwnerFileTree(this.CurrentNode);
 						if (fenbeTix.fenbeTix.ExtensionRegistry.PersistColumns && !this.InTreeMode)
 						{
-							if (fenbeTix.fenbeTix.ExtensionRegistry.MarkModified)
+							if (fenbeTix.fenbeTix.ExtensionRegistry.MarkChanged)
 							{
 								if (NodeHelper.HasFlag(fenbeTix.fenbeTix.ActiveNode, 2L, false) || (((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Created & 2L) == 0L)
 								{

@@ -175,7 +175,7 @@ namespace Explorer
                 ItemIndexes.Clear();
                 // Either per-node settings kept in the node's payload or the shared defaults; the
                 // cast assumes the payload is a ViewSettings whenever per-node settings are on.
-                ColumnSettings = fenbeTix.fenbeTix.ExtensionRegistry.UseNodeSettings ? (ViewSettings)((TreeItem)CurrentNode.Tag).Payload : fenbeTix.fenbeTix.ExtensionRegistry.DefaultSettings;
+                ColumnSettings = fenbeTix.fenbeTix.ExtensionRegistry.UseNodeSettings ? (ViewSettings)((TreeItem)CurrentNode.Tag).Payload : fenbeTix.fenbeTix.ExtensionRegistry.DefaultViewSettings;
 
                 ApplyViewMode(ColumnSettings.Layout, ColumnSettings.Padding, IsCompact);
 

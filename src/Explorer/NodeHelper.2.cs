@@ -485,8 +485,8 @@ namespace Explorer
                     nodetype1 += StringTable.Bfb();
 
                     // The registered description is used below only when Kind is 1.
-                    if (fenbeTix.fenbeTix.ExtensionRegistry.eys.ContainsKey(((TreeItem)node.Tag).Owner) == true)
-                        nodetype2 = StringTable.FP() + fenbeTix.fenbeTix.ExtensionRegistry.eys[((TreeItem)node.Tag).Owner].gye + StringTable.GetString51();
+                    if (fenbeTix.fenbeTix.ExtensionRegistry.ItemsByName.ContainsKey(((TreeItem)node.Tag).Owner) == true)
+                        nodetype2 = StringTable.FP() + fenbeTix.fenbeTix.ExtensionRegistry.ItemsByName[((TreeItem)node.Tag).Owner].Name + StringTable.GetString51();
                 }
 
                 if (((TreeItem)node.Tag).Kind == 1)

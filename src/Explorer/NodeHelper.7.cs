@@ -232,7 +232,7 @@ namespace Explorer
                                 }
                                 if (!DisplayNames.ContainsKey(bn))
                                 {
-                                    DisplayNames.Add(bn, fenbeTix.fenbeTix.ExtensionRegistry.eys.ContainsKey(((TreeItem)bi.Tag).Owner) ? fenbeTix.fenbeTix.ExtensionRegistry.eys[((TreeItem)bi.Tag).Owner].gye : Path.GetFileName(((TreeItem)bi.Tag).Owner));
+                                    DisplayNames.Add(bn, fenbeTix.fenbeTix.ExtensionRegistry.ItemsByName.ContainsKey(((TreeItem)bi.Tag).Owner) ? fenbeTix.fenbeTix.ExtensionRegistry.ItemsByName[((TreeItem)bi.Tag).Owner].Name : Path.GetFileName(((TreeItem)bi.Tag).Owner));
                                 }
                                 ((TreeItem)bi.Tag).Owner = bn;
                             }

@@ -154,7 +154,7 @@ namespace Explorer
                                 // The first display name stored for a key wins, and later nodes
                                 // never overwrite it.
                                 if (!DisplayNames.ContainsKey(ownerKey))
-                                    DisplayNames.Add(ownerKey, fenbeTix.fenbeTix.ExtensionRegistry.eys.ContainsKey(((TreeItem)node.Tag).Owner) ? fenbeTix.fenbeTix.ExtensionRegistry.eys[((TreeItem)node.Tag).Owner].gye : Path.GetFileName(((TreeItem)node.Tag).Owner));
+                                    DisplayNames.Add(ownerKey, fenbeTix.fenbeTix.ExtensionRegistry.ItemsByName.ContainsKey(((TreeItem)node.Tag).Owner) ? fenbeTix.fenbeTix.ExtensionRegistry.ItemsByName[((TreeItem)node.Tag).Owner].Name : Path.GetFileName(((TreeItem)node.Tag).Owner));
 
                                 ((TreeItem)node.Tag).Owner = ownerKey;
                             }

@@ -212,7 +212,7 @@ namespace fenbeTix
             bc.InTreeMode = ExtensionRegistry.OpenInTreeMode;
             // With per-node settings enabled, the node's Payload must be a ViewSettings; any other
             // type throws an invalid-cast exception here, before the try block.
-            bc.ColumnSettings = ExtensionRegistry.UseNodeSettings ? (ViewSettings)((TreeItem)RootNodeT.Tag).Payload : ExtensionRegistry.DefaultSettings;
+            bc.ColumnSettings = ExtensionRegistry.UseNodeSettings ? (ViewSettings)((TreeItem)RootNodeT.Tag).Payload : ExtensionRegistry.DefaultViewSettings;
             // Copies the active view and compact mode from the first open explorer view, so at
             // least one must exist.
             bc.ActiveViewIndex = cnf[0].ActiveViewIndex;

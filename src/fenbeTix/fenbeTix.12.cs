@@ -278,7 +278,7 @@ namespace fenbeTix {
       // A built-in label resolves through BuiltInPaths by its index; any other label uses its
       // stored path. RefreshMenuChecks applies the same resolution, so the check marks match what
       // is assigned here.
-      string path = ExtensionRegistry.LabelEntries[index].IsBuiltIn ? BuiltInPaths[ExtensionRegistry.LabelEntries[index].Index] : ExtensionRegistry.LabelEntries[index].Path;
+      string path = ExtensionRegistry.TargetItems[index].IsHidden ? BuiltInPaths[ExtensionRegistry.TargetItems[index].Id] : ExtensionRegistry.TargetItems[index].Path;
 
       System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
       bool manySelected = TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1;
@@ -344,13 +344,13 @@ namespace fenbeTix {
 
         helper.BeginTreeUpdate();
 
-        if (ExtensionRegistry.SourceEntries[index].IsBuiltIn) {
-          this.RenameNode(node, BuiltInPaths[ExtensionRegistry.SourceEntries[index].Index], false);
+        if (ExtensionRegistry.SourceItems[index].IsHidden) {
+          this.RenameNode(node, BuiltInPaths[ExtensionRegistry.SourceItems[index].Id], false);
 
           if (multiple) {
             foreach (System.Windows.Forms.ListViewItem item in items) {
               if ((object) (System.Windows.Forms.TreeNode) item.Tag != (object) node) {
-                this.RenameNode((System.Windows.Forms.TreeNode) item.Tag, BuiltInPaths[ExtensionRegistry.SourceEntries[index].Index], false);
+                this.RenameNode((System.Windows.Forms.TreeNode) item.Tag, BuiltInPaths[ExtensionRegistry.SourceItems[index].Id], false);
               }
             }
           }
@@ -358,16 +358,16 @@ namespace fenbeTix {
           // A custom source path is first converted by DescribeFile. Icon and thumbnail caches are
           // filled under that derived key, and the same key is stored on the nodes and in the
           // source lists.
-          string key = DescribeFile(ExtensionRegistry.SourceEntries[index].Path);
+          string key = DescribeFile(ExtensionRegistry.SourceItems[index].Path);
 
-          IconLookup.Store(key, IconLookup.Load(ExtensionRegistry.SourceEntries[index].Path), 3);
-          thumbnailCache.Store(key, thumbnailCache.Load(ExtensionRegistry.SourceEntries[index].Path), 3);
+          IconLookup.Store(key, IconLookup.Load(ExtensionRegistry.SourceItems[index].Path), 3);
+          thumbnailCache.Store(key, thumbnailCache.Load(ExtensionRegistry.SourceItems[index].Path), 3);
           this.RenameNode(node, key, false);
 
           // The guards keep Sources and RecentSources free of duplicate keys, so repeated
           // assignment does not grow either list.
           if (!helper.DisplayNames.ContainsKey(key)) {
-            helper.DisplayNames.Add(key, ExtensionRegistry.SourceEntries[index].Title);
+            helper.DisplayNames.Add(key, ExtensionRegistry.SourceItems[index].Name);
           }
 
           if (!RecentSources.Contains(key)) {
@@ -413,7 +413,7 @@ namespace fenbeTix {
         // The loop stops once the items past the separator have covered every label entry. offset
         // becomes the index just after the separator, so index minus offset lines up with
         // LabelEntries, but each item is matched through its own int Tag.
-        for (index = 0, offset = 0; index < LabelMenu.Items.Count && index < ExtensionRegistry.LabelEntries.Count + offset; index++) {
+        for (index = 0, offset = 0; index < LabelMenu.Items.Count && index < ExtensionRegistry.TargetItems.Count + offset; index++) {
           // Items before the separator are never checked or unchecked. Past it, a menu item is
           // checked only if the node's Owner equals the resolved path ignoring case, and items
           // without an int Tag are unchecked.
@@ -426,7 +426,7 @@ namespace fenbeTix {
                 tag = menuItem.Tag;
                 if (tag is int) {
                   labelIndex = (int) tag;
-                  isChecked = ((App.FileTree.TreeItem) node.Tag).Owner.Equals(ExtensionRegistry.LabelEntries[labelIndex].IsBuiltIn ? BuiltInPaths[ExtensionRegistry.LabelEntries[labelIndex].Index] : ExtensionRegistry.LabelEntries[labelIndex].Path, System.StringComparison.OrdinalIgnoreCase);
+                  isChecked = ((App.FileTree.TreeItem) node.Tag).Owner.Equals(ExtensionRegistry.TargetItems[labelIndex].IsHidden ? BuiltInPaths[ExtensionRegistry.TargetItems[labelIndex].Id] : ExtensionRegistry.TargetItems[labelIndex].Path, System.StringComparison.OrdinalIgnoreCase);
                 }
               }
               target.Checked = isChecked;

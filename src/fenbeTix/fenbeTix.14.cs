@@ -522,21 +522,21 @@ namespace fenbeTix
         private void ShowSearchPanel(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            ViewDefaults.A(true);
+            ViewDefaults.TryActivate(true);
             this.IsBusy = true;
         }
         
         private void ShowHistoryPanel(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            ListViewWriter.A(true);
+            ListViewWriter.TryActivate(true);
             this.IsBusy = true;
         }
         
         private void ShowBookmarksPanel(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            ViewerLauncher.A(true);
+            ViewerLauncher.TryActivate(true);
             this.IsBusy = true;
         }
         
@@ -871,12 +871,12 @@ namespace fenbeTix
                     this.RefreshHistoryButtons();
                     this.RefreshFavoriteButtons();
                     this.M();
-                    ViewDefaults.A();
-                    OpenItem(ViewDefaults.fot, ViewDefaults, ViewDefaults.fmr, ViewDefaults.fmv);
-                    ListViewWriter.A();
-                    OpenItem(ListViewWriter.fot, ListViewWriter, ListViewWriter.fmr, ListViewWriter.fmv);
-                    ViewerLauncher.A();
-                    OpenItem(ViewerLauncher.fot, ViewerLauncher, ViewerLauncher.fmr, ViewerLauncher.fmv);
+                    ViewDefaults.ResetPreview();
+                    OpenItem(ViewDefaults.OwnerView, ViewDefaults, ViewDefaults.CurrentNode, ViewDefaults.CurrentItem);
+                    ListViewWriter.ResetPreview();
+                    OpenItem(ListViewWriter.OwnerView, ListViewWriter, ListViewWriter.CurrentNode, ListViewWriter.CurrentItem);
+                    ViewerLauncher.ResetPreview();
+                    OpenItem(ViewerLauncher.OwnerView, ViewerLauncher, ViewerLauncher.CurrentNode, ViewerLauncher.CurrentItem);
                     cno.ApplyFont();
                     cnp.ApplyFont();
                     // A panel failure here is logged and skipped, so column sizing and the
@@ -888,8 +888,8 @@ namespace fenbeTix
                         {
                             if (((DockForm)e3)?.ParentHost != null)
                             {
-                                e3.A();
-                                OpenItem(e3.fot, e3, e3.fmr, e3.fmv);
+                                e3.ResetPreview();
+                                OpenItem(e3.OwnerView, e3, e3.CurrentNode, e3.CurrentItem);
                             }
                         }
                     }

@@ -703,7 +703,7 @@ namespace fenbeTix
                                                         {
                                                             history = source;
                                                             source.ActiveEntry = new ActionContext(StringTable.Yb(), source.ChangeCount, 0 != fenbeTix.ExtensionRegistry
-                                                                .eqh, SelectedNode);
+                                                                .UndoLevels, SelectedNode);
                                                         }
                                                         source.RemoveFileItem(SelectedNode, node);
                                                     }

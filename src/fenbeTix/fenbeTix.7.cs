@@ -1685,7 +1685,7 @@ namespace fenbeTix
                           ? (NodeHelper.IsVisibleRoot(nodes[index])
                              ? ((TreeItem)nodes[index].Tag).Context.A()
                              : ((TreeItem)nodes[index].Tag).FullPath)
-                          : (!NodeHelper.IsVisibleRoot(node) && browser.fkn && item != null && node != item.Tag
+                          : (!NodeHelper.IsVisibleRoot(node) && browser.FollowSelection && item != null && node != item.Tag
                              ? ((TreeItem)((TreeNode)item.Tag).Tag).FullPath
                              : Resources.StringTable.GetString0());
 
@@ -1742,7 +1742,7 @@ namespace fenbeTix
                                 {
                                     // The stream is open only during this call, so browser.A has
                                     // to finish using it before returning.
-                                    browser.A(view,
+                                    browser.ShowItem(view,
                                          node,
                                          item,
                                          caption,
@@ -1762,7 +1762,7 @@ namespace fenbeTix
                                 fenbeTix.LogMessage(0, true, Resources.StringTable.Gj() + e.Message);
                                 fenbeTix.LogMessage(0, false, e.StackTrace);
 
-                                browser.A(view,
+                                browser.ShowItem(view,
                                      node,
                                      item,
                                      caption,
@@ -1779,7 +1779,7 @@ namespace fenbeTix
                         }
                         else
                         {
-                            browser.A(view,
+                            browser.ShowItem(view,
                                  node,
                                  item,
                                  caption,
@@ -1805,7 +1805,7 @@ namespace fenbeTix
                                 // data is never extracted.
                                 if(byTemp.o())
                                 {
-                                    browser.A(view,
+                                    browser.ShowItem(view,
                                          node,
                                          item,
                                          caption,
@@ -1829,7 +1829,7 @@ namespace fenbeTix
                                     // starts at the first byte.
                                     ms.Position = 0;
 
-                                    browser.A(view,
+                                    browser.ShowItem(view,
                                          node,
                                          item,
                                          caption,
@@ -1850,7 +1850,7 @@ namespace fenbeTix
                             fenbeTix.LogMessage(0, true, Resources.StringTable.Gj() + e.Message);
                             fenbeTix.LogMessage(0, false, e.StackTrace);
 
-                            browser.A(view,
+                            browser.ShowItem(view,
                                  node,
                                  item,
                                  caption,
@@ -1868,7 +1868,7 @@ namespace fenbeTix
                 }
                 else
                 {
-                    browser.A(view,
+                    browser.ShowItem(view,
                          node,
                          item,
                          caption,
@@ -1888,7 +1888,7 @@ namespace fenbeTix
             {
                 if(message != Resources.StringTable.GetString0())
                 {
-                    browser.A(view,
+                    browser.ShowItem(view,
                          node,
                          item,
                          caption,
@@ -1906,7 +1906,7 @@ namespace fenbeTix
 
                 if(NodeHelper.IsVisibleRoot(node))
                 {
-                    browser.A(view,
+                    browser.ShowItem(view,
                          node,
                          item,
                          caption,
@@ -1922,7 +1922,7 @@ namespace fenbeTix
                     return;
                 }
 
-                browser.A(view,
+                browser.ShowItem(view,
                      node,
                      item,
                      caption,

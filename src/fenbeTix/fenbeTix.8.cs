@@ -813,21 +813,21 @@ namespace fenbeTix
 				{
 					using (FileStream strm = new FileStream(filename, FileMode.Open, FileAccess.Read))//ファイルを読み込んで
 					{
-						ListViewWriter.Show(cmd, Owntn, null, NetFolder, cache, StringTable.GetString0(), nodes, Startnum, 0, true, ExtensionRegistry.PreviewMode, strm, 0d);
+						ListViewWriter.ShowItem(cmd, Owntn, null, NetFolder, cache, StringTable.GetString0(), nodes, Startnum, 0, true, ExtensionRegistry.PreviewMode, strm, 0d);
 					}
 					return;
 				}
 			}
-			ListViewWriter.Clear(Owntn, null);
+			ListViewWriter.ShowNode(Owntn, null);
 		}
 		public static void OpenPathInViewer(ExplorerView cmd, TreeNode Owntn, string NetFolder, string innerImageFilename)
 		{
 			if (innerImageFilename != StringTable.GetString0())
 			{
-				ViewerLauncher.Show(cmd, Owntn, null, NetFolder, false, innerImageFilename, new List<TreeNode>(), 0, 0, true, ExtensionRegistry.PreviewMode, null, 0d);
+				ViewerLauncher.ShowItem(cmd, Owntn, null, NetFolder, false, innerImageFilename, new List<TreeNode>(), 0, 0, true, ExtensionRegistry.PreviewMode, null, 0d);
 				return;
 			}
-			ViewerLauncher.Clear(Owntn, null);
+			ViewerLauncher.ShowNode(Owntn, null);
 		}
 
 		#endregion

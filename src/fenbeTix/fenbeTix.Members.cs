@@ -174,7 +174,6 @@ namespace fenbeTix
         private int selectedLevel;
         private NodeHelper lastNodeForm;
         private NodeListForm lastNodeWindow;
-        private List<Form> childForms = new List<Form>();
         private List<DockForm> dockWindows = new List<DockForm>();
         private int sessionValue;
         private List<string> sessionItems = new List<string>();
@@ -206,7 +205,7 @@ namespace fenbeTix
         private bool csy;
         private DateTime watchStartTime;
         private Cursor savedCursor;
-        private ContextState contextState = new ContextState();
+        private ItemFinder contextState = new ItemFinder();
 
         // Fonts.
         private Font baseFont = Control.DefaultFont;

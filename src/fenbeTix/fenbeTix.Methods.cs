@@ -118,7 +118,7 @@ namespace fenbeTix
         /// </summary>
         public bool C(TreeNode owner, TreeNode target)
         {
-            ContextState context = ((TreeItem)owner.Tag).Context;
+            ItemFinder context = ((TreeItem)owner.Tag).Context;
             if (context.gvy.Contains(target))
             {
                 return false;

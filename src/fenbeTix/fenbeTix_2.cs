@@ -799,7 +799,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
         // The 20 slots match SetTabButton. Slots beyond the record count are cleared and hidden.
         for (int i = 0; (i < 20); i++) {
             if (i < ExtensionRegistry.SourceItems.Count) {
-                Record record = ExtensionRegistry.TabRecords[i];
+                Record record = ExtensionRegistry.SourceItems[i];
                 // A slot is enabled only when the icon index is not 0. GetIconIndex is called
                 // twice per record for the image and the check.
                 this.SetTabButton(i, record.Name, IconLookup.GetImageList().Images[IconLookup.GetIconIndex(record.Path)], true, (IconLookup.GetIconIndex(record.Path) != 0));
@@ -811,10 +811,10 @@ public partial class fenbeTix : System.Windows.Forms.Form
 
     public void RefreshFavoriteButtons() {
         // 履歴が登録されている場合
-        if (ExtensionRegistry.HistoryRecords.Count != 0) {
+        if (ExtensionRegistry.TargetItems.Count != 0) {
             for (int i = 0; (i < 20); i++) {
-                if (i < ExtensionRegistry.HistoryRecords.Count) {
-                    Record record = ExtensionRegistry.HistoryRecords[i];
+                if (i < ExtensionRegistry.TargetItems.Count) {
+                    Record record = ExtensionRegistry.TargetItems[i];
                     this.SetHistoryButton(i, record.Name, IconLookup.GetImageList().Images[IconLookup.GetIconIndex(record.Path)], true, (IconLookup.GetIconIndex(record.Path) != 0));
                 } else {
                     this.SetHistoryButton(i, StringTable.GetString0(), null, false, false);

@@ -30,7 +30,7 @@ namespace fenbeTix
             NodeHelper document = NodeHelper.GetOwnerFileTree(RootNode);
 
             //get numbering symbol settings
-            CommandMenuItem numbering = ((ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0) ? document.Progress : ExtensionRegistry.DefaultNumbering;
+            CommandMenuItem numbering = ((ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0) ? document.Progress : ExtensionRegistry.DefaultScale;
 
             //empty the navigation menu items
             menu.Items.Clear();
@@ -352,7 +352,7 @@ namespace fenbeTix
                 bool refresh = false;
                 bool created;
 
-                view = BuildListing(null, node, null, null, listing, ExtensionRegistry.DefaultSortColumn, ExtensionRegistry.DefaultSortOrder, 0L, 0, 0,
+                view = BuildListing(null, node, null, null, listing, ExtensionRegistry.SortColumn, ExtensionRegistry.SortDirection, 0L, 0, 0,
                     false, false, false, false, false, false, false, true, true, ref refresh, out created);
 
                 // Looks up the list entry for the item's node in the listing just built. The
@@ -391,8 +391,8 @@ namespace fenbeTix
             browser.PreviewIndex = 0;
             browser.Width = ExtensionRegistry.BrowserWidth;
             browser.Height = ExtensionRegistry.BrowserHeight;
-            browser.SortColumn = ExtensionRegistry.DefaultSortColumn;
-            browser.SortOrder = ExtensionRegistry.DefaultSortOrder;
+            browser.SortColumn = ExtensionRegistry.SortColumn;
+            browser.SortOrder = ExtensionRegistry.SortDirection;
             browser.SourceNode = source;
 
             // DwmSetWindowAttribute returns zero on success. A nonzero result triggers a second
@@ -438,7 +438,7 @@ namespace fenbeTix
             browser.SetKeyOption(ViewDefaults.KeyMode);
 
             Panel panel = browser.ContentPanel;
-            browser.StatusPanel.Enabled = true;
+            browser.ToolBar.Enabled = true;
             panel.Enabled = true;
 
             browser.ParentHost.Tag = browser;
@@ -957,7 +957,7 @@ namespace fenbeTix
                     ItemCatalog.ActiveEntry.AddValue(StringTable.CachedString785(), ItemCatalog.ChangeCount, true, true, ItemCatalog.ActiveHeader);
                     // When scanning is off, the registry default settings become active instead of
                     // the document's own.
-                    ItemCatalog.ActiveHeader = ItemCatalog.DefaultView.ScanEnabled ? ItemCatalog.DefaultView : ExtensionRegistry.DefaultUpdate;
+                    ItemCatalog.ActiveHeader = ItemCatalog.DefaultView.ScanEnabled ? ItemCatalog.DefaultView : ExtensionRegistry.DefaultSettings;
                     ItemCatalog.ActiveEntry.AddValue(StringTable.CachedString785(), ItemCatalog.ChangeCount, false, true, ItemCatalog.ActiveHeader);
 
                     ItemCatalog.ChangeCount |= 1;
@@ -1048,7 +1048,7 @@ namespace fenbeTix
                 {
                     // The entry is removed from the recent list only if the user confirms after a
                     // failed open. The buttons are then rebuilt from the updated list.
-                    ExtensionRegistry.RemoveRecentFile(path, false);
+                    ExtensionRegistry.SetItemSelected(path, false);
                     LoadRecentButtons();
                 }
             }

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 namespace App.FileTree {
-    public class ItemFinder {
+    public partial class ItemFinder {
         /// <summary>
         /// Equality on lowercased FullPath; the hash uses the same key so it agrees with Equals.
         /// Tags must be TreeItem.

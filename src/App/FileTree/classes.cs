@@ -220,7 +220,7 @@ namespace App.FileTree
         public List<ulong> Hashes;
         public int Rank;
         public string Note;
-        public ContextState Context;
+        public ItemFinder Context;
         public Image Preview;
         // The names under which FormStatus reaches the fields above.
         public long ddb { get { return Created; } set { Created = value; } }
@@ -229,15 +229,15 @@ namespace App.FileTree
         public string ddi { get { return FullPath; } set { FullPath = value; } }
         public long ddq { get { return Total; } set { Total = value; } }
         public object ddr { get { return Extra; } set { Extra = value; } }
-        public ContextState ddv { get { return Context; } set { Context = value; } }
+        public ItemFinder ddv { get { return Context; } set { Context = value; } }
         public TreeItem() { }
         /// <summary>
-        /// Builds a fresh ContextState tagged with contextId. The other constructors take a
-        /// ContextState from outside or copy one.
+        /// Builds a fresh ItemFinder tagged with contextId. The other constructors take an
+        /// ItemFinder from outside or copy one.
         /// </summary>
         public TreeItem(TreeNode node, int index, long offset, int kind, int order, long created, object payload, string fullPath, long modified, long length, string name, FileAttributes fileFlags, object extra, object meta, int rank, string note, long contextId)
         {
-            ContextState state = new ContextState();
+            ItemFinder state = new ItemFinder();
             state.gvs = 0;
             state.gvt = 0;
             state.gvu = contextId;
@@ -277,7 +277,7 @@ namespace App.FileTree
             Rank = rank;
             Note = note;
         }
-        public TreeItem(TreeNode node, int index, long offset, int kind, int order, long created, object payload, string fullPath, long modified, long length, string name, FileAttributes fileFlags, object extra, object meta, int rank, string note, ContextState context)
+        public TreeItem(TreeNode node, int index, long offset, int kind, int order, long created, object payload, string fullPath, long modified, long length, string name, FileAttributes fileFlags, object extra, object meta, int rank, string note, ItemFinder context)
         {
             Context = context;
             Index = index;
@@ -305,7 +305,7 @@ namespace App.FileTree
             Rank = rank;
             Note = note;
         }
-        public TreeItem(TreeNode node, int index, long created, ContextState context)
+        public TreeItem(TreeNode node, int index, long created, ItemFinder context)
         {
             Context = context;
             Index = index;
@@ -340,7 +340,7 @@ namespace App.FileTree
         /// ViewSettings and stays null otherwise. ParentNode, Extra, Meta and Note are shared with
         /// the source.
         /// </summary>
-        public TreeItem(TreeNode node, TreeItem source, ContextState context)
+        public TreeItem(TreeNode node, TreeItem source, ItemFinder context)
         {
             Context = context;
             Index = source.Index;
@@ -375,13 +375,13 @@ namespace App.FileTree
             Note = source.Note;
         }
         /// <summary>
-        /// Unlike the constructor that takes a ContextState, this one gives the copy its own
-        /// ContextState built from the source's, so later changes to one item's context do not
+        /// Unlike the constructor that takes an ItemFinder, this one gives the copy its own
+        /// ItemFinder built from the source's, so later changes to one item's context do not
         /// touch the other's.
         /// </summary>
         public TreeItem(TreeNode node, TreeItem source)
         {
-            Context = new ContextState(source.Context);
+            Context = new ItemFinder(source.Context);
 
             Hashes = new List<ulong>(source.Hashes);
             Index = source.Index;
@@ -416,7 +416,7 @@ namespace App.FileTree
         }
         public TreeItem(TreeItem source)
         {
-            Context = new ContextState(source.Context);
+            Context = new ItemFinder(source.Context);
 
             Hashes = new List<ulong>(source.Hashes);
             Index = source.Index;
@@ -450,11 +450,11 @@ namespace App.FileTree
             Note = source.Note;
         }
         /// <summary>
-        /// The passed ContextState is overwritten field by field from the source's context, so any
+        /// The passed ItemFinder is overwritten field by field from the source's context, so any
         /// values it held before are lost. gwb and gvy are assigned by reference, so both items end
         /// up sharing those lists.
         /// </summary>
-        public TreeItem(TreeItem source, ContextState context)
+        public TreeItem(TreeItem source, ItemFinder context)
         {
             Context = context;
             Context.gvs = source.Context.gvs;
@@ -500,7 +500,7 @@ namespace App.FileTree
 
         /// <summary>
         /// Copies every field from the source into this item in place and keeps this item's
-        /// ContextState object. gwb and gvy end up shared with the source's context. A new TreeNode
+        /// ItemFinder object. gwb and gvy end up shared with the source's context. A new TreeNode
         /// replaces Node, so the node this item had before is no longer referenced here.
         /// </summary>
         public void CopyFrom(TreeItem source)
@@ -546,13 +546,13 @@ namespace App.FileTree
             Note = source.Note;
         }
         /// <summary>
-        /// Replaces only the ContextState. gwb always gets a new list, and gvy gets a new list that
+        /// Replaces only the ItemFinder. gwb always gets a new list, and gvy gets a new list that
         /// is empty when the source's is null, so the lists are never shared with the source.
         /// Fields such as Index, Name and Hashes are left unchanged.
         /// </summary>
         public void CloneStateFrom(TreeItem source)
         {
-            Context = new ContextState();
+            Context = new ItemFinder();
             Context.gvs = source.Context.gvs;
             Context.gvt = source.Context.gvt;
             Context.gvu = source.Context.gvu;
@@ -797,25 +797,5 @@ namespace App.FileTree
             }
             return Entries[key];
         }
-    }
-}
-namespace App.FileTree
-{
-    public partial class ContextState
-    {
-        /// <summary>The attached node whose path is path (case ignored), or null.</summary>
-        public TreeNode a(string path)
-        {
-            int index = B(path);
-            return index != -1 ? gvy[index] : null;
-        }
-
-        /// <summary>The index of the attached node whose path is path (case ignored), or -1.</summary>
-        public int B(string path)
-        {
-            return gvy.FindIndex(node => ((TreeItem)node.Tag).FullPath.Equals(path, StringComparison.OrdinalIgnoreCase));
-        }
-
-        public TreeNode FindNode(string path) { return a(path); }
     }
 }

@@ -947,20 +947,11 @@ namespace App.Ui {
 		}
 
 		/// <summary>
-		/// The radios pick which swatch the samples are shown on: each radio sits beside the
-		/// swatch whose colour becomes the samples' background.
+		/// Keeps which of the colour radios is chosen; FillReport stores it as selectedIndex.
 		/// </summary>
 		void OnColorRadioChanged(object sender, EventArgs e) {
-			RadioButton radio = (RadioButton)sender;
-			if (!radio.Checked)
-				return;
-			foreach (Control control in groupSettingsFonts.Controls) {
-				Button swatch = control as Button;
-				if (swatch != null && swatch.Top <= radio.Top && radio.Top < swatch.Bottom && swatch.Left > radio.Left && swatch.Left - radio.Right < 20) {
-					selectedIndex = radio.TabIndex;
-					return;
-				}
-			}
+			if (((RadioButton)sender).Checked)
+				selectedIndex = ((RadioButton)sender).TabIndex;
 		}
 
 		void PickColorA(object sender, EventArgs e) { PickForeColor(ColorButtonA); }

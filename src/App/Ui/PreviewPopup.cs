@@ -1658,7 +1658,7 @@ namespace App.Ui
                             // related comes from the shared helper, using this node's index in
                             // SourceNodes, and picks which listing is opened. IndexOf gives -1
                             // when the node is not in the list.
-                            ListViewItem related = fenbeTix.fenbeTix.ViewDefaults.A(match, SourceNodes, SourceNodes.IndexOf(node));
+                            ListViewItem related = fenbeTix.fenbeTix.ViewDefaults.FindRelatedItem(match, SourceNodes, SourceNodes.IndexOf(node));
                             if (related != null)
                             {
                                 view = fenbeTix.fenbeTix.CreateListing(null, NodeHelper.IsVisibleRoot((TreeNode)match.Tag) ? (TreeNode)related.Tag : owner, null, null, NodeHelper.IsVisibleRoot((TreeNode)match.Tag) ? (TreeNode)related.Tag : SourceItem, fenbeTix.fenbeTix.ExtensionRegistry.SortColumn, fenbeTix.fenbeTix.ExtensionRegistry.SortDirection, 0L, 0, 0, false, false, false, false, false, false, false, true, true, out unused);

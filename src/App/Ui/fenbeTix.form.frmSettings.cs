@@ -1169,15 +1169,19 @@ namespace App.Ui
         }
 
         /// <summary>
-        /// Switches each loader on or off as the store has it.
+        /// Puts the loaders in the stored order and switches each on or off as the store has it.
+        /// CheckedNames then holds the loaders that are there, so that FillReport finds each of
+        /// them in ItemSettings.
         /// </summary>
         void ApplyLoaderStates()
         {
+            this.CheckedNames = this.GetList(StringTable.CheckedNameKey(), this.GetInt(StringTable.CheckedNameCountKey(), 0), 3, this.CheckedNames);
             for (int i = 0; i < this.CheckedNames.Count; i++)
             {
                 if (this.ItemSettings.ContainsKey(this.CheckedNames[i]))
                     this.ItemSettings[this.CheckedNames[i]].IsEnabled = this.GetFlag(StringTable.CheckedEnabledKey() + i.ToString().PadLeft(3, '0'), true);
             }
+            this.CheckedNames = this.LoaderNames();
         }
 
         /// <summary>
@@ -1751,7 +1755,6 @@ namespace App.Ui
             this.pendingCount = this.GetInt(StringTable.PendingCountKey(), 0);
             this.pendingEntries = this.GetList(StringTable.PendingEntryKey(), this.pendingCount, 0, this.pendingEntries);
             this.pathTextBox.Text = fenbeTix.fenbeTix.ReplaceLimited(this.TryGetEntry(StringTable.PathTextKey(), this.pathTextBox.Text), StringTable.AppPathToken(), rootPath, 1, true);
-            this.CheckedNames = this.GetList(StringTable.CheckedNameKey(), this.GetInt(StringTable.CheckedNameCountKey(), 0), 3, this.CheckedNames);
             this.ApplyLoaderStates();
             this.ShowSidebarSetting = this.GetFlag(StringTable.ShowSidebarSettingKey(), this.ShowSidebarSetting);
             this.SelectedNames = this.GetList(StringTable.ListValueKey(), this.ListCountCurrent, 0, this.SelectedNames);
