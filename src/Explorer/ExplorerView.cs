@@ -252,13 +252,13 @@ namespace Explorer
                                             // The status text is shown with true just before
                                             // CreateNode and cleared with false right after, so it
                                             // stays up only while the node is being built.
-                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.RefolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
+                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.RefolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
                                         }
 
                                         TreeNode fnd2 = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, ClassDataControl.LeafName(brh.Path), brh.Path, 0, 2717908998L, false, new List<ulong>(), new List<ulong> { brh.Tag.Id }, DateTime.Now, FileAttributes.Normal, 0, StringTable.GetString0(), new List<ulong>(), 0);
                                         if (messages)
                                         {
-                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.RefolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
+                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.RefolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
                                         }
 
                                         fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(fnd2, false, false);
@@ -375,14 +375,14 @@ namespace Explorer
                                                 {
                                                     if (messages)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
                                                     }
 
                                                     nsu = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(cPath), cPath, 0, 35651586L | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), item.LastModified(), item.Attributes(), 0, StringTable.GetString0(), new List<ulong>(), 0);
 
                                                     if (messages)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
                                                     }
 
                                                     fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(nsu, false, false);
@@ -417,14 +417,14 @@ namespace Explorer
                                                 {
                                                     if (messages)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
                                                     }
 
                                                     nsu2 = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(fname), fname, 0, 35651586L | fenbeTix.fenbeTix.ToNativeAttributes(item.Attributes()), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), item.LastModified(), item.Attributes(), 0, StringTable.GetString0(), new List<ulong>(), 0);
 
                                                     if (messages)
                                                     {
-                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
+                                                        fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.ArchiveScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
                                                     }
 
                                                     fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(nsu2, false, false);
@@ -534,14 +534,14 @@ namespace Explorer
                                                     {
                                                         if (messages)
                                                         {
-                                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.FolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
+                                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.FolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, CurrentNode);
                                                         }
 
                                                         nsu3 = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(CurrentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, fenbeTix.fenbeTix.GetLastSegment(dirshu.FullName), dirshu.FullName, 0, 33554434L | fenbeTix.fenbeTix.ToNativeAttributes(File.GetAttributes(dirshu.FullName)), false, ((TreeItem)CurrentNode.Tag).Hashes, new List<ulong>(), Directory.GetLastWriteTime(dirshu.FullName), new FileInfo(dirshu.FullName).Attributes, 0, StringTable.GetString0(), new List<ulong>(), 0);
 
                                                         if (messages)
                                                         {
-                                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.SetText(StringTable.FolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
+                                                            fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.FolderScanStatus(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, CurrentNode);
                                                         }
 
                                                         fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(nsu3, false, false);

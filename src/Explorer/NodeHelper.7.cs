@@ -139,9 +139,9 @@ namespace Explorer
                     {
                         if (fenbeTix.fenbeTix.UiStyle.cqu != null)
                         {
-                            fenbeTix.fenbeTix.UiStyle.cqu.ekk.Text = (fenbeTix.fenbeTix.cA.ToString() + Resources.StringTable.GetString19() + fenbeTix.fenbeTix.ca.ToString()) + Resources.StringTable.WS() + bi.Text;
-                            fenbeTix.fenbeTix.UiStyle.cqu.ekl.Value = fenbeTix.fenbeTix.cA;
-                            fenbeTix.fenbeTix.UiStyle.cqu.ekk.Update();
+                            fenbeTix.fenbeTix.UiStyle.cqu.DetailLabel.Text = (fenbeTix.fenbeTix.cA.ToString() + Resources.StringTable.GetString19() + fenbeTix.fenbeTix.ca.ToString()) + Resources.StringTable.WS() + bi.Text;
+                            fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Value = fenbeTix.fenbeTix.cA;
+                            fenbeTix.fenbeTix.UiStyle.cqu.DetailLabel.Update();
                         }
                         else
                         {
@@ -153,7 +153,7 @@ namespace Explorer
                     }
 
                     // Returning false here leaves every node already attached in place.
-                    if (fenbeTix.fenbeTix.UiStyle.cqu != null && !fenbeTix.fenbeTix.UiStyle.cqu.eki)
+                    if (fenbeTix.fenbeTix.UiStyle.cqu != null && !fenbeTix.fenbeTix.UiStyle.cqu.KeepOpen)
                     {
                         return false;
                     }

@@ -63,9 +63,9 @@ namespace Explorer
                     {
                         if (fenbeTix.fenbeTix.UiStyle.cqu != null)
                         {
-                            fenbeTix.fenbeTix.UiStyle.cqu.ekk.Text = fenbeTix.fenbeTix.cA.ToString() + StringTable.GetString19() + fenbeTix.fenbeTix.ca.ToString() + StringTable.WS() + node.Text;
-                            fenbeTix.fenbeTix.UiStyle.cqu.ekl.Value = fenbeTix.fenbeTix.cA;
-                            fenbeTix.fenbeTix.UiStyle.cqu.ekk.Update();
+                            fenbeTix.fenbeTix.UiStyle.cqu.DetailLabel.Text = fenbeTix.fenbeTix.cA.ToString() + StringTable.GetString19() + fenbeTix.fenbeTix.ca.ToString() + StringTable.WS() + node.Text;
+                            fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Value = fenbeTix.fenbeTix.cA;
+                            fenbeTix.fenbeTix.UiStyle.cqu.DetailLabel.Update();
                         }
                         else
                             fenbeTix.fenbeTix.UiStyle.din.Value = fenbeTix.fenbeTix.cA;
@@ -77,7 +77,7 @@ namespace Explorer
 
                     // When cqu exists and its eki is false, the method returns false at once.
                     // Every level of the recursion then returns false as well.
-                    if (fenbeTix.fenbeTix.UiStyle.cqu != null && !fenbeTix.fenbeTix.UiStyle.cqu.eki)
+                    if (fenbeTix.fenbeTix.UiStyle.cqu != null && !fenbeTix.fenbeTix.UiStyle.cqu.KeepOpen)
                         return false;
                 }
 
@@ -738,10 +738,10 @@ namespace Explorer
 
                     if (fenbeTix.fenbeTix.UiStyle.cqu != null)
                     {
-                        fenbeTix.fenbeTix.UiStyle.cqu.ekl.Value = 0;
-                        fenbeTix.fenbeTix.UiStyle.cqu.ekl.Minimum = 0;
-                        fenbeTix.fenbeTix.UiStyle.cqu.ekl.Step = 1;
-                        fenbeTix.fenbeTix.UiStyle.cqu.ekl.Maximum = fenbeTix.fenbeTix.ca;
+                        fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Value = 0;
+                        fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Minimum = 0;
+                        fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Step = 1;
+                        fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Maximum = fenbeTix.fenbeTix.ca;
                     }
                     else
                     {
@@ -890,7 +890,7 @@ namespace Explorer
                         }
 
                         if (fenbeTix.fenbeTix.UiStyle.cqu != null)
-                            fenbeTix.fenbeTix.UiStyle.cqu.ekl.Value = fenbeTix.fenbeTix.ca;
+                            fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Value = fenbeTix.fenbeTix.ca;
                         else
                             fenbeTix.fenbeTix.UiStyle.din.Value = fenbeTix.fenbeTix.ca;
 

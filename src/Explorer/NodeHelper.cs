@@ -587,9 +587,9 @@ namespace Explorer {
                 else
                     num1 = (int)this.TotalBytes;
                 if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null) {
-                    fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Value = this.CopyPhase;
-                    fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Minimum = 0;
-                    fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Maximum = num1;
+                    fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = this.CopyPhase;
+                    fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Minimum = 0;
+                    fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum = num1;
                     fenbeTix.fenbeTix.UiStyle.ProgressWindow.Show();
                     fenbeTix.fenbeTix.UiStyle.ProgressWindow.Focus();
                 } else if (fenbeTix.fenbeTix.UiStyle.ShowProgress) {
@@ -602,10 +602,10 @@ namespace Explorer {
                 // never leaves its range.
                 if (int.MaxValue < this.TotalBytes) {
                     if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null) {
-                        if (fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Maximum > this.CopyPhase + (int)fa.GetBytes() / 65536)
-                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Value = this.CopyPhase + (int)fa.GetBytes() / 65536;
+                        if (fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum > this.CopyPhase + (int)fa.GetBytes() / 65536)
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = this.CopyPhase + (int)fa.GetBytes() / 65536;
                         else
-                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Value = fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Maximum;
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum;
                     } else if (fenbeTix.fenbeTix.UiStyle.StatusProgress.Visible) {
                         if (fenbeTix.fenbeTix.UiStyle.StatusProgress.Maximum > this.CopyPhase + (int)fa.GetBytes() / 65536)
                             fenbeTix.fenbeTix.UiStyle.StatusProgress.Value = this.CopyPhase + (int)fa.GetBytes() / 65536;
@@ -613,10 +613,10 @@ namespace Explorer {
                             fenbeTix.fenbeTix.UiStyle.StatusProgress.Value = fenbeTix.fenbeTix.UiStyle.StatusProgress.Maximum;
                     }
                 } else if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null) {
-                    if (fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Maximum > this.CopyPhase + (int)fa.GetBytes())
-                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Value = this.CopyPhase + (int)fa.GetBytes();
+                    if (fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum > this.CopyPhase + (int)fa.GetBytes())
+                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = this.CopyPhase + (int)fa.GetBytes();
                     else
-                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Value = fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Maximum;
+                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum;
                 } else if (fenbeTix.fenbeTix.UiStyle.StatusProgress.Visible) {
                     if (fenbeTix.fenbeTix.UiStyle.StatusProgress.Maximum > this.CopyPhase + (int)fa.GetBytes())
                         fenbeTix.fenbeTix.UiStyle.StatusProgress.Value = this.CopyPhase + (int)fa.GetBytes();
@@ -627,14 +627,14 @@ namespace Explorer {
                 // to its cancel button without pumping messages on every event. Once the window
                 // stops running, the archive is told to cancel.
                 if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null) {
-                    if (fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Value % 9 == 0)
+                    if (fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value % 9 == 0)
                         Application.DoEvents();
-                    if (!fenbeTix.fenbeTix.UiStyle.ProgressWindow.IsRunning)
+                    if (!fenbeTix.fenbeTix.UiStyle.ProgressWindow.KeepOpen)
                         fa.SetCancel(true);
                 } else if (fenbeTix.fenbeTix.UiStyle.StatusProgress.Visible && fenbeTix.fenbeTix.UiStyle.StatusProgress.Value % 9 == 0)
                     Application.DoEvents();
             } else if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null)
-                this.CopyPhase = fenbeTix.fenbeTix.UiStyle.ProgressWindow.ProgressBar.Value;
+                this.CopyPhase = fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value;
             else if (fenbeTix.fenbeTix.UiStyle.StatusProgress.Visible)
                 this.CopyPhase = fenbeTix.fenbeTix.UiStyle.StatusProgress.Value;
             Cursor.Current = current;
@@ -795,8 +795,8 @@ namespace Explorer {
                 if (flag) {
                     if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null) {
                         fenbeTix.fenbeTix.UiStyle.ProgressWindow.SetTitle(StringTable.ExtractTitle());
-                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.SetCount(rDirMax.ToString() + StringTable.GetString19() + jobNo.ToString() + StringTable.CountSuffix());
-                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.SetFileName(strIo);
+                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.SetStatus(rDirMax.ToString() + StringTable.GetString19() + jobNo.ToString() + StringTable.CountSuffix());
+                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.SetDetail(strIo);
                     } else {
                         fenbeTix.fenbeTix.UiStyle.StatusProgress.Visible = true;
                         fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = (StringTable.StatusPrefix() + strIo + StringTable.ExtractingSuffix()).Replace(StringTable.ReplaceSource(), StringTable.ReplaceTarget());

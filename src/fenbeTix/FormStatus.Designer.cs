@@ -1309,7 +1309,7 @@ namespace Explorer
 			ClientSize = new Size(675, 208);
 			Controls.Add(MainToolStrip);
 			Controls.Add(RecordListView);
-			uo(gj.Screen);
+			WindowType = App.Dialogs.DisplayMode.Docked;
 			FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
 			uu(true);
 			Icon = (Icon)resources.GetObject("$this.Icon");

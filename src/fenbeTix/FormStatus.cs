@@ -774,7 +774,7 @@ namespace Explorer
 				}
 				TreeView zView = zRootNode.TreeView;
 				eh zMDI = (eh)((fc)zView.Tag).ddr;
-				zMDI.gkt().dyr(zMDI.gkr());
+				zMDI.ParentHost.ActivateTab(zMDI.Content);
 				// The shared current node must be set before the two navigation calls, which read
 				// it.
 				fenbeTix.ezs = (TreeNode)RecordListView.SelectedItems[0].Tag;
@@ -796,8 +796,8 @@ namespace Explorer
 			int zCount = zSelectedNodes.Count;
 			if (zCount != 0)
 			{
-				fenbeTix.ewv.api.BeginUpdate();
-				foreach (ListViewItem zItem in fenbeTix.ewv.api.Items)
+				fenbeTix.ewv.ItemList.BeginUpdate();
+				foreach (ListViewItem zItem in fenbeTix.ewv.ItemList.Items)
 				{
 					// This is an assignment, not a comparison: the item's selection is set to the
 					// membership result, and matched nodes are dropped so the count shows how many
@@ -807,11 +807,11 @@ namespace Explorer
 						zSelectedNodes.Remove((TreeNode)zItem.Tag);
 					}
 				}
-				fenbeTix.ewv.api.EndUpdate();
+				fenbeTix.ewv.ItemList.EndUpdate();
 			}
 			if (zSelectedNodes.Count != zCount)
 			{
-				fenbeTix.ewv.va();
+				fenbeTix.ewv.ActivateContent();
 			}
 		}
 		private void RemoveSelected_Click(object sender, EventArgs e)
@@ -1131,8 +1131,8 @@ namespace Explorer
 		private void ListView_MouseLeave(object sender, EventArgs e)
 		{
 			// 50 is passed to both popups whenever they are hidden throughout this form.
-			fenbeTix.exf.anp(50);
-			fenbeTix.exe.anp(50);
+			fenbeTix.exf.Dismiss(50);
+			fenbeTix.exe.Dismiss(50);
 		}
 		private void ListView_MouseMove(object sender, MouseEventArgs e)
 		{
@@ -1225,17 +1225,17 @@ namespace Explorer
 								}
 								if (fenbeTix.ezd.faz != 0 && (zSubItem == 0 || fenbeTix.ExtensionRegistry.bgi == false))
 								{
-									fenbeTix.exe.anp(50);
-									fenbeTix.exf.anj = fenbeTix.ExtensionRegistry.bjb;
-									fenbeTix.exe.ani = fenbeTix.ExtensionRegistry.bjc;
+									fenbeTix.exe.Dismiss(50);
+									fenbeTix.exf.TextColor = fenbeTix.ExtensionRegistry.bjb;
+									fenbeTix.exe.BackgroundColor = fenbeTix.ExtensionRegistry.bjc;
 									if (zItemData.Count == 0 || fenbeTix.exe.anp(zPosX, zPosY, fenbeTix.ExtensionRegistry.biz, zItemValidToSearch, zIsBranch, zTypeLevel, zItemData, zTitle, zLinkIcon, fenbeTix.ExtensionRegistry.bja, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
 									{
-										fenbeTix.exe.anp(50);
+										fenbeTix.exe.Dismiss(50);
 									}
 								}
 								else
 								{
-									fenbeTix.exe.anp(50);
+									fenbeTix.exe.Dismiss(50);
 								}
 								if (fenbeTix.ExtensionRegistry.bgl && ViewBy != 2)
 								{
@@ -1290,23 +1290,23 @@ namespace Explorer
 						// Each | in the colour text is replaced by a configurable number of
 						// spaces.
 						zColor = zColor.Replace("|", new string(' ', fenbeTix.ExtensionRegistry.boi));
-						fenbeTix.exf.anp(50);
-						fenbeTix.exf.anj = fenbeTix.ExtensionRegistry.bjb;
-						fenbeTix.exf.ani = fenbeTix.ExtensionRegistry.bjc;
-						if (fenbeTix.exf.anp(zPosX, zPosY, fenbeTix.ExtensionRegistry.biz, fenbeTix.ExtensionRegistry.bne, zMessage, fenbeTix.ExtensionRegistry.bgo || zMessage == string.Empty ? null : fenbeTix.exg.Images().Images[zNode.ImageIndex], zColorName, zColor, fenbeTix.ExtensionRegistry.bgs || zColor == string.Empty ? null : zIcon, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
+						fenbeTix.exf.Dismiss(50);
+						fenbeTix.exf.TextColor = fenbeTix.ExtensionRegistry.bjb;
+						fenbeTix.exf.BackgroundColor = fenbeTix.ExtensionRegistry.bjc;
+						if (fenbeTix.exf.ShowSingle(zPosX, zPosY, fenbeTix.ExtensionRegistry.biz, fenbeTix.ExtensionRegistry.bne, zMessage, fenbeTix.ExtensionRegistry.bgo || zMessage == string.Empty ? null : fenbeTix.exg.Images().Images[zNode.ImageIndex], zColorName, zColor, fenbeTix.ExtensionRegistry.bgs || zColor == string.Empty ? null : zIcon, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
 						{
-							fenbeTix.exf.anp(50);
+							fenbeTix.exf.Dismiss(50);
 						}
 						return;
 					}
-					fenbeTix.exf.anp(50);
+					fenbeTix.exf.Dismiss(50);
 					return;
 				}
 			}
-			fenbeTix.exf.anp(50);
+			fenbeTix.exf.Dismiss(50);
 			// Clearing the hovered node lets the next hover over the same row rebuild its tooltip.
 			fenbeTix.ezy = null;
-			fenbeTix.exe.anp(50);
+			fenbeTix.exe.Dismiss(50);
 			if (zForm.MultiSelect)
 			{
 				fenbeTix.ezd.fii.Text = al.agl(-1212033001);

@@ -361,7 +361,7 @@ namespace fenbeTix {
           string key = DescribeFile(ExtensionRegistry.SourceItems[index].Path);
 
           IconLookup.Store(key, IconLookup.Load(ExtensionRegistry.SourceItems[index].Path), 3);
-          thumbnailCache.Store(key, thumbnailCache.Load(ExtensionRegistry.SourceItems[index].Path), 3);
+          cnt.Store(key, cnt.Load(ExtensionRegistry.SourceItems[index].Path), 3);
           this.RenameNode(node, key, false);
 
           // The guards keep Sources and RecentSources free of duplicate keys, so repeated
@@ -630,7 +630,7 @@ namespace fenbeTix {
         string path = DescribeFile(FileDialog.FileName);
 
         IconLookup.Store(path, IconLookup.Load(FileDialog.FileName), 3);
-        thumbnailCache.Store(path, thumbnailCache.Load(FileDialog.FileName), 3);
+        cnt.Store(path, cnt.Load(FileDialog.FileName), 3);
 
         Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
         helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString856(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);

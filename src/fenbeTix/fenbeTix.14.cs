@@ -898,12 +898,12 @@ namespace fenbeTix
                         LogMessage(0, true, Resources.StringTable.CachedString953() + exception.Message);
                         LogMessage(0, false, exception.StackTrace);
                     }
-                    this.ResizeColumn(TreeController.ItemList, 10, ExtensionRegistry.era);
+                    ResizeColumn(TreeController.ItemList, 10, ExtensionRegistry.era);
                     // Seven tab views are resized, using cnk indices 0 to 6, with column 9. The
                     // main list uses column 10.
                     for (int m = 0; m < 7; m++)
                     {
-                        this.ResizeColumn(TreeRoot[m].ItemList, 9, ExtensionRegistry.era);
+                        ResizeColumn(TreeRoot[m].ItemList, 9, ExtensionRegistry.era);
                     }
                     
                     cnr.ItemFont = ExtensionRegistry.ewy;

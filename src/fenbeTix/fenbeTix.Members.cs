@@ -173,7 +173,7 @@ namespace fenbeTix
         private static int restoreCounter;
         private int selectedLevel;
         private NodeHelper lastNodeForm;
-        private NodeListForm lastNodeWindow;
+        private static NodeListForm lastNodeWindow;
         private List<DockForm> dockWindows = new List<DockForm>();
         private int sessionValue;
         private List<string> sessionItems = new List<string>();
@@ -205,7 +205,15 @@ namespace fenbeTix
         private bool csy;
         private DateTime watchStartTime;
         private Cursor savedCursor;
-        private ItemFinder contextState = new ItemFinder();
+        // The refresh state that the focus handler reads: a full refresh is still pending.
+        private fenbeTix contextState
+        {
+            get { return this; }
+        }
+        private bool RefreshAll
+        {
+            get { return refreshPending; }
+        }
 
         // Fonts.
         private Font baseFont = Control.DefaultFont;

@@ -121,6 +121,29 @@ namespace fenbeTix
             get { return cna; }
         }
 
+        // The fonts: the dialog font and the first font found (the lists draw 9 points when they
+        // are the same), and the bold font of changed nodes.
+        public static System.Drawing.Font CurrentFontName
+        {
+            get { return cou; }
+        }
+        public static System.Drawing.Font DefaultFontName
+        {
+            get { return UiStyle != null ? UiStyle.fontCandidate1 : null; }
+        }
+        public static System.Drawing.Font ModifiedNodeFont
+        {
+            get { return UiStyle != null ? UiStyle.boldFont : null; }
+        }
+
+        // The help button of the file check dialog.
+        public static int Db;
+
+        public static void c(int topic)
+        {
+            ShowHelpTopic(topic);
+        }
+
         // The icons of the trees, the sizes of the thumbnails.
         public static IconCache NodeImages
         {
@@ -241,6 +264,89 @@ namespace fenbeTix
             IsBusy = flag;
         }
 
+        // The viewers step through the items of a list: to the next item (step 1) or the one
+        // before (step -1) whose node they can show, starting at item itself when includeStart
+        // is set. text receives the path of the node found.
+        private static ListViewItem StepListItem(ListViewItem item, ListViewItem stop, int step, bool includeStart, out string text)
+        {
+            text = string.Empty;
+            ListView list = item != null ? item.ListView : null;
+            if (list == null || step == 0)
+            {
+                return null;
+            }
+            for (int index = includeStart ? item.Index : item.Index + step; index >= 0 && index < list.Items.Count; index += step)
+            {
+                ListViewItem candidate = list.Items[index];
+                TreeNode node = candidate.Tag as TreeNode;
+                if (node != null && HasSupportedFile(node))
+                {
+                    text = ((TreeItem)node.Tag).FullPath;
+                    return candidate;
+                }
+                if (candidate == stop)
+                {
+                    break;
+                }
+            }
+            return null;
+        }
+
+        public static ListViewItem FindNextItem(List<ListViewItem> items, ListViewItem item, string path, int viewStyle, int filterFlags, bool filterRecursive, bool groupFilter, bool parentFilter, int step, bool includeStart, bool option1, bool option2, bool option3, bool option4, List<TreeNode> nodes, int limit, out string text, out bool found, out bool wrapped)
+        {
+            found = wrapped = false;
+            ListViewItem next = StepListItem(item, null, step, includeStart, out text);
+            found = next != null;
+            return next;
+        }
+
+        public static ListViewItem FindNeighborItem(List<ListViewItem> items, ListViewItem item, string path, int viewStyle, int filterFlags, bool filterRecursive, bool groupFilter, bool parentFilter, int step, bool includeStart, bool option1, bool option2, bool option3, bool option4, List<TreeNode> nodes, int limit, out string text, out bool found, out bool wrapped)
+        {
+            return FindNextItem(items, item, path, viewStyle, filterFlags, filterRecursive, groupFilter, parentFilter, step, includeStart, option1, option2, option3, option4, nodes, limit, out text, out found, out wrapped);
+        }
+
+        /// <summary>Steps from item towards target and stops there at the latest.</summary>
+        public static ListViewItem FindNeighborItem(ListViewItem item, string path, int viewStyle, int filterFlags, bool filterRecursive, bool groupFilter, bool parentFilter, int step, bool includeStart, bool option1, bool option2, bool option3, bool option4, ListViewItem target, List<TreeNode> nodes, int limit, out string text, out bool found, out bool wrapped)
+        {
+            found = wrapped = false;
+            ListViewItem next = StepListItem(item, target, step, includeStart, out text);
+            found = next != null;
+            return next;
+        }
+
+        /// <summary>Finds the item of the list of item whose node has path.</summary>
+        public static ListViewItem LocateListItem(ListViewItem item, string path, int viewStyle, int filterFlags, bool filterRecursive, bool groupFilter, bool parentFilter, int step, bool includeStart, bool option1, bool option2, bool option3, bool option4, List<ListViewItem> items, List<TreeNode> nodes, int limit, out string text, out bool found, out bool wrapped)
+        {
+            text = path;
+            found = wrapped = false;
+            if (item == null || item.ListView == null)
+            {
+                return null;
+            }
+            foreach (ListViewItem candidate in item.ListView.Items)
+            {
+                TreeNode node = candidate.Tag as TreeNode;
+                if (node != null && ((TreeItem)node.Tag).FullPath.Equals(path, StringComparison.OrdinalIgnoreCase))
+                {
+                    found = true;
+                    return candidate;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The node itself when the viewers can show it, with the path they show.</summary>
+        public static TreeNode ResolveNode(TreeNode node, string path, int viewStyle, int filterFlags, bool filterRecursive, out string resolvedPath)
+        {
+            resolvedPath = string.Empty;
+            if (node == null || !HasSupportedFile(node))
+            {
+                return null;
+            }
+            resolvedPath = NodeHelper.IsVisibleRoot(node) ? ((TreeItem)node.Tag).Context.GetTarget() : ((TreeItem)node.Tag).FullPath;
+            return node;
+        }
+
         // The links of a node, as the preview of linked items edits them: attach (B) and detach
         // (b) a linked node, make it the main one (D), hide (E) and show (d) it.
         private static TreeNode FindLink(TreeNode owner, TreeNode target)
@@ -305,6 +411,187 @@ namespace fenbeTix
             {
                 ((TreeItem)linked.Tag).Created &= ~0x400000000L;
                 MarkChanged(owner);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The names under which the node lists (NodeListForm) reach the main window, the shared
+    /// state, the popups and the clipboard.
+    /// </summary>
+    public partial class fenbeTix
+    {
+        public static fenbeTix ezd
+        {
+            get { return UiStyle; }
+        }
+        public static ExplorerView ewv
+        {
+            get { return TreeController; }
+        }
+        public static List<ExplorerView> ewu
+        {
+            get { return cnf; }
+        }
+        public static BrowserForm eww
+        {
+            get { return ListViewWriter; }
+        }
+        public static BrowserForm ewx
+        {
+            get { return ViewerLauncher; }
+        }
+        public static PreviewPopup exe
+        {
+            get { return cnq; }
+        }
+        public static PreviewPopup exf
+        {
+            get { return cnr; }
+        }
+        public static IconCache exg
+        {
+            get { return IconLookup; }
+        }
+        public static NodeDragDrop fau
+        {
+            get { return cqn; }
+        }
+        public static NodeDragDrop fav
+        {
+            get { return cqo; }
+        }
+        public static float[] ezo
+        {
+            get { return FontSizes; }
+        }
+        public static System.Drawing.Font ezn
+        {
+            get { return cou; }
+        }
+        public static int[] ewo
+        {
+            get { return ThumbnailSizes; }
+        }
+        public static List<string> fbf
+        {
+            get { return ClipboardPaths; }
+        }
+        public static TreeNode ezs
+        {
+            get { return ActiveNode; }
+            set { ActiveNode = value; }
+        }
+        public static TreeNode ezy
+        {
+            get { return HoverNode; }
+            set { HoverNode = value; }
+        }
+        public static TreeNode faa
+        {
+            get { return CurrentFolder; }
+        }
+        public static bool fbg
+        {
+            get { return IsInternalDrag; }
+            set { IsInternalDrag = value; }
+        }
+        public static bool fbh
+        {
+            get { return cqz; }
+            set { cqz = value; }
+        }
+        public static int ewn
+        {
+            get { return DropMenuMode; }
+            set { DropMenuMode = value; }
+        }
+        // The help topics of the seven kinds of node list.
+        public static int[] fff = new int[7];
+
+        public ToolStripStatusLabel fii
+        {
+            get { return StatusLabel; }
+        }
+        public App.FileTree.ContextMenu fng
+        {
+            get { return DropMenu; }
+        }
+        public int faz
+        {
+            get { return TipMode; }
+        }
+
+        public void fua(bool updateMenus, bool updateToolbar)
+        {
+            A(updateMenus, updateToolbar);
+        }
+
+        public void hdq(TreeNode node)
+        {
+            UpdateNode(node);
+        }
+
+        public static void fua(ListView view, int column, bool fill)
+        {
+            ResizeColumn(view, column, fill);
+        }
+
+        public static void fua(BrowserForm viewer, TreeNode node, string caption, string message, List<TreeNode> nodes, int index)
+        {
+            PopulateListItem(null, viewer, node, null, caption, message, nodes, index);
+        }
+
+        public static int hdk(int size, int height)
+        {
+            return ClampSize(size, height);
+        }
+
+        public static void hdf(int topic)
+        {
+            ShowHelpTopic(topic);
+        }
+
+        public static void hdo(TreeNode node)
+        {
+            OpenItem(null, null, node, null);
+        }
+
+        public partial class NodeDragDrop
+        {
+            public List<object> gav
+            {
+                get { return SelectedNodes; }
+            }
+
+            public void gaw()
+            {
+                Reset();
+            }
+
+            /// <summary>Copies the list items, taken from source.</summary>
+            public void gaw(TreeNode source, ListView.SelectedListViewItemCollection items)
+            {
+                A(source, items);
+            }
+
+            /// <summary>Cuts the list items, taken from source.</summary>
+            public void gax(TreeNode source, ListView.SelectedListViewItemCollection items)
+            {
+                A(source, items);
+                IsCut = true;
+            }
+
+            public bool gaw(List<TreeNode> otherNodes, IDataObject dataObject, bool allowDummies, bool requireNew)
+            {
+                return CanPasteNodes(otherNodes, dataObject, allowDummies, requireNew, false, false);
+            }
+
+            /// <summary>Pastes the selection or the dropped files into a list of nodes.</summary>
+            public bool gaw(NodeHelper helper, TreeNode targetNode, IDataObject dataObject, string targetPath, List<TreeNode> siblings, bool option1, bool option2, bool option3, bool option4, bool multiple)
+            {
+                bool applyToAll = false;
+                return ConfirmPaste(helper, targetNode, dataObject, targetPath, siblings, -1, option1, option2, option3, option4, multiple, ref applyToAll, true, true, false, new List<object>()) == DialogResult.Yes;
             }
         }
     }
