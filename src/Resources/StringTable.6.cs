@@ -18560,7 +18560,10 @@ namespace Resources
 
 /// <summary>
 /// STAND-IN for the second hidden-string accessor (FormStatus, the Susie loader): like
-/// StringTable.DecodeAndCache it decodes nothing and gives a placeholder naming its key.
+/// StringTable.DecodeAndCache it decodes nothing and gives a placeholder naming its key. Its
+/// placeholders carry an I as their third letter (K_I3082973098_), because the Susie loader
+/// keeps only a plug-in whose version text, which it also compares with one of these texts,
+/// has that letter there.
 /// </summary>
 internal static class al
 {
@@ -18571,7 +18574,7 @@ internal static class al
         string text;
         if (!Cache.TryGetValue(key, out text))
         {
-            Cache[key] = text = Resources.StringTable.Placeholder("K", (uint)key);
+            Cache[key] = text = Resources.StringTable.Placeholder("K_I", (uint)key);
         }
         return text;
     }
