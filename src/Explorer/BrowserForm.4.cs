@@ -131,7 +131,7 @@ namespace Explorer
             leftButton = new System.Windows.Forms.Button();
             rightButtonPanel = new System.Windows.Forms.Panel();
             rightButton = new System.Windows.Forms.Button();
-            pageCountLabel = new App.Ui.PageCountLabel();
+            pageCountLabel = new App.Ui.AntiAliasedLabel();
             positionPanel = new System.Windows.Forms.Panel();
             positionLabel = new System.Windows.Forms.Label();
             sliderPanel = new System.Windows.Forms.Panel();

@@ -384,7 +384,7 @@ namespace Explorer
                             if (treeNode != null)
                             {
                                 fenbeTix.fenbeTix.ActiveNode = fenbeTix.fenbeTix.SelectedNode = (CurrentNode = treeNode);
-                                Icon = System.Drawing.Icon.FromHandle(new Bitmap(fenbeTix.fenbeTix.NodeImages.GetImage(treeNode.ImageIndex)).GetHicon());
+                                Icon = System.Drawing.Icon.FromHandle(new Bitmap(fenbeTix.fenbeTix.NodeImages.GetImageAt(treeNode.ImageIndex)).GetHicon());
                                 ReloadNode((System.Windows.Forms.TreeNode)null);
                                 ItemList.Focus();
                             }
@@ -410,7 +410,7 @@ namespace Explorer
                         {
                             if (InTreeMode)
                             {
-                                Icon = System.Drawing.Icon.FromHandle(new Bitmap(fenbeTix.fenbeTix.NodeImages.GetImage(((System.Windows.Forms.TreeNode)item.Tag).ImageIndex)).GetHicon());
+                                Icon = System.Drawing.Icon.FromHandle(new Bitmap(fenbeTix.fenbeTix.NodeImages.GetImageAt(((System.Windows.Forms.TreeNode)item.Tag).ImageIndex)).GetHicon());
                                 LoadNode((System.Windows.Forms.TreeNode)item.Tag, null, false, false, true, true);
                                 List<System.Windows.Forms.ListViewItem> matchingItems = GetMatchingItems((System.Windows.Forms.ListView)ItemList);
                                 if (matchingItems != null)
@@ -425,7 +425,7 @@ namespace Explorer
                         }
                         else
                         {
-                            fenbeTix.fenbeTix.OpenPath(((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).FullPath, toolPath);
+                            fenbeTix.fenbeTix.UiStyle.OpenPath(((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).FullPath, toolPath);
                         }
                     }
                     // Clearing drops any files gathered before this item, so OpenFiles is not
@@ -835,7 +835,7 @@ namespace Explorer
                     helper.ActiveEntry.BeginRange(helper.ChangeCount, false);
                 }
             }
-            fenbeTix.fenbeTix.UiStyle.Refresh(true, false);
+            fenbeTix.fenbeTix.UiStyle.A(true, false);
         }
 
         public static int GetNodeKind(System.Windows.Forms.ListViewItem item)

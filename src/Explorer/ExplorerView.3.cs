@@ -700,7 +700,7 @@ namespace Explorer
 							this.ItemList.Items[ae].Font = treeNode.NodeFont;
 							treeNode.Text = ad;
 							ac.ChangeCount |= 1;
-							fenbeTix.fenbeTix.UiStyle.A(this.CurrentNode, treeNode);
+							fenbeTix.fenbeTix.UiStyle.RefreshTree(this.CurrentNode, treeNode);
 							fenbeTix.fenbeTix.CloseAllWindows();
 							ac.ActiveEntry.AddNode(StringTable.aZP(), ac.ChangeCount, false, treeNode);
 							ac.PushHistory(ac.ActiveEntry.BeginRange(ac.ChangeCount, false));

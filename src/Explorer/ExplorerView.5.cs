@@ -453,7 +453,7 @@ namespace Explorer
                     // at 0.
                     if (((TreeNode)args.Item.Tag).ImageIndex != -1)
                     {
-                        Image categoryIcon = fenbeTix.fenbeTix.IconLookup.GetImage(((TreeNode)args.Item.Tag).ImageIndex);
+                        Image categoryIcon = fenbeTix.fenbeTix.IconLookup.GetImageAt(((TreeNode)args.Item.Tag).ImageIndex);
                         if (fenbeTix.fenbeTix.ExtensionRegistry.ShowOverlayIcons)
                         {
                             categoryIcon = fenbeTix.fenbeTix.ApplyOverlays(categoryIcon
@@ -541,7 +541,7 @@ namespace Explorer
                             // itself gets a distinct icon from one that points elsewhere.
                             if (listForm == null || listForm.Mode != 6 || !NodeHelper.IsVisibleRoot(listForm.RootNode))
                             {
-                                linkImage = fenbeTix.fenbeTix.IconLookup.GetImage(linkIcon);
+                                linkImage = fenbeTix.fenbeTix.IconLookup.GetImageAt(linkIcon);
                             }
                             else if (!((TreeItem)((TreeNode)args.Item.Tag).Tag).FullPath.Equals(source.FullPath, StringComparison.OrdinalIgnoreCase))
                             {
@@ -586,7 +586,7 @@ namespace Explorer
                     if (volumeIcon != 0)
                     {
                         // A source with children shows a group icon instead of the volume icon.
-                        using (Image icon = source.Context.Children.Count != 0 ? IconResources.GetGroupIcon() : fenbeTix.fenbeTix.IconLookup.GetImage(volumeIcon))
+                        using (Image icon = source.Context.Children.Count != 0 ? IconResources.GetGroupIcon() : fenbeTix.fenbeTix.IconLookup.GetImageAt(volumeIcon))
                         {
                             if (args.Item.Selected || !listView.Enabled)
                             {
@@ -609,7 +609,7 @@ namespace Explorer
                     }
                     if (metaIcon != 0)
                     {
-                        using (Image icon = fenbeTix.fenbeTix.IconLookup.GetImage(metaIcon))
+                        using (Image icon = fenbeTix.fenbeTix.IconLookup.GetImageAt(metaIcon))
                         {
                             if (args.Item.Selected || !listView.Enabled)
                             {
@@ -654,7 +654,7 @@ namespace Explorer
                     }
                     if (statusIcon != 0)
                     {
-                        using (Image icon = fenbeTix.fenbeTix.IconLookup.GetImage(statusIcon))
+                        using (Image icon = fenbeTix.fenbeTix.IconLookup.GetImageAt(statusIcon))
                         {
                             if (args.Item.Selected || !listView.Enabled)
                             {

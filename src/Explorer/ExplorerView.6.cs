@@ -576,7 +576,7 @@ namespace Explorer
                                         // failure, the preview tip stays hidden.
                                         if (ar.Count == 0
                                             || !fenbeTix.fenbeTix.cnq.ShowNodes(CurrentNode, aj, ak,
-                                            fenbeTix.fenbeTix.ExtensionRegistry.TipDelay, true,
+                                            fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true,
                                             bb, ap, true, false, aq, ah, ar, au,
                                             ba, fenbeTix.fenbeTix.ExtensionRegistry.PreviewWidth,
                                             fenbeTix.fenbeTix.ExtensionRegistry.PreviewHeight,
@@ -681,7 +681,7 @@ namespace Explorer
                             {
                                 Graphics.FromImage(bq).DrawImage(IconResources.ShortcutOverlay(), 0, 0, IconResources.ShortcutOverlay().Width, IconResources.ShortcutOverlay().Height);
                             }
-                            if (fenbeTix.fenbeTix.cnr.ShowSingle(aj, ak, fenbeTix.fenbeTix.ExtensionRegistry.TipDelay, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, ay + (aw != StringTable.GetString0() ? StringTable.DetailSeparator() + aw : StringTable.GetString0()),
+                            if (fenbeTix.fenbeTix.cnr.ShowSingle(aj, ak, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, ay + (aw != StringTable.GetString0() ? StringTable.DetailSeparator() + aw : StringTable.GetString0()),
                                 fenbeTix.fenbeTix.ExtensionRegistry.HideTipIcon || (ay == StringTable.GetString0() && aw == StringTable.GetString0()) ? null : bq,
                                 @as, at, fenbeTix.fenbeTix.ExtensionRegistry.HideTipImage || at == StringTable.GetString0() ? null : az, ref bc, ref bd, ref be, ref bf)
                                 )

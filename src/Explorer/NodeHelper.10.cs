@@ -122,7 +122,7 @@ namespace Explorer
                                 if (password == StringTable.GetString0())
                                 {
                                     PasswordDialog passwordDialog = new PasswordDialog(isLinked, StringTable.GetString4727(), item.FullPath, StringTable.GetString0(), mode, true, rememberChoice, false, this.Font) { ShowInTaskbar = fenbeTix.DialogsInTaskbar };
-                                    passwordDialog.SetCallback(new DialogHost(fenbeTix.OpenDownloadPage), fenbeTix.PasswordHelpTopic);
+                                    passwordDialog.SetCallback(new DialogHost(fenbeTix.ShowHelpTopic), fenbeTix.PasswordHelpTopic);
                                     proceed = passwordDialog.ShowDialog() == DialogResult.OK;
                                     if (proceed)
                                     {
@@ -189,7 +189,7 @@ namespace Explorer
                         {
                             File.SetAttributes(tempPath, FileAttributes.ReadOnly);
                         }
-                        proceed = fenbeTix.OpenPath(tempPath, application);
+                        proceed = fenbeTix.UiStyle.OpenPath(tempPath, application);
                         // The copy is recorded for cleanup whatever OpenPath returned.
                         fenbeTix.TempFiles.Add(tempPath);
                     }
@@ -241,7 +241,7 @@ namespace Explorer
                 {
                     File.SetAttributes(tempPath, FileAttributes.ReadOnly);
                 }
-                fenbeTix.OpenPath(tempPath, application);
+                fenbeTix.UiStyle.OpenPath(tempPath, application);
                 fenbeTix.TempFiles.Add(tempPath);
                 return true;
             }
@@ -308,7 +308,7 @@ namespace Explorer
                         bool applyToAll = false;
                         // Only the first node is extracted. The extract folder is remembered only
                         // when both extraction and opening succeed.
-                        if (fenbeTix.ItemCatalog.ExtractFileWithPrompt(first.FullPath, picker.SelectedPath, false, false, 1, 1, ref lastPath, ref answer, ref applyToAll, true) && fenbeTix.OpenPath(picker.SelectedPath + StringTable.GetString20() + Path.GetFileName(first.FullPath), application))
+                        if (fenbeTix.ItemCatalog.ExtractFileWithPrompt(first.FullPath, picker.SelectedPath, false, false, 1, 1, ref lastPath, ref answer, ref applyToAll, true) && fenbeTix.UiStyle.OpenPath(picker.SelectedPath + StringTable.GetString20() + Path.GetFileName(first.FullPath), application))
                         {
                             fenbeTix.ExtensionRegistry.UseDefaultExtractFolder = picker.UseDefaultPath;
                             fenbeTix.ExtensionRegistry.AddExtractFolder(picker.SelectedPath);
@@ -344,7 +344,7 @@ namespace Explorer
                 // If every entry was skipped, nothing is opened.
                 if (paths != StringTable.GetString0())
                 {
-                    fenbeTix.OpenPath(paths, application);
+                    fenbeTix.UiStyle.OpenPath(paths, application);
                     return;
                 }
             }
@@ -356,7 +356,7 @@ namespace Explorer
                     ShowProperties(nodes[0]);
                     return;
                 }
-                fenbeTix.OpenPath(first.FullPath, application);
+                fenbeTix.UiStyle.OpenPath(first.FullPath, application);
             }
         }
 

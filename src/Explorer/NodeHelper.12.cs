@@ -477,9 +477,9 @@ namespace Explorer
                             fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
                             fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
 
-                            if (!fenbeTix.fenbeTix.cnq.ShowNodes(ScratchNode, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, true,
+                            if (!fenbeTix.fenbeTix.cnq.ShowNodes(ScratchNode, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true,
                                 true, true, true,
-                                hasPreview, previewIndex, node, previewNodes, previewText, previewImage, fenbeTix.fenbeTix.ExtensionRegistry.erf, fenbeTix.fenbeTix.ExtensionRegistry.erg, ref tipX, ref tipY, ref tipWidth, ref tipHeight))
+                                hasPreview, previewIndex, node, previewNodes, previewText, previewImage, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref tipX, ref tipY, ref tipWidth, ref tipHeight))
                             {
                                 fenbeTix.fenbeTix.cnq.Dismiss(50);
                             }
@@ -524,7 +524,7 @@ namespace Explorer
                             fenbeTix.fenbeTix.cnr.Dismiss(50);
                             fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
                             fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
-                            if ((!fenbeTix.fenbeTix.cnr.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, fenbeTix.fenbeTix.ExtensionRegistry.evi, tipText + ((detailText != Resources.StringTable.GetString0()) ? (Resources.StringTable.aZx() + detailText) : Resources.StringTable.GetString0()),
+                            if ((!fenbeTix.fenbeTix.cnr.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, tipText + ((detailText != Resources.StringTable.GetString0()) ? (Resources.StringTable.aZx() + detailText) : Resources.StringTable.GetString0()),
                                 (fenbeTix.fenbeTix.ExtensionRegistry.eoi || ((tipText == Resources.StringTable.GetString0()) && (detailText == Resources.StringTable.GetString0()))) ? null : fenbeTix.fenbeTix.IconLookup.A().Images[node.ImageIndex],
                                 noteTitle, noteText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || (noteText == Resources.StringTable.GetString0())) ? null : noteImage,
                                 ref tipX, ref tipY, ref tipWidth, ref tipHeight)))

@@ -202,7 +202,7 @@ public partial class NodeHelper : DockForm
             }
             else
             {
-                av = fenbeTix.fenbeTix.IconLookup.AddIcon(bo, fenbeTix.fenbeTix.ApplyOverlays(fenbeTix.fenbeTix.IconLookup.GetImage(av), ax, ay, az, ba, bb, bc, bd, be, bf, bg, bh, bi, bn, bj, bl, bs, bk, bm, bn1), Color.Transparent, 2);
+                av = fenbeTix.fenbeTix.IconLookup.AddIcon(bo, fenbeTix.fenbeTix.ApplyOverlays(fenbeTix.fenbeTix.IconLookup.GetImageAt(av), ax, ay, az, ba, bb, bc, bd, be, bf, bg, bh, bi, bn, bj, bl, bs, bk, bm, bn1), Color.Transparent, 2);
             }
         }
 
@@ -719,7 +719,7 @@ public partial class NodeHelper : DockForm
             aw[ba.Tag.Id].Add(ba);
         }
 
-        var bb = new ClassDataControl.NodeEntry(4, az + StringTable.GetString20() + fenbeTix.fenbeTix.GetLastSegment(aw[ax][0].Path), false, 0ul, aw[ax][0].Tag.Id, false, aw[ax][0].Tag.Label);
+        var bb = new ClassDataControl.NodeEntry(4, az + StringTable.GetString20() + fenbeTix.fenbeTix.GetLastSegment(aw[ax][0].Path), false, 0ul, aw[ax][0].Tag.Id, false, aw[ax][0].Tag.Path);
         au.Insert(ay, bb);
         aw[ax][0] = bb;
 
@@ -734,7 +734,7 @@ public partial class NodeHelper : DockForm
     {
         if (aw.ContainsKey(ax))
         {
-            if (aw[ax].Count == 1 && aw[ax][0].Tag.Status == 0)
+            if (aw[ax].Count == 1 && aw[ax][0].Tag.Kind == 0)
             {
                 return InsertEntry(au, av, aw, ax);
             }

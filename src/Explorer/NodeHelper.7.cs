@@ -61,9 +61,9 @@ namespace Explorer
                 // this sequence.
                 au.Write(av[ay].IsExpanded);
                 au.Write(av[ay].Stamp);
-                au.Write(av[ay].Tag.hex);
-                au.Write(av[ay].Tag.hey);
-                au.Write(av[ay].Tag.hez);
+                au.Write(av[ay].Tag.Id);
+                au.Write(av[ay].Tag.IsChecked);
+                au.Write(av[ay].Tag.Path);
             }
         }
 
@@ -85,9 +85,9 @@ namespace Explorer
                 au.Write(av.Path.Length != 0 ? av.Path.Substring(aw != Resources.StringTable.GetString0() ? (Path.GetDirectoryName(aw) + Resources.StringTable.GetString20()).Length : 0) : Resources.StringTable.GetString0());
                 au.Write(av.IsExpanded);
                 au.Write(av.Stamp);
-                au.Write(av.Tag.hex);
-                au.Write(av.Tag.hey);
-                au.Write(av.Tag.hez);
+                au.Write(av.Tag.Id);
+                au.Write(av.Tag.IsChecked);
+                au.Write(av.Tag.Path);
             }
         }
 

@@ -994,7 +994,7 @@ namespace Explorer
                     // otherwise the path stays empty.
                     TreeNode entryNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(parentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, ClassDataControl.LeafName(entry.Path), keepPath ? entry.Path : StringTable.GetString0(), 0, 2717908996L | (keepPath ? 2L : 0L), false, new List<ulong>(), new List<ulong>(), DateTime.Now, FileAttributes.Normal, 0, StringTable.GetString0(), new List<ulong>(), 0);
 
-                    ((TreeItem)entryNode.Tag).Context.gwb = new List<ulong>() { entry.Tag.hex };
+                    ((TreeItem)entryNode.Tag).Context.gwb = new List<ulong>() { entry.Tag.Id };
                     fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(entryNode, false, false);
                     AddEntries(entryNode, entry.Path, keepPath);
                 }

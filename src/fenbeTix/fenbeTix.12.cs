@@ -134,7 +134,7 @@ namespace fenbeTix {
       }
       title += Resources.StringTable.CachedString847();
 
-      App.Dialogs.CommandMenuItem command = new App.Dialogs.CommandMenuItem((ItemCatalog.SavedFlags & global::Explorer.NodeHelper.AltSourceFlag) != 0 ? ItemCatalog.Scale : ExtensionRegistry.DefaultScale);
+      App.Dialogs.CommandMenuItem command = new App.Dialogs.CommandMenuItem((ItemCatalog.SavedFlags & global::Explorer.NodeHelper.AltSourceFlag) != 0 ? ItemCatalog.Progress : ExtensionRegistry.DefaultScale);
       System.Collections.Generic.List<int> scores = new System.Collections.Generic.List<int>();
       App.Ui.OptionsDialog optionsDialog = new App.Ui.OptionsDialog(((App.FileTree.ViewSettings) ((App.FileTree.TreeItem) scaleNode.Tag).Payload).Scale, ! fromList, command);
       optionsDialog.Text = title;

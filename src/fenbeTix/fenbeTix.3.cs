@@ -79,16 +79,16 @@ public partial class fenbeTix
         }
 
         // Keys are lowercased, so paths that differ only in case share one entry.
-        if (ExtensionRegistry.RecentItems.Contains(path.ToLower()))
+        if (ExtensionRegistry.RecentFiles.Contains(path.ToLower()))
         {
-            ExtensionRegistry.RecentItems.Remove(path.ToLower());
+            ExtensionRegistry.RecentFiles.Remove(path.ToLower());
         }
 
         if (value != null)
         {
             // Any existing entry is removed first, so inserting at 0 moves it to the front without
             // a duplicate.
-            ExtensionRegistry.RecentItems.Insert(0, path.ToLower(), value);
+            ExtensionRegistry.RecentFiles.Insert(0, path.ToLower(), value);
         }
     }
 

@@ -122,10 +122,10 @@ public partial class fenbeTix : System.Windows.Forms.Form
     /// </summary>
     public void LoadRecentButtons() {
         int index = 0;
-        // The number of entries shown is the smallest of the stored count, RecentItemLimit and
-        // RecentItemMax. When the loop ends, index holds that number.
-        for (; (index < ExtensionRegistry.RecentItems.Count && (index < ExtensionRegistry.RecentItemLimit && index < ExtensionRegistry.RecentItemMax)); index++) {
-            string text = ExtensionRegistry.RecentItems[index];
+        // The number of entries shown is the smallest of the stored count, ListCountCurrent and
+        // SelectedCapacity. When the loop ends, index holds that number.
+        for (; (index < ExtensionRegistry.SelectedNames.Count && (index < ExtensionRegistry.ListCountCurrent && index < ExtensionRegistry.SelectedCapacity)); index++) {
+            string text = ExtensionRegistry.SelectedNames[index];
             this.SetButton(index, text, true);
         }
         // The separator is shown only when at least one recent entry is visible.

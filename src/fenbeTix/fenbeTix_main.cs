@@ -1028,9 +1028,9 @@ namespace fenbeTix
             int index = (int)((MenuItem)sender).Tag;
 
             // An index past the end of the recent list leaves path at its initial value.
-            if (ExtensionRegistry.RecentFiles.Count > index)
+            if (ExtensionRegistry.SelectedNames.Count > index)
             {
-                path = ExtensionRegistry.RecentFiles[index];
+                path = ExtensionRegistry.SelectedNames[index];
             }
 
             // The counter advances even when opening fails.

@@ -332,6 +332,8 @@ namespace App.Dialogs
 		public bool Contains(string key) { return HasKey(key); }
 		public int IndexOf(string key) { return FindIndex(key); }
 		public Image GetIcon(string key) { return GetImage(key); }
+		public Image GetImage(int index) { return GetImageAt(index); }
+		public Image A(int index) { return GetImageAt(index); }
 		public Image Get(string key) { return GetImage(key); }
 		public int c(string key) { return GetKind(key); }
 		public int GetState(string key) { return GetKind(key); }

@@ -59,5 +59,25 @@ namespace App.Dialogs
             this.TertiaryTokens = new List<string>(this.TertiaryEntries.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
             this.QuaternaryTokens = new List<string>(this.QuaternaryEntries.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
         }
+
+        // The names under which the callers reach the fields above: the scan switch, the option
+        // bits, the folder patterns for order-1 nodes (primary) and for the others (secondary),
+        // and the token lists of text files (tertiary, bits 1048576/65536) and of linked files
+        // (quaternary, bits 2097152/131072).
+        public bool hnr { get { return this.ScanEnabled; } }
+        public int Flags { get { return this.Priority; } }
+        public int hns { get { return this.Priority; } }
+        public string PrimaryFilter { get { return this.PrimaryEntries; } }
+        public string SearchScope { get { return this.PrimaryEntries; } }
+        public string hnv { get { return this.PrimaryEntries; } }
+        public string FallbackFilter { get { return this.SecondaryEntries; } }
+        public string LocalScope { get { return this.SecondaryEntries; } }
+        public string B { get { return this.SecondaryEntries; } }
+        public List<string> TextFilter { get { return this.TertiaryTokens; } }
+        public List<string> SecondaryPatterns { get { return this.TertiaryTokens; } }
+        public List<string> hny { get { return this.TertiaryTokens; } }
+        public List<string> LinkFilter { get { return this.QuaternaryTokens; } }
+        public List<string> PrimaryPatterns { get { return this.QuaternaryTokens; } }
+        public List<string> hnz { get { return this.QuaternaryTokens; } }
     }
 }

@@ -478,6 +478,18 @@ namespace App.FileTree
             {
                 return new NodeTag(Kind, Id, IsChecked, Path);
             }
+
+            // The names under which the callers reach the fields above: hex, hey and hez in the
+            // order the catalog file stores them; Path is the tag's text (a comment, or the
+            // extensions a class takes), IsChecked marks a shared entry, Kind 0 one in no tree.
+            public ulong hex { get { return Id; } }
+            public bool hey { get { return IsChecked; } }
+            public string hez { get { return Path; } }
+            public string Label { get { return Path; } }
+            public string Comment { get { return Path; } }
+            public string Extensions { get { return Path; } }
+            public bool IsShared { get { return IsChecked; } }
+            public int Status { get { return Kind; } }
         }
 
         /// <summary>

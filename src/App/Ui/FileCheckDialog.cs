@@ -346,7 +346,7 @@ namespace App.Ui
 							}
 						};
 						// A failed image preview hides that window again.
-						if (!fenbeTix.fenbeTix.cnq.ShowNodes(null, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, true, true, false, true, false, 0, treeNode, new List<TreeNode> { treeNode }, fileName, icon, fenbeTix.fenbeTix.ExtensionRegistry.erf, fenbeTix.fenbeTix.ExtensionRegistry.erg, ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
+						if (!fenbeTix.fenbeTix.cnq.ShowNodes(null, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true, true, false, true, false, 0, treeNode, new List<TreeNode> { treeNode }, fileName, icon, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
 						{
 							fenbeTix.fenbeTix.cnq.Dismiss(50);
 						}
@@ -363,7 +363,7 @@ namespace App.Ui
 						fenbeTix.fenbeTix.cnr.Dismiss(50);
 						fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
 						fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
-						if (!fenbeTix.fenbeTix.cnr.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.ere, fenbeTix.fenbeTix.ExtensionRegistry.evi, previewTitle, (fenbeTix.fenbeTix.ExtensionRegistry.eoi || !(previewTitle != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], displayName, previewText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || !(previewText != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
+						if (!fenbeTix.fenbeTix.cnr.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, previewTitle, (fenbeTix.fenbeTix.ExtensionRegistry.eoi || !(previewTitle != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], displayName, previewText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || !(previewText != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
 						{
 							fenbeTix.fenbeTix.cnr.Dismiss(50);
 						}

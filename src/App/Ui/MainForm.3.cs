@@ -104,7 +104,8 @@ namespace App.Ui
 		// dialog.
 		public int SortColumn;
 		public ColumnLayout Columns = new ColumnLayout();
-		public RecentFileList RecentFiles = new RecentFileList();
+		// Each catalog opened lately, by its lower-case path, with the key of the node selected in it.
+		public OrderedDictionary RecentFiles = new OrderedDictionary();
 		public bool AllowDocking;
 		public bool AltArchiveIcons;
 		public bool AlternateLayout;
@@ -373,8 +374,6 @@ namespace App.Ui
 		public int PreviewWidth;
 		public List<string> Ratings = new List<string>();
 		public bool ReadOnlyTempFiles;
-		public int RecentItemLimit = 16;
-		public int RecentItemMax = 16;
 		public bool RefreshTreeOnChange;
 		public int RenameMode;
 		public bool ReopenAll;
@@ -655,15 +654,11 @@ namespace App.Ui
 		public bool eqv;
 		public bool era;
 		public bool erb;
-		public bool ere;
-		public int erf;
-		public int erg;
 		public bool erl;
 		public bool erm;
 		public bool ers;
 		public bool esp;
 		public int euy;
-		public int evi;
 		public int ewx;
 		public Font ewy = SystemFonts.DefaultFont;
 		public int ewz;
@@ -723,20 +718,6 @@ namespace App.Ui
 			public int Column1Width = 200, Column2Width = 100, Column3Width = 100, Column4Width = 100, Column5Width = 100, Column6Width = 100, Column7Width = 100, Column8Width = 100, Column9Width = 100, Column10Width = 100;
 			public bool KeepPrimaryWidth = true, KeepNinthWidth = true, KeepModifiedWidth = true, KeepDateWidth = true, KeepEighthWidth = true, KeepThirdWidth = true, KeepCountWidth = true, KeepFourthWidth = true, KeepAuthorWidth = true;
 			public int PrimaryWidth = 200, NinthWidth = 100, ModifiedWidth = 100, DateWidth = 100, EighthWidth = 100, ThirdWidth = 100, CountWidth = 100, FourthWidth = 100, AuthorWidth = 100;
-		}
-
-		/// <summary>
-		/// Recently opened catalogs, newest first: the lower-case path of each, with the key of
-		/// the node that was selected in it. An index gives the path.
-		/// </summary>
-		public class RecentFileList : OrderedDictionary {
-			public new string this[int index] {
-				get {
-					var keys = new string[Count];
-					Keys.CopyTo(keys, 0);
-					return keys[index];
-				}
-			}
 		}
 	}
 }
