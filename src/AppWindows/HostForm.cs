@@ -95,6 +95,20 @@ namespace AppWindows
             }
             return false;
         }
+        // The names under which the main window reaches the members above: the dock area that the
+        // catalogs are docked into, the settings pass (the font) and activation.
+        public Explorer.DockingHost DockArea
+        {
+            get { return this.Canvas; }
+        }
+        public void ApplySettings()
+        {
+            this.ApplyFont();
+        }
+        public bool A(bool i)
+        {
+            return this.TryActivate(i);
+        }
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "ShowWindow")]
         private static extern int ShowWindow(System.IntPtr p0, uint p1);
         private void HostForm_Activated(Object i, EventArgs l)

@@ -760,6 +760,15 @@ namespace Explorer
             #endregion
         }
 
+        /// <summary>
+        /// The pane that the catalogs are docked into: the first pane without sub-panes of the
+        /// main window's document area (not the auto-hide pane kept in activePane).
+        /// </summary>
+        public DockHost ActivePane
+        {
+            get { return MainPanel.GetTopPanel(); }
+        }
+
         internal void ClearActivePane()
         {
             #region ˅

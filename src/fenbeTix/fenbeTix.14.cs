@@ -505,7 +505,7 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             documentHost.A(true);
-            documentHost.eac.k_.o_.k();
+            documentHost.DockArea.ActiveContent.Window.ActivateContent();
             this.A(true, false);
             this.IsBusy = true;
         }

@@ -1631,6 +1631,28 @@ namespace App.Dialogs {
             }
         }
         /// <summary>
+        /// The main window's document area, where the catalogs are docked.
+        /// </summary>
+        public static DockHost MainPanel {
+            get { return fenbeTix.fenbeTix.documentHost.DockArea; }
+        }
+        /// <summary>
+        /// The window shown in the pane that DockContent fills (GetTopPanel), or null when that
+        /// pane holds none.
+        /// </summary>
+        public DockContent ActiveContent {
+            get { return GetTopPanel()?.ActiveTab; }
+        }
+        public bool AddContent(DockForm form, DockStyle dock) {
+            return DockContent(form, dock);
+        }
+        /// <summary>
+        /// This panel when it holds windows, otherwise null.
+        /// </summary>
+        public DockHost GetHost() {
+            return tabs.Count != 0 ? this : null;
+        }
+        /// <summary>
         /// Retorna o primeiro painel sem sub-paineis
         /// </summary>
         /// <returns>Painel encontrado</returns>
