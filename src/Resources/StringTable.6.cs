@@ -14,7 +14,7 @@ namespace Resources
     /// </summary>
     internal partial class StringTable
     {
-        internal static readonly string[] Cache = new string[8840];
+        internal static readonly string[] Cache = new string[8841];
 
         internal static string DecodeAndCache(int slot, int offset, int length)
         {
@@ -18554,6 +18554,11 @@ namespace Resources
     public static string CachedString8839()
     {
         return Cache[8839] ?? DecodeAndCache(8839, -1, -1);
+    }
+
+    public static string @or()
+    {
+        return Cache[8840] ?? DecodeAndCache(8840, -1, -1);
     }
     }
 }
