@@ -85,6 +85,30 @@ namespace App.Dialogs
             this.Level0SingleStep = source.Level0SingleStep;
             this.Level0Labels = (string[])source.Level0Labels.Clone();
         }
+
+        /// <summary>
+        /// How many levels the rating menus offer under scale kind: ten for the decimal scale (1)
+        /// and for a scale with its single-step flag, five (every second level) for the others.
+        /// </summary>
+        public int LevelCount(int kind)
+        {
+            bool singleStep;
+            switch (kind)
+            {
+                case 0: singleStep = this.Level0SingleStep; break;
+                case 2: singleStep = this.Level2SingleStep; break;
+                case 3: singleStep = this.Level3SingleStep; break;
+                case 4: singleStep = this.Level4SingleStep; break;
+                case 5: singleStep = this.Level5SingleStep; break;
+                default: singleStep = true; break;
+            }
+            return singleStep ? 10 : 5;
+        }
+
+        public int A(int kind)
+        {
+            return this.LevelCount(kind);
+        }
     }
 
     /// <summary>

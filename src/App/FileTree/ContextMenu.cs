@@ -4,5 +4,6 @@ namespace App.FileTree
 {
     public class ContextMenu : ContextMenuStrip
     {
+        public bool DarkMode;
     }
 }

@@ -77,11 +77,13 @@ namespace App.FileTree
     /// <summary>A toolbar button that opens its drop-down menu.</summary>
     public class AddressBox : ToolStripDropDownButton
     {
+        public bool DarkMode;
     }
 
     /// <summary>A toolbar button with a separate arrow that opens its menu.</summary>
     public class DropDownButton : ToolStripSplitButton
     {
+        public bool DarkMode;
     }
 
     /// <summary>

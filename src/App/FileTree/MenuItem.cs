@@ -15,6 +15,13 @@ namespace App.FileTree
         public bool ShowCheckMark;
         public bool PromptForValue;
 
+        /// <summary>The name under which the main window sets ShowCheckMark from the menu style option.</summary>
+        public bool Theme
+        {
+            get { return this.ShowCheckMark; }
+            set { this.ShowCheckMark = value; }
+        }
+
         public MenuItem()
         {
         }
