@@ -313,8 +313,8 @@ namespace Explorer
 		{
 			// The date format comes from the node's volume root when the per-volume setting is on
 			// and a root exists, and from the global default otherwise.
-			int zDisplayFormat = fenbeTix.ExtensionRegistry.bjy && eh.GetDisplayNode(pNode) != null ? ((fd)((fc)eh.GetDisplayNode(pNode).Tag).ddg).dee : fenbeTix.ExtensionRegistry.ble.dee;
-			string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.bot, zDisplayFormat, ((fc)pNode.Tag).ddv.avc);
+			int zDisplayFormat = fenbeTix.ExtensionRegistry.bjy && eh.GetDisplayNode(pNode) != null ? ((fd)((fc)eh.GetDisplayNode(pNode).Tag).ddg).dee : fenbeTix.ExtensionRegistry.DefaultViewSettings.dee;
+			string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.DefaultScale, zDisplayFormat, ((fc)pNode.Tag).ddv.avc);
 
 			string zColorRed = string.Empty;
 			string zColorGreen = string.Empty;
@@ -494,7 +494,7 @@ namespace Explorer
 					zItem.SubItems[0].Text = zNode.Text;
 					TreeNode zVolumeNode;
 					int zDisplayFormat = (fenbeTix.ExtensionRegistry.bjy && fenbeTix.ewv.aos == false ? (zVolumeNode = eh.GetDisplayNode(zNode)) != null ? ((fd)((fc)zVolumeNode.Tag).ddg).dee : fenbeTix.ewv.apa.dee : fenbeTix.ewv.apa.dee);
-					string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.bot, zDisplayFormat, ((fc)zNode.Tag).ddv.avc);
+					string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.DefaultScale, zDisplayFormat, ((fc)zNode.Tag).ddv.avc);
 
 					string zColorRed = string.Empty;
 					string zColorGreen = string.Empty;
@@ -1228,7 +1228,7 @@ namespace Explorer
 									fenbeTix.exe.Dismiss(50);
 									fenbeTix.exf.TextColor = fenbeTix.ExtensionRegistry.bjb;
 									fenbeTix.exe.BackgroundColor = fenbeTix.ExtensionRegistry.bjc;
-									if (zItemData.Count == 0 || fenbeTix.exe.anp(zPosX, zPosY, fenbeTix.ExtensionRegistry.biz, zItemValidToSearch, zIsBranch, zTypeLevel, zItemData, zTitle, zLinkIcon, fenbeTix.ExtensionRegistry.bja, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
+									if (zItemData.Count == 0 || fenbeTix.exe.ShowNodes(null, zPosX, zPosY, fenbeTix.ExtensionRegistry.PopupMode, true, zItemValidToSearch, zIsBranch, true, false, zTypeLevel, zLV, zItemData, zTitle, zLinkIcon, fenbeTix.ExtensionRegistry.PreviewWidth, fenbeTix.ExtensionRegistry.PreviewHeight, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
 									{
 										fenbeTix.exe.Dismiss(50);
 									}

@@ -47,9 +47,19 @@ namespace fenbeTix
             for (int index = 0; index < TreeRoot.Length; index++)
             {
                 TreeRoot[index] = new NodeListForm(StringTable.CachedString774(), index);
+                TreeRoot[index].StateKeyAlt = StringTable.aTs() + index;
             }
             cno = new SearchForm();
             cnp = new NodeOptionsDialog();
+            // The saved layout finds each docked window by its pair of state keys: every window
+            // but the catalogs (which share one pair) gets its own.
+            documentHost.StateKeyAlt = StringTable.aTs() + 1;
+            TreeController.StateKeyAlt = StringTable.aTs() + 2;
+            ViewDefaults.StateKeyAlt = StringTable.aTs() + 3;
+            ListViewWriter.StateKeyAlt = StringTable.aTs() + 4;
+            ViewerLauncher.StateKeyAlt = StringTable.aTs() + 5;
+            cnp.StateKeyAlt = StringTable.aTs() + 6;
+            cno.StateKeyAlt = StringTable.aTs() + 7;
         }
 
         /// <summary>

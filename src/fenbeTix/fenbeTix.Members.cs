@@ -247,6 +247,8 @@ namespace fenbeTix
         private string FileFilter = "";
         private BrowserForm viewerForm;
         private StatusDialog statusDialog;
+        // The owner names of the current catalog (view settings of the catalog menu).
+        private FileListForm viewSettingsDialog = new FileListForm();
         private static Form modalOwner;
         private static DialogResult modalResult;
         private int dialogContext;

@@ -176,6 +176,23 @@ namespace fenbeTix
             ReloadView(catalog, node, selectNode, refreshTree, refreshLists, refreshNodeLists, refreshAll, updateCommands, changed, refreshWindows, refreshViewers);
         }
 
+        public void A(NodeHelper catalog, TreeNode node, TreeNode selectNode, bool refreshTree, bool refreshLists, bool refreshNodeLists, bool refreshAll, bool updateCommands, bool changed, bool refreshWindows, bool refreshViewers)
+        {
+            ReloadView(catalog, node, selectNode, refreshTree, refreshLists, refreshNodeLists, refreshAll, updateCommands, changed, refreshWindows, refreshViewers);
+        }
+
+        /// <summary>Opens a standalone window on a node (the preview's "open" commands).</summary>
+        public void A(TreeNode source, object listing, TreeNode node, ListViewItem item, bool activate)
+        {
+            OpenNodeWindow(source, listing, node, item, activate);
+        }
+
+        /// <summary>Brings the views up to date after the preview edited the links of node.</summary>
+        public void c(TreeNode node)
+        {
+            UpdateNode(node);
+        }
+
         /// <summary>Brings the views of the catalog that holds node up to date.</summary>
         public void UpdateNode(TreeNode node)
         {

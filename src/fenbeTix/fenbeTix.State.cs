@@ -94,6 +94,9 @@ namespace fenbeTix
         public static List<string> TempFiles = new List<string>();
         // Image loader plug-ins (Susie).
         public static SUSIE_CONTOL.SusieMain cnw;
+        // The store that the history option of the settings dialog needs; nothing in this
+        // version provides one, so the option stays disabled.
+        public static object HistoryStore;
         // Nodes that the trees, lists and dialogs hand on to each other.
         public static TreeNode ActiveNode;
         public static TreeNode SelectedNode;
@@ -174,10 +177,13 @@ namespace fenbeTix
         public static string crk = "";
         public static string crl = "";
         public static string HeaderText = "";
-        public static int byq;
-        public static int bys;
-        public static int FileVersion;
-        public static int AppVersion;
+        // The version of the program, which is also the version of the catalogs it writes (a
+        // date code): the catalog reader reads the newest fields only from 31900 on, refuses a
+        // catalog newer than byq, and settings at or below 21700 count as old.
+        public static int byq = 31900;
+        public static int bys = byq;
+        public static int FileVersion = byq;
+        public static int AppVersion = byq;
         // Names and values of the node classes and flags.
         public static string[] crz = new string[64];
         public static string csa = "";

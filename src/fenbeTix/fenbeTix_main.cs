@@ -775,7 +775,7 @@ namespace fenbeTix
         {
             IsBusy = false;
 
-            viewSettingsDialog.Prepare(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.CachedString779(), ItemCatalog.ViewOptions);
+            viewSettingsDialog.LoadItems(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.CachedString779(), ItemCatalog.ViewOptions);
 
             // Undo pattern used by the settings handlers: open a context, record the state before
             // (true), and on OK record the state after (false) and push the committed entry. On
