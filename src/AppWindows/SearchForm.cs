@@ -98,6 +98,12 @@ namespace AppWindows
         /// Seeded with the start node by OnFindAllClick before the hits are listed.
         /// </summary>
         public List<TreeNode> Results;
+
+        /// <summary>True while the search runs as a filter over the list views.</summary>
+        public bool IsFiltering { get { return filterRadio.Checked; } }
+
+        /// <summary>The nodes the last search found.</summary>
+        public System.Collections.IList MatchedNodes { get { return Results; } }
         public TreeNode LastMatchNode;
         /// <summary>
         /// Also gates the five extended size boxes; set through UpdateDependentControls.
