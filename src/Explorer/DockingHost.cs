@@ -41,6 +41,7 @@ namespace Explorer
         private ToolTip toolTip;
         private DockContent hoveredContent;
         private DockContent lastActiveContent;
+        private DockContent closingTab;
         private DockHost activePane;
         /// <summary>
         /// Public unlike the other three edge lists; OnPaint, OnMouseMove, WriteLayout and
@@ -820,7 +821,11 @@ namespace Explorer
                         parentHost.ContainsFocus)
                     {
                         lastActiveContent = content;
+                        // The tab's own Deactivate (hooked here too) comes back while it is still the focused active tab: it is told once, not without end.
+                        if (content == closingTab) break;
+                        closingTab = content;
                         content.RaiseOpenClose(false);
+                        closingTab = null;
                         break;
                     }
                 }

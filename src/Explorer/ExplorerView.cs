@@ -1183,6 +1183,8 @@ namespace Explorer
         /// </summary>
         public void ApplyToolTipDelay()
         {
+            // The member is named by a hidden string; it is absent under the string stand-in and under Mono, so nothing is sent then.
+            if (typeof(ToolTip).GetProperty(StringTable.ToolTipHandleName(), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) == null) return;
             SendMessage((IntPtr)typeof(ToolTip).InvokeMember(StringTable.ToolTipHandleName(), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty, null, HelpTip, null),
                 1048U, 0, fenbeTix.fenbeTix.ExtensionRegistry.ToolTipDelay != 0 ? fenbeTix.fenbeTix.ExtensionRegistry.ToolTipDelay : 9999);
         }

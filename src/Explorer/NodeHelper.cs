@@ -238,6 +238,8 @@ namespace Explorer {
         public NodeHelper() {
             InitializeComponent2();
             this.FindersByKey.Clear();
+            // A new catalog has no scan settings of its own yet, so it follows the global ones (as a loaded one does).
+            ActiveHeader = DefaultView.ScanEnabled ? DefaultView : fenbeTix.fenbeTix.ExtensionRegistry.DefaultSettings;
         }
         private void OnFormLoad(Object sender, EventArgs e) {
             this.InitializeComponent();
@@ -278,6 +280,8 @@ namespace Explorer {
             }
         }
         public void SetTooltipDelay() {
+            // The member is named by a hidden string; it is absent under the string stand-in and under Mono, so nothing is sent then.
+            if (typeof(ToolTip).GetProperty(StringTable.ToolTipHandleName(), BindingFlags.Instance | BindingFlags.NonPublic) == null) return;
             // Sends TTM_SETDELAYTIME (1048) with TTDT_AUTOMATIC (0) to the ToolTip's native
             // window. The window is fetched through a non-public property read by reflection. A
             // configured delay of 0 falls back to 9999 ms.

@@ -473,6 +473,8 @@ namespace Explorer
 
 		public void SetToolTipWidth()
 		{
+			// The member is named by a hidden string; it is absent under the string stand-in and under Mono, so nothing is sent then.
+			if (typeof(ToolTip).GetProperty(al.agl(-1212031987), BindingFlags.Instance | BindingFlags.NonPublic) == null) return;
 			// Sets the maximum width of the tooltip window so that long text wraps; 1048 is
 			// TTM_SETMAXTIPWIDTH. The handle is read through a non-public member of ToolTip, and a
 			// width setting of 0 is treated as 9999.

@@ -174,7 +174,8 @@ namespace fenbeTix
         private int selectedLevel;
         private NodeHelper lastNodeForm;
         private static NodeListForm lastNodeWindow;
-        private List<DockForm> dockWindows = new List<DockForm>();
+        // The list views, the first of which is the main one (TreeController), as cnf holds them.
+        private List<ExplorerView> dockWindows { get { return cnf; } }
         private int sessionValue;
         private List<string> sessionItems = new List<string>();
 
@@ -238,8 +239,11 @@ namespace fenbeTix
         private ImageList ownerDrawImageList = new ImageList();
         private Dictionary<TreeNode, TimestampCache> csx = new Dictionary<TreeNode, TimestampCache>();
         private List<string> RecentSources = new List<string>();
-        private List<ClassDataControl.NodeEntry> primaryEntries = new List<ClassDataControl.NodeEntry>();
-        private List<ClassDataControl.NodeEntry> secondaryEntries = new List<ClassDataControl.NodeEntry>();
+        // The class lists that BuildTree gives a new catalog: the registered classes of the settings,
+        // and a secondary list holding only its root (an entry with an empty path, which also ends a
+        // list in the catalog file).
+        private List<ClassDataControl.NodeEntry> primaryEntries { get { return ExtensionRegistry.SelectedItems; } }
+        private List<ClassDataControl.NodeEntry> secondaryEntries = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(3, StringTable.GetString0(), true, 0, 0, false, StringTable.GetString0()) };
         private string[] BuiltInPaths
         {
             get { return RecordKeys; }

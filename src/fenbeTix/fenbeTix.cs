@@ -713,11 +713,13 @@ namespace fenbeTix
         }
         /// <summary>
         /// Sets a non-public instance property, named by the string table, to true through
-        /// reflection. The call throws if that property does not exist on the control's runtime
+        /// reflection. Nothing is done if that property does not exist on the control's runtime
         /// type.
         /// </summary>
         public static void EnableDoubleBuffering(System.Windows.Forms.Control control)
         {
+            // The member is named by a hidden string; it is absent under the string stand-in (and may be under Mono), so nothing is set then.
+            if (control.GetType().GetProperty(StringTable.String506(), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) == null) return;
             (control).GetType().InvokeMember(StringTable.String506(), System.Reflection.BindingFlags.SetProperty | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, control, new object[] { true });
         }
         /// <summary>
