@@ -1,50 +1,42 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using App.Dialogs;
+using Resources;
 using Xunit;
 
 public class ArchiveTests
 {
     /// <summary>
-    /// Walks into a zip held inside a zip the way the program does: the outer archive is opened
-    /// from disk with names in code page 932, the nested one is extracted into memory and opened
-    /// from there, and an entry with a Japanese name is read out of it.
+    /// Reads an entry of a zip held inside a zip through OpenArchiveEntry. A path ends a level
+    /// four characters past each hit of the marker and starts the next one five past it (with
+    /// the real marker, after the extension and the separator), so the names here are built
+    /// from the marker the same way: the outer zip is opened from disk, the inner one from its
+    /// entry in memory, with names in code page 932.
     /// </summary>
     [Fact]
     public void ReadsAnEntryOfAZipNestedInAZip()
     {
-        Encoding names = Encoding.GetEncoding(932);
         string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(folder);
+        string marker = StringTable.EC(), next = marker.Substring(5);
         try
         {
-            string outerPath = Path.Combine(folder, "outer.zip");
             MemoryStream inner = new MemoryStream();
-            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile(names))
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile(Encoding.GetEncoding(932)))
             {
-                zip.AddEntry("写真/memo.txt", Encoding.ASCII.GetBytes("nested text"));
+                zip.AddEntry(next + "写真.txt", Encoding.ASCII.GetBytes("nested text"));
                 zip.Save(inner);
             }
-            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile(names))
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile(Encoding.GetEncoding(932)))
             {
-                zip.AddEntry("Inner.zip", inner.ToArray());
-                zip.Save(outerPath);
+                zip.AddEntry(next + "inner" + marker.Substring(0, 4), inner.ToArray());
+                zip.Save(Path.Combine(folder, "outer" + marker.Substring(0, 4)));
             }
 
-            ArchiveSettings settings = new ArchiveSettings();
-            settings.SetLog(null);
-            settings.SetEncoding(names);
-            Assert.True(Archive2.IsArchive(outerPath, false));
-            Archive2 outer = Archive2.Open(outerPath, settings);
-            MemoryStream nested = new MemoryStream();
-            // The program looks entries up by their lower-cased path.
-            outer.GetEntry("inner.zip").ExtractTo(nested);
-            nested.Position = 0;
-            Archive2 innerArchive = Archive2.Open(nested, settings);
-            ArchiveEntry entry = innerArchive.GetEntry("写真/memo.txt");
+            ShellUtils.CacheEntry level = ShellUtils.OpenArchiveEntry(Path.Combine(folder, "outer" + marker + "inner" + marker + "写真.txt"), false, new Dictionary<string, ShellUtils.CacheEntry>(), (sender, e) => { });
             MemoryStream text = new MemoryStream();
-            entry.ExtractTo(text);
-
-            Assert.False(entry.IsEncrypted());
+            level.Archive.GetEntry(next + "写真.txt").ExtractTo(text);
             Assert.Equal("nested text", Encoding.ASCII.GetString(text.ToArray()));
         }
         finally

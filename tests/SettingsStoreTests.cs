@@ -2,6 +2,9 @@ using System.IO;
 using App.Ui;
 using Xunit;
 
+// Mono's Windows Forms is not safe for forms built on two threads at once, so the tests
+// that build forms share one collection and run one after another.
+[Collection("Forms")]
 public class SettingsStoreTests
 {
     /// <summary>

@@ -6,8 +6,9 @@ namespace Resources
     /// STAND-IN. The encoded store that the accessors of this class read is not part of the
     /// program's files, and the project's rules forbid decoding its texts. DecodeAndCache
     /// therefore decodes nothing: it fills the slot with a placeholder that names it, made only
-    /// of letters, digits and underscores (S480_ for slot 480), so that settings keys, file
-    /// names, XML names and mutex names built from these texts stay distinct and valid. A
+    /// of lower-case letters, digits and underscores (s480_ for slot 480), so that settings keys,
+    /// file names, XML names and mutex names built from these texts stay distinct and valid,
+    /// and a text the program looks for in a path it has lower-cased is still found there. A
     /// length of 0 gives the empty string. The accessors after it are the names that callers use
     /// and no other file defines: a numbered one takes its number as its slot, every other one
     /// a slot of its own after the highest numbered slot; their offset and length are unknown.
@@ -18,7 +19,7 @@ namespace Resources
 
         internal static string DecodeAndCache(int slot, int offset, int length)
         {
-            return Cache[slot] = length == 0 ? string.Empty : Placeholder("S", slot);
+            return Cache[slot] = length == 0 ? string.Empty : Placeholder("s", slot);
         }
 
         internal static string Placeholder(string kind, long number)

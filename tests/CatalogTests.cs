@@ -1,0 +1,91 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using App.FileTree;
+using Explorer;
+using Resources;
+using Xunit;
+
+/// <summary>
+/// The catalog window (NodeHelper) as the main window makes it: the window gives the program
+/// its shared state, and BuildTree readies the catalog in ItemCatalog, as for a new document.
+/// </summary>
+[Collection("MainWindow")]
+public class CatalogTests
+{
+    /// <summary>
+    /// A catalog with a group and a file node under it, the file rated and labelled as the
+    /// Rating and Labels menus do it, is written by SaveWorkspace and read by LoadIndex into a
+    /// new catalog: the nodes come back in place with the rating and the label.
+    /// </summary>
+    [Fact]
+    public void ACatalogSavedBySaveWorkspaceIsReadBackByLoadIndex()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        string photo = Path.Combine(folder, "photo.jpg"), label = Path.Combine(folder, "label.ico"), path = Path.Combine(folder, "catalog");
+        File.WriteAllText(photo, "jpeg");
+        File.WriteAllText(label, "icon");
+        try
+        {
+            using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+            {
+                window.BuildTree(0, 0);
+                NodeHelper saved = fenbeTix.fenbeTix.ItemCatalog;
+                TreeNode group = saved.AddNewNode(saved.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+                TreeItem file = (TreeItem)saved.AddFileNode(group, photo, fenbeTix.fenbeTix.BatchNumber).Tag;
+                file.Context.Value = 80;
+                file.Owner = label;
+                Assert.True(saved.SaveWorkspace(path, null, false));
+
+                NodeHelper loaded = fenbeTix.fenbeTix.ItemCatalog = new NodeHelper();
+                window.BuildTree(1, 0);
+                Assert.True(loaded.LoadIndex(path, null, true, 0));
+                // The loader names a node after the last segment of the path it was saved under.
+                TreeNode loadedGroup = Assert.Single(loaded.TreeView.Nodes[0].Nodes.Cast<TreeNode>());
+                Assert.Equal(fenbeTix.fenbeTix.GetLastSegment(group.FullPath), loadedGroup.Text);
+                TreeItem loadedFile = (TreeItem)Assert.Single(((TreeItem)loadedGroup.Tag).Node.Nodes.Cast<TreeNode>()).Tag;
+                Assert.Equal(photo, loadedFile.FullPath);
+                Assert.Equal(80, loadedFile.Context.Value);
+                // A label file on disk comes back under the key its icon is kept by.
+                Assert.Equal(fenbeTix.fenbeTix.DescribeFile(label), loadedFile.Owner);
+            }
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
+    /// LoadFolder finds the zip named in a path by the archive marker, of which the zip's own
+    /// name keeps four characters (with the real marker its extension), opens it, and lists
+    /// its entries, the one in a subfolder too.
+    /// </summary>
+    [Fact]
+    public void LoadFolderOpensAZipAndListsItsEntries()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        string marker = StringTable.ArchiveMarker();
+        try
+        {
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("one.txt", "one");
+                zip.AddEntry("sub/two.txt", "two");
+                zip.Save(Path.Combine(folder, "photos" + marker.Substring(0, 4)));
+            }
+            using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+            {
+                window.BuildTree(0, 0);
+                ItemInfo level = fenbeTix.fenbeTix.ItemCatalog.LoadFolder(Path.Combine(folder, "photos" + marker), false, false);
+                Assert.Equal(new[] { "one.txt", "sub/two.txt" }, level.Folder.Select(entry => entry.FullName()));
+            }
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+}
