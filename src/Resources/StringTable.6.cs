@@ -17,9 +17,14 @@ namespace Resources
     {
         internal static readonly string[] Cache = new string[8841];
 
+        // The texts that the program hands to a file dialog as its filter: their placeholder
+        // takes a filter's shape (the placeholder, a bar and a pattern that lists every file),
+        // since the dialog refuses a filter without a pattern.
+        internal static readonly int[] FilterSlots = { 675, 690, 857, 7023 };
+
         internal static string DecodeAndCache(int slot, int offset, int length)
         {
-            return Cache[slot] = length == 0 ? string.Empty : Placeholder("s", slot);
+            return Cache[slot] = length == 0 ? string.Empty : Placeholder("s", slot) + (System.Array.IndexOf(FilterSlots, slot) >= 0 ? "|*" : "");
         }
 
         internal static string Placeholder(string kind, long number)

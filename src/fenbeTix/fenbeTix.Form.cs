@@ -176,7 +176,10 @@ namespace fenbeTix
             this.deleteMenuItem = new App.FileTree.MenuItem();
             this.removeMenuItem = new App.FileTree.MenuItem();
             this.editSeparator2 = new ToolStripSeparator();
+            this.newNodeMenuItem = new App.FileTree.MenuItem();
             this.addFilesMenuItem = new App.FileTree.MenuItem();
+            this.addFolderMenuItem = new App.FileTree.MenuItem();
+            this.rescanMenuItem = new App.FileTree.MenuItem();
             this.importFolderMenuItem = new App.FileTree.MenuItem();
             this.folderSettingsMenuItem = new App.FileTree.MenuItem();
             this.syncNamesMenuItem = new App.FileTree.MenuItem();
@@ -514,8 +517,6 @@ namespace fenbeTix
             this.openLocationMenuItem2,
             this.ctxSeparator1,
             this.labelMenuItem,
-            this.SourceMenuItem,
-            this.RecentMenuItem,
             this.presetsMenuItem,
             this.ratingMenuItem2,
             this.marksMenuItem,
@@ -612,7 +613,10 @@ namespace fenbeTix
             this.deleteMenuItem,
             this.removeMenuItem,
             this.editSeparator2,
+            this.newNodeMenuItem,
             this.addFilesMenuItem,
+            this.addFolderMenuItem,
+            this.rescanMenuItem,
             this.importFolderMenuItem,
             this.folderSettingsMenuItem,
             this.syncNamesMenuItem,
@@ -851,6 +855,8 @@ namespace fenbeTix
             // ddn
             // 
             this.ddn.Name = "ddn";
+            // One placeholder lets the menu open; BuildContextMenu replaces it at each opening.
+            this.ddn.Items.Add(new ToolStripSeparator());
             this.ddn.Opening += new CancelEventHandler(this.BuildContextMenu);
             // 
             // dgw
@@ -860,6 +866,32 @@ namespace fenbeTix
             // 
             // LabelMenu
             // 
+            // The label menu: the file and recent-file submenus, then after the separator the
+            // labels of the settings, whose check marks RefreshMenuChecks sets at each opening.
+            this.LabelMenu.Items.AddRange(new ToolStripItem[] {
+            this.SourceMenuItem,
+            this.RecentMenuItem,
+            new ToolStripSeparator(),
+            this.historyItem0,
+            this.historyItem1,
+            this.historyItem2,
+            this.historyItem3,
+            this.historyItem4,
+            this.historyItem5,
+            this.historyItem6,
+            this.historyItem7,
+            this.historyItem8,
+            this.historyItem9,
+            this.historyItem10,
+            this.historyItem11,
+            this.historyItem12,
+            this.historyItem13,
+            this.historyItem14,
+            this.historyItem15,
+            this.historyItem16,
+            this.historyItem17,
+            this.historyItem18,
+            this.historyItem19});
             this.LabelMenu.Name = "LabelMenu";
             this.LabelMenu.Opening += new CancelEventHandler(this.RefreshMenuChecks);
             // 
@@ -931,27 +963,6 @@ namespace fenbeTix
             // 
             // contextMenuStrip3
             // 
-            this.contextMenuStrip3.Items.AddRange(new ToolStripItem[] {
-            this.historyItem0,
-            this.historyItem1,
-            this.historyItem2,
-            this.historyItem3,
-            this.historyItem4,
-            this.historyItem5,
-            this.historyItem6,
-            this.historyItem7,
-            this.historyItem8,
-            this.historyItem9,
-            this.historyItem10,
-            this.historyItem11,
-            this.historyItem12,
-            this.historyItem13,
-            this.historyItem14,
-            this.historyItem15,
-            this.historyItem16,
-            this.historyItem17,
-            this.historyItem18,
-            this.historyItem19});
             this.contextMenuStrip3.Name = "contextMenuStrip3";
             // 
             // contextMenuStrip4
@@ -1260,7 +1271,25 @@ namespace fenbeTix
             // 
             this.addFilesMenuItem.Name = "addFilesMenuItem";
             this.addFilesMenuItem.Text = "Add &files...";
-            this.addFilesMenuItem.Click += new EventHandler(this.TransferItems);
+            this.addFilesMenuItem.Click += new EventHandler(this.AddItems);
+            // 
+            // newNodeMenuItem
+            // 
+            this.newNodeMenuItem.Name = "newNodeMenuItem";
+            this.newNodeMenuItem.Text = "New &node";
+            this.newNodeMenuItem.Click += new EventHandler(this.AddItems);
+            // 
+            // addFolderMenuItem
+            // 
+            this.addFolderMenuItem.Name = "addFolderMenuItem";
+            this.addFolderMenuItem.Text = "Add f&older...";
+            this.addFolderMenuItem.Click += new EventHandler(this.AddItems);
+            // 
+            // rescanMenuItem
+            // 
+            this.rescanMenuItem.Name = "rescanMenuItem";
+            this.rescanMenuItem.Text = "&Update from disk...";
+            this.rescanMenuItem.Click += new EventHandler(this.TransferItems);
             // 
             // importFolderMenuItem
             // 
@@ -2313,162 +2342,202 @@ namespace fenbeTix
             // tabItem0
             // 
             this.tabItem0.Name = "tabItem0";
+            this.tabItem0.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem1
             // 
             this.tabItem1.Name = "tabItem1";
+            this.tabItem1.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem2
             // 
             this.tabItem2.Name = "tabItem2";
+            this.tabItem2.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem3
             // 
             this.tabItem3.Name = "tabItem3";
+            this.tabItem3.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem4
             // 
             this.tabItem4.Name = "tabItem4";
+            this.tabItem4.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem5
             // 
             this.tabItem5.Name = "tabItem5";
+            this.tabItem5.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem6
             // 
             this.tabItem6.Name = "tabItem6";
+            this.tabItem6.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem7
             // 
             this.tabItem7.Name = "tabItem7";
+            this.tabItem7.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem8
             // 
             this.tabItem8.Name = "tabItem8";
+            this.tabItem8.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem9
             // 
             this.tabItem9.Name = "tabItem9";
+            this.tabItem9.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem10
             // 
             this.tabItem10.Name = "tabItem10";
+            this.tabItem10.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem11
             // 
             this.tabItem11.Name = "tabItem11";
+            this.tabItem11.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem12
             // 
             this.tabItem12.Name = "tabItem12";
+            this.tabItem12.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem13
             // 
             this.tabItem13.Name = "tabItem13";
+            this.tabItem13.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem14
             // 
             this.tabItem14.Name = "tabItem14";
+            this.tabItem14.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem15
             // 
             this.tabItem15.Name = "tabItem15";
+            this.tabItem15.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem16
             // 
             this.tabItem16.Name = "tabItem16";
+            this.tabItem16.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem17
             // 
             this.tabItem17.Name = "tabItem17";
+            this.tabItem17.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem18
             // 
             this.tabItem18.Name = "tabItem18";
+            this.tabItem18.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // tabItem19
             // 
             this.tabItem19.Name = "tabItem19";
+            this.tabItem19.Click += new EventHandler(this.SetLabelFromOptions);
             // 
             // historyItem0
             // 
             this.historyItem0.Name = "historyItem0";
+            this.historyItem0.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem1
             // 
             this.historyItem1.Name = "historyItem1";
+            this.historyItem1.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem2
             // 
             this.historyItem2.Name = "historyItem2";
+            this.historyItem2.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem3
             // 
             this.historyItem3.Name = "historyItem3";
+            this.historyItem3.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem4
             // 
             this.historyItem4.Name = "historyItem4";
+            this.historyItem4.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem5
             // 
             this.historyItem5.Name = "historyItem5";
+            this.historyItem5.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem6
             // 
             this.historyItem6.Name = "historyItem6";
+            this.historyItem6.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem7
             // 
             this.historyItem7.Name = "historyItem7";
+            this.historyItem7.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem8
             // 
             this.historyItem8.Name = "historyItem8";
+            this.historyItem8.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem9
             // 
             this.historyItem9.Name = "historyItem9";
+            this.historyItem9.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem10
             // 
             this.historyItem10.Name = "historyItem10";
+            this.historyItem10.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem11
             // 
             this.historyItem11.Name = "historyItem11";
+            this.historyItem11.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem12
             // 
             this.historyItem12.Name = "historyItem12";
+            this.historyItem12.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem13
             // 
             this.historyItem13.Name = "historyItem13";
+            this.historyItem13.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem14
             // 
             this.historyItem14.Name = "historyItem14";
+            this.historyItem14.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem15
             // 
             this.historyItem15.Name = "historyItem15";
+            this.historyItem15.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem16
             // 
             this.historyItem16.Name = "historyItem16";
+            this.historyItem16.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem17
             // 
             this.historyItem17.Name = "historyItem17";
+            this.historyItem17.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem18
             // 
             this.historyItem18.Name = "historyItem18";
+            this.historyItem18.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem19
             // 
             this.historyItem19.Name = "historyItem19";
+            this.historyItem19.Click += new EventHandler(this.SetLabel);
             // 
             // searchItem0
             // 
@@ -2986,7 +3055,10 @@ namespace fenbeTix
         private App.FileTree.MenuItem deleteMenuItem;
         private App.FileTree.MenuItem removeMenuItem;
         private ToolStripSeparator editSeparator2;
+        private App.FileTree.MenuItem newNodeMenuItem;
         private App.FileTree.MenuItem addFilesMenuItem;
+        private App.FileTree.MenuItem addFolderMenuItem;
+        private App.FileTree.MenuItem rescanMenuItem;
         private App.FileTree.MenuItem importFolderMenuItem;
         private App.FileTree.MenuItem folderSettingsMenuItem;
         private App.FileTree.MenuItem syncNamesMenuItem;

@@ -82,10 +82,20 @@ namespace fenbeTix
             set { HandlersEnabled = value; }
         }
         // Navigation in the current catalog: the node the commands act on and the root of its tree.
-        public TreeNode CurrentNode;
+        // The node the commands act on is the one the trees and lists record as coz: the selection
+        // of the tree, or the first item selected in a list.
+        public TreeNode CurrentNode
+        {
+            get { return coz; }
+            set { coz = value; }
+        }
         public TreeNode RootNode;
         private TreeNode HomeNode;
-        private TreeNode ListNode;
+        // The first of several items selected in a list, which the lists record as SelectedNode.
+        private TreeNode ListNode
+        {
+            get { return SelectedNode; }
+        }
         private TreeNode SelectedListNode;
         private TreeNode LastNode;
         private TreeNode PendingSelection;
@@ -181,11 +191,13 @@ namespace fenbeTix
 
         // Counters of the catalogs and tree pages opened in this session.
         private int documentCounter;
-        private int DocumentCounter;
+        // The page number of the next catalog, as the start code counts it in treeCounter.
+        private int DocumentCounter { get { return treeCounter; } set { treeCounter = value; } }
         private int treeCounter;
         private int treePageCounter;
         private int openCount;
-        private List<NodeHelper> treePages = new List<NodeHelper>();
+        // The open catalogs, which the rest of the window keeps in cnc.
+        private List<NodeHelper> treePages { get { return cnc; } }
         private static List<ExplorerView> openDocuments = new List<ExplorerView>();
 
         // Refreshing and watching folders.
@@ -253,8 +265,10 @@ namespace fenbeTix
         private StatusDialog statusDialog;
         // The owner names of the current catalog (view settings of the catalog menu).
         private FileListForm viewSettingsDialog = new FileListForm();
-        private static Form modalOwner;
-        private static DialogResult modalResult;
+        // The owner of the modeless choice dialogs, which centre themselves on it: the window.
+        private static Form modalOwner { get { return UiStyle; } }
+        // The result that ImportForm leaves as LastDialogResult, which ShowModalChoice waits for.
+        private static DialogResult modalResult { get { return LastDialogResult; } set { LastDialogResult = value; } }
         private int dialogContext;
 
         // The help file, the external image tools and the status text.

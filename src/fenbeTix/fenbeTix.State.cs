@@ -100,7 +100,12 @@ namespace fenbeTix
         // Nodes that the trees, lists and dialogs hand on to each other.
         public static TreeNode ActiveNode;
         public static TreeNode SelectedNode;
-        public static TreeNode FocusedNode;
+        // The lists record their focused item under both names.
+        public static TreeNode FocusedNode
+        {
+            get { return coz; }
+            set { coz = value; }
+        }
         public static TreeNode LastOpenedNode;
         public static TreeNode HoverNode;
         public static TreeNode CurrentFolder;
@@ -108,7 +113,12 @@ namespace fenbeTix
         public static TreeNode EditingNode;
         public static TreeNode coz;
         public static TreeNode cpg;
-        public static TreeNode cpa;
+        // The lists record their first selected item under both names.
+        public static TreeNode cpa
+        {
+            get { return SelectedNode; }
+            set { SelectedNode = value; }
+        }
         public static TreeNode cpc;
         public static TreeNode cpe;
         public static TreeNode cpf;

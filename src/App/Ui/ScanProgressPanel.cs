@@ -180,7 +180,7 @@ namespace App.Ui {
                 if ((folderFlags & 268435456L) == 0 && skipFiles == false) {
                   FilesVisited++;
                   CurrentPathLabel.Text = file.FullName;
-                  TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(parent, index, -1, fenbeTix.fenbeTix.cqp.b(file.FullName), stateFlag, file.FullName, 1, fileFlags, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), tags, order);
+                  TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(parent, -1, index, fenbeTix.fenbeTix.cqp.b(file.FullName), stateFlag, file.FullName, 1, fileFlags, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), tags, order);
                   // The file's key list is merged with the keys for its extension, and Union drops
                   // any duplicates.
                   if (extensionKeys.ContainsKey(file.Extension.ToLower())) {
