@@ -69,14 +69,10 @@ namespace Explorer
             }
         }
 
-        /// <summary>Sorts by the saved column and order, kept where LoadNode reads the sort back.</summary>
-        public void RestoreView(int column, SortOrder order, bool grouped)
+        /// <summary>Puts back the view that the main window saved at close (ViewMode, PreviousViewMode, IsCompact).</summary>
+        public void RestoreView(int mode, int size, bool compact)
         {
-            Sorter.SetColumn(column);
-            Sorter.SetOrder(order);
-            Sorter.SetGroupIndex(grouped ? 1 : 0);
-            SaveSortState();
-            RefreshColumnHeaders();
+            ApplyViewMode(mode, size, compact);
         }
 
         public void ApplyRating(List<ListViewItem> items, bool goUp, string toolPath)

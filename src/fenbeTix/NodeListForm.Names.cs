@@ -139,7 +139,7 @@ namespace Explorer
 			get { return ShowCheckBoxes; }
 		}
 
-		// The view: details (0), icons (2), thumbnails (4); the thumbnail size and the font size.
+		// The view: details (0), icons (2), thumbnails (4); the thumbnail size and the grid lines.
 		public int ViewStyle
 		{
 			get { return ViewBy; }
@@ -148,16 +148,14 @@ namespace Explorer
 		{
 			get { return ThumbnailSizeIndex; }
 		}
-		public int ImageMode
+		public bool ImageMode
 		{
-			get { return FontSizeIndex; }
+			get { return ShowGridLines; }
 		}
 
-		public void SetViewMode(int viewBy, int thumbnailSize, int fontSizeIndex)
+		public void SetViewMode(int viewBy, int thumbnailSize, bool gridLines)
 		{
-			FontSizeIndex = fontSizeIndex;
-			ApplyFontSize();
-			SetView(viewBy, thumbnailSize, ShowGridLines);
+			SetView(viewBy, thumbnailSize, gridLines);
 		}
 
 		// The columns: which are shown (KeepWidth1..9), their widths (Width1..9, Width1Alt for the
@@ -247,15 +245,10 @@ namespace Explorer
 			SetToolTipWidth();
 		}
 
-		/// <summary>Sorts the list by the saved column and order.</summary>
-		public void RestoreView(int column, SortOrder order, bool grouped)
+		/// <summary>Puts back the view that the main window saved at close (ViewStyle, ViewSubMode, ImageMode).</summary>
+		public void RestoreView(int viewBy, int thumbnailSize, bool gridLines)
 		{
-			ItemSorter.SetColumn(column);
-			ItemSorter.SetOrder(order);
-			ItemSorter.SetGroupIndex(grouped ? 1 : 0);
-			RecordListView.ListViewItemSorter = ItemSorter;
-			RecordListView.Sort();
-			UpdateColumnCaptions();
+			SetView(viewBy, thumbnailSize, gridLines);
 		}
 
 		// Showing the window and filling the list.
@@ -332,9 +325,11 @@ namespace Explorer
 			return index >= 0 && index < nodes.Count ? ((TreeItem)nodes[index].Tag).FullPath : string.Empty;
 		}
 
+		// A path that is no longer in the list selects the first entry, as the selection must
+		// stay inside a list that has entries.
 		public static int IndexOfPath(List<TreeNode> nodes, string path)
 		{
-			return nodes.FindIndex(node => ((TreeItem)node.Tag).FullPath.Equals(path, StringComparison.OrdinalIgnoreCase));
+			return Math.Max(0, nodes.FindIndex(node => ((TreeItem)node.Tag).FullPath.Equals(path, StringComparison.OrdinalIgnoreCase)));
 		}
 
 		public static string A(List<TreeNode> nodes, int index)

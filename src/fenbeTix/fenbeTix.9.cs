@@ -826,9 +826,9 @@ namespace fenbeTix
 					questionDialog.Dispose();
 					if(answer == DialogResult.Yes)
 						{
-						// The branch's root path plus a separator tells WriteFile which subtree to
-						// write.
-						PendingNodePath = NodeHelper.GetDisplayNode(node).FullPath + Resources.StringTable.GetString20();
+						// The path of the branch's parent plus a separator is cut from every stored
+						// path, so the branch is the root of the written file.
+						PendingNodePath = NodeHelper.GetVisibleParent(node).FullPath + Resources.StringTable.GetString20();
 						ItemCatalog.SaveWorkspace(SaveDialog.FileName, node, ((TreeItem)ItemCatalog.TreeView.Tag).FullPath.Equals(SaveDialog.FileName, StringComparison.OrdinalIgnoreCase));
 						return true;
 						}

@@ -31,7 +31,8 @@ namespace fenbeTix
             cnq = new PreviewPopup();
             cnr = new PreviewPopup();
             cnv = new FileCheckDialog(this.Font);
-            cny = new NodeOptionsDialog();
+            // The class dialog, shown modally with its apply and close buttons.
+            cny = new NodeOptionsDialog() { WindowType = DisplayMode.Standalone };
             cnw = new SUSIE_CONTOL.SusieMain(Application.StartupPath);
             headerControl = mainToolStrip;
             footerControl = statusStrip;
@@ -2120,13 +2121,13 @@ namespace fenbeTix
             // cwk
             // 
             this.cwk.Name = "cwk";
-            this.cwk.Text = "Set flag";
+            this.cwk.Text = "Toggle flag";
             this.cwk.Click += new EventHandler(this.OnSetFlagClick);
             // 
             // cwv
             // 
             this.cwv.Name = "cwv";
-            this.cwv.Text = "Set second flag";
+            this.cwv.Text = "Set flag";
             this.cwv.Click += new EventHandler(this.OnSetFlagClick);
             // 
             // excludeMenuItem

@@ -81,27 +81,37 @@ namespace fenbeTix
             get { return HandlersEnabled; }
             set { HandlersEnabled = value; }
         }
-        // Navigation in the current catalog: the node the commands act on and the root of its tree.
-        // The node the commands act on is the one the trees and lists record as coz: the selection
+        // Navigation in the current catalog. The node the commands act on is the one the trees and lists record as coz: the selection
         // of the tree, or the first item selected in a list.
         public TreeNode CurrentNode
         {
             get { return coz; }
             set { coz = value; }
         }
-        public TreeNode RootNode;
+        // The node whose items the commands act on (the tree's selection, which the main list
+        // shows) is the one the trees and lists record as cpg.
+        public TreeNode RootNode
+        {
+            get { return cpg; }
+            set { cpg = value; }
+        }
         private TreeNode HomeNode;
         // The first of several items selected in a list, which the lists record as SelectedNode.
         private TreeNode ListNode
         {
             get { return SelectedNode; }
         }
-        private TreeNode SelectedListNode;
+        private TreeNode SelectedListNode
+        {
+            get { return SelectedNode; }
+        }
         private TreeNode LastNode;
         private TreeNode PendingSelection;
         private TreeNode cpl;
         private TreeNode cpm;
-        private string PendingNodePath = "";
+        // The path cut from the front of each path that a catalog write stores, which the writer
+        // reads as RootPath: empty for a whole catalog, the parent's path for a branch.
+        private string PendingNodePath { get { return RootPath; } set { RootPath = value; } }
 
         // The drop or paste that the drop menu carries out. The lists record the drop in the
         // shared drop state (DropTargetNode and the others); the handlers of the drop menu read

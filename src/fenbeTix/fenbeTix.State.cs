@@ -98,7 +98,12 @@ namespace fenbeTix
         // version provides one, so the option stays disabled.
         public static object HistoryStore;
         // Nodes that the trees, lists and dialogs hand on to each other.
-        public static TreeNode ActiveNode;
+        // The lists record the node they show under both names.
+        public static TreeNode ActiveNode
+        {
+            get { return cpg; }
+            set { cpg = value; }
+        }
         public static TreeNode SelectedNode;
         // The lists record their focused item under both names.
         public static TreeNode FocusedNode

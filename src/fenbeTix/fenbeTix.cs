@@ -391,6 +391,11 @@ namespace fenbeTix
                     // has to read it with that encoding.
                     MemoryStream layoutStream = new MemoryStream(System.Text.Encoding.Unicode.GetBytes(ExtensionRegistry.LayoutXml));
                     dockHost.LoadLayout(layoutStream);
+                    // A layout that placed no window (under the string stand-in the dock names it
+                    // was written with are not the placeholders it is read against) gives way to
+                    // the default layout; the saved window size stays.
+                    if (TreeController.ParentHost == null)
+                        dockHost.LoadLayoutFile(IconResources.ResourceText331());
                 }
             }
             // This also catches a layout cleared above, and the settings upgrade path. The default

@@ -103,10 +103,8 @@ namespace App.Ui
 		// The settings that the rest of the program reads; FillReport above keeps those of the
 		// dialog.
 		public int SortColumn;
-		public ColumnLayout Columns = new ColumnLayout();
 		// Each catalog opened lately, by its lower-case path, with the key of the node selected in it.
 		public OrderedDictionary RecentFiles = new OrderedDictionary();
-		public bool AllowDocking;
 		public bool AltArchiveIcons;
 		public bool AlternateLayout;
 		public bool AlternateMode;
@@ -123,83 +121,6 @@ namespace App.Ui
 		public bool BZ;
 		public bool BoldChanged;
 		public bool BringToFrontOnRefresh;
-		public int Browser1Option01;
-		public int Browser1Option02;
-		public Color Browser1Option03 = SystemColors.Window;
-		public Color Browser1Option04 = SystemColors.Window;
-		public Color Browser1Option05 = SystemColors.Window;
-		public int Browser1Option06;
-		public int Browser1Option07;
-		public bool Browser1Option08;
-		public bool Browser1Option09;
-		public int Browser1Option10;
-		public int Browser1Option11;
-		public bool Browser1Option12;
-		public bool Browser1Option13;
-		public bool Browser1Option14;
-		public bool Browser1Option15;
-		public FontStyle Browser1Option16;
-		public int Browser1Option17;
-		public int Browser1Option18;
-		public bool Browser1Option19;
-		public int Browser1Option20;
-		public int Browser1Option21;
-		public bool Browser1Option22;
-		public bool Browser1Option23;
-		public int Browser1Option24;
-		public bool Browser1Option25;
-		public int Browser1Option26;
-		public bool Browser1Option27;
-		public bool Browser1Option28;
-		public int Browser2Option01;
-		public int Browser2Option02;
-		public Color Browser2Option03 = SystemColors.Window;
-		public Color Browser2Option05 = SystemColors.Window;
-		public bool Browser2Option08;
-		public bool Browser2Option09;
-		public int Browser2Option10;
-		public int Browser2Option11;
-		public bool Browser2Option12;
-		public bool Browser2Option13;
-		public bool Browser2Option14;
-		public bool Browser2Option15;
-		public FontStyle Browser2Option16;
-		public int Browser2Option17;
-		public int Browser2Option18;
-		public bool Browser2Option19;
-		public int Browser2Option20;
-		public int Browser2Option21;
-		public bool Browser2Option22;
-		public bool Browser2Option23;
-		public int Browser2Option24;
-		public bool Browser2Option25;
-		public int Browser2Option26;
-		public bool Browser2Option27;
-		public bool Browser2Option28;
-		public int Browser3Option01;
-		public int Browser3Option02;
-		public Color Browser3Option03 = SystemColors.Window;
-		public int Browser3Option06;
-		public int Browser3Option07;
-		public int Browser3Option10;
-		public int Browser3Option11;
-		public bool Browser3Option12;
-		public bool Browser3Option13;
-		public bool Browser3Option14;
-		public bool Browser3Option15;
-		public FontStyle Browser3Option16;
-		public int Browser3Option17;
-		public int Browser3Option18;
-		public bool Browser3Option19;
-		public int Browser3Option20;
-		public int Browser3Option21;
-		public bool Browser3Option22;
-		public bool Browser3Option23;
-		public int Browser3Option24;
-		public bool Browser3Option25;
-		public int Browser3Option26;
-		public bool Browser3Option27;
-		public bool Browser3Option28;
 		public int BrowserHeight;
 		public int BrowserWidth;
 		public bool CheckFiles;
@@ -212,7 +133,6 @@ namespace App.Ui
 		public bool ConfirmAdd;
 		public bool ConfirmAddOption1;
 		public bool ConfirmAddOption2;
-		public bool ConfirmOnClose;
 		public bool ConfirmOutside;
 		public bool ConfirmRescan;
 		public int[] CustomColors = new int[16];
@@ -232,9 +152,6 @@ namespace App.Ui
 		public bool DropAtStart;
 		public Color EntryColor = SystemColors.WindowText;
 		public Color ErrorColor = SystemColors.WindowText;
-		public bool ExplorerCompact;
-		public int ExplorerPreviousViewMode;
-		public int ExplorerViewMode;
 		public Color FileColor = SystemColors.WindowText;
 		public int FileCount;
 		public bool FileNameOnly;
@@ -262,62 +179,15 @@ namespace App.Ui
 		public bool InheritViewSettings;
 		public bool InsertAtTop;
 		public bool IsModified;
-		public bool JumpToFolders;
 		public bool KeepManualOrder;
 		public bool KeepTreeSelection;
-		public bool KeepWindowPosition;
-		public int LastViewIndex;
-		public bool LayoutChanged;
 		public string LayoutXml = StringTable.GetString0();
 		public string LicenseKey = StringTable.GetString0();
 		public string LicenseOwner = StringTable.GetString0();
 		public Color ListBackColor = SystemColors.Window;
-		public int[] ListColumnSetIndex = new int[7];
 		public bool ListFullRowSelect;
-		public int ListImageMode0;
-		public int ListImageMode1;
-		public int ListImageMode2;
-		public int ListImageMode3;
-		public int ListImageMode4;
-		public int ListImageMode5;
-		public int ListImageMode6;
-		public bool[] ListKeepWidth1 = new bool[7];
-		public bool[] ListKeepWidth2 = new bool[7];
-		public bool[] ListKeepWidth3 = new bool[7];
-		public bool[] ListKeepWidth4 = new bool[7];
-		public bool[] ListKeepWidth5 = new bool[7];
-		public bool[] ListKeepWidth6 = new bool[7];
-		public bool[] ListKeepWidth7 = new bool[7];
-		public bool[] ListKeepWidth8 = new bool[7];
-		public bool[] ListKeepWidth9 = new bool[7];
 		public int ListOnSave;
-		public bool[] ListShowAlternate = new bool[7];
-		public int ListViewStyle0;
-		public int ListViewStyle1;
-		public int ListViewStyle2;
-		public int ListViewStyle3;
-		public int ListViewStyle4;
-		public int ListViewStyle5;
-		public int ListViewStyle6;
-		public int ListViewSubMode0;
-		public int ListViewSubMode1;
-		public int ListViewSubMode2;
-		public int ListViewSubMode3;
-		public int ListViewSubMode4;
-		public int ListViewSubMode5;
-		public int ListViewSubMode6;
-		public int[] ListWidth1 = new int[7];
-		public int[] ListWidth1Alt = new int[7];
-		public int[] ListWidth2 = new int[7];
-		public int[] ListWidth3 = new int[7];
-		public int[] ListWidth4 = new int[7];
-		public int[] ListWidth5 = new int[7];
-		public int[] ListWidth6 = new int[7];
-		public int[] ListWidth7 = new int[7];
-		public int[] ListWidth8 = new int[7];
-		public int[] ListWidth9 = new int[7];
-		public int LoadDelay;
-		public bool LockLayout;
+		public int LoadDelay = 2000;
 		public bool MarkChanged;
 		public bool MarkExternalItems;
 		public bool MarkNewFiles;
@@ -335,24 +205,17 @@ namespace App.Ui
 		public Color NodeListBackColor = SystemColors.Window;
 		public Color OfflineColor = SystemColors.WindowText;
 		public bool OmitColumnName;
-		public List<string> OpenFiles = new List<string>();
 		public bool OpenInTreeMode;
 		public bool OpenLinkedInViewer;
 		public bool Option1;
 		public bool Option10;
-		public bool Option11;
 		public bool Option12;
 		public bool Option13;
 		public bool Option14;
 		public bool Option15;
-		public bool Option2;
 		public bool Option3;
-		public bool Option4;
-		public bool Option5;
 		public bool Option6;
-		public bool Option7;
 		public bool Option8;
-		public bool Option9;
 		public bool OverlaysEnabled;
 		public bool OwnerDrawNodes;
 		public bool OwnerDrawTree;
@@ -363,7 +226,6 @@ namespace App.Ui
 		public int PopupColumns;
 		public bool PopupMode;
 		public int PopupRows;
-		public int PreviewDelay;
 		public string PreviewExtensions = StringTable.GetString0();
 		public int PreviewHeight;
 		public bool PreviewLinkedImages;
@@ -377,9 +239,6 @@ namespace App.Ui
 		public bool RefreshTreeOnChange;
 		public int RenameMode;
 		public bool ReopenAll;
-		public bool ReopenEnabled;
-		public bool ReopenFiles;
-		public List<string> ReopenPaths = new List<string>();
 		public bool RightClickSelect;
 		public Color RootBackColor1 = SystemColors.Window;
 		public Color RootBackColor2 = SystemColors.Window;
@@ -389,29 +248,7 @@ namespace App.Ui
 		public Color RootBackColor6 = SystemColors.Window;
 		public Color RootBackColor7 = SystemColors.Window;
 		public Color RootNodeColor = SystemColors.WindowText;
-		public int[] RootPanelSize = new int[7];
-		public int[] RootPanelSizeAlt = new int[7];
-		public bool[] RootSetting1 = new bool[7];
-		public bool[] RootSetting10 = new bool[7];
-		public int[] RootSetting11 = new int[7];
-		public int[] RootSetting12 = new int[7];
-		public int[] RootSetting13 = new int[7];
-		public int[] RootSetting14 = new int[7];
-		public int[] RootSetting15 = new int[7];
-		public int[] RootSetting16 = new int[7];
-		public int[] RootSetting17 = new int[7];
-		public int[] RootSetting18 = new int[7];
-		public int[] RootSetting19 = new int[7];
-		public bool[] RootSetting2 = new bool[7];
-		public bool[] RootSetting3 = new bool[7];
-		public bool[] RootSetting4 = new bool[7];
-		public bool[] RootSetting5 = new bool[7];
-		public bool[] RootSetting6 = new bool[7];
-		public bool[] RootSetting7 = new bool[7];
-		public bool[] RootSetting8 = new bool[7];
-		public bool[] RootSetting9 = new bool[7];
 		public bool SaveSortOrder;
-		public bool SaveWindowBounds;
 		public int SearchItemLimit = 16;
 		public int SearchItemMax = 16;
 		public List<string> SearchItems = new List<string>();
@@ -478,117 +315,89 @@ namespace App.Ui
 		public string VideoExtensions = StringTable.GetString0();
 		public bool ViewChangePending;
 		public bool ViewChanged;
-		public int ViewColumn0;
-		public int ViewColumn1;
-		public int ViewColumn2;
-		public int ViewColumn3;
-		public int ViewColumn4;
-		public int ViewColumn5;
-		public int ViewColumn6;
-		public int ViewColumn7;
-		public bool ViewFlag0;
-		public bool ViewFlag1;
-		public bool ViewFlag2;
-		public bool ViewFlag3;
-		public bool ViewFlag4;
-		public bool ViewFlag5;
-		public bool ViewFlag6;
-		public bool ViewFlag7;
 		public int ViewIconMode;
 		public int ViewMode;
-		public SortOrder ViewOrder0;
-		public SortOrder ViewOrder1;
-		public SortOrder ViewOrder2;
-		public SortOrder ViewOrder3;
-		public SortOrder ViewOrder4;
-		public SortOrder ViewOrder5;
-		public SortOrder ViewOrder6;
-		public SortOrder ViewOrder7;
-		public int Viewer1Option01;
-		public int Viewer1Option02;
-		public int Viewer1Option03;
-		public Color Viewer1Option04 = SystemColors.Window;
-		public Color Viewer1Option05 = SystemColors.WindowText;
+		public int Viewer1Option01 = 4;
+		public int Viewer1Option02 = 1;
+		public Color Viewer1Option03 = SystemColors.Control;
+		public Color Viewer1Option04 = SystemColors.WindowText;
+		public Color Viewer1Option05 = SystemColors.Window;
 		public int Viewer1Option06;
-		public int Viewer1Option07;
-		public int Viewer1Option08;
-		public int Viewer1Option09;
+		public int Viewer1Option07 = 2;
+		public bool Viewer1Option08;
+		public bool Viewer1Option09 = true;
 		public int Viewer1Option10;
 		public int Viewer1Option11;
-		public int Viewer1Option12;
-		public int Viewer1Option13;
-		public int Viewer1Option14;
-		public int Viewer1Option15;
-		public int Viewer1Option16;
+		public bool Viewer1Option12;
+		public bool Viewer1Option13;
+		public bool Viewer1Option14;
+		public bool Viewer1Option15 = true;
+		public FontStyle Viewer1Option16;
 		public bool Viewer1Option17;
-		public int Viewer1Option18;
-		public int Viewer1Option19;
+		public int Viewer1Option18 = 4;
+		public int Viewer1Option19 = 1500;
 		public bool Viewer1Option20;
-		public int Viewer1Option21;
-		public int Viewer1Option22;
+		public int Viewer1Option21 = (int)ImageLayout.Tile;
+		public int Viewer1Option22 = 32;
 		public bool Viewer1Option23;
 		public bool Viewer1Option24;
 		public int Viewer1Option25;
-		public bool Viewer1Option26;
-		public int Viewer1Option27;
-		public bool Viewer1Option28;
-		public bool Viewer1Option29;
-		public int Viewer2Option01;
-		public int Viewer2Option02;
-		public int Viewer2Option03;
-		public Color Viewer2Option04 = SystemColors.WindowText;
-		public int Viewer2Option05;
-		public int Viewer2Option06;
+		public bool Viewer1Option26 = true;
+		public int Viewer1Option27 = 100;
+		public bool Viewer1Option28 = true;
+		public bool Viewer1Option29 = true;
+		public int Viewer2Option01 = 4;
+		public int Viewer2Option02 = 1;
+		public Color Viewer2Option03 = SystemColors.Control;
+		public Color Viewer2Option04 = SystemColors.Window;
+		public bool Viewer2Option05;
+		public bool Viewer2Option06 = true;
 		public int Viewer2Option07;
 		public int Viewer2Option08;
-		public int Viewer2Option09;
-		public int Viewer2Option10;
-		public int Viewer2Option11;
-		public int Viewer2Option12;
-		public int Viewer2Option13;
+		public bool Viewer2Option09;
+		public bool Viewer2Option10;
+		public bool Viewer2Option11;
+		public bool Viewer2Option12 = true;
+		public FontStyle Viewer2Option13;
 		public bool Viewer2Option14;
-		public int Viewer2Option15;
-		public int Viewer2Option16;
+		public int Viewer2Option15 = 4;
+		public int Viewer2Option16 = 1500;
 		public bool Viewer2Option17;
-		public int Viewer2Option18;
-		public int Viewer2Option19;
+		public int Viewer2Option18 = (int)ImageLayout.Tile;
+		public int Viewer2Option19 = 32;
 		public bool Viewer2Option20;
 		public bool Viewer2Option21;
 		public int Viewer2Option22;
-		public bool Viewer2Option23;
-		public int Viewer2Option24;
-		public bool Viewer2Option25;
-		public bool Viewer2Option26;
-		public int Viewer3Option01;
-		public int Viewer3Option02;
-		public int Viewer3Option03;
+		public bool Viewer2Option23 = true;
+		public int Viewer2Option24 = 100;
+		public bool Viewer2Option25 = true;
+		public bool Viewer2Option26 = true;
+		public int Viewer3Option01 = 4;
+		public int Viewer3Option02 = 1;
+		public Color Viewer3Option03 = SystemColors.Control;
 		public int Viewer3Option04;
-		public int Viewer3Option05;
+		public int Viewer3Option05 = 2;
 		public int Viewer3Option06;
 		public int Viewer3Option07;
-		public int Viewer3Option08;
-		public int Viewer3Option09;
-		public int Viewer3Option10;
-		public int Viewer3Option11;
-		public int Viewer3Option12;
+		public bool Viewer3Option08;
+		public bool Viewer3Option09;
+		public bool Viewer3Option10;
+		public bool Viewer3Option11 = true;
+		public FontStyle Viewer3Option12;
 		public bool Viewer3Option13;
-		public int Viewer3Option14;
-		public int Viewer3Option15;
+		public int Viewer3Option14 = 4;
+		public int Viewer3Option15 = 1500;
 		public bool Viewer3Option16;
-		public int Viewer3Option17;
-		public int Viewer3Option18;
+		public int Viewer3Option17 = (int)ImageLayout.Tile;
+		public int Viewer3Option18 = 32;
 		public bool Viewer3Option19;
 		public bool Viewer3Option20;
 		public int Viewer3Option21;
-		public bool Viewer3Option22;
-		public int Viewer3Option23;
-		public bool Viewer3Option24;
-		public bool Viewer3Option25;
+		public bool Viewer3Option22 = true;
+		public int Viewer3Option23 = 100;
+		public bool Viewer3Option24 = true;
+		public bool Viewer3Option25 = true;
 		public string ViewerExtensions = StringTable.GetString0();
-		public int WindowHeight = 692;
-		public int WindowLeft;
-		public int WindowTop;
-		public int WindowWidth = 998;
 		public int WrapMode;
 		public int ZoomLevel;
 		public bool aT;
@@ -672,6 +481,221 @@ namespace App.Ui
 		public int eyj;
 		public string eyn = StringTable.GetString0();
 
+		// The main window's settings, each under the names that it saves at close and reads at start by,
+		// stand for the one member that FillReport writes (and ApplyStore reads back).
+		// The window: the ints that FillReport writes after the view modes, in the order the main window
+		// saves them (the tab of the file list, then the bounds); bounds are saved when the dialog's
+		// "remember window" option is on.
+		public int LastViewIndex { get { return SettingValue23; } set { SettingValue23 = value; } }
+		public int WindowTop { get { return SettingValue24; } set { SettingValue24 = value; } }
+		public int WindowLeft { get { return SettingValue25; } set { SettingValue25 = value; } }
+		public int WindowWidth { get { return SettingValue26; } set { SettingValue26 = value; } }
+		public int WindowHeight { get { return SettingValue27; } set { SettingValue27 = value; } }
+		public bool SaveWindowBounds { get { return RememberWindowSetting; } set { RememberWindowSetting = value; } }
+		// The catalogs to open at the next start: the list that FillReport writes only while the flag
+		// before it (SettingFlag114) asks for them.
+		public bool ReopenFiles { get { return SettingFlag114; } set { SettingFlag114 = value; } }
+		public bool ReopenEnabled { get { return SettingFlag114; } set { SettingFlag114 = value; } }
+		public List<string> OpenFiles { get { return PendingNames; } set { PendingNames = value; } }
+		public List<string> ReopenPaths { get { return PendingNames; } set { PendingNames = value; } }
+		// The view of the file list (slot 0) and of the seven node lists (slots 1 to 7 are lists 0, 2, 1,
+		// 3, 4, 5, 6): the view mode, its size and the grid, the three runs of eight that FillReport
+		// writes before the window values.
+		public int ViewColumn0 { get { return SettingValue07; } set { SettingValue07 = value; } }
+		public int ViewColumn1 { get { return SettingValue08; } set { SettingValue08 = value; } }
+		public int ViewColumn2 { get { return SettingValue09; } set { SettingValue09 = value; } }
+		public int ViewColumn3 { get { return SettingValue10; } set { SettingValue10 = value; } }
+		public int ViewColumn4 { get { return SettingValue11; } set { SettingValue11 = value; } }
+		public int ViewColumn5 { get { return SettingValue12; } set { SettingValue12 = value; } }
+		public int ViewColumn6 { get { return SettingValue13; } set { SettingValue13 = value; } }
+		public int ViewColumn7 { get { return SettingValue14; } set { SettingValue14 = value; } }
+		public int ViewOrder0 { get { return SettingValue15; } set { SettingValue15 = value; } }
+		public int ViewOrder1 { get { return SettingValue16; } set { SettingValue16 = value; } }
+		public int ViewOrder2 { get { return SettingValue17; } set { SettingValue17 = value; } }
+		public int ViewOrder3 { get { return SettingValue18; } set { SettingValue18 = value; } }
+		public int ViewOrder4 { get { return SettingValue19; } set { SettingValue19 = value; } }
+		public int ViewOrder5 { get { return SettingValue20; } set { SettingValue20 = value; } }
+		public int ViewOrder6 { get { return SettingValue21; } set { SettingValue21 = value; } }
+		public int ViewOrder7 { get { return SettingValue22; } set { SettingValue22 = value; } }
+		public bool ViewFlag0 { get { return SettingFlag41; } set { SettingFlag41 = value; } }
+		public bool ViewFlag1 { get { return SettingFlag42; } set { SettingFlag42 = value; } }
+		public bool ViewFlag2 { get { return SettingFlag43; } set { SettingFlag43 = value; } }
+		public bool ViewFlag3 { get { return SettingFlag44; } set { SettingFlag44 = value; } }
+		public bool ViewFlag4 { get { return SettingFlag45; } set { SettingFlag45 = value; } }
+		public bool ViewFlag5 { get { return SettingFlag46; } set { SettingFlag46 = value; } }
+		public bool ViewFlag6 { get { return SettingFlag47; } set { SettingFlag47 = value; } }
+		public bool ViewFlag7 { get { return SettingFlag48; } set { SettingFlag48 = value; } }
+		public int ExplorerViewMode { get { return ViewColumn0; } set { ViewColumn0 = value; } }
+		public int ListViewStyle0 { get { return ViewColumn1; } set { ViewColumn1 = value; } }
+		public int ListViewStyle1 { get { return ViewColumn3; } set { ViewColumn3 = value; } }
+		public int ListViewStyle2 { get { return ViewColumn2; } set { ViewColumn2 = value; } }
+		public int ListViewStyle3 { get { return ViewColumn4; } set { ViewColumn4 = value; } }
+		public int ListViewStyle4 { get { return ViewColumn5; } set { ViewColumn5 = value; } }
+		public int ListViewStyle5 { get { return ViewColumn6; } set { ViewColumn6 = value; } }
+		public int ListViewStyle6 { get { return ViewColumn7; } set { ViewColumn7 = value; } }
+		public int ExplorerPreviousViewMode { get { return ViewOrder0; } set { ViewOrder0 = value; } }
+		public int ListViewSubMode0 { get { return ViewOrder1; } set { ViewOrder1 = value; } }
+		public int ListViewSubMode1 { get { return ViewOrder3; } set { ViewOrder3 = value; } }
+		public int ListViewSubMode2 { get { return ViewOrder2; } set { ViewOrder2 = value; } }
+		public int ListViewSubMode3 { get { return ViewOrder4; } set { ViewOrder4 = value; } }
+		public int ListViewSubMode4 { get { return ViewOrder5; } set { ViewOrder5 = value; } }
+		public int ListViewSubMode5 { get { return ViewOrder6; } set { ViewOrder6 = value; } }
+		public int ListViewSubMode6 { get { return ViewOrder7; } set { ViewOrder7 = value; } }
+		public bool ExplorerCompact { get { return ViewFlag0; } set { ViewFlag0 = value; } }
+		public bool ListImageMode0 { get { return ViewFlag1; } set { ViewFlag1 = value; } }
+		public bool ListImageMode1 { get { return ViewFlag3; } set { ViewFlag3 = value; } }
+		public bool ListImageMode2 { get { return ViewFlag2; } set { ViewFlag2 = value; } }
+		public bool ListImageMode3 { get { return ViewFlag4; } set { ViewFlag4 = value; } }
+		public bool ListImageMode4 { get { return ViewFlag5; } set { ViewFlag5 = value; } }
+		public bool ListImageMode5 { get { return ViewFlag6; } set { ViewFlag6 = value; } }
+		public bool ListImageMode6 { get { return ViewFlag7; } set { ViewFlag7 = value; } }
+		// The columns of the seven node lists, one element a list: the 7 views x 21 keys of FillReport.
+		// Shown columns (KeepWidth1..9 = Setting1..9) and the list option (Setting10); the widths: the
+		// name column in details (Width1 = PanelSize) and in icons (Width1Alt = PanelSizeAlt), columns 2
+		// to 9 (Width2..9 = Setting11..18; the main window sets Setting17 from RootSetting18 and
+		// Setting18 from RootSetting17) and the column set (Setting19).
+		public bool[] ListKeepWidth1 { get { return visibleFlags; } set { visibleFlags = value; } }
+		public bool[] ListKeepWidth2 { get { return columnFlagsA; } set { columnFlagsA = value; } }
+		public bool[] ListKeepWidth3 { get { return columnFlagsB; } set { columnFlagsB = value; } }
+		public bool[] ListKeepWidth4 { get { return columnFlagsC; } set { columnFlagsC = value; } }
+		public bool[] ListKeepWidth5 { get { return columnFlagsD; } set { columnFlagsD = value; } }
+		public bool[] ListKeepWidth6 { get { return columnFlagsE; } set { columnFlagsE = value; } }
+		public bool[] ListKeepWidth7 { get { return columnFlagsF; } set { columnFlagsF = value; } }
+		public bool[] ListKeepWidth8 { get { return columnFlagsG; } set { columnFlagsG = value; } }
+		public bool[] ListKeepWidth9 { get { return columnFlagsH; } set { columnFlagsH = value; } }
+		public bool[] RootSetting1 { get { return visibleFlags; } set { visibleFlags = value; } }
+		public bool[] RootSetting2 { get { return columnFlagsA; } set { columnFlagsA = value; } }
+		public bool[] RootSetting3 { get { return columnFlagsB; } set { columnFlagsB = value; } }
+		public bool[] RootSetting4 { get { return columnFlagsC; } set { columnFlagsC = value; } }
+		public bool[] RootSetting5 { get { return columnFlagsD; } set { columnFlagsD = value; } }
+		public bool[] RootSetting6 { get { return columnFlagsE; } set { columnFlagsE = value; } }
+		public bool[] RootSetting7 { get { return columnFlagsF; } set { columnFlagsF = value; } }
+		public bool[] RootSetting8 { get { return columnFlagsG; } set { columnFlagsG = value; } }
+		public bool[] RootSetting9 { get { return columnFlagsH; } set { columnFlagsH = value; } }
+		public bool[] ListShowAlternate { get { return columnHidden; } set { columnHidden = value; } }
+		public bool[] RootSetting10 { get { return columnHidden; } set { columnHidden = value; } }
+		public int[] ListWidth1 { get { return columnPositions; } set { columnPositions = value; } }
+		public int[] RootPanelSize { get { return columnPositions; } set { columnPositions = value; } }
+		public int[] ListWidth1Alt { get { return columnDataA; } set { columnDataA = value; } }
+		public int[] RootPanelSizeAlt { get { return columnDataA; } set { columnDataA = value; } }
+		public int[] ListWidth2 { get { return columnDataB; } set { columnDataB = value; } }
+		public int[] ListWidth3 { get { return columnDataC; } set { columnDataC = value; } }
+		public int[] ListWidth4 { get { return columnDataD; } set { columnDataD = value; } }
+		public int[] ListWidth5 { get { return columnDataE; } set { columnDataE = value; } }
+		public int[] ListWidth6 { get { return columnDataF; } set { columnDataF = value; } }
+		public int[] ListWidth7 { get { return columnDataG; } set { columnDataG = value; } }
+		public int[] ListWidth8 { get { return columnDataH; } set { columnDataH = value; } }
+		public int[] ListWidth9 { get { return columnDataI; } set { columnDataI = value; } }
+		public int[] RootSetting11 { get { return columnDataB; } set { columnDataB = value; } }
+		public int[] RootSetting12 { get { return columnDataC; } set { columnDataC = value; } }
+		public int[] RootSetting13 { get { return columnDataD; } set { columnDataD = value; } }
+		public int[] RootSetting14 { get { return columnDataE; } set { columnDataE = value; } }
+		public int[] RootSetting15 { get { return columnDataF; } set { columnDataF = value; } }
+		public int[] RootSetting16 { get { return columnDataG; } set { columnDataG = value; } }
+		public int[] RootSetting17 { get { return columnDataI; } set { columnDataI = value; } }
+		public int[] RootSetting18 { get { return columnDataH; } set { columnDataH = value; } }
+		public int[] ListColumnSetIndex { get { return columnOrder; } set { columnOrder = value; } }
+		public int[] RootSetting19 { get { return columnOrder; } set { columnOrder = value; } }
+		// The option menu: each item that the main window toggles is the flag that the trees read.
+		public bool Option2 { get { return eom; } set { eom = value; } }
+		public bool Option4 { get { return eof; } set { eof = value; } }
+		public bool Option5 { get { return eog; } set { eog = value; } }
+		public bool Option7 { get { return eoh; } set { eoh = value; } }
+		public bool Option9 { get { return eok; } set { eok = value; } }
+		public bool Option11 { get { return eod; } set { eod = value; } }
+		// The menu toggles whose handlers carry the flag's own name (ToggleEoiOption, ToggleEspOption,
+		// ToggleErsOption).
+		public bool JumpToFolders { get { return eoi; } set { eoi = value; } }
+		public bool KeepWindowPosition { get { return esp; } set { esp = value; } }
+		public bool ConfirmOnClose { get { return ers; } set { ers = value; } }
+		// The docking state: the three flags FillReport writes last.
+		public bool AllowDocking { get { return SettingFlag115; } set { SettingFlag115 = value; } }
+		public bool LockLayout { get { return SettingFlag116; } set { SettingFlag116 = value; } }
+		public bool LayoutChanged { get { return SettingFlag117; } set { SettingFlag117 = value; } }
+		public int PreviewDelay { get { return LoadDelay; } set { LoadDelay = value; } }
+		// The file list's columns as the main window restores and keeps them: the default view settings
+		// that FillReport writes.
+		public ColumnLayout Columns { get { return new ColumnLayout(this.DefaultViewSettings); } }
+		// The viewers' settings under the names the main window saves them by at close: Browser1 is
+		// the viewer that Viewer1 sets at start, and each BrowserNOptionMM is the viewer's OptionMM.
+		public int Browser1Option01 { get { return Viewer1Option01; } set { Viewer1Option01 = value; } }
+		public int Browser1Option02 { get { return Viewer1Option02; } set { Viewer1Option02 = value; } }
+		public Color Browser1Option03 { get { return Viewer1Option03; } set { Viewer1Option03 = value; } }
+		public Color Browser1Option04 { get { return Viewer1Option04; } set { Viewer1Option04 = value; } }
+		public Color Browser1Option05 { get { return Viewer1Option05; } set { Viewer1Option05 = value; } }
+		public int Browser1Option06 { get { return Viewer1Option06; } set { Viewer1Option06 = value; } }
+		public int Browser1Option07 { get { return Viewer1Option07; } set { Viewer1Option07 = value; } }
+		public bool Browser1Option08 { get { return Viewer1Option08; } set { Viewer1Option08 = value; } }
+		public bool Browser1Option09 { get { return Viewer1Option09; } set { Viewer1Option09 = value; } }
+		public int Browser1Option10 { get { return Viewer1Option10; } set { Viewer1Option10 = value; } }
+		public int Browser1Option11 { get { return Viewer1Option11; } set { Viewer1Option11 = value; } }
+		public bool Browser1Option12 { get { return Viewer1Option12; } set { Viewer1Option12 = value; } }
+		public bool Browser1Option13 { get { return Viewer1Option13; } set { Viewer1Option13 = value; } }
+		public bool Browser1Option14 { get { return Viewer1Option14; } set { Viewer1Option14 = value; } }
+		public bool Browser1Option15 { get { return Viewer1Option15; } set { Viewer1Option15 = value; } }
+		public FontStyle Browser1Option16 { get { return Viewer1Option16; } set { Viewer1Option16 = value; } }
+		public int Browser1Option17 { get { return Viewer1Option18; } set { Viewer1Option18 = value; } }
+		public int Browser1Option18 { get { return Viewer1Option19; } set { Viewer1Option19 = value; } }
+		public bool Browser1Option19 { get { return Viewer1Option20; } set { Viewer1Option20 = value; } }
+		public int Browser1Option20 { get { return Viewer1Option21; } set { Viewer1Option21 = value; } }
+		public int Browser1Option21 { get { return Viewer1Option22; } set { Viewer1Option22 = value; } }
+		public bool Browser1Option22 { get { return Viewer1Option23; } set { Viewer1Option23 = value; } }
+		public bool Browser1Option23 { get { return Viewer1Option24; } set { Viewer1Option24 = value; } }
+		public int Browser1Option24 { get { return Viewer1Option25; } set { Viewer1Option25 = value; } }
+		public bool Browser1Option25 { get { return Viewer1Option26; } set { Viewer1Option26 = value; } }
+		public int Browser1Option26 { get { return Viewer1Option27; } set { Viewer1Option27 = value; } }
+		public bool Browser1Option27 { get { return Viewer1Option28; } set { Viewer1Option28 = value; } }
+		public bool Browser1Option28 { get { return Viewer1Option29; } set { Viewer1Option29 = value; } }
+		public int Browser2Option01 { get { return Viewer2Option01; } set { Viewer2Option01 = value; } }
+		public int Browser2Option02 { get { return Viewer2Option02; } set { Viewer2Option02 = value; } }
+		public Color Browser2Option03 { get { return Viewer2Option03; } set { Viewer2Option03 = value; } }
+		public Color Browser2Option05 { get { return Viewer2Option04; } set { Viewer2Option04 = value; } }
+		public bool Browser2Option08 { get { return Viewer2Option05; } set { Viewer2Option05 = value; } }
+		public bool Browser2Option09 { get { return Viewer2Option06; } set { Viewer2Option06 = value; } }
+		public int Browser2Option10 { get { return Viewer2Option07; } set { Viewer2Option07 = value; } }
+		public int Browser2Option11 { get { return Viewer2Option08; } set { Viewer2Option08 = value; } }
+		public bool Browser2Option12 { get { return Viewer2Option09; } set { Viewer2Option09 = value; } }
+		public bool Browser2Option13 { get { return Viewer2Option10; } set { Viewer2Option10 = value; } }
+		public bool Browser2Option14 { get { return Viewer2Option11; } set { Viewer2Option11 = value; } }
+		public bool Browser2Option15 { get { return Viewer2Option12; } set { Viewer2Option12 = value; } }
+		public FontStyle Browser2Option16 { get { return Viewer2Option13; } set { Viewer2Option13 = value; } }
+		public int Browser2Option17 { get { return Viewer2Option15; } set { Viewer2Option15 = value; } }
+		public int Browser2Option18 { get { return Viewer2Option16; } set { Viewer2Option16 = value; } }
+		public bool Browser2Option19 { get { return Viewer2Option17; } set { Viewer2Option17 = value; } }
+		public int Browser2Option20 { get { return Viewer2Option18; } set { Viewer2Option18 = value; } }
+		public int Browser2Option21 { get { return Viewer2Option19; } set { Viewer2Option19 = value; } }
+		public bool Browser2Option22 { get { return Viewer2Option20; } set { Viewer2Option20 = value; } }
+		public bool Browser2Option23 { get { return Viewer2Option21; } set { Viewer2Option21 = value; } }
+		public int Browser2Option24 { get { return Viewer2Option22; } set { Viewer2Option22 = value; } }
+		public bool Browser2Option25 { get { return Viewer2Option23; } set { Viewer2Option23 = value; } }
+		public int Browser2Option26 { get { return Viewer2Option24; } set { Viewer2Option24 = value; } }
+		public bool Browser2Option27 { get { return Viewer2Option25; } set { Viewer2Option25 = value; } }
+		public bool Browser2Option28 { get { return Viewer2Option26; } set { Viewer2Option26 = value; } }
+		public int Browser3Option01 { get { return Viewer3Option01; } set { Viewer3Option01 = value; } }
+		public int Browser3Option02 { get { return Viewer3Option02; } set { Viewer3Option02 = value; } }
+		public Color Browser3Option03 { get { return Viewer3Option03; } set { Viewer3Option03 = value; } }
+		public int Browser3Option06 { get { return Viewer3Option04; } set { Viewer3Option04 = value; } }
+		public int Browser3Option07 { get { return Viewer3Option05; } set { Viewer3Option05 = value; } }
+		public int Browser3Option10 { get { return Viewer3Option06; } set { Viewer3Option06 = value; } }
+		public int Browser3Option11 { get { return Viewer3Option07; } set { Viewer3Option07 = value; } }
+		public bool Browser3Option12 { get { return Viewer3Option08; } set { Viewer3Option08 = value; } }
+		public bool Browser3Option13 { get { return Viewer3Option09; } set { Viewer3Option09 = value; } }
+		public bool Browser3Option14 { get { return Viewer3Option10; } set { Viewer3Option10 = value; } }
+		public bool Browser3Option15 { get { return Viewer3Option11; } set { Viewer3Option11 = value; } }
+		public FontStyle Browser3Option16 { get { return Viewer3Option12; } set { Viewer3Option12 = value; } }
+		public int Browser3Option17 { get { return Viewer3Option14; } set { Viewer3Option14 = value; } }
+		public int Browser3Option18 { get { return Viewer3Option15; } set { Viewer3Option15 = value; } }
+		public bool Browser3Option19 { get { return Viewer3Option16; } set { Viewer3Option16 = value; } }
+		public int Browser3Option20 { get { return Viewer3Option17; } set { Viewer3Option17 = value; } }
+		public int Browser3Option21 { get { return Viewer3Option18; } set { Viewer3Option18 = value; } }
+		public bool Browser3Option22 { get { return Viewer3Option19; } set { Viewer3Option19 = value; } }
+		public bool Browser3Option23 { get { return Viewer3Option20; } set { Viewer3Option20 = value; } }
+		public int Browser3Option24 { get { return Viewer3Option21; } set { Viewer3Option21 = value; } }
+		public bool Browser3Option25 { get { return Viewer3Option22; } set { Viewer3Option22 = value; } }
+		public int Browser3Option26 { get { return Viewer3Option23; } set { Viewer3Option23 = value; } }
+		public bool Browser3Option27 { get { return Viewer3Option24; } set { Viewer3Option24 = value; } }
+		public bool Browser3Option28 { get { return Viewer3Option25; } set { Viewer3Option25 = value; } }
+
 		/// <summary>The catalog format version this program writes.</summary>
 		public int CurrentVersion {
 			get { return fenbeTix.fenbeTix.AppVersion; }
@@ -712,12 +736,56 @@ namespace App.Ui
 			return values.ToArray();
 		}
 
-		/// <summary>The widths and visibility of the main file list's columns.</summary>
+		/// <summary>
+		/// The widths and visibility of the main file list's columns: column 1 is the name column,
+		/// 2 to 10 the columns that the main window also names Primary to Author. A column whose width
+		/// is kept is a shown column. Each value is one of the view settings given.
+		/// </summary>
 		public class ColumnLayout {
-			public bool Column1Visible = true, Column2Visible = true, Column3Visible = true, Column4Visible = true, Column5Visible = true, Column6Visible = true, Column7Visible = true, Column8Visible = true, Column9Visible = true, Column10Visible = true;
-			public int Column1Width = 200, Column2Width = 100, Column3Width = 100, Column4Width = 100, Column5Width = 100, Column6Width = 100, Column7Width = 100, Column8Width = 100, Column9Width = 100, Column10Width = 100;
-			public bool KeepPrimaryWidth = true, KeepNinthWidth = true, KeepModifiedWidth = true, KeepDateWidth = true, KeepEighthWidth = true, KeepThirdWidth = true, KeepCountWidth = true, KeepFourthWidth = true, KeepAuthorWidth = true;
-			public int PrimaryWidth = 200, NinthWidth = 100, ModifiedWidth = 100, DateWidth = 100, EighthWidth = 100, ThirdWidth = 100, CountWidth = 100, FourthWidth = 100, AuthorWidth = 100;
+			readonly App.FileTree.ViewSettings view;
+
+			public ColumnLayout(App.FileTree.ViewSettings view) {
+				this.view = view;
+			}
+
+			public bool Column1Visible { get { return view.ShowLabels; } set { view.ShowLabels = value; } }
+			public int Column1Width { get { return view.Margin; } set { view.Margin = value; } }
+			public bool Column2Visible { get { return view.ShowSizes; } set { view.ShowSizes = value; } }
+			public int Column2Width { get { return view.Brightness; } set { view.Brightness = value; } }
+			public bool KeepPrimaryWidth { get { return view.ShowSizes; } set { view.ShowSizes = value; } }
+			public int PrimaryWidth { get { return view.Brightness; } set { view.Brightness = value; } }
+			public bool Column3Visible { get { return view.ShowDates; } set { view.ShowDates = value; } }
+			public int Column3Width { get { return view.Contrast; } set { view.Contrast = value; } }
+			public bool KeepNinthWidth { get { return view.ShowDates; } set { view.ShowDates = value; } }
+			public int NinthWidth { get { return view.Contrast; } set { view.Contrast = value; } }
+			public bool Column4Visible { get { return view.ShowHidden; } set { view.ShowHidden = value; } }
+			public int Column4Width { get { return view.Saturation; } set { view.Saturation = value; } }
+			public bool KeepModifiedWidth { get { return view.ShowHidden; } set { view.ShowHidden = value; } }
+			public int ModifiedWidth { get { return view.Saturation; } set { view.Saturation = value; } }
+			public bool Column5Visible { get { return view.ShowThumbs; } set { view.ShowThumbs = value; } }
+			public int Column5Width { get { return view.Tint; } set { view.Tint = value; } }
+			public bool KeepDateWidth { get { return view.ShowThumbs; } set { view.ShowThumbs = value; } }
+			public int DateWidth { get { return view.Tint; } set { view.Tint = value; } }
+			public bool Column6Visible { get { return view.ShowFolders; } set { view.ShowFolders = value; } }
+			public int Column6Width { get { return view.Sharpness; } set { view.Sharpness = value; } }
+			public bool KeepEighthWidth { get { return view.ShowFolders; } set { view.ShowFolders = value; } }
+			public int EighthWidth { get { return view.Sharpness; } set { view.Sharpness = value; } }
+			public bool Column7Visible { get { return view.ShowExtensions; } set { view.ShowExtensions = value; } }
+			public int Column7Width { get { return view.Warmth; } set { view.Warmth = value; } }
+			public bool KeepThirdWidth { get { return view.ShowExtensions; } set { view.ShowExtensions = value; } }
+			public int ThirdWidth { get { return view.Warmth; } set { view.Warmth = value; } }
+			public bool Column8Visible { get { return view.ShowStatus; } set { view.ShowStatus = value; } }
+			public int Column8Width { get { return view.Clarity; } set { view.Clarity = value; } }
+			public bool KeepCountWidth { get { return view.ShowStatus; } set { view.ShowStatus = value; } }
+			public int CountWidth { get { return view.Clarity; } set { view.Clarity = value; } }
+			public bool Column9Visible { get { return view.ShowPreviews; } set { view.ShowPreviews = value; } }
+			public int Column9Width { get { return view.Vibrance; } set { view.Vibrance = value; } }
+			public bool KeepFourthWidth { get { return view.ShowPreviews; } set { view.ShowPreviews = value; } }
+			public int FourthWidth { get { return view.Vibrance; } set { view.Vibrance = value; } }
+			public bool Column10Visible { get { return view.ShowToolbar; } set { view.ShowToolbar = value; } }
+			public int Column10Width { get { return view.Exposure; } set { view.Exposure = value; } }
+			public bool KeepAuthorWidth { get { return view.ShowToolbar; } set { view.ShowToolbar = value; } }
+			public int AuthorWidth { get { return view.Exposure; } set { view.Exposure = value; } }
 		}
 	}
 }

@@ -706,6 +706,7 @@ namespace App.Ui
             // The return value is whatever WriteStore reports. No earlier step returns before the
             // write, so any exception from the indexing above propagates instead of producing
             // false.
+            this.AddWindowEntries();
             return this.WriteStore();
         }
 
@@ -881,8 +882,8 @@ namespace App.Ui
         public int SettingValue23;
         public int SettingValue24;
         public int SettingValue25;
-        public int SettingValue26;
-        public int SettingValue27;
+        public int SettingValue26 = 998;
+        public int SettingValue27 = 692;
         public bool ShowSplashSetting;
         public int SettingValue28;
         public int SettingValue29;
@@ -899,25 +900,27 @@ namespace App.Ui
         public bool SettingFlag50;
         public bool SettingFlag51;
         public bool SettingFlag52;
-        public int[] columnPositions = new int[7];
-        public int[] columnDataA = new int[7];
-        public int[] columnDataB = new int[7];
-        public int[] columnDataC = new int[7];
-        public int[] columnDataE = new int[7];
-        public int[] columnDataD = new int[7];
-        public int[] columnDataF = new int[7];
-        public int[] columnDataG = new int[7];
-        public int[] columnDataH = new int[7];
-        public int[] columnDataI = new int[7];
-        public bool[] visibleFlags = new bool[7];
-        public bool[] columnFlagsA = new bool[7];
-        public bool[] columnFlagsB = new bool[7];
-        public bool[] columnFlagsC = new bool[7];
-        public bool[] columnFlagsD = new bool[7];
-        public bool[] columnFlagsE = new bool[7];
-        public bool[] columnFlagsG = new bool[7];
-        public bool[] columnFlagsF = new bool[7];
-        public bool[] columnFlagsH = new bool[7];
+        // The seven node lists' columns start as a new list has them: all shown, the name column 128
+        // wide and the others 66.
+        public int[] columnPositions = new int[] { 128, 128, 128, 128, 128, 128, 128 };
+        public int[] columnDataA = new int[] { 128, 128, 128, 128, 128, 128, 128 };
+        public int[] columnDataB = new int[] { 66, 66, 66, 66, 66, 66, 66 };
+        public int[] columnDataC = new int[] { 66, 66, 66, 66, 66, 66, 66 };
+        public int[] columnDataE = new int[] { 66, 66, 66, 66, 66, 66, 66 };
+        public int[] columnDataD = new int[] { 66, 66, 66, 66, 66, 66, 66 };
+        public int[] columnDataF = new int[] { 66, 66, 66, 66, 66, 66, 66 };
+        public int[] columnDataG = new int[] { 66, 66, 66, 66, 66, 66, 66 };
+        public int[] columnDataH = new int[] { 66, 66, 66, 66, 66, 66, 66 };
+        public int[] columnDataI = new int[] { 66, 66, 66, 66, 66, 66, 66 };
+        public bool[] visibleFlags = new bool[] { true, true, true, true, true, true, true };
+        public bool[] columnFlagsA = new bool[] { true, true, true, true, true, true, true };
+        public bool[] columnFlagsB = new bool[] { true, true, true, true, true, true, true };
+        public bool[] columnFlagsC = new bool[] { true, true, true, true, true, true, true };
+        public bool[] columnFlagsD = new bool[] { true, true, true, true, true, true, true };
+        public bool[] columnFlagsE = new bool[] { true, true, true, true, true, true, true };
+        public bool[] columnFlagsG = new bool[] { true, true, true, true, true, true, true };
+        public bool[] columnFlagsF = new bool[] { true, true, true, true, true, true, true };
+        public bool[] columnFlagsH = new bool[] { true, true, true, true, true, true, true };
         public bool[] columnHidden = new bool[7];
         public int[] columnOrder = new int[7];
         public int SettingValue38;
@@ -1057,7 +1060,7 @@ namespace App.Ui
         public int ViewModeIndex;
         public string machineName = StringTable.GetString0();
         public bool SettingFlag115;
-        public bool SettingFlag116;
+        public bool SettingFlag116 = true;
         public bool SettingFlag117;
 
         /// <summary>A stored value reached through its Data part.</summary>
@@ -1808,6 +1811,202 @@ namespace App.Ui
             this.SettingFlag115 = this.GetFlag(StringTable.SettingFlag115Key(), this.SettingFlag115);
             this.SettingFlag116 = this.GetFlag(StringTable.SettingFlag116Key(), this.SettingFlag116);
             this.SettingFlag117 = this.GetFlag(StringTable.SettingFlag117Key(), this.SettingFlag117);
+            this.ApplyWindowEntries();
+        }
+
+        /// <summary>
+        /// Adds the main window's settings that FillReport has no key for: the option menu's flags,
+        /// the dock layout, BrowserForm.LoadDelayMs and the viewers' own settings (all but the
+        /// frame round the picture, which the main window does not read back). Each is stored under
+        /// its name.
+        /// </summary>
+        void AddWindowEntries()
+        {
+            this.AddEntry(nameof(this.eoc), this.eoc ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.eod), this.eod ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.eoe), this.eoe ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.eof), this.eof ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.eog), this.eog ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.eoh), this.eoh ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.eoj), this.eoj ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.eok), this.eok ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.eol), this.eol ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.eom), this.eom ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.LayoutXml), this.LayoutXml);
+            this.AddEntry(nameof(this.LoadDelay), this.LoadDelay.ToString());
+            this.AddEntry(nameof(this.Viewer1Option01), this.Viewer1Option01.ToString());
+            this.AddEntry(nameof(this.Viewer1Option02), this.Viewer1Option02.ToString());
+            this.AddEntry(nameof(this.Viewer1Option03), this.Viewer1Option03.ToArgb().ToString());
+            this.AddEntry(nameof(this.Viewer1Option04), this.Viewer1Option04.ToArgb().ToString());
+            this.AddEntry(nameof(this.Viewer1Option05), this.Viewer1Option05.ToArgb().ToString());
+            this.AddEntry(nameof(this.Viewer1Option06), this.Viewer1Option06.ToString());
+            this.AddEntry(nameof(this.Viewer1Option07), this.Viewer1Option07.ToString());
+            this.AddEntry(nameof(this.Viewer1Option08), this.Viewer1Option08 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option09), this.Viewer1Option09 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option10), this.Viewer1Option10.ToString());
+            this.AddEntry(nameof(this.Viewer1Option11), this.Viewer1Option11.ToString());
+            this.AddEntry(nameof(this.Viewer1Option12), this.Viewer1Option12 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option13), this.Viewer1Option13 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option14), this.Viewer1Option14 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option15), this.Viewer1Option15 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option16), this.Viewer1Option16.GetHashCode().ToString());
+            this.AddEntry(nameof(this.Viewer1Option18), this.Viewer1Option18.ToString());
+            this.AddEntry(nameof(this.Viewer1Option19), this.Viewer1Option19.ToString());
+            this.AddEntry(nameof(this.Viewer1Option20), this.Viewer1Option20 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option21), this.Viewer1Option21.ToString());
+            this.AddEntry(nameof(this.Viewer1Option22), this.Viewer1Option22.ToString());
+            this.AddEntry(nameof(this.Viewer1Option23), this.Viewer1Option23 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option24), this.Viewer1Option24 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option25), this.Viewer1Option25.ToString());
+            this.AddEntry(nameof(this.Viewer1Option26), this.Viewer1Option26 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option27), this.Viewer1Option27.ToString());
+            this.AddEntry(nameof(this.Viewer1Option28), this.Viewer1Option28 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer1Option29), this.Viewer1Option29 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option01), this.Viewer2Option01.ToString());
+            this.AddEntry(nameof(this.Viewer2Option02), this.Viewer2Option02.ToString());
+            this.AddEntry(nameof(this.Viewer2Option03), this.Viewer2Option03.ToArgb().ToString());
+            this.AddEntry(nameof(this.Viewer2Option04), this.Viewer2Option04.ToArgb().ToString());
+            this.AddEntry(nameof(this.Viewer2Option05), this.Viewer2Option05 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option06), this.Viewer2Option06 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option07), this.Viewer2Option07.ToString());
+            this.AddEntry(nameof(this.Viewer2Option08), this.Viewer2Option08.ToString());
+            this.AddEntry(nameof(this.Viewer2Option09), this.Viewer2Option09 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option10), this.Viewer2Option10 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option11), this.Viewer2Option11 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option12), this.Viewer2Option12 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option13), this.Viewer2Option13.GetHashCode().ToString());
+            this.AddEntry(nameof(this.Viewer2Option15), this.Viewer2Option15.ToString());
+            this.AddEntry(nameof(this.Viewer2Option16), this.Viewer2Option16.ToString());
+            this.AddEntry(nameof(this.Viewer2Option17), this.Viewer2Option17 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option18), this.Viewer2Option18.ToString());
+            this.AddEntry(nameof(this.Viewer2Option19), this.Viewer2Option19.ToString());
+            this.AddEntry(nameof(this.Viewer2Option20), this.Viewer2Option20 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option21), this.Viewer2Option21 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option22), this.Viewer2Option22.ToString());
+            this.AddEntry(nameof(this.Viewer2Option23), this.Viewer2Option23 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option24), this.Viewer2Option24.ToString());
+            this.AddEntry(nameof(this.Viewer2Option25), this.Viewer2Option25 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer2Option26), this.Viewer2Option26 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer3Option01), this.Viewer3Option01.ToString());
+            this.AddEntry(nameof(this.Viewer3Option02), this.Viewer3Option02.ToString());
+            this.AddEntry(nameof(this.Viewer3Option03), this.Viewer3Option03.ToArgb().ToString());
+            this.AddEntry(nameof(this.Viewer3Option04), this.Viewer3Option04.ToString());
+            this.AddEntry(nameof(this.Viewer3Option05), this.Viewer3Option05.ToString());
+            this.AddEntry(nameof(this.Viewer3Option06), this.Viewer3Option06.ToString());
+            this.AddEntry(nameof(this.Viewer3Option07), this.Viewer3Option07.ToString());
+            this.AddEntry(nameof(this.Viewer3Option08), this.Viewer3Option08 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer3Option09), this.Viewer3Option09 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer3Option10), this.Viewer3Option10 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer3Option11), this.Viewer3Option11 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer3Option12), this.Viewer3Option12.GetHashCode().ToString());
+            this.AddEntry(nameof(this.Viewer3Option14), this.Viewer3Option14.ToString());
+            this.AddEntry(nameof(this.Viewer3Option15), this.Viewer3Option15.ToString());
+            this.AddEntry(nameof(this.Viewer3Option16), this.Viewer3Option16 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer3Option17), this.Viewer3Option17.ToString());
+            this.AddEntry(nameof(this.Viewer3Option18), this.Viewer3Option18.ToString());
+            this.AddEntry(nameof(this.Viewer3Option19), this.Viewer3Option19 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer3Option20), this.Viewer3Option20 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer3Option21), this.Viewer3Option21.ToString());
+            this.AddEntry(nameof(this.Viewer3Option22), this.Viewer3Option22 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer3Option23), this.Viewer3Option23.ToString());
+            this.AddEntry(nameof(this.Viewer3Option24), this.Viewer3Option24 ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.Viewer3Option25), this.Viewer3Option25 ? StringTable.OnText() : StringTable.OffText());
+        }
+
+        /// <summary>
+        /// Reads back what AddWindowEntries wrote; a key that is not stored leaves its setting as it is.
+        /// </summary>
+        void ApplyWindowEntries()
+        {
+            this.eoc = this.GetFlag(nameof(this.eoc), this.eoc);
+            this.eod = this.GetFlag(nameof(this.eod), this.eod);
+            this.eoe = this.GetFlag(nameof(this.eoe), this.eoe);
+            this.eof = this.GetFlag(nameof(this.eof), this.eof);
+            this.eog = this.GetFlag(nameof(this.eog), this.eog);
+            this.eoh = this.GetFlag(nameof(this.eoh), this.eoh);
+            this.eoj = this.GetFlag(nameof(this.eoj), this.eoj);
+            this.eok = this.GetFlag(nameof(this.eok), this.eok);
+            this.eol = this.GetFlag(nameof(this.eol), this.eol);
+            this.eom = this.GetFlag(nameof(this.eom), this.eom);
+            this.LayoutXml = this.TryGetEntry(nameof(this.LayoutXml), this.LayoutXml);
+            this.LoadDelay = this.GetInt(nameof(this.LoadDelay), this.LoadDelay);
+            this.Viewer1Option01 = this.GetInt(nameof(this.Viewer1Option01), this.Viewer1Option01);
+            this.Viewer1Option02 = this.GetInt(nameof(this.Viewer1Option02), this.Viewer1Option02);
+            this.Viewer1Option03 = this.GetColor(nameof(this.Viewer1Option03), this.Viewer1Option03);
+            this.Viewer1Option04 = this.GetColor(nameof(this.Viewer1Option04), this.Viewer1Option04);
+            this.Viewer1Option05 = this.GetColor(nameof(this.Viewer1Option05), this.Viewer1Option05);
+            this.Viewer1Option06 = this.GetInt(nameof(this.Viewer1Option06), this.Viewer1Option06);
+            this.Viewer1Option07 = this.GetInt(nameof(this.Viewer1Option07), this.Viewer1Option07);
+            this.Viewer1Option08 = this.GetFlag(nameof(this.Viewer1Option08), this.Viewer1Option08);
+            this.Viewer1Option09 = this.GetFlag(nameof(this.Viewer1Option09), this.Viewer1Option09);
+            this.Viewer1Option10 = this.GetInt(nameof(this.Viewer1Option10), this.Viewer1Option10);
+            this.Viewer1Option11 = this.GetInt(nameof(this.Viewer1Option11), this.Viewer1Option11);
+            this.Viewer1Option12 = this.GetFlag(nameof(this.Viewer1Option12), this.Viewer1Option12);
+            this.Viewer1Option13 = this.GetFlag(nameof(this.Viewer1Option13), this.Viewer1Option13);
+            this.Viewer1Option14 = this.GetFlag(nameof(this.Viewer1Option14), this.Viewer1Option14);
+            this.Viewer1Option15 = this.GetFlag(nameof(this.Viewer1Option15), this.Viewer1Option15);
+            this.Viewer1Option16 = (FontStyle)this.GetInt(nameof(this.Viewer1Option16), (int)this.Viewer1Option16);
+            this.Viewer1Option18 = this.GetInt(nameof(this.Viewer1Option18), this.Viewer1Option18);
+            this.Viewer1Option19 = this.GetInt(nameof(this.Viewer1Option19), this.Viewer1Option19);
+            this.Viewer1Option20 = this.GetFlag(nameof(this.Viewer1Option20), this.Viewer1Option20);
+            this.Viewer1Option21 = this.GetInt(nameof(this.Viewer1Option21), this.Viewer1Option21);
+            this.Viewer1Option22 = this.GetInt(nameof(this.Viewer1Option22), this.Viewer1Option22);
+            this.Viewer1Option23 = this.GetFlag(nameof(this.Viewer1Option23), this.Viewer1Option23);
+            this.Viewer1Option24 = this.GetFlag(nameof(this.Viewer1Option24), this.Viewer1Option24);
+            this.Viewer1Option25 = this.GetInt(nameof(this.Viewer1Option25), this.Viewer1Option25);
+            this.Viewer1Option26 = this.GetFlag(nameof(this.Viewer1Option26), this.Viewer1Option26);
+            this.Viewer1Option27 = this.GetInt(nameof(this.Viewer1Option27), this.Viewer1Option27);
+            this.Viewer1Option28 = this.GetFlag(nameof(this.Viewer1Option28), this.Viewer1Option28);
+            this.Viewer1Option29 = this.GetFlag(nameof(this.Viewer1Option29), this.Viewer1Option29);
+            this.Viewer2Option01 = this.GetInt(nameof(this.Viewer2Option01), this.Viewer2Option01);
+            this.Viewer2Option02 = this.GetInt(nameof(this.Viewer2Option02), this.Viewer2Option02);
+            this.Viewer2Option03 = this.GetColor(nameof(this.Viewer2Option03), this.Viewer2Option03);
+            this.Viewer2Option04 = this.GetColor(nameof(this.Viewer2Option04), this.Viewer2Option04);
+            this.Viewer2Option05 = this.GetFlag(nameof(this.Viewer2Option05), this.Viewer2Option05);
+            this.Viewer2Option06 = this.GetFlag(nameof(this.Viewer2Option06), this.Viewer2Option06);
+            this.Viewer2Option07 = this.GetInt(nameof(this.Viewer2Option07), this.Viewer2Option07);
+            this.Viewer2Option08 = this.GetInt(nameof(this.Viewer2Option08), this.Viewer2Option08);
+            this.Viewer2Option09 = this.GetFlag(nameof(this.Viewer2Option09), this.Viewer2Option09);
+            this.Viewer2Option10 = this.GetFlag(nameof(this.Viewer2Option10), this.Viewer2Option10);
+            this.Viewer2Option11 = this.GetFlag(nameof(this.Viewer2Option11), this.Viewer2Option11);
+            this.Viewer2Option12 = this.GetFlag(nameof(this.Viewer2Option12), this.Viewer2Option12);
+            this.Viewer2Option13 = (FontStyle)this.GetInt(nameof(this.Viewer2Option13), (int)this.Viewer2Option13);
+            this.Viewer2Option15 = this.GetInt(nameof(this.Viewer2Option15), this.Viewer2Option15);
+            this.Viewer2Option16 = this.GetInt(nameof(this.Viewer2Option16), this.Viewer2Option16);
+            this.Viewer2Option17 = this.GetFlag(nameof(this.Viewer2Option17), this.Viewer2Option17);
+            this.Viewer2Option18 = this.GetInt(nameof(this.Viewer2Option18), this.Viewer2Option18);
+            this.Viewer2Option19 = this.GetInt(nameof(this.Viewer2Option19), this.Viewer2Option19);
+            this.Viewer2Option20 = this.GetFlag(nameof(this.Viewer2Option20), this.Viewer2Option20);
+            this.Viewer2Option21 = this.GetFlag(nameof(this.Viewer2Option21), this.Viewer2Option21);
+            this.Viewer2Option22 = this.GetInt(nameof(this.Viewer2Option22), this.Viewer2Option22);
+            this.Viewer2Option23 = this.GetFlag(nameof(this.Viewer2Option23), this.Viewer2Option23);
+            this.Viewer2Option24 = this.GetInt(nameof(this.Viewer2Option24), this.Viewer2Option24);
+            this.Viewer2Option25 = this.GetFlag(nameof(this.Viewer2Option25), this.Viewer2Option25);
+            this.Viewer2Option26 = this.GetFlag(nameof(this.Viewer2Option26), this.Viewer2Option26);
+            this.Viewer3Option01 = this.GetInt(nameof(this.Viewer3Option01), this.Viewer3Option01);
+            this.Viewer3Option02 = this.GetInt(nameof(this.Viewer3Option02), this.Viewer3Option02);
+            this.Viewer3Option03 = this.GetColor(nameof(this.Viewer3Option03), this.Viewer3Option03);
+            this.Viewer3Option04 = this.GetInt(nameof(this.Viewer3Option04), this.Viewer3Option04);
+            this.Viewer3Option05 = this.GetInt(nameof(this.Viewer3Option05), this.Viewer3Option05);
+            this.Viewer3Option06 = this.GetInt(nameof(this.Viewer3Option06), this.Viewer3Option06);
+            this.Viewer3Option07 = this.GetInt(nameof(this.Viewer3Option07), this.Viewer3Option07);
+            this.Viewer3Option08 = this.GetFlag(nameof(this.Viewer3Option08), this.Viewer3Option08);
+            this.Viewer3Option09 = this.GetFlag(nameof(this.Viewer3Option09), this.Viewer3Option09);
+            this.Viewer3Option10 = this.GetFlag(nameof(this.Viewer3Option10), this.Viewer3Option10);
+            this.Viewer3Option11 = this.GetFlag(nameof(this.Viewer3Option11), this.Viewer3Option11);
+            this.Viewer3Option12 = (FontStyle)this.GetInt(nameof(this.Viewer3Option12), (int)this.Viewer3Option12);
+            this.Viewer3Option14 = this.GetInt(nameof(this.Viewer3Option14), this.Viewer3Option14);
+            this.Viewer3Option15 = this.GetInt(nameof(this.Viewer3Option15), this.Viewer3Option15);
+            this.Viewer3Option16 = this.GetFlag(nameof(this.Viewer3Option16), this.Viewer3Option16);
+            this.Viewer3Option17 = this.GetInt(nameof(this.Viewer3Option17), this.Viewer3Option17);
+            this.Viewer3Option18 = this.GetInt(nameof(this.Viewer3Option18), this.Viewer3Option18);
+            this.Viewer3Option19 = this.GetFlag(nameof(this.Viewer3Option19), this.Viewer3Option19);
+            this.Viewer3Option20 = this.GetFlag(nameof(this.Viewer3Option20), this.Viewer3Option20);
+            this.Viewer3Option21 = this.GetInt(nameof(this.Viewer3Option21), this.Viewer3Option21);
+            this.Viewer3Option22 = this.GetFlag(nameof(this.Viewer3Option22), this.Viewer3Option22);
+            this.Viewer3Option23 = this.GetInt(nameof(this.Viewer3Option23), this.Viewer3Option23);
+            this.Viewer3Option24 = this.GetFlag(nameof(this.Viewer3Option24), this.Viewer3Option24);
+            this.Viewer3Option25 = this.GetFlag(nameof(this.Viewer3Option25), this.Viewer3Option25);
         }
     }
 }
