@@ -689,7 +689,7 @@ namespace Explorer
 				path = ((TreeItem)pageNodes[pageIndex].Tag).FullPath;
 			}
 			UpdateNeighbourFolders();
-			UpdatePreview(node, caption, isImage, message, path, pageNodes.Count, highQuality, false, null, stream, zoomLevel);
+			UpdatePreview(node, caption, isImage, message, path, pageNodes.Count, fromFile, false, null, stream, zoomLevel);
 			StartThumbnailScan(pageNodes);
 		}
 
@@ -1031,7 +1031,7 @@ namespace Explorer
 				ToolStripMenuItem menuItem = item as ToolStripMenuItem;
 				if (menuItem != null && menuItem.Tag is string)
 				{
-					menuItem.Checked = int.Parse((string)menuItem.Tag) == r;
+					menuItem.Checked = (string)menuItem.Tag == r.ToString();
 				}
 			}
 			if (image != null)

@@ -842,7 +842,7 @@ public partial class fenbeTix : Form
 			else if(this.RootNode == this.contextNode)
 			{
 				this.RootNode = added.Count == 0?this.contextNode:(TreeNode)added[0];
-				helper.SelectNode(this.RootNode);
+				helper.RestoreSelection(this.RootNode);
 				helper.RefreshView();
 			}
 		}
@@ -878,7 +878,7 @@ public partial class fenbeTix : Form
 			TreeView targetTree = target as TreeView;
 			if(targetTree != null)
 			{
-				helper.SelectNode(this.RootNode);
+				helper.RestoreSelection(this.RootNode);
 				helper.RefreshView();
 				targetTree.Refresh();
 				listView = TreeController.ItemList;
@@ -917,7 +917,7 @@ public partial class fenbeTix : Form
 		if(cqo.ConfirmPaste(helper,this.renameTargetNode,this.clipboardData,StringTable.CachedString984(),((FileTree.TreeItem)this.renameTargetNode.Tag).Context.Entries,-1,true,true,true,true,true,ref applyToAll,true,sender == (object)this.renameMenuItem,true,new List<object>()) == DialogResult.Yes)
 		{
 			helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount,false));
-			helper.SelectNode(this.CurrentNode = this.RootNode);
+			helper.RestoreSelection(this.CurrentNode = this.RootNode);
 		}
 		this.contextNode = null;
 		this.contextPending = false;

@@ -96,11 +96,13 @@ namespace fenbeTix
         }
 
         /// <summary>
-        /// Redraws the tree that holds root and selects selectNode in it, when it is given.
+        /// Redraws the tree that holds root and selects selectNode in it, when it is given, and
+        /// lists root's items again in the file lists that show it.
         /// </summary>
         public void RefreshTree(TreeNode root, TreeNode selectNode)
         {
             NodeHelper catalog = root != null ? NodeHelper.GetOwnerFileTree(root) : ItemCatalog;
+            ReloadView(catalog, root, selectNode, false, true, false, false, false, false, false, false);
             if (catalog != null && catalog.TreeView != null)
             {
                 catalog.TreeView.Refresh();

@@ -32,6 +32,31 @@ namespace App.Dialogs
 		{
 		}
 
+		/// <summary>
+		/// Shows the dialog modally and then gives the focus back to the control that had it, as
+		/// the window system does when a modal window closes: the callers ask which control has
+		/// the focus once the dialog is gone.
+		/// </summary>
+		public new DialogResult ShowDialog()
+		{
+			Control focused = null;
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form != this && form.ContainsFocus)
+				{
+					for (focused = form; focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null; focused = ((ContainerControl)focused).ActiveControl)
+					{
+					}
+				}
+			}
+			DialogResult result = base.ShowDialog();
+			if (focused != null)
+			{
+				focused.Focus();
+			}
+			return result;
+		}
+
 		public MessageDialog(bool playSound, string message, string caption, Icon icon, int defaultButton, string firstText, DialogResult firstResult, string secondText, DialogResult secondResult, string thirdText, DialogResult thirdResult, string secondOptionText, string secondOptionToolTip, string thirdOptionText, string thirdOptionToolTip, string fourthOptionText, string fourthOptionToolTip, string fifthOptionText, string fifthOptionToolTip)
 		{
 			this.InitializeComponent();

@@ -1397,22 +1397,30 @@ namespace App.Ui {
 			ItemSettings.Clear();
 			if (System.IO.Directory.Exists(pathTextBox.Text)) {
 				var registrar = new EntryRegistrar() { Owner = this };
-				using (var loaders = new SUSIE_CONTOL.SusieMain(pathTextBox.Text)) {
-					foreach (SUSIE_CONTOL.SusiePlugin plugin in loaders.gje)
-						registrar.Register(plugin);
-				}
+				// The main window's plug-in set scans the folder again, so that the plug-ins stay
+				// loaded for as long as their entries are used.
+				SUSIE_CONTOL.SusieMain loaders = fenbeTix.fenbeTix.cnw;
+				loaders.gjg(pathTextBox.Text);
+				foreach (SUSIE_CONTOL.SusiePlugin plugin in loaders.gje)
+					registrar.Register(plugin);
 			}
 			ApplyLoaderStates();
 			FillItemSettings();
 		}
 
+		// The loader of the types read without a plug-in (ImageExtensions): GDI+ reads them.
+		static readonly ShellUtils.FileItem BuiltInLoader = new ShellUtils.FileItem(null, true, Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), Resources.StringTable.GetString0(), true, null);
+
 		/// <summary>
-		/// The image loader for an extension (with its dot, in lower case): the first switched-on
-		/// loader, in the saved order, whose file filter lists it; null when none does.
+		/// The image loader for an extension (with its dot, in lower case): the built-in one for
+		/// ImageExtensions, else the first switched-on loader, in the saved order, whose file
+		/// filter lists it; null when none does.
 		/// </summary>
 		public ShellUtils.FileItem GetFileItem(string extension) {
 			if (extension.Length == 0)
 				return null;
+			if ((ImageExtensions + Resources.StringTable.String583()).IndexOf(extension + Resources.StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1)
+				return BuiltInLoader;
 			foreach (string name in LoaderNames()) {
 				ShellUtils.FileItem loader = ItemSettings[name];
 				if (loader.IsEnabled && (';' + loader.FileName + ';').Contains(";*" + extension + ";"))

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using App.FileTree;
+using App.Ui;
+using Xunit;
+
+[Collection("MainWindow")]
+public class AddFolderTests
+{
+    /// <summary>
+    /// Adding a folder as AddFolder does after its folder dialog: ShowModalChoice shows the
+    /// import dialog over the running main window and waits for its result; started and then
+    /// closed, the dialog reports OK, and the folder is in the catalog with its file and its
+    /// subfolder.
+    /// </summary>
+    [Fact]
+    public void ShowModalChoiceAddsAFolderThroughTheImportDialog()
+    {
+        string settingsPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(Path.Combine(folder, "sub"));
+        File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+        Exception error = null;
+        DialogResult result = DialogResult.None;
+        TreeNode added = null;
+        Thread ui = new Thread(() =>
+        {
+            try
+            {
+                fenbeTix.fenbeTix window = new fenbeTix.fenbeTix();
+                fenbeTix.fenbeTix.ExtensionRegistry.DatabasePath = settingsPath;
+                // Presses the dialog's Start button, and once the run is over, the same button
+                // again to close it.
+                System.Windows.Forms.Timer presser = new System.Windows.Forms.Timer { Interval = 300 };
+                presser.Tick += (sender, e) =>
+                {
+                    foreach (ImportForm form in Application.OpenForms.OfType<ImportForm>().ToList())
+                    {
+                        if (!form.IsProcessing)
+                        {
+                            form.AcceptButton.PerformClick();
+                        }
+                    }
+                };
+                window.Shown += (sender, e) =>
+                {
+                    try
+                    {
+                        TreeNode root = fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0];
+                        presser.Start();
+                        result = fenbeTix.fenbeTix.ShowModalChoice(0, new List<TreeNode> { root }, -1, true, new List<string> { folder }, "", "", false, null, new List<ulong>(), 0);
+                        presser.Stop();
+                        added = root.Nodes.Cast<TreeNode>().FirstOrDefault();
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    window.BeginInvoke(new Action(window.Close));
+                };
+                Application.Run(window);
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
+        });
+        ui.SetApartmentState(ApartmentState.STA);
+        try
+        {
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromMinutes(2)));
+            Assert.Null(error);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.NotNull(added);
+            TreeItem item = (TreeItem)added.Tag;
+            Assert.Equal(folder, item.FullPath);
+            Assert.Equal(Path.Combine(folder, "sub"), ((TreeItem)Assert.Single(added.Nodes.Cast<TreeNode>()).Tag).FullPath);
+            Assert.Equal(Path.Combine(folder, "a.txt"), ((TreeItem)Assert.Single(item.Node.Nodes.Cast<TreeNode>()).Tag).FullPath);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+            File.Delete(settingsPath);
+        }
+    }
+}
