@@ -55,6 +55,8 @@ public class AddFolderTests
                         result = fenbeTix.fenbeTix.ShowModalChoice(0, new List<TreeNode> { root }, -1, true, new List<string> { folder }, "", "", false, null, new List<ulong>(), 0);
                         presser.Stop();
                         added = root.Nodes.Cast<TreeNode>().FirstOrDefault();
+                        // The change is dropped, so that closing asks nothing.
+                        fenbeTix.fenbeTix.ItemCatalog.ChangeCount = 0;
                     }
                     catch (Exception ex)
                     {

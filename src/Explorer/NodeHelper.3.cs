@@ -656,6 +656,9 @@ namespace Explorer {
 
         // INSERT NEW NODE TO PARENT NODE
         public void InsertChildNode(TreeNode parent, int index, TreeNode child) {
+            // As with .NET's TreeNodeCollection.Insert, an index outside the collection inserts at
+            // its nearest end (Mono's throws).
+            index = Math.Max(0, Math.Min(index, (fenbeTix.fenbeTix.cpv || ((TreeItem)child.Tag).Kind == 1 ? parent.Nodes : ((TreeItem)parent.Tag).Node.Nodes).Count));
             // index applies to whichever collection is chosen.
             if (fenbeTix.fenbeTix.cpv || ((TreeItem)child.Tag).Kind == 1)
                 parent.Nodes.Insert(index, child);                      // add node directly

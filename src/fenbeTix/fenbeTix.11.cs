@@ -563,6 +563,9 @@ namespace fenbeTix
                         { Checked = targetItem.Context.gvt != 0 && targetItem.Context.gvt == value, Tag = value, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; if (value != 100) { entry.DropDown = dgw; } ddn.Items.Insert(0, entry);
+                        // The shared submenu belongs to the entry that opens it, as in .NET; Mono keeps
+                        // the owner that was set last.
+                        entry.DropDownOpening += delegate { dgw.OwnerItem = entry; };
 
                         // A rating between two tens is shown on its tens entry. Example: 37 gives
                         // 37 / 10 × 10 = 30, so the entry tagged 30 gets the extra mark. A rating
@@ -570,6 +573,7 @@ namespace fenbeTix
                         if (targetItem.Context.gvt != 0) { if (targetItem.Context.gvt != value) { if (targetItem.Context.gvt / 10 * 10 == value)
 
                             { entry.Text += StringTable.CachedString841(); } } } } noneItem.DropDown = dgw;
+                        noneItem.DropDownOpening += delegate { dgw.OwnerItem = noneItem; };
 
                         noneItem.Text += StringTable.CachedString840(); if (targetItem.Context.gvt != 0) { if (targetItem.Context.gvt < 10) { noneItem.Text += StringTable.CachedString842(); } }
 

@@ -402,7 +402,9 @@ namespace fenbeTix
                             // every later use of targetNode sees the replaced node.
                             ids = fenbeTix.CollectNodeIds(ref targetNode, recurse);
                             List<string> files;
-                            files = new List<string>((string[])droppedData);
+                            // The file list is an array, or under Mono a StringCollection when the
+                            // program's own copy put it on the clipboard.
+                            files = new List<string>(System.Linq.Enumerable.OfType<string>((System.Collections.IEnumerable)droppedData));
                             List<TreeNode> targets;
                             targets = new List<TreeNode>();
                             targets.Add(targetNode);

@@ -1217,8 +1217,8 @@ namespace fenbeTix
             // cutMenuItem
             // 
             this.cutMenuItem.Name = "cutMenuItem";
-            this.cutMenuItem.Text = "Cu&t";
-            this.cutMenuItem.ShortcutKeys = Keys.Control | Keys.X;
+            this.cutMenuItem.Text = "&Paste";
+            this.cutMenuItem.ShortcutKeys = Keys.Control | Keys.V;
             this.cutMenuItem.Click += new EventHandler(this.OnCutClick);
             // 
             // copyPathMenuItem
@@ -1230,8 +1230,7 @@ namespace fenbeTix
             // dkg
             // 
             this.dkg.Name = "dkg";
-            this.dkg.Text = "&Paste";
-            this.dkg.ShortcutKeys = Keys.Control | Keys.V;
+            this.dkg.Text = "Paste &links";
             this.dkg.Click += new EventHandler(this.OnPasteClick);
             // 
             // dkh

@@ -223,17 +223,14 @@ namespace App.Ui
 		public bool PerFolderViews;
 		public bool PerNodeSettings;
 		public bool PersistColumns;
-		public int PopupColumns;
-		public bool PopupMode;
-		public int PopupRows;
 		public string PreviewExtensions = StringTable.GetString0();
-		public int PreviewHeight;
-		public bool PreviewLinkedImages;
+		// The viewers show an item's own file (the picture viewer a picture, the default viewer any
+		// file); off, they show the item's details alone.
+		public bool PreviewLinkedImages = true;
 		public bool PreviewMode;
 		public bool PreviewOnSelect;
 		public int PreviewScale = 1;
 		public int PreviewSize = 50;
-		public int PreviewWidth;
 		public List<string> Ratings = new List<string>();
 		public bool ReadOnlyTempFiles;
 		public bool RefreshTreeOnChange;
@@ -263,7 +260,7 @@ namespace App.Ui
 		public bool ShowCaptions;
 		public bool ShowDetails;
 		public bool ShowFirstList;
-		public bool ShowLinkedFiles;
+		public bool ShowLinkedFiles = true;
 		public bool ShowMetaOverlays;
 		public bool ShowOverlayIcons;
 		public bool ShowPanel;
@@ -613,6 +610,14 @@ namespace App.Ui
 		public bool LockLayout { get { return SettingFlag116; } set { SettingFlag116 = value; } }
 		public bool LayoutChanged { get { return SettingFlag117; } set { SettingFlag117 = value; } }
 		public int PreviewDelay { get { return LoadDelay; } set { LoadDelay = value; } }
+		// The preview popup's layout, under the names its callers pass it by: the band flag that the
+		// menu toggles (ToggleErePanel, the flag that the first callers name ere) and the two numbers
+		// that the menu asks for next to it, the columns asked for (1 to 5) and their limit (1 to 100).
+		public bool PopupMode { get { return ShowPanel; } set { ShowPanel = value; } }
+		public int PopupColumns { get { return PreviewScale; } set { PreviewScale = value; } }
+		public int PopupRows { get { return PreviewSize; } set { PreviewSize = value; } }
+		public int PreviewWidth { get { return PreviewScale; } set { PreviewScale = value; } }
+		public int PreviewHeight { get { return PreviewSize; } set { PreviewSize = value; } }
 		// The file list's columns as the main window restores and keeps them: the default view settings
 		// that FillReport writes.
 		public ColumnLayout Columns { get { return new ColumnLayout(this.DefaultViewSettings); } }

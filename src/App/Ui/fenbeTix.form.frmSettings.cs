@@ -1816,7 +1816,8 @@ namespace App.Ui
 
         /// <summary>
         /// Adds the main window's settings that FillReport has no key for: the option menu's flags,
-        /// the dock layout, BrowserForm.LoadDelayMs and the viewers' own settings (all but the
+        /// the dock layout, BrowserForm.LoadDelayMs, the preview popup's two numbers, whether the
+        /// viewers show an item's own file, and the viewers' own settings (all but the
         /// frame round the picture, which the main window does not read back). Each is stored under
         /// its name.
         /// </summary>
@@ -1834,6 +1835,10 @@ namespace App.Ui
             this.AddEntry(nameof(this.eom), this.eom ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(nameof(this.LayoutXml), this.LayoutXml);
             this.AddEntry(nameof(this.LoadDelay), this.LoadDelay.ToString());
+            this.AddEntry(nameof(this.PreviewScale), this.PreviewScale.ToString());
+            this.AddEntry(nameof(this.PreviewSize), this.PreviewSize.ToString());
+            this.AddEntry(nameof(this.PreviewLinkedImages), this.PreviewLinkedImages ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.ShowLinkedFiles), this.ShowLinkedFiles ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(nameof(this.Viewer1Option01), this.Viewer1Option01.ToString());
             this.AddEntry(nameof(this.Viewer1Option02), this.Viewer1Option02.ToString());
             this.AddEntry(nameof(this.Viewer1Option03), this.Viewer1Option03.ToArgb().ToString());
@@ -1930,6 +1935,10 @@ namespace App.Ui
             this.eom = this.GetFlag(nameof(this.eom), this.eom);
             this.LayoutXml = this.TryGetEntry(nameof(this.LayoutXml), this.LayoutXml);
             this.LoadDelay = this.GetInt(nameof(this.LoadDelay), this.LoadDelay);
+            this.PreviewScale = this.GetInt(nameof(this.PreviewScale), this.PreviewScale);
+            this.PreviewSize = this.GetInt(nameof(this.PreviewSize), this.PreviewSize);
+            this.PreviewLinkedImages = this.GetFlag(nameof(this.PreviewLinkedImages), this.PreviewLinkedImages);
+            this.ShowLinkedFiles = this.GetFlag(nameof(this.ShowLinkedFiles), this.ShowLinkedFiles);
             this.Viewer1Option01 = this.GetInt(nameof(this.Viewer1Option01), this.Viewer1Option01);
             this.Viewer1Option02 = this.GetInt(nameof(this.Viewer1Option02), this.Viewer1Option02);
             this.Viewer1Option03 = this.GetColor(nameof(this.Viewer1Option03), this.Viewer1Option03);
