@@ -13,26 +13,26 @@ public class AddFolderTests
 {
     /// <summary>
     /// Adding a folder as AddFolder does after its folder dialog: ShowModalChoice shows the
-    /// import dialog over the running main window and waits for its result; started and then
-    /// closed, the dialog reports OK, and the folder is in the catalog with its file and its
-    /// subfolder.
+    /// import dialog over the main window and waits for its result; started and then closed, the
+    /// dialog reports OK, and the folder is in the catalog with its file and its subfolder.
     /// </summary>
     [Fact]
     public void ShowModalChoiceAddsAFolderThroughTheImportDialog()
     {
-        string settingsPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(Path.Combine(folder, "sub"));
         File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
-        Exception error = null;
         DialogResult result = DialogResult.None;
-        TreeNode added = null;
+        TreeNode root = null;
+        Exception error = null;
+        // On its own thread, so that a wait that never ends fails the test instead of hanging it.
         Thread ui = new Thread(() =>
         {
             try
             {
                 fenbeTix.fenbeTix window = new fenbeTix.fenbeTix();
-                fenbeTix.fenbeTix.ExtensionRegistry.DatabasePath = settingsPath;
+                window.BuildTree(0, 0);
+                root = fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0];
                 // Presses the dialog's Start button, and once the run is over, the same button
                 // again to close it.
                 System.Windows.Forms.Timer presser = new System.Windows.Forms.Timer { Interval = 300 };
@@ -46,31 +46,15 @@ public class AddFolderTests
                         }
                     }
                 };
-                window.Shown += (sender, e) =>
-                {
-                    try
-                    {
-                        TreeNode root = fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0];
-                        presser.Start();
-                        result = fenbeTix.fenbeTix.ShowModalChoice(0, new List<TreeNode> { root }, -1, true, new List<string> { folder }, "", "", false, null, new List<ulong>(), 0);
-                        presser.Stop();
-                        added = root.Nodes.Cast<TreeNode>().FirstOrDefault();
-                        // The change is dropped, so that closing asks nothing.
-                        fenbeTix.fenbeTix.ItemCatalog.ChangeCount = 0;
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                    window.BeginInvoke(new Action(window.Close));
-                };
-                Application.Run(window);
+                presser.Start();
+                result = fenbeTix.fenbeTix.ShowModalChoice(0, new List<TreeNode> { root }, -1, true, new List<string> { folder }, "", "", false, null, new List<ulong>(), 0);
+                presser.Dispose();
             }
             catch (Exception ex)
             {
                 error = ex;
             }
-        });
+        }) { IsBackground = true };
         ui.SetApartmentState(ApartmentState.STA);
         try
         {
@@ -78,7 +62,7 @@ public class AddFolderTests
             Assert.True(ui.Join(TimeSpan.FromMinutes(2)));
             Assert.Null(error);
             Assert.Equal(DialogResult.OK, result);
-            Assert.NotNull(added);
+            TreeNode added = Assert.Single(root.Nodes.Cast<TreeNode>());
             TreeItem item = (TreeItem)added.Tag;
             Assert.Equal(folder, item.FullPath);
             Assert.Equal(Path.Combine(folder, "sub"), ((TreeItem)Assert.Single(added.Nodes.Cast<TreeNode>()).Tag).FullPath);
@@ -87,7 +71,6 @@ public class AddFolderTests
         finally
         {
             Directory.Delete(folder, true);
-            File.Delete(settingsPath);
         }
     }
 }

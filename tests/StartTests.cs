@@ -62,4 +62,15 @@ public class StartTests
             File.Delete(settingsPath);
         }
     }
+
+    /// <summary>
+    /// A closed main window leaves its dock host and its file list behind in no static list, so
+    /// a second one in the same process loads its layout and starts as the first did.
+    /// </summary>
+    [Fact]
+    public void TheMainWindowStartsAgainAfterOneIsClosed()
+    {
+        TheMainWindowOpensAndCloses();
+        TheMainWindowOpensAndCloses();
+    }
 }

@@ -604,8 +604,8 @@ namespace Explorer {
 
         private void SetZoomFromTag(object sender, System.EventArgs e) {
             fenbeTix.fenbeTix.HandlersEnabled = false;
-            // The rotation comes from the menu item's string Tag and must parse as an integer.
-            RotateTo(int.Parse((string)((MenuItem)sender).Tag), currentImage);
+            // The rotation comes from the menu item's string Tag.
+            RotateTo(TagNumber(((MenuItem)sender).Tag, rotation), currentImage);
             UpdateStatusBar();
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }

@@ -378,12 +378,21 @@ namespace Explorer
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
 
+		/// <summary>
+		/// The number that a menu item's string Tag holds, or current when it holds none: the
+		/// Tags are hidden texts, which the string stand-in gives as placeholders.
+		/// </summary>
+		private static int TagNumber(object tag, int current)
+		{
+			int number;
+			return int.TryParse((string)tag, out number) ? number : current;
+		}
+
 		private void SetViewMode(object au, EventArgs av)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			// The menu item's Tag must be a string that holds an integer. int.Parse throws
-			// otherwise.
-			int num = int.Parse((string)((MenuItem)au).Tag);
+			// The menu item's Tag holds the mode.
+			int num = TagNumber(((MenuItem)au).Tag, this.viewMode);
 			if (this.viewMode != num)
 			{
 				this.ApplyViewMode(num);
@@ -413,7 +422,7 @@ namespace Explorer
 		private void SetZoomLevel(object au, EventArgs av)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			int num = int.Parse((string)((MenuItem)au).Tag);
+			int num = TagNumber(((MenuItem)au).Tag, this.zoomLevel);
 			if (this.zoomLevel != num)
 			{
 				this.ApplyZoom(num);
@@ -919,7 +928,7 @@ namespace Explorer
 		{
 			bool flag = fenbeTix.fenbeTix.HandlersEnabled;
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			this.ApplyIconSize(int.Parse((string)((MenuItem)au).Tag));
+			this.ApplyIconSize(TagNumber(((MenuItem)au).Tag, this.iconSize));
 			fenbeTix.fenbeTix.HandlersEnabled = flag;
 		}
 
@@ -928,18 +937,18 @@ namespace Explorer
 			fenbeTix.fenbeTix.HandlersEnabled = false;
 			this.dropDown5Item1.Checked = this.showHiddenFiles;
 			this.dropDown5Item2.Checked = this.compactMode;
-			this.dropDown5Item3.Checked = (int.Parse((string)this.dropDown5Item3.Tag) == this.iconSize);
-			this.dropDown5Item4.Checked = (int.Parse((string)this.dropDown5Item4.Tag) == this.iconSize);
-			this.dropDown5Item5.Checked = (int.Parse((string)this.dropDown5Item5.Tag) == this.iconSize);
-			this.dropDown5Item6.Checked = (int.Parse((string)this.dropDown5Item6.Tag) == this.iconSize);
-			this.dropDown5Item7.Checked = (int.Parse((string)this.dropDown5Item7.Tag) == this.iconSize);
+			this.dropDown5Item3.Checked = ((string)this.dropDown5Item3.Tag == this.iconSize.ToString());
+			this.dropDown5Item4.Checked = ((string)this.dropDown5Item4.Tag == this.iconSize.ToString());
+			this.dropDown5Item5.Checked = ((string)this.dropDown5Item5.Tag == this.iconSize.ToString());
+			this.dropDown5Item6.Checked = ((string)this.dropDown5Item6.Tag == this.iconSize.ToString());
+			this.dropDown5Item7.Checked = ((string)this.dropDown5Item7.Tag == this.iconSize.ToString());
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
 
 		private void SetLayoutMode(object au, EventArgs av)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			this.ApplyLayoutStyle(int.Parse((string)((MenuItem)au).Tag));
+			this.ApplyLayoutStyle(TagNumber(((MenuItem)au).Tag, this.layoutStyle));
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
 
@@ -949,9 +958,8 @@ namespace Explorer
 			foreach (object obj in this.dropDown6.Items)
 			{
 				MenuItem u = (MenuItem)obj;
-				// Items without a Tag, such as separators, are left unchecked, and so int.Parse is
-				// never called with a null.
-				u.Checked = (u.Tag != null && int.Parse((string)u.Tag) == this.layoutStyle);
+				// Items without a Tag, such as separators, are left unchecked.
+				u.Checked = (u.Tag != null && (string)u.Tag == this.layoutStyle.ToString());
 			}
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}

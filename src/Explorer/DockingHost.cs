@@ -1196,7 +1196,7 @@ namespace Explorer
 
         /// <summary>
         /// DockHost is tested before DockingHost, and DockingHost derives from DockHost, so a
-        /// disposed host is removed through UnregisterPane and stays in the hosts list.
+        /// disposed host is removed through UnregisterPane, and from the hosts list there too.
         /// </summary>
         private static void OnMemberDisposed(object sender, EventArgs e)
         {
@@ -1204,6 +1204,7 @@ namespace Explorer
             if (sender is DockHost)
             {
                 UnregisterPane(sender as DockHost);
+                UnregisterHost(sender as DockingHost);
                 return;
             }
 

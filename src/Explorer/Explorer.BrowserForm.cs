@@ -897,7 +897,7 @@ namespace Explorer
 				ToolStripMenuItem menuItem = item as ToolStripMenuItem;
 				if (menuItem != null && menuItem.Tag is string)
 				{
-					menuItem.Checked = int.Parse((string)menuItem.Tag) == mode;
+					menuItem.Checked = (string)menuItem.Tag == mode.ToString();
 				}
 			}
 			FitImage();
@@ -1680,7 +1680,7 @@ namespace Explorer
 		private void OnDropDown1ItemClick(object sender, EventArgs e)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			SetSizeMode(int.Parse((string)((ToolStripItem)sender).Tag));
+			SetSizeMode(TagNumber(((ToolStripItem)sender).Tag, sizeModeIndex));
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
 
@@ -1841,7 +1841,7 @@ namespace Explorer
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
 			useLocalDirection = true;
-			localReversed = int.Parse((string)((ToolStripItem)sender).Tag) == 2;
+			localReversed = TagNumber(((ToolStripItem)sender).Tag, localReversed ? 2 : 1) == 2;
 			ReloadNode(currentNode, currentItem);
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}

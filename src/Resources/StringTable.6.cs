@@ -15,7 +15,7 @@ namespace Resources
     /// </summary>
     internal partial class StringTable
     {
-        internal static readonly string[] Cache = new string[8841];
+        internal static readonly string[] Cache = new string[8852];
 
         // The texts that the program hands to a file dialog as its filter: their placeholder
         // takes a filter's shape (the placeholder, a bar and a pattern that lists every file),
@@ -18565,6 +18565,63 @@ namespace Resources
     public static string @or()
     {
         return Cache[8840] ?? DecodeAndCache(8840, -1, -1);
+    }
+
+    // The image loaders' load error messages, by error code (fenbeTix.cmb): texts that the
+    // program's files read but name by no accessor.
+    public static string LoadErrorMessage0()
+    {
+        return Cache[8841] ?? DecodeAndCache(8841, -1, -1);
+    }
+
+    public static string LoadErrorMessage1()
+    {
+        return Cache[8842] ?? DecodeAndCache(8842, -1, -1);
+    }
+
+    public static string LoadErrorMessage2()
+    {
+        return Cache[8843] ?? DecodeAndCache(8843, -1, -1);
+    }
+
+    public static string LoadErrorMessage3()
+    {
+        return Cache[8844] ?? DecodeAndCache(8844, -1, -1);
+    }
+
+    public static string LoadErrorMessage4()
+    {
+        return Cache[8845] ?? DecodeAndCache(8845, -1, -1);
+    }
+
+    public static string LoadErrorMessage5()
+    {
+        return Cache[8846] ?? DecodeAndCache(8846, -1, -1);
+    }
+
+    public static string LoadErrorMessage6()
+    {
+        return Cache[8847] ?? DecodeAndCache(8847, -1, -1);
+    }
+
+    public static string LoadErrorMessage7()
+    {
+        return Cache[8848] ?? DecodeAndCache(8848, -1, -1);
+    }
+
+    public static string LoadErrorMessage8()
+    {
+        return Cache[8849] ?? DecodeAndCache(8849, -1, -1);
+    }
+
+    public static string LoadErrorMessage9()
+    {
+        return Cache[8850] ?? DecodeAndCache(8850, -1, -1);
+    }
+
+    public static string LoadErrorMessage10()
+    {
+        return Cache[8851] ?? DecodeAndCache(8851, -1, -1);
     }
     }
 }

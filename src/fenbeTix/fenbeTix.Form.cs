@@ -41,6 +41,9 @@ namespace fenbeTix
             ItemCatalog = new NodeHelper();
             cnc.Add(ItemCatalog);
             TreeController = new ExplorerView();
+            // The views of a window closed before this one (one process, one window after
+            // another) are gone with it.
+            cnf.Clear();
             cnf.Add(TreeController);
             ViewDefaults = new BrowserForm(StringTable.CachedString771());
             ListViewWriter = new BrowserForm(StringTable.CachedString771());

@@ -8,6 +8,7 @@ using App.FileTree;
 using App.Ui;
 using Explorer;
 using AppWindows;
+using Resources;
 
 namespace fenbeTix
 {
@@ -89,7 +90,7 @@ namespace fenbeTix
         // The key pressed while a long job runs (Escape cancels).
         public static Keys cmq = Keys.None;
         // Load error messages of the image loaders, by error code.
-        public static string[] cmb = new string[11];
+        public static string[] cmb = { StringTable.LoadErrorMessage0(), StringTable.LoadErrorMessage1(), StringTable.LoadErrorMessage2(), StringTable.LoadErrorMessage3(), StringTable.LoadErrorMessage4(), StringTable.LoadErrorMessage5(), StringTable.LoadErrorMessage6(), StringTable.LoadErrorMessage7(), StringTable.LoadErrorMessage8(), StringTable.LoadErrorMessage9(), StringTable.LoadErrorMessage10() };
         public static string DateFormat = "yyyy/MM/dd HH:mm:ss";
         public static List<string> TempFiles = new List<string>();
         // Image loader plug-ins (Susie).
