@@ -630,7 +630,7 @@ public partial class fenbeTix : Form
 		if(node != null)
 		{
 			// A file node selects its folder instead, so the tree always lands on a folder.
-			ItemCatalog.SelectNode(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
+			ItemCatalog.RestoreSelection(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
 		}
 		ItemCatalog.TreeView.Refresh();
 		ItemCatalog.EndTreeUpdate();
@@ -679,7 +679,7 @@ public partial class fenbeTix : Form
 		ItemCatalog.ActiveEntry.isPending = false;
 		if(node != null)
 		{
-			ItemCatalog.SelectNode(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
+			ItemCatalog.RestoreSelection(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
 		}
 		ItemCatalog.TreeView.Refresh();
 		ItemCatalog.EndTreeUpdate();
@@ -711,7 +711,7 @@ public partial class fenbeTix : Form
 		ItemCatalog.ActiveEntry = new ActionContext();
 		if(node != null)
 		{
-			ItemCatalog.SelectNode(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
+			ItemCatalog.RestoreSelection(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
 		}
 		ItemCatalog.TreeView.Refresh();
 		ItemCatalog.EndTreeUpdate();

@@ -2723,6 +2723,8 @@ namespace fenbeTix
             this.dropDownButton3.Text = "Visited";
             this.dropDownButton3.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.dropDownButton3.DropDown = this.contextMenuStrip3;
+            // The label slots are in the label menu (the Labels button), so this one has no items.
+            this.dropDownButton3.Visible = false;
             // 
             // dropDownButton4
             // 
