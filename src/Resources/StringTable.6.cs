@@ -22,9 +22,13 @@ namespace Resources
         // since the dialog refuses a filter without a pattern.
         internal static readonly int[] FilterSlots = { 675, 690, 857, 7023 };
 
+        // The texts that the re-grade dialog's scale buttons hold as their Tag and parse as a
+        // number: their placeholder is the slot number alone, which names no scale.
+        internal static readonly int[] NumberSlots = { 6393, 6397, 6401, 6415, 6419, 6423 };
+
         internal static string DecodeAndCache(int slot, int offset, int length)
         {
-            return Cache[slot] = length == 0 ? string.Empty : Placeholder("s", slot) + (System.Array.IndexOf(FilterSlots, slot) >= 0 ? "|*" : "");
+            return Cache[slot] = length == 0 ? string.Empty : System.Array.IndexOf(NumberSlots, slot) >= 0 ? slot.ToString() : Placeholder("s", slot) + (System.Array.IndexOf(FilterSlots, slot) >= 0 ? "|*" : "");
         }
 
         internal static string Placeholder(string kind, long number)
