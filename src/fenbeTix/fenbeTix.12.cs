@@ -257,12 +257,12 @@ namespace fenbeTix {
 
       Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
       if (helper.TreeView.Focused) {
-        // The menu item's Tag indexes ExtensionRegistry.Ratings, so it must be a valid index into
+        // The menu item's Tag indexes ExtensionRegistry.SourcePaths, so it must be a valid index into
         // that list.
-        helper.ExportNodes(new System.Collections.Generic.List<System.Windows.Forms.TreeNode>() { CurrentNode }, ExtensionRegistry.Ratings[(int)((App.FileTree.MenuItem)sender).Tag]);
+        helper.ExportNodes(new System.Collections.Generic.List<System.Windows.Forms.TreeNode>() { CurrentNode }, ExtensionRegistry.SourcePaths[(int)((App.FileTree.MenuItem)sender).Tag]);
       } else if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count != 0) {
         System.Collections.Generic.List<System.Windows.Forms.ListViewItem> items = System.Linq.Enumerable.ToList<System.Windows.Forms.ListViewItem>(System.Linq.Enumerable.OfType<System.Windows.Forms.ListViewItem>((System.Collections.IEnumerable)TreeController.ItemList.SelectedItems));
-        TreeController.ApplyRating(items, false, ExtensionRegistry.Ratings[(int)((App.FileTree.MenuItem)sender).Tag]);
+        TreeController.ApplyRating(items, false, ExtensionRegistry.SourcePaths[(int)((App.FileTree.MenuItem)sender).Tag]);
       }
       this.A(true, false);
 

@@ -2265,82 +2265,102 @@ namespace fenbeTix
             // fileItem0
             // 
             this.fileItem0.Name = "fileItem0";
+            this.fileItem0.Click += new EventHandler(this.SetRating);
             // 
             // fileItem1
             // 
             this.fileItem1.Name = "fileItem1";
+            this.fileItem1.Click += new EventHandler(this.SetRating);
             // 
             // fileItem2
             // 
             this.fileItem2.Name = "fileItem2";
+            this.fileItem2.Click += new EventHandler(this.SetRating);
             // 
             // fileItem3
             // 
             this.fileItem3.Name = "fileItem3";
+            this.fileItem3.Click += new EventHandler(this.SetRating);
             // 
             // fileItem4
             // 
             this.fileItem4.Name = "fileItem4";
+            this.fileItem4.Click += new EventHandler(this.SetRating);
             // 
             // fileItem5
             // 
             this.fileItem5.Name = "fileItem5";
+            this.fileItem5.Click += new EventHandler(this.SetRating);
             // 
             // fileItem6
             // 
             this.fileItem6.Name = "fileItem6";
+            this.fileItem6.Click += new EventHandler(this.SetRating);
             // 
             // fileItem7
             // 
             this.fileItem7.Name = "fileItem7";
+            this.fileItem7.Click += new EventHandler(this.SetRating);
             // 
             // fileItem8
             // 
             this.fileItem8.Name = "fileItem8";
+            this.fileItem8.Click += new EventHandler(this.SetRating);
             // 
             // fileItem9
             // 
             this.fileItem9.Name = "fileItem9";
+            this.fileItem9.Click += new EventHandler(this.SetRating);
             // 
             // fileItem10
             // 
             this.fileItem10.Name = "fileItem10";
+            this.fileItem10.Click += new EventHandler(this.SetRating);
             // 
             // fileItem11
             // 
             this.fileItem11.Name = "fileItem11";
+            this.fileItem11.Click += new EventHandler(this.SetRating);
             // 
             // fileItem12
             // 
             this.fileItem12.Name = "fileItem12";
+            this.fileItem12.Click += new EventHandler(this.SetRating);
             // 
             // fileItem13
             // 
             this.fileItem13.Name = "fileItem13";
+            this.fileItem13.Click += new EventHandler(this.SetRating);
             // 
             // fileItem14
             // 
             this.fileItem14.Name = "fileItem14";
+            this.fileItem14.Click += new EventHandler(this.SetRating);
             // 
             // fileItem15
             // 
             this.fileItem15.Name = "fileItem15";
+            this.fileItem15.Click += new EventHandler(this.SetRating);
             // 
             // fileItem16
             // 
             this.fileItem16.Name = "fileItem16";
+            this.fileItem16.Click += new EventHandler(this.SetRating);
             // 
             // fileItem17
             // 
             this.fileItem17.Name = "fileItem17";
+            this.fileItem17.Click += new EventHandler(this.SetRating);
             // 
             // fileItem18
             // 
             this.fileItem18.Name = "fileItem18";
+            this.fileItem18.Click += new EventHandler(this.SetRating);
             // 
             // fileItem19
             // 
             this.fileItem19.Name = "fileItem19";
+            this.fileItem19.Click += new EventHandler(this.SetRating);
             // 
             // tabItem0
             // 

@@ -354,9 +354,9 @@ public partial class fenbeTix : System.Windows.Forms.Form
             int iconIndex;
             bool exists;
             for (int i = 0; (i < 20); i++) {
-                // The 20 slots match the cases in SetToolButton. Slots at FileCount or above are
+                // The 20 slots match the cases in SetToolButton. Slots at ItemCount or above are
                 // hidden.
-                if (i < ExtensionRegistry.FileCount) {
+                if (i < ExtensionRegistry.ItemCount) {
                     // ファイルが存在しない場合エラーメッセージを表示する
                     if (!(exists = System.IO.File.Exists(ExtensionRegistry.SourcePaths[i]))) {
                         MessageDialog dialog = new MessageDialog((StringTable.String543() + System.IO.Path.GetFileName(ExtensionRegistry.SourcePaths[i]) + StringTable.String544()), StringTable.GetString0(), StringTable.String545(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
@@ -373,7 +373,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
                 }
             }
             // With no files, slot 0 is reused to show a disabled placeholder text.
-            if (ExtensionRegistry.FileCount == 0) {
+            if (ExtensionRegistry.ItemCount == 0) {
                 this.SetToolButton(0, StringTable.String546(), null, true, false);
             }
         }

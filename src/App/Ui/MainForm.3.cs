@@ -153,7 +153,6 @@ namespace App.Ui
 		public Color EntryColor = SystemColors.WindowText;
 		public Color ErrorColor = SystemColors.WindowText;
 		public Color FileColor = SystemColors.WindowText;
-		public int FileCount;
 		public bool FileNameOnly;
 		public bool FixedIcons;
 		public Color FolderColor = SystemColors.WindowText;
@@ -231,7 +230,6 @@ namespace App.Ui
 		public bool PreviewOnSelect;
 		public int PreviewScale = 1;
 		public int PreviewSize = 50;
-		public List<string> Ratings = new List<string>();
 		public bool ReadOnlyTempFiles;
 		public bool RefreshTreeOnChange;
 		public int RenameMode;
