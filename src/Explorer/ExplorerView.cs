@@ -1497,6 +1497,9 @@ namespace Explorer
 
         private void OnRefreshRequested(object sender, EventArgs e)
         {
+            // The list shares the item menu of the catalog trees (as NodeHelper gives its tree at
+            // Load); the menu's Opening tells the list from the tree by its source control.
+            ItemList.ContextMenuStrip = (ContextMenuStrip)fenbeTix.fenbeTix.UiStyle.ActiveMenu;
             ResetLayout();
         }
     }

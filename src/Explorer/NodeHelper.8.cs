@@ -968,7 +968,11 @@ namespace Explorer
             }
 
             if (fenbeTix.fenbeTix.UiStyle.cqu == null)
+            {
+                // The tree disabled for the load above is enabled again.
+                Enabled = true;
                 fenbeTix.fenbeTix.UiStyle.din.Visible = false;
+            }
 
             fenbeTix.fenbeTix.UiStyle.cwq.Text = StringTable.Ft();
 

@@ -1533,6 +1533,7 @@ namespace fenbeTix
             this.goMenu.Name = "goMenu";
             this.goMenu.Text = "&Go";
             this.goMenu.DropDown = this.contextMenu8;
+            this.contextMenu8.Opening += new CancelEventHandler(this.RebuildDropDownMenu);
             // 
             // backMenuItem
             // 

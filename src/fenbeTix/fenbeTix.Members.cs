@@ -262,10 +262,10 @@ namespace fenbeTix
         private Dictionary<TreeNode, TimestampCache> csx = new Dictionary<TreeNode, TimestampCache>();
         private List<string> RecentSources = new List<string>();
         // The class lists that BuildTree gives a new catalog: the registered classes of the settings,
-        // and a secondary list holding only its root (an entry with an empty path, which also ends a
-        // list in the catalog file).
+        // and a secondary list holding only its root (named by its kind label, as CollectNodes
+        // gives it), ended by the entry with an empty path that ends a list in the catalog file.
         private List<ClassDataControl.NodeEntry> primaryEntries { get { return ExtensionRegistry.SelectedItems; } }
-        private List<ClassDataControl.NodeEntry> secondaryEntries = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(3, StringTable.GetString0(), true, 0, 0, false, StringTable.GetString0()) };
+        private List<ClassDataControl.NodeEntry> secondaryEntries = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(3, ClassDataControl.KindLabels[3], true, 0, 0, false, StringTable.GetString0()), new ClassDataControl.NodeEntry(0, StringTable.GetString0(), false, 0, 0, false, StringTable.GetString0()) };
         private string[] BuiltInPaths
         {
             get { return RecordKeys; }

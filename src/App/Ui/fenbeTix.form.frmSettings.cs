@@ -736,7 +736,7 @@ namespace App.Ui
         public List<Record> TargetItems = new List<Record>();
         // The class tree edited in the dialog; its first entry is the root, which the tree needs
         // even when nothing has been added yet.
-        public List<ClassDataControl.NodeEntry> SelectedItems = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(1, StringTable.GetString0(), true, 0, 0, false, StringTable.GetString0()) };
+        public List<ClassDataControl.NodeEntry> SelectedItems = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(1, ClassDataControl.KindLabels[1], true, 0, 0, false, StringTable.GetString0()), new ClassDataControl.NodeEntry(0, StringTable.GetString0(), false, 0, 0, false, StringTable.GetString0()) };
         public Dictionary<string, ShellUtils.FileItem> ItemSettings = new Dictionary<string, ShellUtils.FileItem>();
         public Dictionary<string, Record> ItemsByName = new Dictionary<string, Record>();
         public Dictionary<string, Record> ItemsByKey = new Dictionary<string, Record>();
