@@ -2712,6 +2712,7 @@ namespace fenbeTix
             this.undoButton.Text = "Undo";
             this.undoButton.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.undoButton.DropDownOpening += new EventHandler(this.BuildBackMenu);
+            this.undoButton.ButtonClick += new EventHandler(this.UndoLastAction);
             // 
             // redoButton
             // 
@@ -2719,6 +2720,7 @@ namespace fenbeTix
             this.redoButton.Text = "Redo";
             this.redoButton.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.redoButton.DropDownOpening += new EventHandler(this.BuildForwardMenu);
+            this.redoButton.ButtonClick += new EventHandler(this.RedoLastAction);
             // 
             // toolSeparator2
             // 

@@ -160,7 +160,17 @@ namespace fenbeTix
         /// </summary>
         private void UndoLastAction(object sender, EventArgs e)
         {
-            GoBackSteps(1);
+            if (ItemCatalog.CurrentIndex != 0)
+                GoBackSteps(1);
+        }
+
+        /// <summary>
+        /// Redoes the change after the current position of the catalog's history.
+        /// </summary>
+        private void RedoLastAction(object sender, EventArgs e)
+        {
+            if (ItemCatalog.CurrentIndex != ItemCatalog.EntryCount)
+                GoForwardSteps(1);
         }
 
         /// <summary>

@@ -1,0 +1,43 @@
+using System.Reflection;
+using System.Windows.Forms;
+using App.FileTree;
+using Explorer;
+using Xunit;
+
+[Collection("MainWindow")]
+public class UndoTests
+{
+    /// <summary>
+    /// A rating given from the rating menu is taken back by the toolbar's Undo button and given
+    /// again by its Redo button; a further Redo, with nothing left to redo, changes nothing.
+    /// </summary>
+    [Fact]
+    public void UndoAndRedoButtonsStepThroughTheCatalogHistory()
+    {
+        using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+        {
+            window.BuildTree(0, 0);
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            TreeNode node = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+            window.RootNode = window.CurrentNode = node;
+            int before = ((TreeItem)node.Tag).Context.Value;
+            typeof(fenbeTix.fenbeTix).GetMethod("SetPriority", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { new App.FileTree.MenuItem { Tag = 70 }, System.EventArgs.Empty });
+            Assert.Equal(70, ((TreeItem)node.Tag).Context.Value);
+            ToolStripSplitButton undo = Button(window, "undoButton"), redo = Button(window, "redoButton");
+            undo.PerformButtonClick();
+            Assert.Equal(before, ((TreeItem)node.Tag).Context.Value);
+            redo.PerformButtonClick();
+            Assert.Equal(70, ((TreeItem)node.Tag).Context.Value);
+            redo.PerformButtonClick();
+            Assert.Equal(70, ((TreeItem)node.Tag).Context.Value);
+            catalog.ChangeCount = 0;
+            // The list of open catalogs outlives the window; a later main window closes each.
+            fenbeTix.fenbeTix.cnc.Remove(catalog);
+        }
+    }
+
+    static ToolStripSplitButton Button(fenbeTix.fenbeTix window, string name)
+    {
+        return (ToolStripSplitButton)typeof(fenbeTix.fenbeTix).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+    }
+}
