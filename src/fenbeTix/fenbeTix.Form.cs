@@ -1206,6 +1206,7 @@ namespace fenbeTix
             this.editMenu.Name = "editMenu";
             this.editMenu.Text = "&Edit";
             this.editMenu.DropDown = this.contextMenu5;
+            this.contextMenu5.Opening += new CancelEventHandler(this.BuildUndoHistoryMenu);
             // 
             // undoHistoryMenuItem
             // 

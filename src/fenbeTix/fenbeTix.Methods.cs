@@ -165,6 +165,14 @@ namespace fenbeTix
         }
 
         /// <summary>
+        /// Fills the Undo history item as the Edit menu opens, so that it has a submenu to show.
+        /// </summary>
+        private void BuildUndoHistoryMenu(object sender, CancelEventArgs e)
+        {
+            BuildNavigationMenu(undoHistoryMenuItem, e);
+        }
+
+        /// <summary>
         /// Redoes the change after the current position of the catalog's history.
         /// </summary>
         private void RedoLastAction(object sender, EventArgs e)
