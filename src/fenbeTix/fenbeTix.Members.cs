@@ -52,7 +52,7 @@ namespace fenbeTix
         // address in the setting UpdateAddress, which points at this machine unless it is set.
         private string UpdateAddress
         {
-            get { return ExtensionRegistry.TryGetEntry("UpdateAddress", "http://127.0.0.1/"); }
+            get { return ExtensionRegistry.UpdateAddress; }
         }
         private string primarySource
         {

@@ -137,8 +137,6 @@ namespace App.Ui
 		public bool ConfirmRescan;
 		public int[] CustomColors = new int[16];
 		public Color DarkAccentColor = SystemColors.WindowText;
-		public bool DarkMode;
-		public bool DarkTheme;
 		public int DecodeTimeoutSeconds;
 		public string DefaultAction = StringTable.GetString0();
 		public int DefaultAddressMode;
@@ -158,7 +156,6 @@ namespace App.Ui
 		public Color FolderColor = SystemColors.WindowText;
 		public int FolderIconStyle;
 		public bool FoldersFirst;
-		public int FontSizeIndex;
 		public bool FullRowSelect;
 		public bool GridLines;
 		public Color HiddenColor = SystemColors.WindowText;
@@ -181,9 +178,7 @@ namespace App.Ui
 		public bool KeepManualOrder;
 		public bool KeepTreeSelection;
 		public string LayoutXml = StringTable.GetString0();
-		public string LicenseKey = StringTable.GetString0();
 		public string LicenseOwner = StringTable.GetString0();
-		public Color ListBackColor = SystemColors.Window;
 		public bool ListFullRowSelect;
 		public int ListOnSave;
 		public int LoadDelay = 2000;
@@ -201,7 +196,6 @@ namespace App.Ui
 		public string NewFolderName = StringTable.GetString0();
 		public int NewFolderStart;
 		public bool NewItemsFirst;
-		public Color NodeListBackColor = SystemColors.Window;
 		public Color OfflineColor = SystemColors.WindowText;
 		public bool OmitColumnName;
 		public bool OpenInTreeMode;
@@ -235,13 +229,6 @@ namespace App.Ui
 		public int RenameMode;
 		public bool ReopenAll;
 		public bool RightClickSelect;
-		public Color RootBackColor1 = SystemColors.Window;
-		public Color RootBackColor2 = SystemColors.Window;
-		public Color RootBackColor3 = SystemColors.Window;
-		public Color RootBackColor4 = SystemColors.Window;
-		public Color RootBackColor5 = SystemColors.Window;
-		public Color RootBackColor6 = SystemColors.Window;
-		public Color RootBackColor7 = SystemColors.Window;
 		public Color RootNodeColor = SystemColors.WindowText;
 		public bool SaveSortOrder;
 		public int SearchItemLimit = 16;
@@ -287,7 +274,6 @@ namespace App.Ui
 		public Color TipTextColor = SystemColors.WindowText;
 		public int ToolTipDelay;
 		public bool TopMostOnFocus;
-		public Color TreeBackColor = SystemColors.Window;
 		public bool TreeFullRowSelect;
 		public bool TreeModeDefault;
 		public bool TreeOption1;
@@ -297,6 +283,9 @@ namespace App.Ui
 		public Color UnchangedColor = SystemColors.WindowText;
 		public int UndoLevels = 10;
 		public int UndoMode;
+		// Where the update check reads the version files and the download page: this machine
+		// unless the settings file names another address.
+		public string UpdateAddress = "http://127.0.0.1/";
 		public bool UseAltMediaIcons;
 		public bool UseCurrentFolder;
 		public bool UseDefaultExtractFolder;
@@ -459,12 +448,10 @@ namespace App.Ui
 		public bool era;
 		public bool erb;
 		public bool erl;
-		public bool erm;
 		public bool ers;
 		public bool esp;
 		public int euy;
 		public int ewx;
-		public Font ewy = SystemFonts.DefaultFont;
 		public int ewz;
 		public string exa = StringTable.GetString0();
 		public string exb = StringTable.GetString0();
@@ -474,7 +461,6 @@ namespace App.Ui
 		public int exg;
 		public List<string> eyc = new List<string>();
 		public int eyj;
-		public string eyn = StringTable.GetString0();
 
 		// The main window's settings, each under the names that it saves at close and reads at start by,
 		// stand for the one member that FillReport writes (and ApplyStore reads back).
@@ -608,6 +594,32 @@ namespace App.Ui
 		public bool LockLayout { get { return SettingFlag116; } set { SettingFlag116 = value; } }
 		public bool LayoutChanged { get { return SettingFlag117; } set { SettingFlag117 = value; } }
 		public int PreviewDelay { get { return LoadDelay; } set { LoadDelay = value; } }
+		// The dark theme: erm is the dialog's choice, erl the theme the window started with (Load
+		// takes it), which the window, its lists and its menus are drawn in; they differ when the
+		// choice waits for the next start.
+		public bool erm { get { return UseDarkThemeSetting; } set { UseDarkThemeSetting = value; } }
+		public bool DarkMode { get { return erl; } set { erl = value; } }
+		public bool DarkTheme { get { return erl; } set { erl = value; } }
+		// The font size of the trees' bold nodes: the dialog's font size choice (FontSizes index).
+		public int FontSizeIndex { get { return FontSelectionIndex; } set { FontSelectionIndex = value; } }
+		// The text tip's font: the last font group of the dialog.
+		public Font ewy { get { return FontSettingE; } set { FontSettingE = value; } }
+		// The backgrounds, in the order FillReport writes them: the trees, the file lists, the seven
+		// node lists (as HandleLoad lists them) and the node windows opened on their own.
+		public Color TreeBackColor { get { return BackColorSettingA; } set { BackColorSettingA = value; } }
+		public Color ListBackColor { get { return BackColorSettingB; } set { BackColorSettingB = value; } }
+		public Color RootBackColor1 { get { return BackColorSettingC; } set { BackColorSettingC = value; } }
+		public Color RootBackColor2 { get { return BackColorSettingD; } set { BackColorSettingD = value; } }
+		public Color RootBackColor3 { get { return BackColorSettingE; } set { BackColorSettingE = value; } }
+		public Color RootBackColor4 { get { return BackColorSettingF; } set { BackColorSettingF = value; } }
+		public Color RootBackColor5 { get { return BackColorSettingG; } set { BackColorSettingG = value; } }
+		public Color RootBackColor6 { get { return BackColorSettingH; } set { BackColorSettingH = value; } }
+		public Color RootBackColor7 { get { return BackColorSettingI; } set { BackColorSettingI = value; } }
+		public Color NodeListBackColor { get { return BackColorSettingJ; } set { BackColorSettingJ = value; } }
+		// The licence key that the register button accepts and the start compares, kept scrambled
+		// in the settings file.
+		public string LicenseKey { get { return sessionKey; } set { sessionKey = value; } }
+		public string eyn { get { return sessionKey; } set { sessionKey = value; } }
 		// The preview popup's layout, under the names its callers pass it by: the band flag that the
 		// menu toggles (ToggleErePanel, the flag that the first callers name ere) and the two numbers
 		// that the menu asks for next to it, the columns asked for (1 to 5) and their limit (1 to 100).

@@ -1084,6 +1084,7 @@ namespace App.Ui
                 }
                 this.UseBoldLabelsSetting = this.GetFlag(StringTable.ReplaceOnDropKey(), this.UseBoldLabelsSetting);
                 this.ApplyStore();
+                this.erl = this.erm;
                 this.Reload();
                 return true;
             }
@@ -1817,9 +1818,9 @@ namespace App.Ui
         /// <summary>
         /// Adds the main window's settings that FillReport has no key for: the option menu's flags,
         /// the dock layout, BrowserForm.LoadDelayMs, the preview popup's two numbers, whether the
-        /// viewers show an item's own file, and the viewers' own settings (all but the
-        /// frame round the picture, which the main window does not read back). Each is stored under
-        /// its name.
+        /// viewers show an item's own file, the update check's address, and the viewers' own
+        /// settings (all but the frame round the picture, which the main window does not read
+        /// back). Each is stored under its name.
         /// </summary>
         void AddWindowEntries()
         {
@@ -1839,6 +1840,7 @@ namespace App.Ui
             this.AddEntry(nameof(this.PreviewSize), this.PreviewSize.ToString());
             this.AddEntry(nameof(this.PreviewLinkedImages), this.PreviewLinkedImages ? StringTable.OnText() : StringTable.OffText());
             this.AddEntry(nameof(this.ShowLinkedFiles), this.ShowLinkedFiles ? StringTable.OnText() : StringTable.OffText());
+            this.AddEntry(nameof(this.UpdateAddress), this.UpdateAddress);
             this.AddEntry(nameof(this.Viewer1Option01), this.Viewer1Option01.ToString());
             this.AddEntry(nameof(this.Viewer1Option02), this.Viewer1Option02.ToString());
             this.AddEntry(nameof(this.Viewer1Option03), this.Viewer1Option03.ToArgb().ToString());
@@ -1939,6 +1941,7 @@ namespace App.Ui
             this.PreviewSize = this.GetInt(nameof(this.PreviewSize), this.PreviewSize);
             this.PreviewLinkedImages = this.GetFlag(nameof(this.PreviewLinkedImages), this.PreviewLinkedImages);
             this.ShowLinkedFiles = this.GetFlag(nameof(this.ShowLinkedFiles), this.ShowLinkedFiles);
+            this.UpdateAddress = this.TryGetEntry(nameof(this.UpdateAddress), this.UpdateAddress);
             this.Viewer1Option01 = this.GetInt(nameof(this.Viewer1Option01), this.Viewer1Option01);
             this.Viewer1Option02 = this.GetInt(nameof(this.Viewer1Option02), this.Viewer1Option02);
             this.Viewer1Option03 = this.GetColor(nameof(this.Viewer1Option03), this.Viewer1Option03);
