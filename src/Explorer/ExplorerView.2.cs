@@ -521,7 +521,7 @@ namespace Explorer
                     }
                     return;
                 }
-                else if (!fenbeTix.fenbeTix.ItemCatalog.CopyTree(true, ((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).FullPath, command, ref message, ref resultCode, ref cancelled))
+                else if (!fenbeTix.fenbeTix.ItemCatalog.RunOnFile(true, ((TreeItem)((System.Windows.Forms.TreeNode)item.Tag).Tag).FullPath, command, ref message, ref resultCode, ref cancelled))
                 {
                     return;
                 }

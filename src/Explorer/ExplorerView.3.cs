@@ -188,11 +188,11 @@ namespace Explorer
 			{
 				// OK copies the listing to the clipboard, Yes hands the same text to coi.I, and
 				// any other result does nothing.
-				Clipboard.SetDataObject(new DataObject(DataFormats.Text, fenbeTix.fenbeTix.ItemCatalog.BuildListingText(fenbeTix.fenbeTix.ExtensionRegistry.euy, fenbeTix.fenbeTix.ExtensionRegistry.@as, fenbeTix.fenbeTix.ExtensionRegistry.aT, fenbeTix.fenbeTix.ExtensionRegistry.at)), false);
+				Clipboard.SetDataObject(new DataObject(DataFormats.Text, fenbeTix.fenbeTix.ItemCatalog.BuildListingText(fenbeTix.fenbeTix.ExtensionRegistry.StartNumber, fenbeTix.fenbeTix.ExtensionRegistry.ShowDetails, fenbeTix.fenbeTix.ExtensionRegistry.ShowPath, fenbeTix.fenbeTix.ExtensionRegistry.FileNameOnly)), false);
 			}
 			else if (n.DialogResult == DialogResult.Yes)
 			{
-				fenbeTix.fenbeTix.UiStyle.I(fenbeTix.fenbeTix.ItemCatalog.BuildListingText(fenbeTix.fenbeTix.ExtensionRegistry.euy, fenbeTix.fenbeTix.ExtensionRegistry.@as, fenbeTix.fenbeTix.ExtensionRegistry.aT, fenbeTix.fenbeTix.ExtensionRegistry.at));
+				fenbeTix.fenbeTix.UiStyle.I(fenbeTix.fenbeTix.ItemCatalog.BuildListingText(fenbeTix.fenbeTix.ExtensionRegistry.StartNumber, fenbeTix.fenbeTix.ExtensionRegistry.ShowDetails, fenbeTix.fenbeTix.ExtensionRegistry.ShowPath, fenbeTix.fenbeTix.ExtensionRegistry.FileNameOnly));
 			}
 			n.Dispose();
 		}

@@ -136,6 +136,41 @@ namespace Explorer
             }
         }
 
+        /// <summary>
+        /// Exports rootdir to mndxdir. A file or folder on disk is copied from disk: a folder's
+        /// files and subfolders go under its own name when apponefolder is set, and all into
+        /// mndxdir otherwise, over any file of the same name there. Anything else lies inside a zip
+        /// and is extracted by CopyTree. A failed copy stops the export and returns false.
+        /// </summary>
+        public bool ExportTree(bool apponefolder, string rootdir, string mndxdir, ref string clctmessage, ref int clctfilecount, ref bool clctisnetwork)
+        {
+            if (File.Exists(rootdir))
+                return ShellUtils.CopyOrMoveFile(true, true, rootdir, Path.Combine(mndxdir, Path.GetFileName(rootdir)));
+
+            if (!Directory.Exists(rootdir))
+                return CopyTree(apponefolder, rootdir, mndxdir, ref clctmessage, ref clctfilecount, ref clctisnetwork);
+
+            string target = apponefolder ? Path.Combine(mndxdir, Path.GetFileName(rootdir)) : mndxdir;
+            Directory.CreateDirectory(target);
+
+            foreach (string path in Directory.GetFiles(rootdir).Concat(Directory.GetDirectories(rootdir)))
+            {
+                if (!ExportTree(apponefolder, path, target, ref clctmessage, ref clctfilecount, ref clctisnetwork))
+                    return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Exports one item of a list selection, a file or a folder with its own name, as
+        /// ExportTree does.
+        /// </summary>
+        public bool RunOnFile(bool apponefolder, string rootdir, string mndxdir, ref string clctmessage, ref int clctfilecount, ref bool clctisnetwork)
+        {
+            return ExportTree(apponefolder, rootdir, mndxdir, ref clctmessage, ref clctfilecount, ref clctisnetwork);
+        }
+
         private static bool IsWithinFolder(string basedir, string target)
         {
             char[] seps = { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar };

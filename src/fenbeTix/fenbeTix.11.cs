@@ -365,6 +365,32 @@ namespace fenbeTix
 
             IsBusy = true; }
 
+        private void CopyListAsText(object sender, EventArgs e)
+        { IsBusy = false; TreeController.CopyOrShareSelection(); IsBusy = true; }
+
+        /// <summary>
+        /// The order-file commands of the file list's item menu, for its selected items. Each pair
+        /// of items acts on one kind, text (external) or linked (internal), in the catalog's
+        /// folder-scan base folder; the duplicate check looks for both kinds and lists only names
+        /// found more than once.
+        /// </summary>
+        private void OnOrderFileClick(object sender, EventArgs e)
+        { IsBusy = false; string folder = NodeHelper.GetOwnerFileTree(cpg).ActiveHeader.BaseDirectory;
+
+            bool text = sender == writeTextOrderMenuItem || sender == readTextOrderMenuItem || sender == editTextOrderMenuItem || sender == gatherTextOrderMenuItem;
+
+            if (sender == writeTextOrderMenuItem || sender == writeLinkOrderMenuItem) { TreeController.ApplyToSelection(text, folder); }
+
+            else if (sender == readTextOrderMenuItem || sender == readLinkOrderMenuItem) { TreeController.ApplyFlagToSelection(text); }
+
+            else if (sender == editTextOrderMenuItem || sender == editLinkOrderMenuItem) { TreeController.ApplyFlagWithText(text, folder); }
+
+            else if (sender == gatherTextOrderMenuItem || sender == gatherLinkOrderMenuItem) { TreeController.QueueSelectionChange(text, folder); }
+
+            else { TreeController.ApplyFlagsToSelection(true, true, true); }
+
+            A(true, false); IsBusy = true; }
+
         private void OnConfirmDeleteClick(object sender, EventArgs e)
         { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); TreeNode node = CurrentNode; bool changed = false;
 

@@ -343,7 +343,7 @@ public partial class fenbeTix : Form
 			this.SetFormEnabled(helper,false);
 			if(treeFocused)
 			{
-				helper.CopyTree(picker.OptionChecked,((FileTree.TreeItem)this.CurrentNode.Tag).FullPath,picker.SelectedPath,ref message,ref count,ref cancelled);
+				helper.ExportTree(picker.OptionChecked,((FileTree.TreeItem)this.CurrentNode.Tag).FullPath,picker.SelectedPath,ref message,ref count,ref cancelled);
 			}
 			else if(listFocused)
 			{

@@ -121,6 +121,7 @@ namespace fenbeTix
             this.LabelMenu = new App.FileTree.ContextMenu();
             this.SourceMenu = new App.FileTree.ContextMenu();
             this.RecentMenu = new App.FileTree.ContextMenu();
+            this.orderMenu = new App.FileTree.ContextMenu();
             this.cmbViewSubmenu = new App.FileTree.ContextMenu();
             this.cmbView = new App.FileTree.ContextMenu();
             this.contextMenuStrip1 = new ContextMenuStrip();
@@ -238,6 +239,7 @@ namespace fenbeTix
             this.dkz = new App.FileTree.MenuItem();
             this.dla = new App.FileTree.MenuItem();
             this.dlb = new App.FileTree.MenuItem();
+            this.nextMarkMenuItem = new App.FileTree.MenuItem();
             this.openLocationMenuItem = new App.FileTree.MenuItem();
             this.activateMenuItem = new App.FileTree.MenuItem();
             this.windowMenu = new App.FileTree.MenuItem();
@@ -327,6 +329,17 @@ namespace fenbeTix
             this.excludeMenuItem = new App.FileTree.MenuItem();
             this.includeMenuItem = new App.FileTree.MenuItem();
             this.resetEntriesMenuItem = new App.FileTree.MenuItem();
+            this.copyListMenuItem = new App.FileTree.MenuItem();
+            this.orderMenuItem = new App.FileTree.MenuItem();
+            this.writeTextOrderMenuItem = new App.FileTree.MenuItem();
+            this.writeLinkOrderMenuItem = new App.FileTree.MenuItem();
+            this.readTextOrderMenuItem = new App.FileTree.MenuItem();
+            this.readLinkOrderMenuItem = new App.FileTree.MenuItem();
+            this.editTextOrderMenuItem = new App.FileTree.MenuItem();
+            this.editLinkOrderMenuItem = new App.FileTree.MenuItem();
+            this.gatherTextOrderMenuItem = new App.FileTree.MenuItem();
+            this.gatherLinkOrderMenuItem = new App.FileTree.MenuItem();
+            this.duplicateCheckMenuItem = new App.FileTree.MenuItem();
             this.ctxSeparator2 = new ToolStripSeparator();
             this.refreshNodeMenuItem = new App.FileTree.MenuItem();
             this.confirmReloadMenuItem = new App.FileTree.MenuItem();
@@ -492,6 +505,7 @@ namespace fenbeTix
             this.LabelMenu.SuspendLayout();
             this.SourceMenu.SuspendLayout();
             this.RecentMenu.SuspendLayout();
+            this.orderMenu.SuspendLayout();
             this.cmbViewSubmenu.SuspendLayout();
             this.cmbView.SuspendLayout();
             this.contextMenuStrip1.SuspendLayout();
@@ -529,6 +543,8 @@ namespace fenbeTix
             this.excludeMenuItem,
             this.includeMenuItem,
             this.resetEntriesMenuItem,
+            this.copyListMenuItem,
+            this.orderMenuItem,
             this.ctxSeparator2,
             this.refreshNodeMenuItem,
             this.confirmReloadMenuItem,
@@ -688,6 +704,7 @@ namespace fenbeTix
             this.dkz,
             this.dla,
             this.dlb,
+            this.nextMarkMenuItem,
             this.openLocationMenuItem,
             this.activateMenuItem});
             this.contextMenu8.Name = "contextMenu8";
@@ -1611,6 +1628,12 @@ namespace fenbeTix
             this.dlb.Text = "Next in folder";
             this.dlb.Click += new EventHandler(this.OnNavigateClick);
             // 
+            // nextMarkMenuItem
+            // 
+            this.nextMarkMenuItem.Name = "nextMarkMenuItem";
+            this.nextMarkMenuItem.Text = "Next match";
+            this.nextMarkMenuItem.Click += new EventHandler(this.OnNavigateClick);
+            // 
             // openLocationMenuItem
             // 
             this.openLocationMenuItem.Name = "openLocationMenuItem";
@@ -2151,6 +2174,86 @@ namespace fenbeTix
             this.resetEntriesMenuItem.Name = "resetEntriesMenuItem";
             this.resetEntriesMenuItem.Text = "Reset &entries";
             this.resetEntriesMenuItem.Click += new EventHandler(this.ResetEntries);
+            // 
+            // copyListMenuItem
+            // 
+            this.copyListMenuItem.Name = "copyListMenuItem";
+            this.copyListMenuItem.Text = "&Copy list as text...";
+            this.copyListMenuItem.Click += new EventHandler(this.CopyListAsText);
+            // 
+            // orderMenuItem
+            // 
+            this.orderMenuItem.Name = "orderMenuItem";
+            this.orderMenuItem.Text = "&Order files";
+            this.orderMenuItem.DropDown = this.orderMenu;
+            // 
+            // orderMenu
+            // 
+            this.orderMenu.Items.AddRange(new ToolStripItem[] {
+            this.writeTextOrderMenuItem,
+            this.writeLinkOrderMenuItem,
+            this.readTextOrderMenuItem,
+            this.readLinkOrderMenuItem,
+            this.editTextOrderMenuItem,
+            this.editLinkOrderMenuItem,
+            this.gatherTextOrderMenuItem,
+            this.gatherLinkOrderMenuItem,
+            this.duplicateCheckMenuItem});
+            this.orderMenu.Name = "orderMenu";
+            // 
+            // writeTextOrderMenuItem
+            // 
+            this.writeTextOrderMenuItem.Name = "writeTextOrderMenuItem";
+            this.writeTextOrderMenuItem.Text = "Write to folder (text)";
+            this.writeTextOrderMenuItem.Click += new EventHandler(this.OnOrderFileClick);
+            // 
+            // writeLinkOrderMenuItem
+            // 
+            this.writeLinkOrderMenuItem.Name = "writeLinkOrderMenuItem";
+            this.writeLinkOrderMenuItem.Text = "Write to folder (linked)";
+            this.writeLinkOrderMenuItem.Click += new EventHandler(this.OnOrderFileClick);
+            // 
+            // readTextOrderMenuItem
+            // 
+            this.readTextOrderMenuItem.Name = "readTextOrderMenuItem";
+            this.readTextOrderMenuItem.Text = "Read from folder (text)";
+            this.readTextOrderMenuItem.Click += new EventHandler(this.OnOrderFileClick);
+            // 
+            // readLinkOrderMenuItem
+            // 
+            this.readLinkOrderMenuItem.Name = "readLinkOrderMenuItem";
+            this.readLinkOrderMenuItem.Text = "Read from folder (linked)";
+            this.readLinkOrderMenuItem.Click += new EventHandler(this.OnOrderFileClick);
+            // 
+            // editTextOrderMenuItem
+            // 
+            this.editTextOrderMenuItem.Name = "editTextOrderMenuItem";
+            this.editTextOrderMenuItem.Text = "Edit and write (text)...";
+            this.editTextOrderMenuItem.Click += new EventHandler(this.OnOrderFileClick);
+            // 
+            // editLinkOrderMenuItem
+            // 
+            this.editLinkOrderMenuItem.Name = "editLinkOrderMenuItem";
+            this.editLinkOrderMenuItem.Text = "Edit and write (linked)...";
+            this.editLinkOrderMenuItem.Click += new EventHandler(this.OnOrderFileClick);
+            // 
+            // gatherTextOrderMenuItem
+            // 
+            this.gatherTextOrderMenuItem.Name = "gatherTextOrderMenuItem";
+            this.gatherTextOrderMenuItem.Text = "Gather into folder (text)";
+            this.gatherTextOrderMenuItem.Click += new EventHandler(this.OnOrderFileClick);
+            // 
+            // gatherLinkOrderMenuItem
+            // 
+            this.gatherLinkOrderMenuItem.Name = "gatherLinkOrderMenuItem";
+            this.gatherLinkOrderMenuItem.Text = "Gather into folder (linked)";
+            this.gatherLinkOrderMenuItem.Click += new EventHandler(this.OnOrderFileClick);
+            // 
+            // duplicateCheckMenuItem
+            // 
+            this.duplicateCheckMenuItem.Name = "duplicateCheckMenuItem";
+            this.duplicateCheckMenuItem.Text = "Check for &duplicates...";
+            this.duplicateCheckMenuItem.Click += new EventHandler(this.OnOrderFileClick);
             // 
             // ctxSeparator2
             // 
@@ -2953,6 +3056,7 @@ namespace fenbeTix
             this.LabelMenu.ResumeLayout(false);
             this.SourceMenu.ResumeLayout(false);
             this.RecentMenu.ResumeLayout(false);
+            this.orderMenu.ResumeLayout(false);
             this.cmbViewSubmenu.ResumeLayout(false);
             this.cmbView.ResumeLayout(false);
             this.contextMenuStrip1.ResumeLayout(false);
@@ -3025,6 +3129,7 @@ namespace fenbeTix
         private App.FileTree.ContextMenu LabelMenu;
         private App.FileTree.ContextMenu SourceMenu;
         private App.FileTree.ContextMenu RecentMenu;
+        private App.FileTree.ContextMenu orderMenu;
         private App.FileTree.ContextMenu cmbViewSubmenu;
         private App.FileTree.ContextMenu cmbView;
         private ContextMenuStrip contextMenuStrip1;
@@ -3142,6 +3247,7 @@ namespace fenbeTix
         private App.FileTree.MenuItem dkz;
         private App.FileTree.MenuItem dla;
         private App.FileTree.MenuItem dlb;
+        private App.FileTree.MenuItem nextMarkMenuItem;
         private App.FileTree.MenuItem openLocationMenuItem;
         private App.FileTree.MenuItem activateMenuItem;
         private App.FileTree.MenuItem windowMenu;
@@ -3231,6 +3337,17 @@ namespace fenbeTix
         private App.FileTree.MenuItem excludeMenuItem;
         private App.FileTree.MenuItem includeMenuItem;
         private App.FileTree.MenuItem resetEntriesMenuItem;
+        private App.FileTree.MenuItem copyListMenuItem;
+        private App.FileTree.MenuItem orderMenuItem;
+        private App.FileTree.MenuItem writeTextOrderMenuItem;
+        private App.FileTree.MenuItem writeLinkOrderMenuItem;
+        private App.FileTree.MenuItem readTextOrderMenuItem;
+        private App.FileTree.MenuItem readLinkOrderMenuItem;
+        private App.FileTree.MenuItem editTextOrderMenuItem;
+        private App.FileTree.MenuItem editLinkOrderMenuItem;
+        private App.FileTree.MenuItem gatherTextOrderMenuItem;
+        private App.FileTree.MenuItem gatherLinkOrderMenuItem;
+        private App.FileTree.MenuItem duplicateCheckMenuItem;
         private ToolStripSeparator ctxSeparator2;
         private App.FileTree.MenuItem refreshNodeMenuItem;
         private App.FileTree.MenuItem confirmReloadMenuItem;

@@ -18,7 +18,7 @@ namespace App.Ui
         {
             this.InitializeComponent();
             this.Text = this.titleLabel.Text = title;
-            this.optionCheckBox.Visible = showOption;
+            this.optionCheckBox.Visible = this.showOption = showOption;
             this.defaultPathCheckBox.Checked = useDefaultPath;
             this.pathTextBox.Text = startPath;
         }
@@ -28,9 +28,12 @@ namespace App.Ui
             get { return this.pathTextBox.Text; }
         }
 
+        // Kept apart from the box's Visible, which reads false once the dialog has closed.
+        private bool showOption;
+
         public bool OptionChecked
         {
-            get { return this.optionCheckBox.Visible && this.optionCheckBox.Checked; }
+            get { return this.showOption && this.optionCheckBox.Checked; }
         }
 
         public bool UseDefaultPath

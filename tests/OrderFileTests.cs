@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using App.Dialogs;
+using App.Ui;
+using Explorer;
+using Resources;
+using Xunit;
+
+[Collection("MainWindow")]
+public class OrderFileTests
+{
+    /// <summary>
+    /// Order files > Gather into folder (text) for a selected item: its order file, found in a
+    /// subfolder of the catalog's base folder, is listed checked in the file-check dialog, and
+    /// the dialog's button moves it into the base folder.
+    /// </summary>
+    [Fact]
+    public void GatherMovesTheOrderFileOfTheSelectedItemIntoTheBaseFolder()
+    {
+        List<string> listed = null;
+        string folder = RunItemMenu("gatherTextOrderMenuItem", new[] { "sub/a.txt" }, check =>
+        {
+            listed = check.FileList.CheckedItems.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).ToList();
+            check.okButton.PerformClick();
+        });
+        try
+        {
+            Assert.Equal(new[] { Path.Combine(folder, "orders", "sub", "a.txt") }, listed);
+            Assert.False(File.Exists(Path.Combine(folder, "orders", "sub", "a.txt")));
+            Assert.Equal("order", File.ReadAllText(Path.Combine(folder, "orders") + StringTable.GetString20() + "a.txt"));
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
+    /// Order files > Check for duplicates for the selected item opens the file-check dialog with
+    /// the order files of that name found more than once under the base folder, and not the one
+    /// of an item that is not selected.
+    /// </summary>
+    [Fact]
+    public void TheDuplicateCheckListsTheOrderFilesFoundTwice()
+    {
+        List<string> listed = null;
+        string folder = RunItemMenu("duplicateCheckMenuItem", new[] { "one/a.txt", "two/a.txt", "one/b.txt", "two/b.txt" }, check =>
+        {
+            listed = check.FileList.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).OrderBy(path => path).ToList();
+            check.Close();
+        });
+        try
+        {
+            Assert.Equal(new[] { Path.Combine(folder, "orders", "one", "a.txt"), Path.Combine(folder, "orders", "two", "a.txt") }, listed);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
+    /// Makes a folder with a.txt and b.txt and, under its orders folder, the given order files;
+    /// lists the folder with a.txt selected, turns folder scanning on (base folder: orders, every
+    /// item matched, order extension .txt), and clicks the order-file command: its question is
+    /// answered Yes and the file-check dialog handed to press. Returns the folder.
+    /// </summary>
+    private static string RunItemMenu(string command, string[] orders, Action<FileCheckDialog> press)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(Path.Combine(folder, "items"));
+        File.WriteAllText(Path.Combine(folder, "items", "a.txt"), "a");
+        File.WriteAllText(Path.Combine(folder, "items", "b.txt"), "b");
+        foreach (string order in orders)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(folder, "orders", order)));
+            File.WriteAllText(Path.Combine(folder, "orders", order), "order");
+        }
+        Exception error = null;
+        Thread ui = new Thread(() =>
+        {
+            try
+            {
+                using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+                {
+                    window.BuildTree(0, 0);
+                    NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+                    TreeNode node = catalog.AddDirectoryNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0, 33554434, Path.Combine(folder, "items"));
+                    ListView list = fenbeTix.fenbeTix.TreeController.ItemList;
+                    fenbeTix.fenbeTix.TreeController.LoadNode(node, null, false, false, true, false);
+                    window.RootNode = node;
+                    Assert.NotEqual(IntPtr.Zero, list.Handle);
+                    list.Items.Cast<ListViewItem>().First(item => item.Name.EndsWith("a.txt")).Selected = true;
+                    // The folder patterns admit every item, with the string stand-in's wrapping
+                    // of a pattern as with a plain one.
+                    catalog.DefaultView.ScanEnabled = true;
+                    catalog.DefaultView.BaseDirectory = Path.Combine(folder, "orders");
+                    catalog.DefaultView.PrimaryEntries = catalog.DefaultView.SecondaryEntries = "|.*|";
+                    catalog.DefaultView.TertiaryEntries = ".txt";
+                    catalog.DefaultView.NormalizeEntries();
+                    catalog.ActiveHeader = catalog.DefaultView;
+                    System.Windows.Forms.Timer presser = new System.Windows.Forms.Timer { Interval = 300 };
+                    presser.Tick += (sender, e) =>
+                    {
+                        foreach (MessageDialog question in Application.OpenForms.OfType<MessageDialog>().ToList())
+                        {
+                            // Its focused default button: Yes.
+                            (question.ActiveControl as Button)?.PerformClick();
+                        }
+                        if (fenbeTix.fenbeTix.cnv.Visible)
+                        {
+                            press(fenbeTix.fenbeTix.cnv);
+                        }
+                    };
+                    presser.Start();
+                    ((ToolStripMenuItem)window.ActiveMenu.Items["orderMenuItem"]).DropDownItems[command].PerformClick();
+                    presser.Dispose();
+                    catalog.ChangeCount = 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
+        }) { IsBackground = true };
+        ui.SetApartmentState(ApartmentState.STA);
+        ui.Start();
+        Assert.True(ui.Join(TimeSpan.FromMinutes(1)));
+        Assert.Null(error);
+        return folder;
+    }
+}
