@@ -42,7 +42,7 @@ public class DropTests
                     fenbeTix.fenbeTix.DropIndex = 0;
                     fenbeTix.fenbeTix.DropRefreshList = fenbeTix.fenbeTix.DropIsPending = true;
                     fenbeTix.fenbeTix.DropIsCut = fenbeTix.fenbeTix.DropIsLink = false;
-                    ToolStripItem copyHere = window.DropMenu.Items[1];
+                    ToolStripItem copyHere = window.DropMenu.Items[0];
                     copyHere.Tag = catalog.TreeView;
                     window.ReloadTreeAndList(copyHere, EventArgs.Empty);
                     copied = ((TreeItem)target.Tag).Node.Nodes.Cast<TreeNode>().Any(node => ((TreeItem)node.Tag).FullPath == photo);

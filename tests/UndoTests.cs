@@ -36,6 +36,28 @@ public class UndoTests
         }
     }
 
+    /// <summary>
+    /// Undo selects the node it gave back, which opens its collapsed folder; that opening is no
+    /// step of its own, so the Redo entry stays and Redo gives the change again.
+    /// </summary>
+    [Fact]
+    public void ReplayedStepsRecordNoStepsOfTheirOwn()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            TreeNode folder = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+            TreeNode node = catalog.AddNewNode(folder, fenbeTix.fenbeTix.BatchNumber, 0);
+            folder.Collapse();
+            window.RootNode = window.CurrentNode = node;
+            typeof(fenbeTix.fenbeTix).GetMethod("SetPriority", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { new App.FileTree.MenuItem { Tag = 70 }, System.EventArgs.Empty });
+            Button(window, "undoButton").PerformButtonClick();
+            Assert.True(folder.IsExpanded);
+            Button(window, "redoButton").PerformButtonClick();
+            Assert.Equal(70, ((TreeItem)node.Tag).Context.Value);
+        });
+    }
+
     static ToolStripSplitButton Button(fenbeTix.fenbeTix window, string name)
     {
         return (ToolStripSplitButton)typeof(fenbeTix.fenbeTix).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);

@@ -946,7 +946,7 @@ namespace Explorer
                 }
                 if (list.Count != 0)
                 {
-                    fenbeTix.fenbeTix.ItemCatalog.CopyNodePaths(list, cut);
+                    fenbeTix.fenbeTix.ItemCatalog.CopyNodes(list, cut);
                 }
                 else
                 {

@@ -425,27 +425,23 @@ namespace Explorer
             // FilterCheckItem
             // 
             this.FilterCheckItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.FilterCheckItem.Enabled = false;
             this.FilterCheckItem.Image = global::App.FileTree.IconResources.cd();
             this.FilterCheckItem.ImageTransparentColor = System.Drawing.Color.Silver;
             this.FilterCheckItem.Name = "tsc";
             this.FilterCheckItem.Size = new System.Drawing.Size(23, 22);
             this.FilterCheckItem.Text = "Cut";
             this.FilterCheckItem.ToolTipText = "Cut";
-            this.FilterCheckItem.Visible = false;
             this.FilterCheckItem.Click += new System.EventHandler(this.OnCutCopyClick);
             // 
             // GroupCheckItem
             // 
             this.GroupCheckItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.GroupCheckItem.Enabled = false;
             this.GroupCheckItem.Image = global::App.FileTree.IconResources.ar();
             this.GroupCheckItem.ImageTransparentColor = System.Drawing.Color.Silver;
             this.GroupCheckItem.Name = "tct";
             this.GroupCheckItem.Size = new System.Drawing.Size(23, 22);
             this.GroupCheckItem.Text = "Copy";
             this.GroupCheckItem.ToolTipText = "Copy";
-            this.GroupCheckItem.Visible = false;
             this.GroupCheckItem.Click += new System.EventHandler(this.OnCutCopyClick);
             // 
             // HideCheckItem

@@ -832,7 +832,10 @@ namespace Explorer
                         TreeView.PendingFocus = true;
                         CurrentState.AddImeHandler(this.HandleEditRequest);
                         CurrentState.Show();
-                        CurrentState.Focus();
+                        // Focused once the tree's own edit has ended: under Mono the tree opens and
+                        // focuses an edit box of its own before this event, and takes the focus
+                        // back as it closes that box, which would commit this one at once.
+                        TreeView.BeginInvoke(new Action(() => CurrentState?.Focus()));
                     }
                     finally
                     {

@@ -980,6 +980,19 @@ public partial class NodeHelper : DockForm
 	}
 
 	/// <summary>
+	/// Makes the nodes, taken from the folder that holds the first, the selection that Paste,
+	/// Paste links and Paste into read; cut makes the paste move them. As the node lists' Copy
+	/// and Cut do with their items.
+	/// </summary>
+	public void CopyNodes(List<TreeNode> nodes, bool cut)
+	{
+		fenbeTix.fenbeTix.cqn.ClearSelection();
+		fenbeTix.fenbeTix.cqn.SelectedNode = GetVisibleParent(nodes[0]);
+		fenbeTix.fenbeTix.cqn.SelectedNodes.AddRange(nodes);
+		fenbeTix.fenbeTix.cqn.IsCut = cut;
+	}
+
+	/// <summary>
 	/// Returns the sentinel from StringTable.GetString0() when nothing is collected.
 	/// </summary>
 	public string GetFirstSelectedPath(bool includeChildren)

@@ -220,13 +220,18 @@ namespace fenbeTix {
       IsBusy = false;
 
       Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
+      // The removal is one step of the catalog's history, under RemoveNode's own name, as a
+      // move's removal from its source is.
+      helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString807(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object)CurrentNode);
       // Only one target is removed: the current tree node, or a single list item. A
       // multi-selection in the list does nothing here.
       if (helper.TreeView.Focused) {
         helper.RemoveNode(CurrentNode);
+        helper.ChangeCount |= 1;
       } else if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count == 1) {
         TreeController.ConfirmDelete(new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>() { TreeController.ItemList.SelectedItems[0] });
       }
+      helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
       this.A(true, false);
 
       IsBusy = true;

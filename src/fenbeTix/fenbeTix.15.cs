@@ -625,13 +625,14 @@ public partial class fenbeTix : Form
 			// the final selection.
 			ItemCatalog.ApplyNodeColor(node,false,false);
 		}
-		ItemCatalog.IsExtracting = false;
 		ItemCatalog.ActiveEntry = new ActionContext();
 		if(node != null)
 		{
 			// A file node selects its folder instead, so the tree always lands on a folder.
 			ItemCatalog.RestoreSelection(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
 		}
+		// Held until the selection is restored, whose expanding records no step of its own.
+		ItemCatalog.IsExtracting = false;
 		ItemCatalog.TreeView.Refresh();
 		ItemCatalog.EndTreeUpdate();
 		// The order matters: repair node references first, then close the windows whose file or
@@ -664,6 +665,8 @@ public partial class fenbeTix : Form
 		Cursor.Current = Cursors.WaitCursor;
 		ItemCatalog.BeginTreeUpdate();
 		ItemCatalog.ActiveEntry.isPending = true;
+		// As in NavigateToHistoryItem, the replay and the restored selection record no steps.
+		ItemCatalog.IsExtracting = true;
 		TreeNode node = null;
 		while(ItemCatalog.CurrentIndex != target)
 		{
@@ -681,6 +684,7 @@ public partial class fenbeTix : Form
 		{
 			ItemCatalog.RestoreSelection(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
 		}
+		ItemCatalog.IsExtracting = false;
 		ItemCatalog.TreeView.Refresh();
 		ItemCatalog.EndTreeUpdate();
 		Cursor.Current = previousCursor;
@@ -700,6 +704,7 @@ public partial class fenbeTix : Form
 		Cursor.Current = Cursors.WaitCursor;
 		ItemCatalog.BeginTreeUpdate();
 		ItemCatalog.ActiveEntry.isPending = true;
+		ItemCatalog.IsExtracting = true;
 		TreeNode node = null;
 		while(ItemCatalog.CurrentIndex != target)
 		{
@@ -713,6 +718,7 @@ public partial class fenbeTix : Form
 		{
 			ItemCatalog.RestoreSelection(NodeHelper.IsVisibleRoot(node)?node:NodeHelper.GetVisibleParent(node));
 		}
+		ItemCatalog.IsExtracting = false;
 		ItemCatalog.TreeView.Refresh();
 		ItemCatalog.EndTreeUpdate();
 		Cursor.Current = previousCursor;

@@ -179,6 +179,7 @@ namespace fenbeTix
             this.dkj = new App.FileTree.MenuItem();
             this.deleteMenuItem = new App.FileTree.MenuItem();
             this.removeMenuItem = new App.FileTree.MenuItem();
+            this.showInListMenuItem = new App.FileTree.MenuItem();
             this.editSeparator2 = new ToolStripSeparator();
             this.newNodeMenuItem = new App.FileTree.MenuItem();
             this.addFilesMenuItem = new App.FileTree.MenuItem();
@@ -546,8 +547,8 @@ namespace fenbeTix
             // DropMenu
             // 
             this.DropMenu.Items.AddRange(new ToolStripItem[] {
-            this.reloadListMenuItem,
             this.reloadTreeMenuItem,
+            this.reloadListMenuItem,
             this.dropSeparator1,
             this.linkHereMenuItem,
             this.linkFilesMenuItem,
@@ -616,6 +617,7 @@ namespace fenbeTix
             this.dkj,
             this.deleteMenuItem,
             this.removeMenuItem,
+            this.showInListMenuItem,
             this.editSeparator2,
             this.newNodeMenuItem,
             this.addFilesMenuItem,
@@ -1258,14 +1260,20 @@ namespace fenbeTix
             // deleteMenuItem
             // 
             this.deleteMenuItem.Name = "deleteMenuItem";
-            this.deleteMenuItem.Text = "&Delete...";
+            this.deleteMenuItem.Text = StringTable.CachedString839();
             this.deleteMenuItem.Click += new EventHandler(this.OnConfirmDeleteClick);
             // 
             // removeMenuItem
             // 
             this.removeMenuItem.Name = "removeMenuItem";
-            this.removeMenuItem.Text = "&Remove from catalog...";
-            this.removeMenuItem.Click += new EventHandler(this.DeleteItems);
+            this.removeMenuItem.Text = "&Remove";
+            this.removeMenuItem.Click += new EventHandler(this.RemoveSelected);
+            // 
+            // showInListMenuItem
+            // 
+            this.showInListMenuItem.Name = "showInListMenuItem";
+            this.showInListMenuItem.Text = StringTable.CachedString944();
+            this.showInListMenuItem.Click += new EventHandler(this.DeleteItems);
             // 
             // editSeparator2
             // 
@@ -1392,43 +1400,43 @@ namespace fenbeTix
             // viewMode0Item
             // 
             this.viewMode0Item.Name = "viewMode0Item";
-            this.viewMode0Item.Text = "Tree only";
+            this.viewMode0Item.Text = "Mode 0";
             this.viewMode0Item.Click += new EventHandler(this.SetViewMode);
             // 
             // viewMode1Item
             // 
             this.viewMode1Item.Name = "viewMode1Item";
-            this.viewMode1Item.Text = "Details";
+            this.viewMode1Item.Text = "Mode 1";
             this.viewMode1Item.Click += new EventHandler(this.SetViewMode);
             // 
             // viewMode3Item
             // 
             this.viewMode3Item.Name = "viewMode3Item";
-            this.viewMode3Item.Text = "List";
+            this.viewMode3Item.Text = "Mode 3";
             this.viewMode3Item.Click += new EventHandler(this.SetViewMode);
             // 
             // viewMode5Item
             // 
             this.viewMode5Item.Name = "viewMode5Item";
-            this.viewMode5Item.Text = "Small icons";
+            this.viewMode5Item.Text = "Mode 5";
             this.viewMode5Item.Click += new EventHandler(this.SetViewMode);
             // 
             // viewMode7Item
             // 
             this.viewMode7Item.Name = "viewMode7Item";
-            this.viewMode7Item.Text = "Large icons";
+            this.viewMode7Item.Text = "Mode 7";
             this.viewMode7Item.Click += new EventHandler(this.SetViewMode);
             // 
             // viewMode14Item
             // 
             this.viewMode14Item.Name = "viewMode14Item";
-            this.viewMode14Item.Text = "Tiles";
+            this.viewMode14Item.Text = "Mode 14";
             this.viewMode14Item.Click += new EventHandler(this.SetViewMode);
             // 
             // viewMode28Item
             // 
             this.viewMode28Item.Name = "viewMode28Item";
-            this.viewMode28Item.Text = "Thumbnails";
+            this.viewMode28Item.Text = "Mode 28";
             this.viewMode28Item.Click += new EventHandler(this.SetViewMode);
             // 
             // viewSeparator1
@@ -2183,7 +2191,7 @@ namespace fenbeTix
             // deleteSelectedMenuItem
             // 
             this.deleteSelectedMenuItem.Name = "deleteSelectedMenuItem";
-            this.deleteSelectedMenuItem.Text = "&Delete...";
+            this.deleteSelectedMenuItem.Text = StringTable.CachedString890();
             this.deleteSelectedMenuItem.Click += new EventHandler(this.DeleteSelectedItems);
             // 
             // PrimaryPresetsItem
@@ -3083,6 +3091,7 @@ namespace fenbeTix
         private App.FileTree.MenuItem dkj;
         private App.FileTree.MenuItem deleteMenuItem;
         private App.FileTree.MenuItem removeMenuItem;
+        private App.FileTree.MenuItem showInListMenuItem;
         private ToolStripSeparator editSeparator2;
         private App.FileTree.MenuItem newNodeMenuItem;
         private App.FileTree.MenuItem addFilesMenuItem;

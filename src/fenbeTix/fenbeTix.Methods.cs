@@ -29,7 +29,7 @@ namespace fenbeTix
             bool hasSelection = treeFocused ? ItemCatalog.TreeView.SelectedNode != null : listFocused && TreeController.ItemList.SelectedItems.Count != 0;
             if (updateMenus)
             {
-                cutMenuItem.Enabled = copyPathMenuItem.Enabled = deleteMenuItem.Enabled = removeMenuItem.Enabled = hasSelection;
+                cutMenuItem.Enabled = copyPathMenuItem.Enabled = deleteMenuItem.Enabled = removeMenuItem.Enabled = showInListMenuItem.Enabled = hasSelection;
                 propertiesMenuItem.Enabled = flagsMenuItem.Enabled = colorMenuItem.Enabled = resetFormatMenuItem.Enabled = hasSelection;
             }
             if (updateToolbar)

@@ -1,0 +1,61 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.FileTree;
+using Explorer;
+using Xunit;
+
+[Collection("MainWindow")]
+public class NodeClipboardTests
+{
+    /// <summary>
+    /// A file copied with the file list's Copy button, then another cut with its Cut button, are
+    /// pasted with Edit > Paste under another folder of the focused tree: the copy leaves its
+    /// folder as it was, the cut takes its file out of it.
+    /// </summary>
+    [Fact]
+    public void NodesCopiedAndCutInTheFileListArePastedUnderAnotherFolder()
+    {
+        string first = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+        string second = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+        File.WriteAllText(first, "1");
+        File.WriteAllText(second, "2");
+        try
+        {
+            ShownMainWindow.Run(window =>
+            {
+                NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+                TreeNode source = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+                TreeNode target = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+                catalog.AddFileNode(source, first, fenbeTix.fenbeTix.BatchNumber);
+                catalog.AddFileNode(source, second, fenbeTix.fenbeTix.BatchNumber);
+                CopyAndPaste(window, catalog, source, target, first, "GroupCheckItem");
+                CopyAndPaste(window, catalog, source, target, second, "FilterCheckItem");
+                Assert.Equal(new[] { first, second }.OrderBy(path => path), Files(target));
+                Assert.Equal(new[] { first }, Files(source));
+            });
+        }
+        finally
+        {
+            File.Delete(first);
+            File.Delete(second);
+        }
+    }
+
+    static void CopyAndPaste(fenbeTix.fenbeTix window, NodeHelper catalog, TreeNode source, TreeNode target, string file, string button)
+    {
+        ExplorerView list = fenbeTix.fenbeTix.TreeController;
+        catalog.TreeView.Focus();
+        catalog.TreeView.SelectedNode = source;
+        list.ItemList.Items.Cast<ListViewItem>().First(item => ((TreeItem)((TreeNode)item.Tag).Tag).FullPath == file).Selected = true;
+        ((ToolStripItem)typeof(ExplorerView).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+        catalog.TreeView.SelectedNode = target;
+        ((ToolStripItem)typeof(fenbeTix.fenbeTix).GetField("cutMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).PerformClick();
+    }
+
+    static string[] Files(TreeNode folder)
+    {
+        return ((TreeItem)folder.Tag).Node.Nodes.Cast<TreeNode>().Select(node => ((TreeItem)node.Tag).FullPath).OrderBy(path => path).ToArray();
+    }
+}
