@@ -632,8 +632,16 @@ namespace Explorer
 
 		/// <summary>
 		/// The node whose listing opened this viewer; a standalone viewer closes once it is gone.
+		/// The docked viewers show the listings that the current catalog opens: theirs is the
+		/// catalog's.
 		/// </summary>
-		public TreeNode SourceNode;
+		public TreeNode SourceNode
+		{
+			get { return WindowType == DisplayMode.Standalone ? sourceNode : fenbeTix.fenbeTix.ItemCatalog.SourceNode; }
+			set { sourceNode = value; }
+		}
+
+		private TreeNode sourceNode;
 
 		/// <summary>
 		/// 1 shows the links of a node in place of the node itself.
@@ -689,7 +697,8 @@ namespace Explorer
 				path = ((TreeItem)pageNodes[pageIndex].Tag).FullPath;
 			}
 			UpdateNeighbourFolders();
-			UpdatePreview(node, caption, isImage, message, path, pageNodes.Count, fromFile, false, null, stream, zoomLevel);
+			// The callers give 0.0 for no zoom: the picture keeps the current one.
+			UpdatePreview(node, caption, isImage, message, path, pageNodes.Count, fromFile, false, null, stream, zoomLevel > 0.0 ? zoomLevel : zoom);
 			StartThumbnailScan(pageNodes);
 		}
 
@@ -907,7 +916,7 @@ namespace Explorer
 		/// <summary>
 		/// Works out the zoom that fits the picture into the pane and applies the size mode: 1
 		/// shrinks large pictures only, 2 always fits, 3 shows the actual size, 0 keeps the zoom
-		/// step unless no zoom is set yet.
+		/// step.
 		/// </summary>
 		private void FitImage()
 		{
@@ -932,7 +941,7 @@ namespace Explorer
 				default:
 					if (zoom <= 0.0)
 					{
-						zoom = fitZoom;
+						zoom = zoomSteps[zoomStepIndex] / 100.0;
 					}
 					break;
 			}

@@ -176,6 +176,10 @@ namespace fenbeTix
             this.IsBusy = false;
             this.FolderDialog.Description = Resources.StringTable.CachedString940();
             this.FolderDialog.ShowNewFolderButton = false;
+            // The focus is read before the dialog takes it: Mono does not give it back before
+            // ShowDialog returns.
+            bool treeFocused = NodeHelper.GetOwnerFileTree(this.RootNode).TreeView.Focused;
+            bool listFocused = TreeController.ItemList.Focused;
             // Nothing runs unless a folder is picked. csx is rebuilt for each import so that
             // timestamps from an earlier run are not reused.
             if (this.FolderDialog.ShowDialog() == DialogResult.OK)
@@ -189,7 +193,7 @@ namespace fenbeTix
                 NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
                 // A tree node of Kind 2, or a list with no selection, leaves the result as Cancel,
                 // so the import stops silently.
-                if (f.TreeView.Focused)
+                if (treeFocused)
                 {
                     if (((TreeItem) this.CurrentNode.Tag).Kind != 2)
                     {
@@ -197,7 +201,7 @@ namespace fenbeTix
                         result = ItemCatalog.ConfirmOverwrite(selectedItems, extraTargetPaths, this.csx);
                     }
                 }
-                else if (TreeController.ItemList.Focused && (TreeController.ItemList.SelectedItems.Count != 0))
+                else if (listFocused && (TreeController.ItemList.SelectedItems.Count != 0))
                 {
                     foreach (ListViewItem item in TreeController.ItemList.SelectedItems)
                     {

@@ -2870,6 +2870,7 @@ namespace fenbeTix
             // 
             this.dockHost = new DockingHost(this.components);
             this.dockHost.Dock = DockStyle.Fill;
+            this.dockHost.AllowDrop = true;
             this.dockHost.Name = "dockHost";
             // 
             // timers

@@ -28,8 +28,7 @@ namespace App.Ui
             {
                 this.Font = fenbeTix.fenbeTix.cou;
             }
-            // Settings are handed to FolderTree here; validation later reads this.Settings, not
-            // the control.
+            // Settings are handed to FolderTree here; validation reads what is typed there.
             this.FolderTree.LoadSettings(this.Settings);
             this.AcceptButton = this.CloseButton;
             // Enter and Escape both go to the close button, so keyboard shortcuts never confirm.
@@ -41,7 +40,7 @@ namespace App.Ui
         {
             // Confirming with scanning enabled and a base folder that does not exist keeps the
             // form open. Confirmed is cleared so a later plain close ends as Cancel.
-            if (this.Confirmed && this.Settings.ScanEnabled && !Directory.Exists(this.Settings.BaseDirectory))
+            if (this.Confirmed && this.FolderTree.EnableCheckBox.Checked && !Directory.Exists(this.FolderTree.PathTextBox.Text))
             {
                 global::App.Dialogs.MessageDialog messageDialog = new global::App.Dialogs.MessageDialog(Resources.StringTable.FolderErrorText(), Resources.StringTable.GetString0(), Resources.StringTable.FolderErrorCaption(), this.Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                 messageDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;

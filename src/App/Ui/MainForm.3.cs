@@ -222,7 +222,7 @@ namespace App.Ui
 		public bool PerFolderViews;
 		public bool PerNodeSettings;
 		public bool PersistColumns;
-		public string PreviewExtensions = StringTable.GetString0();
+		public string PreviewExtensions { get { return exb; } set { exb = value; } }
 		// The viewers show an item's own file (the picture viewer a picture, the default viewer any
 		// file); off, they show the item's details alone.
 		public bool PreviewLinkedImages = true;
@@ -392,7 +392,7 @@ namespace App.Ui
 		public int Viewer3Option23 = 100;
 		public bool Viewer3Option24 = true;
 		public bool Viewer3Option25 = true;
-		public string ViewerExtensions = StringTable.GetString0();
+		public string ViewerExtensions { get { return exa; } set { exa = value; } }
 		public int WrapMode;
 		public int ZoomLevel;
 		public bool aT;
@@ -466,8 +466,8 @@ namespace App.Ui
 		public int ewx;
 		public Font ewy = SystemFonts.DefaultFont;
 		public int ewz;
-		public string exa = StringTable.GetString0();
-		public string exb = StringTable.GetString0();
+		public string exa = PathSettingsControl.DocumentFilter.Replace(";", StringTable.ff());
+		public string exb = PathSettingsControl.VideoFilter.Replace(";", StringTable.ff());
 		public string[] exd = new string[16];
 		public string[] exe = new string[16];
 		public int exf;

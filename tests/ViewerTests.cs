@@ -1,0 +1,95 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Explorer;
+using Xunit;
+
+[Collection("MainWindow")]
+public class ViewerTests
+{
+    static object Field(object o, string name)
+    {
+        return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+
+    /// <summary>
+    /// Opens the file name of a folder that the main list shows as the list's selection does.
+    /// </summary>
+    static TreeNode Open(string folder, string name)
+    {
+        NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+        // The viewers' commands are enabled as after any job of the main window.
+        fenbeTix.fenbeTix.UiStyle.SetControlsEnabled(catalog, false);
+        fenbeTix.fenbeTix.UiStyle.SetControlsEnabled(catalog, true);
+        TreeNode node = catalog.AddDirectoryNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0, 2, folder);
+        fenbeTix.fenbeTix.TreeController.LoadNode(node, null, false, false, true, false);
+        ListViewItem item = fenbeTix.fenbeTix.TreeController.ItemList.Items[Path.Combine(folder, name)];
+        fenbeTix.fenbeTix.OpenItem(null, null, (TreeNode)item.Tag, item);
+        return (TreeNode)item.Tag;
+    }
+
+    /// <summary>
+    /// A text file picked in the main list: the main viewer shows its text, since .txt is in the
+    /// viewers' list of text extensions; a picture still shows as a picture.
+    /// </summary>
+    [Fact]
+    public void ATextFileShowsItsTextAndAPictureStillShows()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "note.txt"), "hello from a text file\nsecond line");
+        using (Bitmap picture = new Bitmap(40, 30)) picture.Save(Path.Combine(folder, "pic.png"), ImageFormat.Png);
+        try
+        {
+            using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+            {
+                window.BuildTree(0, 0);
+                BrowserForm viewer = fenbeTix.fenbeTix.ViewDefaults;
+                Open(folder, "note.txt");
+                Assert.StartsWith("hello from a text file", ((Control)Field(viewer, "infoTextBox")).Text);
+                Open(folder, "pic.png");
+                Assert.True((bool)Field(viewer, "imageShown"));
+                fenbeTix.fenbeTix.ItemCatalog.ChangeCount = 0;
+            }
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
+    /// A picture shown fitted, then shown again with no zoom given (as the file list shows the
+    /// item that a step to the next one selects): zoom in goes one step up from the fitted size,
+    /// not up from nothing.
+    /// </summary>
+    [Fact]
+    public void ZoomInAfterAStepGoesOneStepUpFromTheFittedSize()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        using (Bitmap picture = new Bitmap(1600, 1200)) picture.Save(Path.Combine(folder, "pic.png"), ImageFormat.Png);
+        try
+        {
+            using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+            {
+                window.BuildTree(0, 0);
+                BrowserForm viewer = fenbeTix.fenbeTix.ViewDefaults;
+                TreeNode node = Open(folder, "pic.png");
+                fenbeTix.fenbeTix.OpenItem(null, null, node, fenbeTix.fenbeTix.TreeController.ItemList.Items[0]);
+                double fit = (double)Field(viewer, "fitZoom");
+                Assert.True(fit < 0.5);
+                typeof(BrowserForm).GetMethod("OnScrollPositionChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, new object[] { Field(viewer, "toolbarItem2"), EventArgs.Empty });
+                Assert.True((double)Field(viewer, "zoom") > fit);
+                fenbeTix.fenbeTix.ItemCatalog.ChangeCount = 0;
+            }
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+}
