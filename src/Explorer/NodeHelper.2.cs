@@ -893,7 +893,8 @@ namespace Explorer
 
         public void GetNodeNames(TreeNode node, ref string filename, ref string directory)
         {
-            if (((TreeItem)node.Tag).Order == 1)
+            // A file whose path Reset title emptied has neither name nor folder.
+            if (((TreeItem)node.Tag).Order == 1 && ((TreeItem)node.Tag).FullPath != StringTable.GetString0())
             {
                 filename = Path.GetFileName(((TreeItem)node.Tag).FullPath);
 

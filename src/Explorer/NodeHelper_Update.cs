@@ -13,6 +13,15 @@ namespace Explorer
     public partial class NodeHelper : DockForm
     {
         /// <summary>
+        /// Refreshes a node after its item was edited, as RefreshNodeState does. An item whose
+        /// path was reset names nothing on the disk to check, and keeps its state and icon.
+        /// </summary>
+        public bool RefreshNode(TreeNode node, bool skipFrozen, bool reportChanges, bool refreshArchive, int searchMode)
+        {
+            return ((TreeItem)node.Tag).FullPath != Strings.GetString0() && RefreshNodeState(node, skipFrozen, reportChanges, refreshArchive, searchMode);
+        }
+
+        /// <summary>
         /// Refreshes the state of a tree node from the file system or its archive, tries to
         /// relocate items that were moved and selects the icon of the node
         /// </summary>

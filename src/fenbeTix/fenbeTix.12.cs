@@ -787,7 +787,7 @@ namespace fenbeTix {
           ((App.FileTree.TreeItem) node.Tag).Created |= 4611686018427387904L;
           ((App.FileTree.TreeItem) node.Tag).Total |= 32768L;
           // RefreshNode runs before UpdateNode here, the reverse of the order used in SetPriority.
-          helper.RefreshNodeState(node, true, false, true, 0);
+          helper.RefreshNode(node, true, false, true, 0);
           helper.ApplyNodeColor(node, false, false);
           helper.ActiveEntry.AddNode(Resources.StringTable.CachedString863(), helper.ChangeCount, false, node);
 
@@ -799,7 +799,7 @@ namespace fenbeTix {
                   ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).FullPath = Resources.StringTable.GetString0();
                   ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Created |= 4611686018427387904L;
                   ((App.FileTree.TreeItem) ((System.Windows.Forms.TreeNode) item.Tag).Tag).Total |= 32768L;
-                  helper.RefreshNodeState((System.Windows.Forms.TreeNode) item.Tag, true, false, true, 0);
+                  helper.RefreshNode((System.Windows.Forms.TreeNode) item.Tag, true, false, true, 0);
                   helper.ApplyNodeColor((System.Windows.Forms.TreeNode) item.Tag, false, false);
                   helper.ActiveEntry.AddNode(Resources.StringTable.CachedString863(), helper.ChangeCount, false, (System.Windows.Forms.TreeNode) item.Tag);
                 }

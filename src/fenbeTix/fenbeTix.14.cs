@@ -474,7 +474,11 @@ namespace fenbeTix
                     else
                     {
                         ((TreeItem)node.Tag).Created |= 0x100000L;
-                        NodeHelper.GetOwnerFileTree(this.RootNode).AddChildNode(this.RootNode, node);
+                        // A node that the list shows under RootNode is there already: added
+                        // again, it would stand twice in its parent's list, and the walks over
+                        // the tree (saving, refreshing) would go round it.
+                        if (NodeHelper.GetVisibleParent(node) != this.RootNode)
+                            NodeHelper.GetOwnerFileTree(this.RootNode).AddChildNode(this.RootNode, node);
                     }
                 }
             }

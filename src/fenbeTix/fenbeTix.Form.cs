@@ -2467,101 +2467,121 @@ namespace fenbeTix
             // historyItem0
             // 
             this.historyItem0.Name = "historyItem0";
+            this.historyItem0.Visible = false;
             this.historyItem0.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem1
             // 
             this.historyItem1.Name = "historyItem1";
+            this.historyItem1.Visible = false;
             this.historyItem1.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem2
             // 
             this.historyItem2.Name = "historyItem2";
+            this.historyItem2.Visible = false;
             this.historyItem2.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem3
             // 
             this.historyItem3.Name = "historyItem3";
+            this.historyItem3.Visible = false;
             this.historyItem3.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem4
             // 
             this.historyItem4.Name = "historyItem4";
+            this.historyItem4.Visible = false;
             this.historyItem4.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem5
             // 
             this.historyItem5.Name = "historyItem5";
+            this.historyItem5.Visible = false;
             this.historyItem5.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem6
             // 
             this.historyItem6.Name = "historyItem6";
+            this.historyItem6.Visible = false;
             this.historyItem6.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem7
             // 
             this.historyItem7.Name = "historyItem7";
+            this.historyItem7.Visible = false;
             this.historyItem7.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem8
             // 
             this.historyItem8.Name = "historyItem8";
+            this.historyItem8.Visible = false;
             this.historyItem8.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem9
             // 
             this.historyItem9.Name = "historyItem9";
+            this.historyItem9.Visible = false;
             this.historyItem9.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem10
             // 
             this.historyItem10.Name = "historyItem10";
+            this.historyItem10.Visible = false;
             this.historyItem10.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem11
             // 
             this.historyItem11.Name = "historyItem11";
+            this.historyItem11.Visible = false;
             this.historyItem11.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem12
             // 
             this.historyItem12.Name = "historyItem12";
+            this.historyItem12.Visible = false;
             this.historyItem12.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem13
             // 
             this.historyItem13.Name = "historyItem13";
+            this.historyItem13.Visible = false;
             this.historyItem13.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem14
             // 
             this.historyItem14.Name = "historyItem14";
+            this.historyItem14.Visible = false;
             this.historyItem14.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem15
             // 
             this.historyItem15.Name = "historyItem15";
+            this.historyItem15.Visible = false;
             this.historyItem15.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem16
             // 
             this.historyItem16.Name = "historyItem16";
+            this.historyItem16.Visible = false;
             this.historyItem16.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem17
             // 
             this.historyItem17.Name = "historyItem17";
+            this.historyItem17.Visible = false;
             this.historyItem17.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem18
             // 
             this.historyItem18.Name = "historyItem18";
+            this.historyItem18.Visible = false;
             this.historyItem18.Click += new EventHandler(this.SetLabel);
             // 
             // historyItem19
             // 
             this.historyItem19.Name = "historyItem19";
+            this.historyItem19.Visible = false;
             this.historyItem19.Click += new EventHandler(this.SetLabel);
             // 
             // searchItem0

@@ -209,7 +209,10 @@ namespace fenbeTix
         public static string[] cqf = new string[0];
         public static int[] cqg = new int[0];
         public static long[] cqh = new long[0];
-        public static List<ClassDataControl.NodeEntry> cst = new List<ClassDataControl.NodeEntry>();
+        // The link class list (list 4) that a new catalog starts with, and that the class
+        // dialog's import fills again: its root, named by its kind label, and the entry with an
+        // empty path that ends a list, as secondaryEntries holds them for list 3.
+        public static List<ClassDataControl.NodeEntry> cst = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(4, ClassDataControl.KindLabels[4], true, 0, 0, false, StringTable.GetString0()), new ClassDataControl.NodeEntry(0, StringTable.GetString0(), false, 0, 0, false, StringTable.GetString0()) };
         // Icon indices in the icon caches.
         public static int CD;
         public static int[] FolderOpenIcons = new int[4];

@@ -155,6 +155,9 @@ namespace fenbeTix
                 ExtensionRegistry.DataFolder = Application.StartupPath;
             }
             customImageIndex = IconLookup.GetImageList().Images.Add(IconResources.CustomIcon(), Color.Silver);
+            // The large icons get the same first image: both caches hand out image 0 for a key
+            // that the shell gives no icon for, and a save writes it for each custom picture.
+            cnt.GetImageList().Images.Add(IconResources.CustomIcon(), Color.Silver);
             ItemCatalog.TreeView.FullRowSelect = ExtensionRegistry.TreeFullRowSelect;
             ItemCatalog.TreeView.ShowLines = !ExtensionRegistry.TreeFullRowSelect;
             // Owner-drawn trees use their own image list. The normal tree uses the shared icon

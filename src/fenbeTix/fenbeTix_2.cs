@@ -1126,8 +1126,10 @@ public partial class fenbeTix : System.Windows.Forms.Form
             foreach (ClassDataControl.NodeEntry entry in secondaryEntries) {
                 ItemCatalog.SecondaryItems.Add(entry);
             }
-            // The link list of a new catalog holds only its root, as the other two lists do.
-            ItemCatalog.Entries = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(4, StringTable.GetString0(), true, 0, 0, false, StringTable.GetString0()) };
+            ItemCatalog.Entries = new List<ClassDataControl.NodeEntry>();
+            foreach (ClassDataControl.NodeEntry entry in cst) {
+                ItemCatalog.Entries.Add(entry);
+            }
             // ツリーを更新する
             ItemCatalog.RefreshNodeState(ItemCatalog.TreeView.Nodes[0], true, false, true, 0);
             ItemCatalog.TreeView.Refresh();

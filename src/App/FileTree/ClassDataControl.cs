@@ -1755,7 +1755,9 @@ namespace App.FileTree
                 labelEditNode = e.Node;
                 activeLabelEditor.AddImeHandler(new ShellUtils.ImeAwareTextBox.ImeTextHandler(HandleLabelEditorCommitted));
                 activeLabelEditor.Show();
-                activeLabelEditor.Focus();
+                // Focused once the tree's own edit has ended: Mono's takes the focus back as it
+                // closes its edit box, which would commit this one at once.
+                tTreeView.BeginInvoke(new Action(() => activeLabelEditor?.Focus()));
             }
             else
             {
@@ -2172,8 +2174,12 @@ namespace App.FileTree
             var tTreeNode = selectedNode;
             if (tTreeNode != null)
             {
+                // Mono's BeginEdit focuses its edit box in the tree, which raises the tree's Enter;
+                // that would mark the node as being edited, and the edit would be refused.
+                tTreeNode.TreeView.Enter -= HandleTreeEnter;
                 labelEditNode = null;
                 tTreeNode.BeginEdit();
+                tTreeNode.TreeView.Enter += HandleTreeEnter;
             }
         }
         #endregion

@@ -296,7 +296,8 @@ namespace App.Ui
 		public bool TreeVisible;
 		public Color UnchangedColor = SystemColors.WindowText;
 		public int UndoLevels = 10;
-		public int UndoMode;
+		// The undo levels, under the name that the colour and format edits read.
+		public int UndoMode { get { return UndoLevels; } set { UndoLevels = value; } }
 		public bool UseAltMediaIcons;
 		public bool UseCurrentFolder;
 		public bool UseDefaultExtractFolder;
