@@ -282,7 +282,8 @@ namespace App.Ui
 		public bool TreeVisible;
 		public Color UnchangedColor = SystemColors.WindowText;
 		public int UndoLevels = 10;
-		public int UndoMode;
+		// The undo levels, under the name that the colour and format edits read.
+		public int UndoMode { get { return UndoLevels; } set { UndoLevels = value; } }
 		// Where the update check reads the version files and the download page: this machine
 		// unless the settings file names another address.
 		public string UpdateAddress = "http://127.0.0.1/";
