@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using App.FileTree;
 using App.Ui;
@@ -22,17 +21,12 @@ public class AddFolderTests
         string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(Path.Combine(folder, "sub"));
         File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
-        DialogResult result = DialogResult.None;
-        TreeNode root = null;
-        Exception error = null;
-        // On its own thread, so that a wait that never ends fails the test instead of hanging it.
-        Thread ui = new Thread(() =>
+        try
         {
-            try
+            // On its own thread, so that a wait that never ends fails the test instead of hanging it.
+            ShownMainWindow.OnOwnThread(() => ShownMainWindow.BeforeLoad(window =>
             {
-                fenbeTix.fenbeTix window = new fenbeTix.fenbeTix();
-                window.BuildTree(0, 0);
-                root = fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0];
+                TreeNode root = fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0];
                 // Presses the dialog's Start button, and once the run is over, the same button
                 // again to close it.
                 System.Windows.Forms.Timer presser = new System.Windows.Forms.Timer { Interval = 300 };
@@ -47,26 +41,15 @@ public class AddFolderTests
                     }
                 };
                 presser.Start();
-                result = fenbeTix.fenbeTix.ShowModalChoice(0, new List<TreeNode> { root }, -1, true, new List<string> { folder }, "", "", false, null, new List<ulong>(), 0);
+                DialogResult result = fenbeTix.fenbeTix.ShowModalChoice(0, new List<TreeNode> { root }, -1, true, new List<string> { folder }, "", "", false, null, new List<ulong>(), 0);
                 presser.Dispose();
-            }
-            catch (Exception ex)
-            {
-                error = ex;
-            }
-        }) { IsBackground = true };
-        ui.SetApartmentState(ApartmentState.STA);
-        try
-        {
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(2)));
-            Assert.Null(error);
-            Assert.Equal(DialogResult.OK, result);
-            TreeNode added = Assert.Single(root.Nodes.Cast<TreeNode>());
-            TreeItem item = (TreeItem)added.Tag;
-            Assert.Equal(folder, item.FullPath);
-            Assert.Equal(Path.Combine(folder, "sub"), ((TreeItem)Assert.Single(added.Nodes.Cast<TreeNode>()).Tag).FullPath);
-            Assert.Equal(Path.Combine(folder, "a.txt"), ((TreeItem)Assert.Single(item.Node.Nodes.Cast<TreeNode>()).Tag).FullPath);
+                Assert.Equal(DialogResult.OK, result);
+                TreeNode added = Assert.Single(root.Nodes.Cast<TreeNode>());
+                TreeItem item = (TreeItem)added.Tag;
+                Assert.Equal(folder, item.FullPath);
+                Assert.Equal(Path.Combine(folder, "sub"), ((TreeItem)Assert.Single(added.Nodes.Cast<TreeNode>()).Tag).FullPath);
+                Assert.Equal(Path.Combine(folder, "a.txt"), ((TreeItem)Assert.Single(item.Node.Nodes.Cast<TreeNode>()).Tag).FullPath);
+            }), TimeSpan.FromMinutes(2));
         }
         finally
         {

@@ -28,9 +28,8 @@ public class CatalogTests
         File.WriteAllText(label, "icon");
         try
         {
-            using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+            ShownMainWindow.BeforeLoad(window =>
             {
-                window.BuildTree(0, 0);
                 NodeHelper saved = fenbeTix.fenbeTix.ItemCatalog;
                 TreeNode group = saved.AddNewNode(saved.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
                 TreeItem file = (TreeItem)saved.AddFileNode(group, photo, fenbeTix.fenbeTix.BatchNumber).Tag;
@@ -49,7 +48,7 @@ public class CatalogTests
                 Assert.Equal(80, loadedFile.Context.Value);
                 // A label file on disk comes back under the key its icon is kept by.
                 Assert.Equal(fenbeTix.fenbeTix.DescribeFile(label), loadedFile.Owner);
-            }
+            });
         }
         finally
         {
@@ -76,12 +75,11 @@ public class CatalogTests
                 zip.AddEntry("sub/two.txt", "two");
                 zip.Save(Path.Combine(folder, "photos" + marker.Substring(0, 4)));
             }
-            using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+            ShownMainWindow.BeforeLoad(window =>
             {
-                window.BuildTree(0, 0);
                 ItemInfo level = fenbeTix.fenbeTix.ItemCatalog.LoadFolder(Path.Combine(folder, "photos" + marker), false, false);
                 Assert.Equal(new[] { "one.txt", "sub/two.txt" }, level.Folder.Select(entry => entry.FullName()));
-            }
+            });
         }
         finally
         {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using App.Ui;
 using Xunit;
@@ -22,47 +21,31 @@ public class CopyListTests
         File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
         File.WriteAllText(Path.Combine(folder, "b.txt"), "b");
         string text = null;
-        Exception error = null;
-        Thread ui = new Thread(() =>
-        {
-            try
-            {
-                using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
-                {
-                    window.BuildTree(0, 0);
-                    TreeNode node = fenbeTix.fenbeTix.ItemCatalog.AddDirectoryNode(fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0, 33554434, folder);
-                    ListView list = fenbeTix.fenbeTix.TreeController.ItemList;
-                    fenbeTix.fenbeTix.TreeController.LoadNode(node, null, false, false, true, false);
-                    window.RootNode = node;
-                    Assert.NotEqual(IntPtr.Zero, list.Handle);
-                    list.Items.Cast<ListViewItem>().First(item => item.Name.EndsWith("a.txt")).Selected = true;
-                    Clipboard.SetText("before");
-                    // Presses the dialog's copy button once it is open.
-                    System.Windows.Forms.Timer presser = new System.Windows.Forms.Timer { Interval = 300 };
-                    presser.Tick += (sender, e) =>
-                    {
-                        foreach (ExportOptionsForm form in Application.OpenForms.OfType<ExportOptionsForm>().ToList())
-                        {
-                            form.Controls.OfType<Button>().First(button => button.Text == Resources.StringTable.GetString2332()).PerformClick();
-                        }
-                    };
-                    presser.Start();
-                    window.ActiveMenu.Items["copyListMenuItem"].PerformClick();
-                    presser.Dispose();
-                    text = Clipboard.GetText();
-                }
-            }
-            catch (Exception ex)
-            {
-                error = ex;
-            }
-        }) { IsBackground = true };
-        ui.SetApartmentState(ApartmentState.STA);
         try
         {
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(1)));
-            Assert.Null(error);
+            ShownMainWindow.OnOwnThread(() => ShownMainWindow.BeforeLoad(window =>
+            {
+                TreeNode node = fenbeTix.fenbeTix.ItemCatalog.AddDirectoryNode(fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0, 33554434, folder);
+                ListView list = fenbeTix.fenbeTix.TreeController.ItemList;
+                fenbeTix.fenbeTix.TreeController.LoadNode(node, null, false, false, true, false);
+                window.RootNode = node;
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                list.Items.Cast<ListViewItem>().First(item => item.Name.EndsWith("a.txt")).Selected = true;
+                Clipboard.SetText("before");
+                // Presses the dialog's copy button once it is open.
+                System.Windows.Forms.Timer presser = new System.Windows.Forms.Timer { Interval = 300 };
+                presser.Tick += (sender, e) =>
+                {
+                    foreach (ExportOptionsForm form in Application.OpenForms.OfType<ExportOptionsForm>().ToList())
+                    {
+                        form.Controls.OfType<Button>().First(button => button.Text == Resources.StringTable.GetString2332()).PerformClick();
+                    }
+                };
+                presser.Start();
+                window.ActiveMenu.Items["copyListMenuItem"].PerformClick();
+                presser.Dispose();
+                text = Clipboard.GetText();
+            }), TimeSpan.FromMinutes(1));
             Assert.Contains("a.txt", text);
             Assert.DoesNotContain("b.txt", text);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using App.FileTree;
 using Explorer;
@@ -21,48 +20,28 @@ public class DropTests
     {
         string photo = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jpg");
         File.WriteAllText(photo, "jpeg");
-        Exception error = null;
-        bool copied = false, kept = false;
-        Thread ui = new Thread(() =>
-        {
-            try
-            {
-                using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
-                {
-                    window.BuildTree(0, 0);
-                    NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
-                    TreeNode root = catalog.TreeView.Nodes[0];
-                    TreeNode source = catalog.AddNewNode(root, fenbeTix.fenbeTix.BatchNumber, 0);
-                    TreeNode target = catalog.AddNewNode(root, fenbeTix.fenbeTix.BatchNumber, 0);
-                    TreeNode file = catalog.AddFileNode(source, photo, fenbeTix.fenbeTix.BatchNumber);
-                    window.RootNode = source;
-                    fenbeTix.fenbeTix.cqo.A(source, file);
-                    fenbeTix.fenbeTix.DropParentNode = source;
-                    fenbeTix.fenbeTix.DropTargetNode = fenbeTix.fenbeTix.DropInsertNode = target;
-                    fenbeTix.fenbeTix.DropIndex = 0;
-                    fenbeTix.fenbeTix.DropRefreshList = fenbeTix.fenbeTix.DropIsPending = true;
-                    fenbeTix.fenbeTix.DropIsCut = fenbeTix.fenbeTix.DropIsLink = false;
-                    ToolStripItem copyHere = window.DropMenu.Items[0];
-                    copyHere.Tag = catalog.TreeView;
-                    window.ReloadTreeAndList(copyHere, EventArgs.Empty);
-                    copied = ((TreeItem)target.Tag).Node.Nodes.Cast<TreeNode>().Any(node => ((TreeItem)node.Tag).FullPath == photo);
-                    kept = source.TreeView != null && ((TreeItem)source.Tag).Node.Nodes.Contains(file);
-                    catalog.ChangeCount = 0;
-                }
-            }
-            catch (Exception ex)
-            {
-                error = ex;
-            }
-        }) { IsBackground = true };
-        ui.SetApartmentState(ApartmentState.STA);
         try
         {
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(1)));
-            Assert.Null(error);
-            Assert.True(copied);
-            Assert.True(kept);
+            ShownMainWindow.OnOwnThread(() => ShownMainWindow.BeforeLoad(window =>
+            {
+                NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+                TreeNode root = catalog.TreeView.Nodes[0];
+                TreeNode source = catalog.AddNewNode(root, fenbeTix.fenbeTix.BatchNumber, 0);
+                TreeNode target = catalog.AddNewNode(root, fenbeTix.fenbeTix.BatchNumber, 0);
+                TreeNode file = catalog.AddFileNode(source, photo, fenbeTix.fenbeTix.BatchNumber);
+                window.RootNode = source;
+                fenbeTix.fenbeTix.cqo.A(source, file);
+                fenbeTix.fenbeTix.DropParentNode = source;
+                fenbeTix.fenbeTix.DropTargetNode = fenbeTix.fenbeTix.DropInsertNode = target;
+                fenbeTix.fenbeTix.DropIndex = 0;
+                fenbeTix.fenbeTix.DropRefreshList = fenbeTix.fenbeTix.DropIsPending = true;
+                fenbeTix.fenbeTix.DropIsCut = fenbeTix.fenbeTix.DropIsLink = false;
+                ToolStripItem copyHere = window.DropMenu.Items[0];
+                copyHere.Tag = catalog.TreeView;
+                window.ReloadTreeAndList(copyHere, EventArgs.Empty);
+                Assert.Contains(((TreeItem)target.Tag).Node.Nodes.Cast<TreeNode>(), node => ((TreeItem)node.Tag).FullPath == photo);
+                Assert.True(source.TreeView != null && ((TreeItem)source.Tag).Node.Nodes.Contains(file));
+            }), TimeSpan.FromMinutes(1));
         }
         finally
         {
@@ -79,22 +58,20 @@ public class DropTests
     {
         string photo = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jpg");
         File.WriteAllText(photo, "jpeg");
-        using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+        ShownMainWindow.BeforeLoad(window =>
         {
-            window.BuildTree(0, 0);
             NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
             TreeNode file = catalog.AddFileNode(catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0), photo, fenbeTix.fenbeTix.BatchNumber);
             window.CurrentNode = file;
             fenbeTix.fenbeTix.ExtensionRegistry.TargetItems.Add(new App.FileTree.Record(0, "star", false, "/tmp/star.ico"));
             // The first slot as RefreshFavoriteButtons fills it once the label's icon is found.
             window.SetHistoryButton(0, "star", null, true, true);
-            ToolStripDropDown menu = (ToolStripDropDown)typeof(fenbeTix.fenbeTix).GetField("LabelMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(window);
+            ToolStripDropDown menu = ShownMainWindow.Field<ToolStripDropDown>(window, "LabelMenu");
             ToolStripItem label = menu.Items[menu.Items.IndexOf(menu.Items.OfType<ToolStripSeparator>().First()) + 1];
             Assert.Equal("star", label.Text);
             label.PerformClick();
             Assert.Equal("/tmp/star.ico", ((TreeItem)file.Tag).Owner);
-            catalog.ChangeCount = 0;
-        }
+        });
         File.Delete(photo);
     }
 }

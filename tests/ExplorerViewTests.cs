@@ -21,15 +21,14 @@ public class ExplorerViewTests
         File.WriteAllText(paths[1], "b");
         try
         {
-            using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+            ShownMainWindow.BeforeLoad(window =>
             {
-                window.BuildTree(0, 0);
                 // Mode 2 refills the node from its folder each time it is shown, 33554432 with the
                 // subfolders.
                 TreeNode node = fenbeTix.fenbeTix.ItemCatalog.AddDirectoryNode(fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0, 33554434, folder);
                 Assert.True(fenbeTix.fenbeTix.TreeController.LoadNode(node, null, false, false, true, false));
                 Assert.Equal(paths, fenbeTix.fenbeTix.TreeController.ItemList.Items.Cast<ListViewItem>().Select(item => item.Name).OrderBy(name => name));
-            }
+            });
         }
         finally
         {

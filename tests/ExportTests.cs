@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,38 +21,22 @@ public class ExportTests
         File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
         File.WriteAllText(Path.Combine(folder, "b.txt"), "b");
         File.WriteAllText(Path.Combine(folder, "sub", "deep", "c.txt"), "c");
-        Exception error = null;
-        // On its own thread, so that an error box left open fails the test instead of hanging it.
-        Thread ui = new Thread(() =>
-        {
-            try
-            {
-                using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
-                {
-                    window.BuildTree(0, 0);
-                    TreeNode node = fenbeTix.fenbeTix.ItemCatalog.AddDirectoryNode(fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0, 33554434, folder);
-                    ListView list = fenbeTix.fenbeTix.TreeController.ItemList;
-                    fenbeTix.fenbeTix.TreeController.LoadNode(node, null, false, false, true, false);
-                    // The list keeps a selection once it has its window.
-                    Assert.NotEqual(IntPtr.Zero, list.Handle);
-                    foreach (ListViewItem item in list.Items)
-                    {
-                        item.Selected = !item.Name.EndsWith("b.txt");
-                    }
-                    fenbeTix.fenbeTix.TreeController.RunBatchOperation(target);
-                }
-            }
-            catch (Exception ex)
-            {
-                error = ex;
-            }
-        }) { IsBackground = true };
-        ui.SetApartmentState(ApartmentState.STA);
         try
         {
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(1)));
-            Assert.Null(error);
+            // On its own thread, so that an error box left open fails the test instead of hanging it.
+            ShownMainWindow.OnOwnThread(() => ShownMainWindow.BeforeLoad(window =>
+            {
+                TreeNode node = fenbeTix.fenbeTix.ItemCatalog.AddDirectoryNode(fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0, 33554434, folder);
+                ListView list = fenbeTix.fenbeTix.TreeController.ItemList;
+                fenbeTix.fenbeTix.TreeController.LoadNode(node, null, false, false, true, false);
+                // The list keeps a selection once it has its window.
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                foreach (ListViewItem item in list.Items)
+                {
+                    item.Selected = !item.Name.EndsWith("b.txt");
+                }
+                fenbeTix.fenbeTix.TreeController.RunBatchOperation(target);
+            }), TimeSpan.FromMinutes(1));
             Assert.Equal("a", File.ReadAllText(Path.Combine(target, "a.txt")));
             Assert.Equal("c", File.ReadAllText(Path.Combine(target, "sub", "deep", "c.txt")));
             Assert.False(File.Exists(Path.Combine(target, "b.txt")));

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using App.Dialogs;
 using App.Ui;
@@ -21,40 +19,28 @@ public class FolderScanSettingsTests
     {
         bool refused = false;
         DialogResult result = DialogResult.None;
-        Exception error = null;
-        Thread ui = new Thread(() =>
+        ShownMainWindow.OnOwnThread(() =>
         {
-            try
+            using (FolderSettingsForm dialog = new FolderSettingsForm("", new UpdateSettings()))
             {
-                using (FolderSettingsForm dialog = new FolderSettingsForm("", new UpdateSettings()))
+                Button confirm = ShownMainWindow.Field<Button>(dialog, "ConfirmButton");
+                // Presses OK on the error message.
+                System.Windows.Forms.Timer presser = new System.Windows.Forms.Timer { Interval = 300 };
+                presser.Tick += (sender, e) => { foreach (MessageDialog message in Application.OpenForms.OfType<MessageDialog>().ToList()) message.Close(); };
+                presser.Start();
+                dialog.Shown += (sender, e) => dialog.BeginInvoke(new Action(() =>
                 {
-                    Button confirm = (Button)typeof(FolderSettingsForm).GetField("ConfirmButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                    // Presses OK on the error message.
-                    System.Windows.Forms.Timer presser = new System.Windows.Forms.Timer { Interval = 300 };
-                    presser.Tick += (sender, e) => { foreach (MessageDialog message in Application.OpenForms.OfType<MessageDialog>().ToList()) message.Close(); };
-                    presser.Start();
-                    dialog.Shown += (sender, e) => dialog.BeginInvoke(new Action(() =>
-                    {
-                        dialog.FolderTree.EnableCheckBox.Checked = true;
-                        dialog.FolderTree.PathTextBox.Text = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-                        confirm.PerformClick();
-                        refused = dialog.Visible;
-                        dialog.FolderTree.PathTextBox.Text = Path.GetTempPath();
-                        confirm.PerformClick();
-                    }));
-                    result = dialog.ShowDialog();
-                    presser.Dispose();
-                }
+                    dialog.FolderTree.EnableCheckBox.Checked = true;
+                    dialog.FolderTree.PathTextBox.Text = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                    confirm.PerformClick();
+                    refused = dialog.Visible;
+                    dialog.FolderTree.PathTextBox.Text = Path.GetTempPath();
+                    confirm.PerformClick();
+                }));
+                result = dialog.ShowDialog();
+                presser.Dispose();
             }
-            catch (Exception ex)
-            {
-                error = ex;
-            }
-        }) { IsBackground = true };
-        ui.SetApartmentState(ApartmentState.STA);
-        ui.Start();
-        Assert.True(ui.Join(TimeSpan.FromMinutes(1)));
-        Assert.Null(error);
+        }, TimeSpan.FromMinutes(1));
         Assert.True(refused);
         Assert.Equal(DialogResult.OK, result);
     }

@@ -21,9 +21,8 @@ public class ListingTests
         Directory.CreateDirectory(Path.Combine(folder, "b"));
         try
         {
-            using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+            ShownMainWindow.BeforeLoad(window =>
             {
-                window.BuildTree(0, 0);
                 NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
                 IList listings = (IList)typeof(fenbeTix.fenbeTix).GetField("openDocuments", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 listings.Clear();
@@ -33,8 +32,7 @@ public class ListingTests
                 catalog.OnNodeSelect(catalog.TreeView, new TreeViewEventArgs(catalog.AddDirectoryNode(root, fenbeTix.fenbeTix.BatchNumber, 0, 2, Path.Combine(folder, "b"))));
                 Assert.NotSame(first, Assert.Single(listings));
                 Assert.True(first.IsDisposed);
-                catalog.ChangeCount = 0;
-            }
+            });
         }
         finally
         {

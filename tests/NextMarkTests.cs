@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows.Forms;
 using App.FileTree;
 using Explorer;
@@ -14,9 +13,8 @@ public class NextMarkTests
     [Fact]
     public void NextMatchSelectsTheNextFlaggedNode()
     {
-        using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+        ShownMainWindow.BeforeLoad(window =>
         {
-            window.BuildTree(0, 0);
             NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
             TreeNode root = catalog.TreeView.Nodes[0];
             TreeNode first = catalog.AddNewNode(root, fenbeTix.fenbeTix.BatchNumber, 0);
@@ -28,7 +26,6 @@ public class NextMarkTests
             go.DropDownItems["nextMarkMenuItem"].PerformClick();
             Assert.Same(flagged, catalog.TreeView.SelectedNode);
             Assert.Same(flagged, window.RootNode);
-            catalog.ChangeCount = 0;
-        }
+        });
     }
 }

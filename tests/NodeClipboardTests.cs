@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App.FileTree;
 using Explorer;
@@ -49,9 +48,9 @@ public class NodeClipboardTests
         catalog.TreeView.Focus();
         catalog.TreeView.SelectedNode = source;
         list.ItemList.Items.Cast<ListViewItem>().First(item => ((TreeItem)((TreeNode)item.Tag).Tag).FullPath == file).Selected = true;
-        ((ToolStripItem)typeof(ExplorerView).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+        ShownMainWindow.Field<ToolStripItem>(list, button).PerformClick();
         catalog.TreeView.SelectedNode = target;
-        ((ToolStripItem)typeof(fenbeTix.fenbeTix).GetField("cutMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).PerformClick();
+        ShownMainWindow.Field<ToolStripItem>(window, "cutMenuItem").PerformClick();
     }
 
     static string[] Files(TreeNode folder)

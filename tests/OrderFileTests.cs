@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using App.Dialogs;
 using App.Ui;
@@ -80,57 +79,40 @@ public class OrderFileTests
             Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(folder, "orders", order)));
             File.WriteAllText(Path.Combine(folder, "orders", order), "order");
         }
-        Exception error = null;
-        Thread ui = new Thread(() =>
+        ShownMainWindow.OnOwnThread(() => ShownMainWindow.BeforeLoad(window =>
         {
-            try
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            TreeNode node = catalog.AddDirectoryNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0, 33554434, Path.Combine(folder, "items"));
+            ListView list = fenbeTix.fenbeTix.TreeController.ItemList;
+            fenbeTix.fenbeTix.TreeController.LoadNode(node, null, false, false, true, false);
+            window.RootNode = node;
+            Assert.NotEqual(IntPtr.Zero, list.Handle);
+            list.Items.Cast<ListViewItem>().First(item => item.Name.EndsWith("a.txt")).Selected = true;
+            // The folder patterns admit every item, with the string stand-in's wrapping
+            // of a pattern as with a plain one.
+            catalog.DefaultView.ScanEnabled = true;
+            catalog.DefaultView.BaseDirectory = Path.Combine(folder, "orders");
+            catalog.DefaultView.PrimaryEntries = catalog.DefaultView.SecondaryEntries = "|.*|";
+            catalog.DefaultView.TertiaryEntries = ".txt";
+            catalog.DefaultView.NormalizeEntries();
+            catalog.ActiveHeader = catalog.DefaultView;
+            System.Windows.Forms.Timer presser = new System.Windows.Forms.Timer { Interval = 300 };
+            presser.Tick += (sender, e) =>
             {
-                using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+                foreach (MessageDialog question in Application.OpenForms.OfType<MessageDialog>().ToList())
                 {
-                    window.BuildTree(0, 0);
-                    NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
-                    TreeNode node = catalog.AddDirectoryNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0, 33554434, Path.Combine(folder, "items"));
-                    ListView list = fenbeTix.fenbeTix.TreeController.ItemList;
-                    fenbeTix.fenbeTix.TreeController.LoadNode(node, null, false, false, true, false);
-                    window.RootNode = node;
-                    Assert.NotEqual(IntPtr.Zero, list.Handle);
-                    list.Items.Cast<ListViewItem>().First(item => item.Name.EndsWith("a.txt")).Selected = true;
-                    // The folder patterns admit every item, with the string stand-in's wrapping
-                    // of a pattern as with a plain one.
-                    catalog.DefaultView.ScanEnabled = true;
-                    catalog.DefaultView.BaseDirectory = Path.Combine(folder, "orders");
-                    catalog.DefaultView.PrimaryEntries = catalog.DefaultView.SecondaryEntries = "|.*|";
-                    catalog.DefaultView.TertiaryEntries = ".txt";
-                    catalog.DefaultView.NormalizeEntries();
-                    catalog.ActiveHeader = catalog.DefaultView;
-                    System.Windows.Forms.Timer presser = new System.Windows.Forms.Timer { Interval = 300 };
-                    presser.Tick += (sender, e) =>
-                    {
-                        foreach (MessageDialog question in Application.OpenForms.OfType<MessageDialog>().ToList())
-                        {
-                            // Its focused default button: Yes.
-                            (question.ActiveControl as Button)?.PerformClick();
-                        }
-                        if (fenbeTix.fenbeTix.cnv.Visible)
-                        {
-                            press(fenbeTix.fenbeTix.cnv);
-                        }
-                    };
-                    presser.Start();
-                    ((ToolStripMenuItem)window.ActiveMenu.Items["orderMenuItem"]).DropDownItems[command].PerformClick();
-                    presser.Dispose();
-                    catalog.ChangeCount = 0;
+                    // Its focused default button: Yes.
+                    (question.ActiveControl as Button)?.PerformClick();
                 }
-            }
-            catch (Exception ex)
-            {
-                error = ex;
-            }
-        }) { IsBackground = true };
-        ui.SetApartmentState(ApartmentState.STA);
-        ui.Start();
-        Assert.True(ui.Join(TimeSpan.FromMinutes(1)));
-        Assert.Null(error);
+                if (fenbeTix.fenbeTix.cnv.Visible)
+                {
+                    press(fenbeTix.fenbeTix.cnv);
+                }
+            };
+            presser.Start();
+            ((ToolStripMenuItem)window.ActiveMenu.Items["orderMenuItem"]).DropDownItems[command].PerformClick();
+            presser.Dispose();
+        }), TimeSpan.FromMinutes(1));
         return folder;
     }
 }

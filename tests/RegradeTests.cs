@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using App.Dialogs;
 using App.Ui;
@@ -35,7 +34,7 @@ public class RegradeTests
     static List<int> PressOk(OptionsDialog dialog)
     {
         dialog.Scores = new List<int>();
-        typeof(OptionsDialog).GetMethod("OnOkClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+        ShownMainWindow.Call(dialog, "OnOkClick", null, EventArgs.Empty);
         Assert.Equal(DialogResult.OK, dialog.DialogResult);
         return dialog.Scores;
     }

@@ -1,7 +1,7 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Explorer;
 using Xunit;
+using static ShownMainWindow;
 
 [Collection("MainWindow")]
 public class RemoveTests
@@ -28,10 +28,5 @@ public class RemoveTests
             Field<ToolStripSplitButton>(window, "redoButton").PerformButtonClick();
             Assert.Null(node.TreeView);
         });
-    }
-
-    static T Field<T>(fenbeTix.fenbeTix window, string name)
-    {
-        return (T)typeof(fenbeTix.fenbeTix).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
     }
 }

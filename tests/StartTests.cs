@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
-using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
@@ -25,40 +23,22 @@ public class StartTests
     public void TheMainWindowOpensAndCloses()
     {
         string settingsPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        Exception error = null;
         bool loaded = false, closed = false;
-        ThreadExceptionEventHandler onError = (sender, e) => { error = e.Exception; Application.ExitThread(); };
-        Thread ui = new Thread(() =>
+        try
         {
-            try
+            ShownMainWindow.Start(settingsPath, window =>
             {
-                fenbeTix.fenbeTix window = new fenbeTix.fenbeTix();
-                fenbeTix.fenbeTix.ExtensionRegistry.DatabasePath = settingsPath;
                 window.Load += (sender, e) => loaded = true;
                 // Load has written the settings once already; the close must write them again.
                 window.Shown += (sender, e) => { File.Delete(settingsPath); window.BeginInvoke(new Action(window.Close)); };
                 window.FormClosed += (sender, e) => closed = true;
-                Application.Run(window);
-            }
-            catch (Exception ex)
-            {
-                error = ex;
-            }
-        });
-        ui.SetApartmentState(ApartmentState.STA);
-        Application.ThreadException += onError;
-        try
-        {
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(2)));
-            Assert.Null(error);
+            });
             Assert.True(loaded);
             Assert.True(closed);
             Assert.True(File.Exists(settingsPath));
         }
         finally
         {
-            Application.ThreadException -= onError;
             File.Delete(settingsPath);
         }
     }

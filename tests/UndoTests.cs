@@ -1,8 +1,8 @@
-using System.Reflection;
 using System.Windows.Forms;
 using App.FileTree;
 using Explorer;
 using Xunit;
+using static ShownMainWindow;
 
 [Collection("MainWindow")]
 public class UndoTests
@@ -14,16 +14,15 @@ public class UndoTests
     [Fact]
     public void UndoAndRedoButtonsStepThroughTheCatalogHistory()
     {
-        using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+        ShownMainWindow.BeforeLoad(window =>
         {
-            window.BuildTree(0, 0);
             NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
             TreeNode node = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
             window.RootNode = window.CurrentNode = node;
             int before = ((TreeItem)node.Tag).Context.Value;
-            typeof(fenbeTix.fenbeTix).GetMethod("SetPriority", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { new App.FileTree.MenuItem { Tag = 70 }, System.EventArgs.Empty });
+            Call(window, "SetPriority", new App.FileTree.MenuItem { Tag = 70 }, System.EventArgs.Empty);
             Assert.Equal(70, ((TreeItem)node.Tag).Context.Value);
-            ToolStripSplitButton undo = Button(window, "undoButton"), redo = Button(window, "redoButton");
+            ToolStripSplitButton undo = Field<ToolStripSplitButton>(window, "undoButton"), redo = Field<ToolStripSplitButton>(window, "redoButton");
             undo.PerformButtonClick();
             Assert.Equal(before, ((TreeItem)node.Tag).Context.Value);
             redo.PerformButtonClick();
@@ -33,7 +32,7 @@ public class UndoTests
             catalog.ChangeCount = 0;
             // The list of open catalogs outlives the window; a later main window closes each.
             fenbeTix.fenbeTix.cnc.Remove(catalog);
-        }
+        });
     }
 
     /// <summary>
@@ -50,16 +49,11 @@ public class UndoTests
             TreeNode node = catalog.AddNewNode(folder, fenbeTix.fenbeTix.BatchNumber, 0);
             folder.Collapse();
             window.RootNode = window.CurrentNode = node;
-            typeof(fenbeTix.fenbeTix).GetMethod("SetPriority", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { new App.FileTree.MenuItem { Tag = 70 }, System.EventArgs.Empty });
-            Button(window, "undoButton").PerformButtonClick();
+            Call(window, "SetPriority", new App.FileTree.MenuItem { Tag = 70 }, System.EventArgs.Empty);
+            Field<ToolStripSplitButton>(window, "undoButton").PerformButtonClick();
             Assert.True(folder.IsExpanded);
-            Button(window, "redoButton").PerformButtonClick();
+            Field<ToolStripSplitButton>(window, "redoButton").PerformButtonClick();
             Assert.Equal(70, ((TreeItem)node.Tag).Context.Value);
         });
-    }
-
-    static ToolStripSplitButton Button(fenbeTix.fenbeTix window, string name)
-    {
-        return (ToolStripSplitButton)typeof(fenbeTix.fenbeTix).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
     }
 }

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using App.Ui;
 using Xunit;
 
 [Collection("MainWindow")]
@@ -22,13 +19,6 @@ public class UpdateCheckTests
         probe.Start();
         string address = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
         probe.Stop();
-        string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        using (MainForm settings = new MainForm())
-        {
-            settings.DatabasePath = path;
-            settings.UpdateAddress = address;
-            Assert.True(settings.Save());
-        }
         List<string> asked = new List<string>();
         HttpListener listener = new HttpListener();
         listener.Prefixes.Add(address);
@@ -49,18 +39,17 @@ public class UpdateCheckTests
         }) { IsBackground = true }.Start();
         try
         {
-            MainWindowRun.With(path, window =>
+            ShownMainWindow.Run(settings: settings => settings.UpdateAddress = address, steps: window =>
             {
                 // Not asked first, as after the user has ticked that box in the prompt.
                 fenbeTix.fenbeTix.ExtensionRegistry.SuppressPrompt = true;
-                ((ToolStripMenuItem)typeof(fenbeTix.fenbeTix).GetField("updateMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).PerformClick();
+                ShownMainWindow.Field<ToolStripMenuItem>(window, "updateMenuItem").PerformClick();
             });
             lock (asked) Assert.Contains("/version.txt", asked);
         }
         finally
         {
             listener.Close();
-            File.Delete(path);
         }
     }
 }

@@ -2,19 +2,14 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Explorer;
 using Xunit;
+using static ShownMainWindow;
 
 [Collection("MainWindow")]
 public class ViewerTests
 {
-    static object Field(object o, string name)
-    {
-        return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-    }
-
     /// <summary>
     /// Opens the file name of a folder that the main list shows as the list's selection does.
     /// </summary>
@@ -44,16 +39,14 @@ public class ViewerTests
         using (Bitmap picture = new Bitmap(40, 30)) picture.Save(Path.Combine(folder, "pic.png"), ImageFormat.Png);
         try
         {
-            using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+            ShownMainWindow.BeforeLoad(window =>
             {
-                window.BuildTree(0, 0);
                 BrowserForm viewer = fenbeTix.fenbeTix.ViewDefaults;
                 Open(folder, "note.txt");
-                Assert.StartsWith("hello from a text file", ((Control)Field(viewer, "infoTextBox")).Text);
+                Assert.StartsWith("hello from a text file", Field<Control>(viewer, "infoTextBox").Text);
                 Open(folder, "pic.png");
-                Assert.True((bool)Field(viewer, "imageShown"));
-                fenbeTix.fenbeTix.ItemCatalog.ChangeCount = 0;
-            }
+                Assert.True(Field<bool>(viewer, "imageShown"));
+            });
         }
         finally
         {
@@ -74,18 +67,16 @@ public class ViewerTests
         using (Bitmap picture = new Bitmap(1600, 1200)) picture.Save(Path.Combine(folder, "pic.png"), ImageFormat.Png);
         try
         {
-            using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
+            ShownMainWindow.BeforeLoad(window =>
             {
-                window.BuildTree(0, 0);
                 BrowserForm viewer = fenbeTix.fenbeTix.ViewDefaults;
                 TreeNode node = Open(folder, "pic.png");
                 fenbeTix.fenbeTix.OpenItem(null, null, node, fenbeTix.fenbeTix.TreeController.ItemList.Items[0]);
-                double fit = (double)Field(viewer, "fitZoom");
+                double fit = Field<double>(viewer, "fitZoom");
                 Assert.True(fit < 0.5);
-                typeof(BrowserForm).GetMethod("OnScrollPositionChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, new object[] { Field(viewer, "toolbarItem2"), EventArgs.Empty });
-                Assert.True((double)Field(viewer, "zoom") > fit);
-                fenbeTix.fenbeTix.ItemCatalog.ChangeCount = 0;
-            }
+                Call(viewer, "OnScrollPositionChanged", Field<object>(viewer, "toolbarItem2"), EventArgs.Empty);
+                Assert.True(Field<double>(viewer, "zoom") > fit);
+            });
         }
         finally
         {
