@@ -24,69 +24,52 @@ public class ClassesExportImportTests
     public void AClassExportedFromTheClassDialogIsReadBackByItsImport()
     {
         string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".addressType");
-        Exception error = null;
         int messages = 0;
         List<string> paths = null;
         string root = null;
-        Thread ui = new Thread(() =>
-        {
-            try
-            {
-                using (fenbeTix.fenbeTix window = new fenbeTix.fenbeTix())
-                {
-                    window.BuildTree(0, 0);
-                    NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
-                    NodeOptionsDialog dialog = fenbeTix.fenbeTix.cny;
-                    catalog.NodesByKey = catalog.IndexNodesById(catalog.TreeView.Nodes[0], false, true, -1L, out int folders, out int nodes);
-                    dialog.ShowNodeDetails("", null, true, false, false, false, false, false, true, false, true, false, catalog.PrimaryEntries, catalog.SecondaryItems, catalog.Entries, new List<ulong>(), catalog.NodesByKey);
-                    dialog.Show();
-                    TreeView tree = (TreeView)Field(dialog.NodeTree, "secondaryTree");
-                    // A click on the list's root: the tree takes the focus with its root selected.
-                    tree.SelectedNode = tree.Nodes[0];
-                    tree.Select();
-                    root = tree.Nodes[0].FullPath;
-                    // The tree menu's items, enabled as its opening enables them.
-                    dialog.NodeTree.UpdateMenuStates(tree.Nodes[0]);
-                    ((ToolStripItem)Field(dialog.NodeTree, "addNodeMenuItem")).PerformClick();
-                    dialog.NodeTree.CommitLabelText("Alpha", tree.SelectedNode, ImeMode.NoControl);
-                    // Answers the import's question and the file dialogs as a user does.
-                    System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 300 };
-                    answer.Tick += (sender, e) =>
-                    {
-                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                        {
-                            if (form is MessageDialog && form.Visible)
-                            {
-                                messages++;
-                                form.DialogResult = DialogResult.Yes;
-                            }
-                            else if (Controls(form).Any(control => control.GetType().Name.Contains("MWFFileView")))
-                            {
-                                Controls(form).OfType<ComboBox>().First(box => !box.GetType().Name.Contains("Dir") && box.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                                Controls(form).OfType<Button>().First(button => button.Text.Contains("Open") || button.Text.Contains("Save")).PerformClick();
-                            }
-                        }
-                    };
-                    answer.Start();
-                    dialog.LoadOrSaveFile(false, 3, tree.SelectedNode.FullPath);
-                    dialog.LoadOrSaveFile(true, 3, root);
-                    answer.Dispose();
-                    paths = dialog.SecondaryEntries.Select(entry => entry.Path).ToList();
-                    dialog.Hide();
-                    catalog.ChangeCount = 0;
-                }
-            }
-            catch (Exception ex)
-            {
-                error = ex;
-            }
-        }) { IsBackground = true };
-        ui.SetApartmentState(ApartmentState.STA);
         try
         {
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(2)));
-            Assert.Null(error);
+            ShownMainWindow.OnOwnThread(() => ShownMainWindow.BeforeLoad(window =>
+            {
+                NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+                NodeOptionsDialog dialog = fenbeTix.fenbeTix.cny;
+                catalog.NodesByKey = catalog.IndexNodesById(catalog.TreeView.Nodes[0], false, true, -1L, out int folders, out int nodes);
+                dialog.ShowNodeDetails("", null, true, false, false, false, false, false, true, false, true, false, catalog.PrimaryEntries, catalog.SecondaryItems, catalog.Entries, new List<ulong>(), catalog.NodesByKey);
+                dialog.Show();
+                TreeView tree = ShownMainWindow.Field<TreeView>(dialog.NodeTree, "secondaryTree");
+                // A click on the list's root: the tree takes the focus with its root selected.
+                tree.SelectedNode = tree.Nodes[0];
+                tree.Select();
+                root = tree.Nodes[0].FullPath;
+                // The tree menu's items, enabled as its opening enables them.
+                dialog.NodeTree.UpdateMenuStates(tree.Nodes[0]);
+                ShownMainWindow.Field<ToolStripItem>(dialog.NodeTree, "addNodeMenuItem").PerformClick();
+                dialog.NodeTree.CommitLabelText("Alpha", tree.SelectedNode, ImeMode.NoControl);
+                // Answers the import's question and the file dialogs as a user does.
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 300 };
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form is MessageDialog && form.Visible)
+                        {
+                            messages++;
+                            form.DialogResult = DialogResult.Yes;
+                        }
+                        else if (ShownMainWindow.All(form).Any(control => control.GetType().Name.Contains("MWFFileView")))
+                        {
+                            ShownMainWindow.All(form).OfType<ComboBox>().First(box => !box.GetType().Name.Contains("Dir") && box.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                            ShownMainWindow.All(form).OfType<Button>().First(button => button.Text.Contains("Open") || button.Text.Contains("Save")).PerformClick();
+                        }
+                    }
+                };
+                answer.Start();
+                dialog.LoadOrSaveFile(false, 3, tree.SelectedNode.FullPath);
+                dialog.LoadOrSaveFile(true, 3, root);
+                answer.Dispose();
+                paths = dialog.SecondaryEntries.Select(entry => entry.Path).ToList();
+                dialog.Hide();
+            }), TimeSpan.FromMinutes(2));
             Assert.True(File.Exists(file));
             Assert.Equal(1, messages);
             Assert.Contains(root + "\\Alpha", paths);
@@ -94,23 +77,6 @@ public class ClassesExportImportTests
         finally
         {
             File.Delete(file);
-        }
-    }
-
-    static object Field(object owner, string name)
-    {
-        return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-    }
-
-    static IEnumerable<Control> Controls(Control parent)
-    {
-        foreach (Control control in parent.Controls)
-        {
-            yield return control;
-            foreach (Control child in Controls(control))
-            {
-                yield return child;
-            }
         }
     }
 }

@@ -27,72 +27,46 @@ public class ItemEditsTests
         {
             File.WriteAllText(Path.Combine(folder, name), name);
         }
-        string picture = Path.Combine(folder, "picture.ico"), path = Path.Combine(folder, "catalog"), settings = Path.Combine(folder, "settings");
+        string picture = Path.Combine(folder, "picture.ico"), path = Path.Combine(folder, "catalog");
         File.WriteAllText(picture, "icon");
-        Exception error = null;
         bool saved = false;
         TreeItem note = null, hidden = null, coloured = null, pictured = null;
         string pictureKey = null;
-        Thread ui = new Thread(() =>
-        {
-            try
-            {
-                fenbeTix.fenbeTix window = new fenbeTix.fenbeTix();
-                fenbeTix.fenbeTix.ExtensionRegistry.DatabasePath = settings;
-                window.Shown += (sender, e) => window.BeginInvoke(new Action(() =>
-                {
-                    try
-                    {
-                        NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
-                        TreeNode group = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
-                        TreeNode[] nodes = files.Select(name => catalog.AddFileNode(group, Path.Combine(folder, name), fenbeTix.fenbeTix.BatchNumber)).ToArray();
-                        window.RootNode = window.CurrentNode = group;
-                        ((TreeItem)nodes[0].Tag).Context.ColorIndex = "a note";
-                        ((TreeItem)nodes[2].Tag).Context.ForeColor = Color.Red;
-                        // The custom picture as BrowseAndAddFile gives it.
-                        pictureKey = fenbeTix.fenbeTix.DescribeFile(picture);
-                        fenbeTix.fenbeTix.IconLookup.Store(pictureKey, fenbeTix.fenbeTix.IconLookup.Load(picture), 3);
-                        fenbeTix.fenbeTix.cnt.Store(pictureKey, fenbeTix.fenbeTix.cnt.Load(picture), 3);
-                        window.RenameNode(nodes[0], pictureKey, true);
-                        catalog.DisplayNames.Add(pictureKey, Path.GetFileName(pictureKey));
-                        // Toggle hidden on b.md, selected in the list that shows the group.
-                        ListView list = fenbeTix.fenbeTix.TreeController.ItemList;
-                        fenbeTix.fenbeTix.TreeController.LoadNode(group, null, false, false, false, false);
-                        list.Items.Cast<ListViewItem>().Single(item => item.Tag == nodes[1]).Selected = true;
-                        list.Focus();
-                        for (int i = 0; i < 20 && !list.Focused; i++) { Thread.Sleep(50); Application.DoEvents(); }
-                        typeof(fenbeTix.fenbeTix).GetMethod("ToggleHidden", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
-                        saved = catalog.SaveWorkspace(path, null, false);
-
-                        NodeHelper loaded = fenbeTix.fenbeTix.ItemCatalog = new NodeHelper();
-                        window.BuildTree(1, 0);
-                        Assert.True(loaded.LoadIndex(path, null, true, 0));
-                        TreeNode loadedGroup = loaded.TreeView.Nodes[0].Nodes[0];
-                        TreeItem[] items = ((TreeItem)loadedGroup.Tag).Node.Nodes.Cast<TreeNode>().Select(node => (TreeItem)node.Tag).ToArray();
-                        note = pictured = items.Single(item => item.FullPath == Path.Combine(folder, "a.txt"));
-                        hidden = items.Single(item => item.FullPath == Path.Combine(folder, "b.md"));
-                        coloured = items.Single(item => item.FullPath == Path.Combine(folder, "c.mp3"));
-                        catalog.ChangeCount = loaded.ChangeCount = 0;
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                    window.Close();
-                }));
-                Application.Run(window);
-            }
-            catch (Exception ex)
-            {
-                error = error ?? ex;
-            }
-        }) { IsBackground = true };
-        ui.SetApartmentState(ApartmentState.STA);
         try
         {
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(2)));
-            Assert.Null(error);
+            ShownMainWindow.Run(window =>
+            {
+                NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+                TreeNode group = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+                TreeNode[] nodes = files.Select(name => catalog.AddFileNode(group, Path.Combine(folder, name), fenbeTix.fenbeTix.BatchNumber)).ToArray();
+                window.RootNode = window.CurrentNode = group;
+                ((TreeItem)nodes[0].Tag).Context.ColorIndex = "a note";
+                ((TreeItem)nodes[2].Tag).Context.ForeColor = Color.Red;
+                // The custom picture as BrowseAndAddFile gives it.
+                pictureKey = fenbeTix.fenbeTix.DescribeFile(picture);
+                fenbeTix.fenbeTix.IconLookup.Store(pictureKey, fenbeTix.fenbeTix.IconLookup.Load(picture), 3);
+                fenbeTix.fenbeTix.cnt.Store(pictureKey, fenbeTix.fenbeTix.cnt.Load(picture), 3);
+                window.RenameNode(nodes[0], pictureKey, true);
+                catalog.DisplayNames.Add(pictureKey, Path.GetFileName(pictureKey));
+                // Toggle hidden on b.md, selected in the list that shows the group.
+                ListView list = fenbeTix.fenbeTix.TreeController.ItemList;
+                fenbeTix.fenbeTix.TreeController.LoadNode(group, null, false, false, false, false);
+                list.Items.Cast<ListViewItem>().Single(item => item.Tag == nodes[1]).Selected = true;
+                list.Focus();
+                for (int i = 0; i < 20 && !list.Focused; i++) { Thread.Sleep(50); Application.DoEvents(); }
+                typeof(fenbeTix.fenbeTix).GetMethod("ToggleHidden", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                saved = catalog.SaveWorkspace(path, null, false);
+
+                NodeHelper loaded = fenbeTix.fenbeTix.ItemCatalog = new NodeHelper();
+                window.BuildTree(1, 0);
+                Assert.True(loaded.LoadIndex(path, null, true, 0));
+                TreeNode loadedGroup = loaded.TreeView.Nodes[0].Nodes[0];
+                TreeItem[] items = ((TreeItem)loadedGroup.Tag).Node.Nodes.Cast<TreeNode>().Select(node => (TreeItem)node.Tag).ToArray();
+                note = pictured = items.Single(item => item.FullPath == Path.Combine(folder, "a.txt"));
+                hidden = items.Single(item => item.FullPath == Path.Combine(folder, "b.md"));
+                coloured = items.Single(item => item.FullPath == Path.Combine(folder, "c.mp3"));
+                catalog.ChangeCount = loaded.ChangeCount = 0;
+            });
             Assert.True(saved);
             Assert.Equal("a note", note.Context.ColorIndex);
             Assert.NotEqual(0L, hidden.Created & 0x100000L);

@@ -152,12 +152,12 @@ static class ShownMainWindow
         Application.DoEvents();
     }
 
-    /// <summary>A field that the owner's class, or a class it derives from, keeps to itself.</summary>
+    /// <summary>A field of the owner's class, or of a class it derives from, kept to itself or not.</summary>
     public static T Field<T>(object owner, string name)
     {
         for (Type type = owner.GetType(); type != null; type = type.BaseType)
         {
-            FieldInfo field = type.GetField(name, Members | BindingFlags.DeclaredOnly);
+            FieldInfo field = type.GetField(name, Members | BindingFlags.Public | BindingFlags.DeclaredOnly);
             if (field != null)
             {
                 return (T)field.GetValue(owner);
