@@ -385,9 +385,6 @@ namespace App.Ui
 		public string ViewerExtensions { get { return exa; } set { exa = value; } }
 		public int WrapMode;
 		public int ZoomLevel;
-		public bool aT;
-		public bool @as;
-		public bool at;
 		public bool bA;
 		public bool bB;
 		public bool bE;
@@ -451,7 +448,6 @@ namespace App.Ui
 		public bool erl;
 		public bool ers;
 		public bool esp;
-		public int euy;
 		public int ewx;
 		public int ewz;
 		public string exa = PathSettingsControl.DocumentFilter.Replace(";", StringTable.ff());
