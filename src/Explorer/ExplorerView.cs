@@ -1446,7 +1446,11 @@ namespace Explorer
                 {
                     items.Add(item);
                 }
+                // The removal is one step of the catalog's history, as Edit > Remove's is.
+                NodeHelper helper = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.SelectedNode);
+                helper.ActiveEntry = new ActionContext(StringTable.CachedString807(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, (object)fenbeTix.fenbeTix.SelectedNode);
                 ConfirmDelete(items);
+                helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                 ReloadNode(null);
                 fenbeTix.fenbeTix.EventsEnabled = true;
             }

@@ -459,9 +459,9 @@ namespace Explorer
                     }
                     else node.ForeColor = ((TreeItem)node.Tag).Context.gwa;
 
-                    // A true result from RefreshNodeState makes the node expanded, recoloured and
+                    // A true result from RefreshNode makes the node expanded, recoloured and
                     // counted in ChangeCount. AutoExpandFlag also copies the index into gvs.
-                    if (RefreshNodeState(node, (((TreeItem)node.Tag).Created & 134217728L) != 0L, false, true, fenbeTix.fenbeTix.ExtensionRegistry.epj))
+                    if (RefreshNode(node, (((TreeItem)node.Tag).Created & 134217728L) != 0L, false, true, fenbeTix.fenbeTix.ExtensionRegistry.epj))
                     {
                         ((TreeItem)node.Tag).Index = displayFlags + 1;
 

@@ -230,6 +230,7 @@ namespace fenbeTix {
         helper.ChangeCount |= 1;
       } else if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count == 1) {
         TreeController.ConfirmDelete(new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>() { TreeController.ItemList.SelectedItems[0] });
+        TreeController.ReloadNode(null);
       }
       helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
       this.A(true, false);

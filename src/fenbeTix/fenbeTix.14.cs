@@ -803,10 +803,9 @@ namespace fenbeTix
                     this.SetViewIcon();
                     if (eqy != ExtensionRegistry.FontSizeIndex)
                     {
-                        // The bold font is rebuilt from cou's family with the size found in cov at
-                        // index eqy. This needs cou to be non-null and eqy to be within cov's
-                        // range.
-                        this.boldFont = new Font(cou.Name, (float) FontSizes[ExtensionRegistry.FontSizeIndex], FontStyle.Bold);
+                        // The bold font is rebuilt from the base font's family, as at start, with
+                        // the new size.
+                        this.boldFont = new Font(baseFont.Name, (float) FontSizes[ExtensionRegistry.FontSizeIndex], FontStyle.Bold);
                     }
                     // csy is false while the trees are reworked and set back to true after the
                     // loop.

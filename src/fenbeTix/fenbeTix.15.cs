@@ -545,17 +545,13 @@ public partial class fenbeTix : Form
 		bool fromMenuItem = sender == (object)this.undoHistoryMenuItem;
 		bool fromUndoButton = sender == (object)this.undoButton;
 		FileTree.ContextMenu menu = new FileTree.ContextMenu();
-		// In the menu-item view the offset starts at 0, so entries above the current position
-		// carry their own 1-based index. After the current entry is reached, the rest use index -
-		// 1, like the button menus.
-		int offset = fromMenuItem?0:1;
 		for(int i = ItemCatalog.EntryCount; i != 0; i--)
 		{
 			// The menu item lists every step. The undo button lists only steps at or before
 			// UndoPosition. Any other sender, which is the redo button, lists only steps after it.
 			if(fromMenuItem || (fromUndoButton && i <= ItemCatalog.CurrentIndex || !fromUndoButton && i > ItemCatalog.CurrentIndex))
 			{
-				FileTree.MenuItem item = new FileTree.MenuItem(ItemCatalog.HistoryItems[i - 1].label.Replace(StringTable.String539(),StringTable.String540())){Tag = i - offset,ShowCheckMark = ExtensionRegistry.DarkMode};
+				FileTree.MenuItem item = new FileTree.MenuItem(ItemCatalog.HistoryItems[i - 1].label.Replace(StringTable.String539(),StringTable.String540())){Tag = i - 1,ShowCheckMark = ExtensionRegistry.DarkMode};
 				menu.Items.Add(item);
 				if(fromMenuItem && i == ItemCatalog.CurrentIndex)
 				{
@@ -565,10 +561,6 @@ public partial class fenbeTix : Form
 					item.BackColor = Color.FromArgb(item.BackColor.ToArgb() ^ 16777215);
 					item.ForeColor = Color.FromArgb(item.ForeColor.ToArgb() ^ 16777215);
 					item.Select();
-					// Entries below the current one come from later in the loop. They get Tag = i
-					// - 1, so the first click handler treats them as undo targets, while entries
-					// above it keep Tag = i.
-					offset = 1;
 				}
 				else
 				{

@@ -656,6 +656,7 @@ namespace fenbeTix
             cnq.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
             cnr.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
             cnr.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
+            cnr.ItemFont = ExtensionRegistry.ewy;
             SetViewIcon();
             option14Item.Checked = ExtensionRegistry.Option14;
             option15Item.Checked = ExtensionRegistry.Option15;
