@@ -14,15 +14,16 @@ public class ItemEditsTests
 {
     /// <summary>
     /// Item edits on the files of a listed folder: a note, Toggle hidden from the list, a text
-    /// colour and a custom picture. SaveWorkspace returns (a hidden item no longer stands twice in
-    /// its folder, which made the walk go round), and LoadIndex reads each edit back.
+    /// colour, a custom picture and Reset title. SaveWorkspace returns (a hidden item no longer
+    /// stands twice in its folder, which made the walk go round), and LoadIndex reads each edit
+    /// back (the reset item, which names no file, included).
     /// </summary>
     [Fact]
     public void ItemEditsAreKeptAcrossSaveAndReopen()
     {
         string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(folder);
-        string[] files = { "a.txt", "b.md", "c.mp3" };
+        string[] files = { "a.txt", "b.md", "c.mp3", "d.txt" };
         foreach (string name in files)
         {
             File.WriteAllText(Path.Combine(folder, name), name);
@@ -30,7 +31,7 @@ public class ItemEditsTests
         string picture = Path.Combine(folder, "picture.ico"), path = Path.Combine(folder, "catalog");
         File.WriteAllText(picture, "icon");
         bool saved = false;
-        TreeItem note = null, hidden = null, coloured = null, pictured = null;
+        TreeItem note = null, hidden = null, coloured = null, pictured = null, reset = null;
         string pictureKey = null;
         try
         {
@@ -48,6 +49,8 @@ public class ItemEditsTests
                 fenbeTix.fenbeTix.cnt.Store(pictureKey, fenbeTix.fenbeTix.cnt.Load(picture), 3);
                 window.RenameNode(nodes[0], pictureKey, true);
                 catalog.DisplayNames.Add(pictureKey, Path.GetFileName(pictureKey));
+                window.CurrentNode = nodes[3];
+                ShownMainWindow.AnsweringYes(() => typeof(fenbeTix.fenbeTix).GetMethod("ResetTitle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty }));
                 // Toggle hidden on b.md, selected in the list that shows the group.
                 ListView list = fenbeTix.fenbeTix.TreeController.ItemList;
                 fenbeTix.fenbeTix.TreeController.LoadNode(group, null, false, false, false, false);
@@ -65,6 +68,7 @@ public class ItemEditsTests
                 note = pictured = items.Single(item => item.FullPath == Path.Combine(folder, "a.txt"));
                 hidden = items.Single(item => item.FullPath == Path.Combine(folder, "b.md"));
                 coloured = items.Single(item => item.FullPath == Path.Combine(folder, "c.mp3"));
+                reset = items.SingleOrDefault(item => item.FullPath == "");
                 catalog.ChangeCount = loaded.ChangeCount = 0;
             });
             Assert.True(saved);
@@ -72,6 +76,7 @@ public class ItemEditsTests
             Assert.NotEqual(0L, hidden.Created & 0x100000L);
             Assert.Equal(Color.Red.ToArgb(), coloured.Context.ForeColor.ToArgb());
             Assert.Equal(pictureKey, pictured.Owner);
+            Assert.NotNull(reset);
         }
         finally
         {

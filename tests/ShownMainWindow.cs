@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -81,7 +82,8 @@ static class ShownMainWindow
     /// <summary>
     /// Plays steps on the main window before its Load, on the calling thread: BuildTree readies
     /// its first catalog in ItemCatalog, as for a new document. The catalogs' changes are dropped
-    /// before the window is disposed.
+    /// before the window is disposed, and the catalogs leave the list of open catalogs, which
+    /// outlives the window: a later main window would close each at its own close.
     /// </summary>
     public static void BeforeLoad(Action<fenbeTix.fenbeTix> steps)
     {
@@ -95,6 +97,7 @@ static class ShownMainWindow
             finally
             {
                 DropChanges();
+                fenbeTix.fenbeTix.cnc.Clear();
             }
         }
     }
@@ -142,6 +145,26 @@ static class ShownMainWindow
         foreach (NodeHelper catalog in fenbeTix.fenbeTix.cnc)
         {
             catalog.ChangeCount = 0;
+        }
+    }
+
+    /// <summary>Runs a job that asks its questions in message dialogs, each answered Yes.</summary>
+    public static void AnsweringYes(Action job)
+    {
+        using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 300 })
+        {
+            answer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form is App.Dialogs.MessageDialog && form.Visible)
+                    {
+                        form.DialogResult = DialogResult.Yes;
+                    }
+                }
+            };
+            answer.Start();
+            job();
         }
     }
 

@@ -29,9 +29,6 @@ public class UndoTests
             Assert.Equal(70, ((TreeItem)node.Tag).Context.Value);
             redo.PerformButtonClick();
             Assert.Equal(70, ((TreeItem)node.Tag).Context.Value);
-            catalog.ChangeCount = 0;
-            // The list of open catalogs outlives the window; a later main window closes each.
-            fenbeTix.fenbeTix.cnc.Remove(catalog);
         });
     }
 
@@ -54,6 +51,45 @@ public class UndoTests
             Assert.True(folder.IsExpanded);
             Field<ToolStripSplitButton>(window, "redoButton").PerformButtonClick();
             Assert.Equal(70, ((TreeItem)node.Tag).Context.Value);
+        });
+    }
+
+    /// <summary>
+    /// Edit > Undo history lists every step: with two of three steps undone, the newest entry
+    /// redoes through that step, the oldest undoes that step, and the one between redoes only
+    /// through itself.
+    /// </summary>
+    [Fact]
+    public void EachUndoHistoryEntryLandsOnItsStep()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            TreeNode node = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+            window.RootNode = window.CurrentNode = node;
+            int before = ((TreeItem)node.Tag).Context.Value;
+            foreach (int value in new[] { 10, 20, 30 })
+            {
+                Call(window, "SetPriority", new App.FileTree.MenuItem { Tag = value }, System.EventArgs.Empty);
+            }
+            Field<ToolStripSplitButton>(window, "undoButton").PerformButtonClick();
+            Field<ToolStripSplitButton>(window, "undoButton").PerformButtonClick();
+            ToolStripMenuItem history = Field<ToolStripMenuItem>(window, "undoHistoryMenuItem");
+            // Opens the menu as its drop-down does and clicks its entry, the newest first.
+            System.Action<int> pick = entry =>
+            {
+                Call(window, "BuildNavigationMenu", history, System.EventArgs.Empty);
+                history.DropDown.Items[entry].PerformClick();
+            };
+            pick(0);
+            Assert.Equal(3, catalog.CurrentIndex);
+            Assert.Equal(30, ((TreeItem)node.Tag).Context.Value);
+            pick(2);
+            Assert.Equal(0, catalog.CurrentIndex);
+            Assert.Equal(before, ((TreeItem)node.Tag).Context.Value);
+            pick(1);
+            Assert.Equal(2, catalog.CurrentIndex);
+            Assert.Equal(20, ((TreeItem)node.Tag).Context.Value);
         });
     }
 }

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
+using App.Ui;
 using Explorer;
 using Xunit;
 using static ShownMainWindow;
@@ -82,5 +83,26 @@ public class ViewerTests
         {
             Directory.Delete(folder, true);
         }
+    }
+
+    /// <summary>
+    /// The hover preview, shown again as the pointer moves on, does not take the activation from
+    /// the main window, whose file list waits for its click to open the item in the viewer.
+    /// </summary>
+    [Fact]
+    public void TheHoverPreviewLeavesTheMainWindowActive()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            PreviewPopup preview = fenbeTix.fenbeTix.cnq;
+            preview.SetBounds(0, 0, 120, 90);
+            for (int shown = 0; shown < 2; shown++)
+            {
+                preview.Reveal();
+                for (int i = 0; i < 20; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+                Assert.NotSame(preview, Form.ActiveForm);
+                preview.Hide();
+            }
+        });
     }
 }

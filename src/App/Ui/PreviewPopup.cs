@@ -68,6 +68,7 @@ namespace App.Ui
         /// rather than to one window.
         /// </summary>
         private const int DropShadowClassStyle = 131072;
+        private const int PopupStyle = unchecked((int)0x80000000);
 
         public bool ShowBorder;
         public string LastPath;
@@ -165,11 +166,6 @@ namespace App.Ui
             }
         }
 
-        protected override bool ShowWithoutActivation
-        {
-            get { return true; }
-        }
-
         protected override CreateParams CreateParams
         {
             get
@@ -178,6 +174,8 @@ namespace App.Ui
                 // Keeps every class style the base form asks for and adds only the drop-shadow
                 // bit.
                 cp.ClassStyle = cp.ClassStyle | DropShadowClassStyle;
+                // A pop-up window, which the window manager does not activate when it is shown.
+                cp.Style = cp.Style | PopupStyle;
                 return cp;
             }
         }

@@ -1,0 +1,64 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using App.Dialogs;
+using App.Ui;
+using Explorer;
+using Xunit;
+using static ShownMainWindow;
+
+[Collection("MainWindow")]
+public class OptionsTests
+{
+    /// <summary>
+    /// Tools > Options with another font size and another tree colour, confirmed with OK: the
+    /// main window's bold font takes the new size, as at the start, the trees the colour, and no
+    /// error message is shown.
+    /// </summary>
+    [Fact]
+    public void AFontSizeChangeAppliesWithTheRestOfTheOptions()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            int messages = 0;
+            using (Timer answer = new Timer { Interval = 300 })
+            {
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList().Where(form => form.Visible))
+                    {
+                        if (form is MessageDialog)
+                        {
+                            messages++;
+                            form.Close();
+                        }
+                        else if (form is MainForm options)
+                        {
+                            Field<ComboBox>(options, "ModeComboBox").SelectedIndex = 2;
+                            Field<Control>(options, "ColorButtonI").BackColor = Color.Olive;
+                            Field<Button>(options, "OkButton").PerformClick();
+                        }
+                    }
+                };
+                answer.Start();
+                Field<ToolStripItem>(window, "optionsMenuItem").PerformClick();
+            }
+            Assert.Equal(0, messages);
+            Assert.Equal(fenbeTix.fenbeTix.FontSizes[2], Field<Font>(window, "boldFont").Size);
+            Assert.Equal(Color.Olive.ToArgb(), fenbeTix.fenbeTix.ItemCatalog.TreeView.BackColor.ToArgb());
+        }, settings => settings.FontSizeIndex = 0);
+    }
+
+    /// <summary>
+    /// The text tip's font picked in the options and saved is the tip's font at the next start.
+    /// </summary>
+    [Fact]
+    public void TheTipFontOfTheSettingsIsTheTipsFontAtTheStart()
+    {
+        Font tip = null;
+        ShownMainWindow.Run(
+            settings: settings => settings.ewy = new Font(FontFamily.GenericSerif, 15f),
+            steps: window => tip = fenbeTix.fenbeTix.cnr.ItemFont);
+        Assert.Equal(15f, tip.Size);
+    }
+}
