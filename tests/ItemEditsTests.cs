@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using App.FileTree;
 using Explorer;
@@ -56,7 +55,7 @@ public class ItemEditsTests
                 fenbeTix.fenbeTix.TreeController.LoadNode(group, null, false, false, false, false);
                 list.Items.Cast<ListViewItem>().Single(item => item.Tag == nodes[1]).Selected = true;
                 list.Focus();
-                for (int i = 0; i < 20 && !list.Focused; i++) { Thread.Sleep(50); Application.DoEvents(); }
+                ShownMainWindow.WaitFor(() => list.Focused);
                 typeof(fenbeTix.fenbeTix).GetMethod("ToggleHidden", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
                 saved = catalog.SaveWorkspace(path, null, false);
 

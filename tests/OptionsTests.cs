@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using App.Dialogs;
 using App.Ui;
-using Explorer;
 using Xunit;
 using static ShownMainWindow;
 

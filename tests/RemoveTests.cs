@@ -60,7 +60,7 @@ public class RemoveTests
                 Func<TreeNode, ListViewItem> row = node => list.Items.Cast<ListViewItem>().SingleOrDefault(item => item.Tag == node);
                 view.LoadNode(group, null, false, false, true, false);
                 list.Focus();
-                for (int i = 0; i < 20 && !list.Focused; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+                WaitFor(() => list.Focused);
                 row(files[0]).Selected = true;
                 // The commands are enabled for the list's selection, as its selection's handler does.
                 window.A(true, false);

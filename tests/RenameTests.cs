@@ -19,8 +19,7 @@ public class RenameTests
             TreeNode node = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
             catalog.TreeView.Focus();
             catalog.TreeView.SelectedNode = node;
-            // Under a window manager the focus comes back from the X server a moment later.
-            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+            ShownMainWindow.WaitFor(() => false, 10);
             ShownMainWindow.Press(catalog.TreeView, Keys.F2);
             TextBox box = catalog.CurrentState;
             Assert.True(box != null && box.Focused);

@@ -168,6 +168,19 @@ static class ShownMainWindow
         }
     }
 
+    /// <summary>
+    /// Handles the window's messages for up to steps times 50 ms, until done holds: under a
+    /// window manager the focus and the activation come back from the X server a moment later.
+    /// </summary>
+    public static void WaitFor(Func<bool> done, int steps = 20)
+    {
+        for (int i = 0; i < steps && !done(); i++)
+        {
+            Thread.Sleep(50);
+            Application.DoEvents();
+        }
+    }
+
     /// <summary>A key pressed on a control, as its KeyDown handlers see it.</summary>
     public static void Press(Control control, Keys key)
     {

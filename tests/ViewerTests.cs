@@ -99,7 +99,7 @@ public class ViewerTests
             for (int shown = 0; shown < 2; shown++)
             {
                 preview.Reveal();
-                for (int i = 0; i < 20; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+                WaitFor(() => false);
                 Assert.NotSame(preview, Form.ActiveForm);
                 preview.Hide();
             }
