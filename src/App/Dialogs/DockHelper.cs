@@ -409,9 +409,8 @@ public bool HasPopupTag(DockHost pane)
 
 public void RemoveFormFromList(DockHost pane)
 {
-	// Removing from cnf while enumerating it throws if cnf is a standard collection and a match is
-	// found.
-	foreach (global::Explorer.ExplorerView view in fenbeTix.fenbeTix.cnf) {
+	// A copy of cnf is enumerated, so every match can be removed from cnf during the loop.
+	foreach (global::Explorer.ExplorerView view in new List<global::Explorer.ExplorerView>(fenbeTix.fenbeTix.cnf)) {
 		if (view.ParentHost == pane) {
 			fenbeTix.fenbeTix.cnf.Remove(view);
 		}
