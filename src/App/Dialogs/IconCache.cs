@@ -42,6 +42,8 @@ namespace App.Dialogs
 
 		private readonly ImageList imageList;
 
+		private readonly System.Collections.Generic.Dictionary<int, int> tags = new System.Collections.Generic.Dictionary<int, int>();
+
 		private readonly NativeMethods.FileInfoFlags fileInfoFlags;
 
 		public IconCache(System.ComponentModel.IContainer container, NativeMethods.FileInfoFlags flags)
@@ -177,7 +179,17 @@ namespace App.Dialogs
 
 		public void SetTag(int index, int tag)
 		{
-			imageList.Images[index].Tag = tag;
+			tags[index] = tag;
+		}
+
+		private Image TaggedImage(int index)
+		{
+			Image image = imageList.Images[index];
+			if (tags.ContainsKey(index))
+			{
+				image.Tag = tags[index];
+			}
+			return image;
 		}
 
 		public int GetIconIndex(string path)
@@ -284,16 +296,16 @@ namespace App.Dialogs
 			key = key.ToLower();
 			if (!entries.ContainsKey(key))
 			{
-				return imageList.Images[0];
+				return TaggedImage(0);
 			}
-			return imageList.Images[entries[key].Index];
+			return TaggedImage(entries[key].Index);
 		}
 
 		public Image GetImageAt(int index)
 		{
 			try
 			{
-				return imageList.Images[index];
+				return TaggedImage(index);
 			}
 			catch (Exception ex)
 			{
