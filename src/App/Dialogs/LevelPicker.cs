@@ -284,43 +284,43 @@ namespace App.Dialogs
 			// Stepping down stops at Count - 2, the last graded value, so the button never selects
 			// the trailing input prompt. With coarse steps the list has 6 items, so the limit is
 			// index 4.
-			this.ComboOne.SelectedIndex = ((selectedIndex != this.ComboOne.Items.Count - 2) ? (selectedIndex + 1) : (this.ComboOne.Items.Count - 2));
+			this.ComboOne.SelectedIndex = ((selectedIndex < this.ComboOne.Items.Count - 2) ? (selectedIndex + 1) : (this.ComboOne.Items.Count - 2));
 			if (this.ComboTwo.SelectedItem != null)
 			{
 				int selectedIndex2 = this.ComboTwo.SelectedIndex;
-				this.ComboTwo.SelectedIndex = ((selectedIndex2 != this.ComboTwo.Items.Count - 2) ? (selectedIndex2 + 1) : (this.ComboTwo.Items.Count - 2));
+				this.ComboTwo.SelectedIndex = ((selectedIndex2 < this.ComboTwo.Items.Count - 2) ? (selectedIndex2 + 1) : (this.ComboTwo.Items.Count - 2));
 			}
 
 			int selectedIndex3 = this.ComboThree.SelectedIndex;
-			this.ComboThree.SelectedIndex = ((selectedIndex3 != this.ComboThree.Items.Count - 2) ? (selectedIndex3 + 1) : (this.ComboThree.Items.Count - 2));
+			this.ComboThree.SelectedIndex = ((selectedIndex3 < this.ComboThree.Items.Count - 2) ? (selectedIndex3 + 1) : (this.ComboThree.Items.Count - 2));
 			if (this.ComboFour.SelectedItem != null)
 			{
 				int selectedIndex4 = this.ComboFour.SelectedIndex;
-				this.ComboFour.SelectedIndex = ((selectedIndex4 != this.ComboFour.Items.Count - 2) ? (selectedIndex4 + 1) : (this.ComboFour.Items.Count - 2));
+				this.ComboFour.SelectedIndex = ((selectedIndex4 < this.ComboFour.Items.Count - 2) ? (selectedIndex4 + 1) : (this.ComboFour.Items.Count - 2));
 			}
 
 			int selectedIndex5 = this.ComboFive.SelectedIndex;
-			this.ComboFive.SelectedIndex = ((selectedIndex5 != this.ComboFive.Items.Count - 2) ? (selectedIndex5 + 1) : (this.ComboFive.Items.Count - 2));
+			this.ComboFive.SelectedIndex = ((selectedIndex5 < this.ComboFive.Items.Count - 2) ? (selectedIndex5 + 1) : (this.ComboFive.Items.Count - 2));
 			if (this.ComboSix.SelectedItem != null)
 			{
 				int selectedIndex6 = this.ComboSix.SelectedIndex;
-				this.ComboSix.SelectedIndex = ((selectedIndex6 != this.ComboSix.Items.Count - 2) ? (selectedIndex6 + 1) : (this.ComboSix.Items.Count - 2));
+				this.ComboSix.SelectedIndex = ((selectedIndex6 < this.ComboSix.Items.Count - 2) ? (selectedIndex6 + 1) : (this.ComboSix.Items.Count - 2));
 			}
 
 			int selectedIndex7 = this.ComboSeven.SelectedIndex;
-			this.ComboSeven.SelectedIndex = ((selectedIndex7 != this.ComboSeven.Items.Count - 2) ? (selectedIndex7 + 1) : (this.ComboSeven.Items.Count - 2));
+			this.ComboSeven.SelectedIndex = ((selectedIndex7 < this.ComboSeven.Items.Count - 2) ? (selectedIndex7 + 1) : (this.ComboSeven.Items.Count - 2));
 			if (this.ComboEight.SelectedItem != null)
 			{
 				int selectedIndex8 = this.ComboEight.SelectedIndex;
-				this.ComboEight.SelectedIndex = ((selectedIndex8 != this.ComboEight.Items.Count - 2) ? (selectedIndex8 + 1) : (this.ComboEight.Items.Count - 2));
+				this.ComboEight.SelectedIndex = ((selectedIndex8 < this.ComboEight.Items.Count - 2) ? (selectedIndex8 + 1) : (this.ComboEight.Items.Count - 2));
 			}
 
 			int selectedIndex9 = this.ComboNine.SelectedIndex;
-			this.ComboNine.SelectedIndex = ((selectedIndex9 != this.ComboNine.Items.Count - 2) ? (selectedIndex9 + 1) : (this.ComboNine.Items.Count - 2));
+			this.ComboNine.SelectedIndex = ((selectedIndex9 < this.ComboNine.Items.Count - 2) ? (selectedIndex9 + 1) : (this.ComboNine.Items.Count - 2));
 			if (this.ComboTen.SelectedItem != null)
 			{
 				int selectedIndex10 = this.ComboTen.SelectedIndex;
-				this.ComboTen.SelectedIndex = ((selectedIndex10 != this.ComboTen.Items.Count - 2) ? (selectedIndex10 + 1) : (this.ComboTen.Items.Count - 2));
+				this.ComboTen.SelectedIndex = ((selectedIndex10 < this.ComboTen.Items.Count - 2) ? (selectedIndex10 + 1) : (this.ComboTen.Items.Count - 2));
 			}
 		}
 
@@ -334,6 +334,7 @@ namespace App.Dialogs
 			this.rb_CheckedChanged(this.RadioThird, e);
 			this.rb_CheckedChanged(this.RadioFourth, e);
 			this.rb_CheckedChanged(this.RadioBottom, e);
+			this.rb_CheckedChanged(this.RadioFifth, e);
 		}
 
 		protected override void Dispose(bool disposing)
