@@ -110,9 +110,9 @@ namespace App.Dialogs
 
 		public string LongestCommonPrefix(string first, string second, StringComparison comparison)
 		{
-			for (int i = 1; i < first.Length; i++)
+			for (int i = 1; i <= first.Length + 1; i++)
 			{
-				if (i > second.Length || second.IndexOf(first.Substring(0, i), 0, i, comparison) != 0)
+				if (i > first.Length || i > second.Length || second.IndexOf(first.Substring(0, i), 0, i, comparison) != 0)
 				{
 					if (i <= 1)
 					{
