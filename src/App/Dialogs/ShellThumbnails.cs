@@ -23,6 +23,19 @@ namespace App.Dialogs
             moduleHandle = Marshal.GetHINSTANCE(Assembly.GetExecutingAssembly().GetModules()[0]);
         }
 
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
+        private static Icon TakeIcon(IntPtr handle)
+        {
+            using (Icon icon = System.Drawing.Icon.FromHandle(handle))
+            {
+                Icon copy = (Icon)icon.Clone();
+                DestroyIcon(handle);
+                return copy;
+            }
+        }
+
         public static Icon GetIconFromFile( string path)
         {
             // Paths that do not exist give null without calling the shell.
@@ -32,7 +45,7 @@ namespace App.Dialogs
                 IntPtr iconHandle = NativeMethods.ExtractAssociatedIcon(moduleHandle, path, ref iconIndex);
                 if (!iconHandle.Equals(IntPtr.Zero))
                 {
-                    return System.Drawing.Icon.FromHandle(iconHandle);
+                    return TakeIcon(iconHandle);
                 }
                 return null;
             }
@@ -65,7 +78,7 @@ namespace App.Dialogs
                     iconHandle = NativeMethods.ExtractIcon(moduleHandle, path, index);
                     if (!iconHandle.Equals(IntPtr.Zero))
                     {
-                        return System.Drawing.Icon.FromHandle(iconHandle);
+                        return TakeIcon(iconHandle);
                     }
                     return null;
                 }
@@ -93,7 +106,7 @@ namespace App.Dialogs
                 {
                     return null;
                 }
-                return System.Drawing.Icon.FromHandle(info.Icon);
+                return TakeIcon(info.Icon);
             }
             catch (Exception ex)
             {
@@ -114,7 +127,7 @@ namespace App.Dialogs
                 {
                     return null;
                 }
-                return System.Drawing.Icon.FromHandle(info.Icon);
+                return TakeIcon(info.Icon);
             }
             catch (Exception ex)
             {
@@ -134,7 +147,7 @@ namespace App.Dialogs
                 {
                     return null;
                 }
-                return System.Drawing.Icon.FromHandle(info.Icon);
+                return TakeIcon(info.Icon);
             }
             catch (Exception ex)
             {
@@ -156,7 +169,7 @@ namespace App.Dialogs
                 {
                     return null;
                 }
-                return System.Drawing.Icon.FromHandle(info.Icon);
+                return TakeIcon(info.Icon);
             }
             catch (Exception ex)
             {
