@@ -260,15 +260,21 @@ namespace App.Dialogs {
 				IntPtr threadId = NativeMethods.GetCurrentThreadId();
 				// hMod is the owner window's instance handle, and the thread id limits the hook to
 				// this UI thread. Only windows activated on this thread pass through HookCallback.
-				this.hookHandle = NativeMethods.SetWindowsHookEx( NativeMethods.WhCbt, new NativeMethods.HookProc( this.HookCallback ), windowHelp, threadId );
-				return MessageBox.Show( this.owner, s_text, s_capt, msgbb, msgbi, msgbdb );
+				NativeMethods.HookProc hookProc = new NativeMethods.HookProc( this.HookCallback );
+				this.hookHandle = NativeMethods.SetWindowsHookEx( NativeMethods.WhCbt, hookProc, windowHelp, threadId );
+				DialogResult result = MessageBox.Show( this.owner, s_text, s_capt, msgbb, msgbi, msgbdb );
+				GC.KeepAlive( hookProc );
+				return result;
 			}
 
 			private DialogResult ShowMessage(string s_text, string s_capt, MessageBoxButtons msgbb, MessageBoxIcon msgbi) {
 				IntPtr windowHelp = NativeMethods.GetWindowLong( this.owner.Handle, NativeMethods.GwlHinstance );
 				IntPtr threadId = NativeMethods.GetCurrentThreadId();
-				this.hookHandle = NativeMethods.SetWindowsHookEx( NativeMethods.WhCbt, new NativeMethods.HookProc( this.HookCallback ), windowHelp, threadId );
-				return MessageBox.Show( this.owner, s_text, s_capt, msgbb, msgbi );
+				NativeMethods.HookProc hookProc = new NativeMethods.HookProc( this.HookCallback );
+				this.hookHandle = NativeMethods.SetWindowsHookEx( NativeMethods.WhCbt, hookProc, windowHelp, threadId );
+				DialogResult result = MessageBox.Show( this.owner, s_text, s_capt, msgbb, msgbi );
+				GC.KeepAlive( hookProc );
+				return result;
 			}
 
 			private IntPtr HookCallback(int code, IntPtr wParam, IntPtr lParam) {
@@ -553,7 +559,7 @@ namespace App.Dialogs {
 		        if(m.Msg == 0x0008) {	// WM_KILLFOCUS
 		            // The mode is read before base.WndProc handles the focus loss, while the
 		            // window still has focus.
-		            this.savedImeMode = this.GetImeMode();
+		            this.savedImeMode = System.Windows.Forms.ImeContext.GetImeMode(this.Handle);
 		            this.imeSaved = true;
 		        }
 		        base.WndProc(ref m);
@@ -872,7 +878,7 @@ namespace App.Dialogs {
 			}
 
 			private void OnPaste(Object sender, EventArgs e) {
-				this.comboBox.Text = this.comboBox.SelectedText.Length != 0 ? this.comboBox.Text.Replace(this.comboBox.SelectedText,Clipboard.GetText()) :
+				this.comboBox.Text = this.comboBox.SelectedText.Length != 0 ? this.comboBox.Text.Remove(this.comboBox.SelectionStart,this.comboBox.SelectionLength).Insert(this.comboBox.SelectionStart,Clipboard.GetText()) :
 						this.comboBox.Text.Insert(this.comboBox.SelectionStart,Clipboard.GetText()); 
 			}
 
@@ -883,7 +889,7 @@ namespace App.Dialogs {
 			private void OnCut(Object sender, EventArgs e) {
 				this.CopyToClipboard(this.comboBox.SelectedText);
 				this.Tag = (Object)this.comboBox.Text;
-				this.comboBox.Text = this.comboBox.Text.Replace( this.comboBox.SelectedText, StringTable.GetString0() );
+				this.comboBox.Text = this.comboBox.Text.Remove( this.comboBox.SelectionStart, this.comboBox.SelectionLength );
 			}
 
 			private void OnSelectAll(Object sender, EventArgs e) {
@@ -891,7 +897,7 @@ namespace App.Dialogs {
 			}
 
 			private void OnDelete(Object sender, EventArgs e) {
-				this.comboBox.Text = StringTable.GetString0();
+				this.comboBox.Text = this.comboBox.Text.Remove( this.comboBox.SelectionStart, this.comboBox.SelectionLength );
 			}
 
 			/// <summary>
@@ -2459,6 +2465,7 @@ namespace App.Dialogs {
 										re = StringTable.atA() + s + StringTable.eZ();
 										return null;
 									}
+									m.Position = 0;
 								}
 								if(z.UseBitmap) {
 									Bitmap A1 = new Bitmap(m);
