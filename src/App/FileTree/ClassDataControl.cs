@@ -301,9 +301,9 @@ namespace App.FileTree
             secondaryTree.Enabled = tertiaryTree.Enabled = allowsNodeCreation;
             checkedListButton.Enabled = !IsLocked;
             checkedListButton.Visible = isTreeVisible;
-            // Label editing on primaryTree follows IsLocked, while the other trees follow
+            // Label editing on primaryTree is off while IsLocked, while the other trees follow
             // isEditable.
-            primaryTree.LabelEdit = IsLocked;
+            primaryTree.LabelEdit = !IsLocked;
             secondaryTree.LabelEdit = tertiaryTree.LabelEdit = addNodeButton.Visible = deleteNodeButton.Visible = flagCheckBox.Enabled = flagCheckBox.AutoCheck = addNodeMenuItem.Visible = deleteNodeMenuItem.Visible = cutMenuItem.Visible = pasteMenuItem.Visible = primaryTree.AllowDrop = secondaryTree.AllowDrop = addAttributeButton.Visible = removeAttributeButton.Visible = isEditable;
             itemListView.Visible = allowsNodeCreation;
             nodeTextBox.BackColor = Color.White;
@@ -2521,7 +2521,7 @@ namespace App.FileTree
 
                 int tPos1, tPos2;
                 // tPos2 stores the drop node's index before the dragged node is removed. If
-                // removal shifts it, the insert position is moved back by one.
+                // removal shifts it in a sibling drop, the insert position is moved back by one.
                 tPos2 = tDropNode.Index;
                 if (dropIndicatorMode != 0)
                 {
@@ -2551,7 +2551,7 @@ namespace App.FileTree
                     BeginBulkUpdate();
                     ChangeNotified?.Invoke(true, Resources.StringTable.aqO(), false);
                     tDragNode.Remove();
-                    if (tPos2 != dropHighlightNode.Index)
+                    if (dropIndicatorMode != 0 && tPos2 != dropHighlightNode.Index)
                     {
                         tPos1--;
                     }
