@@ -59,7 +59,7 @@ namespace App.FileTree
 
         public IEnumerator GetEnumerator()
         {
-            return (IEnumerator) this;
+            return base.DropDownItems.GetEnumerator();
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -84,13 +84,21 @@ namespace App.FileTree
                 {
                     // Check glyph drawn at (4, 4) only when there is no image and the restored
                     // state is Checked.
-                    e.Graphics.DrawImage(new Bitmap(new DockHelper().LoadResourceStream(Resources.StringTable.CachedString4528())), new Point(4, 4));
+                    using (var stream = new DockHelper().LoadResourceStream(Resources.StringTable.CachedString4528()))
+                    using (var bitmap = new Bitmap(stream))
+                    {
+                        e.Graphics.DrawImage(bitmap, new Point(4, 4));
+                    }
                 }
                 if (base.Enabled && (base.DropDown?.Items.Count != 0))
                 {
                     // Arrow drawn 20 pixels in from the clip rectangle's right edge, for enabled
                     // items with drop-down entries.
-                    e.Graphics.DrawImage(new Bitmap(new DockHelper().LoadResourceStream(Resources.StringTable.CachedString4529())), new Point(e.ClipRectangle.Right - 20, 4));
+                    using (var stream = new DockHelper().LoadResourceStream(Resources.StringTable.CachedString4529()))
+                    using (var bitmap = new Bitmap(stream))
+                    {
+                        e.Graphics.DrawImage(bitmap, new Point(e.ClipRectangle.Right - 20, 4));
+                    }
                 }
             }
             else
