@@ -122,6 +122,7 @@ namespace App.FileTree
                 }
                 if (CachedStream != null) 
                 {            
+                    CachedStream.Position = 0;
                     // Image.FromStream reads from the stream's current position, and the stream
                     // must stay open for as long as the returned image is in use.
                     image = Image.FromStream(CachedStream);
@@ -525,6 +526,10 @@ namespace App.FileTree
             if (settings != null)
             {
                 Payload = settings.Copy();
+            }
+            else
+            {
+                Payload = null;
             }
             Offset = source.Offset;
             FullPath = String.Copy(source.FullPath);
