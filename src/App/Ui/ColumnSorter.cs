@@ -112,7 +112,7 @@ namespace App.Ui
         {
             for (int length = 1; length < prefix.Length; length++)
             {
-                if (text.IndexOf(prefix.Substring(0, length), 0, length, comparison) != 0)
+                if (length > text.Length || text.IndexOf(prefix.Substring(0, length), 0, length, comparison) != 0)
                 {
                     if (length <= 1)
                     {
