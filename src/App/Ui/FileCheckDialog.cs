@@ -106,6 +106,7 @@ namespace App.Ui
 			StatusTemplate = Resources.StringTable.GetString0();
 			optionCheck.Enabled = (okButton.Enabled = true);
 			FileList.Items.Clear();
+			checkedCount = 0;
 			StatusLabel.Text = Resources.StringTable.GetString0();
 			FileList.SmallImageList = icons.Images();
 		}
