@@ -51,7 +51,7 @@ namespace App.Ui
 				// while the window still holds its input context.
 				if (m.Msg == 8)
 				{
-					capturedImeMode = GetImeMode();
+					capturedImeMode = ImeContext.GetImeMode(base.Handle);
 					imeCaptured = true;
 				}
 				base.WndProc(ref m);
