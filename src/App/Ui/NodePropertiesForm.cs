@@ -18,8 +18,8 @@ namespace App.Ui
         public ListView.SelectedListViewItemCollection SelectedItems;
 		public List<TreeNode> NodeList = new List<TreeNode>();
 		/// <summary>
-		/// Replaced in HandleLoad by the node's own Hashes list, so edits from the history dialog
-		/// act on that list; ApplyNodeChanges stores a copy of it back.
+		/// Replaced in HandleLoad by a copy of the node's Hashes list, so edits from the history
+		/// dialog act on that copy; ApplyNodeChanges stores a copy of it back.
 		/// </summary>
 		public List<ulong> HistoryStamps = new List<ulong>();
 		/// <summary>
@@ -86,7 +86,7 @@ namespace App.Ui
                 packCheckBox.Checked = (((TreeItem)CurrentNode.Tag).Created & 0x10000000L) != 0;
 
                 // save the history stamps
-                HistoryStamps = ((TreeItem)CurrentNode.Tag).Hashes;
+                HistoryStamps = new List<ulong>(((TreeItem)CurrentNode.Tag).Hashes);
 
                 // display the comment
                 if ((commentTextBox.Text = ((TreeItem)CurrentNode.Tag).Context.A()) != Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Context.gvu & 0x20000000000L) != 0) commentTextBox.ForeColor = Color.Gray;
