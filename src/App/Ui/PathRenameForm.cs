@@ -221,8 +221,7 @@ namespace App.Ui {
                                 fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Xa(), fenbeTix.ItemCatalog.ChangeCount, false, node);
                             }
                             // Cancel sets cmq to Escape. Breaking here leaves the inner walk of
-                            // the current root only. Later roots are still walked, but with result
-                            // already set to Cancel.
+                            // the current root. The check after the walk then skips later roots.
                             if (fenbeTix.cmq == Keys.Escape && fenbeTix.ConfirmDialog(StringTable.XB(), StringTable.Ea(), StringTable.Xb())) {
                                 result = DialogResult.Cancel;
                                 break;
@@ -233,6 +232,9 @@ namespace App.Ui {
                         // when the walk returns null.
                         node = NodeHelper.FindAdjacentNode(root, true, includeChildren, true, false, true, node);
                     } while (node != null);
+                    if (result == DialogResult.Cancel) {
+                        break;
+                    }
                 }
             }
             // Clear the busy flag before the final pump. A queued close request can then close the
