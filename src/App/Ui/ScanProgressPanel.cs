@@ -269,9 +269,10 @@ namespace App.Ui {
               created.Add(entryPath, folderNode);
               FoldersVisited++;
               FolderCountLabel.Text = FoldersVisited.ToString() + (FoldersFound != 0 ? StringTable.GetString19() + FoldersFound.ToString() : StringTable.GetString0());
-              // The result of this recursion is ignored, so an abort in a subfolder is not passed
-              // up from here.
-              AddArchiveEntries(caption, level + 1, archive, folderNode, expand, skipFiles, stateFlag, depth - 1, archivePath, folderPath, folderFlags, fileFlags, filterByExtension, keys, extensionKeys, scanArchives, 0, order);
+              // An abort in a subfolder is passed up from here.
+              if (AddArchiveEntries(caption, level + 1, archive, folderNode, expand, skipFiles, stateFlag, depth - 1, archivePath, folderPath, folderFlags, fileFlags, filterByExtension, keys, extensionKeys, scanArchives, 0, order) == -1) {
+                return -1;
+              }
             }
           }
         }
@@ -297,7 +298,9 @@ namespace App.Ui {
               created.Add(entryPath, node);
               FoldersVisited++;
               FolderCountLabel.Text = FoldersVisited.ToString() + (FoldersFound != 0 ? StringTable.GetString19() + FoldersFound.ToString() : StringTable.GetString0());
-              AddArchiveEntries(caption, level + 1, archive, node, expand, skipFiles, stateFlag, depth - 1, archivePath, entryPath, folderFlags, fileFlags, filterByExtension, keys, extensionKeys, scanArchives, 0, order);
+              if (AddArchiveEntries(caption, level + 1, archive, node, expand, skipFiles, stateFlag, depth - 1, archivePath, entryPath, folderFlags, fileFlags, filterByExtension, keys, extensionKeys, scanArchives, 0, order) == -1) {
+                return -1;
+              }
             }
           } else {
             if ((folderFlags & 268435456L) == 0 && skipFiles == false) {
