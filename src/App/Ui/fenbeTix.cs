@@ -729,10 +729,10 @@ namespace App.Ui
             base.AcceptButton = this.cancelButton;
             base.CancelButton = this.cancelButton;
             base.ActiveControl = this.cancelButton;
-            // This fires CheckedChanged only when the value changes. The check box starts
-            // unchecked and the group box starts disabled, so a false value leaves both off
-            // without the handler running.
+            // This fires CheckedChanged only when the value changes, so the handler is also
+            // called directly to sync the buttons and the group box for a false value.
             this.enableCheckBox.Checked = this.AdvancedEnabled;
+            this.EnableCheckBox_CheckedChanged(this.enableCheckBox, EventArgs.Empty);
         }
 
         /// <summary>
