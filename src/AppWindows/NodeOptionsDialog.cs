@@ -494,6 +494,7 @@ namespace AppWindows
                             (node.Tag as TreeItem).Created = (node.Tag as TreeItem).Created & -65537L | (CurrentNode.Tag as TreeItem).Created & 65536L;
                         }
                         (node.Tag as TreeItem).Created = (node.Tag as TreeItem).Created & -536870913L | (CurrentNode.Tag as TreeItem).Created & 536870912L;
+                        (node.Tag as TreeItem).Created = (node.Tag as TreeItem).Created & -2147483649L | (CurrentNode.Tag as TreeItem).Created & 2147483648L;
                     }
                     else if (showOptions)
                     {
@@ -1289,7 +1290,7 @@ namespace AppWindows
             applyButton.Name = "Button1";
             applyButton.Size = new Size(75, 23);
             applyButton.TabIndex = 1;
-            applyButton.Text = "キャンセル";
+            applyButton.Text = "確定";
             applyButton.UseVisualStyleBackColor = true;
             applyButton.Click += new EventHandler(HandleApplyClick);
             applyButton.Paint += new PaintEventHandler(PaintButton);
