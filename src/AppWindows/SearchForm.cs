@@ -765,13 +765,13 @@ namespace AppWindows
 
                     if (((flags & FilterFlagSix) != 0) && (((TreeItem)node.Tag).Order & 2) != 0)
                     {
-                        flags &= ~FilterFlagSix;
+                        flags &= ~(FilterFlagSix | FilterFlagTwentySeven);
                         matched = true;
                     }
 
                     if (((flags & FilterFlagTwentySeven) != 0) && ((TreeItem)node.Tag).Context.gvv != StringTable.GetString0())
                     {
-                        flags &= ~FilterFlagTwentySeven;
+                        flags &= ~(FilterFlagSix | FilterFlagTwentySeven);
                         matched = true;
                     }
 
