@@ -248,9 +248,9 @@ public partial class ClassControl : UserControl {
 		// so the list must end with an entry whose path is empty, like the one CollectTree
 		// appends, or nodes[index] runs past the end.
 		while (GetParentPath(this.currentPath) == parentPath && this.currentPath != string.Empty) {
-			// With an empty parentPath the loop body does nothing and currentPath never changes,
-			// so a caller must never pass an empty parent path while entries remain.
-			if (parentPath != string.Empty) {
+			// An empty parentPath, as for a root with an empty label, is handled like any other
+			// level.
+			{
 				string text = this.currentPath;
 				TreeNode treeNode = this.AddNode(parent, GetLeafName(this.currentPath), type, nodes[index].classData.code, nodes[index].classData.link, nodes[index].classData.exts);
 				// num keeps this node's index for the expand and check steps below. By the time
@@ -371,9 +371,9 @@ public partial class ClassControl : UserControl {
 		this.listSelectEx.Items.Clear();
 		if (((ClassControl.ClassData)node.Tag).exts != string.Empty) {
 			// exts is stored as a leading separator followed by the values. Substring(1) drops the
-			// first character and the rest is split on '.'. SaveExtensions joins with ',', so a
-			// saved value is read back as a single item unless it contains '.'.
-			string[] array = ((ClassControl.ClassData)node.Tag).exts.Substring(1).Split(new char[] { '.' });
+			// first character and the rest is split on ',', the separator SaveExtensions joins
+			// with.
+			string[] array = ((ClassControl.ClassData)node.Tag).exts.Substring(1).Split(new char[] { ',' });
 			for (int i = 0; i < array.Length; i++) {
 				string text = array[i];
 				ListViewItem listViewItem = new ListViewItem(text);
