@@ -380,6 +380,7 @@ namespace Explorer
         {
         String orderText = StringTable.GetString0();
         Boolean first = true;
+        Boolean askText = true;
         Boolean clearOrder = false;
         Boolean found;
         Boolean noTarget = (targetDirectory == null);
@@ -389,6 +390,7 @@ namespace Explorer
         Int32 tokenIndex = 0;
         foreach (TreeNode node in nodes)
           {
+          result = DialogResult.Yes;
           String targetPath = StringTable.GetString0();
           String targetBase = StringTable.GetString0();
           String existingPath = StringTable.GetString0();
@@ -469,7 +471,7 @@ namespace Explorer
               }
             if (result == DialogResult.Yes)
               {
-              if (first == true)
+              if (askText == true)
                 {
                 if (File.Exists(targetPath) == true)  // Already exists.  Default dialog to that order.
                   {
@@ -487,6 +489,7 @@ namespace Explorer
                   break;
                   }
                 orderText = propertiesDialog.SelectedText;
+                askText = false;
                 }
               if (ShellUtils.WriteFileText(orderText, targetPath) == true)
                 {
@@ -520,7 +523,7 @@ namespace Explorer
                 }
               }
             // first is cleared only for a node that got a target, so skipped nodes leave the
-            // properties dialog to the next node.
+            // options dialog to the next node.
             first = false;
             }
           }
@@ -630,7 +633,7 @@ namespace Explorer
                     }
                   else
                     {
-                    clashes.Add(key, new List<String>());
+                    clashes.Add(key, new List<String> { existingPath });
                     }
                   }
                 }
