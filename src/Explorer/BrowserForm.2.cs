@@ -552,7 +552,7 @@ namespace Explorer {
             } else if (imageShown) {
                 // The sign of delta times lines over 120 chooses zoom out (negative) or zoom in.
                 // Zero counts as zoom in.
-                ZoomAt(e.Delta * System.Windows.Forms.SystemInformation.MouseWheelScrollLines / 120 < 0, e.X, e.Y);
+                ZoomAt(e.Delta * System.Windows.Forms.SystemInformation.MouseWheelScrollLines / 120 >= 0, e.X, e.Y);
                 UpdateStatusBar();
             }
             fenbeTix.fenbeTix.HandlersEnabled = handlersEnabled;
