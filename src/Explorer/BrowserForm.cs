@@ -961,7 +961,7 @@ namespace Explorer
 						}
 						if (nodes.Count == 0)
 						{
-							item = listView.Items[1];
+							item = listView.Items[0];
 							first = true;
 							while (true)
 							{
