@@ -100,7 +100,7 @@ namespace Explorer
 											{
 												// Overlays are drawn straight onto the node bitmap,
 												// so the returned image already carries them; the
-												// Graphics object is never disposed here.
+												// Graphics object is disposed once drawing ends.
 												Graphics graphics = Graphics.FromImage(image);
 												if (image2 != null)
 												{
@@ -132,6 +132,7 @@ namespace Explorer
 														graphics.DrawImage(image4, 0, 16);
 													}
 												}
+												graphics.Dispose();
 											}
 										}
 									}
@@ -204,10 +205,20 @@ namespace Explorer
 			private void RunWork(object state)
 			{
 				BrowserForm.BackgroundWorkQueue.QueuedWork work = (BrowserForm.BackgroundWorkQueue.QueuedWork)state;
-				work.Method.Invoke(null, work.Arguments);
-				// If the invoked method throws, Done is never set and CancelAndWait blocks on that
-				// job indefinitely.
-				work.Done.Set();
+				try
+				{
+					work.Method.Invoke(null, work.Arguments);
+				}
+				catch (Exception ex)
+				{
+					fenbeTix.fenbeTix.LogMessage(0, false, ex.ToString());
+				}
+				finally
+				{
+					// Done is set even if the invoked method throws, so CancelAndWait does not
+					// block on that job.
+					work.Done.Set();
+				}
 			}
 
 			/// <summary>
