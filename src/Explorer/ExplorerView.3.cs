@@ -529,7 +529,10 @@ namespace Explorer
 				// With ac true the selection is inverted; with ac false every item is selected.
 				lvItem.Selected = !ac || !lvItem.Selected;
 				TreeNode node = (TreeNode)lvItem.Tag;
-				nodes.Add(node);
+				if (lvItem.Selected)
+				{
+					nodes.Add(node);
+				}
 			}
 			if (this.ItemList.SelectedItems.Count != 0)
 			{
