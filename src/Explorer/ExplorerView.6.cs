@@ -364,7 +364,7 @@ namespace Explorer
                 // FirstItem is armed only when the click lands on the item that is already the
                 // single selection, and label editing is off. A click that changes the selection
                 // disarms it.
-                if (IsSelectionPending || ag != (af.SelectedItems.Count == 1 ? af.SelectedItems[0] : null))
+                if (IsSelectionPending || ag == (af.SelectedItems.Count == 1 ? af.SelectedItems[0] : null))
                 {
                     if (!af.LabelEdit && af.SelectedItems.Count == 1 && ag != null && ag.Selected)
                     {
