@@ -179,6 +179,10 @@ namespace Explorer
                             entry.ExtractTo(Path.GetDirectoryName(tempPath), tempPath);
                         }
                     }
+                    else
+                    {
+                        File.Copy(sourcePath, tempPath, true);
+                    }
                     // When the user cancels the prompt, proceed is false, so nothing is opened and
                     // the method returns false.
                     if (proceed)
@@ -236,6 +240,10 @@ namespace Explorer
                     {
                         entry.ExtractFile(tempPath);
                     }
+                }
+                else if (item.Order == 1)
+                {
+                    File.Copy(item.FullPath, tempPath, true);
                 }
                 if (fenbeTix.ExtensionRegistry.ReadOnlyTempFiles)
                 {
