@@ -497,6 +497,7 @@ namespace Explorer
 						TreeNode node = item;
 						do
 						{
+							result = DialogResult.Yes;
 							string targetPath = StringTable.GetString0();
 							string existingPath = StringTable.GetString0();
 							bool existingIsLink = false;
@@ -601,11 +602,12 @@ namespace Explorer
 											existingIsLink = asLink;
 											if (useAlternate)
 											{
-												if (ShellUtils.WriteFileText(sourcePath, targetPath))
+												string textPath = asLink ? targetPath.Substring(0, targetPath.Length - StringTable.FO().Length) : targetPath;
+												if (ShellUtils.WriteFileText(sourcePath, textPath))
 												{
 													if (asLink)
 													{
-														done = ShellUtils.CreateShortcut(targetPath, targetPath + StringTable.FO());
+														done = ShellUtils.CreateShortcut(textPath, targetPath);
 													}
 													if (updateNodes & done)
 													{
