@@ -549,7 +549,7 @@ public partial class NodeHelper : DockForm
 						while (current != null && (((TreeItem)target.Tag).Created & 4L) != 0L);
 					}
 				}
-				if ((((TreeItem)target.Tag).Created & 4L) == 0L)
+				if (target != null && (((TreeItem)target.Tag).Created & 4L) == 0L)
 				{
 					if ((((TreeItem)target.Tag).Created & 1L) != 0L)
 					{
@@ -975,7 +975,13 @@ public partial class NodeHelper : DockForm
 			fenbeTix.fenbeTix.LogMessage(0, true, StringTable.GetString6066() + ex.Message);
 			fenbeTix.fenbeTix.LogMessage(0, false, ex.StackTrace);
 			// Unlike the other copy helpers, a failure here also clears the clipboard.
-			Clipboard.Clear();
+			try
+			{
+				Clipboard.Clear();
+			}
+			catch (ExternalException)
+			{
+			}
 		}
 	}
 
