@@ -71,13 +71,14 @@ namespace Explorer
                                         result.Add(CreateNodeForPath(((TreeItem)childMatcher.referenceNode.Tag).FullPath, ((TreeItem)childMatcher.referenceNode.Tag).Created | ExpandableFlag));
                                     }
                                 }
+                                continue;
                             }
                             else
                             {
                                 return new List<TreeNode>();
                             }
                         }
-                        // This runs for every cut node, also after its linked items were added. A
+                        // This runs for every cut node not replaced by its linked items. A
                         // node whose file path is GetString0 adds nothing here.
                         holder.searchText = GetFilePath(node);
                         if (holder.searchText != Resources.StringTable.GetString0() && result.FindIndex(holder.MatchesText) == -1)
