@@ -560,7 +560,7 @@ namespace Explorer
                 // are prefixed with the target's path.
                 if (targetNode == null)
                 {
-                    foreach (TreeNode rootNode in TreeView.Nodes)
+                    foreach (TreeNode rootNode in TreeView.Nodes.Cast<TreeNode>().ToList())
                         if (rootNode.Index == 0)
                             rootNode.Nodes.Clear();
                         else
@@ -957,7 +957,6 @@ namespace Explorer
                 // A failed reindex removes the half-built node.
                 if (isReindex && !result)
                 {
-                    SecondaryItems = secondaryEntries;
                     targetNode.Remove();
                 }
             }
