@@ -232,7 +232,7 @@ namespace Explorer
         node.Tag = CreateNodeData( node , nodeType , nodeFlags , 1 , state , mode , fenbeTix.fenbeTix.ExtensionRegistry.InheritViewSettings ? ( (ViewSettings)( (TreeItem)parent.Tag ).Payload ).Copy() : new ViewSettings() , 0L , path , modified.ToBinary() , 0L , GetArchiveName( path ) , attributes , null , null , rank , label );
       else
         node.Tag = CreateNodeData( node , nodeType , nodeFlags , 1 , state , mode , fenbeTix.fenbeTix.ExtensionRegistry.InheritViewSettings ? ( (ViewSettings)( (TreeItem)parent.Tag ).Payload ).Copy() : new ViewSettings() , 0L , path , modified.ToBinary() , 0L , GetArchiveName( path ) , attributes , null , null , rank , label );
-      if ( ( linkedIds.Count != 0 ) && ( ( ( (TreeItem)parent.Tag ).Created & 4 ) == 0 ) && ( ( ( (TreeItem)node.Tag ).Kind & kindMask ) == 0 ) )
+      if ( ( parent != null ) && ( linkedIds.Count != 0 ) && ( ( ( (TreeItem)parent.Tag ).Created & 4 ) == 0 ) && ( ( ( (TreeItem)node.Tag ).Kind & kindMask ) == 0 ) )
       {
         ActiveEntry.AddNode( Resources.StringTable.GetLinkActionLabel() , ChangeCount , true , parent );
         ActiveEntry.AddNode( Resources.StringTable.GetString6107() , ChangeCount , true , node );
@@ -241,7 +241,7 @@ namespace Explorer
         ActiveEntry.AddNode( Resources.StringTable.GetString6107() , ChangeCount , false , node );
         ActiveEntry.AddNode( Resources.StringTable.GetLinkActionLabel() , ChangeCount , false , parent );
       }
-      else if ( ( ( (TreeItem)parent.Tag ).Created & Flag4294967296 ) > 0 )
+      else if ( ( parent != null ) && ( ( ( (TreeItem)parent.Tag ).Created & Flag4294967296 ) > 0 ) )
       {
         ActiveEntry.AddNode( Resources.StringTable.GetLinkActionLabel() , ChangeCount , true , parent );
         ActiveEntry.AddNode( Resources.StringTable.GetString6107() , ChangeCount , true , node );
@@ -251,7 +251,7 @@ namespace Explorer
         ActiveEntry.AddNode( Resources.StringTable.GetLinkActionLabel() , ChangeCount , false , parent );
       }
       // Only nodes under a parent without Created bit 2 are marked as new edits.
-      if ( ( ( (TreeItem)parent.Tag ).Created & 2 ) == 0 )
+      if ( ( parent != null ) && ( ( ( (TreeItem)parent.Tag ).Created & 2 ) == 0 ) )
       {
         ChangeCount |= 1;
         ( (TreeItem)node.Tag ).Total |= ExpandFlag | addFlags;
@@ -349,7 +349,7 @@ namespace Explorer
       else
         node.Tag = CreateNodeData( node , nodeType , 0L , 1 , 0 , mode , null , 0L , path , entry.GetModified().ToBinary() , 0L , GetArchiveName( path ) , FileAttributes.Normal , null , null , rank , label );
       // Unlike AddFileNode, this also skips the marking when the parent has Created bit 4.
-      if ( ( ( (TreeItem)parent.Tag ).Created & 6 ) == 0 )
+      if ( ( parent != null ) && ( ( ( (TreeItem)parent.Tag ).Created & 6 ) == 0 ) )
       {
         ChangeCount |= 1;
         ( (TreeItem)node.Tag ).Total |= ExpandFlag | addFlags;
