@@ -144,7 +144,10 @@ namespace SUSIE_CONTOL
                 using (ms)
                 {
                     // The stream is disposed after the Bitmap is built from it.
-                    return new Bitmap(ms);
+                    using (Bitmap decoded = new Bitmap(ms))
+                    {
+                        return new Bitmap(decoded);
+                    }
                 }
             }
             finally
@@ -198,7 +201,10 @@ namespace SUSIE_CONTOL
                 MemoryStream ms = new MemoryStream(tmpData);
                 using (ms)
                 {
-                    return new Bitmap(ms);
+                    using (Bitmap decoded = new Bitmap(ms))
+                    {
+                        return new Bitmap(decoded);
+                    }
                 }
             }
             finally
