@@ -1,8 +1,8 @@
 namespace fenbeTix {
   public partial class fenbeTix : System.Windows.Forms.Form {
     private void SetPriority(object sender, System.EventArgs e) {
-      // The previous busy flag is saved so it can be restored on exit. It is not restored on the
-      // cancel path, which returns early and leaves IsBusy false.
+      // The previous busy flag is saved so it can be restored on exit. It is also restored on the
+      // cancel path, which returns early.
       bool wasBusy = IsBusy;
       IsBusy = false;
 
@@ -32,6 +32,7 @@ namespace fenbeTix {
           if (input.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
             value = input.CurrentValue;
           } else {
+            IsBusy = wasBusy;
             return;
           }
         } catch {
