@@ -1158,7 +1158,8 @@ namespace fenbeTix
         {
             if(cro == null) return false;
             
-            string arguments = string.Format(Resources.StringTable.Gc(),
+            string arguments = string.Format(CultureInfo.InvariantCulture,
+                                             Resources.StringTable.Gc(),
                                              position.TotalSeconds,
                                              input,
                                              output);
@@ -1209,12 +1210,13 @@ namespace fenbeTix
 
                     if(ffmpProc.Start())
                     {
-                        // Standard error is redirected but never read, and standard output is read
-                        // only after the exit. A process that fills either pipe buffer blocks, and
-                        // WaitForExit then never returns.
-                        ffmpProc.WaitForExit();
+                        // Standard error is drained in the background and standard output is read
+                        // before the exit, so the process never blocks on a full pipe.
+                        ffmpProc.BeginErrorReadLine();
 
                         string txt = ffmpProc.StandardOutput.ReadToEnd();
+
+                        ffmpProc.WaitForExit();
 
                         string patW = Resources.StringTable.Gd();
                         int w =
@@ -1269,9 +1271,11 @@ namespace fenbeTix
 
                     if(ffmpProc.Start())
                     {
-                        ffmpProc.WaitForExit();
+                        ffmpProc.BeginErrorReadLine();
 
                         string      txt = ffmpProc.StandardOutput.ReadToEnd();
+
+                        ffmpProc.WaitForExit();
                         string pat = Resources.StringTable.Gg();
 
                         string dur = Regex.Match(txt,
@@ -1333,6 +1337,7 @@ namespace fenbeTix
             {
                 string arguments = string
                                    .Format(
+                                        CultureInfo.InvariantCulture,
                                         Resources.StringTable.Gh(),
                                         position.TotalSeconds,
                                         path);
@@ -1386,7 +1391,8 @@ namespace fenbeTix
             // infinity, which is formatted into the arguments.
             double fps = 1.0 / interval.TotalSeconds;
 
-            string arguments = string.Format(Resources.StringTable.Gi(),
+            string arguments = string.Format(CultureInfo.InvariantCulture,
+                                              Resources.StringTable.Gi(),
                                               input,
                                               fps,
                                               output);
