@@ -555,6 +555,7 @@ namespace fenbeTix
                     {
                         existing.ActivateView(true);
                         existing.ParentHost.Tag = existing;
+                        return existing;
                     }
                     else
                     {
