@@ -1491,11 +1491,11 @@ namespace App.Dialogs {
 			/// <summary>
 			/// Returns the leading part of src that matches key under cmp, stopping at the first
 			/// mismatch. For example, key "abcx" and src "abd" give "ab". A mismatch on the first
-			/// character, or no mismatch before the last character of key, gives the fallback text.
+			/// character gives the fallback text; a key matched to its end gives the whole match.
 			/// </summary>
 			public string GetCommonPrefix(string key, string src, StringComparison cmp) {
-				for(int j = 1; j < key.Length; j++) {
-					if(src.IndexOf(key.Substring(0, j), 0, j, cmp) != 0) {
+				for(int j = 1; j <= key.Length + 1; j++) {
+					if(j > key.Length || j > src.Length || src.IndexOf(key.Substring(0, j), 0, j, cmp) != 0) {
 						if(j <= 1)
 							break;
 						return src.Substring(0, j - 1);
