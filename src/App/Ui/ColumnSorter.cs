@@ -105,14 +105,14 @@ namespace App.Ui
         /// <summary>
         /// Returns the start of text shared with prefix, found at the first character where they
         /// differ. For example, prefix abcx and text abqq give ab. If the first character already
-        /// differs, or no difference turns up before the last character of prefix, the GetString0
-        /// value is returned.
+        /// differs, the GetString0 value is returned; a prefix matched to its end is returned
+        /// whole.
         /// </summary>
         public string FindCommonPrefix(string prefix, string text, System.StringComparison comparison)
         {
-            for (int length = 1; length < prefix.Length; length++)
+            for (int length = 1; length <= prefix.Length + 1; length++)
             {
-                if (length > text.Length || text.IndexOf(prefix.Substring(0, length), 0, length, comparison) != 0)
+                if (length > prefix.Length || length > text.Length || text.IndexOf(prefix.Substring(0, length), 0, length, comparison) != 0)
                 {
                     if (length <= 1)
                     {
