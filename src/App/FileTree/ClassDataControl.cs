@@ -415,7 +415,7 @@ namespace App.FileTree
                 // later GetImeMode returns the mode from before that point.
                 if (m.Msg.Equals(0x0008))
                 {
-                    savedMode = GetImeMode();
+                    savedMode = ImeContext.GetImeMode(Handle);
                     hasSavedMode = true;
                 }
                 base.WndProc(ref m);
