@@ -915,7 +915,7 @@ namespace App.Ui
 				// input context.
 				if (m.Msg == 8)
 				{
-					savedImeMode = GetImeMode();
+					savedImeMode = ImeContext.GetImeMode(Handle);
 					hasSavedImeMode = true;
 				}
 				base.WndProc(ref m);
