@@ -1534,7 +1534,7 @@ public partial class ClassControl : UserControl {
 			// 8 is WM_KILLFOCUS. The IME mode is captured as focus leaves the edit box, before the
 			// box is destroyed.
 			if (m.Msg == 8) {
-				this.savedImeMode = this.GetImeMode();
+				this.savedImeMode = ImeContext.GetImeMode(this.Handle);
 				this.imeSaved = true;
 			}
 			base.WndProc(ref m);
