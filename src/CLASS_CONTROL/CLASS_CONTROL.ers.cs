@@ -982,7 +982,7 @@ public partial class ClassControl : UserControl {
 			TreeNode treeNode2 = this.selectedNode;
 			int num;
 			// index records the target's position before the moving node is detached. If Remove
-			// shifts the target down, the insert position is reduced by one to match.
+			// shifts the target down in a before/after drop, the insert position is reduced by one.
 			int index = treeNode.Index;
 			if (this.dropPosition != 0) {
 				if (this.dropPosition == 1) {
@@ -1003,7 +1003,7 @@ public partial class ClassControl : UserControl {
 			if (this.CanMove(treeNode2, treeNode)) {
 				cursorChangeMethod?.Invoke(true, clView2.SHCOM_DragMove);
 				treeNode2.Remove();
-				if (index != this.dropTarget.Index) { num--; }
+				if (this.dropPosition != 0 && index != this.dropTarget.Index) { num--; }
 				treeNode.Nodes.Insert(num, treeNode2);
 				((ClassControl.ClassData)treeNode2.Tag).link = false;
 				treeNode2.ForeColor = ClassControl.MovedColor;
