@@ -44,4 +44,39 @@ public class FolderScanSettingsTests
         Assert.True(refused);
         Assert.Equal(DialogResult.OK, result);
     }
+
+    /// <summary>
+    /// The edit menu of a list combo in the folder scan settings: Delete and Cut take out only
+    /// the selected text, not the whole text nor every other place where the same text appears.
+    /// </summary>
+    [Fact]
+    public void TheListComboMenuDeletesAndCutsOnlyTheSelection()
+    {
+        string deleted = null, cut = null;
+        ShownMainWindow.OnOwnThread(() =>
+        {
+            using (FolderSettingsForm dialog = new FolderSettingsForm("", new UpdateSettings()))
+            {
+                dialog.Shown += (sender, e) => dialog.BeginInvoke(new Action(() =>
+                {
+                    ComboBox combo = ShownMainWindow.Field<ComboBox>(dialog.FolderTree, "listOneCombo");
+                    ToolStripItem delete = ShownMainWindow.Field<ToolStripItem>(combo.ContextMenuStrip, "deleteItem");
+                    ToolStripItem cutItem = ShownMainWindow.Field<ToolStripItem>(combo.ContextMenuStrip, "cutItem");
+                    combo.Focus();
+                    combo.Text = "tmp;bak;tmp";
+                    combo.Select(4, 4);
+                    delete.PerformClick();
+                    deleted = combo.Text;
+                    combo.Text = "tmp;bak;tmp";
+                    combo.Select(0, 3);
+                    cutItem.PerformClick();
+                    cut = combo.Text;
+                    dialog.Close();
+                }));
+                dialog.ShowDialog();
+            }
+        }, TimeSpan.FromMinutes(1));
+        Assert.Equal("tmp;tmp", deleted);
+        Assert.Equal(";bak;tmp", cut);
+    }
 }

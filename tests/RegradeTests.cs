@@ -67,4 +67,25 @@ public class RegradeTests
             Assert.Equal(new[] { 80, 80, 80, 80, 60, 60, 40, 40, 20, 20 }, PressOk(dialog));
         }
     }
+
+    /// <summary>
+    /// Each row's list ends with the input prompt, as the picker builds it; with the prompt
+    /// picked on a row, the step-down button moves that row to the last graded value (the other
+    /// rows step down one).
+    /// </summary>
+    [Fact]
+    public void StepDownFromTheInputPromptGoesToTheLastGradedValue()
+    {
+        using (OptionsDialog dialog = OpenDialog(true))
+        {
+            ComboBox[] rows = { dialog.MainPanel.ComboOne, dialog.MainPanel.ComboTwo, dialog.MainPanel.ComboThree, dialog.MainPanel.ComboFour, dialog.MainPanel.ComboFive, dialog.MainPanel.ComboSix, dialog.MainPanel.ComboSeven, dialog.MainPanel.ComboEight, dialog.MainPanel.ComboNine, dialog.MainPanel.ComboTen };
+            foreach (ComboBox row in rows)
+                row.Items.Add("input");
+            dialog.MainPanel.ComboOne.SelectedIndex = 10;
+            ShownMainWindow.Call(dialog.MainPanel, "btnDecrease_Click", null, EventArgs.Empty);
+            Assert.Equal(9, dialog.MainPanel.ComboOne.SelectedIndex);
+            Assert.Equal(2, dialog.MainPanel.ComboTwo.SelectedIndex);
+            Assert.Equal(9, dialog.MainPanel.ComboTen.SelectedIndex);
+        }
+    }
 }
