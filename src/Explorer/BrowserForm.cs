@@ -508,6 +508,7 @@ namespace Explorer
 							MemoryStream stream = source.CachedStream;
 							if (stream != null)
 							{
+								stream.Position = 0;
 								Image loaded = Image.FromStream(stream);
 								if (loaded != null)
 								{
