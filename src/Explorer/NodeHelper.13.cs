@@ -49,12 +49,12 @@ namespace Explorer
 
 			protected override void WndProc(ref System.Windows.Forms.Message message)
 			{
-				// Once message 8 has arrived, the mode read at that moment is cached and returned
-				// by GetImeMode from then on. Nothing here clears hasImeMessage. The read happens
+				// Each message 8 caches the live mode read at that moment, which GetImeMode
+				// returns until the next one. Nothing here clears hasImeMessage. The read happens
 				// before base.WndProc handles the message.
 				if (message.Msg == 8)
 				{
-					cachedImeMode = GetImeMode();
+					cachedImeMode = ImeContext.GetImeMode(base.Handle);
 					hasImeMessage = true;
 				}
 				base.WndProc(ref message);
