@@ -971,9 +971,20 @@ namespace fenbeTix
 			private void RunItem(object state)
 			{
 				WorkItem item = (WorkItem)state;
-				// If the method throws, DoneEvent is never set and WaitAll blocks on that item.
-				item.TargetMethod.Invoke(null, item.Arguments);
-				item.DoneEvent.Set();
+				try
+				{
+					item.TargetMethod.Invoke(null, item.Arguments);
+				}
+				catch (Exception ex)
+				{
+					LogMessage(0, false, ex.ToString());
+				}
+				finally
+				{
+					// DoneEvent is set even if the method throws, so WaitAll does not block on
+					// that item.
+					item.DoneEvent.Set();
+				}
 			}
 			public int PendingCount()
 			{
