@@ -342,6 +342,7 @@ namespace fenbeTix
 					ImageCount++;
 				}
 
+				g.Dispose();
 				return thumbnail;
 			}
 			catch (Exception e)
@@ -779,6 +780,7 @@ namespace fenbeTix
 
 							// cpErrCode becomes 0 only when a spread has been drawn.
 							cpErrCode = 0;
+							g.Dispose();
 							return thumbnail;
 						}
 					}
