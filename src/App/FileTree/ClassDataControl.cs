@@ -719,9 +719,8 @@ namespace App.FileTree
             // empty-path terminator that CollectNodes appends.
             while (ParentPath(currentPathPrefix) == parentPath && currentPathPrefix != Resources.StringTable.GetString0())
             {
-                // With an empty parentPath no node is added and index never moves, so a root entry
-                // whose path is empty would make this loop spin forever.
-                if (parentPath != Resources.StringTable.GetString0())
+                // An empty parentPath, as for a root entry whose path is empty, is handled like any
+                // other level.
                 {
                     string tTag = currentPathPrefix;
                     TreeNode tNode = AddNodeWithId(parent, LeafName(currentPathPrefix), kind, entries[index].Tag.Id, entries[index].Tag.IsChecked, entries[index].Tag.Path);
