@@ -86,6 +86,36 @@ public class ViewerTests
     }
 
     /// <summary>
+    /// A picture shown fitted: the wheel turned forward (away from the user) over it with Ctrl held
+    /// zooms in, one step up from the fitted size, as the toolbar's zoom in does.
+    /// </summary>
+    [Fact]
+    public void TheWheelTurnedForwardOverAPictureZoomsIn()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        using (Bitmap picture = new Bitmap(1600, 1200)) picture.Save(Path.Combine(folder, "pic.png"), ImageFormat.Png);
+        try
+        {
+            ShownMainWindow.BeforeLoad(window =>
+            {
+                BrowserForm viewer = fenbeTix.fenbeTix.ViewDefaults;
+                Open(folder, "pic.png");
+                double fit = Field<double>(viewer, "fitZoom");
+                Assert.True(fit < 0.5);
+                // Ctrl held over the picture: the wheel zooms instead of stepping to the next item.
+                Call(viewer, "OnContentPanelPreviewKeyDown", Field<object>(viewer, "imageBox"), new PreviewKeyDownEventArgs(Keys.ControlKey));
+                viewer.OnMouseActivate(Field<object>(viewer, "imageBox"), new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
+                Assert.True(Field<double>(viewer, "zoom") > fit);
+            });
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
     /// The hover preview, shown again as the pointer moves on, does not take the activation from
     /// the main window, whose file list waits for its click to open the item in the viewer.
     /// </summary>
