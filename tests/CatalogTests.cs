@@ -57,6 +57,74 @@ public class CatalogTests
     }
 
     /// <summary>
+    /// LoadIndex of a catalog into a window whose tree has several roots (as a catalog with extra
+    /// roots leaves it) keeps the first root for the catalog and removes each of the others.
+    /// </summary>
+    [Fact]
+    public void LoadIndexRemovesEveryExtraRootOfTheTreeItReplaces()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        string path = Path.Combine(folder, "catalog");
+        try
+        {
+            ShownMainWindow.BeforeLoad(window =>
+            {
+                NodeHelper saved = fenbeTix.fenbeTix.ItemCatalog;
+                saved.AddNewNode(saved.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+                Assert.True(saved.SaveWorkspace(path, null, false));
+
+                NodeHelper loaded = fenbeTix.fenbeTix.ItemCatalog = new NodeHelper();
+                window.BuildTree(1, 0);
+                loaded.TreeView.Nodes.Add("second root");
+                loaded.TreeView.Nodes.Add("third root");
+                Assert.True(loaded.LoadIndex(path, null, true, 0));
+                Assert.Single(loaded.TreeView.Nodes.Cast<TreeNode>());
+                Assert.Single(loaded.TreeView.Nodes[0].Nodes.Cast<TreeNode>());
+            });
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
+    /// A catalog read into a node (a reindex) that fails part way, here a catalog file cut short,
+    /// removes the half-built node and leaves the catalog's own class entries as they were.
+    /// </summary>
+    [Fact]
+    public void AFailedReadIntoANodeKeepsTheCatalogsEntries()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        string photo = Path.Combine(folder, "photo.jpg"), path = Path.Combine(folder, "catalog");
+        File.WriteAllText(photo, "jpeg");
+        try
+        {
+            ShownMainWindow.BeforeLoad(window =>
+            {
+                NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+                TreeNode group = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+                catalog.AddFileNode(group, photo, fenbeTix.fenbeTix.BatchNumber);
+                Assert.True(catalog.SaveWorkspace(path, null, false));
+                byte[] whole = File.ReadAllBytes(path);
+                File.WriteAllBytes(path, whole.Take(whole.Length / 2).ToArray());
+
+                ClassDataControl.NodeEntry entry = new ClassDataControl.NodeEntry(1, "class", false, 0, 1, false, "");
+                catalog.SecondaryItems.Add(entry);
+                Assert.False(catalog.LoadIndex(path, group, true, 0));
+                Assert.Contains(entry, catalog.SecondaryItems);
+                Assert.Empty(group.Nodes.Cast<TreeNode>());
+            });
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
     /// LoadFolder finds the zip named in a path by the archive marker, of which the zip's own
     /// name keeps four characters (with the real marker its extension), opens it, and lists
     /// its entries, the one in a subfolder too.

@@ -82,4 +82,39 @@ public class ItemEditsTests
             Directory.Delete(folder, true);
         }
     }
+
+    /// <summary>
+    /// A rating typed in the rating menu's input box and cancelled there changes nothing, and
+    /// leaves the window's handlers enabled (IsBusy back as it was), so that the trees and lists
+    /// keep answering.
+    /// </summary>
+    [Fact]
+    public void ACancelledTypedRatingLeavesTheHandlersEnabled()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            TreeNode node = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+            window.RootNode = window.CurrentNode = node;
+            int before = ((TreeItem)node.Tag).Context.Value;
+            Assert.True(window.IsBusy);
+            using (Timer cancel = new Timer { Interval = 300 })
+            {
+                cancel.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form is App.Ui.NumberInputDialog && form.Visible)
+                        {
+                            form.DialogResult = DialogResult.Cancel;
+                        }
+                    }
+                };
+                cancel.Start();
+                ShownMainWindow.Call(window, "SetPriority", new App.FileTree.MenuItem { Tag = 70, PromptForValue = true }, EventArgs.Empty);
+            }
+            Assert.Equal(before, ((TreeItem)node.Tag).Context.Value);
+            Assert.True(window.IsBusy);
+        });
+    }
 }
