@@ -8,7 +8,7 @@
  * LocalAlloc (libwinapi.so), which the caller locks, copies and frees.
  *
  * SusiePlugin asks for the entry points and the API version by hidden strings; the program's
- * hidden-string stand-in (al.agl in src/Resources/StringTable.6.cs) gives "K_I" + key + "_" for
+ * hidden-string stand-in (al.agl in src/Resources/StringTable.StandIn.cs) gives "K_I" + key + "_" for
  * them. So the entry points are exported under those names too, the version reported is the one
  * that the loader compares with before it binds GetPicture, and FileCatalog.csproj names the
  * built file after SusieMain's scan pattern. Keep these in step with that stand-in's rule.
