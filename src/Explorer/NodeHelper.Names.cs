@@ -143,41 +143,9 @@ namespace Explorer {
         }
 
         // The node list's names.
-        public static void cwa(TreeNode node, ref string size, ref string type, ref string date) {
-            GetItemDetails(node, ref size, ref type, ref date);
-        }
-
-        public void cwa(TreeNode node, ref string filename, ref string directory) {
-            GetNodeNames(node, ref filename, ref directory);
-        }
-
-        public void cwa(bool useParent, TreeNode parent, TreeNode node, bool focus) {
-            TrySelectNode(useParent, parent, node, focus, false);
-        }
-
         public void cwa(TreeNode item, ref string label, ref string title, ref bool hasTargets, ref int targetIndex, ref List<TreeNode> targets, ref string targetText, ref string attributes, ref string displayName, out Image labelImage, out Image targetImage) {
             string toolTip = Resources.StringTable.GetString0();
             ApplyNodeDisplay(null, item, ref label, ref title, ref hasTargets, ref targetIndex, ref targets, ref targetText, ref attributes, ref displayName, ref toolTip, out labelImage, out targetImage);
-        }
-
-        public static string cwd(TreeNode node) {
-            return DescribeFlags(node);
-        }
-
-        public static bool cwe(TreeNode node) {
-            return IsAttachedToTree(node);
-        }
-
-        public void cwe() {
-            BeginTreeUpdate();
-        }
-
-        public void cwf() {
-            EndTreeUpdate();
-        }
-
-        public static bool gwj(TreeNode node) {
-            return IsVisibleRoot(node);
         }
     }
 }

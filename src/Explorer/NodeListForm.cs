@@ -319,12 +319,12 @@ namespace Explorer
 			string zColorRed = string.Empty;
 			string zColorGreen = string.Empty;
 			string zColorBlue = string.Empty;
-			eh.cwa(pNode, ref zColorRed, ref zColorGreen, ref zColorBlue);
-			string zColor = eh.cwd(pNode);
+			eh.GetItemDetails(pNode, ref zColorRed, ref zColorGreen, ref zColorBlue);
+			string zColor = eh.DescribeFlags(pNode);
 
 			string zLinkNode = string.Empty;
 			string zKeywords = string.Empty;
-			fenbeTix.ItemCatalog.cwa(pNode, ref zLinkNode, ref zKeywords);
+			fenbeTix.ItemCatalog.GetNodeNames(pNode, ref zLinkNode, ref zKeywords);
 
 			// Subitems are passed in column order 1 to 8; AddItem's parameter names do not match
 			// what they receive.
@@ -349,7 +349,7 @@ namespace Explorer
 				case 5:
 					// Kind 5 enables the mark commands only while the marked root is valid, and
 					// clears the show-marked flag when it is not.
-					ClearMarksToolStripButton.Enabled = ClearMarksToolStripMenuItem.Enabled = ShowMarkedToolStripMenuItem.Enabled = ShowMarkedToolStripButton.Enabled = zUpdate = eh.cwe(fenbeTix.ItemCatalog.RootNode);
+					ClearMarksToolStripButton.Enabled = ClearMarksToolStripMenuItem.Enabled = ShowMarkedToolStripMenuItem.Enabled = ShowMarkedToolStripButton.Enabled = zUpdate = eh.IsAttachedToTree(fenbeTix.ItemCatalog.RootNode);
 					if (zUpdate == false)
 					{
 						fenbeTix.ItemCatalog.IsArchiveOpen = false;
@@ -360,7 +360,7 @@ namespace Explorer
 					// Kind 6 disables the list when the current node fails the check and shows a
 					// fixed caption in its place. Otherwise the list tag stores the index that the
 					// move and sort handlers later read as the anchor item.
-					RecordListView.Enabled = zUpdate = eh.gwj(CurrentNode);
+					RecordListView.Enabled = zUpdate = eh.IsVisibleRoot(CurrentNode);
 					if (zUpdate == false)
 					{
 						pRecordFilter = al.agl(-1212097941);
@@ -410,7 +410,7 @@ namespace Explorer
 			int zCount = 0;
 			foreach (TreeNode zNode0 in zNodes)
 			{
-				if (eh.cwe(zNode0) == false && FrameKind != 6)
+				if (eh.IsAttachedToTree(zNode0) == false && FrameKind != 6)
 				{
 					pNodes.Remove(zNode0);
 					continue;
@@ -491,7 +491,7 @@ namespace Explorer
 			foreach (ListViewItem zItem in RecordListView.Items)
 			{
 				var zNode = ((TreeNode)zItem.Tag);
-				if (eh.cwe(zNode) && FrameKind != 6)
+				if (eh.IsAttachedToTree(zNode) && FrameKind != 6)
 				{
 					zItem.SubItems[0].Text = zNode.Text;
 					TreeNode zVolumeNode;
@@ -501,19 +501,19 @@ namespace Explorer
 					string zColorRed = string.Empty;
 					string zColorGreen = string.Empty;
 					string zColorBlue = string.Empty;
-					eh.cwa(zNode, ref zColorRed, ref zColorGreen, ref zColorBlue);
+					eh.GetItemDetails(zNode, ref zColorRed, ref zColorGreen, ref zColorBlue);
 					zItem.SubItems[1].Text = zDate;
 					zItem.SubItems[2].Text = zColorRed;
 					zItem.SubItems[3].Text = zColorGreen;
 					zItem.SubItems[4].Text = zColorBlue;
-					zItem.SubItems[5].Text = eh.cwd(zNode);
+					zItem.SubItems[5].Text = eh.DescribeFlags(zNode);
 
 					bool zDisplay = false;
 					zItem.SubItems[6].Text = fenbeTix.ItemCatalog.BuildAttributeText(zNode, ref zDisplay);
 
 					string zLinkNode = string.Empty;
 					string zKeywords = string.Empty;
-					fenbeTix.ItemCatalog.cwa(zNode, ref zLinkNode, ref zKeywords);
+					fenbeTix.ItemCatalog.GetNodeNames(zNode, ref zLinkNode, ref zKeywords);
 					zItem.SubItems[7].Text = zLinkNode;
 					zItem.SubItems[8].Text = zKeywords;
 
@@ -781,7 +781,7 @@ namespace Explorer
 				// it.
 				fenbeTix.ezs = (TreeNode)RecordListView.SelectedItems[0].Tag;
 				fenbeTix.ItemCatalog.RecordNavigation(zMDI, (TreeNode)null, fenbeTix.ezs);
-				fenbeTix.ItemCatalog.cwa(fenbeTix.ewv.aos == false, (TreeNode)null, fenbeTix.ezs, true);
+				fenbeTix.ItemCatalog.TrySelectNode(fenbeTix.ewv.aos == false, (TreeNode)null, fenbeTix.ezs, true, false);
 			}
 		}
 		/// <summary>
@@ -886,18 +886,18 @@ namespace Explorer
         private void MarkSelected_Click(object sender, EventArgs e)
 		{
 			System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-			fenbeTix.ItemCatalog.cwe();
+			fenbeTix.ItemCatalog.BeginTreeUpdate();
 			foreach (ListViewItem zItem in RecordListView.SelectedItems)
 			{
 				fenbeTix.ItemCatalog.SetExpandedState((TreeNode)zItem.Tag, true, true);
 			}
 			System.Windows.Forms.Cursor.Current = Cursors.Default;
-			fenbeTix.ItemCatalog.cwf();
+			fenbeTix.ItemCatalog.EndTreeUpdate();
 			ShowNodes(0, 32, eh.GetNodeLabel(Nodes[0]), true, true, false);
 		}
 		private void ClearMarks_Click(object sender, EventArgs e)
 		{
-			fenbeTix.ItemCatalog.cwa(true, (TreeNode)null, fenbeTix.ItemCatalog.RootNode, true);
+			fenbeTix.ItemCatalog.TrySelectNode(true, (TreeNode)null, fenbeTix.ItemCatalog.RootNode, true, false);
 		}
 		private void ToggleShowMarked_Click(object sender, EventArgs e)
 		{
@@ -1679,7 +1679,7 @@ namespace Explorer
         }
         private void ListView_DragDrop(object sender, DragEventArgs e)
         {
-            if (FrameKind == 6 && eh.cwe(CurrentNode))
+            if (FrameKind == 6 && eh.IsAttachedToTree(CurrentNode))
             {
                 var zMDI = eh.GetOwnerFileTree(CurrentNode);
                 zMDI.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081348), zMDI.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
