@@ -142,8 +142,8 @@ namespace Explorer {
             RecordNavigation(list, parent, node);
         }
 
-        // The node list's names.
-        public void cwa(TreeNode item, ref string label, ref string title, ref bool hasTargets, ref int targetIndex, ref List<TreeNode> targets, ref string targetText, ref string attributes, ref string displayName, out Image labelImage, out Image targetImage) {
+        // The display values of a node, as the node list shows them, without the tool tip.
+        public void ApplyNodeDisplay(TreeNode item, ref string label, ref string title, ref bool hasTargets, ref int targetIndex, ref List<TreeNode> targets, ref string targetText, ref string attributes, ref string displayName, out Image labelImage, out Image targetImage) {
             string toolTip = Resources.StringTable.GetString0();
             ApplyNodeDisplay(null, item, ref label, ref title, ref hasTargets, ref targetIndex, ref targets, ref targetText, ref attributes, ref displayName, ref toolTip, out labelImage, out targetImage);
         }

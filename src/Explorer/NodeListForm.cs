@@ -1182,7 +1182,7 @@ namespace Explorer
 					string zMessage = string.Empty;
 					Image zIcon;
 					Image zLinkIcon;
-					fenbeTix.ItemCatalog.cwa(zNode, ref zColorName, ref zColor, ref zIsBranch, ref zTypeLevel, ref zItemData, ref zTitle, ref zDescription, ref zLinkNode, out zIcon, out zLinkIcon);
+					fenbeTix.ItemCatalog.ApplyNodeDisplay(zNode, ref zColorName, ref zColor, ref zIsBranch, ref zTypeLevel, ref zItemData, ref zTitle, ref zDescription, ref zLinkNode, out zIcon, out zLinkIcon);
 					fenbeTix.ezd.fii.Text = (al.agl(-1212101279) + zDescription + al.agl(-1212093363) + zLinkNode).Replace(al.agl(-1212102787), al.agl(-1212102811));
 					bool zItemValidToSearch = true;
 					if (ViewBy == 0 || fenbeTix.ExtensionRegistry.bgk == false)
