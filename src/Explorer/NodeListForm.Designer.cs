@@ -1311,11 +1311,11 @@ namespace Explorer
 			Controls.Add(RecordListView);
 			WindowType = App.Dialogs.DisplayMode.Docked;
 			FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
-			uu(true);
+			ShowCloseButton = true;
 			Icon = (Icon)resources.GetObject("$this.Icon");
-			uv(true);
+			IsOpen = true;
 			Name = "FormStatus";
-			uo(al.agl(-1212068203));
+			TabText = al.agl(-1212068203);
 			Text = al.agl(-1212068203);
 			Activated += new EventHandler(FormStatus_Activated);
 			Deactivate += new EventHandler(FormStatus_Deactivate);

@@ -14,57 +14,6 @@ namespace Explorer
 	/// </summary>
 	public sealed partial class NodeListForm
 	{
-		// The dock window members, as the node list names them.
-		private bool uv()
-		{
-			return IsOpen;
-		}
-
-		private void uv(bool open)
-		{
-			IsOpen = open;
-		}
-
-		private bool uy()
-		{
-			return IsNestedInPane;
-		}
-
-		private bool va()
-		{
-			return ActivateContent();
-		}
-
-		private DockContent gkr()
-		{
-			return Content;
-		}
-
-		private DockHost gkt()
-		{
-			return ParentHost;
-		}
-
-		private string gkq()
-		{
-			return TabText;
-		}
-
-		private void uo(string text)
-		{
-			TabText = text;
-		}
-
-		private void uu(bool show)
-		{
-			ShowCloseButton = show;
-		}
-
-		private string tv
-		{
-			set { StateKey = value; }
-		}
-
 		/// <summary>The list commands that the node list shares with the main file list.</summary>
 		private static class cb
 		{

@@ -95,7 +95,7 @@ namespace Explorer
 		{
 			InitializeComponent();
 			PerformLayout();
-			tv = pPathLayout;
+			StateKey = pPathLayout;
 			FrameKind = pId;
 			ItemSorter = new App.Ui.ColumnSorter();
 			// One sort type per data column 0 to 8. The mouse-move tooltip indexes this array by
@@ -150,9 +150,9 @@ namespace Explorer
 			ShowColumn8MenuItem.Tag = 8;
 			SetToolTipWidth();
 			CheckBoxesToolStripMenuItem.Checked = CheckBoxesToolStripButton.Checked = ShowCheckBoxes;
-			if (gkt() != null)
+			if (ParentHost != null)
 			{
-				gkt().Tag = this;
+				ParentHost.Tag = this;
 			}
 		}
 
@@ -177,11 +177,11 @@ namespace Explorer
 		{
 			if (pFlag)
 			{
-				if (!uv() & !uy())
+				if (!IsOpen & !IsNestedInPane)
 				{
-					uv(true);
+					IsOpen = true;
 				}
-				va();
+				ActivateContent();
 			}
 		}
 
@@ -192,31 +192,31 @@ namespace Explorer
 		/// </summary>
 		public bool RestoreFocus(bool pFlag)
 		{
-			if (uy() & pFlag)
+			if (IsNestedInPane & pFlag)
 			{
-                if (uv())
+                if (IsOpen)
                 {
-                    if (gkr().TopLevelControl is fenbeTix)
+                    if (Content.TopLevelControl is fenbeTix)
                     {
                         return true;
                     }
-                    if (gkr().FindForm() != null)
+                    if (Content.FindForm() != null)
                     {
                         // 8 is SW_SHOWNA: the host form is shown without being activated.
-                        ShowWindow(gkr().FindForm().Handle, 8u);
+                        ShowWindow(Content.FindForm().Handle, 8u);
                     }
                     else
                     {
-                        gkr().Focus();
+                        Content.Focus();
                     }
                 }
-                else if (gkr().FindForm() != null)
+                else if (Content.FindForm() != null)
                 {
-                    ShowWindow(gkr().FindForm().Handle, 8u);
+                    ShowWindow(Content.FindForm().Handle, 8u);
                 }
                 else
                 {
-                    va();
+                    ActivateContent();
                 }
                 return true;
             }
@@ -532,7 +532,7 @@ namespace Explorer
 			{
 				zItem.Remove();
 			}
-			Text = (gkq() + al.agl(-1212093363) + FilterCaption + ItemCountText()).Replace(al.agl(-1212102787), al.agl(-1212102811));
+			Text = (TabText + al.agl(-1212093363) + FilterCaption + ItemCountText()).Replace(al.agl(-1212102787), al.agl(-1212102811));
 		}
 
 		public void ShowNodes(long pPropertyFilter0, long pPropertyFilter1, string pRecordFilter, bool pIncludeDescendants, bool pIncludeAll, bool pSortByTitle)
@@ -632,7 +632,7 @@ namespace Explorer
 			RecordListView.BeginUpdate();
 			// The caption is assigned inside the expression; a placeholder token is then replaced
 			// throughout the title.
-			Text = (gkq() + al.agl(-1212093363) + (FilterCaption = pFilterCaption)).Replace(al.agl(-1212102787), al.agl(-1212102811));
+			Text = (TabText + al.agl(-1212093363) + (FilterCaption = pFilterCaption)).Replace(al.agl(-1212102787), al.agl(-1212102811));
 			RecordListView.Items.Clear();
 			RecordListView.ListViewItemSorter = null;
 		}
@@ -657,7 +657,7 @@ namespace Explorer
 			RecordListView.ListViewItemSorter = ItemSorter;
 			RecordListView.EndUpdate();
 			System.Windows.Forms.Cursor.Current = SavedCursor;
-			Text = (gkq() + al.agl(-1212093363) + FilterCaption + pItemCount).Replace(al.agl(-1212102787), al.agl(-1212102811));
+			Text = (TabText + al.agl(-1212093363) + FilterCaption + pItemCount).Replace(al.agl(-1212102787), al.agl(-1212102811));
 		}
 
 		public int ItemCount()
