@@ -15,14 +15,14 @@ namespace Explorer
 	public sealed partial class NodeListForm
 	{
 		/// <summary>The list commands that the node list shares with the main file list.</summary>
-		private static class cb
+		private static class ListCommands
 		{
-			public static bool asa(ListView.SelectedListViewItemCollection items)
+			public static bool ChooseSelectionAction(ListView.SelectedListViewItemCollection items)
 			{
 				return ExplorerView.ChooseSelectionAction(items.Cast<ListViewItem>().ToList());
 			}
 
-			public static void gnf(ListView.SelectedListViewItemCollection items)
+			public static void CopyFilePaths(ListView.SelectedListViewItemCollection items)
 			{
 				ExplorerView.CopyFilePaths(items.Cast<ListViewItem>().ToList());
 			}

@@ -1656,7 +1656,7 @@ namespace Explorer
                     fenbeTix.fbg = fenbeTix.fbh = true;
                     fenbeTix.fav.gaw();
                     fenbeTix.fav.gaw(CurrentNode, RecordListView.SelectedItems);
-                    if (cb.asa(RecordListView.SelectedItems))
+                    if (ListCommands.ChooseSelectionAction(RecordListView.SelectedItems))
                     {
                         // When the selection resolves to files, a file drop is offered; otherwise
                         // the internal list is used. The shared drag flags are cleared after
@@ -1782,7 +1782,7 @@ namespace Explorer
         }
         private void CopyData_Click(object sender, EventArgs e)
         {
-            cb.gnf(RecordListView.SelectedItems);
+            ListCommands.CopyFilePaths(RecordListView.SelectedItems);
             fenbeTix.ezd.fua(true, false);
         }
         private void OpenContainingFolder_Click(object sender, EventArgs e)
