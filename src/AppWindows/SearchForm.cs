@@ -455,14 +455,14 @@ namespace AppWindows
 
             string statusText = StringTable.aXl();
 
-            if (fenbeTix.fenbeTix.TreeRoot[1].gjh() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].gjh() + StringTable.aXM(); }
+            if (fenbeTix.fenbeTix.TreeRoot[1].ItemCount() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].ItemCount() + StringTable.aXM(); }
 
             fenbeTix.fenbeTix.TreeRoot[1].A(statusText);
             fenbeTix.fenbeTix.TreeRoot[1].A(true);
             // The empty BeginUpdate and EndUpdate pair makes the list redraw once with the new
             // hits.
-            fenbeTix.fenbeTix.TreeRoot[1].gfa.BeginUpdate();
-            fenbeTix.fenbeTix.TreeRoot[1].gfa.EndUpdate();
+            fenbeTix.fenbeTix.TreeRoot[1].RecordListView.BeginUpdate();
+            fenbeTix.fenbeTix.TreeRoot[1].RecordListView.EndUpdate();
         }
 
         /// <summary>
@@ -1245,13 +1245,13 @@ namespace AppWindows
 
             string statusText = StringTable.aXl();
 
-            if (fenbeTix.fenbeTix.TreeRoot[0x1].gjh() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].gjh() + StringTable.aXM(); }
+            if (fenbeTix.fenbeTix.TreeRoot[0x1].ItemCount() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].ItemCount() + StringTable.aXM(); }
 
             fenbeTix.fenbeTix.TreeRoot[0x1].A(statusText);
             fenbeTix.fenbeTix.TreeRoot[0x1].A(true);
 
-            fenbeTix.fenbeTix.TreeRoot[0x1].gfa.BeginUpdate();
-            fenbeTix.fenbeTix.TreeRoot[0x1].gfa.EndUpdate();
+            fenbeTix.fenbeTix.TreeRoot[0x1].RecordListView.BeginUpdate();
+            fenbeTix.fenbeTix.TreeRoot[0x1].RecordListView.EndUpdate();
 
             fenbeTix.fenbeTix.cog = true;
         }

@@ -434,9 +434,9 @@ namespace Explorer {
 
         // GETS THE TARGET NODES
         public List<TreeNode> GetSelectedNodes(TreeNode target) {
-            // A single node is returned only when cnk[3].gdm is set and target is not null;
+            // A single node is returned only when cnk[3].ShowCheckBoxes is set and target is not null;
             // otherwise TopNodes.
-            if (fenbeTix.fenbeTix.TreeRoot[3].gdm && target != null)
+            if (fenbeTix.fenbeTix.TreeRoot[3].ShowCheckBoxes && target != null)
                 return(new List<TreeNode>() {target});
 
             return(this.TopNodes);

@@ -37,10 +37,6 @@ namespace Explorer
 		{
 			get { return RecordListView; }
 		}
-		public ItemListView gfa
-		{
-			get { return RecordListView; }
-		}
 		public ToolTip ItemTooltip
 		{
 			get { return ListToolTip; }
@@ -75,17 +71,6 @@ namespace Explorer
 		{
 			get { return NeverDock; }
 			set { NeverDock = value; }
-		}
-		// Set while the list is the active dock window.
-		public bool gdc
-		{
-			get { return Pending; }
-			set { Pending = value; }
-		}
-		// Lists the chosen node alone instead of all top nodes.
-		public bool gdm
-		{
-			get { return ShowCheckBoxes; }
 		}
 
 		// The view: details (0), icons (2), thumbnails (4); the thumbnail size and the grid lines.
@@ -244,11 +229,6 @@ namespace Explorer
 		public void A(string itemCount)
 		{
 			EndFill(itemCount);
-		}
-
-		public int gjh()
-		{
-			return ItemCount();
 		}
 
 		/// <summary>Selects item and shows its node as a click on it does.</summary>

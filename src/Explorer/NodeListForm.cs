@@ -47,6 +47,7 @@ namespace Explorer
 		public int ViewBy;
 		public int ThumbnailSizeIndex;
 		public bool ShowGridLines;
+		// Lists the chosen node alone instead of all top nodes.
 		public bool ShowCheckBoxes;
 		public bool OpenMode;
 		public int FontSizeIndex;
@@ -55,6 +56,7 @@ namespace Explorer
 		/// with the focused item to see whether the control itself already moved.
 		/// </summary>
 		public int FocusedIndex;
+		// Set while the list is the active dock window.
 		public bool Pending;
 		public Cursor SavedCursor;
 		public string Caption = string.Empty;

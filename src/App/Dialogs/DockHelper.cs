@@ -98,7 +98,7 @@ public void ActivateHoveredContent(DockHost pane)
 	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
 		if (listForm != fenbeTix.fenbeTix.coo) {
-			listForm.gdc = true;
+			listForm.Pending = true;
 			fenbeTix.fenbeTix.coo = listForm;
 		}
 	}
@@ -149,7 +149,7 @@ public void ClearHoverState(DockHost pane)
 	}
 	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
-		listForm.gdc = false;
+		listForm.Pending = false;
 	}
 	global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
 	if (host != null) {
@@ -264,7 +264,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 			}
 			global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 			if (listForm != null) {
-				listForm.gdc = true;
+				listForm.Pending = true;
 				fenbeTix.fenbeTix.coo = listForm;
 				ClickHoveredToolStripItem(listForm.MainToolStrip);
 				return;
@@ -355,7 +355,7 @@ public void DeactivateContent(DockHost pane)
 	}
 	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
-		listForm.gdc = false;
+		listForm.Pending = false;
 	}
 	global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
 	if (host != null) {
