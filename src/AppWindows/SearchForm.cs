@@ -447,7 +447,7 @@ namespace AppWindows
         /// </summary>
         public void AddResultNode(TreeNode topNode, Int64 typeOptions, UInt64 advKeywordOption, Int64 advNegativeOption, bool defTypeOpts, bool defAdvOpts)
         {
-            fenbeTix.fenbeTix.TreeRoot[1].a(Results, StringTable.aXK() + String.Format(StringTable.aXk(), advKeywordOption) + StringTable.GetString51() + (topNode != null ? StringTable.Fx() + NodeHelper.BuildNodeTags(topNode) + StringTable.gb() + topNode.Text + StringTable.CachedString870() : StringTable.aXL()));
+            fenbeTix.fenbeTix.TreeRoot[1].BeginFill(Results, StringTable.aXK() + String.Format(StringTable.aXk(), advKeywordOption) + StringTable.GetString51() + (topNode != null ? StringTable.Fx() + NodeHelper.BuildNodeTags(topNode) + StringTable.gb() + topNode.Text + StringTable.CachedString870() : StringTable.aXL()));
 
             // The last argument is true when useSubtreeCheck is clear, so a node that meets only
             // some of the chosen filters is still listed.
@@ -457,8 +457,8 @@ namespace AppWindows
 
             if (fenbeTix.fenbeTix.TreeRoot[1].ItemCount() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].ItemCount() + StringTable.aXM(); }
 
-            fenbeTix.fenbeTix.TreeRoot[1].A(statusText);
-            fenbeTix.fenbeTix.TreeRoot[1].A(true);
+            fenbeTix.fenbeTix.TreeRoot[1].EndFill(statusText);
+            fenbeTix.fenbeTix.TreeRoot[1].ShowFrame(true);
             // The empty BeginUpdate and EndUpdate pair makes the list redraw once with the new
             // hits.
             fenbeTix.fenbeTix.TreeRoot[1].RecordListView.BeginUpdate();
@@ -547,7 +547,7 @@ namespace AppWindows
                             {
                                 Boolean flag = false;
 
-                                fenbeTix.fenbeTix.TreeRoot[1].A(duplicateNode, fenbeTix.fenbeTix.ItemCatalog.BuildAttributeText(duplicateNode, ref flag));
+                                fenbeTix.fenbeTix.TreeRoot[1].AddNodeItem(duplicateNode, fenbeTix.fenbeTix.ItemCatalog.BuildAttributeText(duplicateNode, ref flag));
                             }
                         }
                     }
@@ -683,7 +683,7 @@ namespace AppWindows
                     else
                     {
                         Boolean flag = false;
-                        fenbeTix.fenbeTix.TreeRoot[1].A(currentNode,
+                        fenbeTix.fenbeTix.TreeRoot[1].AddNodeItem(currentNode,
                             fenbeTix.fenbeTix.ItemCatalog.BuildAttributeText(currentNode, ref flag));
                     }
                 }
@@ -1238,7 +1238,7 @@ namespace AppWindows
 
             AddToHistory();
 
-            fenbeTix.fenbeTix.TreeRoot[1].a(Results,
+            fenbeTix.fenbeTix.TreeRoot[1].BeginFill(Results,
                 startNode != null ? StringTable.Fx() + NodeHelper.BuildNodeTags(startNode) + StringTable.gb() + startNode.Text + StringTable.CachedString870() : StringTable.aXL());
 
             RunSearch(startNode, true, false);
@@ -1247,8 +1247,8 @@ namespace AppWindows
 
             if (fenbeTix.fenbeTix.TreeRoot[0x1].ItemCount() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].ItemCount() + StringTable.aXM(); }
 
-            fenbeTix.fenbeTix.TreeRoot[0x1].A(statusText);
-            fenbeTix.fenbeTix.TreeRoot[0x1].A(true);
+            fenbeTix.fenbeTix.TreeRoot[0x1].EndFill(statusText);
+            fenbeTix.fenbeTix.TreeRoot[0x1].ShowFrame(true);
 
             fenbeTix.fenbeTix.TreeRoot[0x1].RecordListView.BeginUpdate();
             fenbeTix.fenbeTix.TreeRoot[0x1].RecordListView.EndUpdate();

@@ -58,7 +58,7 @@ namespace Explorer
 					}
 					else
 					{
-						pathName = NodeListForm.A(((TreeItem)treeNode2.Tag).Context.gvy, ((TreeItem)treeNode2.Tag).Context.gvw);
+						pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode2.Tag).Context.gvy, ((TreeItem)treeNode2.Tag).Context.gvw);
 					}
 					DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode2, StringTable.aZn(), treeNode, ((TreeItem)treeNode2.Tag).Context.gvy, ad ? 0 : -1, num, true, false, true, true, true, af, ac.Count != 1, true, ref ar, ref alwaysYes, new List<object>());
 					// Cancel in the dialog stops the whole batch; items already handled stay
@@ -67,7 +67,7 @@ namespace Explorer
 					{
 						return;
 					}
-					f.SetSelectedIndex(treeNode2, NodeListForm.B(((TreeItem)treeNode2.Tag).Context.gvy, pathName));
+					f.SetSelectedIndex(treeNode2, NodeListForm.IndexOfPath(((TreeItem)treeNode2.Tag).Context.gvy, pathName));
 
 					// The entry is looked up again after the dialog because the dialog may have
 					// changed the list; attribute values of -1 mean leave that field unchanged.
@@ -120,14 +120,14 @@ namespace Explorer
 				}
 				else
 				{
-					pathName = NodeListForm.A(((TreeItem)treeNode.Tag).Context.gvy, ((TreeItem)treeNode.Tag).Context.gvw);
+					pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode.Tag).Context.gvy, ((TreeItem)treeNode.Tag).Context.gvw);
 				}
 				DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode, StringTable.aZn(), ad, ((TreeItem)treeNode.Tag).Context.gvy, ae ? 0 : -1, 0, true, false, true, true, true, ag, false, true, ref ak, ref alwaysYes, new List<object>());
 				if (dialogResult == DialogResult.Cancel)
 				{
 					return;
 				}
-				f.SetSelectedIndex(treeNode, NodeListForm.B(((TreeItem)treeNode.Tag).Context.gvy, pathName));
+				f.SetSelectedIndex(treeNode, NodeListForm.IndexOfPath(((TreeItem)treeNode.Tag).Context.gvy, pathName));
 
 				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
 				if (idx != -1)

@@ -308,7 +308,7 @@ namespace Explorer
 			TreeNode target = (useParent ? parent : child);
 			TreeView.SelectedNode = parent;
 			fenbeTix.fenbeTix.cqy = false;
-			fenbeTix.fenbeTix.TreeRoot[3].A(GetSelectedNodes(parent), false, false, 0L, ExpandFlag, StringTable.GetString21() + GetNodeLabel(parent), true, true, false);
+			fenbeTix.fenbeTix.TreeRoot[3].ShowNodes(GetSelectedNodes(parent), false, false, 0L, ExpandFlag, StringTable.GetString21() + GetNodeLabel(parent), true, true, false);
 			RefreshPanel(((TreeItem)parent.Tag).Context.gvy, parent);
 			this.AddHistoryEntry(fenbeTix.fenbeTix.ItemCatalog, (child != null) ? parent : null, child ?? parent);
 			// The timer is stopped so that a pending delayed load does not repeat the load done

@@ -642,7 +642,7 @@ namespace Explorer
                 fenbeTix.fenbeTix.coz = fenbeTix.fenbeTix.cpg = ScratchNode = SourceNode = e.Node;
                 fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode>() { e.Node });
 
-                fenbeTix.fenbeTix.TreeRoot[3].A(GetSelectedNodes(e.Node), false, false, 0, ExpandFlag, GetNodeLabel(e.Node), true, true, false);
+                fenbeTix.fenbeTix.TreeRoot[3].ShowNodes(GetSelectedNodes(e.Node), false, false, 0, ExpandFlag, GetNodeLabel(e.Node), true, true, false);
 
                 RefreshPanel(((App.FileTree.TreeItem)e.Node.Tag).Context.gvy, e.Node);
                 AddHistoryEntry(fenbeTix.fenbeTix.ItemCatalog, null, e.Node);

@@ -191,11 +191,6 @@ namespace Explorer
 			ShowFrame(show);
 		}
 
-		public void A(bool show)
-		{
-			ShowFrame(show);
-		}
-
 		public bool TryFocusView(bool focus)
 		{
 			return RestoreFocus(focus);
@@ -209,26 +204,6 @@ namespace Explorer
 		public void Record(List<TreeNode> nodes, string caption)
 		{
 			ShowNodes(nodes, true, false, 0L, 0L, caption, false, true, false);
-		}
-
-		public void A(List<TreeNode> nodes, bool force, bool showFrame, long propertyFilter0, long propertyFilter1, string recordFilter, bool includeDescendants, bool includeAll, bool sortByTitle)
-		{
-			ShowNodes(nodes, force, showFrame, propertyFilter0, propertyFilter1, recordFilter, includeDescendants, includeAll, sortByTitle);
-		}
-
-		public void a(List<TreeNode> nodes, string caption)
-		{
-			BeginFill(nodes, caption);
-		}
-
-		public ListViewItem A(TreeNode node, string pictureSize)
-		{
-			return AddNodeItem(node, pictureSize);
-		}
-
-		public void A(string itemCount)
-		{
-			EndFill(itemCount);
 		}
 
 		/// <summary>Selects item and shows its node as a click on it does.</summary>
@@ -259,16 +234,6 @@ namespace Explorer
 		public static int IndexOfPath(List<TreeNode> nodes, string path)
 		{
 			return Math.Max(0, nodes.FindIndex(node => ((TreeItem)node.Tag).FullPath.Equals(path, StringComparison.OrdinalIgnoreCase)));
-		}
-
-		public static string A(List<TreeNode> nodes, int index)
-		{
-			return GetSelectedPath(nodes, index);
-		}
-
-		public static int B(List<TreeNode> nodes, string path)
-		{
-			return IndexOfPath(nodes, path);
 		}
 
 		// The commands of the list, as a new list window shows and hides them. The commands that
