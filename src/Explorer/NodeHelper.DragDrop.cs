@@ -548,35 +548,35 @@ namespace Explorer
 									copyAllowed = fenbeTix.fenbeTix.cmm;
 									moveAllowed = fenbeTix.fenbeTix.cmn;
 								}
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[0].Enabled = copyAllowed;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[0].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[1].Enabled = moveAllowed;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[1].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[3].Enabled = fenbeTix.fenbeTix.cmo;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[3].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[4].Enabled = fenbeTix.fenbeTix.cmo;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[4].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[5].Visible = flag;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[6].Visible = flag;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[6].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[7].Visible = flag;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[7].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[8].Visible = flag;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[8].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[9].Visible = flag;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[9].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[10].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Enabled = copyAllowed;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Enabled = moveAllowed;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Enabled = fenbeTix.fenbeTix.cmo;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Enabled = fenbeTix.fenbeTix.cmo;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[5].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[6].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[6].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[7].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[7].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[8].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[8].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[9].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[9].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Visible = flag;
 								// Items 10 and 11 need a target other than the hovered node (cmp)
 								// plus copy or move permission respectively.
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[10].Enabled = flag && fenbeTix.fenbeTix.cmp && fenbeTix.fenbeTix.cmm;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[10].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[11].Visible = flag;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[11].Enabled = flag && fenbeTix.fenbeTix.cmp && fenbeTix.fenbeTix.cmn;
-								fenbeTix.fenbeTix.UiStyle.dbd.Items[11].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.dbd.Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Enabled = flag && fenbeTix.fenbeTix.cmp && fenbeTix.fenbeTix.cmm;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Visible = flag;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Enabled = flag && fenbeTix.fenbeTix.cmp && fenbeTix.fenbeTix.cmn;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Tag = sender;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Tag = sender;
 								// e.X and e.Y are screen coordinates, so the menu opens 2 pixels
 								// right of and below the drop point.
-								fenbeTix.fenbeTix.UiStyle.dbd.Show(e.X + 2, e.Y + 2);
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Show(e.X + 2, e.Y + 2);
 							}
 							else
 							{
@@ -598,32 +598,32 @@ namespace Explorer
 						// event.
 						fenbeTix.fenbeTix.cpu = e.Data;
 						// bP 1 shows the menu, with item 0 enabled only when flag is false and cmn
-						// is set. Any other state restarts dle with a 10 ms interval; Stop first
+						// is set. Any other state restarts DelayedTimer with a 10 ms interval; Stop first
 						// resets a countdown already running.
 						if (fenbeTix.fenbeTix.bP == 1)
 						{
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[0].Enabled = !flag && fenbeTix.fenbeTix.cmn;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[0].Tag = sender;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[1].Enabled = false;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[1].Tag = sender;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[3].Enabled = fenbeTix.fenbeTix.cmo;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[3].Tag = sender;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[4].Enabled = fenbeTix.fenbeTix.cmo;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[4].Tag = sender;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[5].Visible = false;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[6].Visible = false;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[7].Visible = false;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[8].Visible = false;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[9].Visible = false;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[10].Visible = false;
-							fenbeTix.fenbeTix.UiStyle.dbd.Items[11].Visible = false;
-							fenbeTix.fenbeTix.UiStyle.dbd.Show(e.X, e.Y);
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Enabled = !flag && fenbeTix.fenbeTix.cmn;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Tag = sender;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Enabled = false;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Tag = sender;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Enabled = fenbeTix.fenbeTix.cmo;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Tag = sender;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Enabled = fenbeTix.fenbeTix.cmo;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Tag = sender;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[5].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[6].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[7].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[8].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[9].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Visible = false;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Show(e.X, e.Y);
 						}
 						else
 						{
-							fenbeTix.fenbeTix.UiStyle.dle.Stop();
-							fenbeTix.fenbeTix.UiStyle.dle.Interval = 10;
-							fenbeTix.fenbeTix.UiStyle.dle.Start();
+							fenbeTix.fenbeTix.UiStyle.DelayedTimer.Stop();
+							fenbeTix.fenbeTix.UiStyle.DelayedTimer.Interval = 10;
+							fenbeTix.fenbeTix.UiStyle.DelayedTimer.Start();
 						}
 					}
 				}
@@ -846,7 +846,7 @@ namespace Explorer
 			fenbeTix.fenbeTix.cra = false;
 			fenbeTix.fenbeTix.cqy = false;
 			// The drop menu still needs the dragged node while it is open.
-			if (!fenbeTix.fenbeTix.UiStyle.dbd.Visible)
+			if (!fenbeTix.fenbeTix.UiStyle.DropMenu.Visible)
 			{
 				fenbeTix.fenbeTix.cqo.dmo.Clear();
 			}

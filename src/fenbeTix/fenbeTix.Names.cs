@@ -18,10 +18,6 @@ namespace fenbeTix
     {
         // The menu of a drop, the item menu of the trees, the lists and the viewer labels, and
         // the timer that carries out a drop without the menu.
-        public App.FileTree.ContextMenu dbd
-        {
-            get { return DropMenu; }
-        }
         public App.FileTree.ContextMenu TreeMenu
         {
             get { return contextMenu1; }
@@ -30,11 +26,7 @@ namespace fenbeTix
         {
             get { return contextMenu1; }
         }
-        public App.FileTree.ContextMenu dhn
-        {
-            get { return contextMenu1; }
-        }
-        public Timer dle
+        public Timer DelayedTimer
         {
             get { return delayedTimer; }
         }

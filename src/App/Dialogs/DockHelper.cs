@@ -363,15 +363,15 @@ public void DeactivateContent(DockHost pane)
 	}
 	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null) {
-		if (fenbeTix.fenbeTix.UiStyle.dhn.Visible) {
-			fenbeTix.fenbeTix.UiStyle.dhn.Close();
+		if (fenbeTix.fenbeTix.UiStyle.TreeMenu.Visible) {
+			fenbeTix.fenbeTix.UiStyle.TreeMenu.Close();
 		}
 		browser.PreviewFocused = false;
 	} else {
 		global::Explorer.BrowserForm browser2 = pane?.GetTopPanel()?.ActiveTab?.Window as global::Explorer.BrowserForm;
 		if (browser2 != null) {
-			if (fenbeTix.fenbeTix.UiStyle.dhn.Visible) {
-				fenbeTix.fenbeTix.UiStyle.dhn.Close();
+			if (fenbeTix.fenbeTix.UiStyle.TreeMenu.Visible) {
+				fenbeTix.fenbeTix.UiStyle.TreeMenu.Close();
 			}
 			browser2.PreviewFocused = false;
 		}
