@@ -537,7 +537,7 @@ namespace Explorer
 			if (this.ItemList.SelectedItems.Count != 0)
 			{
 				fenbeTix.fenbeTix.cnp.UpdateSelection(nodes.Count != 0, false, false, nodes);
-				fenbeTix.fenbeTix.UiStyle.cwq.Text += this.ItemList.SelectedItems.Count.ToString() + StringTable.aZo();
+				fenbeTix.fenbeTix.UiStyle.StatusLabel.Text += this.ItemList.SelectedItems.Count.ToString() + StringTable.aZo();
 				// All four fields point at the first selected node so later navigation starts from
 				// it.
 				fenbeTix.fenbeTix.coz = fenbeTix.fenbeTix.cpa = this.NextNode = this.lastSelectedNode = (TreeNode)this.ItemList.SelectedItems[0].Tag;

@@ -68,7 +68,7 @@ namespace Explorer
                             fenbeTix.fenbeTix.UiStyle.cqu.DetailLabel.Update();
                         }
                         else
-                            fenbeTix.fenbeTix.UiStyle.din.Value = fenbeTix.fenbeTix.cA;
+                            fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.cA;
 
                         // DoEvents lets the UI repaint and process input mid-load. The eki check
                         // right after it is where the load can stop.
@@ -532,7 +532,7 @@ namespace Explorer
             bool isBinary = true;
             bool headerValid = true;
 
-            if (fenbeTix.fenbeTix.UiStyle.cqu == null) fenbeTix.fenbeTix.UiStyle.din.Visible = true;
+            if (fenbeTix.fenbeTix.UiStyle.cqu == null) fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = true;
 
             NodesById.Clear();
 
@@ -614,7 +614,7 @@ namespace Explorer
 
                             Enabled = true;
                             fenbeTix.fenbeTix.UiStyle.Enabled = true;
-                            fenbeTix.fenbeTix.UiStyle.din.Visible = false;
+                            fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = false;
 
                             return false;
                         }
@@ -623,7 +623,7 @@ namespace Explorer
                         if (version >= 31900)
                             depth = Convert.ToInt32(ReadString2(reader, isBinary));
 
-                        fenbeTix.fenbeTix.UiStyle.cwq.Text = (StringTable.Ft() + filePath + (isReindex ? StringTable.GetString6103() : StringTable.GetString6102()))
+                        fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = (StringTable.Ft() + filePath + (isReindex ? StringTable.GetString6103() : StringTable.GetString6102()))
                             .Replace(StringTable.Fj(), StringTable.FK());
 
                         headerFlags = ReadInt322(reader, isBinary);
@@ -726,7 +726,7 @@ namespace Explorer
 
                         Enabled = true;
                         fenbeTix.fenbeTix.UiStyle.Enabled = true;
-                        fenbeTix.fenbeTix.UiStyle.din.Visible = false;
+                        fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = false;
 
                         return false;
                     }
@@ -746,10 +746,10 @@ namespace Explorer
                     else
                     {
                         Enabled = false;
-                        fenbeTix.fenbeTix.UiStyle.din.Value = 0;
-                        fenbeTix.fenbeTix.UiStyle.din.Minimum = 0;
-                        fenbeTix.fenbeTix.UiStyle.din.Step = 1;
-                        fenbeTix.fenbeTix.UiStyle.din.Maximum = fenbeTix.fenbeTix.ca;
+                        fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = 0;
+                        fenbeTix.fenbeTix.UiStyle.ProgressBar.Minimum = 0;
+                        fenbeTix.fenbeTix.UiStyle.ProgressBar.Step = 1;
+                        fenbeTix.fenbeTix.UiStyle.ProgressBar.Maximum = fenbeTix.fenbeTix.ca;
                     }
 
                     missingPaths = new List<string>();
@@ -892,7 +892,7 @@ namespace Explorer
                         if (fenbeTix.fenbeTix.UiStyle.cqu != null)
                             fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Value = fenbeTix.fenbeTix.ca;
                         else
-                            fenbeTix.fenbeTix.UiStyle.din.Value = fenbeTix.fenbeTix.ca;
+                            fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.ca;
 
                         // 親ノードを展開状態に置換する
                         if (!isReindex)
@@ -970,10 +970,10 @@ namespace Explorer
             {
                 // The tree disabled for the load above is enabled again.
                 Enabled = true;
-                fenbeTix.fenbeTix.UiStyle.din.Visible = false;
+                fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = false;
             }
 
-            fenbeTix.fenbeTix.UiStyle.cwq.Text = StringTable.Ft();
+            fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = StringTable.Ft();
 
             return result;
         }

@@ -145,7 +145,7 @@ namespace Explorer
                         }
                         else
                         {
-                            fenbeTix.fenbeTix.UiStyle.din.Value = fenbeTix.fenbeTix.cA;
+                            fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.cA;
                         }
                         // DoEvents lets the form process pending input. The eki check that follows
                         // can then end the load early.

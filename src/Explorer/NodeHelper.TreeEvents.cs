@@ -91,14 +91,14 @@ namespace Explorer
 
 
                     fenbeTix.fenbeTix.coj = true;
-                    fenbeTix.fenbeTix.UiStyle.dfu.Text = Resources.StringTable.GetString6216();
+                    fenbeTix.fenbeTix.UiStyle.BusyLabel.Text = Resources.StringTable.GetString6216();
 
-                    fenbeTix.fenbeTix.UiStyle.dfu.Visible = true;
-                    fenbeTix.fenbeTix.UiStyle.din.Value = 0;
-                    fenbeTix.fenbeTix.UiStyle.din.Minimum = 0;
-                    fenbeTix.fenbeTix.UiStyle.din.Step = 1;
-                    fenbeTix.fenbeTix.UiStyle.din.Maximum = total;
-                    fenbeTix.fenbeTix.UiStyle.din.Visible = true;
+                    fenbeTix.fenbeTix.UiStyle.BusyLabel.Visible = true;
+                    fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = 0;
+                    fenbeTix.fenbeTix.UiStyle.ProgressBar.Minimum = 0;
+                    fenbeTix.fenbeTix.UiStyle.ProgressBar.Step = 1;
+                    fenbeTix.fenbeTix.UiStyle.ProgressBar.Maximum = total;
+                    fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = true;
 
                     Dictionary<string, List<string>> matches = new Dictionary<string, List<string>>();
                     // Starts at 1 so the progress value reaches total on the last node.
@@ -113,8 +113,8 @@ namespace Explorer
                             // near 2000 and every 15th near 5000. The last 10 nodes always update.
                             if ((index % ((index / 1000) + 10) == 0) || ((total - index) < 10))
                             {
-                                fenbeTix.fenbeTix.UiStyle.cwq.Text = (Resources.StringTable.GetString6217() + index.ToString() + Resources.StringTable.GetString19() + total.ToString() + Resources.StringTable.WS() + current.Text);
-                                fenbeTix.fenbeTix.UiStyle.din.Value = index;
+                                fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = (Resources.StringTable.GetString6217() + index.ToString() + Resources.StringTable.GetString19() + total.ToString() + Resources.StringTable.WS() + current.Text);
+                                fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = index;
                                 // DoEvents lets pending UI input run, and coj is checked right
                                 // after. Anything that clears coj during these events stops the
                                 // scan at the current node and skips the result list.
@@ -202,7 +202,7 @@ namespace Explorer
                         }
                     }
 
-                    fenbeTix.fenbeTix.UiStyle.dfu.Text = Resources.StringTable.GetString0();
+                    fenbeTix.fenbeTix.UiStyle.BusyLabel.Text = Resources.StringTable.GetString0();
                     if (fenbeTix.fenbeTix.coj)
                     {
                         // Pumps messages for about 500 ms (10 × 50 ms) before the results dialog
@@ -230,9 +230,9 @@ namespace Explorer
                             paths,
                             Resources.StringTable.GetString0());
                     }
-                    fenbeTix.fenbeTix.UiStyle.dfu.Visible = false;
-                    fenbeTix.fenbeTix.UiStyle.din.Visible = false;
-                    fenbeTix.fenbeTix.UiStyle.cwq.Text = Resources.StringTable.GetString0();
+                    fenbeTix.fenbeTix.UiStyle.BusyLabel.Visible = false;
+                    fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = false;
+                    fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = Resources.StringTable.GetString0();
 
                     fenbeTix.fenbeTix.UiStyle.SetControlsEnabled(fenbeTix.fenbeTix.ItemCatalog, true);
                     fenbeTix.fenbeTix.UiStyle.SetFormEnabled(fenbeTix.fenbeTix.ItemCatalog, true);
@@ -297,13 +297,13 @@ namespace Explorer
                 Cursor.Current = Cursors.WaitCursor;
                 fenbeTix.fenbeTix.coj = true;
 
-                fenbeTix.fenbeTix.UiStyle.dfu.Text = Resources.StringTable.GetString6216();
-                fenbeTix.fenbeTix.UiStyle.dfu.Visible = true;
-                fenbeTix.fenbeTix.UiStyle.din.Value = 0;
-                fenbeTix.fenbeTix.UiStyle.din.Minimum = 0;
-                fenbeTix.fenbeTix.UiStyle.din.Step = 1;
-                fenbeTix.fenbeTix.UiStyle.din.Maximum = fenbeTix.fenbeTix.cnv.FileList.CheckedItems.Count;
-                fenbeTix.fenbeTix.UiStyle.din.Visible = true;
+                fenbeTix.fenbeTix.UiStyle.BusyLabel.Text = Resources.StringTable.GetString6216();
+                fenbeTix.fenbeTix.UiStyle.BusyLabel.Visible = true;
+                fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = 0;
+                fenbeTix.fenbeTix.UiStyle.ProgressBar.Minimum = 0;
+                fenbeTix.fenbeTix.UiStyle.ProgressBar.Step = 1;
+                fenbeTix.fenbeTix.UiStyle.ProgressBar.Maximum = fenbeTix.fenbeTix.cnv.FileList.CheckedItems.Count;
+                fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = true;
 
                 foreach (ListViewItem item in fenbeTix.fenbeTix.cnv.FileList.CheckedItems)
                 {
@@ -337,12 +337,12 @@ namespace Explorer
 
                     // Progress advances only after a file succeeds, so after a stop the bar shows
                     // how many were processed.
-                    fenbeTix.fenbeTix.UiStyle.din.Increment(1);
-                    fenbeTix.fenbeTix.UiStyle.cwq.Text = action + fenbeTix.fenbeTix.UiStyle.din.Value.ToString() + Resources.StringTable.GetString19() + fenbeTix.fenbeTix.UiStyle.din.Maximum.ToString() + Resources.StringTable.WS() + item.SubItems[1].Text;
+                    fenbeTix.fenbeTix.UiStyle.ProgressBar.Increment(1);
+                    fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = action + fenbeTix.fenbeTix.UiStyle.ProgressBar.Value.ToString() + Resources.StringTable.GetString19() + fenbeTix.fenbeTix.UiStyle.ProgressBar.Maximum.ToString() + Resources.StringTable.WS() + item.SubItems[1].Text;
                     Application.DoEvents();
                 }
 
-                fenbeTix.fenbeTix.UiStyle.dfu.Text = Resources.StringTable.GetString0();
+                fenbeTix.fenbeTix.UiStyle.BusyLabel.Text = Resources.StringTable.GetString0();
 
                 for (int i = 0; i < 10; i++)
                 {
@@ -450,8 +450,8 @@ namespace Explorer
                     string tipText = Resources.StringTable.GetString0();
                     ApplyNodeDisplay(ScratchNode, node, ref noteTitle, ref noteText, ref hasPreview, ref previewIndex, ref previewNodes, ref previewText, ref statusName, ref detailText, ref statusValue, out Image noteImage, out Image previewImage);
 
-                    fenbeTix.fenbeTix.UiStyle.cwq.Text = (Resources.StringTable.Ft() + statusName + Resources.StringTable.GetString21() + statusValue).Replace(Resources.StringTable.Fj(), Resources.StringTable.FK());
-                    fenbeTix.fenbeTix.UiStyle.din.Visible = false;
+                    fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = (Resources.StringTable.Ft() + statusName + Resources.StringTable.GetString21() + statusValue).Replace(Resources.StringTable.Fj(), Resources.StringTable.FK());
+                    fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = false;
 
                     // The note is dropped when eog is off. It is also dropped when the pointer is
                     // off the label, unless eoy is on and eod is off.

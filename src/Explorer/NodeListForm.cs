@@ -1185,7 +1185,7 @@ namespace Explorer
 					Image zIcon;
 					Image zLinkIcon;
 					fenbeTix.ItemCatalog.ApplyNodeDisplay(zNode, ref zColorName, ref zColor, ref zIsBranch, ref zTypeLevel, ref zItemData, ref zTitle, ref zDescription, ref zLinkNode, out zIcon, out zLinkIcon);
-					fenbeTix.ezd.fii.Text = (al.agl(-1212101279) + zDescription + al.agl(-1212093363) + zLinkNode).Replace(al.agl(-1212102787), al.agl(-1212102811));
+					fenbeTix.ezd.StatusLabel.Text = (al.agl(-1212101279) + zDescription + al.agl(-1212093363) + zLinkNode).Replace(al.agl(-1212102787), al.agl(-1212102811));
 					bool zItemValidToSearch = true;
 					if (ViewBy == 0 || fenbeTix.ExtensionRegistry.bgk == false)
 					{
@@ -1313,10 +1313,10 @@ namespace Explorer
 			fenbeTix.exe.Dismiss(50);
 			if (zForm.MultiSelect)
 			{
-				fenbeTix.ezd.fii.Text = al.agl(-1212033001);
+				fenbeTix.ezd.StatusLabel.Text = al.agl(-1212033001);
 				if (zForm.SelectedIndices.Count != 0)
 				{
-					fenbeTix.ezd.fii.Text += zForm.SelectedItems.Count.ToString() + al.agl(-1212032835);
+					fenbeTix.ezd.StatusLabel.Text += zForm.SelectedItems.Count.ToString() + al.agl(-1212032835);
 				}
 			}
 		}

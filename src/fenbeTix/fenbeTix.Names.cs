@@ -32,21 +32,9 @@ namespace fenbeTix
         }
 
         // The status strip: the text, the label of a long job and its progress bar.
-        public ToolStripStatusLabel cwq
-        {
-            get { return StatusLabel; }
-        }
-        public ToolStripStatusLabel dfu
-        {
-            get { return BusyLabel; }
-        }
         public ToolStripStatusLabel ProgressLabel
         {
             get { return BusyLabel; }
-        }
-        public ToolStripProgressBar din
-        {
-            get { return ProgressBar; }
         }
         public ToolStripProgressBar StatusProgress
         {
@@ -518,10 +506,6 @@ namespace fenbeTix
         // The help topics of the seven kinds of node list.
         public static int[] fff = new int[7];
 
-        public ToolStripStatusLabel fii
-        {
-            get { return StatusLabel; }
-        }
         public App.FileTree.ContextMenu fng
         {
             get { return DropMenu; }
