@@ -37,8 +37,8 @@ namespace Explorer
             // text, so versions below 20000 always go through the narrow layout.
             bool wideFormat = version >= 20000;
 
-            // The wait cursor is used only when cqu is absent.
-            if (fenbeTix.fenbeTix.UiStyle.cqu == null)
+            // The wait cursor is used only when ProgressWindow is absent.
+            if (fenbeTix.fenbeTix.UiStyle.ProgressWindow == null)
                 Cursor.Current = Cursors.WaitCursor;
 
             // Keep reading sibling records while the current path's parent equals parentPath. The
@@ -61,11 +61,11 @@ namespace Explorer
                     // ca = 0 every 10th.
                     if (fenbeTix.fenbeTix.cA % (fenbeTix.fenbeTix.ca / 1000 + 10) == 0)
                     {
-                        if (fenbeTix.fenbeTix.UiStyle.cqu != null)
+                        if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null)
                         {
-                            fenbeTix.fenbeTix.UiStyle.cqu.DetailLabel.Text = fenbeTix.fenbeTix.cA.ToString() + StringTable.GetString19() + fenbeTix.fenbeTix.ca.ToString() + StringTable.WS() + node.Text;
-                            fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Value = fenbeTix.fenbeTix.cA;
-                            fenbeTix.fenbeTix.UiStyle.cqu.DetailLabel.Update();
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.DetailLabel.Text = fenbeTix.fenbeTix.cA.ToString() + StringTable.GetString19() + fenbeTix.fenbeTix.ca.ToString() + StringTable.WS() + node.Text;
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.cA;
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.DetailLabel.Update();
                         }
                         else
                             fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.cA;
@@ -75,9 +75,9 @@ namespace Explorer
                         Application.DoEvents();
                     }
 
-                    // When cqu exists and its eki is false, the method returns false at once.
+                    // When ProgressWindow exists and its eki is false, the method returns false at once.
                     // Every level of the recursion then returns false as well.
-                    if (fenbeTix.fenbeTix.UiStyle.cqu != null && !fenbeTix.fenbeTix.UiStyle.cqu.KeepOpen)
+                    if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null && !fenbeTix.fenbeTix.UiStyle.ProgressWindow.KeepOpen)
                         return false;
                 }
 
@@ -532,7 +532,7 @@ namespace Explorer
             bool isBinary = true;
             bool headerValid = true;
 
-            if (fenbeTix.fenbeTix.UiStyle.cqu == null) fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = true;
+            if (fenbeTix.fenbeTix.UiStyle.ProgressWindow == null) fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = true;
 
             NodesById.Clear();
 
@@ -736,12 +736,12 @@ namespace Explorer
                     // Setting cpx to cpy lets the first AddNodes pass begin at the root prefix.
                     fenbeTix.fenbeTix.cpx = fenbeTix.fenbeTix.cpy;
 
-                    if (fenbeTix.fenbeTix.UiStyle.cqu != null)
+                    if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null)
                     {
-                        fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Value = 0;
-                        fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Minimum = 0;
-                        fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Step = 1;
-                        fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Maximum = fenbeTix.fenbeTix.ca;
+                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = 0;
+                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Minimum = 0;
+                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Step = 1;
+                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum = fenbeTix.fenbeTix.ca;
                     }
                     else
                     {
@@ -889,8 +889,8 @@ namespace Explorer
                             }
                         }
 
-                        if (fenbeTix.fenbeTix.UiStyle.cqu != null)
-                            fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Value = fenbeTix.fenbeTix.ca;
+                        if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null)
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.ca;
                         else
                             fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.ca;
 
@@ -966,7 +966,7 @@ namespace Explorer
                 result = false;
             }
 
-            if (fenbeTix.fenbeTix.UiStyle.cqu == null)
+            if (fenbeTix.fenbeTix.UiStyle.ProgressWindow == null)
             {
                 // The tree disabled for the load above is enabled again.
                 Enabled = true;

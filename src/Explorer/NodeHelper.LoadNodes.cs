@@ -108,8 +108,8 @@ namespace Explorer
             // bh depends only on the version passed in and is given to every Read*2 call, so all
             // reads in this call use the same mode. It is set before aw can be replaced at 154.
             bool bh = aw >= 20000;
-            // The wait cursor is used only when there is no cqu progress window to report to.
-            if (fenbeTix.fenbeTix.UiStyle.cqu == null)
+            // The wait cursor is used only when there is no ProgressWindow to report to.
+            if (fenbeTix.fenbeTix.UiStyle.ProgressWindow == null)
             {
                 Cursor.Current = Cursors.WaitCursor;
             }
@@ -137,11 +137,11 @@ namespace Explorer
                     // never zero.
                     if (fenbeTix.fenbeTix.cA % (fenbeTix.fenbeTix.ca / 1000 + 10) == 0)
                     {
-                        if (fenbeTix.fenbeTix.UiStyle.cqu != null)
+                        if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null)
                         {
-                            fenbeTix.fenbeTix.UiStyle.cqu.DetailLabel.Text = (fenbeTix.fenbeTix.cA.ToString() + Resources.StringTable.GetString19() + fenbeTix.fenbeTix.ca.ToString()) + Resources.StringTable.WS() + bi.Text;
-                            fenbeTix.fenbeTix.UiStyle.cqu.InfoPanel.Value = fenbeTix.fenbeTix.cA;
-                            fenbeTix.fenbeTix.UiStyle.cqu.DetailLabel.Update();
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.DetailLabel.Text = (fenbeTix.fenbeTix.cA.ToString() + Resources.StringTable.GetString19() + fenbeTix.fenbeTix.ca.ToString()) + Resources.StringTable.WS() + bi.Text;
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.cA;
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.DetailLabel.Update();
                         }
                         else
                         {
@@ -153,7 +153,7 @@ namespace Explorer
                     }
 
                     // Returning false here leaves every node already attached in place.
-                    if (fenbeTix.fenbeTix.UiStyle.cqu != null && !fenbeTix.fenbeTix.UiStyle.cqu.KeepOpen)
+                    if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null && !fenbeTix.fenbeTix.UiStyle.ProgressWindow.KeepOpen)
                     {
                         return false;
                     }

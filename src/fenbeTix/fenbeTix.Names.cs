@@ -46,10 +46,6 @@ namespace fenbeTix
         }
 
         // The progress window of a catalog read (null when the status strip shows the progress).
-        public StatusDialog cqu
-        {
-            get { return statusDialog; }
-        }
         public StatusDialog ProgressWindow
         {
             get { return statusDialog; }
