@@ -63,10 +63,6 @@ namespace fenbeTix
 
         // Whether no handler of the window runs: the floating windows and the viewers wait for
         // it before they act.
-        public bool crg
-        {
-            get { return IsBusy; }
-        }
         public bool DelayedUpdates
         {
             get { return IsBusy; }

@@ -67,7 +67,7 @@ public static Form GetMainForm()
 
 public static bool IsMainFormReady()
 {
-	return fenbeTix.fenbeTix.UiStyle.crg;
+	return fenbeTix.fenbeTix.UiStyle.IsBusy;
 }
 
 public static void RefreshMainForm()
