@@ -467,9 +467,9 @@ namespace Explorer
                     int tipHeight = 0;
 
                     // No preview while con is set, which happens for the duration of a rename, or
-                    // when there are no preview nodes or cB is 0. Every branch that does not show
+                    // when there are no preview nodes or PreviewDelay is 0. Every branch that does not show
                     // it calls cnq.A(50).
-                    if (!fenbeTix.fenbeTix.con && (previewNodes.Count != 0) && (fenbeTix.fenbeTix.UiStyle.cB != 0))
+                    if (!fenbeTix.fenbeTix.con && (previewNodes.Count != 0) && (fenbeTix.fenbeTix.UiStyle.PreviewDelay != 0))
                     {
                         if (((bounds.Contains(e.X, e.Y) || ((fenbeTix.fenbeTix.ExtensionRegistry.TreeFullRowSelect) && !fenbeTix.fenbeTix.ExtensionRegistry.eoc))))
                         {

@@ -1227,7 +1227,7 @@ namespace Explorer
 								{
 									zColor = zColorName = string.Empty;
 								}
-								if (fenbeTix.ezd.faz != 0 && (zSubItem == 0 || fenbeTix.ExtensionRegistry.bgi == false))
+								if (fenbeTix.ezd.TipMode != 0 && (zSubItem == 0 || fenbeTix.ExtensionRegistry.bgi == false))
 								{
 									fenbeTix.exe.Dismiss(50);
 									fenbeTix.exf.TextColor = fenbeTix.ExtensionRegistry.bjb;

@@ -77,10 +77,6 @@ namespace fenbeTix
         {
             get { return ExtensionRegistry.PreviewDelay; }
         }
-        public int cB
-        {
-            get { return ExtensionRegistry.PreviewDelay; }
-        }
         public int TipMode
         {
             get { return ExtensionRegistry.TipDelay; }
@@ -501,10 +497,6 @@ namespace fenbeTix
         public App.FileTree.ContextMenu fng
         {
             get { return DropMenu; }
-        }
-        public int faz
-        {
-            get { return TipMode; }
         }
 
         public void fua(bool updateMenus, bool updateToolbar)
