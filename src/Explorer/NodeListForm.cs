@@ -137,8 +137,8 @@ namespace Explorer
 
 		public void InitializeView()
 		{
-			// FontSizeIndex indexes fenbeTix.ezo, so it must stay within that array's bounds.
-			SetFontSize(fenbeTix.ezo[FontSizeIndex]);
+			// FontSizeIndex indexes fenbeTix.FontSizes, so it must stay within that array's bounds.
+			SetFontSize(fenbeTix.FontSizes[FontSizeIndex]);
 			// The visibility handler reads these tags as int, while the designer gives string tags
 			// to the other menus, so these boxed ints must be set before any column is toggled.
 			ShowColumn0MenuItem.Tag = 0;
@@ -160,18 +160,18 @@ namespace Explorer
 
 		public void ApplyFontSize()
 		{
-			SetFontSize(fenbeTix.ezo[FontSizeIndex]);
+			SetFontSize(fenbeTix.FontSizes[FontSizeIndex]);
 		}
 
 		public void SetFontSize(float pSingleSize)
 		{
 			// If the shared font is unset, the fonts stay as they are and the size is ignored.
-			if (fenbeTix.ezn != null)
+			if (fenbeTix.CurrentFontName != null)
 			{
-				ListContextMenu.Font = ColumnsMenu.Font = MainToolStrip.Font = Font = fenbeTix.ezn;
+				ListContextMenu.Font = ColumnsMenu.Font = MainToolStrip.Font = Font = fenbeTix.CurrentFontName;
 				// Only the list takes the chosen size; menus and the tool strip keep the base size
 				// of the shared font.
-				RecordListView.Font = new Font(fenbeTix.ezn.FontFamily, pSingleSize, FontStyle.Regular);
+				RecordListView.Font = new Font(fenbeTix.CurrentFontName.FontFamily, pSingleSize, FontStyle.Regular);
 			}
 		}
 
@@ -497,7 +497,7 @@ namespace Explorer
 				{
 					zItem.SubItems[0].Text = zNode.Text;
 					TreeNode zVolumeNode;
-					int zDisplayFormat = (fenbeTix.ExtensionRegistry.bjy && fenbeTix.ewv.aos == false ? (zVolumeNode = eh.GetDisplayNode(zNode)) != null ? ((fd)((fc)zVolumeNode.Tag).ddg).dee : fenbeTix.ewv.apa.dee : fenbeTix.ewv.apa.dee);
+					int zDisplayFormat = (fenbeTix.ExtensionRegistry.bjy && fenbeTix.TreeController.aos == false ? (zVolumeNode = eh.GetDisplayNode(zNode)) != null ? ((fd)((fc)zVolumeNode.Tag).ddg).dee : fenbeTix.TreeController.apa.dee : fenbeTix.TreeController.apa.dee);
 					string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.DefaultScale, zDisplayFormat, ((fc)zNode.Tag).ddv.avc);
 
 					string zColorRed = string.Empty;
@@ -560,9 +560,9 @@ namespace Explorer
 			ThumbnailSizeButton.BackgroundImage = null;
 			RecordListView.BeginUpdate();
 			RecordListView.Enabled = false;
-			// pThumbnailsSize indexes fenbeTix.ewo and is used even in non-thumbnail views, so it
+			// pThumbnailsSize indexes fenbeTix.ThumbnailSizes and is used even in non-thumbnail views, so it
 			// must always be within that array's bounds.
-			int zSize = fenbeTix.ewo[pThumbnailsSize];
+			int zSize = fenbeTix.ThumbnailSizes[pThumbnailsSize];
 			switch (pViewBy)
 			{
 				case 0:
@@ -575,7 +575,7 @@ namespace Explorer
 					RecordListView.GridLines = pGridLines;
 					RecordListView.LabelEdit = false;
 					RecordListView.LabelWrap = false;
-					RecordListView.SmallImageList = RecordListView.LargeImageList = fenbeTix.exg.Images();
+					RecordListView.SmallImageList = RecordListView.LargeImageList = fenbeTix.IconLookup.Images();
 					RecordListView.Columns[0].Width = NameColumnWidth;
 					RecordListView.View = View.Details;
 					DetailsViewButton.Checked = true;
@@ -783,7 +783,7 @@ namespace Explorer
 				// it.
 				fenbeTix.ezs = (TreeNode)RecordListView.SelectedItems[0].Tag;
 				fenbeTix.ItemCatalog.RecordNavigation(zMDI, (TreeNode)null, fenbeTix.ezs);
-				fenbeTix.ItemCatalog.TrySelectNode(fenbeTix.ewv.aos == false, (TreeNode)null, fenbeTix.ezs, true, false);
+				fenbeTix.ItemCatalog.TrySelectNode(fenbeTix.TreeController.aos == false, (TreeNode)null, fenbeTix.ezs, true, false);
 			}
 		}
 		/// <summary>
@@ -800,8 +800,8 @@ namespace Explorer
 			int zCount = zSelectedNodes.Count;
 			if (zCount != 0)
 			{
-				fenbeTix.ewv.ItemList.BeginUpdate();
-				foreach (ListViewItem zItem in fenbeTix.ewv.ItemList.Items)
+				fenbeTix.TreeController.ItemList.BeginUpdate();
+				foreach (ListViewItem zItem in fenbeTix.TreeController.ItemList.Items)
 				{
 					// This is an assignment, not a comparison: the item's selection is set to the
 					// membership result, and matched nodes are dropped so the count shows how many
@@ -811,11 +811,11 @@ namespace Explorer
 						zSelectedNodes.Remove((TreeNode)zItem.Tag);
 					}
 				}
-				fenbeTix.ewv.ItemList.EndUpdate();
+				fenbeTix.TreeController.ItemList.EndUpdate();
 			}
 			if (zSelectedNodes.Count != zCount)
 			{
-				fenbeTix.ewv.ActivateContent();
+				fenbeTix.TreeController.ActivateContent();
 			}
 		}
 		private void RemoveSelected_Click(object sender, EventArgs e)
@@ -844,9 +844,9 @@ namespace Explorer
 				zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
 				zVolumeView.ActiveEntry.AddNode(al.agl(-1212104417), zVolumeView.ChangeCount, false, CurrentNode);
 				zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-				fenbeTix.ezd.hdq(CurrentNode);
+				fenbeTix.UiStyle.hdq(CurrentNode);
 			}
-			fenbeTix.ezd.fua(true, false);
+			fenbeTix.UiStyle.fua(true, false);
 		}
 		private void ClearAll_Click(object sender, EventArgs e)
 		{
@@ -874,9 +874,9 @@ namespace Explorer
 					zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
 					zVolumeView.ActiveEntry.AddNode(al.agl(-1212104417), zVolumeView.ChangeCount, false, CurrentNode);
 					zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-					fenbeTix.ezd.hdq(CurrentNode);
+					fenbeTix.UiStyle.hdq(CurrentNode);
 				}
-				fenbeTix.ezd.fua(true, false);
+				fenbeTix.UiStyle.fua(true, false);
 			}
         }
         private void ToggleCheckBoxes_Click(object sender, EventArgs e)
@@ -911,7 +911,7 @@ namespace Explorer
 			zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081550), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			zVolumeView.SetSelectedIndex(CurrentNode, RecordListView.SelectedItems[0].Index);
 			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-			fenbeTix.ezd.hdq(CurrentNode);
+			fenbeTix.UiStyle.hdq(CurrentNode);
 		}
 		private void InsertCell_Click(object sender, EventArgs e)
 		{
@@ -945,7 +945,7 @@ namespace Explorer
 			zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
 			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081583), zVolumeView.ChangeCount, false, CurrentNode);
 			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-			fenbeTix.ezd.hdq(CurrentNode);
+			fenbeTix.UiStyle.hdq(CurrentNode);
         }
 		private void DeleteCell_Click(object sender, EventArgs e)
 		{
@@ -978,7 +978,7 @@ namespace Explorer
 			zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
 			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081224), zVolumeView.ChangeCount, false, CurrentNode);
 			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-			fenbeTix.ezd.hdq(CurrentNode);
+			fenbeTix.UiStyle.hdq(CurrentNode);
 		}
 		private void MoveUp_Click(object sender, EventArgs e)
 		{
@@ -998,7 +998,7 @@ namespace Explorer
 			SyncNodesFromItems();
 			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
 			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-			fenbeTix.ezd.hdq(CurrentNode);
+			fenbeTix.UiStyle.hdq(CurrentNode);
 		}
 		private void MoveDown_Click(object sender, EventArgs e)
 		{
@@ -1016,7 +1016,7 @@ namespace Explorer
 			SyncNodesFromItems();
 			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
 			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-			fenbeTix.ezd.hdq(CurrentNode);
+			fenbeTix.UiStyle.hdq(CurrentNode);
 		}
 		private void ListContextMenu_Opening(object sender, CancelEventArgs e)
 		{
@@ -1039,13 +1039,13 @@ namespace Explorer
 					SyncNodesFromItems();
 					zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
 					zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-					fenbeTix.ezd.hdq(CurrentNode);
+					fenbeTix.UiStyle.hdq(CurrentNode);
 				}
 				else
 				{
 					SortByColumn(e.Column, true);
 				}
-				fenbeTix.ezd.fua(true, false);
+				fenbeTix.UiStyle.fua(true, false);
 			}
 		}
 		private void SortColumnMenu_Opening(object sender, CancelEventArgs e)
@@ -1070,17 +1070,17 @@ namespace Explorer
 				SyncNodesFromItems();
 				zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
 				zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-				fenbeTix.ezd.hdq(CurrentNode);
+				fenbeTix.UiStyle.hdq(CurrentNode);
 			}
 			else
 			{
 				SortByColumn(int.Parse((string)((ToolStripMenuItem)sender).Tag), true);
 			}
-			fenbeTix.ezd.fua(true, false);
+			fenbeTix.UiStyle.fua(true, false);
         }
         private void ListView_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			fenbeTix.ezd.fua(true, false);
+			fenbeTix.UiStyle.fua(true, false);
 		}
 		private void ListView_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
 		{
@@ -1092,7 +1092,7 @@ namespace Explorer
 			{
 				return;
 			}
-			fenbeTix.ewv.asa(sender, e, ViewBy, ShowGridLines, fenbeTix.ewv.apf, fenbeTix.ExtensionRegistry.bif, ViewBy == 2 ? FrameKind.ToString() : string.Empty);
+			fenbeTix.TreeController.asa(sender, e, ViewBy, ShowGridLines, fenbeTix.TreeController.apf, fenbeTix.ExtensionRegistry.bif, ViewBy == 2 ? FrameKind.ToString() : string.Empty);
 		}
 		private void ListView_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
 		{
@@ -1100,19 +1100,19 @@ namespace Explorer
 			{
 				return;
 			}
-			fenbeTix.ewv.asa(sender, e, ItemSorter, ViewBy, FontSizeIndex);
+			fenbeTix.TreeController.asa(sender, e, ItemSorter, ViewBy, FontSizeIndex);
 		}
 
         private void NextFontSize_Click(object sender, EventArgs e)
         {
             // The index wraps back to the first size after the last.
-            FontSizeIndex = (FontSizeIndex + 1) % fenbeTix.ezo.Length;
-            SetFontSize(fenbeTix.ezo[FontSizeIndex]);
+            FontSizeIndex = (FontSizeIndex + 1) % fenbeTix.FontSizes.Length;
+            SetFontSize(fenbeTix.FontSizes[FontSizeIndex]);
         }
         private void FontSize_Click(object sender, EventArgs e)
         {
             FontSizeIndex = int.Parse((string)((ToolStripMenuItem)sender).Tag);
-            SetFontSize(fenbeTix.ezo[FontSizeIndex]);
+            SetFontSize(fenbeTix.FontSizes[FontSizeIndex]);
         }
         private void FontSizeMenu_Opening(object sender, CancelEventArgs e)
         {
@@ -1185,7 +1185,7 @@ namespace Explorer
 					Image zIcon;
 					Image zLinkIcon;
 					fenbeTix.ItemCatalog.ApplyNodeDisplay(zNode, ref zColorName, ref zColor, ref zIsBranch, ref zTypeLevel, ref zItemData, ref zTitle, ref zDescription, ref zLinkNode, out zIcon, out zLinkIcon);
-					fenbeTix.ezd.StatusLabel.Text = (al.agl(-1212101279) + zDescription + al.agl(-1212093363) + zLinkNode).Replace(al.agl(-1212102787), al.agl(-1212102811));
+					fenbeTix.UiStyle.StatusLabel.Text = (al.agl(-1212101279) + zDescription + al.agl(-1212093363) + zLinkNode).Replace(al.agl(-1212102787), al.agl(-1212102811));
 					bool zItemValidToSearch = true;
 					if (ViewBy == 0 || fenbeTix.ExtensionRegistry.bgk == false)
 					{
@@ -1227,7 +1227,7 @@ namespace Explorer
 								{
 									zColor = zColorName = string.Empty;
 								}
-								if (fenbeTix.ezd.TipMode != 0 && (zSubItem == 0 || fenbeTix.ExtensionRegistry.bgi == false))
+								if (fenbeTix.UiStyle.TipMode != 0 && (zSubItem == 0 || fenbeTix.ExtensionRegistry.bgi == false))
 								{
 									fenbeTix.exe.Dismiss(50);
 									fenbeTix.exf.TextColor = fenbeTix.ExtensionRegistry.bjb;
@@ -1297,7 +1297,7 @@ namespace Explorer
 						fenbeTix.exf.Dismiss(50);
 						fenbeTix.exf.TextColor = fenbeTix.ExtensionRegistry.bjb;
 						fenbeTix.exf.BackgroundColor = fenbeTix.ExtensionRegistry.bjc;
-						if (fenbeTix.exf.ShowSingle(zPosX, zPosY, fenbeTix.ExtensionRegistry.biz, fenbeTix.ExtensionRegistry.bne, zMessage, fenbeTix.ExtensionRegistry.bgo || zMessage == string.Empty ? null : fenbeTix.exg.Images().Images[zNode.ImageIndex], zColorName, zColor, fenbeTix.ExtensionRegistry.bgs || zColor == string.Empty ? null : zIcon, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
+						if (fenbeTix.exf.ShowSingle(zPosX, zPosY, fenbeTix.ExtensionRegistry.biz, fenbeTix.ExtensionRegistry.bne, zMessage, fenbeTix.ExtensionRegistry.bgo || zMessage == string.Empty ? null : fenbeTix.IconLookup.Images().Images[zNode.ImageIndex], zColorName, zColor, fenbeTix.ExtensionRegistry.bgs || zColor == string.Empty ? null : zIcon, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
 						{
 							fenbeTix.exf.Dismiss(50);
 						}
@@ -1313,10 +1313,10 @@ namespace Explorer
 			fenbeTix.exe.Dismiss(50);
 			if (zForm.MultiSelect)
 			{
-				fenbeTix.ezd.StatusLabel.Text = al.agl(-1212033001);
+				fenbeTix.UiStyle.StatusLabel.Text = al.agl(-1212033001);
 				if (zForm.SelectedIndices.Count != 0)
 				{
-					fenbeTix.ezd.StatusLabel.Text += zForm.SelectedItems.Count.ToString() + al.agl(-1212032835);
+					fenbeTix.UiStyle.StatusLabel.Text += zForm.SelectedItems.Count.ToString() + al.agl(-1212032835);
 				}
 			}
 		}
@@ -1328,8 +1328,8 @@ namespace Explorer
 			{
 				if (FrameKind == 6)
 				{
-					fenbeTix.fua(fenbeTix.eww, CurrentNode, al.agl(-1212098233), string.Empty, Nodes, zItem.Index);
-					fenbeTix.fua(fenbeTix.ewx, CurrentNode, al.agl(-1212098233), string.Empty, Nodes, zItem.Index);
+					fenbeTix.fua(fenbeTix.ListViewWriter, CurrentNode, al.agl(-1212098233), string.Empty, Nodes, zItem.Index);
+					fenbeTix.fua(fenbeTix.ViewerLauncher, CurrentNode, al.agl(-1212098233), string.Empty, Nodes, zItem.Index);
 				}
 				else
 				{
@@ -1361,8 +1361,8 @@ namespace Explorer
 					((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
 					zMDI.PushHistory(zMDI.ActiveEntry.BeginRange(zMDI.ChangeCount, false));
 				}
-				fenbeTix.ezd.hdq(CurrentNode);
-				fenbeTix.ezd.fua(true, false);
+				fenbeTix.UiStyle.hdq(CurrentNode);
+				fenbeTix.UiStyle.fua(true, false);
 			}
 		}
 		private void ColumnsDropDownButton_DropDownOpening(object sender, EventArgs e)
@@ -1672,7 +1672,7 @@ namespace Explorer
                         RecordListView.DoDragDrop(zData, DragDropEffects.Copy);
                     }
                     fenbeTix.fbg = fenbeTix.fbh = false;
-                    if (fenbeTix.ezd.fng.Visible == false)
+                    if (fenbeTix.UiStyle.fng.Visible == false)
                     {
                         fenbeTix.fav.gaw();
                     }
@@ -1691,7 +1691,7 @@ namespace Explorer
                     ((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
                     zMDI.PushHistory(zMDI.ActiveEntry.BeginRange(zMDI.ChangeCount, false));
                 }
-                fenbeTix.ezd.hdq(CurrentNode);
+                fenbeTix.UiStyle.hdq(CurrentNode);
             }
             else if (fenbeTix.fav.gav.Count != 0 && fenbeTix.fbg && fenbeTix.fav.gav[0].GetType() == typeof(TreeNode))
             {
@@ -1712,12 +1712,12 @@ namespace Explorer
                 {
                     fenbeTix.ItemCatalog.RootNode = (TreeNode)fenbeTix.fav.gav[0];
                     fenbeTix.ItemCatalog.PendingNodes = new List<TreeNode>();
-                    fenbeTix.ewv.asa(true, fenbeTix.ItemCatalog.RootNode, fenbeTix.ItemCatalog.PendingNodes, new List<TreeNode>());
+                    fenbeTix.TreeController.asa(true, fenbeTix.ItemCatalog.RootNode, fenbeTix.ItemCatalog.PendingNodes, new List<TreeNode>());
                     ShowNodes(fenbeTix.ItemCatalog.PendingNodes, true, false, 0, 0, string.Empty, false, true, false);
                 }
             }
             fenbeTix.fbg = false;
-            fenbeTix.ezd.fua(true, false);
+            fenbeTix.UiStyle.fua(true, false);
         }
         private void ListView_DragEnter(object sender, DragEventArgs e)
         {
@@ -1775,17 +1775,17 @@ namespace Explorer
         private void Rename_Click(object sender, EventArgs e)
         {
             fenbeTix.fau.gax(CurrentNode, RecordListView.SelectedItems);
-            fenbeTix.ezd.fua(true, false);
+            fenbeTix.UiStyle.fua(true, false);
         }
         private void Copy_Click(object sender, EventArgs e)
         {
             fenbeTix.fau.gaw(CurrentNode, RecordListView.SelectedItems);
-            fenbeTix.ezd.fua(true, false);
+            fenbeTix.UiStyle.fua(true, false);
         }
         private void CopyData_Click(object sender, EventArgs e)
         {
             ListCommands.CopyFilePaths(RecordListView.SelectedItems);
-            fenbeTix.ezd.fua(true, false);
+            fenbeTix.UiStyle.fua(true, false);
         }
         private void OpenContainingFolder_Click(object sender, EventArgs e)
         {

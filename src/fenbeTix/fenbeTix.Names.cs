@@ -406,25 +406,9 @@ namespace fenbeTix
     /// </summary>
     public partial class fenbeTix
     {
-        public static fenbeTix ezd
-        {
-            get { return UiStyle; }
-        }
-        public static ExplorerView ewv
-        {
-            get { return TreeController; }
-        }
         public static List<ExplorerView> ewu
         {
             get { return cnf; }
-        }
-        public static BrowserForm eww
-        {
-            get { return ListViewWriter; }
-        }
-        public static BrowserForm ewx
-        {
-            get { return ViewerLauncher; }
         }
         public static PreviewPopup exe
         {
@@ -434,10 +418,6 @@ namespace fenbeTix
         {
             get { return cnr; }
         }
-        public static IconCache exg
-        {
-            get { return IconLookup; }
-        }
         public static NodeDragDrop fau
         {
             get { return cqn; }
@@ -445,18 +425,6 @@ namespace fenbeTix
         public static NodeDragDrop fav
         {
             get { return cqo; }
-        }
-        public static float[] ezo
-        {
-            get { return FontSizes; }
-        }
-        public static System.Drawing.Font ezn
-        {
-            get { return cou; }
-        }
-        public static int[] ewo
-        {
-            get { return ThumbnailSizes; }
         }
         public static List<string> fbf
         {
