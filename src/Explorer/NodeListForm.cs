@@ -781,9 +781,9 @@ namespace Explorer
 				zMDI.ParentHost.ActivateTab(zMDI.Content);
 				// The shared current node must be set before the two navigation calls, which read
 				// it.
-				fenbeTix.ezs = (TreeNode)RecordListView.SelectedItems[0].Tag;
-				fenbeTix.ItemCatalog.RecordNavigation(zMDI, (TreeNode)null, fenbeTix.ezs);
-				fenbeTix.ItemCatalog.TrySelectNode(fenbeTix.TreeController.aos == false, (TreeNode)null, fenbeTix.ezs, true, false);
+				fenbeTix.ActiveNode = (TreeNode)RecordListView.SelectedItems[0].Tag;
+				fenbeTix.ItemCatalog.RecordNavigation(zMDI, (TreeNode)null, fenbeTix.ActiveNode);
+				fenbeTix.ItemCatalog.TrySelectNode(fenbeTix.TreeController.aos == false, (TreeNode)null, fenbeTix.ActiveNode, true, false);
 			}
 		}
 		/// <summary>
@@ -883,7 +883,7 @@ namespace Explorer
 		{
 			CheckBoxesToolStripMenuItem.Checked = CheckBoxesToolStripButton.Checked = ShowCheckBoxes = !ShowCheckBoxes;
 			// Nodes[0] is read for the filter caption, so this throws when the list is empty.
-			ShowNodes(ShowCheckBoxes == false ? fenbeTix.ItemCatalog.TopNodes : new List<TreeNode>() { fenbeTix.faa }, true, false, 0, 32, eh.GetNodeLabel(Nodes[0]), true, true, false);
+			ShowNodes(ShowCheckBoxes == false ? fenbeTix.ItemCatalog.TopNodes : new List<TreeNode>() { fenbeTix.CurrentFolder }, true, false, 0, 32, eh.GetNodeLabel(Nodes[0]), true, true, false);
         }
         private void MarkSelected_Click(object sender, EventArgs e)
 		{
@@ -1168,13 +1168,13 @@ namespace Explorer
 					int zSubItems = zLVHitTest.SubItem != null ? zLV.SubItems.Count : 1;
 					// If the pointer is still over the same node, nothing is rebuilt, which stops
 					// flicker while the mouse moves inside one row.
-					if (ReferenceEquals(zNode, fenbeTix.ezy))
+					if (ReferenceEquals(zNode, fenbeTix.HoverNode))
 					{
 						return;
 					}
 					bool zIsBranch = false;
 					int zTypeLevel = 0;
-					fenbeTix.ezy = zNode;
+					fenbeTix.HoverNode = zNode;
 					var zItemData = new List<TreeNode>();
 					string zColorName = string.Empty;
 					string zColor = string.Empty;
@@ -1309,7 +1309,7 @@ namespace Explorer
 			}
 			fenbeTix.exf.Dismiss(50);
 			// Clearing the hovered node lets the next hover over the same row rebuild its tooltip.
-			fenbeTix.ezy = null;
+			fenbeTix.HoverNode = null;
 			fenbeTix.exe.Dismiss(50);
 			if (zForm.MultiSelect)
 			{
@@ -1655,7 +1655,7 @@ namespace Explorer
                 if (Control.MouseButtons != MouseButtons.None && RecordListView.SelectedItems.Count != 0)
                 {
                     eh.GetOwnerFileTree(CurrentNode);
-                    fenbeTix.fbg = fenbeTix.fbh = true;
+                    fenbeTix.IsInternalDrag = fenbeTix.fbh = true;
                     fenbeTix.fav.gaw();
                     fenbeTix.fav.gaw(CurrentNode, RecordListView.SelectedItems);
                     if (ListCommands.ChooseSelectionAction(RecordListView.SelectedItems))
@@ -1663,7 +1663,7 @@ namespace Explorer
                         // When the selection resolves to files, a file drop is offered; otherwise
                         // the internal list is used. The shared drag flags are cleared after
                         // DoDragDrop returns, whatever the outcome.
-                        var zData = new DataObject(DataFormats.FileDrop, fenbeTix.fbf.ToArray());
+                        var zData = new DataObject(DataFormats.FileDrop, fenbeTix.ClipboardPaths.ToArray());
                         RecordListView.DoDragDrop(zData, DragDropEffects.Copy);
                     }
                     else
@@ -1671,7 +1671,7 @@ namespace Explorer
                         var zData = new DataObject(DataFormats.Locale, fenbeTix.fav.gav);
                         RecordListView.DoDragDrop(zData, DragDropEffects.Copy);
                     }
-                    fenbeTix.fbg = fenbeTix.fbh = false;
+                    fenbeTix.IsInternalDrag = fenbeTix.fbh = false;
                     if (fenbeTix.UiStyle.fng.Visible == false)
                     {
                         fenbeTix.fav.gaw();
@@ -1693,7 +1693,7 @@ namespace Explorer
                 }
                 fenbeTix.UiStyle.hdq(CurrentNode);
             }
-            else if (fenbeTix.fav.gav.Count != 0 && fenbeTix.fbg && fenbeTix.fav.gav[0].GetType() == typeof(TreeNode))
+            else if (fenbeTix.fav.gav.Count != 0 && fenbeTix.IsInternalDrag && fenbeTix.fav.gav[0].GetType() == typeof(TreeNode))
             {
                 if (FrameKind == 4)
                 {
@@ -1716,23 +1716,23 @@ namespace Explorer
                     ShowNodes(fenbeTix.ItemCatalog.PendingNodes, true, false, 0, 0, string.Empty, false, true, false);
                 }
             }
-            fenbeTix.fbg = false;
+            fenbeTix.IsInternalDrag = false;
             fenbeTix.UiStyle.fua(true, false);
         }
         private void ListView_DragEnter(object sender, DragEventArgs e)
         {
-            fenbeTix.fbg = true;
+            fenbeTix.IsInternalDrag = true;
             if (FrameKind == 4)
             {
                 if (fenbeTix.fav.gav.Count != 0)
                 {
                     e.Effect = DragDropEffects.Copy;
-                    fenbeTix.ewn = 1;
+                    fenbeTix.DropMenuMode = 1;
                 }
                 else
                 {
                     e.Effect = DragDropEffects.None;
-                    fenbeTix.ewn = 0;
+                    fenbeTix.DropMenuMode = 0;
                 }
             }
             else if (FrameKind == 5)
@@ -1742,12 +1742,12 @@ namespace Explorer
                 if (fenbeTix.fav.gav.Count == 1 && (((fc)((TreeNode)fenbeTix.fav.gav[0]).Tag).ddb & 0x4L) != 0L && ReferenceEquals(fenbeTix.ItemCatalog.RootNode, (TreeNode)fenbeTix.fav.gav[0]) == false)
                 {
                     e.Effect = DragDropEffects.Copy;
-                    fenbeTix.ewn = 1;
+                    fenbeTix.DropMenuMode = 1;
                 }
                 else
                 {
                     e.Effect = DragDropEffects.None;
-                    fenbeTix.ewn = 0;
+                    fenbeTix.DropMenuMode = 0;
                 }
             }
             else if (FrameKind == 6)
@@ -1757,17 +1757,17 @@ namespace Explorer
                     if (fenbeTix.fav.gaw(Nodes, e.Data, true, false))
                     {
                         e.Effect = DragDropEffects.Copy;
-                        fenbeTix.ewn = 1;
+                        fenbeTix.DropMenuMode = 1;
                         return;
                     }
                 }
                 e.Effect = DragDropEffects.None;
-                fenbeTix.ewn = 0;
+                fenbeTix.DropMenuMode = 0;
             }
         }
         private void ListView_DragLeave(object sender, EventArgs e)
         {
-            fenbeTix.fbg = false;
+            fenbeTix.IsInternalDrag = false;
         }
         private void FormStatus_Deactivate(object sender, EventArgs e)
         {

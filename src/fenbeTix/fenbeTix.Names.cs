@@ -426,38 +426,10 @@ namespace fenbeTix
         {
             get { return cqo; }
         }
-        public static List<string> fbf
-        {
-            get { return ClipboardPaths; }
-        }
-        public static TreeNode ezs
-        {
-            get { return ActiveNode; }
-            set { ActiveNode = value; }
-        }
-        public static TreeNode ezy
-        {
-            get { return HoverNode; }
-            set { HoverNode = value; }
-        }
-        public static TreeNode faa
-        {
-            get { return CurrentFolder; }
-        }
-        public static bool fbg
-        {
-            get { return IsInternalDrag; }
-            set { IsInternalDrag = value; }
-        }
         public static bool fbh
         {
             get { return cqz; }
             set { cqz = value; }
-        }
-        public static int ewn
-        {
-            get { return DropMenuMode; }
-            set { DropMenuMode = value; }
         }
         // The help topics of the seven kinds of node list.
         public static int[] fff = new int[7];
