@@ -307,7 +307,7 @@ namespace Explorer
             Column6.Width = ColumnVisible6 ? ColumnWidth6 : 0;
             Column7.Width = ColumnVisible7 ? ColumnWidth7 : 0;
             Column8.Width = ColumnVisible8 ? ColumnWidth8 : 0;
-			// The filler is reset to zero here; fenbeTix.fua, called with index 9 after layout
+			// The filler is reset to zero here; fenbeTix.ResizeColumn, called with index 9 after layout
 			// changes, sizes it again.
 			FillerColumn.Width = 0;            
 		}
@@ -588,7 +588,7 @@ namespace Explorer
 					RecordListView.LabelWrap = false;
 					// In icon view the image height is derived from the name column width and the
 					// client height, so it follows both.
-					int zSizeIconHeight = fenbeTix.hdk(NameColumnWidthIcons, RecordListView.ClientSize.Height);
+					int zSizeIconHeight = fenbeTix.ClampSize(NameColumnWidthIcons, RecordListView.ClientSize.Height);
 					ThumbnailImageList.Images().ImageSize = new Size(zSizeIconHeight, zSizeIconHeight);
 					RecordListView.SmallImageList = RecordListView.LargeImageList = ThumbnailImageList.Images();
 					RecordListView.Columns[0].Width = NameColumnWidthIcons;
@@ -844,9 +844,9 @@ namespace Explorer
 				zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
 				zVolumeView.ActiveEntry.AddNode(al.agl(-1212104417), zVolumeView.ChangeCount, false, CurrentNode);
 				zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-				fenbeTix.UiStyle.hdq(CurrentNode);
+				fenbeTix.UiStyle.UpdateNode(CurrentNode);
 			}
-			fenbeTix.UiStyle.fua(true, false);
+			fenbeTix.UiStyle.UpdateCommands(true, false);
 		}
 		private void ClearAll_Click(object sender, EventArgs e)
 		{
@@ -874,9 +874,9 @@ namespace Explorer
 					zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
 					zVolumeView.ActiveEntry.AddNode(al.agl(-1212104417), zVolumeView.ChangeCount, false, CurrentNode);
 					zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-					fenbeTix.UiStyle.hdq(CurrentNode);
+					fenbeTix.UiStyle.UpdateNode(CurrentNode);
 				}
-				fenbeTix.UiStyle.fua(true, false);
+				fenbeTix.UiStyle.UpdateCommands(true, false);
 			}
         }
         private void ToggleCheckBoxes_Click(object sender, EventArgs e)
@@ -911,7 +911,7 @@ namespace Explorer
 			zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081550), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			zVolumeView.SetSelectedIndex(CurrentNode, RecordListView.SelectedItems[0].Index);
 			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-			fenbeTix.UiStyle.hdq(CurrentNode);
+			fenbeTix.UiStyle.UpdateNode(CurrentNode);
 		}
 		private void InsertCell_Click(object sender, EventArgs e)
 		{
@@ -945,7 +945,7 @@ namespace Explorer
 			zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
 			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081583), zVolumeView.ChangeCount, false, CurrentNode);
 			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-			fenbeTix.UiStyle.hdq(CurrentNode);
+			fenbeTix.UiStyle.UpdateNode(CurrentNode);
         }
 		private void DeleteCell_Click(object sender, EventArgs e)
 		{
@@ -978,7 +978,7 @@ namespace Explorer
 			zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
 			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081224), zVolumeView.ChangeCount, false, CurrentNode);
 			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-			fenbeTix.UiStyle.hdq(CurrentNode);
+			fenbeTix.UiStyle.UpdateNode(CurrentNode);
 		}
 		private void MoveUp_Click(object sender, EventArgs e)
 		{
@@ -998,7 +998,7 @@ namespace Explorer
 			SyncNodesFromItems();
 			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
 			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-			fenbeTix.UiStyle.hdq(CurrentNode);
+			fenbeTix.UiStyle.UpdateNode(CurrentNode);
 		}
 		private void MoveDown_Click(object sender, EventArgs e)
 		{
@@ -1016,7 +1016,7 @@ namespace Explorer
 			SyncNodesFromItems();
 			zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
 			zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-			fenbeTix.UiStyle.hdq(CurrentNode);
+			fenbeTix.UiStyle.UpdateNode(CurrentNode);
 		}
 		private void ListContextMenu_Opening(object sender, CancelEventArgs e)
 		{
@@ -1039,13 +1039,13 @@ namespace Explorer
 					SyncNodesFromItems();
 					zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
 					zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-					fenbeTix.UiStyle.hdq(CurrentNode);
+					fenbeTix.UiStyle.UpdateNode(CurrentNode);
 				}
 				else
 				{
 					SortByColumn(e.Column, true);
 				}
-				fenbeTix.UiStyle.fua(true, false);
+				fenbeTix.UiStyle.UpdateCommands(true, false);
 			}
 		}
 		private void SortColumnMenu_Opening(object sender, CancelEventArgs e)
@@ -1070,17 +1070,17 @@ namespace Explorer
 				SyncNodesFromItems();
 				zVolumeView.ActiveEntry.AddNode(al.agl(-1212081154), zVolumeView.ChangeCount, false, CurrentNode);
 				zVolumeView.PushHistory(zVolumeView.ActiveEntry.BeginRange(zVolumeView.ChangeCount, false));
-				fenbeTix.UiStyle.hdq(CurrentNode);
+				fenbeTix.UiStyle.UpdateNode(CurrentNode);
 			}
 			else
 			{
 				SortByColumn(int.Parse((string)((ToolStripMenuItem)sender).Tag), true);
 			}
-			fenbeTix.UiStyle.fua(true, false);
+			fenbeTix.UiStyle.UpdateCommands(true, false);
         }
         private void ListView_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			fenbeTix.UiStyle.fua(true, false);
+			fenbeTix.UiStyle.UpdateCommands(true, false);
 		}
 		private void ListView_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
 		{
@@ -1130,7 +1130,7 @@ namespace Explorer
         }
         private void Reload_Click(object sender, EventArgs e)
         {
-            fenbeTix.hdf(fenbeTix.fff[FrameKind]);
+            fenbeTix.ShowHelpTopic(fenbeTix.fff[FrameKind]);
         }
 		private void ListView_MouseLeave(object sender, EventArgs e)
 		{
@@ -1328,12 +1328,12 @@ namespace Explorer
 			{
 				if (FrameKind == 6)
 				{
-					fenbeTix.fua(fenbeTix.ListViewWriter, CurrentNode, al.agl(-1212098233), string.Empty, Nodes, zItem.Index);
-					fenbeTix.fua(fenbeTix.ViewerLauncher, CurrentNode, al.agl(-1212098233), string.Empty, Nodes, zItem.Index);
+					fenbeTix.PopulateListItem(null, fenbeTix.ListViewWriter, CurrentNode, null, al.agl(-1212098233), string.Empty, Nodes, zItem.Index);
+					fenbeTix.PopulateListItem(null, fenbeTix.ViewerLauncher, CurrentNode, null, al.agl(-1212098233), string.Empty, Nodes, zItem.Index);
 				}
 				else
 				{
-					fenbeTix.hdo((TreeNode)zItem.Tag);
+					fenbeTix.OpenItem(null, null, (TreeNode)zItem.Tag, null);
 				}
 			}
         }
@@ -1361,8 +1361,8 @@ namespace Explorer
 					((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
 					zMDI.PushHistory(zMDI.ActiveEntry.BeginRange(zMDI.ChangeCount, false));
 				}
-				fenbeTix.UiStyle.hdq(CurrentNode);
-				fenbeTix.UiStyle.fua(true, false);
+				fenbeTix.UiStyle.UpdateNode(CurrentNode);
+				fenbeTix.UiStyle.UpdateCommands(true, false);
 			}
 		}
 		private void ColumnsDropDownButton_DropDownOpening(object sender, EventArgs e)
@@ -1489,7 +1489,7 @@ namespace Explorer
 			RecordListView.BeginUpdate();
 			RecordListView.EndUpdate();
 			ArrangeColumns();
-			fenbeTix.fua(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
+			fenbeTix.ResizeColumn(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
 			// Reopens the drop-down so that several columns can be toggled in a row.
 			ColumnsDropDownButton.ShowDropDown();
 			RecordListView.Refresh();
@@ -1510,7 +1510,7 @@ namespace Explorer
                     }
                     if (ViewBy == 2)
                     {
-                        int zSizeIconHeight = fenbeTix.hdk(e.NewWidth, RecordListView.ClientSize.Height);
+                        int zSizeIconHeight = fenbeTix.ClampSize(e.NewWidth, RecordListView.ClientSize.Height);
                         ThumbnailImageList.Images().ImageSize = new Size(zSizeIconHeight, zSizeIconHeight);
                     }
                 }
@@ -1537,13 +1537,13 @@ namespace Explorer
                         }
                         if (ViewBy == 2)
                         {
-                            int zSizeIconHeight = fenbeTix.hdk(zWidth, RecordListView.ClientSize.Height);
+                            int zSizeIconHeight = fenbeTix.ClampSize(zWidth, RecordListView.ClientSize.Height);
                             ThumbnailImageList.Images().ImageSize = new Size(zSizeIconHeight, zSizeIconHeight);
                         }
                     }
                     StoreColumnWidth(e.ColumnIndex, zWidth);
                 }
-                fenbeTix.fua(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
+                fenbeTix.ResizeColumn(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
             }
             ColumnWidthUpdating = ColumnWidthChanging = false;
         }
@@ -1551,7 +1551,7 @@ namespace Explorer
         {
             if (RecordListView.Columns.Count != 0 && ColumnWidthChanging == false)
             {
-                fenbeTix.fua(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
+                fenbeTix.ResizeColumn(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
             }
         }
         private void ViewMode_Click(object sender, EventArgs e)
@@ -1585,7 +1585,7 @@ namespace Explorer
                 zThumbnailsSize = int.Parse(((ToolStripMenuItem)sender).Tag.ToString());
             }
             SetView(zViewBy, zThumbnailsSize, ShowGridLines);
-            fenbeTix.fua(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
+            fenbeTix.ResizeColumn(RecordListView, 9, fenbeTix.ExtensionRegistry.biv);
             RecordListView.Focus();
         }
         private void ThumbnailSizeMenu_Opening(object sender, CancelEventArgs e)
@@ -1672,7 +1672,7 @@ namespace Explorer
                         RecordListView.DoDragDrop(zData, DragDropEffects.Copy);
                     }
                     fenbeTix.IsInternalDrag = fenbeTix.fbh = false;
-                    if (fenbeTix.UiStyle.fng.Visible == false)
+                    if (fenbeTix.UiStyle.DropMenu.Visible == false)
                     {
                         fenbeTix.fav.gaw();
                     }
@@ -1691,7 +1691,7 @@ namespace Explorer
                     ((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
                     zMDI.PushHistory(zMDI.ActiveEntry.BeginRange(zMDI.ChangeCount, false));
                 }
-                fenbeTix.UiStyle.hdq(CurrentNode);
+                fenbeTix.UiStyle.UpdateNode(CurrentNode);
             }
             else if (fenbeTix.fav.gav.Count != 0 && fenbeTix.IsInternalDrag && fenbeTix.fav.gav[0].GetType() == typeof(TreeNode))
             {
@@ -1717,7 +1717,7 @@ namespace Explorer
                 }
             }
             fenbeTix.IsInternalDrag = false;
-            fenbeTix.UiStyle.fua(true, false);
+            fenbeTix.UiStyle.UpdateCommands(true, false);
         }
         private void ListView_DragEnter(object sender, DragEventArgs e)
         {
@@ -1775,17 +1775,17 @@ namespace Explorer
         private void Rename_Click(object sender, EventArgs e)
         {
             fenbeTix.fau.gax(CurrentNode, RecordListView.SelectedItems);
-            fenbeTix.UiStyle.fua(true, false);
+            fenbeTix.UiStyle.UpdateCommands(true, false);
         }
         private void Copy_Click(object sender, EventArgs e)
         {
             fenbeTix.fau.gaw(CurrentNode, RecordListView.SelectedItems);
-            fenbeTix.UiStyle.fua(true, false);
+            fenbeTix.UiStyle.UpdateCommands(true, false);
         }
         private void CopyData_Click(object sender, EventArgs e)
         {
             ListCommands.CopyFilePaths(RecordListView.SelectedItems);
-            fenbeTix.UiStyle.fua(true, false);
+            fenbeTix.UiStyle.UpdateCommands(true, false);
         }
         private void OpenContainingFolder_Click(object sender, EventArgs e)
         {

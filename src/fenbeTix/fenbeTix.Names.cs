@@ -434,45 +434,6 @@ namespace fenbeTix
         // The help topics of the seven kinds of node list.
         public static int[] fff = new int[7];
 
-        public App.FileTree.ContextMenu fng
-        {
-            get { return DropMenu; }
-        }
-
-        public void fua(bool updateMenus, bool updateToolbar)
-        {
-            A(updateMenus, updateToolbar);
-        }
-
-        public void hdq(TreeNode node)
-        {
-            UpdateNode(node);
-        }
-
-        public static void fua(ListView view, int column, bool fill)
-        {
-            ResizeColumn(view, column, fill);
-        }
-
-        public static void fua(BrowserForm viewer, TreeNode node, string caption, string message, List<TreeNode> nodes, int index)
-        {
-            PopulateListItem(null, viewer, node, null, caption, message, nodes, index);
-        }
-
-        public static int hdk(int size, int height)
-        {
-            return ClampSize(size, height);
-        }
-
-        public static void hdf(int topic)
-        {
-            ShowHelpTopic(topic);
-        }
-
-        public static void hdo(TreeNode node)
-        {
-            OpenItem(null, null, node, null);
-        }
 
         public partial class NodeDragDrop
         {
