@@ -1353,7 +1353,7 @@ namespace Explorer
 				zMDI = eh.GetOwnerFileTree(CurrentNode);
 				zMDI.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212115501), zMDI.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			}
-			if (fenbeTix.fau.gaw(zMDI, CurrentNode, (IDataObject)null, al.agl(-1212104014), Nodes, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6))
+			if (fenbeTix.fau.PasteItems(zMDI, CurrentNode, (IDataObject)null, al.agl(-1212104014), Nodes, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6))
 			{
 				ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
 				if (FrameKind == 6)
@@ -1628,7 +1628,7 @@ namespace Explorer
                         GotoSourceToolStripMenuItem.Enabled = GotoSourceToolStripButton.Enabled = RecordListView.SelectedItems.Count == 1;
                         RemoveSelectedToolStripMenuItem.Enabled = RemoveSelectedToolStripButton.Enabled = RecordListView.SelectedItems.Count != 0;
                         ClearToolStripMenuItem.Enabled = ClearToolStripButton.Enabled = RecordListView.Items.Count != 0;
-                        PasteToolStripMenuItem.Enabled = PasteToolStripButton.Enabled = fenbeTix.fau.gav.Count != 0;
+                        PasteToolStripMenuItem.Enabled = PasteToolStripButton.Enabled = fenbeTix.fau.SelectedNodes.Count != 0;
                         GotoSourceToolStripMenuItem.Enabled = GotoSourceToolStripButton.Enabled = RecordListView.SelectedItems.Count == 1;
                         break;
                     }
@@ -1637,7 +1637,7 @@ namespace Explorer
                         GotoSourceToolStripMenuItem.Enabled = GotoSourceToolStripButton.Enabled = RecordListView.SelectedItems.Count == 1;
                         RemoveSelectedToolStripMenuItem.Enabled = RemoveSelectedToolStripButton.Enabled = RecordListView.SelectedItems.Count != 0;
                         ClearToolStripMenuItem.Enabled = ClearToolStripButton.Enabled = RecordListView.Items.Count != 0;
-                        PasteToolStripMenuItem.Enabled = PasteToolStripButton.Enabled = fenbeTix.fau.gaw(Nodes, (IDataObject)null, true, false);
+                        PasteToolStripMenuItem.Enabled = PasteToolStripButton.Enabled = fenbeTix.fau.CanPasteNodes(Nodes, (IDataObject)null, true, false, false, false);
                         AddCellToolStripMenuItem.Enabled = AddCellToolStripButton.Enabled = RecordListView.SelectedItems.Count == 1;
                         // SelectedItems is never null, so the null checks here have no effect; the
                         // index checks keep the first item from moving up and the last from moving
@@ -1656,8 +1656,8 @@ namespace Explorer
                 {
                     eh.GetOwnerFileTree(CurrentNode);
                     fenbeTix.IsInternalDrag = fenbeTix.fbh = true;
-                    fenbeTix.fav.gaw();
-                    fenbeTix.fav.gaw(CurrentNode, RecordListView.SelectedItems);
+                    fenbeTix.fav.Reset();
+                    fenbeTix.fav.CopyItems(CurrentNode, RecordListView.SelectedItems);
                     if (ListCommands.ChooseSelectionAction(RecordListView.SelectedItems))
                     {
                         // When the selection resolves to files, a file drop is offered; otherwise
@@ -1668,13 +1668,13 @@ namespace Explorer
                     }
                     else
                     {
-                        var zData = new DataObject(DataFormats.Locale, fenbeTix.fav.gav);
+                        var zData = new DataObject(DataFormats.Locale, fenbeTix.fav.SelectedNodes);
                         RecordListView.DoDragDrop(zData, DragDropEffects.Copy);
                     }
                     fenbeTix.IsInternalDrag = fenbeTix.fbh = false;
                     if (fenbeTix.UiStyle.DropMenu.Visible == false)
                     {
-                        fenbeTix.fav.gaw();
+                        fenbeTix.fav.Reset();
                     }
                 }
             }
@@ -1685,7 +1685,7 @@ namespace Explorer
             {
                 var zMDI = eh.GetOwnerFileTree(CurrentNode);
                 zMDI.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081348), zMDI.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
-                if (fenbeTix.fav.gaw(zMDI, CurrentNode, e.Data, al.agl(-1212104014), Nodes, true, true, true, true, true))
+                if (fenbeTix.fav.PasteItems(zMDI, CurrentNode, e.Data, al.agl(-1212104014), Nodes, true, true, true, true, true))
                 {
                     ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
                     ((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
@@ -1693,11 +1693,11 @@ namespace Explorer
                 }
                 fenbeTix.UiStyle.UpdateNode(CurrentNode);
             }
-            else if (fenbeTix.fav.gav.Count != 0 && fenbeTix.IsInternalDrag && fenbeTix.fav.gav[0].GetType() == typeof(TreeNode))
+            else if (fenbeTix.fav.SelectedNodes.Count != 0 && fenbeTix.IsInternalDrag && fenbeTix.fav.SelectedNodes[0].GetType() == typeof(TreeNode))
             {
                 if (FrameKind == 4)
                 {
-                    foreach (TreeNode zNode in fenbeTix.fav.gav)
+                    foreach (TreeNode zNode in fenbeTix.fav.SelectedNodes)
                     {
                         if (fenbeTix.ItemCatalog.MatchedNodes.Contains(zNode) == false)
                         {
@@ -1710,7 +1710,7 @@ namespace Explorer
                 }
                 else if (FrameKind == 5)
                 {
-                    fenbeTix.ItemCatalog.RootNode = (TreeNode)fenbeTix.fav.gav[0];
+                    fenbeTix.ItemCatalog.RootNode = (TreeNode)fenbeTix.fav.SelectedNodes[0];
                     fenbeTix.ItemCatalog.PendingNodes = new List<TreeNode>();
                     fenbeTix.TreeController.asa(true, fenbeTix.ItemCatalog.RootNode, fenbeTix.ItemCatalog.PendingNodes, new List<TreeNode>());
                     ShowNodes(fenbeTix.ItemCatalog.PendingNodes, true, false, 0, 0, string.Empty, false, true, false);
@@ -1724,7 +1724,7 @@ namespace Explorer
             fenbeTix.IsInternalDrag = true;
             if (FrameKind == 4)
             {
-                if (fenbeTix.fav.gav.Count != 0)
+                if (fenbeTix.fav.SelectedNodes.Count != 0)
                 {
                     e.Effect = DragDropEffects.Copy;
                     fenbeTix.DropMenuMode = 1;
@@ -1739,7 +1739,7 @@ namespace Explorer
             {
                 // Kind 5 accepts a single node with flag bit 0x4 set that differs from the current
                 // marked root.
-                if (fenbeTix.fav.gav.Count == 1 && (((fc)((TreeNode)fenbeTix.fav.gav[0]).Tag).ddb & 0x4L) != 0L && ReferenceEquals(fenbeTix.ItemCatalog.RootNode, (TreeNode)fenbeTix.fav.gav[0]) == false)
+                if (fenbeTix.fav.SelectedNodes.Count == 1 && (((fc)((TreeNode)fenbeTix.fav.SelectedNodes[0]).Tag).ddb & 0x4L) != 0L && ReferenceEquals(fenbeTix.ItemCatalog.RootNode, (TreeNode)fenbeTix.fav.SelectedNodes[0]) == false)
                 {
                     e.Effect = DragDropEffects.Copy;
                     fenbeTix.DropMenuMode = 1;
@@ -1752,9 +1752,9 @@ namespace Explorer
             }
             else if (FrameKind == 6)
             {
-                if (fenbeTix.fav.gav.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop))
+                if (fenbeTix.fav.SelectedNodes.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop))
                 {
-                    if (fenbeTix.fav.gaw(Nodes, e.Data, true, false))
+                    if (fenbeTix.fav.CanPasteNodes(Nodes, e.Data, true, false, false, false))
                     {
                         e.Effect = DragDropEffects.Copy;
                         fenbeTix.DropMenuMode = 1;
@@ -1774,12 +1774,12 @@ namespace Explorer
         }
         private void Rename_Click(object sender, EventArgs e)
         {
-            fenbeTix.fau.gax(CurrentNode, RecordListView.SelectedItems);
+            fenbeTix.fau.CutItems(CurrentNode, RecordListView.SelectedItems);
             fenbeTix.UiStyle.UpdateCommands(true, false);
         }
         private void Copy_Click(object sender, EventArgs e)
         {
-            fenbeTix.fau.gaw(CurrentNode, RecordListView.SelectedItems);
+            fenbeTix.fau.CopyItems(CurrentNode, RecordListView.SelectedItems);
             fenbeTix.UiStyle.UpdateCommands(true, false);
         }
         private void CopyData_Click(object sender, EventArgs e)

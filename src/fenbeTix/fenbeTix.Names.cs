@@ -437,36 +437,21 @@ namespace fenbeTix
 
         public partial class NodeDragDrop
         {
-            public List<object> gav
-            {
-                get { return SelectedNodes; }
-            }
-
-            public void gaw()
-            {
-                Reset();
-            }
-
             /// <summary>Copies the list items, taken from source.</summary>
-            public void gaw(TreeNode source, ListView.SelectedListViewItemCollection items)
+            public void CopyItems(TreeNode source, ListView.SelectedListViewItemCollection items)
             {
                 A(source, items);
             }
 
             /// <summary>Cuts the list items, taken from source.</summary>
-            public void gax(TreeNode source, ListView.SelectedListViewItemCollection items)
+            public void CutItems(TreeNode source, ListView.SelectedListViewItemCollection items)
             {
                 A(source, items);
                 IsCut = true;
             }
 
-            public bool gaw(List<TreeNode> otherNodes, IDataObject dataObject, bool allowDummies, bool requireNew)
-            {
-                return CanPasteNodes(otherNodes, dataObject, allowDummies, requireNew, false, false);
-            }
-
             /// <summary>Pastes the selection or the dropped files into a list of nodes.</summary>
-            public bool gaw(NodeHelper helper, TreeNode targetNode, IDataObject dataObject, string targetPath, List<TreeNode> siblings, bool option1, bool option2, bool option3, bool option4, bool multiple)
+            public bool PasteItems(NodeHelper helper, TreeNode targetNode, IDataObject dataObject, string targetPath, List<TreeNode> siblings, bool option1, bool option2, bool option3, bool option4, bool multiple)
             {
                 bool applyToAll = false;
                 return ConfirmPaste(helper, targetNode, dataObject, targetPath, siblings, -1, option1, option2, option3, option4, multiple, ref applyToAll, true, true, false, new List<object>()) == DialogResult.Yes;
