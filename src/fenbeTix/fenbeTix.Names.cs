@@ -83,11 +83,7 @@ namespace fenbeTix
         }
 
         // The forms of the program in the order they were last active.
-        public static List<Form> cna = new List<Form>();
-        private List<Form> childForms
-        {
-            get { return cna; }
-        }
+        public static List<Form> childForms = new List<Form>();
 
         // The fonts: the dialog font and the first font found (the lists draw 9 points when they
         // are the same), and the bold font of changed nodes.

@@ -198,12 +198,12 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 	}
 	Form form2 = form;
 	if (form2 != null) {
-		// Moves the form to the end of cna, so the list stays free of duplicates and keeps the
+		// Moves the form to the end of childForms, so the list stays free of duplicates and keeps the
 		// most recent form last.
-		if (fenbeTix.fenbeTix.cna.Contains(form2)) {
-			fenbeTix.fenbeTix.cna.Remove(form2);
+		if (fenbeTix.fenbeTix.childForms.Contains(form2)) {
+			fenbeTix.fenbeTix.childForms.Remove(form2);
 		}
-		fenbeTix.fenbeTix.cna.Add(form2);
+		fenbeTix.fenbeTix.childForms.Add(form2);
 	}
 	// The order list is updated even when routing is skipped by these flags.
 	if (fenbeTix.fenbeTix.ExtensionRegistry.ers == false | fenbeTix.fenbeTix.cof | fenbeTix.fenbeTix.coe) {
@@ -302,10 +302,10 @@ public void AddFormToOrder(DockHost pane)
 {
 	Form form = pane?.ActiveTab?.Window;
 	if (form != null) {
-		if (fenbeTix.fenbeTix.cna.Contains(form)) {
-			fenbeTix.fenbeTix.cna.Remove(form);
+		if (fenbeTix.fenbeTix.childForms.Contains(form)) {
+			fenbeTix.fenbeTix.childForms.Remove(form);
 		}
-		fenbeTix.fenbeTix.cna.Add(form);
+		fenbeTix.fenbeTix.childForms.Add(form);
 	}
 }
 
