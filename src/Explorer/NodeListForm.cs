@@ -1130,7 +1130,7 @@ namespace Explorer
         }
         private void Reload_Click(object sender, EventArgs e)
         {
-            fenbeTix.ShowHelpTopic(fenbeTix.fff[FrameKind]);
+            fenbeTix.ShowHelpTopic(fenbeTix.NodeListHelpTopics[FrameKind]);
         }
 		private void ListView_MouseLeave(object sender, EventArgs e)
 		{

@@ -101,7 +101,7 @@ namespace fenbeTix
         }
 
         // The help button of the file check dialog.
-        public static int Db;
+        public static int FileCheckHelpTopic;
 
         public static void c(int topic)
         {
@@ -428,7 +428,7 @@ namespace fenbeTix
             set { cqz = value; }
         }
         // The help topics of the seven kinds of node list.
-        public static int[] fff = new int[7];
+        public static int[] NodeListHelpTopics = new int[7];
 
 
         public partial class NodeDragDrop
