@@ -530,7 +530,7 @@ namespace Explorer
 							fenbeTix.fenbeTix.cpp = true;
 							fenbeTix.fenbeTix.CZ = insertIndex;
 							fenbeTix.fenbeTix.cpu = null;
-							// When dmn is set, the drop goes straight to UiStyle.ba without a
+							// When dmn is set, the drop goes straight to UiStyle.ExecuteDefaultDrop without a
 							// menu.
 							if (!fenbeTix.fenbeTix.cqo.dmn)
 							{
@@ -580,7 +580,7 @@ namespace Explorer
 							}
 							else
 							{
-								fenbeTix.fenbeTix.UiStyle.ba(sender, e);
+								fenbeTix.fenbeTix.UiStyle.ExecuteDefaultDrop(sender, e);
 							}
 						}
 					}

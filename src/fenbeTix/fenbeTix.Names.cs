@@ -169,11 +169,6 @@ namespace fenbeTix
             M();
         }
 
-        public void ba(object sender, DragEventArgs e)
-        {
-            ExecuteDefaultDrop(sender, e);
-        }
-
         public void Apply(NodeHelper catalog, bool enabled)
         {
             SetFormEnabled(catalog, enabled);
