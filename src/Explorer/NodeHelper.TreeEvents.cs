@@ -251,7 +251,7 @@ namespace Explorer
 
 
             fenbeTix.fenbeTix.cnv.Reload(fenbeTix.fenbeTix.IconLookup);
-            fenbeTix.fenbeTix.cnv.ShowActionButton(new App.Dialogs.DialogHost(fenbeTix.fenbeTix.c), fenbeTix.fenbeTix.FileCheckHelpTopic);
+            fenbeTix.fenbeTix.cnv.ShowActionButton(new App.Dialogs.DialogHost(fenbeTix.fenbeTix.ShowHelpTopic), fenbeTix.fenbeTix.FileCheckHelpTopic);
 
             fenbeTix.fenbeTix.cnv.FileList.BeginUpdate();
             fenbeTix.fenbeTix.cnv.ShowInTaskbar = false;

@@ -103,11 +103,6 @@ namespace fenbeTix
         // The help button of the file check dialog.
         public static int FileCheckHelpTopic;
 
-        public static void c(int topic)
-        {
-            ShowHelpTopic(topic);
-        }
-
         // The icons of the trees, the sizes of the thumbnails.
         public static IconCache NodeImages
         {
@@ -149,12 +144,6 @@ namespace fenbeTix
         public void A(TreeNode source, object listing, TreeNode node, ListViewItem item, bool activate)
         {
             OpenNodeWindow(source, listing, node, item, activate);
-        }
-
-        /// <summary>Brings the views up to date after the preview edited the links of node.</summary>
-        public void c(TreeNode node)
-        {
-            UpdateNode(node);
         }
 
         /// <summary>Brings the views of the catalog that holds node up to date.</summary>

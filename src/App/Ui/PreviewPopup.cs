@@ -2235,7 +2235,7 @@ namespace App.Ui
                     }
                     // Runs for every command, even one that matched no branch, and closes every
                     // window afterwards. A null currentNode is passed through.
-                    fenbeTix.fenbeTix.UiStyle.c(currentNode);
+                    fenbeTix.fenbeTix.UiStyle.UpdateNode(currentNode);
                     fenbeTix.fenbeTix.CloseAllWindows();
                 }
             }
