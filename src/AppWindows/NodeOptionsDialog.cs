@@ -520,7 +520,7 @@ namespace AppWindows
                 fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(CurrentNode, false, false);
                 fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(CurrentNode, true, false, true, 0);
 
-                fenbeTix.fenbeTix.UiStyle.A(null, null, null, true, true, true, false, notify, false, false, false);
+                fenbeTix.fenbeTix.UiStyle.ReloadView(null, null, null, true, true, true, false, notify, false, false, false);
                 fenbeTix.fenbeTix.CloseAllWindows();
 
                 // The listing is reopened only when the node held in cpg is a project node (bit
@@ -570,7 +570,7 @@ namespace AppWindows
             fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(CurrentNode, false, false);
             fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(CurrentNode, true, false, true, 0);
 
-            fenbeTix.fenbeTix.UiStyle.A(fenbeTix.fenbeTix.ItemCatalog, null, null, true, true, false, false, notify, false, false, false);
+            fenbeTix.fenbeTix.UiStyle.ReloadView(fenbeTix.fenbeTix.ItemCatalog, null, null, true, true, false, false, notify, false, false, false);
             fenbeTix.fenbeTix.CloseAllWindows();
             fenbeTix.fenbeTix.UiStyle.A(true, false);
         }

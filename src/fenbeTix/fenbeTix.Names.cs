@@ -135,17 +135,6 @@ namespace fenbeTix
             ReloadView(catalog, node, selectNode, refreshTree, refreshLists, refreshNodeLists, refreshAll, updateCommands, changed, refreshWindows, refreshViewers);
         }
 
-        public void A(NodeHelper catalog, TreeNode node, TreeNode selectNode, bool refreshTree, bool refreshLists, bool refreshNodeLists, bool refreshAll, bool updateCommands, bool changed, bool refreshWindows, bool refreshViewers)
-        {
-            ReloadView(catalog, node, selectNode, refreshTree, refreshLists, refreshNodeLists, refreshAll, updateCommands, changed, refreshWindows, refreshViewers);
-        }
-
-        /// <summary>Opens a standalone window on a node (the preview's "open" commands).</summary>
-        public void A(TreeNode source, object listing, TreeNode node, ListViewItem item, bool activate)
-        {
-            OpenNodeWindow(source, listing, node, item, activate);
-        }
-
         /// <summary>Brings the views of the catalog that holds node up to date.</summary>
         public void UpdateNode(TreeNode node)
         {
@@ -171,12 +160,6 @@ namespace fenbeTix
         public void SetIndex(int topic)
         {
             ShowHelpTopic(topic);
-        }
-
-        /// <summary>Opens a list of the folder that holds node and selects node in it.</summary>
-        public ExplorerView a(TreeNode folder, TreeNode node)
-        {
-            return CreateFolderView(folder, node);
         }
 
         /// <summary>Writes a listing to a text file that the user picks.</summary>

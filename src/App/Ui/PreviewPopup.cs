@@ -1879,14 +1879,14 @@ namespace App.Ui
                                                         sourceItem = match;
                                                     }
                                                 }
-                                                fenbeTix.fenbeTix.UiStyle.A((TreeNode)sourceItem.Tag, (TreeNode)sourceItem.Tag, (TreeNode)sourceItem.Tag, new ListViewItem() { Tag = tile.guh }, false);
+                                                fenbeTix.fenbeTix.UiStyle.OpenNodeWindow((TreeNode)sourceItem.Tag, (TreeNode)sourceItem.Tag, (TreeNode)sourceItem.Tag, new ListViewItem() { Tag = tile.guh }, false);
                                             }
                                             else
                                             {
                                                 TreeNode parent = NodeHelper.GetVisibleParent((TreeNode)sourceItem.Tag);
                                                 if (parent != null)
                                                 {
-                                                    fenbeTix.fenbeTix.UiStyle.A(parent, parent, parent, sourceItem, false);
+                                                    fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(parent, parent, parent, sourceItem, false);
                                                 }
                                             }
                                         }
@@ -1900,12 +1900,12 @@ namespace App.Ui
                                                 {
                                                     // Both branches of this condition give listItem.
                                                     object context = (((TreeItem)listFolder.Tag).Created & 4L) != 0L ? listItem : listItem;
-                                                    fenbeTix.fenbeTix.UiStyle.A(listFolder, context, (TreeNode)listItem?.Tag, tile.gui, false);
+                                                    fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(listFolder, context, (TreeNode)listItem?.Tag, tile.gui, false);
                                                 }
                                                 else
                                                 {
                                                     TreeNode listNode = (TreeNode)listItem.Tag;
-                                                    fenbeTix.fenbeTix.UiStyle.A(listNode, null, (TreeNode)listItem.Tag, listItem, false);
+                                                    fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(listNode, null, (TreeNode)listItem.Tag, listItem, false);
                                                 }
                                             }
                                             else
@@ -1915,11 +1915,11 @@ namespace App.Ui
                                                 {
                                                     if (NodeHelper.IsVisibleRoot((TreeNode)tile.gui?.Tag))
                                                     {
-                                                        fenbeTix.fenbeTix.UiStyle.A(sourceNode, (TreeNode)tile.gui?.Tag, (TreeNode)tile.gui?.Tag, null, false);
+                                                        fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(sourceNode, (TreeNode)tile.gui?.Tag, (TreeNode)tile.gui?.Tag, null, false);
                                                     }
                                                     else
                                                     {
-                                                        fenbeTix.fenbeTix.UiStyle.A(sourceNode, sourceNode, sourceNode, tile.gui, false);
+                                                        fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(sourceNode, sourceNode, sourceNode, tile.gui, false);
                                                     }
                                                 }
                                             }
@@ -1927,7 +1927,7 @@ namespace App.Ui
                                     }
                                     else if (sender == showInFolderMenuItem)
                                     {
-                                        ExplorerView view = fenbeTix.fenbeTix.UiStyle.a(NodeHelper.GetVisibleParent((TreeNode)tile.gui.Tag), (TreeNode)tile.gui.Tag);
+                                        ExplorerView view = fenbeTix.fenbeTix.UiStyle.CreateFolderView(NodeHelper.GetVisibleParent((TreeNode)tile.gui.Tag), (TreeNode)tile.gui.Tag);
                                         if (view != null)
                                         {
                                             ListViewItem match = ExplorerView.FindListViewItem((ListView)view.ItemList, (TreeNode)tile.gui.Tag, false);
@@ -2017,7 +2017,7 @@ namespace App.Ui
                                                     context = selected;
                                                 }
                                             }
-                                            fenbeTix.fenbeTix.UiStyle.A(root, context, selected, listItem, false);
+                                            fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(root, context, selected, listItem, false);
                                         }
                                         else if (sender == showInFolderMenuItem)
                                         {
@@ -2033,7 +2033,7 @@ namespace App.Ui
                                                     selected = target;
                                                     target = tile.guh;
                                                 }
-                                                ExplorerView view = fenbeTix.fenbeTix.UiStyle.a(selected, target);
+                                                ExplorerView view = fenbeTix.fenbeTix.UiStyle.CreateFolderView(selected, target);
                                                 if (view != null)
                                                 {
                                                     ListViewItem match = ExplorerView.FindListViewItem((ListView)view.ItemList, target, false);
@@ -2090,11 +2090,11 @@ namespace App.Ui
                                                         node = (TreeNode)match.Tag;
                                                     }
                                                 }
-                                                fenbeTix.fenbeTix.UiStyle.A(node, node, node, new ListViewItem() { Tag = tile.guh }, false);
+                                                fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(node, node, node, new ListViewItem() { Tag = tile.guh }, false);
                                             }
                                             else if (sender == showInFolderMenuItem)
                                             {
-                                                ExplorerView view = fenbeTix.fenbeTix.UiStyle.a(node, tile.guh);
+                                                ExplorerView view = fenbeTix.fenbeTix.UiStyle.CreateFolderView(node, tile.guh);
                                                 if (view != null)
                                                 {
                                                     ListViewItem match = ExplorerView.FindListViewItem((ListView)view.ItemList, tile.guh, false);
