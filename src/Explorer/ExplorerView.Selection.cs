@@ -192,7 +192,7 @@ namespace Explorer
 			}
 			else if (n.DialogResult == DialogResult.Yes)
 			{
-				fenbeTix.fenbeTix.UiStyle.I(fenbeTix.fenbeTix.ItemCatalog.BuildListingText(fenbeTix.fenbeTix.ExtensionRegistry.StartNumber, fenbeTix.fenbeTix.ExtensionRegistry.ShowDetails, fenbeTix.fenbeTix.ExtensionRegistry.ShowPath, fenbeTix.fenbeTix.ExtensionRegistry.FileNameOnly));
+				fenbeTix.fenbeTix.UiStyle.SaveListingText(fenbeTix.fenbeTix.ItemCatalog.BuildListingText(fenbeTix.fenbeTix.ExtensionRegistry.StartNumber, fenbeTix.fenbeTix.ExtensionRegistry.ShowDetails, fenbeTix.fenbeTix.ExtensionRegistry.ShowPath, fenbeTix.fenbeTix.ExtensionRegistry.FileNameOnly));
 			}
 			n.Dispose();
 		}

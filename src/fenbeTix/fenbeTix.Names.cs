@@ -163,7 +163,7 @@ namespace fenbeTix
         }
 
         /// <summary>Writes a listing to a text file that the user picks.</summary>
-        public void I(string text)
+        public void SaveListingText(string text)
         {
             SaveDialog.FileName = string.Empty;
             if (SaveDialog.ShowDialog(this) == DialogResult.OK)
@@ -295,8 +295,8 @@ namespace fenbeTix
             return node;
         }
 
-        // The links of a node, as the preview of linked items edits them: attach (B) and detach
-        // (b) a linked node, make it the main one (D), hide (E) and show (d) it.
+        // The links of a node, as the preview of linked items edits them: attach and detach a
+        // linked node, make it the main one, hide and show it.
         private static TreeNode FindLink(TreeNode owner, TreeNode target)
         {
             string path = ((TreeItem)target.Tag).FullPath;
@@ -318,7 +318,7 @@ namespace fenbeTix
             helper.ApplyNodeColor(owner, false, false);
         }
 
-        public void B(TreeNode owner, TreeNode target)
+        public void AttachLink(TreeNode owner, TreeNode target)
         {
             if (FindLink(owner, target) == null && C(owner, target))
             {
@@ -326,7 +326,7 @@ namespace fenbeTix
             }
         }
 
-        public void b(TreeNode owner, TreeNode target)
+        public void DetachLink(TreeNode owner, TreeNode target)
         {
             TreeNode linked = FindLink(owner, target);
             if (linked != null)
@@ -336,13 +336,13 @@ namespace fenbeTix
             }
         }
 
-        public void D(TreeNode owner, TreeNode target)
+        public void MakeMainLink(TreeNode owner, TreeNode target)
         {
             ((TreeItem)owner.Tag).Context.A(((TreeItem)target.Tag).FullPath);
             MarkChanged(owner);
         }
 
-        public void E(TreeNode owner, TreeNode target)
+        public void HideLink(TreeNode owner, TreeNode target)
         {
             TreeNode linked = FindLink(owner, target);
             if (linked != null)
@@ -352,7 +352,7 @@ namespace fenbeTix
             }
         }
 
-        public void d(TreeNode owner, TreeNode target)
+        public void ShowLink(TreeNode owner, TreeNode target)
         {
             TreeNode linked = FindLink(owner, target);
             if (linked != null)

@@ -2171,11 +2171,11 @@ namespace App.Ui
                             // an unattached tile therefore attach it first.
                             if (attachMenuItem.Enabled)
                             {
-                                fenbeTix.fenbeTix.UiStyle.B(currentNode, tile.guh);
+                                fenbeTix.fenbeTix.UiStyle.AttachLink(currentNode, tile.guh);
                             }
                             if (sender == setMainMenuItem)
                             {
-                                fenbeTix.fenbeTix.UiStyle.D(currentNode, tile.guh);
+                                fenbeTix.fenbeTix.UiStyle.MakeMainLink(currentNode, tile.guh);
                             }
                             else if (sender == pasteMenuItem)
                             {
@@ -2190,7 +2190,7 @@ namespace App.Ui
                         else if (sender == detachMenuItem)
                         {
                             helper.ActiveEntry = new ActionContext(StringTable.Ya(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, currentNode);
-                            fenbeTix.fenbeTix.UiStyle.b(currentNode, tile.guh);
+                            fenbeTix.fenbeTix.UiStyle.DetachLink(currentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                     }
@@ -2199,13 +2199,13 @@ namespace App.Ui
                         if (sender == parentSetMainMenuItem)
                         {
                             helper.ActiveEntry = new ActionContext(StringTable.YB(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
-                            fenbeTix.fenbeTix.UiStyle.D(parentNode, tile.guh);
+                            fenbeTix.fenbeTix.UiStyle.MakeMainLink(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == parentDetachMenuItem)
                         {
                             helper.ActiveEntry = new ActionContext(StringTable.Yb(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
-                            fenbeTix.fenbeTix.UiStyle.b(parentNode, tile.guh);
+                            fenbeTix.fenbeTix.UiStyle.DetachLink(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == parentPasteMenuItem)
@@ -2223,13 +2223,13 @@ namespace App.Ui
                         else if (sender == unhideMenuItem)
                         {
                             helper.ActiveEntry = new ActionContext(StringTable.Yc(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
-                            fenbeTix.fenbeTix.UiStyle.d(parentNode, tile.guh);
+                            fenbeTix.fenbeTix.UiStyle.ShowLink(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == hideMenuItem)
                         {
                             helper.ActiveEntry = new ActionContext(StringTable.YD(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
-                            fenbeTix.fenbeTix.UiStyle.E(parentNode, tile.guh);
+                            fenbeTix.fenbeTix.UiStyle.HideLink(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                     }
