@@ -16,8 +16,8 @@ namespace fenbeTix
     /// </summary>
     public partial class fenbeTix
     {
-        // The menu of a drop, the item menu of the trees, the lists and the viewer labels, and
-        // the timer that carries out a drop without the menu.
+        // The item menu of the trees, the lists and the viewer labels, and the timer that
+        // carries out a drop without the menu.
         public App.FileTree.ContextMenu TreeMenu
         {
             get { return contextMenu1; }
@@ -31,7 +31,7 @@ namespace fenbeTix
             get { return delayedTimer; }
         }
 
-        // The status strip: the text, the label of a long job and its progress bar.
+        // The status strip: the label of a long job and its progress bar.
         public ToolStripStatusLabel ProgressLabel
         {
             get { return BusyLabel; }
@@ -100,7 +100,7 @@ namespace fenbeTix
             get { return UiStyle != null ? UiStyle.boldFont : null; }
         }
 
-        // The help button of the file check dialog.
+        // The help topic of the help button of the file check dialog.
         public static int FileCheckHelpTopic;
 
         // The icons of the trees, the sizes of the thumbnails.
@@ -396,7 +396,6 @@ namespace fenbeTix
         }
         // The help topics of the seven kinds of node list.
         public static int[] NodeListHelpTopics = new int[7];
-
 
         public partial class NodeDragDrop
         {
