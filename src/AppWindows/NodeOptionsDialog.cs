@@ -504,7 +504,7 @@ namespace AppWindows
                     }
 
                     (node.Tag as TreeItem).Created |= 4611686018427387904L;
-                    (node.Tag as TreeItem).Context.gvu |= 524288L;
+                    (node.Tag as TreeItem).Context.Offset |= 524288L;
                     Helper.ApplyNodeColor(node, false, false);
                     Helper.RefreshNodeState(node, true, false, true, 0);
                     Helper.SaveNodeState(false, false, text, 0L, node);

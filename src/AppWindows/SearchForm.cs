@@ -830,7 +830,7 @@ namespace AppWindows
                     }
 
                     // Either bit group in Total or in Context.gvu satisfies this filter.
-                    if (((flags & FilterFlagSixteen) != 0) && ((((TreeItem)node.Tag).Total & 1099511627777L) != 0 || (((TreeItem)node.Tag).Context.gvu & 2199023255552L) != 0))
+                    if (((flags & FilterFlagSixteen) != 0) && ((((TreeItem)node.Tag).Total & 1099511627777L) != 0 || (((TreeItem)node.Tag).Context.Offset & 2199023255552L) != 0))
                     {
                         flags &= ~FilterFlagSixteen;
                         matched = true;
@@ -854,7 +854,7 @@ namespace AppWindows
                         matched = true;
                     }
 
-                    if (((flags & FilterFlagThirtyThreeBig) != 0) && ((((TreeItem)node.Tag).Total & 52806664097852L) != 0 || (((TreeItem)node.Tag).Context.gvu & 35218757730304L) != 0))
+                    if (((flags & FilterFlagThirtyThreeBig) != 0) && ((((TreeItem)node.Tag).Total & 52806664097852L) != 0 || (((TreeItem)node.Tag).Context.Offset & 35218757730304L) != 0))
                     {
                         flags &= ~FilterFlagThirtyThreeBig;
                         matched = true;
@@ -879,7 +879,7 @@ namespace AppWindows
                         }
 
                         // Precise bucketing is used when the scale lookup returns 10.
-                        if (MatchesSizeFilter(fenbeTix.fenbeTix.ItemCatalog.Progress.A(scale) == 10, negativeOption, ((TreeItem)node.Tag).Context.gvt))
+                        if (MatchesSizeFilter(fenbeTix.fenbeTix.ItemCatalog.Progress.A(scale) == 10, negativeOption, ((TreeItem)node.Tag).Context.Sequence))
                         {
                             flags &= ~FilterFlagTwentySix;
                             matched = true;

@@ -110,7 +110,7 @@ namespace Explorer
 														// first at (0,0), second at (16,0), third at (0,16).
 														graphics.DrawImage(image2, 0, 0);
 													}
-													if (((TreeItem)treeNode2.Tag).Context.gvw == num)
+													if (((TreeItem)treeNode2.Tag).Context.CurrentIndex == num)
 													{
 														if (graphics != null)
 														{

@@ -58,7 +58,7 @@ namespace Explorer
 					}
 					else
 					{
-						pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode2.Tag).Context.gvy, ((TreeItem)treeNode2.Tag).Context.gvw);
+						pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode2.Tag).Context.gvy, ((TreeItem)treeNode2.Tag).Context.CurrentIndex);
 					}
 					DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode2, StringTable.aZn(), treeNode, ((TreeItem)treeNode2.Tag).Context.gvy, ad ? 0 : -1, num, true, false, true, true, true, af, ac.Count != 1, true, ref ar, ref alwaysYes, new List<object>());
 					// Cancel in the dialog stops the whole batch; items already handled stay
@@ -120,7 +120,7 @@ namespace Explorer
 				}
 				else
 				{
-					pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode.Tag).Context.gvy, ((TreeItem)treeNode.Tag).Context.gvw);
+					pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode.Tag).Context.gvy, ((TreeItem)treeNode.Tag).Context.CurrentIndex);
 				}
 				DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode, StringTable.aZn(), ad, ((TreeItem)treeNode.Tag).Context.gvy, ae ? 0 : -1, 0, true, false, true, true, true, ag, false, true, ref ak, ref alwaysYes, new List<object>());
 				if (dialogResult == DialogResult.Cancel)
@@ -827,7 +827,7 @@ namespace Explorer
 						{
 							continue;
 						}
-						treeNode2 = e.Context.gvy[e.Context.gvw];
+						treeNode2 = e.Context.gvy[e.Context.CurrentIndex];
 						if (ad)
 						{
 							return treeNode2;

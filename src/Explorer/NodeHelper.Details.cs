@@ -661,14 +661,14 @@ namespace Explorer
                 }
             }
 
-            if ((((TreeItem)node.Tag).Context.gvu & Flag2199023255552) != 0)
+            if ((((TreeItem)node.Tag).Context.Offset & Flag2199023255552) != 0)
             {
                 nodetype1 = nodetype1 + nodetype2 + StringTable.Bfi();
                 nodetype2 = StringTable.CachedString996();
             }
             else
             {
-                if ((((TreeItem)node.Tag).Context.gvu & Flag34359738368) != 0)
+                if ((((TreeItem)node.Tag).Context.Offset & Flag34359738368) != 0)
                 {
                     nodetype1 += StringTable.BfJ();
                 }
@@ -732,7 +732,7 @@ namespace Explorer
                 nodetype1 = nodetype1 + nodetype2 + StringTable.Bfn();
                 nodetype2 = StringTable.CachedString996();
             }
-            if ((((TreeItem)node.Tag).Context.gvu & AutoExpandFlag) != 0)
+            if ((((TreeItem)node.Tag).Context.Offset & AutoExpandFlag) != 0)
             {
                 nodetype1 = nodetype1 + nodetype2 + StringTable.BfO();
                 nodetype2 = StringTable.CachedString996();
@@ -742,7 +742,7 @@ namespace Explorer
                 nodetype1 = nodetype1 + nodetype2 + StringTable.Bfo();
                 nodetype2 = StringTable.CachedString996();
             }
-            if ((((TreeItem)node.Tag).Context.gvu & Flag140737488355328) != 0)
+            if ((((TreeItem)node.Tag).Context.Offset & Flag140737488355328) != 0)
             {
                 nodetype1 = nodetype1 + nodetype2 + StringTable.BfP();
                 nodetype2 = StringTable.CachedString996();
@@ -756,7 +756,7 @@ namespace Explorer
             // inside the group but missing from its mask shows only when another masked bit is
             // also set. The group opens with Gl(), separates items with GB(), and closes with
             // BfR().
-            if ((((TreeItem)node.Tag).Context.gvu & 25903104L) != 0 || (((TreeItem)node.Tag).Total & 41193472L) != 0)
+            if ((((TreeItem)node.Tag).Context.Offset & 25903104L) != 0 || (((TreeItem)node.Tag).Total & 41193472L) != 0)
             {
                 nodetype2 = StringTable.Gl();
 
@@ -790,32 +790,32 @@ namespace Explorer
                     nodetype1 = nodetype1 + nodetype2 + StringTable.ajp();
                     nodetype2 = StringTable.GB();
                 }
-                if ((((TreeItem)node.Tag).Context.gvu & BoldFlag) != 0)
+                if ((((TreeItem)node.Tag).Context.Offset & BoldFlag) != 0)
                 {
                     nodetype1 = nodetype1 + nodetype2 + (((TreeItem)node.Tag).Order != 2 ? StringTable.Hg() : StringTable.SS());
                     nodetype2 = StringTable.GB();
                 }
-                if ((((TreeItem)node.Tag).Context.gvu & ChildrenChangedFlag) != 0)
+                if ((((TreeItem)node.Tag).Context.Offset & ChildrenChangedFlag) != 0)
                 {
                     nodetype1 = nodetype1 + nodetype2 + StringTable.HG();
                     nodetype2 = StringTable.GB();
                 }
-                if ((((TreeItem)node.Tag).Context.gvu & Flag16384) != 0)
+                if ((((TreeItem)node.Tag).Context.Offset & Flag16384) != 0)
                 {
                     nodetype1 = nodetype1 + nodetype2 + StringTable.Bfq();
                     nodetype2 = StringTable.GB();
                 }
-                if ((((TreeItem)node.Tag).Context.gvu & Flag131072) != 0)
+                if ((((TreeItem)node.Tag).Context.Offset & Flag131072) != 0)
                 {
                     nodetype1 = nodetype1 + nodetype2 + StringTable.aLo();
                     nodetype2 = StringTable.GB();
                 }
-                if ((((TreeItem)node.Tag).Context.gvu & Flag524288) != 0)
+                if ((((TreeItem)node.Tag).Context.Offset & Flag524288) != 0)
                 {
                     nodetype1 = nodetype1 + nodetype2 + StringTable.CachedString871();
                     nodetype2 = StringTable.GB();
                 }
-                if ((((TreeItem)node.Tag).Context.gvu & Flag8388608) != 0)
+                if ((((TreeItem)node.Tag).Context.Offset & Flag8388608) != 0)
                 {
                     nodetype1 = nodetype1 + nodetype2 + StringTable.ajN();
                     nodetype2 = StringTable.GB();

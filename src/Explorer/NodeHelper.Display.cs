@@ -39,7 +39,7 @@ namespace Explorer {
             // Kind 2 takes the file branch; every other kind is shown as a folder.
             if (((TreeItem)item.Tag).Kind == 2) {                   // if the node to be displayed is a file
                 toolTip += StringTable.BfU() + ((TreeItem)item.Tag).FullPath;   // ... add full file path to tool tip
-                targetIndex = ((TreeItem)item.Tag).Context.gvw;
+                targetIndex = ((TreeItem)item.Tag).Context.CurrentIndex;
 
                 // With ExpandableFlag clear, the candidate targets are the context's gvy list;
                 // with it set, the item itself is the only target. The next block assigns targets
@@ -240,7 +240,7 @@ namespace Explorer {
                 else
                     toolTip += StringTable.BfU() + (((TreeItem)item.Tag).FullPath != StringTable.GetString0() ? ((TreeItem)item.Tag).FullPath : StringTable.sW());
 
-                targetIndex = ((TreeItem)item.Tag).Context.gvw;
+                targetIndex = ((TreeItem)item.Tag).Context.CurrentIndex;
                 // Folder targets come only from gvy, with no ExpandableFlag case.
                 if ((hasTargets = (ItemFinder.CountVisible(targets = ((TreeItem)item.Tag).Context.gvy, false, true) != 0))) {
                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
@@ -464,7 +464,7 @@ namespace Explorer {
 
                             ((TreeItem)node.Tag).Context.gwb.Add(id);
                             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
-                            ((TreeItem)node.Tag).Context.gvu |= Flag524288;
+                            ((TreeItem)node.Tag).Context.Offset |= Flag524288;
                             this.ApplyNodeColor(node, false, false);
                             ChangeCount |= 1;
 
@@ -687,7 +687,7 @@ namespace Explorer {
             if (((TreeItem)node.Tag).Context.gvy.Count != 0) {
                 ActiveEntry.AddNode(StringTable.Yb(), ChangeCount, true, node);
 
-                var current = ((TreeItem)node.Tag).Context.gvy[((TreeItem)node.Tag).Context.gvw];
+                var current = ((TreeItem)node.Tag).Context.gvy[((TreeItem)node.Tag).Context.CurrentIndex];
 
                 var context = ((TreeItem)node.Tag).Context;
                 context.gvy.Remove(target);
@@ -696,9 +696,9 @@ namespace Explorer {
                 // Example: gvy [A, B, C] with gvw 2 (C); removing A gives gvw 1. If the removed
                 // entry was the current one, gvw falls back to 0. gvw must index gvy here, or the
                 // read above throws.
-                context.gvw = context.gvy.Contains(current) ? context.gvy.IndexOf(current) : 0;
+                context.CurrentIndex = context.gvy.Contains(current) ? context.gvy.IndexOf(current) : 0;
 
-                context.gvu |= ChildrenChangedFlag;
+                context.Offset |= ChildrenChangedFlag;
                 ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                 this.ApplyNodeColor(node, false, false);
                 this.RefreshNodeState(node, true, false, true, 0);
@@ -716,9 +716,9 @@ namespace Explorer {
                 ActiveEntry.AddNode(StringTable.Yb(), ChangeCount, true, node);
 
                 ((TreeItem)node.Tag).Context.gvy.Clear();
-                ((TreeItem)node.Tag).Context.gvw = 0;
+                ((TreeItem)node.Tag).Context.CurrentIndex = 0;
 
-                ((TreeItem)node.Tag).Context.gvu |= ChildrenChangedFlag;
+                ((TreeItem)node.Tag).Context.Offset |= ChildrenChangedFlag;
                 ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                 this.ApplyNodeColor(node, false, false);
                 this.RefreshNodeState(node, true, false, true, 0);
@@ -736,9 +736,9 @@ namespace Explorer {
                 ActiveEntry.AddNode(StringTable.CachedString1004(), ChangeCount, true, node);
 
                 ((TreeItem)target.Tag).Context.gvy.Clear();
-                ((TreeItem)target.Tag).Context.gvw = 0;
+                ((TreeItem)target.Tag).Context.CurrentIndex = 0;
 
-                ((TreeItem)node.Tag).Context.gvu |= ChildrenChangedFlag;
+                ((TreeItem)node.Tag).Context.Offset |= ChildrenChangedFlag;
                 ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                 this.ApplyNodeColor(node, false, false);
                 this.RefreshNodeState(node, true, false, true, 0);
@@ -756,9 +756,9 @@ namespace Explorer {
                 if (index != -1) {
                     ActiveEntry.AddNode(StringTable.BEN(), ChangeCount, true, node);
 
-                    ((TreeItem)node.Tag).Context.gvw = index;
+                    ((TreeItem)node.Tag).Context.CurrentIndex = index;
 
-                    ((TreeItem)node.Tag).Context.gvu |= ChildrenChangedFlag;
+                    ((TreeItem)node.Tag).Context.Offset |= ChildrenChangedFlag;
                     ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                     this.ApplyNodeColor(node, false, false);
                     this.RefreshNodeState(node, true, false, true, 0);
@@ -780,7 +780,7 @@ namespace Explorer {
 
                     ((TreeItem)match.Tag).Created &= ~ArchiveFlag;
 
-                    ((TreeItem)node.Tag).Context.gvu |= ChildrenChangedFlag;
+                    ((TreeItem)node.Tag).Context.Offset |= ChildrenChangedFlag;
                     ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                     this.ApplyNodeColor(node, false, false);
                     this.RefreshNodeState(node, true, false, true, 0);
@@ -801,7 +801,7 @@ namespace Explorer {
 
                     ((TreeItem)match.Tag).Created |= ArchiveFlag;
 
-                    ((TreeItem)node.Tag).Context.gvu |= ChildrenChangedFlag;
+                    ((TreeItem)node.Tag).Context.Offset |= ChildrenChangedFlag;
                     ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                     this.ApplyNodeColor(node, false, false);
                     this.RefreshNodeState(node, true, false, true, 0);

@@ -284,7 +284,7 @@ namespace Explorer
                         ((TreeItem)node.Tag).FileFlags = (FileAttributes)(int)ReadUInt322(reader, wideFormat);
 
                         if (version >= 21100)
-                            ((TreeItem)node.Tag).Context.gvt = (ReadInt322(reader, wideFormat));
+                            ((TreeItem)node.Tag).Context.Sequence = (ReadInt322(reader, wideFormat));
 
                         if (version >= 31900)
                         {
@@ -310,7 +310,7 @@ namespace Explorer
                         // from 31900 a name, gvw and a nested list ended the same way.
                         if (version >= 30100)
                         {
-                            ((TreeItem)node.Tag).Context.gvw = (ReadInt322(reader, wideFormat));
+                            ((TreeItem)node.Tag).Context.CurrentIndex = (ReadInt322(reader, wideFormat));
                             string line;
                             while ((line = ReadString2(reader, wideFormat)) != StringTable.GetString0())
                             {
@@ -341,7 +341,7 @@ namespace Explorer
                                             ((TreeItem)linkedNode.Tag).Name = target;
                                     }
 
-                                    ((TreeItem)linkedNode.Tag).Context.gvw = (ReadInt322(reader, wideFormat));
+                                    ((TreeItem)linkedNode.Tag).Context.CurrentIndex = (ReadInt322(reader, wideFormat));
                                     // Nested entries read their Created value with no version
                                     // test. The nested list itself only exists from 31900, which
                                     // is above 30200.
@@ -466,7 +466,7 @@ namespace Explorer
                         ((TreeItem)node.Tag).Index = displayFlags + 1;
 
                         if ((((TreeItem)node.Tag).Total & AutoExpandFlag) != 0L)
-                            ((TreeItem)node.Tag).Context.gvs = displayFlags + 1;
+                            ((TreeItem)node.Tag).Context.Mode = displayFlags + 1;
 
                         ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                         ApplyNodeColor(node, false, false);

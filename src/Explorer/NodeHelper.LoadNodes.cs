@@ -348,7 +348,7 @@ namespace Explorer
                         ((TreeItem)bi.Tag).FileFlags = (FileAttributes)(int)ReadUInt322(au, bh);
                         if (aw >= 21100)
                         {
-                            ((TreeItem)bi.Tag).Context.gvt = ReadInt322(au, bh);
+                            ((TreeItem)bi.Tag).Context.Sequence = ReadInt322(au, bh);
                         }
                         long bt = 0L;
                         // bt is read only for versions 20800 to 30099. It is used as the value of
@@ -359,7 +359,7 @@ namespace Explorer
                         }
                         if (aw >= 30100)
                         {
-                            ((TreeItem)bi.Tag).Context.gvw = ReadInt322(au, bh);
+                            ((TreeItem)bi.Tag).Context.CurrentIndex = ReadInt322(au, bh);
                             String bu;
                             // This list ends at a GetString0 string. Each path is followed by an
                             // int64, from 30200 by Created as well, and from 31900 by a name, gvw
@@ -383,7 +383,7 @@ namespace Explorer
                                         bu = bu.Replace(Resources.StringTable.aEO(), az);
                                     }
                                     ((TreeItem)bw.Tag).Name = bu;
-                                    ((TreeItem)bw.Tag).Context.gvw = ReadInt322(au, bh);
+                                    ((TreeItem)bw.Tag).Context.CurrentIndex = ReadInt322(au, bh);
                                     while ((bu = ReadString2(au, bh)) != Resources.StringTable.GetString0())
                                     {
                                         bv = bu.Replace(Resources.StringTable.aEO(), az);
@@ -509,7 +509,7 @@ namespace Explorer
                         ((TreeItem)bi.Tag).Index = bd + 1;
                         if ((((TreeItem)bi.Tag).Total & AutoExpandFlag) != 0L)
                         {
-                            ((TreeItem)bi.Tag).Context.gvs = (bd + 1);
+                            ((TreeItem)bi.Tag).Context.Mode = (bd + 1);
                         }
                         ((TreeItem)bi.Tag).Created = ((TreeItem)bi.Tag).Created | 4611686018427387904L;
                         ApplyNodeColor(bi, false, false);

@@ -615,7 +615,7 @@ namespace Explorer
 														// is altered. Bit 62 of Created is set on the node.
 														ActiveEntry.AddNode(StringTable.GetString6165(), ChangeCount, true, node);
 														((TreeItem)node.Tag).Context.gvv = StringTable.GetString0();
-														((TreeItem)node.Tag).Context.gvu |= BoldFlag;
+														((TreeItem)node.Tag).Context.Offset |= BoldFlag;
 														((TreeItem)node.Tag).Created |= 4611686018427387904L;
 														this.ApplyNodeColor(node, false, false);
 														ChangeCount |= 1;

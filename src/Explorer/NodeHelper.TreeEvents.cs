@@ -402,13 +402,13 @@ namespace Explorer
                 }
 
                 Size extraSize = new Size(0, 0);
-                if (((((fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw && fenbeTix.fenbeTix.ExtensionRegistry.eqi)) && (((App.FileTree.TreeItem)node.Tag).Context.gvt != 0))))
+                if (((((fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw && fenbeTix.fenbeTix.ExtensionRegistry.eqi)) && (((App.FileTree.TreeItem)node.Tag).Context.Sequence != 0))))
                 {
                     TreeNode parentNode = GetVisibleParent(node);
                     if (((parentNode != null)))
                     {
                         int columnScale = fenbeTix.fenbeTix.ExtensionRegistry.esp ? ((App.FileTree.ViewSettings)((App.FileTree.TreeItem)parentNode.Tag).Payload).Scale : fenbeTix.fenbeTix.TreeController.ColumnSettings.Scale;
-                        string label = BuildLabel(((SavedFlags & AltSourceFlag) != 0 ? Progress : fenbeTix.fenbeTix.ExtensionRegistry.DefaultScale), columnScale, ((App.FileTree.TreeItem)node.Tag).Context.gvt);
+                        string label = BuildLabel(((SavedFlags & AltSourceFlag) != 0 ? Progress : fenbeTix.fenbeTix.ExtensionRegistry.DefaultScale), columnScale, ((App.FileTree.TreeItem)node.Tag).Context.Sequence);
 
                         if ((label != Resources.StringTable.GetString0()))
                         {
@@ -507,7 +507,7 @@ namespace Explorer
                             if (((fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw && fenbeTix.fenbeTix.ExtensionRegistry.eqi && ((visibleParent != null)))))
                             {
                                 int parentScale = fenbeTix.fenbeTix.ExtensionRegistry.esp ? ((App.FileTree.ViewSettings)((App.FileTree.TreeItem)visibleParent.Tag).Payload).Scale : fenbeTix.fenbeTix.TreeController.ColumnSettings.Scale;
-                                suffix = BuildLabel(((SavedFlags & AltSourceFlag) != 0 ? Progress : fenbeTix.fenbeTix.ExtensionRegistry.DefaultScale), parentScale, ((App.FileTree.TreeItem)node.Tag).Context.gvt);
+                                suffix = BuildLabel(((SavedFlags & AltSourceFlag) != 0 ? Progress : fenbeTix.fenbeTix.ExtensionRegistry.DefaultScale), parentScale, ((App.FileTree.TreeItem)node.Tag).Context.Sequence);
                                 if (suffix != Resources.StringTable.GetString0())
                                 {
                                     suffix = Resources.StringTable.Gl() + suffix + Resources.StringTable.GetString51();

@@ -316,7 +316,7 @@ namespace Explorer
 			// The date format comes from the node's volume root when the per-volume setting is on
 			// and a root exists, and from the global default otherwise.
 			int zDisplayFormat = fenbeTix.ExtensionRegistry.bjy && eh.GetDisplayNode(pNode) != null ? ((fd)((fc)eh.GetDisplayNode(pNode).Tag).ddg).dee : fenbeTix.ExtensionRegistry.DefaultViewSettings.dee;
-			string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.DefaultScale, zDisplayFormat, ((fc)pNode.Tag).ddv.avc);
+			string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.DefaultScale, zDisplayFormat, ((fc)pNode.Tag).ddv.Sequence);
 
 			string zColorRed = string.Empty;
 			string zColorGreen = string.Empty;
@@ -369,7 +369,7 @@ namespace Explorer
 					}
 					else
 					{
-						RecordListView.Tag = ((fc)CurrentNode.Tag).ddv.avf;
+						RecordListView.Tag = ((fc)CurrentNode.Tag).ddv.CurrentIndex;
 					}
 					break;
 			}
@@ -422,7 +422,7 @@ namespace Explorer
 				{
 					// A node passes the first filter if any bit of its own flags or of its record
 					// flags matches the mask.
-					if (((((fc)zNode1.Tag).ddq | ((fc)zNode1.Tag).ddv.avd) & pPropertyFilter0) != 0L || pPropertyFilter0 == 0L)
+					if (((((fc)zNode1.Tag).ddq | ((fc)zNode1.Tag).ddv.Offset) & pPropertyFilter0) != 0L || pPropertyFilter0 == 0L)
 					{
 						if ((((fc)zNode1.Tag).ddb & pPropertyFilter1) != 0L || pPropertyFilter1 == 0L)
 						{
@@ -498,7 +498,7 @@ namespace Explorer
 					zItem.SubItems[0].Text = zNode.Text;
 					TreeNode zVolumeNode;
 					int zDisplayFormat = (fenbeTix.ExtensionRegistry.bjy && fenbeTix.TreeController.aos == false ? (zVolumeNode = eh.GetDisplayNode(zNode)) != null ? ((fd)((fc)zVolumeNode.Tag).ddg).dee : fenbeTix.TreeController.apa.dee : fenbeTix.TreeController.apa.dee);
-					string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.DefaultScale, zDisplayFormat, ((fc)zNode.Tag).ddv.avc);
+					string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.DefaultScale, zDisplayFormat, ((fc)zNode.Tag).ddv.Sequence);
 
 					string zColorRed = string.Empty;
 					string zColorGreen = string.Empty;
@@ -837,7 +837,7 @@ namespace Explorer
 			if (FrameKind == 6)
 			{
 				((fc)CurrentNode.Tag).ddb |= 0x4000000000000000L;
-				((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
+				((fc)CurrentNode.Tag).ddv.Offset |= 0x1000000;
 				eh zVolumeView = eh.GetOwnerFileTree(CurrentNode);
 				zVolumeView.ChangeCount |= 1;
 				zVolumeView.ApplyNodeColor(CurrentNode, false, false);
@@ -868,7 +868,7 @@ namespace Explorer
 					Nodes.Clear();
 					ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
 					((fc)CurrentNode.Tag).ddb |= 0x4000000000000000L;
-					((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
+					((fc)CurrentNode.Tag).ddv.Offset |= 0x1000000;
 					zVolumeView.ChangeCount |= 1;
 					zVolumeView.ApplyNodeColor(CurrentNode, false, false);
 					zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
@@ -939,7 +939,7 @@ namespace Explorer
 			}
 			ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
 			((fc)CurrentNode.Tag).ddb |= 0x4000000000000000L;
-			((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
+			((fc)CurrentNode.Tag).ddv.Offset |= 0x1000000;
 			zVolumeView.ChangeCount |= 1;
 			zVolumeView.ApplyNodeColor(CurrentNode, false, false);
 			zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
@@ -972,7 +972,7 @@ namespace Explorer
 			}
 			ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
 			((fc)CurrentNode.Tag).ddb |= 0x4000000000000000L;
-			((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
+			((fc)CurrentNode.Tag).ddv.Offset |= 0x1000000;
 			zVolumeView.ChangeCount |= 1;
 			zVolumeView.ApplyNodeColor(CurrentNode, false, false);
 			zVolumeView.RefreshNodeState(CurrentNode, true, false, true, 0);
@@ -984,7 +984,7 @@ namespace Explorer
 		{
 			// The anchor item is captured before the move, so its new index can be passed on once
 			// the move is done.
-			ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.avf];
+			ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.CurrentIndex];
 			ListViewItem zSelectedItem = RecordListView.SelectedItems[0];
 			// Move-first goes to index 0, otherwise one up. The command is enabled only when the
 			// single selected item is not first.
@@ -1002,7 +1002,7 @@ namespace Explorer
 		}
 		private void MoveDown_Click(object sender, EventArgs e)
 		{
-			ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.avf];
+			ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.CurrentIndex];
 			ListViewItem zSelectedItem = RecordListView.SelectedItems[0];
 			// Move-last targets Count-1; after the item is removed, an insert at that index places
 			// it last.
@@ -1030,7 +1030,7 @@ namespace Explorer
 			{
 				if (FrameKind == 6)
 				{
-					ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.avf];
+					ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.CurrentIndex];
 					eh zVolumeView = eh.GetOwnerFileTree(CurrentNode);
 					zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081185), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 					SortByColumn(e.Column, true);
@@ -1061,7 +1061,7 @@ namespace Explorer
 		{
 			if (FrameKind == 6)
 			{
-				ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.avf];
+				ListViewItem zItem = RecordListView.Items[((fc)CurrentNode.Tag).ddv.CurrentIndex];
 				eh zVolumeView = eh.GetOwnerFileTree(CurrentNode);
 				zVolumeView.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081185), zVolumeView.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 				SortByColumn(int.Parse((string)((ToolStripMenuItem)sender).Tag), true);
@@ -1358,7 +1358,7 @@ namespace Explorer
 				ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
 				if (FrameKind == 6)
 				{
-					((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
+					((fc)CurrentNode.Tag).ddv.Offset |= 0x1000000;
 					zMDI.PushHistory(zMDI.ActiveEntry.BeginRange(zMDI.ChangeCount, false));
 				}
 				fenbeTix.UiStyle.UpdateNode(CurrentNode);
@@ -1688,7 +1688,7 @@ namespace Explorer
                 if (fenbeTix.fav.PasteItems(zMDI, CurrentNode, e.Data, al.agl(-1212104014), Nodes, true, true, true, true, true))
                 {
                     ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
-                    ((fc)CurrentNode.Tag).ddv.avd |= 0x1000000;
+                    ((fc)CurrentNode.Tag).ddv.Offset |= 0x1000000;
                     zMDI.PushHistory(zMDI.ActiveEntry.BeginRange(zMDI.ChangeCount, false));
                 }
                 fenbeTix.UiStyle.UpdateNode(CurrentNode);

@@ -464,7 +464,7 @@ namespace fenbeTix
 
             // A Tag of 0 means "no rating". Every other entry stores its rating value, from 1 to
             // 100, in Tag.
-            MenuItem noneItem = new MenuItem(StringTable.CachedString761()) { Checked = targetItem.Context.gvt == 0, Tag = 0, ShowCheckMark = ExtensionRegistry.erl }; noneItem.Click += SetPriority;
+            MenuItem noneItem = new MenuItem(StringTable.CachedString761()) { Checked = targetItem.Context.Sequence == 0, Tag = 0, ShowCheckMark = ExtensionRegistry.erl }; noneItem.Click += SetPriority;
 
             ddn.Items.Add(noneItem);
 
@@ -492,7 +492,7 @@ namespace fenbeTix
 
                                           label.Replace(StringTable.Fj(), StringTable.FK()))
 
-                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
+                        { Checked = targetItem.Context.Sequence != 0 && ((targetItem.Context.Sequence - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
 
@@ -521,7 +521,7 @@ namespace fenbeTix
 
                         MenuItem entry = new MenuItem(label)
 
-                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
+                        { Checked = targetItem.Context.Sequence != 0 && ((targetItem.Context.Sequence - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
 
@@ -546,7 +546,7 @@ namespace fenbeTix
 
                       MenuItem entry = new MenuItem(label)
 
-                      { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == 100 - (value - step) * 10, Tag = 100 - (value - step) * 10, ShowCheckMark = ExtensionRegistry.erl };
+                      { Checked = targetItem.Context.Sequence != 0 && ((targetItem.Context.Sequence - 1) / span + 1) * span == 100 - (value - step) * 10, Tag = 100 - (value - step) * 10, ShowCheckMark = ExtensionRegistry.erl };
 
                       entry.Click += SetPriority; ddn.Items.Add(entry); number++;
 
@@ -567,7 +567,7 @@ namespace fenbeTix
 
                                                    labels.Level4Symbol.Replace(StringTable.Fj(), StringTable.FK())))
 
-                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
+                        { Checked = targetItem.Context.Sequence != 0 && ((targetItem.Context.Sequence - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
 
@@ -586,7 +586,7 @@ namespace fenbeTix
 
                                           (value == 100 ? StringTable.GetString0() : StringTable.CachedString840()))
 
-                        { Checked = targetItem.Context.gvt != 0 && targetItem.Context.gvt == value, Tag = value, ShowCheckMark = ExtensionRegistry.erl };
+                        { Checked = targetItem.Context.Sequence != 0 && targetItem.Context.Sequence == value, Tag = value, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; if (value != 100) { entry.DropDown = dgw; } ddn.Items.Insert(0, entry);
                         // The shared submenu belongs to the entry that opens it, as in .NET; Mono keeps
@@ -596,18 +596,18 @@ namespace fenbeTix
                         // A rating between two tens is shown on its tens entry. Example: 37 gives
                         // 37 / 10 × 10 = 30, so the entry tagged 30 gets the extra mark. A rating
                         // from 1 to 9 marks the "none" item instead.
-                        if (targetItem.Context.gvt != 0) { if (targetItem.Context.gvt != value) { if (targetItem.Context.gvt / 10 * 10 == value)
+                        if (targetItem.Context.Sequence != 0) { if (targetItem.Context.Sequence != value) { if (targetItem.Context.Sequence / 10 * 10 == value)
 
                             { entry.Text += StringTable.CachedString841(); } } } } noneItem.DropDown = dgw;
                         noneItem.DropDownOpening += delegate { dgw.OwnerItem = noneItem; };
 
-                        noneItem.Text += StringTable.CachedString840(); if (targetItem.Context.gvt != 0) { if (targetItem.Context.gvt < 10) { noneItem.Text += StringTable.CachedString842(); } }
+                        noneItem.Text += StringTable.CachedString840(); if (targetItem.Context.Sequence != 0) { if (targetItem.Context.Sequence < 10) { noneItem.Text += StringTable.CachedString842(); } }
 
                         // This entry shows the exact stored rating and sets that same value again
                         // when clicked.
-                        MenuItem currentItem = new MenuItem(StringTable.CachedString843() + targetItem.Context.gvt + StringTable.GetString21() + labels.Level1Symbol.Replace(StringTable.Fj(), StringTable.FK()) + StringTable.GetString10())
+                        MenuItem currentItem = new MenuItem(StringTable.CachedString843() + targetItem.Context.Sequence + StringTable.GetString21() + labels.Level1Symbol.Replace(StringTable.Fj(), StringTable.FK()) + StringTable.GetString10())
 
-                               { Tag = targetItem.Context.gvt, PromptForValue = true, ShowCheckMark = ExtensionRegistry.erl };
+                               { Tag = targetItem.Context.Sequence, PromptForValue = true, ShowCheckMark = ExtensionRegistry.erl };
 
                                ddn.Items.Add(currentItem); currentItem.Click += SetPriority; break;
 
@@ -620,7 +620,7 @@ namespace fenbeTix
 
                                           labels.Level0Labels[value - 1].Replace(StringTable.Fj(), StringTable.FK()))
 
-                        { Checked = targetItem.Context.gvt != 0 && ((targetItem.Context.gvt - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
+                        { Checked = targetItem.Context.Sequence != 0 && ((targetItem.Context.Sequence - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
                         entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
 
@@ -631,7 +631,7 @@ namespace fenbeTix
             ddn.Items.Add(otherItem); IsBusy = true; }
 
         private void OnSetValueClick(object sender, EventArgs e)
-        { IsBusy = false; NumberInputDialog dialog = new NumberInputDialog() { Text = StringTable.CachedString844(), MinValue = 0, MaxValue = 100, CurrentValue = ((TreeItem)CurrentNode.Tag).Context.gvt, ShowInTaskbar = ShowInTaskbar };
+        { IsBusy = false; NumberInputDialog dialog = new NumberInputDialog() { Text = StringTable.CachedString844(), MinValue = 0, MaxValue = 100, CurrentValue = ((TreeItem)CurrentNode.Tag).Context.Sequence, ShowInTaskbar = ShowInTaskbar };
 
             if (dialog.ShowDialog() == DialogResult.OK)
 
@@ -648,7 +648,7 @@ namespace fenbeTix
 
                                labels.Level1Symbol.Replace(StringTable.Fj(), StringTable.FK()))
 
-                       { Checked = ((TreeItem)target?.Tag).Context.gvt == baseValue + digit, Tag = baseValue + digit, ShowCheckMark = ExtensionRegistry.erl };
+                       { Checked = ((TreeItem)target?.Tag).Context.Sequence == baseValue + digit, Tag = baseValue + digit, ShowCheckMark = ExtensionRegistry.erl };
 
                        entry.Click += SetPriority; dgw.Items.Insert(0, entry); } IsBusy = true; }
       #endregion

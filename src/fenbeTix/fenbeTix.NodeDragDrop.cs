@@ -463,7 +463,7 @@ namespace fenbeTix
                                                         node);
                                                     ((TreeItem)node.Tag).Context.gwb.Clear();
                                                     ((TreeItem)node.Tag).Created |= 4611686018427387904L;
-                                                    ((TreeItem)node.Tag).Context.gvu |= 524288L;
+                                                    ((TreeItem)node.Tag).Context.Offset |= 524288L;
                                                     source.ApplyNodeColor(node, false, false);
                                                     source.ChangeCount |= 1;
                                                     source.ActiveEntry.AddNode(StringTable.aWx(), source.ChangeCount, false, 
@@ -482,7 +482,7 @@ namespace fenbeTix
                                                             source.ActiveEntry.AddNode(StringTable.CachedString873(), source.ChangeCount, true, node);
                                                             ((TreeItem)node.Tag).Context.gwb.Add(id);
                                                             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
-                                                            ((TreeItem)node.Tag).Context.gvu |= 524288L;
+                                                            ((TreeItem)node.Tag).Context.Offset |= 524288L;
                                                             source.ApplyNodeColor(node, false, false);
                                                             source.ChangeCount |= 1;
                                                             source.ActiveEntry.AddNode(StringTable.CachedString873(), source.ChangeCount, false, node);

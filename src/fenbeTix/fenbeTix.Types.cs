@@ -41,12 +41,12 @@ namespace fenbeTix
 					{
 						// With currentOnly, only the child at index gvw is added, and only when
 						// gvw is inside gvy; otherwise every child in gvy is added.
-						if (currentOnly && ((TreeItem)sourceNode.Tag).Context.gvy.Count > ((TreeItem)sourceNode.Tag).Context.gvw)
+						if (currentOnly && ((TreeItem)sourceNode.Tag).Context.gvy.Count > ((TreeItem)sourceNode.Tag).Context.CurrentIndex)
 						{
 							// Children are added with requireSupported, includeChildren and
 							// currentOnly switched off, so recursion goes only one level deep and
 							// children skip the extension check.
-							if (currentOnly && this.AddNodeRecursive(tree, targetNode, targetPath, ((TreeItem)sourceNode.Tag).Context.gvy[((TreeItem)sourceNode.Tag).Context.gvw], items, insertIndex, insertStep, checkDuplicates, replaceDuplicates, copyNode, false, false, false, true, markModified, ref confirm, ref confirmAll, added) == System.Windows.Forms.DialogResult.Cancel)
+							if (currentOnly && this.AddNodeRecursive(tree, targetNode, targetPath, ((TreeItem)sourceNode.Tag).Context.gvy[((TreeItem)sourceNode.Tag).Context.CurrentIndex], items, insertIndex, insertStep, checkDuplicates, replaceDuplicates, copyNode, false, false, false, true, markModified, ref confirm, ref confirmAll, added) == System.Windows.Forms.DialogResult.Cancel)
 							{
 								// A Cancel from any child aborts the parent before it is added
 								// itself.
@@ -172,7 +172,7 @@ namespace fenbeTix
 						if (markModified)
 						{
 							((TreeItem)targetNode.Tag).Created |= 4611686018427387904L;
-							((TreeItem)targetNode.Tag).Context.gvu |= 16777216L;
+							((TreeItem)targetNode.Tag).Context.Offset |= 16777216L;
 							tree.ApplyNodeColor(targetNode, false, false);
 							tree.RefreshNodeState(targetNode, true, false, true, 0);
 							tree.ChangeCount |= 1;
@@ -280,7 +280,7 @@ namespace fenbeTix
 						if (markModified)
 						{
 							((TreeItem)targetNode.Tag).Created |= 4611686018427387904L;
-							((TreeItem)targetNode.Tag).Context.gvu |= 16777216L;
+							((TreeItem)targetNode.Tag).Context.Offset |= 16777216L;
 							tree.ApplyNodeColor(targetNode, false, false);
 							tree.RefreshNodeState(targetNode, true, false, true, 0);
 							tree.ChangeCount |= 1;

@@ -9,23 +9,18 @@ namespace App.FileTree {
     /// job; none holds state of its own.
     /// </summary>
     public partial class ItemFinder {
-        public int gvs { get => Mode; set => Mode = value; }
         public int Level { get => Mode; set => Mode = value; }
 
         // The rating, saved in the index after FileFlags.
-        public int gvt { get => Sequence; set => Sequence = value; }
         public int Value { get => Sequence; set => Sequence = value; }
-        public int avc { get => Sequence; set => Sequence = value; }
         public int IconIndex { get => Sequence; set => Sequence = value; }
         public int ByteSize { get => Sequence; set => Sequence = value; }
 
         // State flags.
-        public long gvu { get => Offset; set => Offset = value; }
         public long Flags { get => Offset; set => Offset = value; }
         public long StateFlags { get => Offset; set => Offset = value; }
         public long DirtyFlags { get => Offset; set => Offset = value; }
         public long ChangedFields { get => Offset; set => Offset = value; }
-        public long avd { get => Offset; set => Offset = value; }
 
         // The memo text.
         public string gvv { get => Title; set => Title = value; }
@@ -35,11 +30,9 @@ namespace App.FileTree {
         public string Properties { get => Title; set => Title = value; }
         public string ColorIndex { get => Title; set => Title = value; }
 
-        public int gvw { get => CurrentIndex; set => CurrentIndex = value; }
         public int SelectedIndex { get => CurrentIndex; set => CurrentIndex = value; }
         public int ActiveIndex { get => CurrentIndex; set => CurrentIndex = value; }
         public int Label { get => CurrentIndex; set => CurrentIndex = value; }
-        public int avf { get => CurrentIndex; set => CurrentIndex = value; }
 
         public object gvz { get => UserData; set => UserData = value; }
 

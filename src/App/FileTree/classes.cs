@@ -239,9 +239,9 @@ namespace App.FileTree
         public TreeItem(TreeNode node, int index, long offset, int kind, int order, long created, object payload, string fullPath, long modified, long length, string name, FileAttributes fileFlags, object extra, object meta, int rank, string note, long contextId)
         {
             ItemFinder state = new ItemFinder();
-            state.gvs = 0;
-            state.gvt = 0;
-            state.gvu = contextId;
+            state.Mode = 0;
+            state.Sequence = 0;
+            state.Offset = contextId;
             state.gvv = StringTable.GetString0();
             state.A(StringTable.GetString0());
             state.gvz = null;
@@ -458,13 +458,13 @@ namespace App.FileTree
         public TreeItem(TreeItem source, ItemFinder context)
         {
             Context = context;
-            Context.gvs = source.Context.gvs;
-            Context.gvt = source.Context.gvt;
-            Context.gvu = source.Context.gvu;
+            Context.Mode = source.Context.Mode;
+            Context.Sequence = source.Context.Sequence;
+            Context.Offset = source.Context.Offset;
             Context.gvv = source.Context.gvv;
             Context.gvz = source.Context.gvz;
             Context.gwa = source.Context.gwa;
-            Context.gvw = source.Context.gvw;
+            Context.CurrentIndex = source.Context.CurrentIndex;
             Context.gwb = source.Context.gwb;
             Context.gvy = source.Context.gvy;
             Hashes = new List<ulong>(source.Hashes);
@@ -506,13 +506,13 @@ namespace App.FileTree
         /// </summary>
         public void CopyFrom(TreeItem source)
         {
-            Context.gvs = source.Context.gvs;
-            Context.gvt = source.Context.gvt;
-            Context.gvu = source.Context.gvu;
+            Context.Mode = source.Context.Mode;
+            Context.Sequence = source.Context.Sequence;
+            Context.Offset = source.Context.Offset;
             Context.gvv = source.Context.gvv;
             Context.gvz = source.Context.gvz;
             Context.gwa = source.Context.gwa;
-            Context.gvw = source.Context.gvw;
+            Context.CurrentIndex = source.Context.CurrentIndex;
             Context.gwb = source.Context.gwb;
             Context.gvy = source.Context.gvy;
             Hashes = new List<ulong>(source.Hashes);
@@ -558,13 +558,13 @@ namespace App.FileTree
         public void CloneStateFrom(TreeItem source)
         {
             Context = new ItemFinder();
-            Context.gvs = source.Context.gvs;
-            Context.gvt = source.Context.gvt;
-            Context.gvu = source.Context.gvu;
+            Context.Mode = source.Context.Mode;
+            Context.Sequence = source.Context.Sequence;
+            Context.Offset = source.Context.Offset;
             Context.gvv = source.Context.gvv;
             Context.gvz = source.Context.gvz;
             Context.gwa = source.Context.gwa;
-            Context.gvw = source.Context.gvw;
+            Context.CurrentIndex = source.Context.CurrentIndex;
             Context.gwb = new List<ulong>(source.Context.gwb);
             Context.gvy = source.Context.gvy != null ? new List<TreeNode>(source.Context.gvy) : new List<TreeNode>();
         }

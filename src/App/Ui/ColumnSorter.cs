@@ -336,15 +336,15 @@ namespace App.Ui
                 case ColumnAlignment.Count:
                     if (PadNumbers)
                         compareResult =
-                            ef.Compare((((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Kind & 1) != 0 ? q + listviewX.SubItems[1].Text.PadLeft(15, '0') : q2 + ((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Context.gvt.ToString().PadLeft(15, '0'),
-                               (((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Kind & 1) != 0 ? q + listviewY.SubItems[1].Text.PadLeft(15, '0') : q2 + ((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Context.gvt.ToString().PadLeft(15, '0')
+                            ef.Compare((((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Kind & 1) != 0 ? q + listviewX.SubItems[1].Text.PadLeft(15, '0') : q2 + ((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Context.Sequence.ToString().PadLeft(15, '0'),
+                               (((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Kind & 1) != 0 ? q + listviewY.SubItems[1].Text.PadLeft(15, '0') : q2 + ((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Context.Sequence.ToString().PadLeft(15, '0')
                        );
                     else
                         compareResult =
                              string.Compare(
-                           ((((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Kind & 1) != 0 ? q : q2) + ((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Context.gvt.ToString().PadLeft(3, '0'),
+                           ((((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Kind & 1) != 0 ? q : q2) + ((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Context.Sequence.ToString().PadLeft(3, '0'),
 
-                           ((((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Kind & 1) != 0 ? q : q2) + ((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Context.gvt.ToString().PadLeft(3, '0')
+                           ((((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Kind & 1) != 0 ? q : q2) + ((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Context.Sequence.ToString().PadLeft(3, '0')
 
                        );
                     break;

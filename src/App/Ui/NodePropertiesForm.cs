@@ -47,7 +47,7 @@ namespace App.Ui
             CurrentNode = node;
             // Zero when several items are selected, since then there is no single node to read gvw
             // from.
-            OriginalIndex = node != null ? ((TreeItem)node.Tag).Context.gvw : 0;
+            OriginalIndex = node != null ? ((TreeItem)node.Tag).Context.CurrentIndex : 0;
             SelectedItems = selectedItems;
 		}
 
@@ -89,7 +89,7 @@ namespace App.Ui
                 HistoryStamps = new List<ulong>(((TreeItem)CurrentNode.Tag).Hashes);
 
                 // display the comment
-                if ((commentTextBox.Text = ((TreeItem)CurrentNode.Tag).Context.A()) != Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Context.gvu & 0x20000000000L) != 0) commentTextBox.ForeColor = Color.Gray;
+                if ((commentTextBox.Text = ((TreeItem)CurrentNode.Tag).Context.A()) != Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Context.Offset & 0x20000000000L) != 0) commentTextBox.ForeColor = Color.Gray;
 
                 // check if an image exists or it is a virtual folder
                 if (global::Explorer.NodeHelper.GetVisibleParent(CurrentNode) != null || (((TreeItem)CurrentNode.Tag).Created & 0x00000002) != 0)
@@ -181,7 +181,7 @@ namespace App.Ui
                         contentsGroupBox.Enabled = !ignoreDuplicatesCheckBox.Visible;
 
                         // save the index and the entries
-                        CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.gvw;
+                        CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                         // A copy of gvy, so adding, removing or reordering entries in the dialog
                         // leaves the node untouched until ApplyNodeChanges writes NodeList back.
                         NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
@@ -215,7 +215,7 @@ namespace App.Ui
                         typeCaptionLabel.Visible = sizeCaptionLabel.Visible = ignoreDuplicatesCheckBox.Visible = fileGroupBox.Visible = false;
 
                         // save the index and the entries
-                        CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.gvw;
+                        CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                         // Copied for the same reason as in the leaf branch: the dialog works on
                         // its own list.
                         NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
@@ -256,7 +256,7 @@ namespace App.Ui
                     secondCountLabel.Text = secondCount.ToString();
 
                     // save the index and the entries
-                    CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.gvw;
+                    CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                     // Copied so the dialog's edits stay local until confirmed.
                     NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
                 }
@@ -301,7 +301,7 @@ namespace App.Ui
 				    destinationOnlyCheckBox.Enabled = !(destinationOnlyCheckBox.Checked = (fenbeTix.fenbeTix.ItemCatalog.SavedFlags & global::Explorer.NodeHelper.ArchiveScanMask) != 0);
 
                     // save the index and the entries
-                    CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.gvw;
+                    CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                     // Every branch of the single node case ends with CurrentIndex and NodeList
                     // set; the preview code below relies on both.
                     NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
@@ -654,7 +654,7 @@ namespace App.Ui
                 // notify the start of the node change
                 fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKM(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, node);
 
-                ((TreeItem)node.Tag).Context.gvu |= 131072;
+                ((TreeItem)node.Tag).Context.Offset |= 131072;
 
                 // Nodes with bit 4 set in Created keep their compare, monitor and execute bits.
                 if (contentsGroupBox.Enabled && (((TreeItem)node.Tag).Created & 4) == 0)
@@ -687,13 +687,13 @@ namespace App.Ui
                         ((TreeItem)node.Tag).Context.gvy.AddRange(NodeList);
 
                         // also save the new index
-                        ((TreeItem)node.Tag).Context.gvw = OriginalIndex;
+                        ((TreeItem)node.Tag).Context.CurrentIndex = OriginalIndex;
 
                         // restore the saved state of every entry
                         foreach (TreeNode entry in ((TreeItem)node.Tag).Context.gvy)
                         {
                             ((TreeItem)entry.Tag).Context.gvy.Clear();
-                            ((TreeItem)entry.Tag).Context.gvw = 0;
+                            ((TreeItem)entry.Tag).Context.CurrentIndex = 0;
                             ((TreeItem)entry.Tag).Created = ((NodeState)((TreeItem)entry.Tag).Cookie).gag;
                             ((TreeItem)entry.Tag).Context.gvy.AddRange(((NodeState)((TreeItem)entry.Tag).Cookie).A);
                         }
@@ -712,7 +712,7 @@ namespace App.Ui
                     }
 
                     // update the result bit flags
-                    ((TreeItem)node.Tag).Context.gvu &= ~0x20000000000L; ((TreeItem)node.Tag).Context.gvu |= 0x1000000;
+                    ((TreeItem)node.Tag).Context.Offset &= ~0x20000000000L; ((TreeItem)node.Tag).Context.Offset |= 0x1000000;
 
 		            // mark the node as changed
                     ((TreeItem)node.Tag).Created |= 0x4000000000000000;

@@ -384,7 +384,7 @@ namespace App.Ui {
               ItemsMatched++;
               ((TreeItem)node.Tag).Index = index + 1;
               if ((((TreeItem)node.Tag).Total & 35184372088832L) != 0) {
-                ((TreeItem)node.Tag).Context.gvs = index + 1;
+                ((TreeItem)node.Tag).Context.Mode = index + 1;
               }
               ((TreeItem)node.Tag).Total |= stateFlag;
               ((TreeItem)node.Tag).Created |= 4611686018427387904L;
@@ -403,7 +403,7 @@ namespace App.Ui {
             ItemsMatched++;
             ((TreeItem)node.Tag).Index = index + 1;
             if ((((TreeItem)node.Tag).Total & 35184372088832L) != 0) {
-              ((TreeItem)node.Tag).Context.gvs = index + 1;
+              ((TreeItem)node.Tag).Context.Mode = index + 1;
             }
             ((TreeItem)node.Tag).Total |= stateFlag;
             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
@@ -478,7 +478,7 @@ namespace App.Ui {
                   ItemsMatched++;
                   ((TreeItem)item.Tag).Index = index + 1;
                   if ((((TreeItem)item.Tag).Total & 35184372088832L) != 0) {
-                    ((TreeItem)item.Tag).Context.gvs = index + 1;
+                    ((TreeItem)item.Tag).Context.Mode = index + 1;
                   }
                   ((TreeItem)item.Tag).Total |= stateFlag;
                   ((TreeItem)item.Tag).Created |= 4611686018427387904L;
