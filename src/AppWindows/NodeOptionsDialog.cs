@@ -279,7 +279,7 @@ namespace AppWindows
                                 // defaultOptionA, both taken from bit 25 (33554432) of the node
                                 // that NodeHelper.A returns for bit 4. defaultOptionB comes from
                                 // bit 16 (65536) of that same node.
-                                ShowNodeDetails(title, nodes[0], reset, showOptions, optionsEnabled, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 65536L) != 0L, nodes.Count == 1, true, false, allowRadio, helper.PrimaryEntries, helper.SecondaryItems, helper.Entries, (nodes[0].Tag as TreeItem).Context.gwb, helper.NodesByKey);
+                                ShowNodeDetails(title, nodes[0], reset, showOptions, optionsEnabled, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 65536L) != 0L, nodes.Count == 1, true, false, allowRadio, helper.PrimaryEntries, helper.SecondaryItems, helper.Entries, (nodes[0].Tag as TreeItem).Context.ItemIds, helper.NodesByKey);
 
                                 // SelectedNodes is stored last. The guard at the top compares the
                                 // next call against this list.
@@ -482,7 +482,7 @@ namespace AppWindows
                     {
                         continue;
                     }
-                    (node.Tag as TreeItem).Context.gwb = new List<ulong>((CurrentNode.Tag as TreeItem).Context.gwb);
+                    (node.Tag as TreeItem).Context.ItemIds = new List<ulong>((CurrentNode.Tag as TreeItem).Context.ItemIds);
                     // Flags are copied bit by bit. Mask -X equals ~X, which clears bit X before
                     // OR-ing in the current node's value. For example, -65537 clears bit 16 only.
                     // The set of bits copied depends on the node kind, matching WriteNodeFlags.
@@ -512,7 +512,7 @@ namespace AppWindows
 
                 // Keys are re-registered across the whole tree from the root, not only for the
                 // current node, so every node sharing a key rejoins its group.
-                AttachNodeKeys(Helper.TreeView.Nodes[0], (CurrentNode.Tag as TreeItem).Context.gwb);
+                AttachNodeKeys(Helper.TreeView.Nodes[0], (CurrentNode.Tag as TreeItem).Context.ItemIds);
                 Helper.SaveNodeState(false, true, text, 524288L, CurrentNode);
 
                 Helper.TreeView.Refresh();
@@ -871,15 +871,15 @@ namespace AppWindows
         {
             // The keys are copied before clearing. With the node's own list empty, RemoveAll drops
             // it from every group whose key it held, and groups left empty are deleted.
-            var keys = new List<ulong>((node.Tag as TreeItem).Context.gwb);
-            (node.Tag as TreeItem).Context.gwb.Clear();
+            var keys = new List<ulong>((node.Tag as TreeItem).Context.ItemIds);
+            (node.Tag as TreeItem).Context.ItemIds.Clear();
 
             foreach (ulong key in keys)
             {
                 List<TreeNode> linkedNodes;
                 if (NodeTree.mergeGroups.TryGetValue(key, out linkedNodes))
                 {
-                    linkedNodes.RemoveAll(linked => !(linked.Tag as TreeItem).Context.gwb.Contains(key));
+                    linkedNodes.RemoveAll(linked => !(linked.Tag as TreeItem).Context.ItemIds.Contains(key));
 
                     if (linkedNodes.Count == 0)
                     {
@@ -889,7 +889,7 @@ namespace AppWindows
             }
             // The copied keys are put back on the node. The node keeps its keys but is no longer
             // in the merge map until AttachNodeKeys runs.
-            return (node.Tag as TreeItem).Context.gwb = keys;
+            return (node.Tag as TreeItem).Context.ItemIds = keys;
         }
 
         /// <summary>
@@ -910,7 +910,7 @@ namespace AppWindows
             {
                 // Only keys in the given list are registered. A node is added to a group at most
                 // once.
-                foreach (ulong key in (current.Tag as TreeItem).Context.gwb.FindAll(keys.Contains))
+                foreach (ulong key in (current.Tag as TreeItem).Context.ItemIds.FindAll(keys.Contains))
                 {
                     List<TreeNode> linkedNodes;
                     if (NodeTree.mergeGroups.TryGetValue(key, out linkedNodes))

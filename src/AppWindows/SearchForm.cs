@@ -725,7 +725,7 @@ namespace AppWindows
                 {
                     matched = NodeHelper.GetConflictKind(ShellUtils.GetParentDirectory(((TreeItem)fenbeTix.fenbeTix.ItemCatalog.TreeView.Tag).FullPath, false), true, node, false) != 0;
                 }
-                else if (((flags & FilterFlagThirtyFourBig) != 0) && ((TreeItem)node.Tag).Context.gwb.Contains(keywordOption))
+                else if (((flags & FilterFlagThirtyFourBig) != 0) && ((TreeItem)node.Tag).Context.ItemIds.Contains(keywordOption))
                 {
                     flags &= ~FilterFlagThirtyFourBig;
                     matched = true;
@@ -751,13 +751,13 @@ namespace AppWindows
                         matched = true;
                     }
 
-                    if (((flags & FilterFlagFour) != 0) && ((TreeItem)node.Tag).Context.gwa != NodeHelper.DefaultColor)
+                    if (((flags & FilterFlagFour) != 0) && ((TreeItem)node.Tag).Context.HighlightColor != NodeHelper.DefaultColor)
                     {
                         flags &= ~FilterFlagFour;
                         matched = true;
                     }
 
-                    if (((flags & FilterFlagFive) != 0) && ((TreeItem)node.Tag).Context.gwb.Count != 0)
+                    if (((flags & FilterFlagFive) != 0) && ((TreeItem)node.Tag).Context.ItemIds.Count != 0)
                     {
                         flags &= ~FilterFlagFive;
                         matched = true;
@@ -769,7 +769,7 @@ namespace AppWindows
                         matched = true;
                     }
 
-                    if (((flags & FilterFlagTwentySeven) != 0) && ((TreeItem)node.Tag).Context.gvv != StringTable.GetString0())
+                    if (((flags & FilterFlagTwentySeven) != 0) && ((TreeItem)node.Tag).Context.Title != StringTable.GetString0())
                     {
                         flags &= ~(FilterFlagSix | FilterFlagTwentySeven);
                         matched = true;

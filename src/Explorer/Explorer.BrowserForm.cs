@@ -86,13 +86,13 @@ namespace Explorer
 									TreeNode treeNode3 = ((flag && NodeHelper.IsVisibleRoot(treeNode)) ? treeNode : treeNode2);
 									if (treeNode3 != null)
 									{
-										List<TreeNode> gvy = ((TreeItem)treeNode3.Tag).Context.gvy;
+										List<TreeNode> gvy = ((TreeItem)treeNode3.Tag).Context.Nodes;
 										if (gvy != null)
 										{
 											// Returns -1 when no match is found in gvy; the
 											// overlay source then falls back to the node's own
 											// context.
-											int num = ItemFinder.SearchIndex(gvy, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)(flag ? treeNode3 : treeNode).Tag).Context.A() : ((((TreeItem)treeNode.Tag).Context.gvy.Count != 0) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath), true, false, false, -1, 1, true);
+											int num = ItemFinder.SearchIndex(gvy, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)(flag ? treeNode3 : treeNode).Tag).Context.A() : ((((TreeItem)treeNode.Tag).Context.Nodes.Count != 0) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath), true, false, false, -1, 1, true);
 											Image image2;
 											Image image3;
 											Image image4;

@@ -47,7 +47,7 @@ namespace Explorer
 					// When ai is 549755813888 and the entry cannot be found in the parent's list,
 					// ah is forced to 17179869184. The change is kept for later items in the same
 					// call.
-					if (ai == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.gvy, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath, true, false, false, -1, 1, true) == -1)
+					if (ai == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath, true, false, false, -1, 1, true) == -1)
 					{
 						ah = 17179869184L;
 					}
@@ -58,20 +58,20 @@ namespace Explorer
 					}
 					else
 					{
-						pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode2.Tag).Context.gvy, ((TreeItem)treeNode2.Tag).Context.CurrentIndex);
+						pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode2.Tag).Context.Nodes, ((TreeItem)treeNode2.Tag).Context.CurrentIndex);
 					}
-					DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode2, StringTable.aZn(), treeNode, ((TreeItem)treeNode2.Tag).Context.gvy, ad ? 0 : -1, num, true, false, true, true, true, af, ac.Count != 1, true, ref ar, ref alwaysYes, new List<object>());
+					DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode2, StringTable.aZn(), treeNode, ((TreeItem)treeNode2.Tag).Context.Nodes, ad ? 0 : -1, num, true, false, true, true, true, af, ac.Count != 1, true, ref ar, ref alwaysYes, new List<object>());
 					// Cancel in the dialog stops the whole batch; items already handled stay
 					// changed and later ones are skipped.
 					if (dialogResult == DialogResult.Cancel)
 					{
 						return;
 					}
-					f.SetSelectedIndex(treeNode2, NodeListForm.IndexOfPath(((TreeItem)treeNode2.Tag).Context.gvy, pathName));
+					f.SetSelectedIndex(treeNode2, NodeListForm.IndexOfPath(((TreeItem)treeNode2.Tag).Context.Nodes, pathName));
 
 					// The entry is looked up again after the dialog because the dialog may have
 					// changed the list; attribute values of -1 mean leave that field unchanged.
-					int idx = ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.gvy, NodeHelper.IsVisibleRoot((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
+					int idx = ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.Nodes, NodeHelper.IsVisibleRoot((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
 					if (idx != -1)
 					{
 						if (ah != -1L)
@@ -109,7 +109,7 @@ namespace Explorer
 					f.ClearChildren(treeNode);
 					list.Add(treeNode);
 				}
-				if (aj == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true) == -1)
+				if (aj == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true) == -1)
 				{
 					ai = 17179869184L;
 				}
@@ -120,16 +120,16 @@ namespace Explorer
 				}
 				else
 				{
-					pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode.Tag).Context.gvy, ((TreeItem)treeNode.Tag).Context.CurrentIndex);
+					pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode.Tag).Context.Nodes, ((TreeItem)treeNode.Tag).Context.CurrentIndex);
 				}
-				DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode, StringTable.aZn(), ad, ((TreeItem)treeNode.Tag).Context.gvy, ae ? 0 : -1, 0, true, false, true, true, true, ag, false, true, ref ak, ref alwaysYes, new List<object>());
+				DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode, StringTable.aZn(), ad, ((TreeItem)treeNode.Tag).Context.Nodes, ae ? 0 : -1, 0, true, false, true, true, true, ag, false, true, ref ak, ref alwaysYes, new List<object>());
 				if (dialogResult == DialogResult.Cancel)
 				{
 					return;
 				}
-				f.SetSelectedIndex(treeNode, NodeListForm.IndexOfPath(((TreeItem)treeNode.Tag).Context.gvy, pathName));
+				f.SetSelectedIndex(treeNode, NodeListForm.IndexOfPath(((TreeItem)treeNode.Tag).Context.Nodes, pathName));
 
-				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
+				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
 				if (idx != -1)
 				{
 					if (ai != -1L)
@@ -155,10 +155,10 @@ namespace Explorer
 				TreeNode treeNode = NodeHelper.GetVisibleParent((TreeNode)current.Tag);
 				NodeHelper f = NodeHelper.GetOwnerFileTree(treeNode);
 
-				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.gvy, NodeHelper.IsVisibleRoot((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)NodeHelper.GetActiveChild((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
+				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)NodeHelper.GetActiveChild((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
 				if (idx != -1)
 				{
-					f.RemoveFileItem(treeNode, ((TreeItem)treeNode.Tag).Context.gvy[idx]);
+					f.RemoveFileItem(treeNode, ((TreeItem)treeNode.Tag).Context.Nodes[idx]);
 				}
 			}
 		}
@@ -172,10 +172,10 @@ namespace Explorer
 
 			NodeHelper f = NodeHelper.GetOwnerFileTree(ac);
 
-			int idx = ItemFinder.SearchIndex(((TreeItem)ac.Tag).Context.gvy, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
+			int idx = ItemFinder.SearchIndex(((TreeItem)ac.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
 			if (idx != -1)
 			{
-				f.RemoveFileItem(ac, ((TreeItem)ac.Tag).Context.gvy[idx]);
+				f.RemoveFileItem(ac, ((TreeItem)ac.Tag).Context.Nodes[idx]);
 			}
 		}
 
@@ -823,11 +823,11 @@ namespace Explorer
 							continue;
 						}
 						TreeItem e = (TreeItem)((TreeNode)listViewItem.Tag).Tag;
-						if (e.Context.gvy.Count == 0)
+						if (e.Context.Nodes.Count == 0)
 						{
 							continue;
 						}
-						treeNode2 = e.Context.gvy[e.Context.CurrentIndex];
+						treeNode2 = e.Context.Nodes[e.Context.CurrentIndex];
 						if (ad)
 						{
 							return treeNode2;

@@ -952,9 +952,9 @@ namespace Explorer
 
                 directory = StringTable.GetString0();
 
-                if (((TreeItem)node.Tag).Context.gwb.Count != 0)
+                if (((TreeItem)node.Tag).Context.ItemIds.Count != 0)
                 {
-                    ulong tnumb = ((TreeItem)node.Tag).Context.gwb[0];
+                    ulong tnumb = ((TreeItem)node.Tag).Context.ItemIds[0];
 
                     ClassDataControl.NodeEntry pimage;
 

@@ -24,7 +24,7 @@ namespace Explorer {
             // null. Returns true only when the attribute text is non-empty.
             bool attributeFlag = false;
             attributes = BuildAttributeText(item, ref attributeFlag);
-            title = ((TreeItem)item.Tag).Context.gvv;
+            title = ((TreeItem)item.Tag).Context.Title;
             displayName = fenbeTix.fenbeTix.BuildNodeLabel(item);
             toolTip = StringTable.Fx() + BuildNodeTags(item) + StringTable.gb();
             // Both out images must be assigned on every path. null means no image unless a branch
@@ -44,7 +44,7 @@ namespace Explorer {
                 // With ExpandableFlag clear, the candidate targets are the context's gvy list;
                 // with it set, the item itself is the only target. The next block assigns targets
                 // and hasTargets again from gvy whatever this one found.
-                if ((hasTargets = (ItemFinder.CountVisible(targets = (((TreeItem)item.Tag).Created & ExpandableFlag) == 0L ? ((TreeItem)item.Tag).Context.gvy : new List<TreeNode>() {item}, false, true) != 0))) {
+                if ((hasTargets = (ItemFinder.CountVisible(targets = (((TreeItem)item.Tag).Created & ExpandableFlag) == 0L ? ((TreeItem)item.Tag).Context.Nodes : new List<TreeNode>() {item}, false, true) != 0))) {
                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                         targetImage = IconResources.CN();
 
@@ -54,13 +54,13 @@ namespace Explorer {
                         ?
                             StringTable.GetString0()
                         :
-                            ( (((TreeItem)item.Tag).Created & ExpandableFlag) != 0L && ((TreeItem)item.Tag).Context.gvy.Count != 0 ? StringTable.Bfu() : StringTable.xJ() )
+                            ( (((TreeItem)item.Tag).Created & ExpandableFlag) != 0L && ((TreeItem)item.Tag).Context.Nodes.Count != 0 ? StringTable.Bfu() : StringTable.xJ() )
                         ) + (targets.Count == 1 ? Path.GetFileName(((TreeItem)item.Tag).FullPath) : StringTable.GetString0());
                 }
                 else if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                     targetImage = IconResources.bI();
 
-                if ((hasTargets = (ItemFinder.CountVisible(targets = ((TreeItem)item.Tag).Context.gvy, false, true) != 0))) {
+                if ((hasTargets = (ItemFinder.CountVisible(targets = ((TreeItem)item.Tag).Context.Nodes, false, true) != 0))) {
                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                         targetImage = IconResources.CN();
 
@@ -242,7 +242,7 @@ namespace Explorer {
 
                 targetIndex = ((TreeItem)item.Tag).Context.CurrentIndex;
                 // Folder targets come only from gvy, with no ExpandableFlag case.
-                if ((hasTargets = (ItemFinder.CountVisible(targets = ((TreeItem)item.Tag).Context.gvy, false, true) != 0))) {
+                if ((hasTargets = (ItemFinder.CountVisible(targets = ((TreeItem)item.Tag).Context.Nodes, false, true) != 0))) {
                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                         targetImage = IconResources.CN();
 
@@ -382,7 +382,7 @@ namespace Explorer {
                 text += fenbeTix.fenbeTix.csa;
             if (((TreeItem)item.Tag).Hashes.Count != 0)
                 text += fenbeTix.fenbeTix.csb;
-            if (((TreeItem)item.Tag).Context.gwb.Count != 0)
+            if (((TreeItem)item.Tag).Context.ItemIds.Count != 0)
                 text += fenbeTix.fenbeTix.csc;
 
             return(text);
@@ -449,20 +449,20 @@ namespace Explorer {
             if ((((TreeItem)node.Tag).Created & 4L) == 0L && ((TreeItem)node.Tag).Kind == 2 && ((TreeItem)node.Tag).Order == 1 && filters.ContainsKey(Path.GetExtension(((TreeItem)node.Tag).FullPath).ToLower())) {
                 var ids = filters[Path.GetExtension(((TreeItem)node.Tag).FullPath).ToLower()];
                 // A fresh list is made so later adds do not change the list held in filters.
-                if (((TreeItem)node.Tag).Context.gwb.Count == 0) {
+                if (((TreeItem)node.Tag).Context.ItemIds.Count == 0) {
                     ActiveEntry.AddNode(StringTable.CachedString890(), ChangeCount, true, node);
 
-                    ((TreeItem)node.Tag).Context.gwb = new List<ulong>(ids);
+                    ((TreeItem)node.Tag).Context.ItemIds = new List<ulong>(ids);
 
                     ActiveEntry.AddNode(StringTable.CachedString890(), ChangeCount, false, node);
                 }
                 else {
                     // Ids already present are skipped. Each new id gets its own undo pair.
                     foreach (ulong id in ids) {
-                        if (!((TreeItem)node.Tag).Context.gwb.Contains(id)) {
+                        if (!((TreeItem)node.Tag).Context.ItemIds.Contains(id)) {
                             ActiveEntry.AddNode(StringTable.CachedString890(), ChangeCount, true, node);
 
-                            ((TreeItem)node.Tag).Context.gwb.Add(id);
+                            ((TreeItem)node.Tag).Context.ItemIds.Add(id);
                             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                             ((TreeItem)node.Tag).Context.Offset |= Flag524288;
                             this.ApplyNodeColor(node, false, false);
@@ -684,19 +684,19 @@ namespace Explorer {
 
         // REMOVE A TARGET FROM THE NODE
         public void RemoveFileItem(TreeNode node, TreeNode target) {
-            if (((TreeItem)node.Tag).Context.gvy.Count != 0) {
+            if (((TreeItem)node.Tag).Context.Nodes.Count != 0) {
                 ActiveEntry.AddNode(StringTable.Yb(), ChangeCount, true, node);
 
-                var current = ((TreeItem)node.Tag).Context.gvy[((TreeItem)node.Tag).Context.CurrentIndex];
+                var current = ((TreeItem)node.Tag).Context.Nodes[((TreeItem)node.Tag).Context.CurrentIndex];
 
                 var context = ((TreeItem)node.Tag).Context;
-                context.gvy.Remove(target);
+                context.Nodes.Remove(target);
 
                 // current is read before the removal so the selected entry keeps its position.
                 // Example: gvy [A, B, C] with gvw 2 (C); removing A gives gvw 1. If the removed
                 // entry was the current one, gvw falls back to 0. gvw must index gvy here, or the
                 // read above throws.
-                context.CurrentIndex = context.gvy.Contains(current) ? context.gvy.IndexOf(current) : 0;
+                context.CurrentIndex = context.Nodes.Contains(current) ? context.Nodes.IndexOf(current) : 0;
 
                 context.Offset |= ChildrenChangedFlag;
                 ((TreeItem)node.Tag).Created |= 4611686018427387904L;
@@ -712,10 +712,10 @@ namespace Explorer {
 
         // CLEAR ALL TARGETS OF THE NODE
         public void ClearChildren(TreeNode node) {
-            if (((TreeItem)node.Tag).Context.gvy.Count != 0) {
+            if (((TreeItem)node.Tag).Context.Nodes.Count != 0) {
                 ActiveEntry.AddNode(StringTable.Yb(), ChangeCount, true, node);
 
-                ((TreeItem)node.Tag).Context.gvy.Clear();
+                ((TreeItem)node.Tag).Context.Nodes.Clear();
                 ((TreeItem)node.Tag).Context.CurrentIndex = 0;
 
                 ((TreeItem)node.Tag).Context.Offset |= ChildrenChangedFlag;
@@ -732,10 +732,10 @@ namespace Explorer {
         public void ClearNodeItems(TreeNode node, TreeNode target) {
             // The guard and the undo entry use node's list and flags, while the list that is
             // cleared belongs to target.
-            if (((TreeItem)node.Tag).Context.gvy.Count != 0) {
+            if (((TreeItem)node.Tag).Context.Nodes.Count != 0) {
                 ActiveEntry.AddNode(StringTable.CachedString1004(), ChangeCount, true, node);
 
-                ((TreeItem)target.Tag).Context.gvy.Clear();
+                ((TreeItem)target.Tag).Context.Nodes.Clear();
                 ((TreeItem)target.Tag).Context.CurrentIndex = 0;
 
                 ((TreeItem)node.Tag).Context.Offset |= ChildrenChangedFlag;
@@ -750,7 +750,7 @@ namespace Explorer {
 
         // SET NEW CURRENT TARGET OF THE NODE
         public void Core(TreeNode node, TreeNode target) {
-            if (((TreeItem)node.Tag).Context.gvy.Count != 0) {
+            if (((TreeItem)node.Tag).Context.Nodes.Count != 0) {
                 // -1 means the path is not in the list, and nothing is recorded.
                 int index = ((TreeItem)node.Tag).Context.B(((TreeItem)target.Tag).FullPath);
                 if (index != -1) {
@@ -771,7 +771,7 @@ namespace Explorer {
 
         // CLEAR THE ARCHIVE FLAG OF A TARGET
         public void ClearSharedFlag(TreeNode node, TreeNode target) {
-            if (((TreeItem)node.Tag).Context.gvy.Count != 0) {
+            if (((TreeItem)node.Tag).Context.Nodes.Count != 0) {
                 // The flag changes on the entry found by path, which may be a different node than
                 // target.
                 TreeNode match = ((TreeItem)node.Tag).Context.a(((TreeItem)target.Tag).FullPath);
@@ -793,7 +793,7 @@ namespace Explorer {
 
         // SET THE ARCHIVE FLAG OF A TARGET
         public void SetSharedFlag(TreeNode node, TreeNode target) {
-            if (((TreeItem)node.Tag).Context.gvy.Count != 0) {
+            if (((TreeItem)node.Tag).Context.Nodes.Count != 0) {
                 TreeNode match = ((TreeItem)node.Tag).Context.a(((TreeItem)target.Tag).FullPath);
 
                 if (match != null) {

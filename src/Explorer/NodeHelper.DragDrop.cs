@@ -345,7 +345,7 @@ namespace Explorer
 						}
 						// With the right button, a positive cqo.A check allows the drop even when
 						// the loop above refused it.
-						if ((e.KeyState & 2) != 0 && fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.gvy, null, true, false, false, false))
+						if ((e.KeyState & 2) != 0 && fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.Nodes, null, true, false, false, false))
 						{
 							fenbeTix.fenbeTix.cmo = true;
 							fenbeTix.fenbeTix.bP = 1;
@@ -387,7 +387,7 @@ namespace Explorer
 					if ((e.KeyState & 2) != 0)
 					{
 						// Linking also requires IsNotProtected on the hovered node.
-						bool canLink = (fenbeTix.fenbeTix.cmo = fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.gvy, e.Data, true, false, false, false) && IsNotProtected(treeNode));
+						bool canLink = (fenbeTix.fenbeTix.cmo = fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.Nodes, e.Data, true, false, false, false) && IsNotProtected(treeNode));
 						if (canLink)
 						{
 							e.Effect = DragDropEffects.Copy;

@@ -110,7 +110,7 @@ namespace Explorer
                     }
                     else
                     {
-                        ((TreeItem)node.Tag).Context.gwa = color;
+                        ((TreeItem)node.Tag).Context.HighlightColor = color;
                         ((TreeItem)node.Tag).Kind = ReadInt322(reader, wideFormat);
                         ((TreeItem)node.Tag).Created = 0;
                     }
@@ -389,16 +389,16 @@ namespace Explorer
                     // joined with NewLine until the GetString6096 marker.
                     if ((reportLine = ReadString2(reader, wideFormat)) == StringTable.GetString6095())
                     {
-                        ((TreeItem)node.Tag).Context.gvv += ReadString2(reader, wideFormat);
+                        ((TreeItem)node.Tag).Context.Title += ReadString2(reader, wideFormat);
 
                         while ((reportLine = ReadString2(reader, wideFormat)) != StringTable.GetString6096())
                         {
-                            ((TreeItem)node.Tag).Context.gvv += Environment.NewLine;
-                            ((TreeItem)node.Tag).Context.gvv += reportLine;
+                            ((TreeItem)node.Tag).Context.Title += Environment.NewLine;
+                            ((TreeItem)node.Tag).Context.Title += reportLine;
                         }
                     }
                     else
-                        ((TreeItem)node.Tag).Context.gvv = reportLine;
+                        ((TreeItem)node.Tag).Context.Title = reportLine;
 
                     if (version >= 20000)
                     {
@@ -413,7 +413,7 @@ namespace Explorer
                                 int insertResult;
                                 ulong id;
                                 if ((insertResult = TryInsertEntry(Entries, StringTable.awP(), entriesById, id = ReadUInt642(reader, wideFormat))) != 0)
-                                    ((TreeItem)node.Tag).Context.gwb.Add(id);
+                                    ((TreeItem)node.Tag).Context.ItemIds.Add(id);
 
                                 if (insertResult == 2)
                                     ((TreeItem)node.Tag).Total |= DirtyFlag;
@@ -443,7 +443,7 @@ namespace Explorer
                         // Files up to 21500 store a non-default colour only in the record colour,
                         // so it is copied onto the Context here.
                         if (version <= 21500 && color != DefaultColor)
-                            ((TreeItem)node.Tag).Context.gwa = color;
+                            ((TreeItem)node.Tag).Context.HighlightColor = color;
 
                         // ノード階層
                         if (fenbeTix.fenbeTix.cpv || ((TreeItem)node.Tag).Kind == 1)
@@ -452,12 +452,12 @@ namespace Explorer
                     }
 
                     // Files older than 3000 always get the default colour, whatever was read.
-                    if (((TreeItem)node.Tag).Context.gwa == DefaultColor || version < 3000)
+                    if (((TreeItem)node.Tag).Context.HighlightColor == DefaultColor || version < 3000)
                     {
-                        ((TreeItem)node.Tag).Context.gwa = DefaultColor;
+                        ((TreeItem)node.Tag).Context.HighlightColor = DefaultColor;
                         ApplyNodeColor(node, true, false);
                     }
-                    else node.ForeColor = ((TreeItem)node.Tag).Context.gwa;
+                    else node.ForeColor = ((TreeItem)node.Tag).Context.HighlightColor;
 
                     // A true result from RefreshNode makes the node expanded, recoloured and
                     // counted in ChangeCount. AutoExpandFlag also copies the index into gvs.
@@ -997,7 +997,7 @@ namespace Explorer
                     // otherwise the path stays empty.
                     TreeNode entryNode = fenbeTix.fenbeTix.ItemCatalog.AddFileNode(parentNode, -1, fenbeTix.fenbeTix.BatchNumber, 0L, 0L, ClassDataControl.LeafName(entry.Path), keepPath ? entry.Path : StringTable.GetString0(), 0, 2717908996L | (keepPath ? 2L : 0L), false, new List<ulong>(), new List<ulong>(), DateTime.Now, FileAttributes.Normal, 0, StringTable.GetString0(), new List<ulong>(), 0);
 
-                    ((TreeItem)entryNode.Tag).Context.gwb = new List<ulong>() { entry.Tag.Id };
+                    ((TreeItem)entryNode.Tag).Context.ItemIds = new List<ulong>() { entry.Tag.Id };
                     fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(entryNode, false, false);
                     AddEntries(entryNode, entry.Path, keepPath);
                 }

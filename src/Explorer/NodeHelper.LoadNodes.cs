@@ -187,7 +187,7 @@ namespace Explorer
                     }
                     else
                     {
-                        ((TreeItem)bi.Tag).Context.gwa = bj;
+                        ((TreeItem)bi.Tag).Context.HighlightColor = bj;
                         ((TreeItem)bi.Tag).Kind = ReadInt322(au, bh);
                         ((TreeItem)bi.Tag).Created = 0L;
                     }
@@ -418,16 +418,16 @@ namespace Explorer
                     // string is the whole note.
                     if ((bk = ReadString2(au, bh)) == Resources.StringTable.GetString6095())
                     {
-                        ((TreeItem)bi.Tag).Context.gvv += ReadString2(au, bh);
+                        ((TreeItem)bi.Tag).Context.Title += ReadString2(au, bh);
                         while ((bk = ReadString2(au, bh)) != Resources.StringTable.GetString6096())
                         {
-                            ((TreeItem)bi.Tag).Context.gvv += Environment.NewLine;
-                            ((TreeItem)bi.Tag).Context.gvv += bk;
+                            ((TreeItem)bi.Tag).Context.Title += Environment.NewLine;
+                            ((TreeItem)bi.Tag).Context.Title += bk;
                         }
                     }
                     else
                     {
-                        ((TreeItem)bi.Tag).Context.gvv = bk;
+                        ((TreeItem)bi.Tag).Context.Title = bk;
                     }
 
                     if (aw >= 20000)
@@ -443,7 +443,7 @@ namespace Explorer
                                 int dn = TryInsertEntry(Entries, Resources.StringTable.awP(), ba, cb = ReadUInt642(au, bh));
                                 if (dn != 0)
                                 {
-                                    ((TreeItem)bi.Tag).Context.gwb.Add(cb);
+                                    ((TreeItem)bi.Tag).Context.ItemIds.Add(cb);
                                 }
                                 if (dn == 2)
                                 {
@@ -479,7 +479,7 @@ namespace Explorer
                         // Context, for files up to 21500.
                         if (aw <= 21500 && bj != DefaultColor)
                         {
-                            ((TreeItem)bi.Tag).Context.gwa = bj;
+                            ((TreeItem)bi.Tag).Context.HighlightColor = bj;
                         }
                         // When cpv is set or the node has Kind 1, it goes directly under av.
                         // Otherwise it is added under the node stored in av's TreeItem.
@@ -493,14 +493,14 @@ namespace Explorer
                         }
                     }
                     // Files older than 3000 always get the default colour, whatever was stored.
-                    if (((TreeItem)bi.Tag).Context.gwa == DefaultColor || aw < 3000)
+                    if (((TreeItem)bi.Tag).Context.HighlightColor == DefaultColor || aw < 3000)
                     {
-                        ((TreeItem)bi.Tag).Context.gwa = DefaultColor;
+                        ((TreeItem)bi.Tag).Context.HighlightColor = DefaultColor;
                         ApplyNodeColor(bi, true, false);
                     }
                     else
                     {
-                        bi.ForeColor = ((TreeItem)bi.Tag).Context.gwa;
+                        bi.ForeColor = ((TreeItem)bi.Tag).Context.HighlightColor;
                     }
                     // When RefreshNodeState returns true, the node is marked, recoloured and
                     // expanded, and bit 0 of ChangeCount records the change.

@@ -309,7 +309,7 @@ namespace Explorer
 			TreeView.SelectedNode = parent;
 			fenbeTix.fenbeTix.cqy = false;
 			fenbeTix.fenbeTix.TreeRoot[3].ShowNodes(GetSelectedNodes(parent), false, false, 0L, ExpandFlag, StringTable.GetString21() + GetNodeLabel(parent), true, true, false);
-			RefreshPanel(((TreeItem)parent.Tag).Context.gvy, parent);
+			RefreshPanel(((TreeItem)parent.Tag).Context.Nodes, parent);
 			this.AddHistoryEntry(fenbeTix.fenbeTix.ItemCatalog, (child != null) ? parent : null, child ?? parent);
 			// The timer is stopped so that a pending delayed load does not repeat the load done
 			// here.
@@ -472,7 +472,7 @@ namespace Explorer
 			{
 				// The extra options are offered for several nodes, for a walk over following
 				// nodes, or when the single node has a source.
-				bool showOptions = includeFollowing || nodes.Count != 1 || (useAlternate ? (((TreeItem)nodes[0].Tag).Context.gvv != StringTable.GetString0()) : (((TreeItem)nodes[0].Tag).Context.A() != StringTable.GetString0()));
+				bool showOptions = includeFollowing || nodes.Count != 1 || (useAlternate ? (((TreeItem)nodes[0].Tag).Context.Title != StringTable.GetString0()) : (((TreeItem)nodes[0].Tag).Context.A() != StringTable.GetString0()));
 				MessageDialog dialog = new MessageDialog((useAlternate ? StringTable.Hg() : StringTable.HG()) + StringTable.GetString6140(), useAlternate ? StringTable.GetString6141() : StringTable.GetString0(), StringTable.GetString6142(), Font, SystemIcons.Question, 2, DialogResult.None, DialogResult.Yes, DialogResult.No, includeFollowing ? StringTable.GetString6143() : StringTable.GetString0(), includeFollowing ? StringTable.GetString6144() : StringTable.GetString0(), false, showOptions ? (StringTable.GetString6145() + (useAlternate ? StringTable.GetString6147() : StringTable.GetString6146()) + StringTable.GetString6148()) : StringTable.GetString0(), showOptions ? (StringTable.GetString6149() + (useAlternate ? StringTable.GetString6147() : StringTable.GetString6146()) + StringTable.GetString6150()) : StringTable.GetString0(), (ActiveHeader.Priority & (useAlternate ? 65536 : 131072)) == 0, StringTable.GetString6151(), StringTable.GetString6152() + (useAlternate ? StringTable.GetString6153() : StringTable.GetString0()), (ActiveHeader.Priority & (useAlternate ? 1048576 : 2097152)) != 0, useAlternate ? ActiveHeader.TertiaryTokens : null, useAlternate ? 2 : 0)
 				{
 					ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar
@@ -520,7 +520,7 @@ namespace Explorer
 								string sourcePath;
 								if (useAlternate)
 								{
-									sourcePath = ((TreeItem)node.Tag).Context.gvv;
+									sourcePath = ((TreeItem)node.Tag).Context.Title;
 									targetPath = ((sourcePath != StringTable.GetString0()) ? (targetPath + ActiveHeader.TertiaryTokens[tokenIndex]) : StringTable.GetString0());
 								}
 								else
@@ -614,7 +614,7 @@ namespace Explorer
 														// The change is recorded before and after the node
 														// is altered. Bit 62 of Created is set on the node.
 														ActiveEntry.AddNode(StringTable.GetString6165(), ChangeCount, true, node);
-														((TreeItem)node.Tag).Context.gvv = StringTable.GetString0();
+														((TreeItem)node.Tag).Context.Title = StringTable.GetString0();
 														((TreeItem)node.Tag).Context.Offset |= BoldFlag;
 														((TreeItem)node.Tag).Created |= 4611686018427387904L;
 														this.ApplyNodeColor(node, false, false);

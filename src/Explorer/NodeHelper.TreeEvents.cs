@@ -644,7 +644,7 @@ namespace Explorer
 
                 fenbeTix.fenbeTix.TreeRoot[3].ShowNodes(GetSelectedNodes(e.Node), false, false, 0, ExpandFlag, GetNodeLabel(e.Node), true, true, false);
 
-                RefreshPanel(((App.FileTree.TreeItem)e.Node.Tag).Context.gvy, e.Node);
+                RefreshPanel(((App.FileTree.TreeItem)e.Node.Tag).Context.Nodes, e.Node);
                 AddHistoryEntry(fenbeTix.fenbeTix.ItemCatalog, null, e.Node);
 
                 fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0];

@@ -60,12 +60,12 @@ namespace fenbeTix
             // Looks up the target in cpm's list. A folder-like node is matched by Context.A(), any
             // other node by its full path.
             if (target != null)
-            { int index = ItemFinder.SearchIndex(((TreeItem)cpm?.Tag).Context.gvy, NodeHelper.IsVisibleRoot(target) ? ((TreeItem)target?.Tag).Context.A() : ((TreeItem)target?.Tag).FullPath, true, false, false, -1, 1, true);
+            { int index = ItemFinder.SearchIndex(((TreeItem)cpm?.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(target) ? ((TreeItem)target?.Tag).Context.A() : ((TreeItem)target?.Tag).FullPath, true, false, false, -1, 1, true);
 
                 // Bit 34 (17179869184) is the mark being toggled. If it is clear on the found
                 // entry, the toggle value is that bit; if it is set, the toggle value is 0.
                 if (index != -1)
-                { toggledFlag = (((TreeItem)((TreeItem)cpm?.Tag).Context.gvy[index]?.Tag).Created & 17179869184L) == 0 ? 17179869184L : 0L; }
+                { toggledFlag = (((TreeItem)((TreeItem)cpm?.Tag).Context.Nodes[index]?.Tag).Created & 17179869184L) == 0 ? 17179869184L : 0L; }
 
                 else { notFound = true; } }
 
@@ -80,10 +80,10 @@ namespace fenbeTix
 
                     // A node that has children in gvy is matched by Context.A(), the same as a
                     // folder-like node. Only a childless plain node is matched by its full path.
-                    index = ItemFinder.SearchIndex(((TreeItem)RootNode.Tag).Context.gvy, NodeHelper.IsVisibleRoot(selected) ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).Context.gvy.Count != 0 ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).FullPath, true, false, false, -1, 1, true);
+                    index = ItemFinder.SearchIndex(((TreeItem)RootNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(selected) ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).Context.Nodes.Count != 0 ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).FullPath, true, false, false, -1, 1, true);
 
                     if (index != -1)
-                    { toggledFlag = (((TreeItem)((TreeItem)RootNode.Tag).Context.gvy[index]?.Tag).Created & 17179869184L) == 0 ? 17179869184L : 0L; } }
+                    { toggledFlag = (((TreeItem)((TreeItem)RootNode.Tag).Context.Nodes[index]?.Tag).Created & 17179869184L) == 0 ? 17179869184L : 0L; } }
 
                 // A missing entry later turns off the full refresh through refreshAll.
                 if (index == -1) { notFound = true; } }

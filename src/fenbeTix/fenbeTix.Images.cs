@@ -716,7 +716,7 @@ namespace fenbeTix
                 // gwb is passed as it is, while the other overload passes a copy of it.
                 List<ulong> lt = TreeController.CollectInheritedIds(node,
                                        tmp2,
-                                       ((TreeItem)node.Tag).Context.gwb);
+                                       ((TreeItem)node.Tag).Context.ItemIds);
 
                 node = tmp;
 
@@ -748,7 +748,7 @@ namespace fenbeTix
 
                 return TreeController.CollectInheritedIds(node,
                              tmp2,
-                             new List<ulong>(((TreeItem)node.Tag).Context.gwb));
+                             new List<ulong>(((TreeItem)node.Tag).Context.ItemIds));
             }
 
             return new List<ulong>();
@@ -786,7 +786,7 @@ namespace fenbeTix
             // For nodes with flag 4, the ids come from CollectNodeIds. For other nodes, gwb is
             // used directly.
             foreach(ulong id in (((TreeItem)node.Tag).Created & 4L) != 0
-                               ? fenbeTix.CollectNodeIds(node) : ((TreeItem)node.Tag).Context.gwb)
+                               ? fenbeTix.CollectNodeIds(node) : ((TreeItem)node.Tag).Context.ItemIds)
             {
                 foreach(ClassDataControl.NodeEntry i in cnp.PrimaryEntries)
                 {

@@ -121,7 +121,7 @@ namespace fenbeTix
         public bool C(TreeNode owner, TreeNode target)
         {
             ItemFinder context = ((TreeItem)owner.Tag).Context;
-            if (context.gvy.Contains(target))
+            if (context.Nodes.Contains(target))
             {
                 return false;
             }
@@ -134,7 +134,7 @@ namespace fenbeTix
         /// </summary>
         public void c(TreeNode owner, TreeNode target)
         {
-            ((TreeItem)owner.Tag).Context.gvy.Remove(target);
+            ((TreeItem)owner.Tag).Context.Nodes.Remove(target);
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace fenbeTix
         private static TreeNode ResolveIndexNode(TreeNode node, string comment, int lineFeedLength, int maxLine, bool notice, out string map)
         {
             TreeNode index = node;
-            foreach (TreeNode linked in ((TreeItem)node.Tag).Context.gvy)
+            foreach (TreeNode linked in ((TreeItem)node.Tag).Context.Nodes)
             {
                 if (File.Exists(((TreeItem)linked.Tag).FullPath))
                 {

@@ -300,7 +300,7 @@ namespace fenbeTix
         private static TreeNode FindLink(TreeNode owner, TreeNode target)
         {
             string path = ((TreeItem)target.Tag).FullPath;
-            foreach (TreeNode linked in ((TreeItem)owner.Tag).Context.gvy)
+            foreach (TreeNode linked in ((TreeItem)owner.Tag).Context.Nodes)
             {
                 if (((TreeItem)linked.Tag).FullPath.Equals(path, StringComparison.OrdinalIgnoreCase))
                 {

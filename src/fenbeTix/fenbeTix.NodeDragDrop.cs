@@ -223,7 +223,7 @@ namespace fenbeTix
                                     // is set, the node's context value is not empty and its list
                                     // gvy is not otherNodes itself.
                                     if (!allowDummies || ((TreeItem)node.Tag).Context.A() == StringTable.GetString0()
-                                        || otherNodes == ((TreeItem)node.Tag).Context.gvy)
+                                        || otherNodes == ((TreeItem)node.Tag).Context.Nodes)
                                     {
                                         if (!strict)
                                         {
@@ -461,7 +461,7 @@ namespace fenbeTix
                                                     // recorded as one undo step.
                                                     source.ActiveEntry.AddNode(StringTable.aWx(), source.ChangeCount, true, 
                                                         node);
-                                                    ((TreeItem)node.Tag).Context.gwb.Clear();
+                                                    ((TreeItem)node.Tag).Context.ItemIds.Clear();
                                                     ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                                                     ((TreeItem)node.Tag).Context.Offset |= 524288L;
                                                     source.ApplyNodeColor(node, false, false);
@@ -476,11 +476,11 @@ namespace fenbeTix
                                                 {
                                                     foreach (ulong id in ids)
                                                     {
-                                                        if (!((TreeItem)node.Tag).Context.gwb.Contains(id) 
+                                                        if (!((TreeItem)node.Tag).Context.ItemIds.Contains(id) 
                                                             && null != ClassDataControl.FindEntryById(id, target.SecondaryItems))
                                                         {
                                                             source.ActiveEntry.AddNode(StringTable.CachedString873(), source.ChangeCount, true, node);
-                                                            ((TreeItem)node.Tag).Context.gwb.Add(id);
+                                                            ((TreeItem)node.Tag).Context.ItemIds.Add(id);
                                                             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
                                                             ((TreeItem)node.Tag).Context.Offset |= 524288L;
                                                             source.ApplyNodeColor(node, false, false);
@@ -946,7 +946,7 @@ namespace fenbeTix
                                     // old links.
                                     if (clearFirst)
                                     {
-                                        ((TreeItem)targetNode.Tag).Context.gvy.Clear();
+                                        ((TreeItem)targetNode.Tag).Context.Nodes.Clear();
                                         clearFirst = false;
                                     }
                                     ((TreeItem)targetNode.Tag).Context.A(node);
@@ -997,7 +997,7 @@ namespace fenbeTix
                                     }
                                     if (clearFirst)
                                     {
-                                        ((TreeItem)targetNode.Tag).Context.gvy.Clear();
+                                        ((TreeItem)targetNode.Tag).Context.Nodes.Clear();
                                         clearFirst = false;
                                     }
                                     ((TreeItem)targetNode.Tag).Context.A(target.CreateNodeForPath(path, ((TreeItem)node.Tag).Created | 8589934592L));

@@ -41,12 +41,12 @@ namespace fenbeTix
 					{
 						// With currentOnly, only the child at index gvw is added, and only when
 						// gvw is inside gvy; otherwise every child in gvy is added.
-						if (currentOnly && ((TreeItem)sourceNode.Tag).Context.gvy.Count > ((TreeItem)sourceNode.Tag).Context.CurrentIndex)
+						if (currentOnly && ((TreeItem)sourceNode.Tag).Context.Nodes.Count > ((TreeItem)sourceNode.Tag).Context.CurrentIndex)
 						{
 							// Children are added with requireSupported, includeChildren and
 							// currentOnly switched off, so recursion goes only one level deep and
 							// children skip the extension check.
-							if (currentOnly && this.AddNodeRecursive(tree, targetNode, targetPath, ((TreeItem)sourceNode.Tag).Context.gvy[((TreeItem)sourceNode.Tag).Context.CurrentIndex], items, insertIndex, insertStep, checkDuplicates, replaceDuplicates, copyNode, false, false, false, true, markModified, ref confirm, ref confirmAll, added) == System.Windows.Forms.DialogResult.Cancel)
+							if (currentOnly && this.AddNodeRecursive(tree, targetNode, targetPath, ((TreeItem)sourceNode.Tag).Context.Nodes[((TreeItem)sourceNode.Tag).Context.CurrentIndex], items, insertIndex, insertStep, checkDuplicates, replaceDuplicates, copyNode, false, false, false, true, markModified, ref confirm, ref confirmAll, added) == System.Windows.Forms.DialogResult.Cancel)
 							{
 								// A Cancel from any child aborts the parent before it is added
 								// itself.
@@ -55,7 +55,7 @@ namespace fenbeTix
 						}
 						else
 						{
-							foreach (System.Windows.Forms.TreeNode child in ((TreeItem)sourceNode.Tag).Context.gvy)
+							foreach (System.Windows.Forms.TreeNode child in ((TreeItem)sourceNode.Tag).Context.Nodes)
 							{
 								if (this.AddNodeRecursive(tree, targetNode, targetPath, child, items, insertIndex, insertStep, checkDuplicates, replaceDuplicates, copyNode, false, false, false, true, markModified, ref confirm, ref confirmAll, added) == System.Windows.Forms.DialogResult.Cancel)
 								{

@@ -23,7 +23,6 @@ namespace App.FileTree {
         public long ChangedFields { get => Offset; set => Offset = value; }
 
         // The memo text.
-        public string gvv { get => Title; set => Title = value; }
         public string Memo { get => Title; set => Title = value; }
         public string Caption { get => Title; set => Title = value; }
         public string ExternalOrder { get => Title; set => Title = value; }
@@ -34,10 +33,8 @@ namespace App.FileTree {
         public int ActiveIndex { get => CurrentIndex; set => CurrentIndex = value; }
         public int Label { get => CurrentIndex; set => CurrentIndex = value; }
 
-        public object gvz { get => UserData; set => UserData = value; }
 
         // The linked nodes.
-        public List<TreeNode> gvy { get => Nodes; set => Nodes = value; }
         public List<TreeNode> Items { get => Nodes; set => Nodes = value; }
         public List<TreeNode> Children { get => Nodes; set => Nodes = value; }
         public List<TreeNode> Links { get => Nodes; set => Nodes = value; }
@@ -45,11 +42,9 @@ namespace App.FileTree {
         public List<TreeNode> Entries { get => Nodes; set => Nodes = value; }
         public List<TreeNode> Source { get => Nodes; set => Nodes = value; }
 
-        public Color gwa { get => HighlightColor; set => HighlightColor = value; }
         public Color ForeColor { get => HighlightColor; set => HighlightColor = value; }
 
         // The class entry ids given to the item.
-        public List<ulong> gwb { get => ItemIds; set => ItemIds = value; }
         public List<ulong> LinkedIds { get => ItemIds; set => ItemIds = value; }
         public List<ulong> Ids { get => ItemIds; set => ItemIds = value; }
         public List<ulong> LinkIds { get => ItemIds; set => ItemIds = value; }

@@ -242,11 +242,11 @@ namespace App.FileTree
             state.Mode = 0;
             state.Sequence = 0;
             state.Offset = contextId;
-            state.gvv = StringTable.GetString0();
+            state.Title = StringTable.GetString0();
             state.A(StringTable.GetString0());
-            state.gvz = null;
-            state.gwa = NodeHelper.DefaultColor;
-            state.gwb = new List<ulong>();
+            state.UserData = null;
+            state.HighlightColor = NodeHelper.DefaultColor;
+            state.ItemIds = new List<ulong>();
 
             Context = state;
 
@@ -461,12 +461,12 @@ namespace App.FileTree
             Context.Mode = source.Context.Mode;
             Context.Sequence = source.Context.Sequence;
             Context.Offset = source.Context.Offset;
-            Context.gvv = source.Context.gvv;
-            Context.gvz = source.Context.gvz;
-            Context.gwa = source.Context.gwa;
+            Context.Title = source.Context.Title;
+            Context.UserData = source.Context.UserData;
+            Context.HighlightColor = source.Context.HighlightColor;
             Context.CurrentIndex = source.Context.CurrentIndex;
-            Context.gwb = source.Context.gwb;
-            Context.gvy = source.Context.gvy;
+            Context.ItemIds = source.Context.ItemIds;
+            Context.Nodes = source.Context.Nodes;
             Hashes = new List<ulong>(source.Hashes);
             Index = source.Index;
 
@@ -509,12 +509,12 @@ namespace App.FileTree
             Context.Mode = source.Context.Mode;
             Context.Sequence = source.Context.Sequence;
             Context.Offset = source.Context.Offset;
-            Context.gvv = source.Context.gvv;
-            Context.gvz = source.Context.gvz;
-            Context.gwa = source.Context.gwa;
+            Context.Title = source.Context.Title;
+            Context.UserData = source.Context.UserData;
+            Context.HighlightColor = source.Context.HighlightColor;
             Context.CurrentIndex = source.Context.CurrentIndex;
-            Context.gwb = source.Context.gwb;
-            Context.gvy = source.Context.gvy;
+            Context.ItemIds = source.Context.ItemIds;
+            Context.Nodes = source.Context.Nodes;
             Hashes = new List<ulong>(source.Hashes);
             Index = source.Index;
 
@@ -561,12 +561,12 @@ namespace App.FileTree
             Context.Mode = source.Context.Mode;
             Context.Sequence = source.Context.Sequence;
             Context.Offset = source.Context.Offset;
-            Context.gvv = source.Context.gvv;
-            Context.gvz = source.Context.gvz;
-            Context.gwa = source.Context.gwa;
+            Context.Title = source.Context.Title;
+            Context.UserData = source.Context.UserData;
+            Context.HighlightColor = source.Context.HighlightColor;
             Context.CurrentIndex = source.Context.CurrentIndex;
-            Context.gwb = new List<ulong>(source.Context.gwb);
-            Context.gvy = source.Context.gvy != null ? new List<TreeNode>(source.Context.gvy) : new List<TreeNode>();
+            Context.ItemIds = new List<ulong>(source.Context.ItemIds);
+            Context.Nodes = source.Context.Nodes != null ? new List<TreeNode>(source.Context.Nodes) : new List<TreeNode>();
         }
     }
 }

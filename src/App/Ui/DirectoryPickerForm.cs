@@ -106,15 +106,15 @@ namespace App.Ui
 				progressBar.PerformStep();
 				if (includeItemsCheckBox.Checked && ((TreeItem)treeNode.Tag).Context.A() != Resources.StringTable.GetString0())
 				{
-					for (int i = 0; i < ((TreeItem)treeNode.Tag).Context.gvy.Count; i++)
+					for (int i = 0; i < ((TreeItem)treeNode.Tag).Context.Nodes.Count; i++)
 					{
 						// Count 1 limits the replacement to the first match, so a later repeat of
 						// the source path inside a child path is left intact.
-						string text5 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.gvy[i].Tag).FullPath, text, text3, 1, true);
-						string text6 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.gvy[i].Tag).Context.A(), text2, text3, 1, true);
+						string text5 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.Nodes[i].Tag).FullPath, text, text3, 1, true);
+						string text6 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.Nodes[i].Tag).Context.A(), text2, text3, 1, true);
 						// Only children whose path actually changed are written back to the
 						// catalog.
-						if (!string.Equals(text5, ((TreeItem)((TreeItem)treeNode.Tag).Context.gvy[i].Tag).FullPath, StringComparison.OrdinalIgnoreCase))
+						if (!string.Equals(text5, ((TreeItem)((TreeItem)treeNode.Tag).Context.Nodes[i].Tag).FullPath, StringComparison.OrdinalIgnoreCase))
 						{
 							fenbeTix.fenbeTix.ItemCatalog.ApplyRename(treeNode, text5, text6, i, false);
 						}

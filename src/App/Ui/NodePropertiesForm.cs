@@ -184,7 +184,7 @@ namespace App.Ui
                         CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                         // A copy of gvy, so adding, removing or reordering entries in the dialog
                         // leaves the node untouched until ApplyNodeChanges writes NodeList back.
-                        NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
+                        NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.Nodes);
                     }
                     else
                     {
@@ -218,7 +218,7 @@ namespace App.Ui
                         CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                         // Copied for the same reason as in the leaf branch: the dialog works on
                         // its own list.
-                        NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
+                        NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.Nodes);
                     }
 
                     // display the compare, monitor and execute settings
@@ -258,7 +258,7 @@ namespace App.Ui
                     // save the index and the entries
                     CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                     // Copied so the dialog's edits stay local until confirmed.
-                    NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
+                    NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.Nodes);
                 }
                 else
                 {
@@ -304,11 +304,11 @@ namespace App.Ui
                     CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                     // Every branch of the single node case ends with CurrentIndex and NodeList
                     // set; the preview code below relies on both.
-                    NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
+                    NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.Nodes);
                 }
 
                 // keep a copy of the state of every entry
-                foreach (TreeNode entry in NodeList) ((TreeItem)entry.Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)entry.Tag).Context.gvy), ((TreeItem)entry.Tag).Created);
+                foreach (TreeNode entry in NodeList) ((TreeItem)entry.Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)entry.Tag).Context.Nodes), ((TreeItem)entry.Tag).Created);
             }
             else
             {
@@ -627,7 +627,7 @@ namespace App.Ui
             Dictionary<TreeNode, List<TreeNode>> snapshot = new Dictionary<TreeNode, List<TreeNode>>();
 
             // save the entries of all nodes
-            foreach (TreeNode node in nodes) snapshot.Add(node, new List<TreeNode>(((TreeItem)node.Tag).Context.gvy));
+            foreach (TreeNode node in nodes) snapshot.Add(node, new List<TreeNode>(((TreeItem)node.Tag).Context.Nodes));
             return snapshot;
         }
 
@@ -678,24 +678,24 @@ namespace App.Ui
                 if (resultsGroupBox.Visible && resultsCheckBox.Checked)
                 {
                     // clear all existing results
-                    ((TreeItem)node.Tag).Context.gvy.Clear();
+                    ((TreeItem)node.Tag).Context.Nodes.Clear();
                     // CurrentNode is null for a multiple selection; then each node gets its own
                     // copies of the entries instead of the shared nodes of NodeList.
                     if (CurrentNode != null)
                     {
                         // save the new results
-                        ((TreeItem)node.Tag).Context.gvy.AddRange(NodeList);
+                        ((TreeItem)node.Tag).Context.Nodes.AddRange(NodeList);
 
                         // also save the new index
                         ((TreeItem)node.Tag).Context.CurrentIndex = OriginalIndex;
 
                         // restore the saved state of every entry
-                        foreach (TreeNode entry in ((TreeItem)node.Tag).Context.gvy)
+                        foreach (TreeNode entry in ((TreeItem)node.Tag).Context.Nodes)
                         {
-                            ((TreeItem)entry.Tag).Context.gvy.Clear();
+                            ((TreeItem)entry.Tag).Context.Nodes.Clear();
                             ((TreeItem)entry.Tag).Context.CurrentIndex = 0;
                             ((TreeItem)entry.Tag).Created = ((NodeState)((TreeItem)entry.Tag).Cookie).gag;
-                            ((TreeItem)entry.Tag).Context.gvy.AddRange(((NodeState)((TreeItem)entry.Tag).Cookie).A);
+                            ((TreeItem)entry.Tag).Context.Nodes.AddRange(((NodeState)((TreeItem)entry.Tag).Cookie).A);
                         }
                     }
                     else
@@ -707,7 +707,7 @@ namespace App.Ui
                             // one below, so that the selected nodes do not share entry objects.
                             TreeNode copy = (TreeNode)entry.Clone();
                             copy.Tag = new TreeItem((TreeItem)entry.Tag);
-                            ((TreeItem)node.Tag).Context.gvy.Add(copy);
+                            ((TreeItem)node.Tag).Context.Nodes.Add(copy);
                         }
                     }
 
@@ -744,10 +744,10 @@ namespace App.Ui
                     ((TreeItem)node.Tag).Created &= ~0x2;
 					
 					// check if duplicates are kept and there are stamps
-					if (keepDuplicatesRadioButton.Checked && ((TreeItem)node.Tag).Context.gwb.Count != 0)
+					if (keepDuplicatesRadioButton.Checked && ((TreeItem)node.Tag).Context.ItemIds.Count != 0)
                     {
                         // initial variables
-                        ulong id = ((TreeItem)node.Tag).Context.gwb[0]; NodeEntry found;
+                        ulong id = ((TreeItem)node.Tag).Context.ItemIds[0]; NodeEntry found;
 
                         // look the entry up in both lists
                         if ((found = global::App.FileTree.ClassDataControl.FindEntryById(id, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries)) != null || (found = global::App.FileTree.ClassDataControl.FindEntryById(id, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems)) != null)
@@ -1234,7 +1234,7 @@ namespace App.Ui
 						{
 							// The newest entry becomes the shown one and gets its saved state
 							// right away, since ShowNodePreview reads the Cookie.
-							CurrentIndex = NodeList.Count - 1; ((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.gvy), ((TreeItem)NodeList[CurrentIndex].Tag).Created);
+							CurrentIndex = NodeList.Count - 1; ((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.Nodes), ((TreeItem)NodeList[CurrentIndex].Tag).Created);
 						}
 					}
                 }
@@ -1292,7 +1292,7 @@ namespace App.Ui
 				if (changed = !(oldCount == NodeList.Count))
 				{
 					// save the state of the new entries
-					CurrentIndex = oldCount; while (CurrentIndex < NodeList.Count) { ((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.gvy), ((TreeItem)NodeList[CurrentIndex].Tag).Created); CurrentIndex++; }
+					CurrentIndex = oldCount; while (CurrentIndex < NodeList.Count) { ((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.Nodes), ((TreeItem)NodeList[CurrentIndex].Tag).Created); CurrentIndex++; }
 					// The while loop above leaves CurrentIndex equal to Count, one past the end,
 					// so it is set back to the last entry.
 					CurrentIndex = NodeList.Count - 1;
@@ -1343,7 +1343,7 @@ namespace App.Ui
 					TreeNode node = (TreeNode)((ListViewItem)listItem).Tag;
 					// Stops at the first selected node that cannot take the paste, so canPaste
 					// holds false from then on.
-					if (!(canPaste = fenbeTix.fenbeTix.cqn.CanPasteNodes(((TreeItem)node.Tag).Context.gvy, null, false, false, true, false))) break;
+					if (!(canPaste = fenbeTix.fenbeTix.cqn.CanPasteNodes(((TreeItem)node.Tag).Context.Nodes, null, false, false, true, false))) break;
                 }
 			}
 			
@@ -1413,7 +1413,7 @@ namespace App.Ui
 				// Gives every dropped entry a saved state before any of them is shown.
 				while (CurrentIndex < NodeList.Count) 
 				{ 
-					((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.gvy), ((TreeItem)NodeList[CurrentIndex].Tag).Created); CurrentIndex++; 
+					((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.Nodes), ((TreeItem)NodeList[CurrentIndex].Tag).Created); CurrentIndex++; 
 				}
 				// The loop above leaves CurrentIndex one past the end, so it is set back to the
 				// last entry.
@@ -1442,7 +1442,7 @@ namespace App.Ui
         void OnPreviewDragEnter(object sender, DragEventArgs e)
 		{
 			// check the dragged data
-			e.Effect = fenbeTix.fenbeTix.cqn.CanPasteNodes(CurrentNode != null ? ((TreeItem)CurrentNode.Tag).Context.gvy : null, e.Data, false, false, false, false) ? DragDropEffects.Copy : DragDropEffects.None;
+			e.Effect = fenbeTix.fenbeTix.cqn.CanPasteNodes(CurrentNode != null ? ((TreeItem)CurrentNode.Tag).Context.Nodes : null, e.Data, false, false, false, false) ? DragDropEffects.Copy : DragDropEffects.None;
 		}
 
 		/// <summary>

@@ -168,8 +168,8 @@ namespace App.Ui
                     {
                         ((TreeItem)node.Tag).CopyFrom(TagSnapshot);
                         ((TreeItem)node.Tag).Node.Nodes.AddRange(TagChildNodes.ToArray());
-                        ((TreeItem)node.Tag).Context.gvy.Clear();
-                        ((TreeItem)node.Tag).Context.gvy.AddRange(TagExtra.ToArray());
+                        ((TreeItem)node.Tag).Context.Nodes.Clear();
+                        ((TreeItem)node.Tag).Context.Nodes.AddRange(TagExtra.ToArray());
                     }
                     // The captured children are the same TreeNode objects, not copies. Clearing
                     // and re-adding them restores which children the node has and in what order,

@@ -188,7 +188,7 @@ namespace App.Ui {
                                 int counter = 0;
                                 fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Xa(), fenbeTix.ItemCatalog.ChangeCount, true, node);
 
-                                foreach (TreeNode child in ((TreeItem)node.Tag).Context.gvy) {
+                                foreach (TreeNode child in ((TreeItem)node.Tag).Context.Nodes) {
                                     // Pump the message loop every 10 children so the UI stays
                                     // responsive and the cancel button can set the Escape flag.
                                     if (counter++ % 10 == 0) {

@@ -1032,7 +1032,7 @@ namespace App.Ui
                             // list gets the alternative overlay.
                             if (hasLink | isCurrent || linkedPath != StringTable.GetString0())
                             {
-                                using (Image overlay = ((TreeItem)entry.Tag).Context.gvy.Count != 0 ? IconResources.Cd() : IconResources.bz())
+                                using (Image overlay = ((TreeItem)entry.Tag).Context.Nodes.Count != 0 ? IconResources.Cd() : IconResources.bz())
                                 {
                                     iconGraphics.DrawImage(overlay, 0, 0, overlay.Width, overlay.Height);
                                 }
@@ -1060,7 +1060,7 @@ namespace App.Ui
                                         // Draws straight into the image that IconResources.bY
                                         // returned, without cloning it first.
                                         Graphics folderGraphics = Graphics.FromImage(tile.guk.Image);
-                                        using (Image overlay = linkedTarget != null && ((TreeItem)linkedTarget.Tag).Context.gvy.Count != 0 ? IconResources.Cd() : IconResources.bz())
+                                        using (Image overlay = linkedTarget != null && ((TreeItem)linkedTarget.Tag).Context.Nodes.Count != 0 ? IconResources.Cd() : IconResources.bz())
                                         {
                                             folderGraphics.DrawImage(overlay, 0, 0, overlay.Width, overlay.Height);
                                         }
@@ -1077,7 +1077,7 @@ namespace App.Ui
                                         tile.E.Location = new Point(tile.guk.Location.X + 18, tile.guk.Location.Y);
                                         tile.c.Location = new Point(tile.guk.Location.X + 36, tile.guk.Location.Y);
                                         Graphics linkGraphics = Graphics.FromImage(tile.E.Image);
-                                        using (Image overlay = ((TreeItem)entry.Tag).Context.gvy.Count != 0 ? IconResources.Cd() : IconResources.bz())
+                                        using (Image overlay = ((TreeItem)entry.Tag).Context.Nodes.Count != 0 ? IconResources.Cd() : IconResources.bz())
                                         {
                                             linkGraphics.DrawImage(overlay, 0, 0, overlay.Width, overlay.Height);
                                         }
@@ -1807,11 +1807,11 @@ namespace App.Ui
                     attachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) == null;
                     setMainMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && !((TreeItem)parent.Tag).Context.A().Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                     pasteMenuItem.Enabled = item != null && tile.guh != null && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
-                    clearMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && (linked = ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.gvy.Count != 0;
+                    clearMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && (linked = ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.Nodes.Count != 0;
                     detachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) != null;
                     parentSetMainMenuItem.Enabled = item != null && tile.guh != null && (((TreeItem)tile.guh.Tag).Created & 8589934592L) != 0L && !((TreeItem)item.Tag).Context.A().Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                     parentPasteMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
-                    parentClearMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && (linked = ((TreeItem)item.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.gvy.Count != 0;
+                    parentClearMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && (linked = ((TreeItem)item.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.Nodes.Count != 0;
                     // When the item is the tile's own node, the folder is searched. Otherwise the
                     // item is searched. Created bit 34 on the found link picks unhide; a clear bit
                     // picks hide.

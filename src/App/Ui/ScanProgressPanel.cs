@@ -184,7 +184,7 @@ namespace App.Ui {
                   // The file's key list is merged with the keys for its extension, and Union drops
                   // any duplicates.
                   if (extensionKeys.ContainsKey(file.Extension.ToLower())) {
-                    ((TreeItem)fileNode.Tag).Context.gwb = ((TreeItem)fileNode.Tag).Context.gwb.Union(extensionKeys[file.Extension.ToLower()]).ToList();
+                    ((TreeItem)fileNode.Tag).Context.ItemIds = ((TreeItem)fileNode.Tag).Context.ItemIds.Union(extensionKeys[file.Extension.ToLower()]).ToList();
                   }
                 }
                 if (includeArchives && file.Extension.ToLower().Replace(StringTable.GetString312(), StringTable.EC()) == StringTable.EC()) {
@@ -408,7 +408,7 @@ namespace App.Ui {
             ((TreeItem)node.Tag).Total |= stateFlag;
             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
             // Handed to the catalogue again only when gwa equals NodeHelper.gml.
-            if (((TreeItem)node.Tag).Context.gwa == NodeHelper.DefaultColor) {
+            if (((TreeItem)node.Tag).Context.HighlightColor == NodeHelper.DefaultColor) {
               fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
             }
             fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
@@ -482,7 +482,7 @@ namespace App.Ui {
                   }
                   ((TreeItem)item.Tag).Total |= stateFlag;
                   ((TreeItem)item.Tag).Created |= 4611686018427387904L;
-                  if (((TreeItem)item.Tag).Context.gwa == NodeHelper.DefaultColor) {
+                  if (((TreeItem)item.Tag).Context.HighlightColor == NodeHelper.DefaultColor) {
                     fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(item, false, false);
                   }
                   fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
@@ -587,7 +587,7 @@ namespace App.Ui {
                           MatchedCountLabel.Text = ItemsMatched.ToString();
                           CurrentPathLabel.Text = fileNode.Text;
                           if (extensionKeys.ContainsKey(file.Extension.ToLower())) {
-                            ((TreeItem)fileNode.Tag).Context.gwb = new List<ulong>(extensionKeys[file.Extension.ToLower()]);
+                            ((TreeItem)fileNode.Tag).Context.ItemIds = new List<ulong>(extensionKeys[file.Extension.ToLower()]);
                           }
                           node.Expand();
                         }
