@@ -39,20 +39,6 @@ namespace Explorer
             set { ApplyViewMode(ViewMode, PreviousViewMode, value); }
         }
 
-        // The view state that the node lists read: tree mode, the view settings, column resizing.
-        public bool aos
-        {
-            get { return InTreeMode; }
-        }
-        public ViewSettings apa
-        {
-            get { return ColumnSettings; }
-        }
-        public bool apf
-        {
-            get { return IsColumnResizing; }
-        }
-
         /// <summary>Takes the font size, view, columns and tip delay from the settings.</summary>
         public void ApplySettings()
         {
@@ -97,23 +83,13 @@ namespace Explorer
             TryFocusActive(true);
         }
 
-        // The node list's names.
-        public void asa(List<ListViewItem> items, bool goUp, string toolPath)
-        {
-            OpenItems(items, goUp, toolPath);
-        }
-
-        public bool asa(bool itemRetrieved, TreeNode startNode, List<TreeNode> items, List<TreeNode> activeList)
-        {
-            return AddNodesRecursive(itemRetrieved, startNode, items, activeList);
-        }
-
-        public void asa(object sender, DrawListViewItemEventArgs e, int viewMode, bool drawSeparator, bool reserved, bool useNodeBitmap, string key)
+        // The node list paints its entries and their detail cells through these.
+        public void PaintNodeListItem(object sender, DrawListViewItemEventArgs e, int viewMode, bool drawSeparator, bool reserved, bool useNodeBitmap, string key)
         {
             PaintItem(sender, e, null, false, false, false, viewMode, drawSeparator, useNodeBitmap, reserved, fenbeTix.fenbeTix.ExtensionRegistry.IconSpacing, fenbeTix.fenbeTix.ExtensionRegistry.IconPadding, fenbeTix.fenbeTix.ExtensionRegistry.IconFlags);
         }
 
-        public void asa(object sender, DrawListViewSubItemEventArgs e, ColumnSorter sorter, int viewMode, int fontSizeIndex)
+        public void PaintNodeListSubItem(object sender, DrawListViewSubItemEventArgs e, ColumnSorter sorter, int viewMode, int fontSizeIndex)
         {
             PaintSubItem(sender, e, false, sorter, viewMode, false, fontSizeIndex);
         }

@@ -497,7 +497,7 @@ namespace Explorer
 				{
 					zItem.SubItems[0].Text = zNode.Text;
 					TreeNode zVolumeNode;
-					int zDisplayFormat = (fenbeTix.ExtensionRegistry.bjy && fenbeTix.TreeController.aos == false ? (zVolumeNode = eh.GetDisplayNode(zNode)) != null ? ((fd)((fc)zVolumeNode.Tag).ddg).dee : fenbeTix.TreeController.apa.dee : fenbeTix.TreeController.apa.dee);
+					int zDisplayFormat = (fenbeTix.ExtensionRegistry.bjy && fenbeTix.TreeController.InTreeMode == false ? (zVolumeNode = eh.GetDisplayNode(zNode)) != null ? ((fd)((fc)zVolumeNode.Tag).ddg).dee : fenbeTix.TreeController.ColumnSettings.dee : fenbeTix.TreeController.ColumnSettings.dee);
 					string zDate = eh.BuildLabel((fenbeTix.ItemCatalog.SavedFlags & eh.AltSourceFlag) != 0 ? fenbeTix.ItemCatalog.Progress : fenbeTix.ExtensionRegistry.DefaultScale, zDisplayFormat, ((fc)zNode.Tag).ddv.Sequence);
 
 					string zColorRed = string.Empty;
@@ -766,7 +766,7 @@ namespace Explorer
 			{
 				// In kind 6, double-click and go-to-source use only the first selected item. This
 				// handler is also wired to double-click, so an empty selection reaches this index.
-				fenbeTix.ewu[0].asa(new List<ListViewItem> { RecordListView.SelectedItems[0] }, false, String.Empty);
+				fenbeTix.ewu[0].OpenItems(new List<ListViewItem> { RecordListView.SelectedItems[0] }, false, String.Empty);
 			}
 			else if (GotoSourceToolStripButton.Visible && RecordListView.SelectedItems[0] != null)
 			{
@@ -783,7 +783,7 @@ namespace Explorer
 				// it.
 				fenbeTix.ActiveNode = (TreeNode)RecordListView.SelectedItems[0].Tag;
 				fenbeTix.ItemCatalog.RecordNavigation(zMDI, (TreeNode)null, fenbeTix.ActiveNode);
-				fenbeTix.ItemCatalog.TrySelectNode(fenbeTix.TreeController.aos == false, (TreeNode)null, fenbeTix.ActiveNode, true, false);
+				fenbeTix.ItemCatalog.TrySelectNode(fenbeTix.TreeController.InTreeMode == false, (TreeNode)null, fenbeTix.ActiveNode, true, false);
 			}
 		}
 		/// <summary>
@@ -1092,7 +1092,7 @@ namespace Explorer
 			{
 				return;
 			}
-			fenbeTix.TreeController.asa(sender, e, ViewBy, ShowGridLines, fenbeTix.TreeController.apf, fenbeTix.ExtensionRegistry.bif, ViewBy == 2 ? FrameKind.ToString() : string.Empty);
+			fenbeTix.TreeController.PaintNodeListItem(sender, e, ViewBy, ShowGridLines, fenbeTix.TreeController.IsColumnResizing, fenbeTix.ExtensionRegistry.bif, ViewBy == 2 ? FrameKind.ToString() : string.Empty);
 		}
 		private void ListView_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
 		{
@@ -1100,7 +1100,7 @@ namespace Explorer
 			{
 				return;
 			}
-			fenbeTix.TreeController.asa(sender, e, ItemSorter, ViewBy, FontSizeIndex);
+			fenbeTix.TreeController.PaintNodeListSubItem(sender, e, ItemSorter, ViewBy, FontSizeIndex);
 		}
 
         private void NextFontSize_Click(object sender, EventArgs e)
@@ -1712,7 +1712,7 @@ namespace Explorer
                 {
                     fenbeTix.ItemCatalog.RootNode = (TreeNode)fenbeTix.fav.SelectedNodes[0];
                     fenbeTix.ItemCatalog.PendingNodes = new List<TreeNode>();
-                    fenbeTix.TreeController.asa(true, fenbeTix.ItemCatalog.RootNode, fenbeTix.ItemCatalog.PendingNodes, new List<TreeNode>());
+                    fenbeTix.TreeController.AddNodesRecursive(true, fenbeTix.ItemCatalog.RootNode, fenbeTix.ItemCatalog.PendingNodes, new List<TreeNode>());
                     ShowNodes(fenbeTix.ItemCatalog.PendingNodes, true, false, 0, 0, string.Empty, false, true, false);
                 }
             }
