@@ -745,7 +745,7 @@ namespace AppWindows
                     }
 
                     // Empty-string results from Context.A() and gvv count as no value.
-                    if (((flags & FilterFlagThree) != 0) && ((TreeItem)node.Tag).Context.A() != StringTable.GetString0())
+                    if (((flags & FilterFlagThree) != 0) && ((TreeItem)node.Tag).Context.CurrentName != StringTable.GetString0())
                     {
                         flags &= ~FilterFlagThree;
                         matched = true;

@@ -92,11 +92,11 @@ namespace Explorer
 											// Returns -1 when no match is found in gvy; the
 											// overlay source then falls back to the node's own
 											// context.
-											int num = ItemFinder.SearchIndex(gvy, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)(flag ? treeNode3 : treeNode).Tag).Context.A() : ((((TreeItem)treeNode.Tag).Context.Nodes.Count != 0) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath), true, false, false, -1, 1, true);
+											int num = ItemFinder.SearchIndex(gvy, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)(flag ? treeNode3 : treeNode).Tag).Context.CurrentName : ((((TreeItem)treeNode.Tag).Context.Nodes.Count != 0) ? ((TreeItem)treeNode.Tag).Context.CurrentName : ((TreeItem)treeNode.Tag).FullPath), true, false, false, -1, 1, true);
 											Image image2;
 											Image image3;
 											Image image4;
-											if (fenbeTix.fenbeTix.LoadNodeIcons(num != -1 && NodeHelper.IsVisibleRoot(treeNode2), false, (num != -1) ? gvy[num] : ((TreeItem)treeNode.Tag).Context.a(), out image2, out image3, out image4))
+											if (fenbeTix.fenbeTix.LoadNodeIcons(num != -1 && NodeHelper.IsVisibleRoot(treeNode2), false, (num != -1) ? gvy[num] : ((TreeItem)treeNode.Tag).Context.CurrentNode, out image2, out image3, out image4))
 											{
 												// Overlays are drawn straight onto the node bitmap,
 												// so the returned image already carries them; the

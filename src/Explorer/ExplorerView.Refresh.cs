@@ -34,7 +34,7 @@ namespace Explorer {
 						if (((TreeItem)((TreeNode)item.Tag).Tag).FullPath.Equals(((TreeItem)node.Tag).FullPath, StringComparison.OrdinalIgnoreCase)) {
 							found = item;
 						}
-						else if (((TreeItem)((TreeNode)item.Tag).Tag).Context.a(((TreeItem)node.Tag).FullPath) != null) {
+						else if (((TreeItem)((TreeNode)item.Tag).Tag).Context.FindByName(((TreeItem)node.Tag).FullPath) != null) {
 							found = item;
 						}
 					}

@@ -47,14 +47,14 @@ namespace Explorer
 					// When ai is 549755813888 and the entry cannot be found in the parent's list,
 					// ah is forced to 17179869184. The change is kept for later items in the same
 					// call.
-					if (ai == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath, true, false, false, -1, 1, true) == -1)
+					if (ai == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)treeNode.Tag).Context.CurrentName : ((TreeItem)treeNode.Tag).FullPath, true, false, false, -1, 1, true) == -1)
 					{
 						ah = 17179869184L;
 					}
 					string pathName;
 					if (ae)
 					{
-						pathName = (NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath);
+						pathName = (NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)treeNode.Tag).Context.CurrentName : ((TreeItem)treeNode.Tag).FullPath);
 					}
 					else
 					{
@@ -71,7 +71,7 @@ namespace Explorer
 
 					// The entry is looked up again after the dialog because the dialog may have
 					// changed the list; attribute values of -1 mean leave that field unchanged.
-					int idx = ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.Nodes, NodeHelper.IsVisibleRoot((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
+					int idx = ItemFinder.SearchIndex(((TreeItem)treeNode2.Tag).Context.Nodes, NodeHelper.IsVisibleRoot((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.CurrentName : ((TreeItem)((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
 					if (idx != -1)
 					{
 						if (ah != -1L)
@@ -109,14 +109,14 @@ namespace Explorer
 					f.ClearChildren(treeNode);
 					list.Add(treeNode);
 				}
-				if (aj == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true) == -1)
+				if (aj == 549755813888L && ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.CurrentName : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true) == -1)
 				{
 					ai = 17179869184L;
 				}
 				string pathName;
 				if (af)
 				{
-					pathName = (NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath);
+					pathName = (NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.CurrentName : ((TreeItem)ad.Tag).FullPath);
 				}
 				else
 				{
@@ -129,7 +129,7 @@ namespace Explorer
 				}
 				f.SetSelectedIndex(treeNode, NodeListForm.IndexOfPath(((TreeItem)treeNode.Tag).Context.Nodes, pathName));
 
-				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
+				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.CurrentName : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
 				if (idx != -1)
 				{
 					if (ai != -1L)
@@ -155,7 +155,7 @@ namespace Explorer
 				TreeNode treeNode = NodeHelper.GetVisibleParent((TreeNode)current.Tag);
 				NodeHelper f = NodeHelper.GetOwnerFileTree(treeNode);
 
-				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.A() : ((TreeItem)NodeHelper.GetActiveChild((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
+				int idx = ItemFinder.SearchIndex(((TreeItem)treeNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot((TreeNode)current.Tag) ? ((TreeItem)((TreeNode)current.Tag).Tag).Context.CurrentName : ((TreeItem)NodeHelper.GetActiveChild((TreeNode)current.Tag).Tag).FullPath, true, false, false, -1, 1, true);
 				if (idx != -1)
 				{
 					f.RemoveFileItem(treeNode, ((TreeItem)treeNode.Tag).Context.Nodes[idx]);
@@ -172,7 +172,7 @@ namespace Explorer
 
 			NodeHelper f = NodeHelper.GetOwnerFileTree(ac);
 
-			int idx = ItemFinder.SearchIndex(((TreeItem)ac.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.A() : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
+			int idx = ItemFinder.SearchIndex(((TreeItem)ac.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(ad) ? ((TreeItem)ad.Tag).Context.CurrentName : ((TreeItem)ad.Tag).FullPath, true, false, false, -1, 1, true);
 			if (idx != -1)
 			{
 				f.RemoveFileItem(ac, ((TreeItem)ac.Tag).Context.Nodes[idx]);
@@ -868,7 +868,7 @@ namespace Explorer
 					foreach (object obj in ac.Items)
 					{
 						ListViewItem listViewItem = (ListViewItem)obj;
-						if ((TreeNode)listViewItem.Tag == tn || (((TreeItem)tn.Tag).FullPath != StringTable.GetString0() && (((TreeItem)((TreeNode)listViewItem.Tag).Tag).FullPath.Equals(((TreeItem)tn.Tag).FullPath, StringComparison.OrdinalIgnoreCase) || ((TreeItem)((TreeNode)listViewItem.Tag).Tag).Context.A().Equals(((TreeItem)tn.Tag).FullPath, StringComparison.OrdinalIgnoreCase))))
+						if ((TreeNode)listViewItem.Tag == tn || (((TreeItem)tn.Tag).FullPath != StringTable.GetString0() && (((TreeItem)((TreeNode)listViewItem.Tag).Tag).FullPath.Equals(((TreeItem)tn.Tag).FullPath, StringComparison.OrdinalIgnoreCase) || ((TreeItem)((TreeNode)listViewItem.Tag).Tag).Context.CurrentName.Equals(((TreeItem)tn.Tag).FullPath, StringComparison.OrdinalIgnoreCase))))
 						{
 							flag = true;
 							list.Add((TreeNode)listViewItem.Tag);

@@ -673,7 +673,7 @@ namespace Explorer
                     nodetype1 += StringTable.BfJ();
                 }
 
-                if (((TreeItem)node.Tag).Context.A() != StringTable.GetString0() && IsInsideRoot(((TreeItem)node.Tag).Context.A(), false))
+                if (((TreeItem)node.Tag).Context.CurrentName != StringTable.GetString0() && IsInsideRoot(((TreeItem)node.Tag).Context.CurrentName, false))
                 {
                     nodetype1 += StringTable.Bfj();
                 }

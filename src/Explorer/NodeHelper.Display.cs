@@ -76,8 +76,8 @@ namespace Explorer {
                     // && binds tighter than ||, so this reads (no targets and Context.A()
                     // non-empty) or ExpandableFlag set. An expandable item always gets a single
                     // node built from Context.A().
-                    if (targets.Count == 0 && ((TreeItem)item.Tag).Context.A() != StringTable.GetString0() || (((TreeItem)item.Tag).Created & ExpandableFlag) != 0L) {
-                        targets = new List<TreeNode>() {CreateNodeForPath(((TreeItem)item.Tag).Context.A(), ((TreeItem)item.Tag).Created | ExpandableFlag)};
+                    if (targets.Count == 0 && ((TreeItem)item.Tag).Context.CurrentName != StringTable.GetString0() || (((TreeItem)item.Tag).Created & ExpandableFlag) != 0L) {
+                        targets = new List<TreeNode>() {CreateNodeForPath(((TreeItem)item.Tag).Context.CurrentName, ((TreeItem)item.Tag).Created | ExpandableFlag)};
                         targetImage = IconResources.CN();
 
                         targetText = (fenbeTix.fenbeTix.ExtensionRegistry.eoj ? StringTable.GetString0() : StringTable.xJ()) + (targets.Count == 1 ? Path.GetFileName(((TreeItem)targets[0].Tag).FullPath) : StringTable.GetString0());
@@ -134,7 +134,7 @@ namespace Explorer {
                                         ?
                                             StringTable.GetString0()
                                         :
-                                            node != null && ((TreeItem)node.Tag).Context.a(path) != null ? StringTable.xJ() : StringTable.Bfv();
+                                            node != null && ((TreeItem)node.Tag).Context.FindByName(path) != null ? StringTable.xJ() : StringTable.Bfv();
                                     // The new target is built for the shortcut file's own path,
                                     // not the resolved one. The text depends on whether node's
                                     // context already holds that path; a null node gives Bfv.
@@ -149,7 +149,7 @@ namespace Explorer {
                                     ?
                                         StringTable.GetString0()
                                     :
-                                        node != null && ((TreeItem)node.Tag).Context.a(path) != null ? StringTable.xJ() : StringTable.Bfv();
+                                        node != null && ((TreeItem)node.Tag).Context.FindByName(path) != null ? StringTable.xJ() : StringTable.Bfv();
                                 targets = new List<TreeNode>() {CreateNodeForPath(path, 0L)};
                             }
                             else if(!fenbeTix.fenbeTix.ExtensionRegistry.eol)
@@ -254,8 +254,8 @@ namespace Explorer {
                     ) + (targets.Count == 1 ? Path.GetFileName(((TreeItem)targets[0].Tag).FullPath) : StringTable.GetString0());
                 }
                 if (targets.Count == 0 || (ActiveHeader.Priority & 131072) != 0) {
-                    if (targets.Count == 0 && ((TreeItem)item.Tag).Context.A() != StringTable.GetString0()) {
-                        targets = new List<TreeNode>() {CreateNodeForPath(((TreeItem)item.Tag).Context.A(), ((TreeItem)item.Tag).Created | ExpandableFlag)};
+                    if (targets.Count == 0 && ((TreeItem)item.Tag).Context.CurrentName != StringTable.GetString0()) {
+                        targets = new List<TreeNode>() {CreateNodeForPath(((TreeItem)item.Tag).Context.CurrentName, ((TreeItem)item.Tag).Created | ExpandableFlag)};
                         targetImage = IconResources.CN();
 
                         targetText = (fenbeTix.fenbeTix.ExtensionRegistry.eoj ? StringTable.GetString0() : StringTable.xJ()) + (targets.Count == 1 ? Path.GetFileName(((TreeItem)targets[0].Tag).FullPath) : StringTable.GetString0());
@@ -378,7 +378,7 @@ namespace Explorer {
                 mask <<= 1;
             }
 
-            if (((TreeItem)item.Tag).Context.A() != StringTable.GetString0())
+            if (((TreeItem)item.Tag).Context.CurrentName != StringTable.GetString0())
                 text += fenbeTix.fenbeTix.csa;
             if (((TreeItem)item.Tag).Hashes.Count != 0)
                 text += fenbeTix.fenbeTix.csb;
@@ -752,7 +752,7 @@ namespace Explorer {
         public void Core(TreeNode node, TreeNode target) {
             if (((TreeItem)node.Tag).Context.Nodes.Count != 0) {
                 // -1 means the path is not in the list, and nothing is recorded.
-                int index = ((TreeItem)node.Tag).Context.B(((TreeItem)target.Tag).FullPath);
+                int index = ((TreeItem)node.Tag).Context.IndexOfName(((TreeItem)target.Tag).FullPath);
                 if (index != -1) {
                     ActiveEntry.AddNode(StringTable.BEN(), ChangeCount, true, node);
 
@@ -774,7 +774,7 @@ namespace Explorer {
             if (((TreeItem)node.Tag).Context.Nodes.Count != 0) {
                 // The flag changes on the entry found by path, which may be a different node than
                 // target.
-                TreeNode match = ((TreeItem)node.Tag).Context.a(((TreeItem)target.Tag).FullPath);
+                TreeNode match = ((TreeItem)node.Tag).Context.FindByName(((TreeItem)target.Tag).FullPath);
                 if (match != null) {
                     ActiveEntry.AddNode(StringTable.GetString6029(), ChangeCount, true, node);
 
@@ -794,7 +794,7 @@ namespace Explorer {
         // SET THE ARCHIVE FLAG OF A TARGET
         public void SetSharedFlag(TreeNode node, TreeNode target) {
             if (((TreeItem)node.Tag).Context.Nodes.Count != 0) {
-                TreeNode match = ((TreeItem)node.Tag).Context.a(((TreeItem)target.Tag).FullPath);
+                TreeNode match = ((TreeItem)node.Tag).Context.FindByName(((TreeItem)target.Tag).FullPath);
 
                 if (match != null) {
                     ActiveEntry.AddNode(StringTable.GetString6029(), ChangeCount, true, node);

@@ -317,9 +317,9 @@ namespace Explorer
                                 string linkedPath = (line.Replace(StringTable.aEO(), baseFolder));
 
                                 TreeNode linkedNode;
-                                ((TreeItem)node.Tag).Context.A((linkedNode = CreateNodeForPath(linkedPath, ExpandableFlag)));
+                                ((TreeItem)node.Tag).Context.AddNodeIfAbsent((linkedNode = CreateNodeForPath(linkedPath, ExpandableFlag)));
 
-                                ((TreeItem)node.Tag).Context.A(linkedPath, ReadInt642(reader, wideFormat));
+                                ((TreeItem)node.Tag).Context.SetPosition(linkedPath, ReadInt642(reader, wideFormat));
 
                                 if (version >= 30200)
                                 {
@@ -350,9 +350,9 @@ namespace Explorer
                                         linkedPath = (line.Replace(StringTable.aEO(), baseFolder));
 
                                         TreeNode subNode;
-                                        ((TreeItem)linkedNode.Tag).Context.A((subNode = CreateNodeForPath(linkedPath, ExpandableFlag)));
+                                        ((TreeItem)linkedNode.Tag).Context.AddNodeIfAbsent((subNode = CreateNodeForPath(linkedPath, ExpandableFlag)));
 
-                                        ((TreeItem)linkedNode.Tag).Context.A(linkedPath, ReadInt642(reader, wideFormat));
+                                        ((TreeItem)linkedNode.Tag).Context.SetPosition(linkedPath, ReadInt642(reader, wideFormat));
 
                                         ((TreeItem)subNode.Tag).Created = ReadInt642(reader, wideFormat);
                                         ((TreeItem)subNode.Tag).Created &= -16777217L;
@@ -377,8 +377,8 @@ namespace Explorer
                             {
                                 string linkedPath = (line.Replace(StringTable.aEO(), baseFolder));
 
-                                ((TreeItem)node.Tag).Context.A(CreateNodeForPath(linkedPath, ExpandableFlag));
-                                ((TreeItem)node.Tag).Context.A(linkedPath, sizeValue);
+                                ((TreeItem)node.Tag).Context.AddNodeIfAbsent(CreateNodeForPath(linkedPath, ExpandableFlag));
+                                ((TreeItem)node.Tag).Context.SetPosition(linkedPath, sizeValue);
                             }
                         }
                     }

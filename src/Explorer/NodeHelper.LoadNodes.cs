@@ -368,8 +368,8 @@ namespace Explorer
                             {
                                 String bv = bu.Replace(Resources.StringTable.aEO(), az);
                                 TreeNode bw = CreateNodeForPath(bv, ExpandableFlag);
-                                ((TreeItem)bi.Tag).Context.A(bw);
-                                ((TreeItem)bi.Tag).Context.A(bv, ReadInt642(au, bh));
+                                ((TreeItem)bi.Tag).Context.AddNodeIfAbsent(bw);
+                                ((TreeItem)bi.Tag).Context.SetPosition(bv, ReadInt642(au, bh));
                                 // The mask clears bit 24 of the stored value.
                                 if (aw >= 30200)
                                 {
@@ -388,8 +388,8 @@ namespace Explorer
                                     {
                                         bv = bu.Replace(Resources.StringTable.aEO(), az);
                                         TreeNode bx = CreateNodeForPath(bv, ExpandableFlag);
-                                        ((TreeItem)bw.Tag).Context.A(bx);
-                                        ((TreeItem)bw.Tag).Context.A(bv, ReadInt642(au, bh));
+                                        ((TreeItem)bw.Tag).Context.AddNodeIfAbsent(bx);
+                                        ((TreeItem)bw.Tag).Context.SetPosition(bv, ReadInt642(au, bh));
                                         ((TreeItem)bx.Tag).Created = ReadInt642(au, bh);
                                         ((TreeItem)bx.Tag).Created = ((TreeItem)bx.Tag).Created & -16777217L;
                                         if ((bu = ReadString2(au, bh)) != Resources.StringTable.GetString0())
@@ -407,8 +407,8 @@ namespace Explorer
                             if ((by = ReadString2(au, bh)) != Resources.StringTable.GetString0())
                             {
                                 String bz = by.Replace(Resources.StringTable.aEO(), az);
-                                ((TreeItem)bi.Tag).Context.A(CreateNodeForPath(bz, ExpandableFlag));
-                                ((TreeItem)bi.Tag).Context.A(bz, bt);
+                                ((TreeItem)bi.Tag).Context.AddNodeIfAbsent(CreateNodeForPath(bz, ExpandableFlag));
+                                ((TreeItem)bi.Tag).Context.SetPosition(bz, bt);
                             }
                         }
                     }

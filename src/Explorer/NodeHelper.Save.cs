@@ -472,7 +472,7 @@ namespace Explorer
 			{
 				// The extra options are offered for several nodes, for a walk over following
 				// nodes, or when the single node has a source.
-				bool showOptions = includeFollowing || nodes.Count != 1 || (useAlternate ? (((TreeItem)nodes[0].Tag).Context.Title != StringTable.GetString0()) : (((TreeItem)nodes[0].Tag).Context.A() != StringTable.GetString0()));
+				bool showOptions = includeFollowing || nodes.Count != 1 || (useAlternate ? (((TreeItem)nodes[0].Tag).Context.Title != StringTable.GetString0()) : (((TreeItem)nodes[0].Tag).Context.CurrentName != StringTable.GetString0()));
 				MessageDialog dialog = new MessageDialog((useAlternate ? StringTable.Hg() : StringTable.HG()) + StringTable.GetString6140(), useAlternate ? StringTable.GetString6141() : StringTable.GetString0(), StringTable.GetString6142(), Font, SystemIcons.Question, 2, DialogResult.None, DialogResult.Yes, DialogResult.No, includeFollowing ? StringTable.GetString6143() : StringTable.GetString0(), includeFollowing ? StringTable.GetString6144() : StringTable.GetString0(), false, showOptions ? (StringTable.GetString6145() + (useAlternate ? StringTable.GetString6147() : StringTable.GetString6146()) + StringTable.GetString6148()) : StringTable.GetString0(), showOptions ? (StringTable.GetString6149() + (useAlternate ? StringTable.GetString6147() : StringTable.GetString6146()) + StringTable.GetString6150()) : StringTable.GetString0(), (ActiveHeader.Priority & (useAlternate ? 65536 : 131072)) == 0, StringTable.GetString6151(), StringTable.GetString6152() + (useAlternate ? StringTable.GetString6153() : StringTable.GetString0()), (ActiveHeader.Priority & (useAlternate ? 1048576 : 2097152)) != 0, useAlternate ? ActiveHeader.TertiaryTokens : null, useAlternate ? 2 : 0)
 				{
 					ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar
@@ -525,7 +525,7 @@ namespace Explorer
 								}
 								else
 								{
-									sourcePath = ((TreeItem)node.Tag).Context.A();
+									sourcePath = ((TreeItem)node.Tag).Context.CurrentName;
 									targetPath = ((sourcePath != StringTable.GetString0()) ? (targetPath + Path.GetExtension(sourcePath)) : StringTable.GetString0());
 								}
 								if (targetPath != StringTable.GetString0())

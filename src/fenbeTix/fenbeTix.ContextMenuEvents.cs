@@ -53,14 +53,14 @@ namespace fenbeTix
             // set in its Created flags. Otherwise Context.a() may swap in another node, and the
             // original is kept when that returns null.
             TreeNode target = cpl; if ((linkAction || unlinkAction) && target != null && (((TreeItem)target.Tag).Created & 8589934592L) == 0)
-            { TreeNode linked = ((TreeItem)target.Tag).Context.a();
+            { TreeNode linked = ((TreeItem)target.Tag).Context.CurrentNode;
 
                 if (linked != null) { target = linked; } }
 
             // Looks up the target in cpm's list. A folder-like node is matched by Context.A(), any
             // other node by its full path.
             if (target != null)
-            { int index = ItemFinder.SearchIndex(((TreeItem)cpm?.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(target) ? ((TreeItem)target?.Tag).Context.A() : ((TreeItem)target?.Tag).FullPath, true, false, false, -1, 1, true);
+            { int index = ItemFinder.SearchIndex(((TreeItem)cpm?.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(target) ? ((TreeItem)target?.Tag).Context.CurrentName : ((TreeItem)target?.Tag).FullPath, true, false, false, -1, 1, true);
 
                 // Bit 34 (17179869184) is the mark being toggled. If it is clear on the found
                 // entry, the toggle value is that bit; if it is set, the toggle value is 0.
@@ -80,7 +80,7 @@ namespace fenbeTix
 
                     // A node that has children in gvy is matched by Context.A(), the same as a
                     // folder-like node. Only a childless plain node is matched by its full path.
-                    index = ItemFinder.SearchIndex(((TreeItem)RootNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(selected) ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).Context.Nodes.Count != 0 ? ((TreeItem)selected.Tag).Context.A() : ((TreeItem)selected.Tag).FullPath, true, false, false, -1, 1, true);
+                    index = ItemFinder.SearchIndex(((TreeItem)RootNode.Tag).Context.Nodes, NodeHelper.IsVisibleRoot(selected) ? ((TreeItem)selected.Tag).Context.CurrentName : ((TreeItem)selected.Tag).Context.Nodes.Count != 0 ? ((TreeItem)selected.Tag).Context.CurrentName : ((TreeItem)selected.Tag).FullPath, true, false, false, -1, 1, true);
 
                     if (index != -1)
                     { toggledFlag = (((TreeItem)((TreeItem)RootNode.Tag).Context.Nodes[index]?.Tag).Created & 17179869184L) == 0 ? 17179869184L : 0L; } }
@@ -154,7 +154,7 @@ namespace fenbeTix
 
                   else if (linkAction)
 
-                  { if (((TreeItem)cpm.Tag).Context.a(((TreeItem)target.Tag).FullPath) == null)
+                  { if (((TreeItem)cpm.Tag).Context.FindByName(((TreeItem)target.Tag).FullPath) == null)
 
                     { view.ApplyNodeChange(owner, target, optionA, optionB, optionC, optionD, flagValue, groupBits); }
 
@@ -197,13 +197,13 @@ namespace fenbeTix
 
                 { if (unlinkAction)
 
-                  { if (((TreeItem)TreeController.CurrentNode.Tag).Context.a(((TreeItem)resolved.Tag).FullPath) != null)
+                  { if (((TreeItem)TreeController.CurrentNode.Tag).Context.FindByName(((TreeItem)resolved.Tag).FullPath) != null)
 
                     { this.c(TreeController.CurrentNode, resolved); } }
 
                   else if (linkAction)
 
-                  { if (((TreeItem)TreeController.CurrentNode.Tag).Context.a(((TreeItem)resolved.Tag).FullPath) == null)
+                  { if (((TreeItem)TreeController.CurrentNode.Tag).Context.FindByName(((TreeItem)resolved.Tag).FullPath) == null)
 
                     { TreeController.ApplyListItemChanges(new List<ListViewItem>() { item }, optionA, optionB, optionC, optionD, flagValue, groupBits); }
 

@@ -1689,7 +1689,7 @@ namespace fenbeTix
             // set.
             string sbrt = nodes.Count != 0
                           ? (NodeHelper.IsVisibleRoot(nodes[index])
-                             ? ((TreeItem)nodes[index].Tag).Context.A()
+                             ? ((TreeItem)nodes[index].Tag).Context.CurrentName
                              : ((TreeItem)nodes[index].Tag).FullPath)
                           : (!NodeHelper.IsVisibleRoot(node) && browser.FollowSelection && item != null && node != item.Tag
                              ? ((TreeItem)((TreeNode)item.Tag).Tag).FullPath

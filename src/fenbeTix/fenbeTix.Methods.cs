@@ -125,7 +125,7 @@ namespace fenbeTix
             {
                 return false;
             }
-            context.A(target);
+            context.AddNodeIfAbsent(target);
             return true;
         }
 

@@ -338,7 +338,7 @@ namespace fenbeTix
 
         public void MakeMainLink(TreeNode owner, TreeNode target)
         {
-            ((TreeItem)owner.Tag).Context.A(((TreeItem)target.Tag).FullPath);
+            ((TreeItem)owner.Tag).Context.ClearIfEmpty(((TreeItem)target.Tag).FullPath);
             MarkChanged(owner);
         }
 

@@ -222,7 +222,7 @@ namespace fenbeTix
                                     // An unsupported extension is tolerated only when allowDummies
                                     // is set, the node's context value is not empty and its list
                                     // gvy is not otherNodes itself.
-                                    if (!allowDummies || ((TreeItem)node.Tag).Context.A() == StringTable.GetString0()
+                                    if (!allowDummies || ((TreeItem)node.Tag).Context.CurrentName == StringTable.GetString0()
                                         || otherNodes == ((TreeItem)node.Tag).Context.Nodes)
                                     {
                                         if (!strict)
@@ -949,7 +949,7 @@ namespace fenbeTix
                                         ((TreeItem)targetNode.Tag).Context.Nodes.Clear();
                                         clearFirst = false;
                                     }
-                                    ((TreeItem)targetNode.Tag).Context.A(node);
+                                    ((TreeItem)targetNode.Tag).Context.AddNodeIfAbsent(node);
                                     linked = true;
                                 }
                             }
@@ -1000,7 +1000,7 @@ namespace fenbeTix
                                         ((TreeItem)targetNode.Tag).Context.Nodes.Clear();
                                         clearFirst = false;
                                     }
-                                    ((TreeItem)targetNode.Tag).Context.A(target.CreateNodeForPath(path, ((TreeItem)node.Tag).Created | 8589934592L));
+                                    ((TreeItem)targetNode.Tag).Context.AddNodeIfAbsent(target.CreateNodeForPath(path, ((TreeItem)node.Tag).Created | 8589934592L));
                                     linked = true;
                                 }
                             }

@@ -146,11 +146,11 @@ namespace fenbeTix
 						{
 							System.Windows.Forms.TreeNode linkedNode;
 							System.Windows.Forms.TreeNode contextNode;
-							((TreeItem)copy.Tag).Context.A(contextNode = ((TreeItem)sourceNode.Tag).Context.a());
+							((TreeItem)copy.Tag).Context.AddNodeIfAbsent(contextNode = ((TreeItem)sourceNode.Tag).Context.CurrentNode);
 							linkedNode = contextNode;
 							if (linkedNode != null)
 							{
-								((TreeItem)linkedNode.Tag).FullPath = ((TreeItem)((TreeItem)sourceNode.Tag).Context.a().Tag).FullPath;
+								((TreeItem)linkedNode.Tag).FullPath = ((TreeItem)((TreeItem)sourceNode.Tag).Context.CurrentNode.Tag).FullPath;
 							}
 						}
 						added.Add(copy);

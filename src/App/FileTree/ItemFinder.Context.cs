@@ -33,7 +33,6 @@ namespace App.FileTree {
         public int ActiveIndex { get => CurrentIndex; set => CurrentIndex = value; }
         public int Label { get => CurrentIndex; set => CurrentIndex = value; }
 
-
         // The linked nodes.
         public List<TreeNode> Items { get => Nodes; set => Nodes = value; }
         public List<TreeNode> Children { get => Nodes; set => Nodes = value; }
@@ -51,7 +50,6 @@ namespace App.FileTree {
         public List<ulong> SharedIds { get => ItemIds; set => ItemIds = value; }
 
         // The current linked node's path.
-        public string A() => CurrentName;
         public string GetPath() => CurrentName;
         public string GetCurrentPath() => CurrentName;
         public string GetTarget() => CurrentName;
@@ -60,26 +58,18 @@ namespace App.FileTree {
         public string GetInternalOrder() => CurrentName;
         public string BasePath() => CurrentName;
 
-        public void A(string name) => ClearIfEmpty(name);
-
-        public void A(TreeNode node) => AddNodeIfAbsent(node);
         public void Add(TreeNode node) => AddNodeIfAbsent(node);
 
-        public void A(string name, long position) => SetPosition(name, position);
         public void SetSource(string name, long position) => SetPosition(name, position);
         public long GetStamp(string name) => GetPosition(name);
 
-        public TreeNode a() => CurrentNode;
         public TreeNode GetSelected() => CurrentNode;
         public TreeNode GetNode() => CurrentNode;
         public TreeNode GetFirstNode() => CurrentNode;
         public TreeNode GetRootNode() => CurrentNode;
 
-        public TreeNode a(string name) => FindByName(name);
         public TreeNode FindNode(string name) => FindNodeByName(name);
-        public int B(string name) => IndexOfName(name);
 
-        public List<TreeNode> D() => CloneNodes();
         public List<TreeNode> GetNodes() => CloneNodes();
         public List<TreeNode> CopyItems() => CloneNodes();
     }

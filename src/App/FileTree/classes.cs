@@ -243,7 +243,7 @@ namespace App.FileTree
             state.Sequence = 0;
             state.Offset = contextId;
             state.Title = StringTable.GetString0();
-            state.A(StringTable.GetString0());
+            state.ClearIfEmpty(StringTable.GetString0());
             state.UserData = null;
             state.HighlightColor = NodeHelper.DefaultColor;
             state.ItemIds = new List<ulong>();

@@ -92,7 +92,7 @@ namespace App.Ui
 			int num = 0;
 			TreeNode treeNode = rootNode;
 			string text = ((TreeItem)rootNode.Tag).FullPath;
-			string text2 = ((TreeItem)rootNode.Tag).Context.A();
+			string text2 = ((TreeItem)rootNode.Tag).Context.CurrentName;
 			string text3 = targetPathTextBox.Text;
 			string text4 = Resources.StringTable.GetString19() + progressBar.Maximum;
 			// Replace removes every occurrence, not just the trailing one, so the target text must
@@ -104,14 +104,14 @@ namespace App.Ui
 			while (true)
 			{
 				progressBar.PerformStep();
-				if (includeItemsCheckBox.Checked && ((TreeItem)treeNode.Tag).Context.A() != Resources.StringTable.GetString0())
+				if (includeItemsCheckBox.Checked && ((TreeItem)treeNode.Tag).Context.CurrentName != Resources.StringTable.GetString0())
 				{
 					for (int i = 0; i < ((TreeItem)treeNode.Tag).Context.Nodes.Count; i++)
 					{
 						// Count 1 limits the replacement to the first match, so a later repeat of
 						// the source path inside a child path is left intact.
 						string text5 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.Nodes[i].Tag).FullPath, text, text3, 1, true);
-						string text6 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.Nodes[i].Tag).Context.A(), text2, text3, 1, true);
+						string text6 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.Nodes[i].Tag).Context.CurrentName, text2, text3, 1, true);
 						// Only children whose path actually changed are written back to the
 						// catalog.
 						if (!string.Equals(text5, ((TreeItem)((TreeItem)treeNode.Tag).Context.Nodes[i].Tag).FullPath, StringComparison.OrdinalIgnoreCase))

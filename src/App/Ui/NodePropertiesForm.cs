@@ -89,7 +89,7 @@ namespace App.Ui
                 HistoryStamps = new List<ulong>(((TreeItem)CurrentNode.Tag).Hashes);
 
                 // display the comment
-                if ((commentTextBox.Text = ((TreeItem)CurrentNode.Tag).Context.A()) != Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Context.Offset & 0x20000000000L) != 0) commentTextBox.ForeColor = Color.Gray;
+                if ((commentTextBox.Text = ((TreeItem)CurrentNode.Tag).Context.CurrentName) != Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Context.Offset & 0x20000000000L) != 0) commentTextBox.ForeColor = Color.Gray;
 
                 // check if an image exists or it is a virtual folder
                 if (global::Explorer.NodeHelper.GetVisibleParent(CurrentNode) != null || (((TreeItem)CurrentNode.Tag).Created & 0x00000002) != 0)
@@ -1146,7 +1146,7 @@ namespace App.Ui
 			{
 				// The dialog opens on the file from Context.A(); when that is empty and bit 1 or 2
 				// is set in Created, it opens in the node's own folder instead.
-				if ((openFileDialog.FileName = ((TreeItem)CurrentNode.Tag).Context.A()) == Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Created & 0x00000003) != 0) openFileDialog.InitialDirectory = ((TreeItem)CurrentNode.Tag).FullPath;
+				if ((openFileDialog.FileName = ((TreeItem)CurrentNode.Tag).Context.CurrentName) == Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Created & 0x00000003) != 0) openFileDialog.InitialDirectory = ((TreeItem)CurrentNode.Tag).FullPath;
 			}
 			else openFileDialog.FileName = Resources.StringTable.GetString0();
 
@@ -1205,7 +1205,7 @@ namespace App.Ui
 									List<TreeNode> links = ((NodeState)((TreeItem)current.Tag).Cookie).A;
 									// Picking the file that is already the first link shows an
 									// error and stops.
-									if (links.Count != 0 && fileName.Equals(((TreeItem)links[0].Tag).Context.A(), StringComparison.OrdinalIgnoreCase))
+									if (links.Count != 0 && fileName.Equals(((TreeItem)links[0].Tag).Context.CurrentName, StringComparison.OrdinalIgnoreCase))
 									{
 										// show the error
 										global::App.Dialogs.MessageDialog dialog = new global::App.Dialogs.MessageDialog(Resources.StringTable.aKT(), Resources.StringTable.GetString0(), Resources.StringTable.aKt(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);

@@ -113,7 +113,7 @@ namespace App.Ui
                 // snapshot.
                 TagSnapshot = new TreeItem(item);
                 TagChildNodes.AddRange(item.Node?.Nodes.Cast<TreeNode>());
-                TagExtra = item.Context.D();
+                TagExtra = item.Context.CloneNodes();
             }
             else
             {

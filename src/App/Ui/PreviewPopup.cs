@@ -838,12 +838,12 @@ namespace App.Ui
                                 icon = fenbeTix.fenbeTix.IconLookup.A(((TreeNode)listItem.Tag).ImageIndex);
                                 // isCurrent means the listed node's main file is this entry. Paths
                                 // are compared without regard to case.
-                                isCurrent = ((TreeItem)((TreeNode)listItem.Tag).Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                                isCurrent = ((TreeItem)((TreeNode)listItem.Tag).Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                             }
                             else
                             {
                                 icon = defaultIcon;
-                                isCurrent = ((TreeItem)sourceNode.Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                                isCurrent = ((TreeItem)sourceNode.Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                             }
                             // gug and gui are set only here. Without a list match, clicks fall
                             // back to the source item.
@@ -855,7 +855,7 @@ namespace App.Ui
                             tile.gug = false;
                             tile.gui = null;
                             icon = defaultIcon;
-                            isCurrent = folder != null && ((TreeItem)folder.Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                            isCurrent = folder != null && ((TreeItem)folder.Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                         }
                         tile.c.Text = caption;
                         tile.guk.Image = icon;
@@ -906,15 +906,15 @@ namespace App.Ui
                         // beside it.
                         string path = NodeHelper.GetFilePath(entry);
                         string linkedPath = StringTable.GetString0();
-                        if (((TreeItem)entry.Tag).Context.A() != StringTable.GetString0())
+                        if (((TreeItem)entry.Tag).Context.CurrentName != StringTable.GetString0())
                         {
                             if ((((TreeItem)entry.Tag).Created & 8589934592L) != 0L)
                             {
-                                linkedPath = ((TreeItem)entry.Tag).Context.A();
+                                linkedPath = ((TreeItem)entry.Tag).Context.CurrentName;
                             }
                             else
                             {
-                                path = ((TreeItem)entry.Tag).Context.A();
+                                path = ((TreeItem)entry.Tag).Context.CurrentName;
                             }
                         }
                         bool isLinked = linkedPath != StringTable.GetString0() && (((TreeItem)entry.Tag).Created & 8589934592L) != 0L;
@@ -924,13 +924,13 @@ namespace App.Ui
                         folder = inFolder ? NodeHelper.GetVisibleParent(SourceItem is ListViewItem ? (TreeNode)((ListViewItem)SourceItem).Tag : SourceItem is TreeNode ? (TreeNode)SourceItem : baseFolder) : baseFolder;
                         // An entry already attached to this folder shows its own full path, and
                         // its context path becomes the linked path.
-                        if (folder != null && ((TreeItem)folder.Tag).Context.a(path) != null)
+                        if (folder != null && ((TreeItem)folder.Tag).Context.FindByName(path) != null)
                         {
                             path = ((TreeItem)entry.Tag).FullPath;
                             isAttached = true;
-                            if (((TreeItem)entry.Tag).Context.A() != StringTable.GetString0())
+                            if (((TreeItem)entry.Tag).Context.CurrentName != StringTable.GetString0())
                             {
-                                linkedPath = ((TreeItem)entry.Tag).Context.A();
+                                linkedPath = ((TreeItem)entry.Tag).Context.CurrentName;
                             }
                             isLinked = linkedPath != StringTable.GetString0() && (((TreeItem)entry.Tag).Created & 8589934592L) != 0L;
                         }
@@ -953,7 +953,7 @@ namespace App.Ui
                             bool linked = false;
                             if (!NodeHelper.IsVisibleRoot((TreeNode)ownerItem.Tag))
                             {
-                                if (((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.a(((TreeItem)entry.Tag).FullPath) == null)
+                                if (((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.FindByName(((TreeItem)entry.Tag).FullPath) == null)
                                 {
                                     TreeNode listFolder = ownerItem.ListView?.Tag as TreeNode;
                                     if (listFolder != null)
@@ -962,9 +962,9 @@ namespace App.Ui
                                         // the list folder first tries the item's own path.
                                         // Otherwise, or when that finds nothing, it looks up the
                                         // entry's path.
-                                        if (ownerItem.Tag != (object)entry || (linkedNode = ((TreeItem)listFolder.Tag).Context.a(((TreeItem)((TreeNode)ownerItem.Tag).Tag).FullPath)) == null)
+                                        if (ownerItem.Tag != (object)entry || (linkedNode = ((TreeItem)listFolder.Tag).Context.FindByName(((TreeItem)((TreeNode)ownerItem.Tag).Tag).FullPath)) == null)
                                         {
-                                            linked = (linkedNode = ((TreeItem)listFolder.Tag).Context.a(((TreeItem)entry.Tag).FullPath)) != null;
+                                            linked = (linkedNode = ((TreeItem)listFolder.Tag).Context.FindByName(((TreeItem)entry.Tag).FullPath)) != null;
                                         }
                                         else
                                         {
@@ -975,7 +975,7 @@ namespace App.Ui
                             }
                             else
                             {
-                                linked = (linkedNode = ((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.a(((TreeItem)entry.Tag).FullPath)) != null;
+                                linked = (linkedNode = ((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.FindByName(((TreeItem)entry.Tag).FullPath)) != null;
                             }
                             hasLink = linked;
                             if (linked)
@@ -987,12 +987,12 @@ namespace App.Ui
                                 isAttached = true;
                                 // Current here means the folder's main child is the very node
                                 // found, a reference comparison rather than a path comparison.
-                                isCurrent = linkedNode != null && folder != null && (object)((TreeItem)folder.Tag).Context.a() == (object)linkedNode;
+                                isCurrent = linkedNode != null && folder != null && (object)((TreeItem)folder.Tag).Context.CurrentNode == (object)linkedNode;
                             }
                             else
                             {
                                 hasLink = (((TreeItem)entry.Tag).Created & 8589934592L) != 0L;
-                                isCurrent = !isAttached && ((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                                isCurrent = !isAttached && ((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                             }
                         }
                         else
@@ -1001,17 +1001,17 @@ namespace App.Ui
                             if (ownerNode != null)
                             {
                                 owner = ownerNode;
-                                TreeNode linkedChild = NodeHelper.IsVisibleRoot(ownerNode) ? ((TreeItem)ownerNode.Tag).Context.a(((TreeItem)entry.Tag).FullPath) : null;
+                                TreeNode linkedChild = NodeHelper.IsVisibleRoot(ownerNode) ? ((TreeItem)ownerNode.Tag).Context.FindByName(((TreeItem)entry.Tag).FullPath) : null;
                                 if (linkedChild != null)
                                 {
                                     hasLink = true;
                                     isAttached = true;
-                                    isCurrent = ((TreeItem)ownerNode.Tag).Context.A().Equals(((TreeItem)linkedChild.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                                    isCurrent = ((TreeItem)ownerNode.Tag).Context.CurrentName.Equals(((TreeItem)linkedChild.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                                 }
                                 else
                                 {
                                     hasLink = (((TreeItem)entry.Tag).Created & 8589934592L) != 0L;
-                                    isCurrent = folder != null && ((TreeItem)folder.Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                                    isCurrent = folder != null && ((TreeItem)folder.Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                                 }
                             }
                         }
@@ -1051,7 +1051,7 @@ namespace App.Ui
                                 // owner fails NodeHelper.P, get a second icon beside the first.
                                 // This happens only when markCurrent is set.
                                 TreeNode ownerParent = NodeHelper.GetVisibleParent(owner);
-                                if ((ownerParent != null && (linkedTarget = ((TreeItem)ownerParent.Tag).Context.a(((TreeItem)entry.Tag).FullPath)) != null) || !NodeHelper.IsVisibleRoot(owner))
+                                if ((ownerParent != null && (linkedTarget = ((TreeItem)ownerParent.Tag).Context.FindByName(((TreeItem)entry.Tag).FullPath)) != null) || !NodeHelper.IsVisibleRoot(owner))
                                 {
                                     tile.E.Enabled = tile.E.Visible = markCurrent;
                                     if (markCurrent)
@@ -1064,7 +1064,7 @@ namespace App.Ui
                                         {
                                             folderGraphics.DrawImage(overlay, 0, 0, overlay.Width, overlay.Height);
                                         }
-                                        if (folder != null && ((TreeItem)folder.Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
+                                        if (folder != null && ((TreeItem)folder.Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
                                         {
                                             using (Image mark = IconResources.cp())
                                             {
@@ -1081,7 +1081,7 @@ namespace App.Ui
                                         {
                                             linkGraphics.DrawImage(overlay, 0, 0, overlay.Width, overlay.Height);
                                         }
-                                        if (((TreeItem)owner.Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
+                                        if (((TreeItem)owner.Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
                                         {
                                             using (Image mark = IconResources.cp())
                                             {
@@ -1673,7 +1673,7 @@ namespace App.Ui
                                     ListViewItem first = relatedList != null && relatedList.Items.Count != 0 ? relatedList.Items[0] : null;
                                     if (first != null)
                                     {
-                                        if (((TreeItem)((TreeNode)related.Tag).Tag).Context.A().Equals(((TreeItem)node.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
+                                        if (((TreeItem)((TreeNode)related.Tag).Tag).Context.CurrentName.Equals(((TreeItem)node.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
                                         {
                                             node = (TreeNode)related.Tag;
                                             target = first;
@@ -1804,24 +1804,24 @@ namespace App.Ui
                     TreeNode linked;
                     // Attach is offered only when the item's parent does not yet link this tile's
                     // path. Detach below is the opposite test.
-                    attachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) == null;
-                    setMainMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && !((TreeItem)parent.Tag).Context.A().Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                    attachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath) == null;
+                    setMainMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && !((TreeItem)parent.Tag).Context.CurrentName.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                     pasteMenuItem.Enabled = item != null && tile.guh != null && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
-                    clearMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && (linked = ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.Nodes.Count != 0;
-                    detachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) != null;
-                    parentSetMainMenuItem.Enabled = item != null && tile.guh != null && (((TreeItem)tile.guh.Tag).Created & 8589934592L) != 0L && !((TreeItem)item.Tag).Context.A().Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                    clearMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && (linked = ((TreeItem)parent.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.Nodes.Count != 0;
+                    detachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath) != null;
+                    parentSetMainMenuItem.Enabled = item != null && tile.guh != null && (((TreeItem)tile.guh.Tag).Created & 8589934592L) != 0L && !((TreeItem)item.Tag).Context.CurrentName.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                     parentPasteMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
-                    parentClearMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && (linked = ((TreeItem)item.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.Nodes.Count != 0;
+                    parentClearMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && (linked = ((TreeItem)item.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.Nodes.Count != 0;
                     // When the item is the tile's own node, the folder is searched. Otherwise the
                     // item is searched. Created bit 34 on the found link picks unhide; a clear bit
                     // picks hide.
-                    bool canUnhide = folder != null && item != null && tile.guh != null && (linked = ((TreeItem)(((TreeItem)item.Tag).FullPath.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase) ? folder : item).Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && (((TreeItem)linked.Tag).Created & 17179869184L) != 0L;
+                    bool canUnhide = folder != null && item != null && tile.guh != null && (linked = ((TreeItem)(((TreeItem)item.Tag).FullPath.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase) ? folder : item).Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath)) != null && (((TreeItem)linked.Tag).Created & 17179869184L) != 0L;
                     unhideMenuItem.Enabled = canUnhide;
                     unhideMenuItem.Visible = canUnhide;
-                    bool canHide = folder != null && item != null && tile.guh != null && (linked = ((TreeItem)(((TreeItem)item.Tag).FullPath.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase) ? folder : item).Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && (((TreeItem)linked.Tag).Created & 17179869184L) == 0L;
+                    bool canHide = folder != null && item != null && tile.guh != null && (linked = ((TreeItem)(((TreeItem)item.Tag).FullPath.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase) ? folder : item).Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath)) != null && (((TreeItem)linked.Tag).Created & 17179869184L) == 0L;
                     hideMenuItem.Enabled = canHide;
                     hideMenuItem.Visible = canHide;
-                    parentDetachMenuItem.Enabled = item != null && tile.guh != null && ((TreeItem)item.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) != null;
+                    parentDetachMenuItem.Enabled = item != null && tile.guh != null && ((TreeItem)item.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath) != null;
                 }
             }
             else
