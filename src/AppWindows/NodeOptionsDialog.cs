@@ -960,9 +960,9 @@ namespace AppWindows
         /// </summary>
         private void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
-            // cog is cleared while closing and set again at the end. The same pairing brackets the
+            // HandlersEnabled is cleared while closing and set again at the end. The same pairing brackets the
             // menu, file and help handlers.
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             if (ApplyChanges)
             {
@@ -985,7 +985,7 @@ namespace AppWindows
                 DialogResult = DialogResult.Cancel;
             }
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
         #endregion
 
@@ -996,9 +996,9 @@ namespace AppWindows
         /// </summary>
         private void HandleToggleClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             fileMenu.Show(ToggleButton, new Point(0, ToggleButton.Height));
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1006,13 +1006,13 @@ namespace AppWindows
         /// </summary>
         private void HandleImportClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // A menu import sets append to false, so it loads into a new list instead of matching
             // by path.
             ImportEntries(false, (sender == import3MenuItem ? 3 : 1), "");
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1020,12 +1020,12 @@ namespace AppWindows
         /// </summary>
         private void HandleExportClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // The sender is cast directly. Any sender other than export3MenuItem exports kind 1.
             ExportEntries(false, (App.FileTree.MenuItem)sender == export3MenuItem ? 3 : 1, "");
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1033,9 +1033,9 @@ namespace AppWindows
         /// </summary>
         private void HandleHelpClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.cv);
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1107,7 +1107,7 @@ namespace AppWindows
         /// </summary>
         private void HandleOptionChanged(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             if (!IsUpdating)
             {
@@ -1125,7 +1125,7 @@ namespace AppWindows
                 ApplyNodeFlags(false, "", false);
             }
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
         #endregion
 

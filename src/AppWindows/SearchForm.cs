@@ -1199,29 +1199,29 @@ namespace AppWindows
 
         private void OnHelpMenuClick(object sender, EventArgs e)
         {
-            // cog is cleared for the length of each handler and set again afterwards.
-            fenbeTix.fenbeTix.cog = false;
+            // HandlersEnabled is cleared for the length of each handler and set again afterwards.
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.co);
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnComboSelectedValueChanged(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             ((ComboBoxEx)sender).ContextMenuStrip.Tag = ((ComboBoxEx)sender).Text;
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnModeChanged(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             UpdateControlStates();
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnFindAllClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // Searches always run against the first tree controller, which becomes the current one
             // first.
@@ -1253,12 +1253,12 @@ namespace AppWindows
             fenbeTix.fenbeTix.TreeRoot[0x1].RecordListView.BeginUpdate();
             fenbeTix.fenbeTix.TreeRoot[0x1].RecordListView.EndUpdate();
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnFindNextClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0x0];
             fenbeTix.fenbeTix.TreeController.d();
@@ -1270,12 +1270,12 @@ namespace AppWindows
 
             fenbeTix.fenbeTix.cnf[0].E();
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnFindNextDeepClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0x0];
             fenbeTix.fenbeTix.TreeController.d();
@@ -1286,29 +1286,29 @@ namespace AppWindows
 
             fenbeTix.fenbeTix.cnf[0].E();
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnHelpButtonClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.co);
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnFocusPanel(object sender, EventArgs e)
         {
             // The previous value is restored rather than forced to true, because this also runs
             // from Activated and menu Opened events that may fire in the middle of other handlers.
-            bool previousState = fenbeTix.fenbeTix.cog;
+            bool previousState = fenbeTix.fenbeTix.HandlersEnabled;
 
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             if (!resultsPanel.Focused) { resultsPanel.Focus(); }
 
-            fenbeTix.fenbeTix.cog = previousState;
+            fenbeTix.fenbeTix.HandlersEnabled = previousState;
         }
 
         private void OnCheckBoxPaint(object sender, PaintEventArgs e)

@@ -540,7 +540,7 @@ namespace Explorer
 				fenbeTix.fenbeTix.UiStyle.StatusLabel.Text += this.ItemList.SelectedItems.Count.ToString() + StringTable.aZo();
 				// All four fields point at the first selected node so later navigation starts from
 				// it.
-				fenbeTix.fenbeTix.coz = fenbeTix.fenbeTix.cpa = this.NextNode = this.lastSelectedNode = (TreeNode)this.ItemList.SelectedItems[0].Tag;
+				fenbeTix.fenbeTix.coz = fenbeTix.fenbeTix.SelectedNode = this.NextNode = this.lastSelectedNode = (TreeNode)this.ItemList.SelectedItems[0].Tag;
 			}
 			else
 			{

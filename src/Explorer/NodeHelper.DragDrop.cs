@@ -227,9 +227,9 @@ namespace Explorer
 
 
 		/// <summary>
-		/// On every drag-over event this recomputes the effect and the cursor state bP (0 refused,
-		/// 1 default cursors, 2 custom cursor). It also recomputes the flags OnDragDrop reads: cmm
-		/// and cmn for menu items 0 and 1, cmo for items 3 and 4, cmp, and the insert mode cml.
+		/// On every drag-over event this recomputes the effect and the cursor state DropMenuMode (0 refused,
+		/// 1 default cursors, 2 custom cursor). It also recomputes the flags OnDragDrop reads: AllowCopy
+		/// and AllowMove for menu items 0 and 1, AllowLink for items 3 and 4, CheckDropOptions, and the insert mode cml.
 		/// </summary>
 		private void OnDragOver(object sender, DragEventArgs e)
 		{
@@ -237,8 +237,8 @@ namespace Explorer
 			Point point = TreeView.PointToClient(new Point(e.X, e.Y));
 			// These are cleared first so that no permission from an earlier event survives while
 			// the pointer is over empty space.
-			fenbeTix.fenbeTix.cmo = (fenbeTix.fenbeTix.cmm = (fenbeTix.fenbeTix.cmn = false));
-			fenbeTix.fenbeTix.cpi = null;
+			fenbeTix.fenbeTix.AllowLink = (fenbeTix.fenbeTix.AllowCopy = (fenbeTix.fenbeTix.AllowMove = false));
+			fenbeTix.fenbeTix.DropTargetNode = null;
 			bool canReorder = fenbeTix.fenbeTix.cqo.a();
 			bool hasDragData = fenbeTix.fenbeTix.cqo.dmo.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop) || e.Data.GetDataPresent(typeof(ListView)) || e.Data.GetData(StringTable.GetString6237()) != null;
 			if (hasDragData)
@@ -273,7 +273,7 @@ namespace Explorer
 			if (treeNode == null)
 			{
 				e.Effect = DragDropEffects.None;
-				fenbeTix.fenbeTix.bP = 0;
+				fenbeTix.fenbeTix.DropMenuMode = 0;
 			}
 			else
 			{
@@ -281,16 +281,16 @@ namespace Explorer
 				bool copyAllowed = false;
 				bool moveAllowed = false;
 				bool insertBetween = false;
-				fenbeTix.fenbeTix.cqy = true;
-				fenbeTix.fenbeTix.cmn = (fenbeTix.fenbeTix.cmm = true);
+				fenbeTix.fenbeTix.IsInternalDrag = true;
+				fenbeTix.fenbeTix.AllowMove = (fenbeTix.fenbeTix.AllowCopy = true);
 				if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.cqz)
 				{
 					// In KeyState, bit 1 is the left mouse button and bit 2 the right one. With
 					// cra set, a left-button drag of catalogue entries is refused outright.
 					if ((e.KeyState & 1) != 0 && fenbeTix.fenbeTix.cra)
 					{
-						fenbeTix.fenbeTix.cmp = (fenbeTix.fenbeTix.cmm = (fenbeTix.fenbeTix.cmn = false));
-						fenbeTix.fenbeTix.bP = 0;
+						fenbeTix.fenbeTix.CheckDropOptions = (fenbeTix.fenbeTix.AllowCopy = (fenbeTix.fenbeTix.AllowMove = false));
+						fenbeTix.fenbeTix.DropMenuMode = 0;
 						e.Effect = DragDropEffects.None;
 					}
 					else
@@ -305,7 +305,7 @@ namespace Explorer
 								continue;
 							}
 							// Copy is offered with the right button or when the item has
-							// ExpandableFlag. Such items are never offered a move (see cmn below).
+							// ExpandableFlag. Such items are never offered a move (see AllowMove below).
 							copyAllowed = ((e.KeyState & 2) != 0) | ((((TreeItem)draggedNode.Tag).Created & ExpandableFlag) != 0);
 							moveAllowed = false;
 							TreeNode parent = treeNode;
@@ -322,33 +322,33 @@ namespace Explorer
 							TreeNode target = ResolveDropTarget(parent, draggedNode, insertBetween, true, ref copyAllowed, ref moveAllowed);
 							if (target == null)
 							{
-								fenbeTix.fenbeTix.cmn = (fenbeTix.fenbeTix.cmm = false);
-								fenbeTix.fenbeTix.bP = 0;
+								fenbeTix.fenbeTix.AllowMove = (fenbeTix.fenbeTix.AllowCopy = false);
+								fenbeTix.fenbeTix.DropMenuMode = 0;
 								e.Effect = DragDropEffects.None;
 								break;
 							}
 							if (!IsValidDropTarget(draggedNode, target))
 							{
-								fenbeTix.fenbeTix.cmn = (fenbeTix.fenbeTix.cmm = false);
-								fenbeTix.fenbeTix.bP = 0;
+								fenbeTix.fenbeTix.AllowMove = (fenbeTix.fenbeTix.AllowCopy = false);
+								fenbeTix.fenbeTix.DropMenuMode = 0;
 								e.Effect = DragDropEffects.None;
 								break;
 							}
-							fenbeTix.fenbeTix.cmn = (moveAllowed && (((TreeItem)draggedNode.Tag).Created & ExpandableFlag) == 0);
-							fenbeTix.fenbeTix.cmm = copyAllowed;
+							fenbeTix.fenbeTix.AllowMove = (moveAllowed && (((TreeItem)draggedNode.Tag).Created & ExpandableFlag) == 0);
+							fenbeTix.fenbeTix.AllowCopy = copyAllowed;
 							// This tells OnDragDrop that ResolveDropTarget picked a node other
 							// than the one under the pointer. Permissions are then resolved again
 							// there, and menu items 10 and 11 can be enabled.
-							fenbeTix.fenbeTix.cmp = (parent != target);
-							fenbeTix.fenbeTix.bP = 1;
+							fenbeTix.fenbeTix.CheckDropOptions = (parent != target);
+							fenbeTix.fenbeTix.DropMenuMode = 1;
 							e.Effect = DragDropEffects.Copy;
 						}
 						// With the right button, a positive cqo.A check allows the drop even when
 						// the loop above refused it.
 						if ((e.KeyState & 2) != 0 && fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.Nodes, null, true, false, false, false))
 						{
-							fenbeTix.fenbeTix.cmo = true;
-							fenbeTix.fenbeTix.bP = 1;
+							fenbeTix.fenbeTix.AllowLink = true;
+							fenbeTix.fenbeTix.DropMenuMode = 1;
 							e.Effect = DragDropEffects.Copy;
 						}
 					}
@@ -357,53 +357,53 @@ namespace Explorer
 				{
 					TreeView.Focus();
 					// A null source only asks whether the hovered node can take files. A
-					// left-button file drop uses the custom cursor (bP 2). The right button uses
-					// bP 1, which later opens the menu.
+					// left-button file drop uses the custom cursor (DropMenuMode 2). The right button uses
+					// DropMenuMode 1, which later opens the menu.
 					if (ResolveDropTarget(treeNode, null, false, false, ref copyAllowed, ref moveAllowed) != null)
 					{
 						if ((e.KeyState & 2) != 0)
 						{
 							e.Effect = DragDropEffects.Copy;
-							fenbeTix.fenbeTix.bP = 1;
+							fenbeTix.fenbeTix.DropMenuMode = 1;
 						}
 						else
 						{
 							e.Effect = DragDropEffects.Copy;
-							fenbeTix.fenbeTix.bP = 2;
+							fenbeTix.fenbeTix.DropMenuMode = 2;
 						}
 					}
 					else if ((e.KeyState & 2) != 0)
 					{
-						// Clearing cmn makes the right-button block below refuse the drop unless
-						// linking is possible. When a target was found, cmn is still true, so Copy
+						// Clearing AllowMove makes the right-button block below refuse the drop unless
+						// linking is possible. When a target was found, AllowMove is still true, so Copy
 						// survives a failed link check.
-						fenbeTix.fenbeTix.cmn = false;
+						fenbeTix.fenbeTix.AllowMove = false;
 					}
 					else
 					{
 						e.Effect = DragDropEffects.None;
-						fenbeTix.fenbeTix.bP = 0;
+						fenbeTix.fenbeTix.DropMenuMode = 0;
 					}
 					if ((e.KeyState & 2) != 0)
 					{
 						// Linking also requires IsNotProtected on the hovered node.
-						bool canLink = (fenbeTix.fenbeTix.cmo = fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.Nodes, e.Data, true, false, false, false) && IsNotProtected(treeNode));
+						bool canLink = (fenbeTix.fenbeTix.AllowLink = fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.Nodes, e.Data, true, false, false, false) && IsNotProtected(treeNode));
 						if (canLink)
 						{
 							e.Effect = DragDropEffects.Copy;
-							fenbeTix.fenbeTix.bP = 1;
+							fenbeTix.fenbeTix.DropMenuMode = 1;
 						}
-						else if (!fenbeTix.fenbeTix.cmn)
+						else if (!fenbeTix.fenbeTix.AllowMove)
 						{
 							e.Effect = DragDropEffects.None;
-							fenbeTix.fenbeTix.bP = 0;
+							fenbeTix.fenbeTix.DropMenuMode = 0;
 						}
 					}
 				}
 				else
 				{
 					e.Effect = DragDropEffects.None;
-					fenbeTix.fenbeTix.bP = 0;
+					fenbeTix.fenbeTix.DropMenuMode = 0;
 				}
 				// On the first event over a new node, cml stays 0 because it was reset above. The
 				// insert zone is chosen from the next event on.
@@ -420,7 +420,7 @@ namespace Explorer
 						if (e.Effect == DragDropEffects.None || ((TreeItem)treeNode.Tag).Kind == 2)
 						{
 							e.Effect = DragDropEffects.None;
-							fenbeTix.fenbeTix.bP = 0;
+							fenbeTix.fenbeTix.DropMenuMode = 0;
 						}
 					}
 					else if (canReorder && e.Effect != DragDropEffects.None)
@@ -446,7 +446,7 @@ namespace Explorer
 				}
 			}
 			// A refused drop leaves no target, so OnDragDrop then does nothing.
-			if (fenbeTix.fenbeTix.bP == 0)
+			if (fenbeTix.fenbeTix.DropMenuMode == 0)
 			{
 				fenbeTix.fenbeTix.cpd = null;
 			}
@@ -454,18 +454,18 @@ namespace Explorer
 		}
 
 		/// <summary>
-		/// This acts only when drag-over left a target in cpd. cog is false while the drop is
+		/// This acts only when drag-over left a target in cpd. HandlersEnabled is false while the drop is
 		/// handled and true again afterwards.
 		/// </summary>
 		private void OnDragDrop(object sender, DragEventArgs e)
 		{
-			fenbeTix.fenbeTix.cog = false;
+			fenbeTix.fenbeTix.HandlersEnabled = false;
 			if (fenbeTix.fenbeTix.cpd != null)
 			{
 				TreeNode treeNode;
 				// The first dragged entry is the source when it is a TreeNode. Otherwise the
 				// target itself stands in for the source.
-				if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.cqy)
+				if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.IsInternalDrag)
 				{
 					if (fenbeTix.fenbeTix.cqo.dmo[0].GetType() == typeof(TreeNode))
 					{
@@ -516,45 +516,45 @@ namespace Explorer
 					// source must lack it. A target Created of 0x20000004 masks to 0x20000004, not
 					// 4, so flag is false. flag controls menu items 5 to 11.
 					bool flag = ((((TreeItem)treeNode2.Tag).Created & 0x20000004L) == 4) && (((TreeItem)treeNode.Tag).Created & 4) == 0;
-					if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.cqy)
+					if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.IsInternalDrag)
 					{
 						// Only the first entry's type is checked.
 						if (fenbeTix.fenbeTix.cqo.dmo[0].GetType() == typeof(TreeNode) && IsValidDropTarget(treeNode, treeNode2))
 						{
-							fenbeTix.fenbeTix.cph = GetVisibleParent(treeNode);
-							fenbeTix.fenbeTix.cpi = treeNode2;
-							fenbeTix.fenbeTix.cpj = treeNode2;
-							fenbeTix.fenbeTix.cpn = true;
-							fenbeTix.fenbeTix.cpq = false;
-							fenbeTix.fenbeTix.cpr = false;
-							fenbeTix.fenbeTix.cpp = true;
-							fenbeTix.fenbeTix.CZ = insertIndex;
-							fenbeTix.fenbeTix.cpu = null;
+							fenbeTix.fenbeTix.DropParentNode = GetVisibleParent(treeNode);
+							fenbeTix.fenbeTix.DropTargetNode = treeNode2;
+							fenbeTix.fenbeTix.DropInsertNode = treeNode2;
+							fenbeTix.fenbeTix.DropRefreshList = true;
+							fenbeTix.fenbeTix.DropIsCut = false;
+							fenbeTix.fenbeTix.DropIsLink = false;
+							fenbeTix.fenbeTix.DropIsPending = true;
+							fenbeTix.fenbeTix.DropIndex = insertIndex;
+							fenbeTix.fenbeTix.DropData = null;
 							// When dmn is set, the drop goes straight to UiStyle.ExecuteDefaultDrop without a
 							// menu.
 							if (!fenbeTix.fenbeTix.cqo.dmn)
 							{
 								bool copyAllowed = true;
 								bool moveAllowed = false;
-								// With cmp set, permissions are resolved again for the final
+								// With CheckDropOptions set, permissions are resolved again for the final
 								// target, starting from copy true and move false. Otherwise the
 								// values from the last drag-over are used.
-								if (fenbeTix.fenbeTix.cmp)
+								if (fenbeTix.fenbeTix.CheckDropOptions)
 								{
 									ResolveDropTarget(treeNode2, treeNode, false, false, ref copyAllowed, ref moveAllowed);
 								}
 								else
 								{
-									copyAllowed = fenbeTix.fenbeTix.cmm;
-									moveAllowed = fenbeTix.fenbeTix.cmn;
+									copyAllowed = fenbeTix.fenbeTix.AllowCopy;
+									moveAllowed = fenbeTix.fenbeTix.AllowMove;
 								}
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Enabled = copyAllowed;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Tag = sender;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Enabled = moveAllowed;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Enabled = fenbeTix.fenbeTix.cmo;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Enabled = fenbeTix.fenbeTix.AllowLink;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Tag = sender;
-								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Enabled = fenbeTix.fenbeTix.cmo;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Enabled = fenbeTix.fenbeTix.AllowLink;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Tag = sender;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[5].Visible = flag;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[6].Visible = flag;
@@ -566,12 +566,12 @@ namespace Explorer
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[9].Visible = flag;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[9].Tag = sender;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Visible = flag;
-								// Items 10 and 11 need a target other than the hovered node (cmp)
+								// Items 10 and 11 need a target other than the hovered node (CheckDropOptions)
 								// plus copy or move permission respectively.
-								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Enabled = flag && fenbeTix.fenbeTix.cmp && fenbeTix.fenbeTix.cmm;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Enabled = flag && fenbeTix.fenbeTix.CheckDropOptions && fenbeTix.fenbeTix.AllowCopy;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[10].Tag = sender;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Visible = flag;
-								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Enabled = flag && fenbeTix.fenbeTix.cmp && fenbeTix.fenbeTix.cmn;
+								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Enabled = flag && fenbeTix.fenbeTix.CheckDropOptions && fenbeTix.fenbeTix.AllowMove;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Items[11].Tag = sender;
 								fenbeTix.fenbeTix.UiStyle.DropMenu.Tag = sender;
 								// e.X and e.Y are screen coordinates, so the menu opens 2 pixels
@@ -586,29 +586,29 @@ namespace Explorer
 					}
 					else if (e.Data.GetDataPresent(DataFormats.FileDrop) && e.Data.GetData(DataFormats.FileDrop, autoConvert: false) != null)
 					{
-						fenbeTix.fenbeTix.cph = GetVisibleParent(treeNode);
-						fenbeTix.fenbeTix.cpi = treeNode2;
-						fenbeTix.fenbeTix.cpj = treeNode2;
-						fenbeTix.fenbeTix.cpn = true;
-						fenbeTix.fenbeTix.cpq = false;
-						fenbeTix.fenbeTix.cpr = false;
-						fenbeTix.fenbeTix.cpp = true;
-						fenbeTix.fenbeTix.CZ = insertIndex;
-						// The dropped data is kept in cpu for whatever handles the drop after this
+						fenbeTix.fenbeTix.DropParentNode = GetVisibleParent(treeNode);
+						fenbeTix.fenbeTix.DropTargetNode = treeNode2;
+						fenbeTix.fenbeTix.DropInsertNode = treeNode2;
+						fenbeTix.fenbeTix.DropRefreshList = true;
+						fenbeTix.fenbeTix.DropIsCut = false;
+						fenbeTix.fenbeTix.DropIsLink = false;
+						fenbeTix.fenbeTix.DropIsPending = true;
+						fenbeTix.fenbeTix.DropIndex = insertIndex;
+						// The dropped data is kept in DropData for whatever handles the drop after this
 						// event.
-						fenbeTix.fenbeTix.cpu = e.Data;
-						// bP 1 shows the menu, with item 0 enabled only when flag is false and cmn
+						fenbeTix.fenbeTix.DropData = e.Data;
+						// DropMenuMode 1 shows the menu, with item 0 enabled only when flag is false and AllowMove
 						// is set. Any other state restarts DelayedTimer with a 10 ms interval; Stop first
 						// resets a countdown already running.
-						if (fenbeTix.fenbeTix.bP == 1)
+						if (fenbeTix.fenbeTix.DropMenuMode == 1)
 						{
-							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Enabled = !flag && fenbeTix.fenbeTix.cmn;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Enabled = !flag && fenbeTix.fenbeTix.AllowMove;
 							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[0].Tag = sender;
 							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Enabled = false;
 							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[1].Tag = sender;
-							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Enabled = fenbeTix.fenbeTix.cmo;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Enabled = fenbeTix.fenbeTix.AllowLink;
 							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[3].Tag = sender;
-							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Enabled = fenbeTix.fenbeTix.cmo;
+							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Enabled = fenbeTix.fenbeTix.AllowLink;
 							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[4].Tag = sender;
 							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[5].Visible = false;
 							fenbeTix.fenbeTix.UiStyle.DropMenu.Items[6].Visible = false;
@@ -631,7 +631,7 @@ namespace Explorer
 				fenbeTix.fenbeTix.cpd = null;
 			}
 			fenbeTix.fenbeTix.cml = 0;
-			fenbeTix.fenbeTix.cog = true;
+			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
 
 		/// <summary>
@@ -643,39 +643,39 @@ namespace Explorer
 			fenbeTix.fenbeTix.cpd = null;
 			fenbeTix.fenbeTix.cml = 0;
 			fenbeTix.fenbeTix.cpc = TreeView.SelectedNode;
-			fenbeTix.fenbeTix.cqy = true;
+			fenbeTix.fenbeTix.IsInternalDrag = true;
 			if (e.Data.GetDataPresent(DataFormats.FileDrop))
 			{
 				e.Effect = DragDropEffects.Copy;
-				fenbeTix.fenbeTix.bP = 1;
+				fenbeTix.fenbeTix.DropMenuMode = 1;
 			}
 			else if (fenbeTix.fenbeTix.cqn.dmo.Count != 0)
 			{
 				e.Effect = DragDropEffects.Copy;
-				fenbeTix.fenbeTix.bP = 1;
+				fenbeTix.fenbeTix.DropMenuMode = 1;
 			}
 			else
 			{
 				e.Effect = DragDropEffects.None;
-				fenbeTix.fenbeTix.bP = 0;
+				fenbeTix.fenbeTix.DropMenuMode = 0;
 			}
 		}
 
 		private void OnDragLeave(object sender, EventArgs e)
 		{
 			fenbeTix.fenbeTix.cml = 0;
-			// bP 1 returns OnGiveFeedback to the default cursors once the pointer has left.
-			fenbeTix.fenbeTix.bP = 1;
+			// DropMenuMode 1 returns OnGiveFeedback to the default cursors once the pointer has left.
+			fenbeTix.fenbeTix.DropMenuMode = 1;
 			fenbeTix.fenbeTix.cpd = null;
 			TreeView.SelectedNode = fenbeTix.fenbeTix.cpc;
-			fenbeTix.fenbeTix.cqy = false;
+			fenbeTix.fenbeTix.IsInternalDrag = false;
 			TreeView.Refresh();
 		}
 
 		private void OnGiveFeedback(object sender, GiveFeedbackEventArgs e)
 		{
 			// Values other than 0, 1 and 2 leave the cursor as it is.
-			switch (fenbeTix.fenbeTix.bP)
+			switch (fenbeTix.fenbeTix.DropMenuMode)
 			{
 			default:
 				return;
@@ -844,7 +844,7 @@ namespace Explorer
 			TreeView.DoDragDrop(new DataObject(DataFormats.Locale, fenbeTix.fenbeTix.cqo.dmo), DragDropEffects.Copy | DragDropEffects.Move);
 			fenbeTix.fenbeTix.cqz = false;
 			fenbeTix.fenbeTix.cra = false;
-			fenbeTix.fenbeTix.cqy = false;
+			fenbeTix.fenbeTix.IsInternalDrag = false;
 			// The drop menu still needs the dragged node while it is open.
 			if (!fenbeTix.fenbeTix.UiStyle.DropMenu.Visible)
 			{

@@ -300,14 +300,14 @@ namespace Explorer
 
 		public void ApplySelection(bool useParent, TreeNode parent, TreeNode child, bool focus, bool open)
 		{
-			fenbeTix.fenbeTix.cqy = true;
+			fenbeTix.fenbeTix.IsInternalDrag = true;
 			fenbeTix.fenbeTix.coz = (SourceNode = child);
 			fenbeTix.fenbeTix.cpg = (ScratchNode = parent);
 			// The tree always selects parent. useParent only decides which node is opened as a
 			// listing.
 			TreeNode target = (useParent ? parent : child);
 			TreeView.SelectedNode = parent;
-			fenbeTix.fenbeTix.cqy = false;
+			fenbeTix.fenbeTix.IsInternalDrag = false;
 			fenbeTix.fenbeTix.TreeRoot[3].ShowNodes(GetSelectedNodes(parent), false, false, 0L, ExpandFlag, StringTable.GetString21() + GetNodeLabel(parent), true, true, false);
 			RefreshPanel(((TreeItem)parent.Tag).Context.Nodes, parent);
 			this.AddHistoryEntry(fenbeTix.fenbeTix.ItemCatalog, (child != null) ? parent : null, child ?? parent);

@@ -359,24 +359,24 @@ namespace Explorer
         public void OnFormDeactivated(object sender, EventArgs e)
         {
             // Selection première node si aucune node sélectionnée
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // Falls back to the first root node, so the tree must hold at least one node.
             if ((fenbeTix.fenbeTix.coz = TreeView.SelectedNode) == null)
                 fenbeTix.fenbeTix.coz = TreeView.Nodes[0];
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void ResetPanelWidths(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             fenbeTix.fenbeTix.cnr.Dismiss(50);
             fenbeTix.fenbeTix.cnq.Dismiss(50);
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         public void HandleMouseMove(object sender, MouseEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             TreeView tree = (TreeView)sender;
             // Hit-testing at x = 1 finds the node by row alone. The check against bounds further
             // down decides whether the pointer is actually over the label.
@@ -551,7 +551,7 @@ namespace Explorer
                 fenbeTix.fenbeTix.cpe = null;
                 fenbeTix.fenbeTix.cnq.Dismiss(50);
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnTreeMouseIdle(object sender, MouseEventArgs e)
@@ -560,24 +560,24 @@ namespace Explorer
 
         private void HandleMouseUp(object sender, MouseEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // The remembered node becomes the selection on mouse up only when eon and eqi are on,
-            // cqy is off, and it differs from the current selection. cpf is cleared on every mouse
+            // IsInternalDrag is off, and it differs from the current selection. cpf is cleared on every mouse
             // up.
-            if (((fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw && fenbeTix.fenbeTix.ExtensionRegistry.eqi && !fenbeTix.fenbeTix.cqy && (fenbeTix.fenbeTix.cpf != null)) && ((object)fenbeTix.fenbeTix.cpf != (object)TreeView.SelectedNode)))
+            if (((fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw && fenbeTix.fenbeTix.ExtensionRegistry.eqi && !fenbeTix.fenbeTix.IsInternalDrag && (fenbeTix.fenbeTix.cpf != null)) && ((object)fenbeTix.fenbeTix.cpf != (object)TreeView.SelectedNode)))
             {
                 TreeView.SelectedNode = fenbeTix.fenbeTix.cpf;
             }
             fenbeTix.fenbeTix.cpf = null;
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         public void HandleNodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
-            if (!fenbeTix.fenbeTix.cqy)
+            if (!fenbeTix.fenbeTix.IsInternalDrag)
             {
                 fenbeTix.fenbeTix.cmi = e.X;
                 fenbeTix.fenbeTix.cmj = e.Y;
@@ -616,21 +616,21 @@ namespace Explorer
 
                 }
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
 
         }
 
         public void OnNodeSelect(object sender, TreeViewEventArgs e)
         {
-            // The previous cog value is saved and restored, not forced to true.
-            // HandleNodeMouseClick calls this method while it has cog cleared, and cog must stay
+            // The previous HandlersEnabled value is saved and restored, not forced to true.
+            // HandleNodeMouseClick calls this method while it has HandlersEnabled cleared, and HandlersEnabled must stay
             // false until that caller finishes.
-            bool wasEnabled = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool wasEnabled = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // Does nothing while cpb holds a node saved by a right-click, so moving the selection
             // with the right button does not reload the listing.
-            if (!fenbeTix.fenbeTix.cqy && (fenbeTix.fenbeTix.cpb == null))
+            if (!fenbeTix.fenbeTix.IsInternalDrag && (fenbeTix.fenbeTix.cpb == null))
             {
                 // The delay timer of the outgoing controller is stopped before TreeController is
                 // replaced with cnf[0].
@@ -699,12 +699,12 @@ namespace Explorer
 
                 Cursor.Current = previousCursor;
             }
-            fenbeTix.fenbeTix.cog = wasEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = wasEnabled;
         }
 
         private void OnNodeExpanding(object sender, TreeViewCancelEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // No expand or collapse history is recorded while extracting.
             if (!IsExtracting)
             {
@@ -712,12 +712,12 @@ namespace Explorer
                     ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.GetString6231(), ChangeCount, false, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, e.Node);
                 ActiveEntry.AddNode(Resources.StringTable.GetString6231(), ChangeCount, true, e.Node);
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnNodeCollapsed(object sender, TreeViewEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // Icons change only for nodes whose Kind is not 2, whose Created low three bits are
             // clear, and whose Owner equals the GetString0 value. Both image indexes are set so
             // the icon looks the same when selected.
@@ -746,24 +746,24 @@ namespace Explorer
                     fenbeTix.fenbeTix.UiStyle.A(true, false);
                 }
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnNodeCollapsing(object sender, TreeViewCancelEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             if (!IsExtracting)
             {
                 if (!ActiveEntry.isEnabled)
                     ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.GetString6232(), ChangeCount, false, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, e.Node);
                 ActiveEntry.AddNode(Resources.StringTable.GetString6232(), ChangeCount, true, e.Node);
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         public void OnNodeExpanded(object sender, TreeViewEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             if ((((App.FileTree.TreeItem)e.Node.Tag).Kind != 2) && ((((App.FileTree.TreeItem)e.Node.Tag).Created & 0x7) == 0) && ((((App.FileTree.TreeItem)e.Node.Tag).Owner == Resources.StringTable.GetString0())))
             {
                 if (((App.FileTree.TreeItem)e.Node.Tag).Kind != 1)
@@ -785,12 +785,12 @@ namespace Explorer
                     fenbeTix.fenbeTix.UiStyle.A(true, false);
                 }
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void HandleLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             try
             {
                 // A rename goes ahead only on the node armed in cpz. Otherwise the edit is
@@ -854,7 +854,7 @@ namespace Explorer
             // The tree's own label edit is always cancelled. Renaming happens only in the
             // ImeAwareTextBox created above.
             e.CancelEdit = true;
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
     }
 }

@@ -305,11 +305,11 @@ namespace fenbeTix
 
             TreeNode node; List<ListViewItem> selected = new List<ListViewItem>();
 
-            // Setting a flag on several list items starts with cpa, then each remaining selected
-            // item is handled once. The item that is cpa is skipped so it is not toggled twice.
+            // Setting a flag on several list items starts with SelectedNode, then each remaining selected
+            // item is handled once. The item that is SelectedNode is skipped so it is not toggled twice.
             bool multiple = TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count > 1; if (multiple)
 
-            { selected = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList(); node = cpa; }
+            { selected = TreeController.ItemList.SelectedItems.OfType<ListViewItem>().ToList(); node = SelectedNode; }
 
             else { node = CurrentNode; }
 

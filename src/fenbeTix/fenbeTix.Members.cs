@@ -153,9 +153,8 @@ namespace fenbeTix
         }
         private TreeNode renameTargetNode;
         private ListViewItem lastClickedItem;
-        // The four options of the paste that the drop records in the same order (the lists as
-        // DropRefreshList, DropIsCut, DropIsLink, DropIsPending; the trees as cpn, cpq, cpr, cpp);
-        // the new-folder items of the drop menu change the last three.
+        // The four options of the paste that the drop records (DropRefreshList, DropIsCut,
+        // DropIsLink, DropIsPending); the new-folder items of the drop menu change the last three.
         private bool pasteOption
         {
             get { return DropRefreshList; }

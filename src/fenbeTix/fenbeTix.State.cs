@@ -119,12 +119,6 @@ namespace fenbeTix
         public static TreeNode EditingNode;
         public static TreeNode coz;
         public static TreeNode cpg;
-        // The lists record their first selected item under both names.
-        public static TreeNode cpa
-        {
-            get { return SelectedNode; }
-            set { SelectedNode = value; }
-        }
         public static TreeNode cpc;
         public static TreeNode cpe;
         public static TreeNode cpf;
@@ -286,89 +280,6 @@ namespace fenbeTix
         {
             get { return HandlersEnabled; }
             set { HandlersEnabled = value; }
-        }
-        public static bool cog
-        {
-            get { return HandlersEnabled; }
-            set { HandlersEnabled = value; }
-        }
-
-        // The drop that the trees record (NodeHelper) is the same record that the lists fill
-        // (ExplorerView) and that the handlers of the drop menu carry out.
-        public static TreeNode cph
-        {
-            get { return DropParentNode; }
-            set { DropParentNode = value; }
-        }
-        public static TreeNode cpi
-        {
-            get { return DropTargetNode; }
-            set { DropTargetNode = value; }
-        }
-        public static TreeNode cpj
-        {
-            get { return DropInsertNode; }
-            set { DropInsertNode = value; }
-        }
-        public static IDataObject cpu
-        {
-            get { return DropData; }
-            set { DropData = value; }
-        }
-        public static int CZ
-        {
-            get { return DropIndex; }
-            set { DropIndex = value; }
-        }
-        public static int bP
-        {
-            get { return DropMenuMode; }
-            set { DropMenuMode = value; }
-        }
-        public static bool cpn
-        {
-            get { return DropRefreshList; }
-            set { DropRefreshList = value; }
-        }
-        public static bool cpq
-        {
-            get { return DropIsCut; }
-            set { DropIsCut = value; }
-        }
-        public static bool cpr
-        {
-            get { return DropIsLink; }
-            set { DropIsLink = value; }
-        }
-        public static bool cpp
-        {
-            get { return DropIsPending; }
-            set { DropIsPending = value; }
-        }
-        public static bool cmm
-        {
-            get { return AllowCopy; }
-            set { AllowCopy = value; }
-        }
-        public static bool cmn
-        {
-            get { return AllowMove; }
-            set { AllowMove = value; }
-        }
-        public static bool cmo
-        {
-            get { return AllowLink; }
-            set { AllowLink = value; }
-        }
-        public static bool cmp
-        {
-            get { return CheckDropOptions; }
-            set { CheckDropOptions = value; }
-        }
-        public static bool cqy
-        {
-            get { return IsInternalDrag; }
-            set { IsInternalDrag = value; }
         }
     }
 }

@@ -838,7 +838,7 @@ namespace App.Ui
         void OnOkClick(object sender, EventArgs e)
 		{
             // stop monitoring while saving
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // check if only one item was selected
             if (CurrentNode != null)
@@ -905,7 +905,7 @@ namespace App.Ui
 				            titleTextBox.Text = CurrentNode.Text;
 
                             // allow monitoring again
-                            fenbeTix.fenbeTix.cog = true;
+                            fenbeTix.fenbeTix.HandlersEnabled = true;
 
                             // monitoring is switched back on above, before this early return,
                             // because the flag is otherwise restored only at the end of the
@@ -959,7 +959,7 @@ namespace App.Ui
             DialogResult = DialogResult.OK;
 
             // allow monitoring again
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         void OnCancelClick(object sender, EventArgs e)

@@ -1465,18 +1465,18 @@ namespace App.Ui
 
         private void OnShowTimerTick(object sender, EventArgs e)
         {
-            // The shared cog flag is cleared while the popup hides and then restored to its
+            // The shared HandlersEnabled flag is cleared while the popup hides and then restored to its
             // earlier value.
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             Dismiss(50);
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         private void OnHideTimerTick(object sender, EventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // One-shot: stops itself, starts the dismiss countdown, and shows the window.
             HideTimer.Stop();
             ShowTimer.Start();
@@ -1485,7 +1485,7 @@ namespace App.Ui
                 AnimateWindow(Handle, 50, (uint)(PopupFlags.FlagBit524288 | PopupFlags.FlagBit2));
             }
             Reveal();
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         private void OnPanelEnter(object sender, EventArgs e)
@@ -1518,8 +1518,8 @@ namespace App.Ui
 
         private void OnPictureMouseMove(object sender, MouseEventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // Only one thumbnail has a frame at a time. The previous one loses its frame before
             // the new one gets it.
             if ((object)FocusedPicture != sender)
@@ -1532,17 +1532,17 @@ namespace App.Ui
                 FocusedPicture = (PictureBox)sender;
                 FocusedPicture.BorderStyle = BorderStyle.FixedSingle;
             }
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         /// <summary>
         /// A click hides the popup at once (forced) and opens the tile's item. It uses the listed
         /// item when the tile has one, and otherwise the source list's window or the node itself.
-        /// cog is set to true at the end, not restored to its earlier value.
+        /// HandlersEnabled is set to true at the end, not restored to its earlier value.
         /// </summary>
         private void OnPictureMouseClick(object sender, MouseEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             ItemInfoPanel tile = ((PictureBox)sender).Tag as ItemInfoPanel;
             if (tile != null)
             {
@@ -1614,7 +1614,7 @@ namespace App.Ui
                     }
                 }
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1623,7 +1623,7 @@ namespace App.Ui
         /// </summary>
         private void OnPictureNodeClick(object sender, MouseEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             TreeNode node = ((PictureBox)sender).Tag as TreeNode;
             if (node != null)
             {
@@ -1714,7 +1714,7 @@ namespace App.Ui
                     }
                 }
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1723,7 +1723,7 @@ namespace App.Ui
         /// </summary>
         private void OnItemMenuOpening(object sender, CancelEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             TreeNode folder = null;
             TreeNode item = null;
             // The link-editing items are shown only when a current node exists. Hide and unhide
@@ -1830,7 +1830,7 @@ namespace App.Ui
                 // and show-in-folder items keep their previous state.
                 openWindowMenuItem.Enabled = attachMenuItem.Enabled = setMainMenuItem.Enabled = detachMenuItem.Enabled = parentDetachMenuItem.Enabled = pasteMenuItem.Enabled = clearMenuItem.Enabled = parentSetMainMenuItem.Enabled = parentPasteMenuItem.Enabled = parentClearMenuItem.Enabled = unhideMenuItem.Enabled = hideMenuItem.Enabled = false;
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1841,7 +1841,7 @@ namespace App.Ui
         private void OnMenuItemClick(object sender, EventArgs e)
         {
             ItemInfoPanel tile = null;
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             global::App.FileTree.MenuItem clicked = sender as global::App.FileTree.MenuItem;
             if (clicked != null)
             {
@@ -2144,7 +2144,7 @@ namespace App.Ui
                     }
                 }
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
 
             // Applies one link-editing command to tile.guh. currentNode receives attach, set-main,
             // paste, clear and detach. parentNode receives the parent variants and hide or unhide.
@@ -2247,8 +2247,8 @@ namespace App.Ui
 
         public void OnMenuTimerTick(object sender, EventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             MenuCloseTimer.Stop();
             bool closed = false;
             ContextMenuStrip menu = ((Timer)sender).Tag as ContextMenuStrip;
@@ -2267,7 +2267,7 @@ namespace App.Ui
             {
                 MenuCloseTimer.Start();
             }
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         private void OnItemMenuClosed(object sender, ToolStripDropDownClosedEventArgs e)
@@ -2281,8 +2281,8 @@ namespace App.Ui
 
         private void OnVerticalValueChanged(object sender, EventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // Window updates are locked and the panel hidden while the scroll position changes, so
             // the jump repaints once instead of in steps.
             LockWindowUpdate(ItemPanel.Handle);
@@ -2297,13 +2297,13 @@ namespace App.Ui
             ItemPanel.Visible = true;
             // Unlocks drawing; passing a zero handle to LockWindowUpdate releases the lock.
             LockWindowUpdate(IntPtr.Zero);
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         private void OnHorizontalValueChanged(object sender, EventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             LockWindowUpdate(ItemPanel.Handle);
             ItemPanel.Visible = false;
             ItemPanel.HorizontalScroll.Value = horizontalScrollStrip.Value;
@@ -2313,13 +2313,13 @@ namespace App.Ui
             }
             ItemPanel.Visible = true;
             LockWindowUpdate(IntPtr.Zero);
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         private void OnPanelMouseWheel(object sender, MouseEventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // Each wheel notch moves a whole page (LargeChange), not one tile, clamped to the
             // range. Any negative delta scrolls forward.
             if (e.Delta < 0)
@@ -2372,7 +2372,7 @@ namespace App.Ui
                     }
                 }
             }
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         protected override void Dispose(bool disposing)
