@@ -97,7 +97,7 @@ static class ShownMainWindow
             finally
             {
                 DropChanges();
-                fenbeTix.fenbeTix.cnc.Clear();
+                fenbeTix.fenbeTix.treePages.Clear();
             }
         }
     }
@@ -142,7 +142,7 @@ static class ShownMainWindow
     /// <summary>The open catalogs' changes dropped, so that no close asks to save them.</summary>
     static void DropChanges()
     {
-        foreach (NodeHelper catalog in fenbeTix.fenbeTix.cnc)
+        foreach (NodeHelper catalog in fenbeTix.fenbeTix.treePages)
         {
             catalog.ChangeCount = 0;
         }

@@ -243,7 +243,7 @@ namespace AppWindows
                         // so the code below always has a node to read.
                         if ((nodes[0] == null))
                         {
-                            nodes[0] = fenbeTix.fenbeTix.coz;
+                            nodes[0] = fenbeTix.fenbeTix.FocusedNode;
                         }
 
                         NodeHelper helper = NodeHelper.GetOwnerFileTree(nodes[0]);
@@ -523,9 +523,9 @@ namespace AppWindows
                 fenbeTix.fenbeTix.UiStyle.ReloadView(null, null, null, true, true, true, false, notify, false, false, false);
                 fenbeTix.fenbeTix.CloseAllWindows();
 
-                // The listing is reopened only when the node held in cpg is a project node (bit
+                // The listing is reopened only when the node held in ActiveNode is a project node (bit
                 // 4).
-                if (fenbeTix.fenbeTix.cpg != null && ((fenbeTix.fenbeTix.cpg.Tag as TreeItem).Created & 4L) != 0)
+                if (fenbeTix.fenbeTix.ActiveNode != null && ((fenbeTix.fenbeTix.ActiveNode.Tag as TreeItem).Created & 4L) != 0)
                 {
                     // The target is the current node if NodeHelper.P accepts it. Otherwise it is
                     // its parent from NodeHelper.H, or the node itself when there is no parent.

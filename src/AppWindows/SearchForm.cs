@@ -673,9 +673,9 @@ namespace AppWindows
                     if (stopAtFirst)
                     {
                         fenbeTix.fenbeTix.ItemCatalog.RecordNavigation(fenbeTix.fenbeTix.ItemCatalog, null, currentNode);
-                        // coz records the hit and is the start point for the next find-next click.
+                        // FocusedNode records the hit and is the start point for the next find-next click.
                         fenbeTix.fenbeTix.ItemCatalog.TrySelectNode(true,
-                            null, fenbeTix.fenbeTix.coz = currentNode, false, true);
+                            null, fenbeTix.fenbeTix.FocusedNode = currentNode, false, true);
                         ActivateContent();
 
                         break;
@@ -1225,16 +1225,16 @@ namespace AppWindows
 
             // Searches always run against the first tree controller, which becomes the current one
             // first.
-            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0x0];
+            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.dockWindows[0x0];
             fenbeTix.fenbeTix.TreeController.d();
 
             Results.Clear();
 
-            // Only the in-node commands limit the search to the selected node cpg; the others
+            // Only the in-node commands limit the search to the selected node ActiveNode; the others
             // search the whole catalogue.
-            TreeNode startNode = sender == findAllInNodeButton || sender == findAllInNodeMenuItem ? fenbeTix.fenbeTix.cpg : null;
+            TreeNode startNode = sender == findAllInNodeButton || sender == findAllInNodeMenuItem ? fenbeTix.fenbeTix.ActiveNode : null;
 
-            Results.Add(startNode != null ? fenbeTix.fenbeTix.cpg : fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0]);
+            Results.Add(startNode != null ? fenbeTix.fenbeTix.ActiveNode : fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0]);
 
             AddToHistory();
 
@@ -1260,15 +1260,15 @@ namespace AppWindows
         {
             fenbeTix.fenbeTix.HandlersEnabled = false;
 
-            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0x0];
+            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.dockWindows[0x0];
             fenbeTix.fenbeTix.TreeController.d();
 
             AddToHistory();
 
-            // Continues from the last hit stored in coz.
-            RunSearch(fenbeTix.fenbeTix.coz, false, true);
+            // Continues from the last hit stored in FocusedNode.
+            RunSearch(fenbeTix.fenbeTix.FocusedNode, false, true);
 
-            fenbeTix.fenbeTix.cnf[0].E();
+            fenbeTix.fenbeTix.dockWindows[0].E();
 
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }
@@ -1277,14 +1277,14 @@ namespace AppWindows
         {
             fenbeTix.fenbeTix.HandlersEnabled = false;
 
-            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0x0];
+            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.dockWindows[0x0];
             fenbeTix.fenbeTix.TreeController.d();
 
             AddToHistory();
 
-            RunSearch(fenbeTix.fenbeTix.coz, true, true);
+            RunSearch(fenbeTix.fenbeTix.FocusedNode, true, true);
 
-            fenbeTix.fenbeTix.cnf[0].E();
+            fenbeTix.fenbeTix.dockWindows[0].E();
 
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }

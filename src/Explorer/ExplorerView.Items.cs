@@ -471,7 +471,7 @@ namespace Explorer
                 NodeHelper.PrepareNode(currentNode);
                 // ItemCatalog is replaced with the helper for myTreeNode, so every call below, and
                 // the ShowContent call, goes to the new helper.
-                fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0];
+                fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.dockWindows[0];
                 fenbeTix.fenbeTix.ItemCatalog = NodeHelper.GetOwnerFileTree(myTreeNode);
                 // IsActive holds the action value only while LoadNode runs, and is set to true
                 // once the load has finished.

@@ -193,7 +193,7 @@ namespace Explorer
       fenbeTix.fenbeTix.HandlersEnabled = false;
       if(this.InTreeMode)
       {
-        fenbeTix.fenbeTix.cnf.Remove(this);
+        fenbeTix.fenbeTix.dockWindows.Remove(this);
       }
       fenbeTix.fenbeTix.HandlersEnabled = true;
     }

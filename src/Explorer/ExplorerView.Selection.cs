@@ -540,13 +540,13 @@ namespace Explorer
 				fenbeTix.fenbeTix.UiStyle.StatusLabel.Text += this.ItemList.SelectedItems.Count.ToString() + StringTable.aZo();
 				// All four fields point at the first selected node so later navigation starts from
 				// it.
-				fenbeTix.fenbeTix.coz = fenbeTix.fenbeTix.SelectedNode = this.NextNode = this.lastSelectedNode = (TreeNode)this.ItemList.SelectedItems[0].Tag;
+				fenbeTix.fenbeTix.FocusedNode = fenbeTix.fenbeTix.SelectedNode = this.NextNode = this.lastSelectedNode = (TreeNode)this.ItemList.SelectedItems[0].Tag;
 			}
 			else
 			{
 				fenbeTix.fenbeTix.cnp.UpdateSelection(false, false, false, new List<TreeNode>
 				{
-					fenbeTix.fenbeTix.cpg
+					fenbeTix.fenbeTix.ActiveNode
 				});
 			}
 			this.IsUpdating = false;
@@ -653,7 +653,7 @@ namespace Explorer
 							};
 						}
 					}
-					NodeHelper tColumnSettings = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+					NodeHelper tColumnSettings = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode);
 					tColumnSettings.ActiveEntry = new ActionContext(StringTable.aZP(), tColumnSettings.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, (TreeNode)this.ItemList.Items[ac.Index].Tag);
 					// editingNode, con and hha are set only after the text box is built, so a
 					// failure while building leaves the list not in edit mode; the catch below
@@ -737,7 +737,7 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode);
 			fvars.TransferNodes(list, ac, false, ad);
 		}
 
@@ -749,7 +749,7 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode);
 			fvars.DeleteNodes(list, ac, false);
 		}
 		public void ApplyFlagWithText(bool ac, string ad)
@@ -760,7 +760,7 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode);
 			fvars.RenameNodes(list, ac, ad);
 		}
 		public void ApplyAttributesToSelection(bool ac, string ad, string ae)
@@ -771,7 +771,7 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode);
 			fvars.TransferNodes(list, ac, ad, ae);
 		}
 		public void QueueSelectionChange(bool ac, string ad)
@@ -782,7 +782,7 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode);
 			fvars.RebuildIndex(list, ac, false, ad);
 		}
 		public void ApplyFlagsToSelection(bool ac, bool ad, bool ae)
@@ -793,7 +793,7 @@ namespace Explorer
 				ListViewItem listViewItem = (ListViewItem)obj;
 				list.Add((TreeNode)listViewItem.Tag);
 			}
-			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.cpg);
+			NodeHelper fvars = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode);
 			fvars.IndexSelectedNodes(list, ac, ad, ae, false);
 		}
 

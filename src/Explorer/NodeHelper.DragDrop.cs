@@ -945,10 +945,10 @@ namespace Explorer
 		/// </summary>
 		private void HandleClosed(object sender, FormClosedEventArgs e)
 		{
-			fenbeTix.fenbeTix.cnc.Remove(this);
-			if (fenbeTix.fenbeTix.ItemCatalog == this && fenbeTix.fenbeTix.cnc.Count != 0)
+			fenbeTix.fenbeTix.treePages.Remove(this);
+			if (fenbeTix.fenbeTix.ItemCatalog == this && fenbeTix.fenbeTix.treePages.Count != 0)
 			{
-				fenbeTix.fenbeTix.ItemCatalog = fenbeTix.fenbeTix.cnc[0];
+				fenbeTix.fenbeTix.ItemCatalog = fenbeTix.fenbeTix.treePages[0];
 			}
 			FoldersByPath.Clear();
 		}

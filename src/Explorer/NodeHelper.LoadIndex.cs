@@ -898,7 +898,7 @@ namespace Explorer
                         if (!isReindex)
                         {
                             TreeView.Nodes[0].Expand();
-                            fenbeTix.fenbeTix.coz = TreeView.Nodes[0];
+                            fenbeTix.fenbeTix.FocusedNode = TreeView.Nodes[0];
 
                             // LoadedEntries gets a copy of gpu unless ArchiveScanMask is set.
                             if ((headerFlags & ArchiveScanMask) == 0)
@@ -908,7 +908,7 @@ namespace Explorer
 
                             // Files older than 20000 have their root path cleared.
                             if (version < 20000)
-                                ((TreeItem)fenbeTix.fenbeTix.coz.Tag).FullPath = StringTable.GetString0();
+                                ((TreeItem)fenbeTix.fenbeTix.FocusedNode.Tag).FullPath = StringTable.GetString0();
                         }
                         else
                         {
@@ -918,7 +918,7 @@ namespace Explorer
                             ApplyNodeColor(targetNode, false, false);
                             targetNode.Expand();
                             TreeView.SelectedNode = targetNode;
-                            fenbeTix.fenbeTix.coz = targetNode;
+                            fenbeTix.fenbeTix.FocusedNode = targetNode;
 
                             ChangeCount |= 1;
                         }

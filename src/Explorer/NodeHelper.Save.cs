@@ -301,8 +301,8 @@ namespace Explorer
 		public void ApplySelection(bool useParent, TreeNode parent, TreeNode child, bool focus, bool open)
 		{
 			fenbeTix.fenbeTix.IsInternalDrag = true;
-			fenbeTix.fenbeTix.coz = (SourceNode = child);
-			fenbeTix.fenbeTix.cpg = (ScratchNode = parent);
+			fenbeTix.fenbeTix.FocusedNode = (SourceNode = child);
+			fenbeTix.fenbeTix.ActiveNode = (ScratchNode = parent);
 			// The tree always selects parent. useParent only decides which node is opened as a
 			// listing.
 			TreeNode target = (useParent ? parent : child);
@@ -413,9 +413,9 @@ namespace Explorer
 			{
 				if (withTags)
 				{
-					text = text + StringTable.Fx() + BuildNodeTags(fenbeTix.fenbeTix.cpg) + StringTable.gb();
+					text = text + StringTable.Fx() + BuildNodeTags(fenbeTix.fenbeTix.ActiveNode) + StringTable.gb();
 				}
-				text += fenbeTix.fenbeTix.cpg.FullPath;
+				text += fenbeTix.fenbeTix.ActiveNode.FullPath;
 				text += Environment.NewLine;
 				text += Environment.NewLine;
 				// Only the selected items are listed when any are selected, otherwise all items
@@ -452,7 +452,7 @@ namespace Explorer
 			// Clearing the selection first makes the tree raise its selection events even when the
 			// same node is selected again.
 			TreeView.SelectedNode = null;
-			TreeView.SelectedNode = node ?? fenbeTix.fenbeTix.cpg;
+			TreeView.SelectedNode = node ?? fenbeTix.fenbeTix.ActiveNode;
 		}
 
 		public void RefreshView()

@@ -361,8 +361,8 @@ namespace Explorer
             // Selection première node si aucune node sélectionnée
             fenbeTix.fenbeTix.HandlersEnabled = false;
             // Falls back to the first root node, so the tree must hold at least one node.
-            if ((fenbeTix.fenbeTix.coz = TreeView.SelectedNode) == null)
-                fenbeTix.fenbeTix.coz = TreeView.Nodes[0];
+            if ((fenbeTix.fenbeTix.FocusedNode = TreeView.SelectedNode) == null)
+                fenbeTix.fenbeTix.FocusedNode = TreeView.Nodes[0];
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
@@ -633,13 +633,13 @@ namespace Explorer
             if (!fenbeTix.fenbeTix.IsInternalDrag && (fenbeTix.fenbeTix.cpb == null))
             {
                 // The delay timer of the outgoing controller is stopped before TreeController is
-                // replaced with cnf[0].
+                // replaced with dockWindows[0].
                 fenbeTix.fenbeTix.TreeController.DelayTimer.Stop();
 
                 Cursor previousCursor = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
 
-                fenbeTix.fenbeTix.coz = fenbeTix.fenbeTix.cpg = ScratchNode = SourceNode = e.Node;
+                fenbeTix.fenbeTix.FocusedNode = fenbeTix.fenbeTix.ActiveNode = ScratchNode = SourceNode = e.Node;
                 fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode>() { e.Node });
 
                 fenbeTix.fenbeTix.TreeRoot[3].ShowNodes(GetSelectedNodes(e.Node), false, false, 0, ExpandFlag, GetNodeLabel(e.Node), true, true, false);
@@ -647,7 +647,7 @@ namespace Explorer
                 RefreshPanel(((App.FileTree.TreeItem)e.Node.Tag).Context.Nodes, e.Node);
                 AddHistoryEntry(fenbeTix.fenbeTix.ItemCatalog, null, e.Node);
 
-                fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0];
+                fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.dockWindows[0];
                 fenbeTix.fenbeTix.TreeController.Owner = fenbeTix.fenbeTix.ItemCatalog;
 
                 bool loaded = fenbeTix.fenbeTix.TreeController.LoadNode(e.Node,

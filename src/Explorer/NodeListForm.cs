@@ -766,7 +766,7 @@ namespace Explorer
 			{
 				// In kind 6, double-click and go-to-source use only the first selected item. This
 				// handler is also wired to double-click, so an empty selection reaches this index.
-				fenbeTix.ewu[0].OpenItems(new List<ListViewItem> { RecordListView.SelectedItems[0] }, false, String.Empty);
+				fenbeTix.dockWindows[0].OpenItems(new List<ListViewItem> { RecordListView.SelectedItems[0] }, false, String.Empty);
 			}
 			else if (GotoSourceToolStripButton.Visible && RecordListView.SelectedItems[0] != null)
 			{

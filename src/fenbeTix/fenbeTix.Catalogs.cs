@@ -166,7 +166,7 @@ namespace fenbeTix
 			ItemCatalog.IsDocking = true;
 			if(DockHost.MainPanel.DockContent(ItemCatalog, DockStyle.Fill))
 				{
-				cnc.Add(ItemCatalog);
+				treePages.Add(ItemCatalog);
 				// DocumentCounter only advances once docking succeeds, so the next new document
 				// reuses the number after a failure.
 				DocumentCounter++;
@@ -314,7 +314,7 @@ namespace fenbeTix
 						DockHost.MainPanel.DockContent(ItemCatalog, DockStyle.Fill);
 						ItemCatalog.IsDocking = false;
 						CaptureTreeNodes(ItemCatalog);
-						cnc.Add(ItemCatalog);
+						treePages.Add(ItemCatalog);
 						((DockForm)ItemCatalog).TabText = ItemCatalog.Text = GetFileNameWithoutExtension(path);
 						ItemCatalog.TreeView.DrawMode = ExtensionRegistry.OwnerDrawNodes ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
 						ItemCatalog.SavedVersion = ItemCatalog.Depth = ExtensionRegistry.CurrentVersion;
@@ -394,9 +394,9 @@ namespace fenbeTix
 				// When the top and active nodes are the same, a suffix string is appended to mark
 				// that case.
 				ExtensionRegistry.RecentFiles.Insert(0, key, NodeHelper.BuildPathKey(topNode, activeNode, Resources.StringTable.GetString0()) + (topNode == activeNode ? Resources.StringTable.GetString20() : Resources.StringTable.GetString0()));
-				if(cnc.Count > 1)
+				if(treePages.Count > 1)
 					{
-					cnc.Remove(ItemCatalog);
+					treePages.Remove(ItemCatalog);
 					}
 				else
 					{
@@ -404,7 +404,7 @@ namespace fenbeTix
 					BuildTree(DocumentCounter++, mode);
 					// Every navigation pointer is reset to the new root so that none refers to a
 					// node in the discarded tree.
-					cnf[0].lastSelectedNode = cnf[0].NextNode = cnf[0].CurrentNode = RootNode = CurrentNode = HomeNode = ItemCatalog.SourceNode = ItemCatalog.RootNode = ItemCatalog.TreeView.Nodes[0];
+					dockWindows[0].lastSelectedNode = dockWindows[0].NextNode = dockWindows[0].CurrentNode = RootNode = CurrentNode = HomeNode = ItemCatalog.SourceNode = ItemCatalog.RootNode = ItemCatalog.TreeView.Nodes[0];
 					ResetNavigation();
 					OpenItem(null, null, RootNode, null);
 					closed = false;
@@ -423,22 +423,22 @@ namespace fenbeTix
 		/// </summary>
 		public static void RepairNodeReferences()
 			{
-			if(cnf[0].CurrentNode != null && cnf[0].CurrentNode.TreeView == null)
+			if(dockWindows[0].CurrentNode != null && dockWindows[0].CurrentNode.TreeView == null)
 				{
-				cnf[0].CurrentNode = ((TreeItem)cnf[0].CurrentNode.Tag).PrevNode;
+				dockWindows[0].CurrentNode = ((TreeItem)dockWindows[0].CurrentNode.Tag).PrevNode;
 				}
 			int index = 1;
-			while(cnf.Count > index)
+			while(dockWindows.Count > index)
 				{
-				if(cnf[index].InTreeMode && ((DockForm)cnf[index]).ParentHost != null
-				 && cnf[index].CurrentNode != null)
+				if(dockWindows[index].InTreeMode && ((DockForm)dockWindows[index]).ParentHost != null
+				 && dockWindows[index].CurrentNode != null)
 					{
-					if(cnf[index].CurrentNode.TreeView == null)
+					if(dockWindows[index].CurrentNode.TreeView == null)
 						{
-						cnf[index].CurrentNode = cnf[index].NextNode = ((TreeItem)cnf[index].CurrentNode.Tag).PrevNode;
-						if(cnf[index].CurrentNode?.TreeView == null)
+						dockWindows[index].CurrentNode = dockWindows[index].NextNode = ((TreeItem)dockWindows[index].CurrentNode.Tag).PrevNode;
+						if(dockWindows[index].CurrentNode?.TreeView == null)
 							{
-							if(((DockForm)cnf[index]).ParentHost.FindForm() is var hostForm && hostForm != null)
+							if(((DockForm)dockWindows[index]).ParentHost.FindForm() is var hostForm && hostForm != null)
 								{
 								hostForm.Close();
 								}

@@ -28,32 +28,32 @@ public partial class fenbeTix
         try
         {
             // 配列の先頭のドキュメント情報を開く
-            TreeController = cnf[0];
+            TreeController = dockWindows[0];
 
             // Records the count before each close attempt so the catch block can tell whether the
             // close already removed the entry.
             int count;
 
             // ドキュメント [最初の1枚以外]
-            while (cnf.Count > 1)
+            while (dockWindows.Count > 1)
             {
                 // ドキュメント情報の個数
-                count = cnf.Count;
+                count = dockWindows.Count;
 
                 try
                 {
                     // Index 1 is always the target because each pass removes one entry; index 0 is
                     // the main explorer and stays. For example, with three explorers the loop runs
                     // twice.
-                    if (cnf[1]?.ParentHost != null)
+                    if (dockWindows[1]?.ParentHost != null)
                     {
                         // 親からドキュメントを閉じる
-                        cnf[1].ParentHost.FindForm().Close();
+                        dockWindows[1].ParentHost.FindForm().Close();
                     }
                     else
                     {
                         // ドキュメント情報を削除
-                        cnf.RemoveAt(1);
+                        dockWindows.RemoveAt(1);
                     }
                 }
                 catch (System.Exception ex)
@@ -65,10 +65,10 @@ public partial class fenbeTix
                     LogMessage(0, false, ex.StackTrace);
 
                     // ドキュメント情報が減ってなければ、エラー
-                    if (count == cnf.Count)
+                    if (count == dockWindows.Count)
                     {
                         // ドキュメント情報を削除
-                        cnf.RemoveAt(1);
+                        dockWindows.RemoveAt(1);
                     }
                 }
             }
@@ -151,7 +151,7 @@ public partial class fenbeTix
             }
 
             // 配列の先頭のドキュメント情報を開く
-            TreeController = cnf[0];
+            TreeController = dockWindows[0];
 
             // The main explorer is read again because the close loops above may have changed the
             // list.
@@ -179,7 +179,7 @@ public partial class fenbeTix
             DockHost host = dockHost.ActivePane.GetHost();
             // When the active pane has a host, its contents count drives the loop; otherwise the
             // nodeForms list does.
-            int remaining = host != null ? host.tabs.Count : cnc.Count;
+            int remaining = host != null ? host.tabs.Count : treePages.Count;
             NodeHelper nodeForm;
 
             while (remaining != 0)
@@ -195,7 +195,7 @@ public partial class fenbeTix
 
                 if (nodeForm == null)
                 {
-                    nodeForm = cnc[0];
+                    nodeForm = treePages[0];
                 }
 
                 // ConfirmDiscardChanges acts on activeNodeForm, so the form must be made active
@@ -243,7 +243,7 @@ public partial class fenbeTix
                 }
 
                 // ウィンドウの数が減っていなければ、エラー
-                if (remaining == cnc.Count)
+                if (remaining == treePages.Count)
                 {
                     var dialog = new MessageDialog(StringTable.String510(), StringTable.GetString0(), StringTable.String502(), this.Font, System.Drawing.SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK)
                     {
@@ -258,7 +258,7 @@ public partial class fenbeTix
 
                 // The count is read again because the host's contents may shrink along with the
                 // form list.
-                remaining = host != null ? host.tabs.Count : cnc.Count;
+                remaining = host != null ? host.tabs.Count : treePages.Count;
             }
 
             // 終了をやめる場合
@@ -269,7 +269,7 @@ public partial class fenbeTix
                 isClosing = false;
 
                 // フォーカスのあるウィンドウがあれば、それをカレントにする
-                foreach (NodeHelper form in cnc)
+                foreach (NodeHelper form in treePages)
                 {
                     if (form != null && form.Focused)
                     {

@@ -375,7 +375,7 @@ namespace fenbeTix
         /// found more than once.
         /// </summary>
         private void OnOrderFileClick(object sender, EventArgs e)
-        { IsBusy = false; string folder = NodeHelper.GetOwnerFileTree(cpg).ActiveHeader.BaseDirectory;
+        { IsBusy = false; string folder = NodeHelper.GetOwnerFileTree(ActiveNode).ActiveHeader.BaseDirectory;
 
             bool text = sender == writeTextOrderMenuItem || sender == readTextOrderMenuItem || sender == editTextOrderMenuItem || sender == gatherTextOrderMenuItem;
 

@@ -59,7 +59,7 @@ public partial class fenbeTix
         {
             // The main explorer is set again in finally, so it changes state even if the loop
             // throws.
-            foreach (ExplorerView explorer in cnf)
+            foreach (ExplorerView explorer in dockWindows)
             {
                 if (explorer != null)
                 {

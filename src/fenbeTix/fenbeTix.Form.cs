@@ -39,12 +39,12 @@ namespace fenbeTix
             RedrawLock = new RedrawSwitch();
             documentHost = new HostForm();
             ItemCatalog = new NodeHelper();
-            cnc.Add(ItemCatalog);
+            treePages.Add(ItemCatalog);
             TreeController = new ExplorerView();
             // The views of a window closed before this one (one process, one window after
             // another) are gone with it.
-            cnf.Clear();
-            cnf.Add(TreeController);
+            dockWindows.Clear();
+            dockWindows.Add(TreeController);
             ViewDefaults = new BrowserForm(StringTable.CachedString771());
             ListViewWriter = new BrowserForm(StringTable.CachedString771());
             ViewerLauncher = new BrowserForm(StringTable.CachedString771());

@@ -215,8 +215,8 @@ namespace fenbeTix
             bc.ColumnSettings = ExtensionRegistry.UseNodeSettings ? (ViewSettings)((TreeItem)RootNodeT.Tag).Payload : ExtensionRegistry.DefaultViewSettings;
             // Copies the active view and compact mode from the first open explorer view, so at
             // least one must exist.
-            bc.ActiveViewIndex = cnf[0].ActiveViewIndex;
-            bc.IsCompact = cnf[0].IsCompact;
+            bc.ActiveViewIndex = dockWindows[0].ActiveViewIndex;
+            bc.IsCompact = dockWindows[0].IsCompact;
             bc.ShowInTaskbar = false;
             bc.TabText = StringTable.String749() + ItemCatalog.TabText + StringTable.GetString51();
             bc.Owner = ItemCatalog;

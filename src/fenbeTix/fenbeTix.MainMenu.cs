@@ -651,7 +651,7 @@ namespace fenbeTix
                     }
                     this.CurrentNode = sourceControl.SelectedNode;
                     // cpb is set only if empty, so an earlier value is kept. For a ListView
-                    // source, cpb instead becomes the matching ExplorerView in cnf and is left
+                    // source, cpb instead becomes the matching ExplorerView in dockWindows and is left
                     // unchanged if none matches.
                     if (cpb == null && this.CurrentNode != null)
                     {
@@ -664,7 +664,7 @@ namespace fenbeTix
                     ListView view = ((ContextMenuStrip) da).SourceControl as ListView;
                     if (view != null)
                     {
-                        foreach (ExplorerView c in cnf)
+                        foreach (ExplorerView c in dockWindows)
                         {
                             if (view == c.ItemList)
                             {
@@ -769,7 +769,7 @@ namespace fenbeTix
             {
                 try
                 {
-                    foreach (ExplorerView c2 in cnf)
+                    foreach (ExplorerView c2 in dockWindows)
                     {
                         c2.ItemList.BackColor = ExtensionRegistry.ListBackColor;
                         c2.ItemList.FullRowSelect = ExtensionRegistry.ListFullRowSelect;
@@ -813,45 +813,45 @@ namespace fenbeTix
                     // The trees are visited from last to first. Each one has C() called first and
                     // c() called near the end, which keeps the same bracketing used in the
                     // handlers above.
-                    for (int i = cnc.Count - 1; i >= 0; i--)
+                    for (int i = treePages.Count - 1; i >= 0; i--)
                     {
-                        cnc[i].BeginTreeUpdate();
-                        if (cnc[i].TreeView.BackColor != ExtensionRegistry.TreeBackColor)
+                        treePages[i].BeginTreeUpdate();
+                        if (treePages[i].TreeView.BackColor != ExtensionRegistry.TreeBackColor)
                         {
-                            cnc[i].TreeView.BackColor = ExtensionRegistry.TreeBackColor;
+                            treePages[i].TreeView.BackColor = ExtensionRegistry.TreeBackColor;
                         }
-                        cnc[i].TreeView.FullRowSelect = ExtensionRegistry.TreeFullRowSelect;
+                        treePages[i].TreeView.FullRowSelect = ExtensionRegistry.TreeFullRowSelect;
                         // FullRowSelect and ShowLines are always opposite to each other.
-                        cnc[i].TreeView.ShowLines = !ExtensionRegistry.TreeFullRowSelect;
+                        treePages[i].TreeView.ShowLines = !ExtensionRegistry.TreeFullRowSelect;
                         if (eon != ExtensionRegistry.TreeOwnerDraw)
                         {
-                            cnc[i].TreeView.ImageList = ExtensionRegistry.TreeOwnerDraw ? this.ownerDrawImageList : IconLookup.A();
-                            cnc[i].TreeView.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
-                            cnc[i].InitializeComponent();
+                            treePages[i].TreeView.ImageList = ExtensionRegistry.TreeOwnerDraw ? this.ownerDrawImageList : IconLookup.A();
+                            treePages[i].TreeView.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+                            treePages[i].InitializeComponent();
                         }
                         else if (eqy != ExtensionRegistry.FontSizeIndex)
                         {
-                            cnc[i].InitializeComponent();
+                            treePages[i].InitializeComponent();
                         }
                         // Node entries are rebuilt only when bE is set and the tree's gpp has no
                         // gjm bits. After that, gpv is reset to a copy of exh.
-                        if (ExtensionRegistry.bE && ((cnc[i].SavedFlags & NodeHelper.ArchiveScanMask) == 0L))
+                        if (ExtensionRegistry.bE && ((treePages[i].SavedFlags & NodeHelper.ArchiveScanMask) == 0L))
                         {
                             Dictionary<ulong, List<ClassDataControl.NodeEntry>> dictionary2 = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(dictionary);
-                            AddEntriesById(dictionary2, cnc[i].LoadedEntries, true);
-                            AddEntriesById(dictionary2, cnc[i].SecondaryItems, false);
-                            AddEntriesById(dictionary2, cnc[i].Entries, false);
-                            cnc[i].ApplyMarks(false, dictionary2, cnc[i].TreeView.Nodes[0], true);
-                            cnc[i].LoadedEntries = new List<ClassDataControl.NodeEntry>(ExtensionRegistry.SelectedItems);
+                            AddEntriesById(dictionary2, treePages[i].LoadedEntries, true);
+                            AddEntriesById(dictionary2, treePages[i].SecondaryItems, false);
+                            AddEntriesById(dictionary2, treePages[i].Entries, false);
+                            treePages[i].ApplyMarks(false, dictionary2, treePages[i].TreeView.Nodes[0], true);
+                            treePages[i].LoadedEntries = new List<ClassDataControl.NodeEntry>(ExtensionRegistry.SelectedItems);
                         }
-                        cnc[i].SetTooltipDelay();
-                        cnc[i].RefreshNodes(cnc[i].TreeView.Nodes[0], false, true);
-                        cnc[i].EndTreeUpdate();
+                        treePages[i].SetTooltipDelay();
+                        treePages[i].RefreshNodes(treePages[i].TreeView.Nodes[0], false, true);
+                        treePages[i].EndTreeUpdate();
                         // D() is called on each tree only when eqh is 0. The same value sets the
                         // last ActionContext argument to false in the handlers above.
                         if (ExtensionRegistry.UndoLevels == 0)
                         {
-                            cnc[i].ResetHistory();
+                            treePages[i].ResetHistory();
                         }
                     }
                     this.csy = true;

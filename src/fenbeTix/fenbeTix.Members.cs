@@ -81,19 +81,19 @@ namespace fenbeTix
             get { return HandlersEnabled; }
             set { HandlersEnabled = value; }
         }
-        // Navigation in the current catalog. The node the commands act on is the one the trees and lists record as coz: the selection
+        // Navigation in the current catalog. The node the commands act on is the one the trees and lists record as FocusedNode: the selection
         // of the tree, or the first item selected in a list.
         public TreeNode CurrentNode
         {
-            get { return coz; }
-            set { coz = value; }
+            get { return FocusedNode; }
+            set { FocusedNode = value; }
         }
         // The node whose items the commands act on (the tree's selection, which the main list
-        // shows) is the one the trees and lists record as cpg.
+        // shows) is the one the trees and lists record as ActiveNode.
         public TreeNode RootNode
         {
-            get { return cpg; }
-            set { cpg = value; }
+            get { return ActiveNode; }
+            set { ActiveNode = value; }
         }
         private TreeNode HomeNode;
         // The first of several items selected in a list, which the lists record as SelectedNode.
@@ -193,8 +193,6 @@ namespace fenbeTix
         private int selectedLevel;
         private NodeHelper lastNodeForm;
         private static NodeListForm lastNodeWindow;
-        // The list views, the first of which is the main one (TreeController), as cnf holds them.
-        private List<ExplorerView> dockWindows { get { return cnf; } }
         private int sessionValue;
         private List<string> sessionItems = new List<string>();
 
@@ -205,8 +203,6 @@ namespace fenbeTix
         private int treeCounter;
         private int treePageCounter;
         private int openCount;
-        // The open catalogs, which the rest of the window keeps in cnc.
-        private List<NodeHelper> treePages { get { return cnc; } }
         private static List<ExplorerView> openDocuments = new List<ExplorerView>();
 
         // Refreshing and watching folders.

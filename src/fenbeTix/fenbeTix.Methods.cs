@@ -50,7 +50,7 @@ namespace fenbeTix
             }
             if (refreshLists)
             {
-                foreach (ExplorerView view in new List<ExplorerView>(cnf))
+                foreach (ExplorerView view in new List<ExplorerView>(dockWindows))
                 {
                     if (view != null && !view.IsDisposed && view.CurrentNode != null && (refreshAll || node == null || view.CurrentNode == node))
                     {
@@ -88,7 +88,7 @@ namespace fenbeTix
         /// </summary>
         public void M()
         {
-            foreach (NodeHelper catalog in new List<NodeHelper>(cnc))
+            foreach (NodeHelper catalog in new List<NodeHelper>(treePages))
             {
                 ReloadView(catalog, null, null, true, false, false, false, false, false, false, false);
             }
@@ -198,10 +198,10 @@ namespace fenbeTix
         /// </summary>
         public void RefreshDocumentList()
         {
-            cnc.RemoveAll(catalog => catalog == null || catalog.IsDisposed);
+            treePages.RemoveAll(catalog => catalog == null || catalog.IsDisposed);
             if (ItemCatalog == null || ItemCatalog.IsDisposed)
             {
-                ItemCatalog = cnc.Count != 0 ? cnc[0] : ItemCatalog;
+                ItemCatalog = treePages.Count != 0 ? treePages[0] : ItemCatalog;
             }
         }
 

@@ -369,10 +369,6 @@ namespace fenbeTix
     /// </summary>
     public partial class fenbeTix
     {
-        public static List<ExplorerView> ewu
-        {
-            get { return cnf; }
-        }
         public static PreviewPopup exe
         {
             get { return cnq; }

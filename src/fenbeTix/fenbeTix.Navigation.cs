@@ -264,13 +264,13 @@ public partial class fenbeTix : Form
 				// rebuilt from the first explorer view's current node.
 				if(ItemCatalog != catalog && ItemCatalog.IsDisposed)
 				{
-					ItemCatalog = NodeHelper.GetOwnerFileTree(cnf[0].CurrentNode);
+					ItemCatalog = NodeHelper.GetOwnerFileTree(dockWindows[0].CurrentNode);
 				}
 				if(this.doEventsPending)
 				{
 					Application.DoEvents();
 				}
-				TreeController = cnf[0];
+				TreeController = dockWindows[0];
 				if(TreeController.IsSelectionPending || this.contextState.RefreshAll)
 				{
 					TreeController.ScheduleSelection(100,false);
@@ -829,7 +829,7 @@ public partial class fenbeTix : Form
 		}
 		else if(this.contextParentNode == null)
 		{
-			this.RootNode = cnf[0].CurrentNode;
+			this.RootNode = dockWindows[0].CurrentNode;
 		}
 		else if(this.contextParentNode.TreeView == null)
 		{

@@ -24,11 +24,11 @@ namespace fenbeTix
         // The current catalog.
         public static NodeHelper ItemCatalog;
         // The catalogs that are open.
-        public static List<NodeHelper> cnc = new List<NodeHelper>();
+        public static List<NodeHelper> treePages = new List<NodeHelper>();
         // The file list that has the focus, and the file lists that are open (index 0 is the
         // docked main list).
         public static ExplorerView TreeController;
-        public static List<ExplorerView> cnf = new List<ExplorerView>();
+        public static List<ExplorerView> dockWindows = new List<ExplorerView>();
         // The three viewer panes.
         public static BrowserForm ViewDefaults;
         public static BrowserForm ListViewWriter;
@@ -99,26 +99,14 @@ namespace fenbeTix
         // version provides one, so the option stays disabled.
         public static object HistoryStore;
         // Nodes that the trees, lists and dialogs hand on to each other.
-        // The lists record the node they show under both names.
-        public static TreeNode ActiveNode
-        {
-            get { return cpg; }
-            set { cpg = value; }
-        }
         public static TreeNode SelectedNode;
-        // The lists record their focused item under both names.
-        public static TreeNode FocusedNode
-        {
-            get { return coz; }
-            set { coz = value; }
-        }
         public static TreeNode LastOpenedNode;
         public static TreeNode HoverNode;
         public static TreeNode CurrentFolder;
         public static TreeNode PendingNode;
         public static TreeNode EditingNode;
-        public static TreeNode coz;
-        public static TreeNode cpg;
+        public static TreeNode FocusedNode;
+        public static TreeNode ActiveNode;
         public static TreeNode cpc;
         public static TreeNode cpe;
         public static TreeNode cpf;

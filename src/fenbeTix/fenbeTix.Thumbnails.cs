@@ -891,9 +891,9 @@ namespace fenbeTix
 				}
 				// If the catalog was replaced and the new one is already disposed, it is rebuilt
 				// from the first explorer view's current node.
-				if (!ReferenceEquals(ItemCatalog, filer) && ItemCatalog.IsDisposed) ItemCatalog = NodeHelper.GetOwnerFileTree(cnf[0].CurrentNode);
+				if (!ReferenceEquals(ItemCatalog, filer) && ItemCatalog.IsDisposed) ItemCatalog = NodeHelper.GetOwnerFileTree(dockWindows[0].CurrentNode);
 				bool error = viewerForm == null;
-				if ((TreeController = cnf[0]).ItemList.Focused && !ExtensionRegistry.SuppressAutoSelect)
+				if ((TreeController = dockWindows[0]).ItemList.Focused && !ExtensionRegistry.SuppressAutoSelect)
 				{
 					TreeController.ScheduleSelection(500, false);
 				}

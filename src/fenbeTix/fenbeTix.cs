@@ -686,7 +686,7 @@ namespace fenbeTix
                 ItemCatalog.IsAttaching = true;
                 documentHost.DockArea.AddContent(ItemCatalog, DockStyle.Fill);
                 ItemCatalog.IsAttaching = false;
-                cnc.Add(ItemCatalog);
+                treePages.Add(ItemCatalog);
                 ItemCatalog.TabText = ItemCatalog.Text = Path.GetFileNameWithoutExtension(file);
                 ItemCatalog.TreeView.DrawMode = ExtensionRegistry.TreeOwnerDraw ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
                 ItemCatalog.EndTreeUpdate();

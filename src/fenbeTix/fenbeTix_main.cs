@@ -464,8 +464,8 @@ namespace fenbeTix
             // With per-node settings, source.Tag must be a TreeItem whose Payload is a
             // ViewSettings.
             view.ColumnSettings = ExtensionRegistry.PerNodeSettings ? (ViewSettings)((TreeItem)source.Tag).Payload : ExtensionRegistry.DefaultViewSettings;
-            view.ActiveViewIndex = cnf[0].ActiveViewIndex;
-            view.IsCompact = cnf[0].IsCompact;
+            view.ActiveViewIndex = dockWindows[0].ActiveViewIndex;
+            view.IsCompact = dockWindows[0].IsCompact;
             view.ShowInTaskbar = true;
             view.TabText = StringTable.String749() + ItemCatalog.TabText + StringTable.GetString51();
             view.Owner = ItemCatalog;
@@ -477,7 +477,7 @@ namespace fenbeTix
 
             // The view joins explorerViews before it loads, so index 0 still refers to the first
             // view.
-            cnf.Add(view);
+            dockWindows.Add(view);
 
             view.SetActive(true);
             view.ResetLayout();
@@ -487,8 +487,8 @@ namespace fenbeTix
 
             // The image lists are shared with the first view rather than copied, so icon indexes
             // match across windows.
-            view.ItemList.SmallImageList = cnf[0].ItemList.SmallImageList;
-            view.ItemList.LargeImageList = cnf[0].ItemList.LargeImageList;
+            view.ItemList.SmallImageList = dockWindows[0].ItemList.SmallImageList;
+            view.ItemList.LargeImageList = dockWindows[0].ItemList.LargeImageList;
 
             view.AddressBox.Enabled = false;
             view.ParentHost.Tag = view;
@@ -659,8 +659,8 @@ namespace fenbeTix
                 }
 
                 window.ItemList.BackColor = ExtensionRegistry.NodeListBackColor;
-                window.ItemList.SmallImageList = cnf[0].ItemList.SmallImageList;
-                window.ItemList.LargeImageList = cnf[0].ItemList.LargeImageList;
+                window.ItemList.SmallImageList = dockWindows[0].ItemList.SmallImageList;
+                window.ItemList.LargeImageList = dockWindows[0].ItemList.LargeImageList;
                 window.ItemList.MultiSelect = true;
                 window.ItemList.AllowDrop = true;
 
@@ -739,7 +739,7 @@ namespace fenbeTix
                 }
                 else
                 {
-                    cnc.Remove(ItemCatalog);
+                    treePages.Remove(ItemCatalog);
                     ItemCatalog.Close();
                 }
             }

@@ -135,7 +135,7 @@ public void ActivateHoveredContent(DockHost pane)
 		// refresh; then the host becomes the active view.
 		fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.ItemCatalog;
 		fenbeTix.fenbeTix.ItemCatalog.TreeView.Focus();
-		fenbeTix.fenbeTix.cnf[0].ScheduleSelection(500, false);
+		fenbeTix.fenbeTix.dockWindows[0].ScheduleSelection(500, false);
 		fenbeTix.fenbeTix.coo = host;
 	}
 }
@@ -274,7 +274,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 				host.IsDirty = true;
 				fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.ItemCatalog;
 				fenbeTix.fenbeTix.ItemCatalog.TreeView.Focus();
-				fenbeTix.fenbeTix.cnf[0].ScheduleSelection(500, false);
+				fenbeTix.fenbeTix.dockWindows[0].ScheduleSelection(500, false);
 				fenbeTix.fenbeTix.coo = host;
 				return;
 			}
@@ -383,8 +383,8 @@ public void RemoveFromLists(DockHost pane)
 {
 	// At most one list entry is removed, checked in the order view, list form, browser.
 	if (pane?.Tag is global::Explorer.ExplorerView) {
-		if (fenbeTix.fenbeTix.cnf.Contains(pane?.Tag as global::Explorer.ExplorerView)) {
-			fenbeTix.fenbeTix.cnf.Remove((global::Explorer.ExplorerView)pane?.Tag);
+		if (fenbeTix.fenbeTix.dockWindows.Contains(pane?.Tag as global::Explorer.ExplorerView)) {
+			fenbeTix.fenbeTix.dockWindows.Remove((global::Explorer.ExplorerView)pane?.Tag);
 			return;
 		}
 	}
@@ -409,10 +409,10 @@ public bool HasPopupTag(DockHost pane)
 
 public void RemoveFormFromList(DockHost pane)
 {
-	// A copy of cnf is enumerated, so every match can be removed from cnf during the loop.
-	foreach (global::Explorer.ExplorerView view in new List<global::Explorer.ExplorerView>(fenbeTix.fenbeTix.cnf)) {
+	// A copy of dockWindows is enumerated, so every match can be removed from dockWindows during the loop.
+	foreach (global::Explorer.ExplorerView view in new List<global::Explorer.ExplorerView>(fenbeTix.fenbeTix.dockWindows)) {
 		if (view.ParentHost == pane) {
-			fenbeTix.fenbeTix.cnf.Remove(view);
+			fenbeTix.fenbeTix.dockWindows.Remove(view);
 		}
 	}
 }

@@ -535,7 +535,7 @@ namespace App.Ui
             CurrentNode = node;
             // The shared node is saved here, and the finally block writes it back when it is not
             // null.
-            PreviousNode = fenbeTix.fenbeTix.coz;
+            PreviousNode = fenbeTix.fenbeTix.FocusedNode;
             IsRecursive = horizontal;
             // Counts the nodes that will be shown, so hidden entries do not inflate the grid. This
             // count, not nodes.Count, drives most of the sizing.
@@ -1411,7 +1411,7 @@ namespace App.Ui
                 IsLayoutPending = false;
                 if (PreviousNode != null)
                 {
-                    fenbeTix.fenbeTix.coz = PreviousNode;
+                    fenbeTix.fenbeTix.FocusedNode = PreviousNode;
                 }
                 PreviousNode = null;
             }
