@@ -30,7 +30,7 @@ public class DropTests
                 TreeNode target = catalog.AddNewNode(root, fenbeTix.fenbeTix.BatchNumber, 0);
                 TreeNode file = catalog.AddFileNode(source, photo, fenbeTix.fenbeTix.BatchNumber);
                 window.RootNode = source;
-                fenbeTix.fenbeTix.cqo.A(source, file);
+                fenbeTix.fenbeTix.DragSelection.A(source, file);
                 fenbeTix.fenbeTix.DropParentNode = source;
                 fenbeTix.fenbeTix.DropTargetNode = fenbeTix.fenbeTix.DropInsertNode = target;
                 fenbeTix.fenbeTix.DropIndex = 0;

@@ -57,7 +57,7 @@ public class OptionsTests
         Font tip = null;
         ShownMainWindow.Run(
             settings: settings => settings.ewy = new Font(FontFamily.GenericSerif, 15f),
-            steps: window => tip = fenbeTix.fenbeTix.cnr.ItemFont);
+            steps: window => tip = fenbeTix.fenbeTix.TextTip.ItemFont);
         Assert.Equal(15f, tip.Size);
     }
 }

@@ -124,7 +124,7 @@ public class ViewerTests
     {
         ShownMainWindow.Run(window =>
         {
-            PreviewPopup preview = fenbeTix.fenbeTix.cnq;
+            PreviewPopup preview = fenbeTix.fenbeTix.PreviewTip;
             preview.SetBounds(0, 0, 120, 90);
             for (int shown = 0; shown < 2; shown++)
             {

@@ -261,17 +261,17 @@ namespace Explorer
 			if (children.Count != 0 && fenbeTix.fenbeTix.UiStyle.PreviewDelay != 0)
 			{
 				int width = 0, height = 0, columns = 0, rows = 0;
-				fenbeTix.fenbeTix.cnq.Dismiss(50);
-				fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
-				fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
-				if (!fenbeTix.fenbeTix.cnq.ShowNodes((TreeNode)null, location.X, location.Y, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true, true, true, true, isFolder, count, node, children, caption, thumbnail, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref width, ref height, ref columns, ref rows))
+				fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
+				fenbeTix.fenbeTix.PreviewTip.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+				fenbeTix.fenbeTix.PreviewTip.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
+				if (!fenbeTix.fenbeTix.PreviewTip.ShowNodes((TreeNode)null, location.X, location.Y, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true, true, true, true, isFolder, count, node, children, caption, thumbnail, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref width, ref height, ref columns, ref rows))
 				{
-					fenbeTix.fenbeTix.cnq.Dismiss(50);
+					fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
 				}
 			}
 			else
 			{
-				fenbeTix.fenbeTix.cnq.Dismiss(50);
+				fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
 			}
 		}
 

@@ -860,7 +860,7 @@ namespace Explorer
         public void ShowNodeMenu(System.Windows.Forms.TreeNode node)
         {
             // DropAtStart selects position 0; otherwise -1 is passed.
-            fenbeTix.fenbeTix.cqn.Begin((System.Windows.Forms.IDataObject)null, node, (System.Windows.Forms.TreeNode)null, fenbeTix.fenbeTix.ExtensionRegistry.DropAtStart ? 0 : -1, false, false, true, false, false, false, false, new List<object>());
+            fenbeTix.fenbeTix.ClipboardSelection.Begin((System.Windows.Forms.IDataObject)null, node, (System.Windows.Forms.TreeNode)null, fenbeTix.fenbeTix.ExtensionRegistry.DropAtStart ? 0 : -1, false, false, true, false, false, false, false, new List<object>());
         }
 
         public void ConfirmDelete(List<System.Windows.Forms.ListViewItem> items)
@@ -897,8 +897,8 @@ namespace Explorer
                         fenbeTix.fenbeTix.LogMessage(0, true, Resources.StringTable.ClipboardClearError() + ex.Message);
                         fenbeTix.fenbeTix.LogMessage(0, false, ex.StackTrace);
                     }
-                    fenbeTix.fenbeTix.cqn.Reset();
-                    fenbeTix.fenbeTix.cqn.IsCutPending = false;
+                    fenbeTix.fenbeTix.ClipboardSelection.Reset();
+                    fenbeTix.fenbeTix.ClipboardSelection.IsCutPending = false;
                 }
             }
         }

@@ -218,7 +218,7 @@ namespace Explorer
         fenbeTix.fenbeTix.ItemCatalog.TreeView.SelectedNode = this.NextNode = this.CurrentNode;
         fenbeTix.fenbeTix.MenuClosed = true;
         fenbeTix.fenbeTix.PendingDrop = null;
-        fenbeTix.fenbeTix.cqn.Reset();
+        fenbeTix.fenbeTix.ClipboardSelection.Reset();
       }
       fenbeTix.fenbeTix.HandlersEnabled = true;
     }
@@ -243,7 +243,7 @@ namespace Explorer
       this.Format.Checked = (string)this.Format.Tag == fenbeTix.fenbeTix.ExtensionRegistry.DefaultAction;
 
       // The filter item needs exactly one selected item and a clipboard that can paste.
-      this.ViewFilterItem.Enabled = this.ItemList.SelectedItems.Count == 1 && fenbeTix.fenbeTix.cqn.CanPaste(null, null, true, false, false, true);
+      this.ViewFilterItem.Enabled = this.ItemList.SelectedItems.Count == 1 && fenbeTix.fenbeTix.ClipboardSelection.CanPaste(null, null, true, false, false, true);
 
       bool hasChildren = false;
       if(this.ItemList.SelectedItems.Count == 1)
@@ -348,7 +348,7 @@ namespace Explorer
       helper.ActiveEntry.AddNode(StringTable.GetPasteText(), helper.ChangeCount, true, this.NextNode);
       // The paste target is the first selected item, so at least one item must be selected or the
       // indexer throws. Flags and undo are committed only when Paste reports success.
-      if(fenbeTix.fenbeTix.cqn.Paste(null, (TreeNode)this.ItemList.SelectedItems[0]?.Tag, true))
+      if(fenbeTix.fenbeTix.ClipboardSelection.Paste(null, (TreeNode)this.ItemList.SelectedItems[0]?.Tag, true))
       {
         ((TreeItem)this.NextNode.Tag).Context.Flags |= 16777216;
         ((TreeItem)this.NextNode.Tag).Created |= 4611686018427387904L;

@@ -31,10 +31,10 @@ namespace Explorer
                 // entries (indexes 5 to 11) are shown for an internal drag.
                 bool af = (((TreeItem)CurrentNode.Tag).Created & 4) != 0;
                 //如果drop是在ListView拖拽
-                if (fenbeTix.fenbeTix.cqo.Items.Count != 0 && fenbeTix.fenbeTix.IsInternalDrag)
+                if (fenbeTix.fenbeTix.DragSelection.Items.Count != 0 && fenbeTix.fenbeTix.IsInternalDrag)
                 {
                     //自定义格式
-                    if (fenbeTix.fenbeTix.cqo.Items[0].GetType() == typeof(TreeNode))
+                    if (fenbeTix.fenbeTix.DragSelection.Items[0].GetType() == typeof(TreeNode))
                     {
                         //强制设置
                         //------------------------------
@@ -72,7 +72,7 @@ namespace Explorer
                                 fenbeTix.fenbeTix.DropIndex = fenbeTix.fenbeTix.ExtensionRegistry.NewItemsFirst ? 0 : -1;
                             }
                         }
-                        if (!fenbeTix.fenbeTix.cqo.UseDefaultDrop)
+                        if (!fenbeTix.fenbeTix.DragSelection.UseDefaultDrop)
                         {
                             // Both default to copy-only and are overwritten by one of the two
                             // branches below.
@@ -202,7 +202,7 @@ namespace Explorer
             fenbeTix.fenbeTix.IsInternalDrag = true;
             fenbeTix.fenbeTix.DropTargetItem = null;
             //强制释放ListView的事件
-            if (fenbeTix.fenbeTix.cqo.Items.Count != 0)
+            if (fenbeTix.fenbeTix.DragSelection.Items.Count != 0)
             {
                 // The drop marker is reset with true in every view mode except mode 2.
                 ItemList.ResetDropMarker(!(ViewMode == 2));
@@ -454,8 +454,8 @@ namespace Explorer
             //AllListViewMouseHover
             fenbeTix.fenbeTix.EventsEnabled = false;
             // 50 is the value passed to each HideTip call throughout this file.
-            fenbeTix.fenbeTix.cnr.Dismiss(50);
-            fenbeTix.fenbeTix.cnq.Dismiss(50);
+            fenbeTix.fenbeTix.TextTip.Dismiss(50);
+            fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
             fenbeTix.fenbeTix.UiStyle.PreviewPanel.Visible = false;
             fenbeTix.fenbeTix.EventsEnabled = ae;
         }
@@ -569,30 +569,30 @@ namespace Explorer
                                 {
                                     if (bi == 0 || fenbeTix.fenbeTix.ExtensionRegistry.ShowSubItemTips && !fenbeTix.fenbeTix.ExtensionRegistry.HideSubItemPreview)
                                     {
-                                        fenbeTix.fenbeTix.cnq.Dismiss(50);
-                                        fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
-                                        fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
+                                        fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
+                                        fenbeTix.fenbeTix.TextTip.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+                                        fenbeTix.fenbeTix.PreviewTip.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
                                         // If there is nothing to preview, or ShowPreview reports
                                         // failure, the preview tip stays hidden.
                                         if (ar.Count == 0
-                                            || !fenbeTix.fenbeTix.cnq.ShowNodes(CurrentNode, aj, ak,
+                                            || !fenbeTix.fenbeTix.PreviewTip.ShowNodes(CurrentNode, aj, ak,
                                             fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true,
                                             bb, ap, true, false, aq, ah, ar, au,
                                             ba, fenbeTix.fenbeTix.ExtensionRegistry.PreviewWidth,
                                             fenbeTix.fenbeTix.ExtensionRegistry.PreviewHeight,
                                             ref bc, ref bd, ref be, ref bf))
                                         {
-                                            fenbeTix.fenbeTix.cnq.Dismiss(50);
+                                            fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
                                         }
                                     }
                                     else
                                     {
-                                        fenbeTix.fenbeTix.cnq.Dismiss(50);
+                                        fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
                                     }
                                 }
                                 else
                                 {
-                                    fenbeTix.fenbeTix.cnq.Dismiss(50);
+                                    fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
                                 }
                                 //检查文件夹名是否大于栏宽,如果有,就显示其尽列的文件夹名称和我们自定义的文本
                                 //-------------------------------
@@ -670,9 +670,9 @@ namespace Explorer
                         {
                             //---------------------------------
                             at = at.Replace(StringTable.TabCharacter(), new String(' ', fenbeTix.fenbeTix.ExtensionRegistry.TabSize));
-                            fenbeTix.fenbeTix.cnr.Dismiss(50);
-                            fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
-                            fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
+                            fenbeTix.fenbeTix.TextTip.Dismiss(50);
+                            fenbeTix.fenbeTix.TextTip.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+                            fenbeTix.fenbeTix.TextTip.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
                             Bitmap bq = (Bitmap)fenbeTix.fenbeTix.IconLookup.GetImageList().Images[al.ImageIndex];
                             // For shortcut files, the overlay is drawn onto the icon taken from
                             // the shared image list.
@@ -681,7 +681,7 @@ namespace Explorer
                             {
                                 Graphics.FromImage(bq).DrawImage(IconResources.ShortcutOverlay(), 0, 0, IconResources.ShortcutOverlay().Width, IconResources.ShortcutOverlay().Height);
                             }
-                            if (fenbeTix.fenbeTix.cnr.ShowSingle(aj, ak, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, ay + (aw != StringTable.GetString0() ? StringTable.DetailSeparator() + aw : StringTable.GetString0()),
+                            if (fenbeTix.fenbeTix.TextTip.ShowSingle(aj, ak, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, ay + (aw != StringTable.GetString0() ? StringTable.DetailSeparator() + aw : StringTable.GetString0()),
                                 fenbeTix.fenbeTix.ExtensionRegistry.HideTipIcon || (ay == StringTable.GetString0() && aw == StringTable.GetString0()) ? null : bq,
                                 @as, at, fenbeTix.fenbeTix.ExtensionRegistry.HideTipImage || at == StringTable.GetString0() ? null : az, ref bc, ref bd, ref be, ref bf)
                                 )
@@ -689,27 +689,27 @@ namespace Explorer
                             }
                             else
                             {
-                                fenbeTix.fenbeTix.cnr.Dismiss(50);
+                                fenbeTix.fenbeTix.TextTip.Dismiss(50);
                             }
                         }
                         else
                         {
-                            fenbeTix.fenbeTix.cnr.Dismiss(50);
+                            fenbeTix.fenbeTix.TextTip.Dismiss(50);
                         }
                     }
                     else
                     {
-                        fenbeTix.fenbeTix.cnr.Dismiss(50);
+                        fenbeTix.fenbeTix.TextTip.Dismiss(50);
                     }
                     //--------------------------------------------------------
                 }
             }
             else
             {
-                fenbeTix.fenbeTix.cnr.Dismiss(50);
+                fenbeTix.fenbeTix.TextTip.Dismiss(50);
                 // Clearing HoverNode makes the next hover over any item rebuild its tip.
                 fenbeTix.fenbeTix.HoverNode = null;
-                fenbeTix.fenbeTix.cnq.Dismiss(50);
+                fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
                 fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = StringTable.GetString107();
                 fenbeTix.fenbeTix.UiStyle.PreviewPanel.Visible = false;
                 if (ag.SelectedIndices.Count != 0)

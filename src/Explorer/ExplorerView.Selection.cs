@@ -60,7 +60,7 @@ namespace Explorer
 					{
 						pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode2.Tag).Context.Nodes, ((TreeItem)treeNode2.Tag).Context.CurrentIndex);
 					}
-					DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode2, StringTable.aZn(), treeNode, ((TreeItem)treeNode2.Tag).Context.Nodes, ad ? 0 : -1, num, true, false, true, true, true, af, ac.Count != 1, true, ref ar, ref alwaysYes, new List<object>());
+					DialogResult dialogResult = fenbeTix.fenbeTix.ClipboardSelection.A(fenbeTix.fenbeTix.ItemCatalog, treeNode2, StringTable.aZn(), treeNode, ((TreeItem)treeNode2.Tag).Context.Nodes, ad ? 0 : -1, num, true, false, true, true, true, af, ac.Count != 1, true, ref ar, ref alwaysYes, new List<object>());
 					// Cancel in the dialog stops the whole batch; items already handled stay
 					// changed and later ones are skipped.
 					if (dialogResult == DialogResult.Cancel)
@@ -122,7 +122,7 @@ namespace Explorer
 				{
 					pathName = NodeListForm.GetSelectedPath(((TreeItem)treeNode.Tag).Context.Nodes, ((TreeItem)treeNode.Tag).Context.CurrentIndex);
 				}
-				DialogResult dialogResult = fenbeTix.fenbeTix.cqn.A(fenbeTix.fenbeTix.ItemCatalog, treeNode, StringTable.aZn(), ad, ((TreeItem)treeNode.Tag).Context.Nodes, ae ? 0 : -1, 0, true, false, true, true, true, ag, false, true, ref ak, ref alwaysYes, new List<object>());
+				DialogResult dialogResult = fenbeTix.fenbeTix.ClipboardSelection.A(fenbeTix.fenbeTix.ItemCatalog, treeNode, StringTable.aZn(), ad, ((TreeItem)treeNode.Tag).Context.Nodes, ae ? 0 : -1, 0, true, false, true, true, true, ag, false, true, ref ak, ref alwaysYes, new List<object>());
 				if (dialogResult == DialogResult.Cancel)
 				{
 					return;

@@ -1408,19 +1408,19 @@ namespace Explorer
             {
                 List<ListViewItem> items = new List<ListViewItem>();
                 fenbeTix.fenbeTix.DragSourceNode = CurrentNode;
-                fenbeTix.fenbeTix.cqo.Items.Clear();
+                fenbeTix.fenbeTix.DragSelection.Items.Clear();
                 foreach (ListViewItem item in ItemList.SelectedItems)
                 {
                     items.Add(item);
-                    fenbeTix.fenbeTix.cqo.Items.Add((TreeNode)item.Tag);
+                    fenbeTix.fenbeTix.DragSelection.Items.Add((TreeNode)item.Tag);
                 }
-                DataObject data = ChooseSelectionAction(items) ? new DataObject(DataFormats.FileDrop, fenbeTix.fenbeTix.ClipboardPaths.ToArray()) : new DataObject(DataFormats.Locale, fenbeTix.fenbeTix.cqo.Items);
+                DataObject data = ChooseSelectionAction(items) ? new DataObject(DataFormats.FileDrop, fenbeTix.fenbeTix.ClipboardPaths.ToArray()) : new DataObject(DataFormats.Locale, fenbeTix.fenbeTix.DragSelection.Items);
                 ItemList.DoDragDrop(data, DragDropEffects.Copy);
                 fenbeTix.fenbeTix.IsInternalDrag = false;
                 // While the drop menu is open its items still need the dragged nodes.
                 if (!fenbeTix.fenbeTix.UiStyle.DropMenu.Visible)
                 {
-                    fenbeTix.fenbeTix.cqo.Items.Clear();
+                    fenbeTix.fenbeTix.DragSelection.Items.Clear();
                 }
             }
         }
@@ -1433,7 +1433,7 @@ namespace Explorer
         {
             Point point = ItemList.PointToClient(new Point(e.X, e.Y));
             fenbeTix.fenbeTix.DropTargetItem = ItemList.GetItemAt(ViewMode == 4 ? point.X : 0, point.Y);
-            e.Effect = fenbeTix.fenbeTix.cqo.Items.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+            e.Effect = fenbeTix.fenbeTix.DragSelection.Items.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
         }
 
         private void OnKeyDownDelete(object sender, KeyEventArgs e)

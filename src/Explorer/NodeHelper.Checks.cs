@@ -992,10 +992,10 @@ public partial class NodeHelper : DockForm
 	/// </summary>
 	public void CopyNodes(List<TreeNode> nodes, bool cut)
 	{
-		fenbeTix.fenbeTix.cqn.ClearSelection();
-		fenbeTix.fenbeTix.cqn.SelectedNode = GetVisibleParent(nodes[0]);
-		fenbeTix.fenbeTix.cqn.SelectedNodes.AddRange(nodes);
-		fenbeTix.fenbeTix.cqn.IsCut = cut;
+		fenbeTix.fenbeTix.ClipboardSelection.ClearSelection();
+		fenbeTix.fenbeTix.ClipboardSelection.SelectedNode = GetVisibleParent(nodes[0]);
+		fenbeTix.fenbeTix.ClipboardSelection.SelectedNodes.AddRange(nodes);
+		fenbeTix.fenbeTix.ClipboardSelection.IsCut = cut;
 	}
 
 	/// <summary>

@@ -239,8 +239,8 @@ namespace Explorer
 			// the pointer is over empty space.
 			fenbeTix.fenbeTix.AllowLink = (fenbeTix.fenbeTix.AllowCopy = (fenbeTix.fenbeTix.AllowMove = false));
 			fenbeTix.fenbeTix.DropTargetNode = null;
-			bool canReorder = fenbeTix.fenbeTix.cqo.a();
-			bool hasDragData = fenbeTix.fenbeTix.cqo.dmo.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop) || e.Data.GetDataPresent(typeof(ListView)) || e.Data.GetData(StringTable.GetString6237()) != null;
+			bool canReorder = fenbeTix.fenbeTix.DragSelection.a();
+			bool hasDragData = fenbeTix.fenbeTix.DragSelection.dmo.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop) || e.Data.GetDataPresent(typeof(ListView)) || e.Data.GetData(StringTable.GetString6237()) != null;
 			if (hasDragData)
 			{
 				treeNode = TreeView.GetNodeAt(point.X, point.Y);
@@ -283,11 +283,11 @@ namespace Explorer
 				bool insertBetween = false;
 				fenbeTix.fenbeTix.IsInternalDrag = true;
 				fenbeTix.fenbeTix.AllowMove = (fenbeTix.fenbeTix.AllowCopy = true);
-				if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.cqz)
+				if (fenbeTix.fenbeTix.DragSelection.dmo.Count != 0 && fenbeTix.fenbeTix.NodeDragActive)
 				{
 					// In KeyState, bit 1 is the left mouse button and bit 2 the right one. With
-					// cra set, a left-button drag of catalogue entries is refused outright.
-					if ((e.KeyState & 1) != 0 && fenbeTix.fenbeTix.cra)
+					// LeftDragRefused set, a left-button drag of catalogue entries is refused outright.
+					if ((e.KeyState & 1) != 0 && fenbeTix.fenbeTix.LeftDragRefused)
 					{
 						fenbeTix.fenbeTix.CheckDropOptions = (fenbeTix.fenbeTix.AllowCopy = (fenbeTix.fenbeTix.AllowMove = false));
 						fenbeTix.fenbeTix.DropMenuMode = 0;
@@ -298,7 +298,7 @@ namespace Explorer
 						// Only TreeNode entries are checked, and the flags end up reflecting the
 						// last one. The first entry with no target, or with an invalid target,
 						// stops the loop and refuses the drop.
-						foreach (object item in fenbeTix.fenbeTix.cqo.dmo)
+						foreach (object item in fenbeTix.fenbeTix.DragSelection.dmo)
 						{
 							if (!(item is TreeNode draggedNode))
 							{
@@ -343,9 +343,9 @@ namespace Explorer
 							fenbeTix.fenbeTix.DropMenuMode = 1;
 							e.Effect = DragDropEffects.Copy;
 						}
-						// With the right button, a positive cqo.A check allows the drop even when
+						// With the right button, a positive DragSelection.A check allows the drop even when
 						// the loop above refused it.
-						if ((e.KeyState & 2) != 0 && fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.Nodes, null, true, false, false, false))
+						if ((e.KeyState & 2) != 0 && fenbeTix.fenbeTix.DragSelection.A(((TreeItem)treeNode.Tag).Context.Nodes, null, true, false, false, false))
 						{
 							fenbeTix.fenbeTix.AllowLink = true;
 							fenbeTix.fenbeTix.DropMenuMode = 1;
@@ -387,7 +387,7 @@ namespace Explorer
 					if ((e.KeyState & 2) != 0)
 					{
 						// Linking also requires IsNotProtected on the hovered node.
-						bool canLink = (fenbeTix.fenbeTix.AllowLink = fenbeTix.fenbeTix.cqo.A(((TreeItem)treeNode.Tag).Context.Nodes, e.Data, true, false, false, false) && IsNotProtected(treeNode));
+						bool canLink = (fenbeTix.fenbeTix.AllowLink = fenbeTix.fenbeTix.DragSelection.A(((TreeItem)treeNode.Tag).Context.Nodes, e.Data, true, false, false, false) && IsNotProtected(treeNode));
 						if (canLink)
 						{
 							e.Effect = DragDropEffects.Copy;
@@ -465,11 +465,11 @@ namespace Explorer
 				TreeNode treeNode;
 				// The first dragged entry is the source when it is a TreeNode. Otherwise the
 				// target itself stands in for the source.
-				if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.IsInternalDrag)
+				if (fenbeTix.fenbeTix.DragSelection.dmo.Count != 0 && fenbeTix.fenbeTix.IsInternalDrag)
 				{
-					if (fenbeTix.fenbeTix.cqo.dmo[0].GetType() == typeof(TreeNode))
+					if (fenbeTix.fenbeTix.DragSelection.dmo[0].GetType() == typeof(TreeNode))
 					{
-						treeNode = (TreeNode)fenbeTix.fenbeTix.cqo.dmo[0];
+						treeNode = (TreeNode)fenbeTix.fenbeTix.DragSelection.dmo[0];
 					}
 					else
 					{
@@ -516,10 +516,10 @@ namespace Explorer
 					// source must lack it. A target Created of 0x20000004 masks to 0x20000004, not
 					// 4, so flag is false. flag controls menu items 5 to 11.
 					bool flag = ((((TreeItem)treeNode2.Tag).Created & 0x20000004L) == 4) && (((TreeItem)treeNode.Tag).Created & 4) == 0;
-					if (fenbeTix.fenbeTix.cqo.dmo.Count != 0 && fenbeTix.fenbeTix.IsInternalDrag)
+					if (fenbeTix.fenbeTix.DragSelection.dmo.Count != 0 && fenbeTix.fenbeTix.IsInternalDrag)
 					{
 						// Only the first entry's type is checked.
-						if (fenbeTix.fenbeTix.cqo.dmo[0].GetType() == typeof(TreeNode) && IsValidDropTarget(treeNode, treeNode2))
+						if (fenbeTix.fenbeTix.DragSelection.dmo[0].GetType() == typeof(TreeNode) && IsValidDropTarget(treeNode, treeNode2))
 						{
 							fenbeTix.fenbeTix.DropParentNode = GetVisibleParent(treeNode);
 							fenbeTix.fenbeTix.DropTargetNode = treeNode2;
@@ -532,7 +532,7 @@ namespace Explorer
 							fenbeTix.fenbeTix.DropData = null;
 							// When dmn is set, the drop goes straight to UiStyle.ExecuteDefaultDrop without a
 							// menu.
-							if (!fenbeTix.fenbeTix.cqo.dmn)
+							if (!fenbeTix.fenbeTix.DragSelection.dmn)
 							{
 								bool copyAllowed = true;
 								bool moveAllowed = false;
@@ -649,7 +649,7 @@ namespace Explorer
 				e.Effect = DragDropEffects.Copy;
 				fenbeTix.fenbeTix.DropMenuMode = 1;
 			}
-			else if (fenbeTix.fenbeTix.cqn.dmo.Count != 0)
+			else if (fenbeTix.fenbeTix.ClipboardSelection.dmo.Count != 0)
 			{
 				e.Effect = DragDropEffects.Copy;
 				fenbeTix.fenbeTix.DropMenuMode = 1;
@@ -826,8 +826,8 @@ namespace Explorer
 		}
 
 		/// <summary>
-		/// Drags the node inside the program: cqo holds it and cqz marks a tree drag while
-		/// DoDragDrop runs. cra refuses a left-button drag of a node that cannot be moved.
+		/// Drags the node inside the program: DragSelection holds it and NodeDragActive marks a tree drag while
+		/// DoDragDrop runs. LeftDragRefused refuses a left-button drag of a node that cannot be moved.
 		/// </summary>
 		private void HandleItemDrag(object sender, ItemDragEventArgs e)
 		{
@@ -837,18 +837,18 @@ namespace Explorer
 				return;
 			}
 			TreeView.SelectedNode = node;
-			fenbeTix.fenbeTix.cqo.dmo.Clear();
-			fenbeTix.fenbeTix.cqo.dmo.Add(node);
-			fenbeTix.fenbeTix.cqz = true;
-			fenbeTix.fenbeTix.cra = e.Button == MouseButtons.Left && !CanMove(node);
-			TreeView.DoDragDrop(new DataObject(DataFormats.Locale, fenbeTix.fenbeTix.cqo.dmo), DragDropEffects.Copy | DragDropEffects.Move);
-			fenbeTix.fenbeTix.cqz = false;
-			fenbeTix.fenbeTix.cra = false;
+			fenbeTix.fenbeTix.DragSelection.dmo.Clear();
+			fenbeTix.fenbeTix.DragSelection.dmo.Add(node);
+			fenbeTix.fenbeTix.NodeDragActive = true;
+			fenbeTix.fenbeTix.LeftDragRefused = e.Button == MouseButtons.Left && !CanMove(node);
+			TreeView.DoDragDrop(new DataObject(DataFormats.Locale, fenbeTix.fenbeTix.DragSelection.dmo), DragDropEffects.Copy | DragDropEffects.Move);
+			fenbeTix.fenbeTix.NodeDragActive = false;
+			fenbeTix.fenbeTix.LeftDragRefused = false;
 			fenbeTix.fenbeTix.IsInternalDrag = false;
 			// The drop menu still needs the dragged node while it is open.
 			if (!fenbeTix.fenbeTix.UiStyle.DropMenu.Visible)
 			{
-				fenbeTix.fenbeTix.cqo.dmo.Clear();
+				fenbeTix.fenbeTix.DragSelection.dmo.Clear();
 			}
 		}
 

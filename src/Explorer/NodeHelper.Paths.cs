@@ -47,9 +47,9 @@ namespace Explorer
                 }
                 return result;
             }
-            else if (fenbeTix.fenbeTix.cqn.CutNodes.Count != 0)
+            else if (fenbeTix.fenbeTix.ClipboardSelection.CutNodes.Count != 0)
             {
-                foreach (object entry in fenbeTix.fenbeTix.cqn.CutNodes)
+                foreach (object entry in fenbeTix.fenbeTix.ClipboardSelection.CutNodes)
                 {
                     var node = entry as TreeNode;
                     if (node != null)
@@ -89,7 +89,7 @@ namespace Explorer
                 }
                 if (clearAfter)
                 {
-                    fenbeTix.fenbeTix.cqn.ClearCutNodes();
+                    fenbeTix.fenbeTix.ClipboardSelection.ClearCutNodes();
                 }
                 return result;
             }
@@ -109,7 +109,7 @@ namespace Explorer
             var selectedPath = NodeListForm.GetSelectedPath(((TreeItem)node.Tag).Context.Items, ((TreeItem)node.Tag).Context.SelectedIndex);
             // selectFirst starts the dialog at index 0, otherwise at -1. The dialog fills results,
             // which is read below.
-            var dialogResult = fenbeTix.fenbeTix.cqn.ShowTransferDialog(owner, node, null, Resources.StringTable.GetString6067(), ((TreeItem)node.Tag).Context.Items, selectFirst ? 0 : -1, true, false, true, true, allowSkip, ref cancelled, true, option, true, results);
+            var dialogResult = fenbeTix.fenbeTix.ClipboardSelection.ShowTransferDialog(owner, node, null, Resources.StringTable.GetString6067(), ((TreeItem)node.Tag).Context.Items, selectFirst ? 0 : -1, true, false, true, true, allowSkip, ref cancelled, true, option, true, results);
             // With followResult, the first TreeNode in results becomes the selection. Otherwise
             // the earlier selection is restored.
             if (followResult && results.Count != 0)

@@ -369,8 +369,8 @@ namespace Explorer
         private void ResetPanelWidths(object sender, EventArgs e)
         {
             fenbeTix.fenbeTix.HandlersEnabled = false;
-            fenbeTix.fenbeTix.cnr.Dismiss(50);
-            fenbeTix.fenbeTix.cnq.Dismiss(50);
+            fenbeTix.fenbeTix.TextTip.Dismiss(50);
+            fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
@@ -468,30 +468,30 @@ namespace Explorer
 
                     // No preview while con is set, which happens for the duration of a rename, or
                     // when there are no preview nodes or PreviewDelay is 0. Every branch that does not show
-                    // it calls cnq.A(50).
+                    // it calls PreviewTip.A(50).
                     if (!fenbeTix.fenbeTix.con && (previewNodes.Count != 0) && (fenbeTix.fenbeTix.UiStyle.PreviewDelay != 0))
                     {
                         if (((bounds.Contains(e.X, e.Y) || ((fenbeTix.fenbeTix.ExtensionRegistry.TreeFullRowSelect) && !fenbeTix.fenbeTix.ExtensionRegistry.eoc))))
                         {
-                            fenbeTix.fenbeTix.cnq.Dismiss(50);
-                            fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
-                            fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
+                            fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
+                            fenbeTix.fenbeTix.PreviewTip.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+                            fenbeTix.fenbeTix.PreviewTip.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
 
-                            if (!fenbeTix.fenbeTix.cnq.ShowNodes(ScratchNode, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true,
+                            if (!fenbeTix.fenbeTix.PreviewTip.ShowNodes(ScratchNode, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true,
                                 true, true, true,
                                 hasPreview, previewIndex, node, previewNodes, previewText, previewImage, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref tipX, ref tipY, ref tipWidth, ref tipHeight))
                             {
-                                fenbeTix.fenbeTix.cnq.Dismiss(50);
+                                fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
                             }
                         }
                         else
                         {
-                            fenbeTix.fenbeTix.cnq.Dismiss(50);
+                            fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
                         }
                     }
                     else
                     {
-                        fenbeTix.fenbeTix.cnq.Dismiss(50);
+                        fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
                     }
 
                     if (((fenbeTix.fenbeTix.ExtensionRegistry.eof && bounds.Contains(e.X, e.Y))))
@@ -521,35 +521,35 @@ namespace Explorer
                         if (((tipText != Resources.StringTable.GetString0()) || (detailText != Resources.StringTable.GetString0()) || (noteText != Resources.StringTable.GetString0())))
                         {
                             noteText = noteText.Replace(Resources.StringTable.wM(), new string(' ', (fenbeTix.fenbeTix.ExtensionRegistry.ewz)));
-                            fenbeTix.fenbeTix.cnr.Dismiss(50);
-                            fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
-                            fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
-                            if ((!fenbeTix.fenbeTix.cnr.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, tipText + ((detailText != Resources.StringTable.GetString0()) ? (Resources.StringTable.aZx() + detailText) : Resources.StringTable.GetString0()),
+                            fenbeTix.fenbeTix.TextTip.Dismiss(50);
+                            fenbeTix.fenbeTix.TextTip.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+                            fenbeTix.fenbeTix.TextTip.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
+                            if ((!fenbeTix.fenbeTix.TextTip.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, tipText + ((detailText != Resources.StringTable.GetString0()) ? (Resources.StringTable.aZx() + detailText) : Resources.StringTable.GetString0()),
                                 (fenbeTix.fenbeTix.ExtensionRegistry.eoi || ((tipText == Resources.StringTable.GetString0()) && (detailText == Resources.StringTable.GetString0()))) ? null : fenbeTix.fenbeTix.IconLookup.A().Images[node.ImageIndex],
                                 noteTitle, noteText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || (noteText == Resources.StringTable.GetString0())) ? null : noteImage,
                                 ref tipX, ref tipY, ref tipWidth, ref tipHeight)))
                             {
-                                fenbeTix.fenbeTix.cnr.Dismiss(50);
+                                fenbeTix.fenbeTix.TextTip.Dismiss(50);
                             }
                         }
 
                         else
                         {
-                            fenbeTix.fenbeTix.cnr.Dismiss(50);
+                            fenbeTix.fenbeTix.TextTip.Dismiss(50);
                         }
                     }
                     else
                     {
-                        fenbeTix.fenbeTix.cnr.Dismiss(50);
+                        fenbeTix.fenbeTix.TextTip.Dismiss(50);
                     }
                 }
             }
             else
             {
-                fenbeTix.fenbeTix.cnr.Dismiss(50);
+                fenbeTix.fenbeTix.TextTip.Dismiss(50);
                 fenbeTix.fenbeTix.cpf = null;
                 fenbeTix.fenbeTix.cpe = null;
-                fenbeTix.fenbeTix.cnq.Dismiss(50);
+                fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
             }
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }

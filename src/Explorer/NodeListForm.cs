@@ -1135,8 +1135,8 @@ namespace Explorer
 		private void ListView_MouseLeave(object sender, EventArgs e)
 		{
 			// 50 is passed to both popups whenever they are hidden throughout this form.
-			fenbeTix.exf.Dismiss(50);
-			fenbeTix.exe.Dismiss(50);
+			fenbeTix.TextTip.Dismiss(50);
+			fenbeTix.PreviewTip.Dismiss(50);
 		}
 		private void ListView_MouseMove(object sender, MouseEventArgs e)
 		{
@@ -1229,17 +1229,17 @@ namespace Explorer
 								}
 								if (fenbeTix.UiStyle.TipMode != 0 && (zSubItem == 0 || fenbeTix.ExtensionRegistry.bgi == false))
 								{
-									fenbeTix.exe.Dismiss(50);
-									fenbeTix.exf.TextColor = fenbeTix.ExtensionRegistry.bjb;
-									fenbeTix.exe.BackgroundColor = fenbeTix.ExtensionRegistry.bjc;
-									if (zItemData.Count == 0 || fenbeTix.exe.ShowNodes(null, zPosX, zPosY, fenbeTix.ExtensionRegistry.PopupMode, true, zItemValidToSearch, zIsBranch, true, false, zTypeLevel, zLV, zItemData, zTitle, zLinkIcon, fenbeTix.ExtensionRegistry.PreviewWidth, fenbeTix.ExtensionRegistry.PreviewHeight, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
+									fenbeTix.PreviewTip.Dismiss(50);
+									fenbeTix.TextTip.TextColor = fenbeTix.ExtensionRegistry.bjb;
+									fenbeTix.PreviewTip.BackgroundColor = fenbeTix.ExtensionRegistry.bjc;
+									if (zItemData.Count == 0 || fenbeTix.PreviewTip.ShowNodes(null, zPosX, zPosY, fenbeTix.ExtensionRegistry.PopupMode, true, zItemValidToSearch, zIsBranch, true, false, zTypeLevel, zLV, zItemData, zTitle, zLinkIcon, fenbeTix.ExtensionRegistry.PreviewWidth, fenbeTix.ExtensionRegistry.PreviewHeight, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
 									{
-										fenbeTix.exe.Dismiss(50);
+										fenbeTix.PreviewTip.Dismiss(50);
 									}
 								}
 								else
 								{
-									fenbeTix.exe.Dismiss(50);
+									fenbeTix.PreviewTip.Dismiss(50);
 								}
 								if (fenbeTix.ExtensionRegistry.bgl && ViewBy != 2)
 								{
@@ -1294,23 +1294,23 @@ namespace Explorer
 						// Each | in the colour text is replaced by a configurable number of
 						// spaces.
 						zColor = zColor.Replace("|", new string(' ', fenbeTix.ExtensionRegistry.boi));
-						fenbeTix.exf.Dismiss(50);
-						fenbeTix.exf.TextColor = fenbeTix.ExtensionRegistry.bjb;
-						fenbeTix.exf.BackgroundColor = fenbeTix.ExtensionRegistry.bjc;
-						if (fenbeTix.exf.ShowSingle(zPosX, zPosY, fenbeTix.ExtensionRegistry.biz, fenbeTix.ExtensionRegistry.bne, zMessage, fenbeTix.ExtensionRegistry.bgo || zMessage == string.Empty ? null : fenbeTix.IconLookup.Images().Images[zNode.ImageIndex], zColorName, zColor, fenbeTix.ExtensionRegistry.bgs || zColor == string.Empty ? null : zIcon, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
+						fenbeTix.TextTip.Dismiss(50);
+						fenbeTix.TextTip.TextColor = fenbeTix.ExtensionRegistry.bjb;
+						fenbeTix.TextTip.BackgroundColor = fenbeTix.ExtensionRegistry.bjc;
+						if (fenbeTix.TextTip.ShowSingle(zPosX, zPosY, fenbeTix.ExtensionRegistry.biz, fenbeTix.ExtensionRegistry.bne, zMessage, fenbeTix.ExtensionRegistry.bgo || zMessage == string.Empty ? null : fenbeTix.IconLookup.Images().Images[zNode.ImageIndex], zColorName, zColor, fenbeTix.ExtensionRegistry.bgs || zColor == string.Empty ? null : zIcon, ref zMsgLeft, ref zMsgTop, ref zMsgRight, ref zMsgBottom) == false)
 						{
-							fenbeTix.exf.Dismiss(50);
+							fenbeTix.TextTip.Dismiss(50);
 						}
 						return;
 					}
-					fenbeTix.exf.Dismiss(50);
+					fenbeTix.TextTip.Dismiss(50);
 					return;
 				}
 			}
-			fenbeTix.exf.Dismiss(50);
+			fenbeTix.TextTip.Dismiss(50);
 			// Clearing the hovered node lets the next hover over the same row rebuild its tooltip.
 			fenbeTix.HoverNode = null;
-			fenbeTix.exe.Dismiss(50);
+			fenbeTix.PreviewTip.Dismiss(50);
 			if (zForm.MultiSelect)
 			{
 				fenbeTix.UiStyle.StatusLabel.Text = al.agl(-1212033001);
@@ -1353,7 +1353,7 @@ namespace Explorer
 				zMDI = eh.GetOwnerFileTree(CurrentNode);
 				zMDI.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212115501), zMDI.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
 			}
-			if (fenbeTix.fau.PasteItems(zMDI, CurrentNode, (IDataObject)null, al.agl(-1212104014), Nodes, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6))
+			if (fenbeTix.ClipboardSelection.PasteItems(zMDI, CurrentNode, (IDataObject)null, al.agl(-1212104014), Nodes, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6, FrameKind == 6))
 			{
 				ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
 				if (FrameKind == 6)
@@ -1628,7 +1628,7 @@ namespace Explorer
                         GotoSourceToolStripMenuItem.Enabled = GotoSourceToolStripButton.Enabled = RecordListView.SelectedItems.Count == 1;
                         RemoveSelectedToolStripMenuItem.Enabled = RemoveSelectedToolStripButton.Enabled = RecordListView.SelectedItems.Count != 0;
                         ClearToolStripMenuItem.Enabled = ClearToolStripButton.Enabled = RecordListView.Items.Count != 0;
-                        PasteToolStripMenuItem.Enabled = PasteToolStripButton.Enabled = fenbeTix.fau.SelectedNodes.Count != 0;
+                        PasteToolStripMenuItem.Enabled = PasteToolStripButton.Enabled = fenbeTix.ClipboardSelection.SelectedNodes.Count != 0;
                         GotoSourceToolStripMenuItem.Enabled = GotoSourceToolStripButton.Enabled = RecordListView.SelectedItems.Count == 1;
                         break;
                     }
@@ -1637,7 +1637,7 @@ namespace Explorer
                         GotoSourceToolStripMenuItem.Enabled = GotoSourceToolStripButton.Enabled = RecordListView.SelectedItems.Count == 1;
                         RemoveSelectedToolStripMenuItem.Enabled = RemoveSelectedToolStripButton.Enabled = RecordListView.SelectedItems.Count != 0;
                         ClearToolStripMenuItem.Enabled = ClearToolStripButton.Enabled = RecordListView.Items.Count != 0;
-                        PasteToolStripMenuItem.Enabled = PasteToolStripButton.Enabled = fenbeTix.fau.CanPasteNodes(Nodes, (IDataObject)null, true, false, false, false);
+                        PasteToolStripMenuItem.Enabled = PasteToolStripButton.Enabled = fenbeTix.ClipboardSelection.CanPasteNodes(Nodes, (IDataObject)null, true, false, false, false);
                         AddCellToolStripMenuItem.Enabled = AddCellToolStripButton.Enabled = RecordListView.SelectedItems.Count == 1;
                         // SelectedItems is never null, so the null checks here have no effect; the
                         // index checks keep the first item from moving up and the last from moving
@@ -1655,9 +1655,9 @@ namespace Explorer
                 if (Control.MouseButtons != MouseButtons.None && RecordListView.SelectedItems.Count != 0)
                 {
                     eh.GetOwnerFileTree(CurrentNode);
-                    fenbeTix.IsInternalDrag = fenbeTix.fbh = true;
-                    fenbeTix.fav.Reset();
-                    fenbeTix.fav.CopyItems(CurrentNode, RecordListView.SelectedItems);
+                    fenbeTix.IsInternalDrag = fenbeTix.NodeDragActive = true;
+                    fenbeTix.DragSelection.Reset();
+                    fenbeTix.DragSelection.CopyItems(CurrentNode, RecordListView.SelectedItems);
                     if (ListCommands.ChooseSelectionAction(RecordListView.SelectedItems))
                     {
                         // When the selection resolves to files, a file drop is offered; otherwise
@@ -1668,13 +1668,13 @@ namespace Explorer
                     }
                     else
                     {
-                        var zData = new DataObject(DataFormats.Locale, fenbeTix.fav.SelectedNodes);
+                        var zData = new DataObject(DataFormats.Locale, fenbeTix.DragSelection.SelectedNodes);
                         RecordListView.DoDragDrop(zData, DragDropEffects.Copy);
                     }
-                    fenbeTix.IsInternalDrag = fenbeTix.fbh = false;
+                    fenbeTix.IsInternalDrag = fenbeTix.NodeDragActive = false;
                     if (fenbeTix.UiStyle.DropMenu.Visible == false)
                     {
-                        fenbeTix.fav.Reset();
+                        fenbeTix.DragSelection.Reset();
                     }
                 }
             }
@@ -1685,7 +1685,7 @@ namespace Explorer
             {
                 var zMDI = eh.GetOwnerFileTree(CurrentNode);
                 zMDI.ActiveEntry = new App.Ui.ActionContext(al.agl(-1212081348), zMDI.ChangeCount, fenbeTix.ExtensionRegistry.bih != 0, CurrentNode);
-                if (fenbeTix.fav.PasteItems(zMDI, CurrentNode, e.Data, al.agl(-1212104014), Nodes, true, true, true, true, true))
+                if (fenbeTix.DragSelection.PasteItems(zMDI, CurrentNode, e.Data, al.agl(-1212104014), Nodes, true, true, true, true, true))
                 {
                     ShowNodes(Nodes, true, false, 0, 0, string.Empty, false, true, false);
                     ((fc)CurrentNode.Tag).ddv.Offset |= 0x1000000;
@@ -1693,11 +1693,11 @@ namespace Explorer
                 }
                 fenbeTix.UiStyle.UpdateNode(CurrentNode);
             }
-            else if (fenbeTix.fav.SelectedNodes.Count != 0 && fenbeTix.IsInternalDrag && fenbeTix.fav.SelectedNodes[0].GetType() == typeof(TreeNode))
+            else if (fenbeTix.DragSelection.SelectedNodes.Count != 0 && fenbeTix.IsInternalDrag && fenbeTix.DragSelection.SelectedNodes[0].GetType() == typeof(TreeNode))
             {
                 if (FrameKind == 4)
                 {
-                    foreach (TreeNode zNode in fenbeTix.fav.SelectedNodes)
+                    foreach (TreeNode zNode in fenbeTix.DragSelection.SelectedNodes)
                     {
                         if (fenbeTix.ItemCatalog.MatchedNodes.Contains(zNode) == false)
                         {
@@ -1710,7 +1710,7 @@ namespace Explorer
                 }
                 else if (FrameKind == 5)
                 {
-                    fenbeTix.ItemCatalog.RootNode = (TreeNode)fenbeTix.fav.SelectedNodes[0];
+                    fenbeTix.ItemCatalog.RootNode = (TreeNode)fenbeTix.DragSelection.SelectedNodes[0];
                     fenbeTix.ItemCatalog.PendingNodes = new List<TreeNode>();
                     fenbeTix.TreeController.AddNodesRecursive(true, fenbeTix.ItemCatalog.RootNode, fenbeTix.ItemCatalog.PendingNodes, new List<TreeNode>());
                     ShowNodes(fenbeTix.ItemCatalog.PendingNodes, true, false, 0, 0, string.Empty, false, true, false);
@@ -1724,7 +1724,7 @@ namespace Explorer
             fenbeTix.IsInternalDrag = true;
             if (FrameKind == 4)
             {
-                if (fenbeTix.fav.SelectedNodes.Count != 0)
+                if (fenbeTix.DragSelection.SelectedNodes.Count != 0)
                 {
                     e.Effect = DragDropEffects.Copy;
                     fenbeTix.DropMenuMode = 1;
@@ -1739,7 +1739,7 @@ namespace Explorer
             {
                 // Kind 5 accepts a single node with flag bit 0x4 set that differs from the current
                 // marked root.
-                if (fenbeTix.fav.SelectedNodes.Count == 1 && (((fc)((TreeNode)fenbeTix.fav.SelectedNodes[0]).Tag).ddb & 0x4L) != 0L && ReferenceEquals(fenbeTix.ItemCatalog.RootNode, (TreeNode)fenbeTix.fav.SelectedNodes[0]) == false)
+                if (fenbeTix.DragSelection.SelectedNodes.Count == 1 && (((fc)((TreeNode)fenbeTix.DragSelection.SelectedNodes[0]).Tag).ddb & 0x4L) != 0L && ReferenceEquals(fenbeTix.ItemCatalog.RootNode, (TreeNode)fenbeTix.DragSelection.SelectedNodes[0]) == false)
                 {
                     e.Effect = DragDropEffects.Copy;
                     fenbeTix.DropMenuMode = 1;
@@ -1752,9 +1752,9 @@ namespace Explorer
             }
             else if (FrameKind == 6)
             {
-                if (fenbeTix.fav.SelectedNodes.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop))
+                if (fenbeTix.DragSelection.SelectedNodes.Count != 0 || e.Data.GetDataPresent(DataFormats.FileDrop))
                 {
-                    if (fenbeTix.fav.CanPasteNodes(Nodes, e.Data, true, false, false, false))
+                    if (fenbeTix.DragSelection.CanPasteNodes(Nodes, e.Data, true, false, false, false))
                     {
                         e.Effect = DragDropEffects.Copy;
                         fenbeTix.DropMenuMode = 1;
@@ -1774,12 +1774,12 @@ namespace Explorer
         }
         private void Rename_Click(object sender, EventArgs e)
         {
-            fenbeTix.fau.CutItems(CurrentNode, RecordListView.SelectedItems);
+            fenbeTix.ClipboardSelection.CutItems(CurrentNode, RecordListView.SelectedItems);
             fenbeTix.UiStyle.UpdateCommands(true, false);
         }
         private void Copy_Click(object sender, EventArgs e)
         {
-            fenbeTix.fau.CopyItems(CurrentNode, RecordListView.SelectedItems);
+            fenbeTix.ClipboardSelection.CopyItems(CurrentNode, RecordListView.SelectedItems);
             fenbeTix.UiStyle.UpdateCommands(true, false);
         }
         private void CopyData_Click(object sender, EventArgs e)

@@ -255,7 +255,7 @@ namespace fenbeTix
             // Items pasted into the list are collected so they can be selected again once the
             // refresh is done.
             List<object> pasted = new List<object>(); if (helper.TreeView.Focused || TreeController.ItemList.Focused)
-            { cqn.PasteNodes((IDataObject)null, CurrentNode, (TreeNode)null, ExtensionRegistry.eop ? 0 : -1, false, false, true, false, false, false, false, pasted); }
+            { ClipboardSelection.PasteNodes((IDataObject)null, CurrentNode, (TreeNode)null, ExtensionRegistry.eop ? 0 : -1, false, false, true, false, false, false, false, pasted); }
 
             helper.EndTreeUpdate(); Cursor.Current = previousCursor;
 
@@ -270,7 +270,7 @@ namespace fenbeTix
 
             // A copy (not a cut) of exactly one source node with bit 2 (value 4) set pastes into
             // that source node. The nodes pasted are the current selection, not the clipboard.
-            if (!cqn.IsCut && cqn.SelectedNodes.Count == 1 && cqn.SelectedNodes[0] is TreeNode source && (((TreeItem)source.Tag).Created & 4L) != 0)
+            if (!ClipboardSelection.IsCut && ClipboardSelection.SelectedNodes.Count == 1 && ClipboardSelection.SelectedNodes[0] is TreeNode source && (((TreeItem)source.Tag).Created & 4L) != 0)
             { destination = source; NodeDragDrop selection = new NodeDragDrop(); if (helper.TreeView.Focused) { selection.A(RootNode, CurrentNode); }
 
                               else if (TreeController.ItemList.Focused) { selection.A(RootNode, TreeController.ItemList.SelectedItems); }
@@ -283,9 +283,9 @@ namespace fenbeTix
                               // is skipped, even if the selection was empty.
                               handled = true; }
 
-            if (!handled && cqn.SelectedNodes.Count != 0)
+            if (!handled && ClipboardSelection.SelectedNodes.Count != 0)
 
-            { cqn.PasteNodes((IDataObject)null, destination, (TreeNode)null, ExtensionRegistry.eop ? 0 : -1, false, false, sender == dkh || sender == dki, true, sender == dkg, sender == dkj, false, pasted); }
+            { ClipboardSelection.PasteNodes((IDataObject)null, destination, (TreeNode)null, ExtensionRegistry.eop ? 0 : -1, false, false, sender == dkh || sender == dki, true, sender == dkg, sender == dkj, false, pasted); }
 
             helper.EndTreeUpdate(); Cursor.Current = previousCursor;
 

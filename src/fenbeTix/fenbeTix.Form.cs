@@ -28,8 +28,8 @@ namespace fenbeTix
             InitializeComponent();
             IconLookup = new IconCache(this.components, NativeMethods.FileInfoFlags.SmallIcon);
             cnt = new IconCache(this.components, NativeMethods.FileInfoFlags.LargeIcon);
-            cnq = new PreviewPopup();
-            cnr = new PreviewPopup();
+            PreviewTip = new PreviewPopup();
+            TextTip = new PreviewPopup();
             cnv = new FileCheckDialog(this.Font);
             // The class dialog, shown modally with its apply and close buttons.
             cny = new NodeOptionsDialog() { WindowType = DisplayMode.Standalone };

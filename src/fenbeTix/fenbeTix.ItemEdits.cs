@@ -88,11 +88,11 @@ namespace fenbeTix {
         {
           // The preview and info windows are hidden before the tree repaints, so they do not show
           // stale values.
-          if (cnq.Visible) {
-            cnq.Hide();
+          if (PreviewTip.Visible) {
+            PreviewTip.Hide();
           }
-          if (cnr.Visible) {
-            cnr.Hide();
+          if (TextTip.Visible) {
+            TextTip.Hide();
           }
           helper.TreeView.Refresh();
         }

@@ -913,8 +913,8 @@ namespace fenbeTix
                         ResizeColumn(TreeRoot[m].ItemList, 9, ExtensionRegistry.era);
                     }
                     
-                    cnr.ItemFont = ExtensionRegistry.ewy;
-                    cnr.TabStop = ExtensionRegistry.ewz;
+                    TextTip.ItemFont = ExtensionRegistry.ewy;
+                    TextTip.TabStop = ExtensionRegistry.ewz;
                     // A notice appears when erm and erl differ after the dialog.
                     if (ExtensionRegistry.erm != ExtensionRegistry.erl)
                     {

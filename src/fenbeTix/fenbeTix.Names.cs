@@ -54,11 +54,11 @@ namespace fenbeTix
         // The preview tip of the lists and the viewers.
         public PreviewPopup PreviewPanel
         {
-            get { return cnq; }
+            get { return PreviewTip; }
         }
         public PreviewPopup OverlayPanel
         {
-            get { return cnq; }
+            get { return PreviewTip; }
         }
 
         // Whether no handler of the window runs: the floating windows and the viewers wait for
@@ -364,32 +364,11 @@ namespace fenbeTix
     }
 
     /// <summary>
-    /// The names under which the node lists (NodeListForm) reach the main window, the shared
-    /// state, the popups and the clipboard.
+    /// The names under which the node lists (NodeListForm) reach the main window and the
+    /// clipboard.
     /// </summary>
     public partial class fenbeTix
     {
-        public static PreviewPopup exe
-        {
-            get { return cnq; }
-        }
-        public static PreviewPopup exf
-        {
-            get { return cnr; }
-        }
-        public static NodeDragDrop fau
-        {
-            get { return cqn; }
-        }
-        public static NodeDragDrop fav
-        {
-            get { return cqo; }
-        }
-        public static bool fbh
-        {
-            get { return cqz; }
-            set { cqz = value; }
-        }
         // The help topics of the seven kinds of node list.
         public static int[] NodeListHelpTopics = new int[7];
 

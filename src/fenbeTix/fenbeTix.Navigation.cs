@@ -791,7 +791,7 @@ public partial class fenbeTix : Form
 	private void RunWithFlagSet(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		cqo.IsCut = true;
+		DragSelection.IsCut = true;
 		this.PerformRun(sender, e);
 		this.IsBusy = true;
 	}
@@ -803,7 +803,7 @@ public partial class fenbeTix : Form
 	private void RunWithAlternateFlag(object sender, EventArgs e)
 	{
 		this.IsBusy = false;
-		cqo.IsCut = true;
+		DragSelection.IsCut = true;
 		this.ReloadTreeAndList(sender, e);
 		this.IsBusy = true;
 	}
@@ -816,9 +816,9 @@ public partial class fenbeTix : Form
 		this.IsBusy = false;
 		bool fromReloadItem = sender == (object)this.reloadTreeMenuItem || sender == (object)this.reloadListMenuItem;
 		NodeHelper helper = NodeHelper.GetOwnerFileTree(this.contextNode);
-		helper.ActiveEntry = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (cqo.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.ChangeCount,ExtensionRegistry.UndoLevels != 0,NodeHelper.GetVisibleParent(this.dropTargetNode));
+		helper.ActiveEntry = new ActionContext((this.clipboardData != null?StringTable.CachedString978():StringTable.CachedString977()) + StringTable.CachedString979() + (DragSelection.IsCut?StringTable.CachedString981():StringTable.CachedString980()),helper.ChangeCount,ExtensionRegistry.UndoLevels != 0,NodeHelper.GetVisibleParent(this.dropTargetNode));
 		List<object> added = new List<object>();
-		cqo.PasteNodes(this.clipboardData,this.contextNode,(TreeNode)this.contextListItem?.Tag,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,fromReloadItem,added);
+		DragSelection.PasteNodes(this.clipboardData,this.contextNode,(TreeNode)this.contextListItem?.Tag,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,fromReloadItem,added);
 		// Undo is pushed after the paste so the recorded snapshot includes the pasted nodes.
 		helper.PushHistory(helper.ActiveEntry.BeginRangeWithValue(helper.ChangeCount,false,this.contextNode));
 		// When the root node is detached, the view follows the first added node. It falls back to
@@ -885,7 +885,7 @@ public partial class fenbeTix : Form
 		RepairNodeReferences();
 		this.UpdateLayout();
 		CloseAllWindows();
-		cqo.Reset();
+		DragSelection.Reset();
 		SelectListItems(listView, added);
 		this.IsBusy = wasBusy;
 	}
@@ -896,13 +896,13 @@ public partial class fenbeTix : Form
 		this.IsBusy = false;
 		NodeHelper helper = NodeHelper.GetOwnerFileTree(this.contextNode);
 		helper.ActiveEntry = new ActionContext(StringTable.CachedString982(),helper.ChangeCount,ExtensionRegistry.UndoLevels != 0,this.contextNode);
-		cqo.PasteNodes(this.clipboardData,this.contextNode,null,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,false,new List<object>());
+		DragSelection.PasteNodes(this.clipboardData,this.contextNode,null,this.pasteMode,true,this.pasteOption,this.pasteIncludeSubfolders,this.pasteCreateFolder,this.pasteIncludeFiles,false,false,new List<object>());
 		helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount,false));
 		helper.RefreshView();
 		RepairNodeReferences();
 		this.UpdateLayout();
 		CloseAllWindows();
-		cqo.Reset();
+		DragSelection.Reset();
 		this.IsBusy = wasBusy;
 	}
 
@@ -912,7 +912,7 @@ public partial class fenbeTix : Form
 		NodeHelper helper = NodeHelper.GetOwnerFileTree(this.renameTargetNode);
 		helper.ActiveEntry = new ActionContext(StringTable.CachedString983(),helper.ChangeCount,ExtensionRegistry.UndoLevels != 0,this.contextNode);
 		bool applyToAll = true;
-		if(cqo.ConfirmPaste(helper,this.renameTargetNode,this.clipboardData,StringTable.CachedString984(),((FileTree.TreeItem)this.renameTargetNode.Tag).Context.Entries,-1,true,true,true,true,true,ref applyToAll,true,sender == (object)this.renameMenuItem,true,new List<object>()) == DialogResult.Yes)
+		if(DragSelection.ConfirmPaste(helper,this.renameTargetNode,this.clipboardData,StringTable.CachedString984(),((FileTree.TreeItem)this.renameTargetNode.Tag).Context.Entries,-1,true,true,true,true,true,ref applyToAll,true,sender == (object)this.renameMenuItem,true,new List<object>()) == DialogResult.Yes)
 		{
 			helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount,false));
 			helper.RestoreSelection(this.CurrentNode = this.RootNode);
@@ -923,7 +923,7 @@ public partial class fenbeTix : Form
 		this.contextParentNode = null;
 		this.UpdateLayout();
 		CloseAllWindows();
-		cqo.Reset();
+		DragSelection.Reset();
 		this.IsBusy = true;
 	}
 
@@ -949,7 +949,7 @@ public partial class fenbeTix : Form
 			this.contextPending = false;
 			this.contextParentNode = null;
 			this.contextListItem = null;
-			cqo.Reset();
+			DragSelection.Reset();
 			ListView listView = ((ContextMenuStrip)sender).Tag as ListView;
 			if(listView != null)
 			{

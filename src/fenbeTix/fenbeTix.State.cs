@@ -57,14 +57,14 @@ namespace fenbeTix
         // Thumbnails shared by the lists and viewers.
         public static OrderedDictionary thumbnailCache = new OrderedDictionary();
         // Popups: the preview of an item and the text tip.
-        public static PreviewPopup cnq;
-        public static PreviewPopup cnr;
+        public static PreviewPopup PreviewTip;
+        public static PreviewPopup TextTip;
         // Dialogs shown from other windows.
         public static FileCheckDialog cnv;
         public static NodeOptionsDialog cny;
         // Clipboard and drag state shared by the trees and lists.
-        public static NodeDragDrop cqn = new NodeDragDrop();
-        public static NodeDragDrop cqo = new NodeDragDrop();
+        public static NodeDragDrop ClipboardSelection = new NodeDragDrop();
+        public static NodeDragDrop DragSelection = new NodeDragDrop();
         public static PathRegistry cqp = new PathRegistry();
         // The same registry of creation stamps, as the catalogs (MetadataStore) and the import
         // (HashCache) reach it.
@@ -121,8 +121,8 @@ namespace fenbeTix
         public static int cmi;
         public static int cmj;
         public static MouseButtons cmk;
-        public static bool cqz;
-        public static bool cra;
+        public static bool NodeDragActive;
+        public static bool LeftDragRefused;
         public static Cursor cmu;
         public static Cursor cmv;
         public static Cursor cmw;

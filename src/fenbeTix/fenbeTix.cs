@@ -649,14 +649,14 @@ namespace fenbeTix
             ViewerLauncher.SetOption10(ExtensionRegistry.Viewer3Option23);
             ViewerLauncher.SetOption19(ExtensionRegistry.Viewer3Option24);
             ViewerLauncher.SetOption20(ExtensionRegistry.Viewer3Option25);
-            cnq.HideIntervalMs = ExtensionRegistry.TipDelay;
-            cnq.ShowIntervalMs = ExtensionRegistry.TipDuration;
+            PreviewTip.HideIntervalMs = ExtensionRegistry.TipDelay;
+            PreviewTip.ShowIntervalMs = ExtensionRegistry.TipDuration;
             // Tooltip colours are picked here for the current theme.
-            cnq.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
-            cnq.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
-            cnr.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
-            cnr.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
-            cnr.ItemFont = ExtensionRegistry.ewy;
+            PreviewTip.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
+            PreviewTip.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
+            TextTip.TextColor = ExtensionRegistry.DarkMode ? Color.White : Color.Black;
+            TextTip.BackgroundColor = ExtensionRegistry.DarkMode ? Color.FromArgb(62, 62, 64) : SystemColors.Info;
+            TextTip.ItemFont = ExtensionRegistry.ewy;
             SetViewIcon();
             option14Item.Checked = ExtensionRegistry.Option14;
             option15Item.Checked = ExtensionRegistry.Option15;

@@ -336,9 +336,9 @@ namespace App.Ui
 					int previewBottom = 0;
 					if (imagePath != Resources.StringTable.GetString0())
 					{
-						fenbeTix.fenbeTix.cnq.Dismiss(50);
-						fenbeTix.fenbeTix.cnq.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
-						fenbeTix.fenbeTix.cnq.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
+						fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
+						fenbeTix.fenbeTix.PreviewTip.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+						fenbeTix.fenbeTix.PreviewTip.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
 						TreeNode treeNode = new TreeNode(imagePath)
 						{
 							Tag = new TreeItem
@@ -347,39 +347,39 @@ namespace App.Ui
 							}
 						};
 						// A failed image preview hides that window again.
-						if (!fenbeTix.fenbeTix.cnq.ShowNodes(null, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true, true, false, true, false, 0, treeNode, new List<TreeNode> { treeNode }, fileName, icon, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
+						if (!fenbeTix.fenbeTix.PreviewTip.ShowNodes(null, cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, true, true, false, true, false, 0, treeNode, new List<TreeNode> { treeNode }, fileName, icon, fenbeTix.fenbeTix.ExtensionRegistry.PopupColumns, fenbeTix.fenbeTix.ExtensionRegistry.PopupRows, ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
 						{
-							fenbeTix.fenbeTix.cnq.Dismiss(50);
+							fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
 						}
 					}
 					else
 					{
-						fenbeTix.fenbeTix.cnq.Dismiss(50);
+						fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
 					}
 					if (previewText != Resources.StringTable.GetString0())
 					{
 						// Tabs or similar markers are expanded to a configured number of spaces
 						// before display.
 						previewText = previewText.Replace(Resources.StringTable.wM(), new string(' ', fenbeTix.fenbeTix.ExtensionRegistry.ewz));
-						fenbeTix.fenbeTix.cnr.Dismiss(50);
-						fenbeTix.fenbeTix.cnr.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
-						fenbeTix.fenbeTix.cnr.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
-						if (!fenbeTix.fenbeTix.cnr.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, previewTitle, (fenbeTix.fenbeTix.ExtensionRegistry.eoi || !(previewTitle != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], displayName, previewText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || !(previewText != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
+						fenbeTix.fenbeTix.TextTip.Dismiss(50);
+						fenbeTix.fenbeTix.TextTip.TextColor = fenbeTix.fenbeTix.ExtensionRegistry.TipTextColor;
+						fenbeTix.fenbeTix.TextTip.BackgroundColor = fenbeTix.fenbeTix.ExtensionRegistry.TipFillColor;
+						if (!fenbeTix.fenbeTix.TextTip.ShowSingle(cursorX, cursorY, fenbeTix.fenbeTix.ExtensionRegistry.PopupMode, fenbeTix.fenbeTix.ExtensionRegistry.TipMaxWidth, previewTitle, (fenbeTix.fenbeTix.ExtensionRegistry.eoi || !(previewTitle != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], displayName, previewText, (fenbeTix.fenbeTix.ExtensionRegistry.eom || !(previewText != Resources.StringTable.GetString0())) ? null : FileList.SmallImageList.Images[item.ImageIndex], ref previewLeft, ref previewTop, ref previewRight, ref previewBottom))
 						{
-							fenbeTix.fenbeTix.cnr.Dismiss(50);
+							fenbeTix.fenbeTix.TextTip.Dismiss(50);
 						}
 					}
 					else
 					{
-						fenbeTix.fenbeTix.cnr.Dismiss(50);
+						fenbeTix.fenbeTix.TextTip.Dismiss(50);
 					}
 				}
 			}
 			else
 			{
-				fenbeTix.fenbeTix.cnr.Dismiss(50);
+				fenbeTix.fenbeTix.TextTip.Dismiss(50);
 				hoveredItem = null;
-				fenbeTix.fenbeTix.cnq.Dismiss(50);
+				fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
 			}
 		}
 

@@ -1227,7 +1227,7 @@ namespace App.Ui
 					else
 					{
 						// add the new files
-						if (fenbeTix.fenbeTix.cqn.AddFileNode(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, Resources.StringTable.uX(), fileName, NodeList, -1, true, true, true, !(openFileDialog.FileNames.Length == 1), false, ref proceed, ref askAgain, new List<object>()) == DialogResult.No) break;
+						if (fenbeTix.fenbeTix.ClipboardSelection.AddFileNode(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, Resources.StringTable.uX(), fileName, NodeList, -1, true, true, true, !(openFileDialog.FileNames.Length == 1), false, ref proceed, ref askAgain, new List<object>()) == DialogResult.No) break;
 
 						// select the last entry and save its state
 						if (NodeList.Count != 0)
@@ -1274,19 +1274,19 @@ namespace App.Ui
 			{
 				// get the current entry
 				TreeNode current = NodeList[CurrentIndex];
-				if (current != null && fenbeTix.fenbeTix.cqn.CanPasteNodes(null, null, true, false, false, true))
+				if (current != null && fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(null, null, true, false, false, true))
                 {
 					// initial variables
 					List<TreeNode> links = new List<TreeNode>();
 
                     // paste the files from the clipboard as link
-                    if (changed = fenbeTix.fenbeTix.cqn.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, current, null, Resources.StringTable.uX(), links, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>()) == DialogResult.Yes) ((TreeItem)current.Tag).Cookie = new NodeState(links, ((TreeItem)current.Tag).Created);
+                    if (changed = fenbeTix.fenbeTix.ClipboardSelection.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, current, null, Resources.StringTable.uX(), links, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>()) == DialogResult.Yes) ((TreeItem)current.Tag).Cookie = new NodeState(links, ((TreeItem)current.Tag).Created);
                 }
 			}
 			else
 			{
 				// paste the files from the clipboard
-				fenbeTix.fenbeTix.cqn.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, null, Resources.StringTable.uX(), NodeList, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>());
+				fenbeTix.fenbeTix.ClipboardSelection.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, null, Resources.StringTable.uX(), NodeList, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>());
 				// Entries from oldCount on are the new ones; e.g. 3 entries before and 5 after
 				// gives states for indexes 3 and 4, and index 4 is shown.
 				if (changed = !(oldCount == NodeList.Count))
@@ -1332,7 +1332,7 @@ namespace App.Ui
 			if (CurrentNode != null)
 			{
 				// Checks the dialog's own copy of the entries rather than the node's list.
-				canPaste = fenbeTix.fenbeTix.cqn.CanPasteNodes(NodeList, null, false, false, true, false);
+				canPaste = fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(NodeList, null, false, false, true, false);
                 hasLinks = global::Explorer.NodeHelper.IsVisibleRoot(CurrentNode);
 			}
 			else
@@ -1343,7 +1343,7 @@ namespace App.Ui
 					TreeNode node = (TreeNode)((ListViewItem)listItem).Tag;
 					// Stops at the first selected node that cannot take the paste, so canPaste
 					// holds false from then on.
-					if (!(canPaste = fenbeTix.fenbeTix.cqn.CanPasteNodes(((TreeItem)node.Tag).Context.Nodes, null, false, false, true, false))) break;
+					if (!(canPaste = fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(((TreeItem)node.Tag).Context.Nodes, null, false, false, true, false))) break;
                 }
 			}
 			
@@ -1351,7 +1351,7 @@ namespace App.Ui
 			setCurrentMenuItem.Enabled = CurrentNode != null && NodeList.Count != 0 && !(OriginalIndex == CurrentIndex);
 			
 			// allow pasting from the clipboard
-			pasteMenuItem.Enabled = canPaste && fenbeTix.fenbeTix.cqn.CanPasteNodes(NodeList, null, false, true, false, false);
+			pasteMenuItem.Enabled = canPaste && fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(NodeList, null, false, true, false, false);
 
             // get the current entry
             TreeNode current = NodeList.Count != 0 ? NodeList[CurrentIndex] : null;
@@ -1376,7 +1376,7 @@ namespace App.Ui
             TreeNode link = current != null && ((NodeState)((TreeItem)current.Tag).Cookie).A.Count != 0 ? ((NodeState)((TreeItem)current.Tag).Cookie).A[0] : null;
             copyLinkPathMenuItem.Enabled = (copyLinkPathMenuItem.Visible = hasLinks) && link != null && System.IO.File.Exists(((TreeItem)link.Tag).FullPath);
             // The check list holds the current links plus the entry itself.
-            pasteLinkMenuItem.Enabled = (pasteLinkMenuItem.Visible = hasLinks) && current != null && fenbeTix.fenbeTix.cqn.CanPasteNodes(new List<TreeNode>(((NodeState)((TreeItem)current.Tag).Cookie).A) { current }, null, false, true, true, true);
+            pasteLinkMenuItem.Enabled = (pasteLinkMenuItem.Visible = hasLinks) && current != null && fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(new List<TreeNode>(((NodeState)((TreeItem)current.Tag).Cookie).A) { current }, null, false, true, true, true);
             cutLinkMenuItem.Enabled = (cutLinkMenuItem.Visible = hasLinks) && link != null;
         }
 
@@ -1403,7 +1403,7 @@ namespace App.Ui
 			bool askAgain = true;
 
             // add the dropped files
-            fenbeTix.fenbeTix.cqn.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, e.Data, Resources.StringTable.uX(), NodeList, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>());
+            fenbeTix.fenbeTix.ClipboardSelection.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, e.Data, Resources.StringTable.uX(), NodeList, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>());
 
             // check if something was added
             if (oldCount != NodeList.Count)
@@ -1442,7 +1442,7 @@ namespace App.Ui
         void OnPreviewDragEnter(object sender, DragEventArgs e)
 		{
 			// check the dragged data
-			e.Effect = fenbeTix.fenbeTix.cqn.CanPasteNodes(CurrentNode != null ? ((TreeItem)CurrentNode.Tag).Context.Nodes : null, e.Data, false, false, false, false) ? DragDropEffects.Copy : DragDropEffects.None;
+			e.Effect = fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(CurrentNode != null ? ((TreeItem)CurrentNode.Tag).Context.Nodes : null, e.Data, false, false, false, false) ? DragDropEffects.Copy : DragDropEffects.None;
 		}
 
 		/// <summary>

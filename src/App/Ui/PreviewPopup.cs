@@ -1806,11 +1806,11 @@ namespace App.Ui
                     // path. Detach below is the opposite test.
                     attachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath) == null;
                     setMainMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && !((TreeItem)parent.Tag).Context.CurrentName.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
-                    pasteMenuItem.Enabled = item != null && tile.guh != null && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
+                    pasteMenuItem.Enabled = item != null && tile.guh != null && fenbeTix.fenbeTix.ClipboardSelection.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
                     clearMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && (linked = ((TreeItem)parent.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.Nodes.Count != 0;
                     detachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath) != null;
                     parentSetMainMenuItem.Enabled = item != null && tile.guh != null && (((TreeItem)tile.guh.Tag).Created & 8589934592L) != 0L && !((TreeItem)item.Tag).Context.CurrentName.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
-                    parentPasteMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
+                    parentPasteMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && fenbeTix.fenbeTix.ClipboardSelection.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
                     parentClearMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && (linked = ((TreeItem)item.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.Nodes.Count != 0;
                     // When the item is the tile's own node, the folder is searched. Otherwise the
                     // item is searched. Created bit 34 on the found link picks unhide; a clear bit
