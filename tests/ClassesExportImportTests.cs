@@ -32,7 +32,7 @@ public class ClassesExportImportTests
             ShownMainWindow.OnOwnThread(() => ShownMainWindow.BeforeLoad(window =>
             {
                 NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
-                NodeOptionsDialog dialog = fenbeTix.fenbeTix.cny;
+                NodeOptionsDialog dialog = fenbeTix.fenbeTix.NodeOptionsWindow;
                 catalog.NodesByKey = catalog.IndexNodesById(catalog.TreeView.Nodes[0], false, true, -1L, out int folders, out int nodes);
                 dialog.ShowNodeDetails("", null, true, false, false, false, false, false, true, false, true, false, catalog.PrimaryEntries, catalog.SecondaryItems, catalog.Entries, new List<ulong>(), catalog.NodesByKey);
                 dialog.Show();

@@ -61,7 +61,7 @@ public class ExplorerViewTests
                 list.Items[Path.Combine(folder, "a.txt")].Selected = true;
                 fenbeTix.fenbeTix.TreeController.ToggleSelectAll(true);
                 Assert.Equal(new[] { Path.Combine(folder, "b.txt"), Path.Combine(folder, "c.txt") },
-                    fenbeTix.fenbeTix.cnp.SelectedNodes.Select(selected => ((TreeItem)selected.Tag).FullPath).OrderBy(path => path));
+                    fenbeTix.fenbeTix.NodeOptionsPanel.SelectedNodes.Select(selected => ((TreeItem)selected.Tag).FullPath).OrderBy(path => path));
             });
         }
         finally

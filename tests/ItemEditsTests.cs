@@ -45,7 +45,7 @@ public class ItemEditsTests
                 // The custom picture as BrowseAndAddFile gives it.
                 pictureKey = fenbeTix.fenbeTix.DescribeFile(picture);
                 fenbeTix.fenbeTix.IconLookup.Store(pictureKey, fenbeTix.fenbeTix.IconLookup.Load(picture), 3);
-                fenbeTix.fenbeTix.cnt.Store(pictureKey, fenbeTix.fenbeTix.cnt.Load(picture), 3);
+                fenbeTix.fenbeTix.LargeIconLookup.Store(pictureKey, fenbeTix.fenbeTix.LargeIconLookup.Load(picture), 3);
                 window.RenameNode(nodes[0], pictureKey, true);
                 catalog.DisplayNames.Add(pictureKey, Path.GetFileName(pictureKey));
                 window.CurrentNode = nodes[3];

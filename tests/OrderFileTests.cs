@@ -104,9 +104,9 @@ public class OrderFileTests
                     // Its focused default button: Yes.
                     (question.ActiveControl as Button)?.PerformClick();
                 }
-                if (fenbeTix.fenbeTix.cnv.Visible)
+                if (fenbeTix.fenbeTix.FileCheckWindow.Visible)
                 {
-                    press(fenbeTix.fenbeTix.cnv);
+                    press(fenbeTix.fenbeTix.FileCheckWindow);
                 }
             };
             presser.Start();

@@ -36,13 +36,13 @@ public class SusieViewTests
         {
             // The main window makes its plug-in set before its settings load; a window made here
             // would stay in the dock hosts' list and upset the start test's layout.
-            fenbeTix.fenbeTix.cnw = new SusieMain(null);
+            fenbeTix.fenbeTix.SusiePlugins = new SusieMain(null);
             using (MainForm settings = new MainForm())
             {
                 settings.DatabasePath = settingsPath;
                 Assert.True(settings.Load());
                 ShellUtils.FileItem loader = settings.GetFileItem(".ppm");
-                Assert.Same(Assert.Single(fenbeTix.fenbeTix.cnw.gje), loader.Loader);
+                Assert.Same(Assert.Single(fenbeTix.fenbeTix.SusiePlugins.gje), loader.Loader);
                 int status;
                 using (FileStream file = File.OpenRead(image))
                 using (Bitmap shown = (Bitmap)fenbeTix.fenbeTix.LoadImage(loader, image, 100000, false, true, false, out status, file))

@@ -589,7 +589,7 @@ namespace AppWindows
         /// </summary>
         public void ReloadNodeKey(ulong key)
         {
-            fenbeTix.fenbeTix.cno.AddResultNode(null, 281474976710656L, key, 0L, true, false);
+            fenbeTix.fenbeTix.SearchWindow.AddResultNode(null, 281474976710656L, key, 0L, true, false);
         }
 
         /// <summary>

@@ -369,7 +369,7 @@ namespace Explorer {
                             dropDown2.Enabled = (toolbarItem2.Enabled = (toolbarItem3.Enabled = (dropDown3.Enabled = (contextItem1.Enabled = (toolbarItem1.Enabled = (contextItem4.Enabled = (contextItem2.Enabled = (contextItem3.Enabled = (dropDown1.Enabled = false)))))))));
                             imageShown = (contextItem8.Enabled = false);
                             shownPath = StringTable.GetString0();
-                            infoTextBox.Text = StringTable.LoadErrorPrefix() + (num == 10 ? details : fenbeTix.fenbeTix.cmb[num]) + StringTable.LoadErrorSuffix();
+                            infoTextBox.Text = StringTable.LoadErrorPrefix() + (num == 10 ? details : fenbeTix.fenbeTix.LoadErrorMessages[num]) + StringTable.LoadErrorSuffix();
                             infoTextBox.Show();
                             imageBox.Hide();
                         }

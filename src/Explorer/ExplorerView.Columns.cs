@@ -42,7 +42,7 @@ namespace Explorer
 					// current selection wins, since it may have moved since the timer started.
 					TreeNode node = this.IsSelectionPending ? pendingNode : fenbeTix.fenbeTix.ItemCatalog.TreeView.SelectedNode;
 					NodeHelper.GetOwnerFileTree(node).RefreshPanel(((TreeItem)node.Tag).Context.Items, node);
-					fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode>() { node });
+					fenbeTix.fenbeTix.NodeOptionsPanel.UpdateSelection(true, false, false, new List<TreeNode>() { node });
 					// Reopening is skipped when the same node was the last one opened, so repeated
 					// ticks on one node do not rebuild its listing.
 					if (fenbeTix.fenbeTix.LastOpenedNode != pendingNode)
@@ -96,7 +96,7 @@ namespace Explorer
 									// not ask to keep its own selection.
 									owner.SyncSelection(owner, fenbeTix.fenbeTix.ActiveNode, fenbeTix.fenbeTix.FocusedNode);
 								}
-								fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode>() { (TreeNode)this.ItemList.SelectedItems[0].Tag });
+								fenbeTix.fenbeTix.NodeOptionsPanel.UpdateSelection(true, false, false, new List<TreeNode>() { (TreeNode)this.ItemList.SelectedItems[0].Tag });
 								// LastSelection is compared by reference against both the node and
 								// the row, which is why the object casts are there. Equal to
 								// CurrentNode means the selection belongs to this view's own node,
@@ -139,7 +139,7 @@ namespace Explorer
 								// With several rows, the info panel gets all of them with its
 								// multi-item flag set, and LastOpenedNode is reset so that a later
 								// single click always reopens.
-								fenbeTix.fenbeTix.cnp.UpdateSelection(selectedNodes.Count != 0, true, false, selectedNodes);
+								fenbeTix.fenbeTix.NodeOptionsPanel.UpdateSelection(selectedNodes.Count != 0, true, false, selectedNodes);
 								NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode).RefreshPanel(((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Context.Items, fenbeTix.fenbeTix.ActiveNode);
 								ToolStripStatusLabel statusLabel = fenbeTix.fenbeTix.UiStyle.StatusLabel;
 								// The count is appended to whatever the status label already
@@ -155,7 +155,7 @@ namespace Explorer
 							ListView activeList = activeView != null ? activeView.ItemList : null;
 							fenbeTix.fenbeTix.OpenItem(activeView, null, fenbeTix.fenbeTix.ActiveNode, activeList != null && activeList.Items.Count != 0 ? activeList.Items[0] : null);
 							NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode).RefreshPanel(((TreeItem)fenbeTix.fenbeTix.ActiveNode.Tag).Context.Items, fenbeTix.fenbeTix.ActiveNode);
-							fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode>() { fenbeTix.fenbeTix.ActiveNode });
+							fenbeTix.fenbeTix.NodeOptionsPanel.UpdateSelection(true, false, false, new List<TreeNode>() { fenbeTix.fenbeTix.ActiveNode });
 							fenbeTix.fenbeTix.LastOpenedNode = fenbeTix.fenbeTix.ActiveNode;
 						}
 					}

@@ -38,7 +38,7 @@ namespace Explorer
                 {
                     // This check has its own try so that any failure leaves dimmed false and
                     // painting carries on undimmed.
-                    dimmed = fenbeTix.fenbeTix.cno != null && fenbeTix.fenbeTix.cno.IsFiltering && fenbeTix.fenbeTix.cno.MatchedNodes.Contains(args.Item.Tag) && NodeHelper.IsHiddenMatch((TreeNode)args.Item.Tag);
+                    dimmed = fenbeTix.fenbeTix.SearchWindow != null && fenbeTix.fenbeTix.SearchWindow.IsFiltering && fenbeTix.fenbeTix.SearchWindow.MatchedNodes.Contains(args.Item.Tag) && NodeHelper.IsHiddenMatch((TreeNode)args.Item.Tag);
                 }
                 catch { }
                 try
@@ -305,7 +305,7 @@ namespace Explorer
                                             try
                                             {
                                                 string loadError;
-                                                if ((loaded = ShellUtils.LoadImage(fenbeTix.fenbeTix.cnw, fileItem, imagePath, archiveEntry, out loadError)) != null)
+                                                if ((loaded = ShellUtils.LoadImage(fenbeTix.fenbeTix.SusiePlugins, fileItem, imagePath, archiveEntry, out loadError)) != null)
                                                 {
                                                     // The full loaded image is stored at the cache
                                                     // dimensions first. Only the displayed copy is then

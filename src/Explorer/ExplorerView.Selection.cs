@@ -536,7 +536,7 @@ namespace Explorer
 			}
 			if (this.ItemList.SelectedItems.Count != 0)
 			{
-				fenbeTix.fenbeTix.cnp.UpdateSelection(nodes.Count != 0, false, false, nodes);
+				fenbeTix.fenbeTix.NodeOptionsPanel.UpdateSelection(nodes.Count != 0, false, false, nodes);
 				fenbeTix.fenbeTix.UiStyle.StatusLabel.Text += this.ItemList.SelectedItems.Count.ToString() + StringTable.aZo();
 				// All four fields point at the first selected node so later navigation starts from
 				// it.
@@ -544,7 +544,7 @@ namespace Explorer
 			}
 			else
 			{
-				fenbeTix.fenbeTix.cnp.UpdateSelection(false, false, false, new List<TreeNode>
+				fenbeTix.fenbeTix.NodeOptionsPanel.UpdateSelection(false, false, false, new List<TreeNode>
 				{
 					fenbeTix.fenbeTix.ActiveNode
 				});

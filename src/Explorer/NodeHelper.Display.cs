@@ -541,14 +541,14 @@ namespace Explorer {
                 if ((index = Array.IndexOf(fenbeTix.fenbeTix.cqe, prefix.Substring(1))) != -1) {
                     flags |= fenbeTix.fenbeTix.cqh[index];
                     // cqh values up to 512 count as node types. They also set Flag2199023255552
-                    // (1L << 41) and are collected into typeFlags for the cno.A test.
+                    // (1L << 41) and are collected into typeFlags for the SearchWindow.A test.
                     if (fenbeTix.fenbeTix.cqh[index] <= 512L) {            // node type
                         flags |= Flag2199023255552;
                         typeFlags |= fenbeTix.fenbeTix.cqh[index];
                     }
                 }
                 foreach (var id in ids) {
-                    if (flags != 0L && fenbeTix.fenbeTix.cno.MatchNodeCriteria(node, ref flags, include, false, include, 0UL, typeFlags, false, pattern)) {
+                    if (flags != 0L && fenbeTix.fenbeTix.SearchWindow.MatchNodeCriteria(node, ref flags, include, false, include, 0UL, typeFlags, false, pattern)) {
                         // Success sets the group true. Failure adds false only if the group is
                         // missing, so an earlier success is kept. A required key without a group
                         // fails at once.

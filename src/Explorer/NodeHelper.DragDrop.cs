@@ -868,7 +868,7 @@ namespace Explorer
 		private void OnFormDeactivatedFromHost(object sender, EventArgs e)
 		{
 			fenbeTix.fenbeTix.ItemCatalog = this;
-			fenbeTix.fenbeTix.coo = this;
+			fenbeTix.fenbeTix.LastActiveDock = this;
 			RefreshView();
 		}
 

@@ -372,7 +372,7 @@ namespace Explorer
         {
             // New nodes go to index 0 when InsertAtTop is set, otherwise -1. FileInfo.Length
             // throws if the file no longer exists.
-            return this.AddFolderNode(parent, fenbeTix.ExtensionRegistry.InsertAtTop ? 0 : -1, level, fenbeTix.cqp.GetId(path), 0L, path, 1, fenbeTix.ExtensionRegistry.MarkNewFiles ? ChildrenChangedFlag : 0L, File.GetLastWriteTime(path), new FileInfo(path).Length, new FileInfo(path).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+            return this.AddFolderNode(parent, fenbeTix.ExtensionRegistry.InsertAtTop ? 0 : -1, level, fenbeTix.CreationStamps.GetId(path), 0L, path, 1, fenbeTix.ExtensionRegistry.MarkNewFiles ? ChildrenChangedFlag : 0L, File.GetLastWriteTime(path), new FileInfo(path).Length, new FileInfo(path).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
         }
 
         public TreeNode AddDirectoryNode(TreeNode parent, int level, int kind, int size, string path)

@@ -162,8 +162,8 @@ namespace Explorer
         ( (TreeItem)clone.Tag ).Total |= ( sameParent ? Flag262144 : ( asCopy ? ExpandFlag : Flag33554432 ) ) | addFlags;
         if ( ( (TreeItem)clone.Tag ).Owner != Resources.StringTable.GetString0() && fenbeTix.fenbeTix.IconLookup.GetFileKind( ( (TreeItem)clone.Tag ).Owner ) == 3 )
         {
-          if ( fenbeTix.fenbeTix.IconLookup.GetIconIndex( ( (TreeItem)clone.Tag ).Owner ) != 0 && !fenbeTix.fenbeTix.cnu.Contains( ( (TreeItem)clone.Tag ).Owner ) )
-            fenbeTix.fenbeTix.cnu.Add( ( (TreeItem)clone.Tag ).Owner );
+          if ( fenbeTix.fenbeTix.IconLookup.GetIconIndex( ( (TreeItem)clone.Tag ).Owner ) != 0 && !fenbeTix.fenbeTix.OwnerIconKeys.Contains( ( (TreeItem)clone.Tag ).Owner ) )
+            fenbeTix.fenbeTix.OwnerIconKeys.Add( ( (TreeItem)clone.Tag ).Owner );
           // Dictionary.Add throws on a duplicate key, so the name is added only once per owner
           // path.
           if ( !DisplayNames.ContainsKey( ( (TreeItem)clone.Tag ).Owner ) )

@@ -141,15 +141,15 @@ namespace Explorer
                             if (File.Exists(((TreeItem)node.Tag).Owner))
                             {
                                 int iconIndex = fenbeTix.fenbeTix.IconLookup.a(((TreeItem)node.Tag).Owner),
-                                    smallIconIndex = fenbeTix.fenbeTix.cnt.a(((TreeItem)node.Tag).Owner);
+                                    smallIconIndex = fenbeTix.fenbeTix.LargeIconLookup.a(((TreeItem)node.Tag).Owner);
 
                                 var ownerKey = fenbeTix.fenbeTix.DescribeFile(((TreeItem)node.Tag).Owner);
 
                                 fenbeTix.fenbeTix.IconLookup.A(ownerKey, iconIndex, 3);
-                                fenbeTix.fenbeTix.cnt.A(ownerKey, smallIconIndex, 3);
+                                fenbeTix.fenbeTix.LargeIconLookup.A(ownerKey, smallIconIndex, 3);
 
-                                if (fenbeTix.fenbeTix.IconLookup.a(ownerKey) != 0 && !fenbeTix.fenbeTix.cnu.Contains(ownerKey))
-                                    fenbeTix.fenbeTix.cnu.Add(ownerKey);
+                                if (fenbeTix.fenbeTix.IconLookup.a(ownerKey) != 0 && !fenbeTix.fenbeTix.OwnerIconKeys.Contains(ownerKey))
+                                    fenbeTix.fenbeTix.OwnerIconKeys.Add(ownerKey);
 
                                 // The first display name stored for a key wins, and later nodes
                                 // never overwrite it.
@@ -164,7 +164,7 @@ namespace Explorer
                                 // reindex, that list decides which display names from the file are
                                 // accepted.
                                 fenbeTix.fenbeTix.IconLookup.A(((TreeItem)node.Tag).Owner, version > 20400);
-                                fenbeTix.fenbeTix.cnt.A(((TreeItem)node.Tag).Owner, version > 20400);
+                                fenbeTix.fenbeTix.LargeIconLookup.A(((TreeItem)node.Tag).Owner, version > 20400);
 
                                 if (!missingPaths.Contains(((TreeItem)node.Tag).Owner)) missingPaths.Add(((TreeItem)node.Tag).Owner);
                             }
@@ -781,7 +781,7 @@ namespace Explorer
                     {
                         // Each icon entry holds a lowercased key, a kind, then large and small
                         // image bytes, each preceded by its length. Kind 3 keys are also added to
-                        // cnu once.
+                        // OwnerIconKeys once.
                         if (version >= 20500)
                         {
                             int imageCount, nameCount;
@@ -806,10 +806,10 @@ namespace Explorer
                                     using (MemoryStream smallStream = new MemoryStream(ReadBytes2(reader, smallSize)))
                                         smallImage = Image.FromStream(smallStream);
 
-                                    fenbeTix.fenbeTix.cnt.A(key, smallImage, Color.Transparent, kind);
+                                    fenbeTix.fenbeTix.LargeIconLookup.A(key, smallImage, Color.Transparent, kind);
 
-                                    if (kind == 3 && !fenbeTix.fenbeTix.cnu.Contains(key))
-                                        fenbeTix.fenbeTix.cnu.Add(key);
+                                    if (kind == 3 && !fenbeTix.fenbeTix.OwnerIconKeys.Contains(key))
+                                        fenbeTix.fenbeTix.OwnerIconKeys.Add(key);
                                 }
                             }
 

@@ -222,13 +222,13 @@ namespace Explorer
                             if (File.Exists(((TreeItem)bi.Tag).Owner))
                             {
                                 int bl = fenbeTix.fenbeTix.IconLookup.a(((TreeItem)bi.Tag).Owner);
-                                int bm = fenbeTix.fenbeTix.cnt.a(((TreeItem)bi.Tag).Owner);
+                                int bm = fenbeTix.fenbeTix.LargeIconLookup.a(((TreeItem)bi.Tag).Owner);
                                 String bn = fenbeTix.fenbeTix.DescribeFile(((TreeItem)bi.Tag).Owner);
                                 fenbeTix.fenbeTix.IconLookup.A(bn, bl, 3);
-                                fenbeTix.fenbeTix.cnt.A(bn, bm, 3);
-                                if (fenbeTix.fenbeTix.IconLookup.a(bn) != 0 && !fenbeTix.fenbeTix.cnu.Contains(bn))
+                                fenbeTix.fenbeTix.LargeIconLookup.A(bn, bm, 3);
+                                if (fenbeTix.fenbeTix.IconLookup.a(bn) != 0 && !fenbeTix.fenbeTix.OwnerIconKeys.Contains(bn))
                                 {
-                                    fenbeTix.fenbeTix.cnu.Add(bn);
+                                    fenbeTix.fenbeTix.OwnerIconKeys.Add(bn);
                                 }
                                 if (!DisplayNames.ContainsKey(bn))
                                 {
@@ -239,7 +239,7 @@ namespace Explorer
                             else
                             {
                                 fenbeTix.fenbeTix.IconLookup.A(((TreeItem)bi.Tag).Owner, (aw > 20400));
-                                fenbeTix.fenbeTix.cnt.A(((TreeItem)bi.Tag).Owner, (aw > 20400));
+                                fenbeTix.fenbeTix.LargeIconLookup.A(((TreeItem)bi.Tag).Owner, (aw > 20400));
                                 if (!bb.Contains(((TreeItem)bi.Tag).Owner))
                                 {
                                     bb.Add(((TreeItem)bi.Tag).Owner);

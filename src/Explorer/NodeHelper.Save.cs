@@ -122,7 +122,7 @@ namespace Explorer
 						binaryWriter.Write(pngData.Length);
 						binaryWriter.Write(pngData);
 					}
-					using (Image image2 = fenbeTix.fenbeTix.cnt.A().Images[fenbeTix.fenbeTix.cnt.a(key)])
+					using (Image image2 = fenbeTix.fenbeTix.LargeIconLookup.A().Images[fenbeTix.fenbeTix.LargeIconLookup.a(key)])
 					{
 						byte[] pngData;
 						MemoryStream memoryStream2 = new MemoryStream();
@@ -229,7 +229,7 @@ namespace Explorer
 					{
 						ChangeCount = 0;
 						IsLoaded = true;
-						fenbeTix.fenbeTix.cne = this;
+						fenbeTix.fenbeTix.LastSavedCatalog = this;
 						SavedVersion = fenbeTix.fenbeTix.bys;
 						Depth = fenbeTix.fenbeTix.byq;
 					}
@@ -353,7 +353,7 @@ namespace Explorer
 						fenbeTix.fenbeTix.OpenItem(null, null, child, listViewItem);
 					}
 				}
-				fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode> { target });
+				fenbeTix.fenbeTix.NodeOptionsPanel.UpdateSelection(true, false, false, new List<TreeNode> { target });
 				return;
 			}
 			fenbeTix.fenbeTix.cop = parent;
@@ -374,7 +374,7 @@ namespace Explorer
 					fenbeTix.fenbeTix.OpenItem(null, null, parent, (fenbeTix.fenbeTix.TreeController.ItemList.Items.Count != 0) ? fenbeTix.fenbeTix.TreeController.ItemList.Items[0] : null);
 				}
 			}
-			fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode> { parent });
+			fenbeTix.fenbeTix.NodeOptionsPanel.UpdateSelection(true, false, false, new List<TreeNode> { parent });
 		}
 
 		public string AppendItemText(ListViewItem item, int number, bool withTags, bool withPath, bool fileNameOnly, string text)

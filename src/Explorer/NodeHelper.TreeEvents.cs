@@ -250,20 +250,20 @@ namespace Explorer
             string action = (targetDirectory != Resources.StringTable.GetString0()) ? Resources.StringTable.CachedString981() : Resources.StringTable.Qw();
 
 
-            fenbeTix.fenbeTix.cnv.Reload(fenbeTix.fenbeTix.IconLookup);
-            fenbeTix.fenbeTix.cnv.ShowActionButton(new App.Dialogs.DialogHost(fenbeTix.fenbeTix.ShowHelpTopic), fenbeTix.fenbeTix.FileCheckHelpTopic);
+            fenbeTix.fenbeTix.FileCheckWindow.Reload(fenbeTix.fenbeTix.IconLookup);
+            fenbeTix.fenbeTix.FileCheckWindow.ShowActionButton(new App.Dialogs.DialogHost(fenbeTix.fenbeTix.ShowHelpTopic), fenbeTix.fenbeTix.FileCheckHelpTopic);
 
-            fenbeTix.fenbeTix.cnv.FileList.BeginUpdate();
-            fenbeTix.fenbeTix.cnv.ShowInTaskbar = false;
-            fenbeTix.fenbeTix.cnv.Text = title;
+            fenbeTix.fenbeTix.FileCheckWindow.FileList.BeginUpdate();
+            fenbeTix.fenbeTix.FileCheckWindow.ShowInTaskbar = false;
+            fenbeTix.fenbeTix.FileCheckWindow.Text = title;
 
-            fenbeTix.fenbeTix.cnv.optionCheck.Checked = optionChecked;
+            fenbeTix.fenbeTix.FileCheckWindow.optionCheck.Checked = optionChecked;
             // The dtz option is shown only for the recycle branch, where it is passed to
             // RecycleFileOptions.
-            fenbeTix.fenbeTix.cnv.optionCheck.Visible = (targetDirectory == Resources.StringTable.GetString0());
-            fenbeTix.fenbeTix.cnv.showHiddenCheck.Visible = false;
-            fenbeTix.fenbeTix.cnv.StatusTemplate = action + Resources.StringTable.GetString6227();
-            fenbeTix.fenbeTix.cnv.okButton.Text = action;
+            fenbeTix.fenbeTix.FileCheckWindow.optionCheck.Visible = (targetDirectory == Resources.StringTable.GetString0());
+            fenbeTix.fenbeTix.FileCheckWindow.showHiddenCheck.Visible = false;
+            fenbeTix.fenbeTix.FileCheckWindow.StatusTemplate = action + Resources.StringTable.GetString6227();
+            fenbeTix.fenbeTix.FileCheckWindow.okButton.Text = action;
 
             foreach (string file in files)
             {
@@ -271,7 +271,7 @@ namespace Explorer
                 if (Path.GetDirectoryName(file).StartsWith(ActiveHeader.BaseDirectory, StringComparison.OrdinalIgnoreCase))
                 {
                     ListViewItem item = new ListViewItem(Path.GetFileName(file));
-                    fenbeTix.fenbeTix.cnv.FileList.Items.Add(item);
+                    fenbeTix.fenbeTix.FileCheckWindow.FileList.Items.Add(item);
                     // Subitem 1 holds the full path. The copy and recycle loop below reads the
                     // path from that index.
                     item.SubItems.Add(file);
@@ -283,15 +283,15 @@ namespace Explorer
                 }
             }
 
-            fenbeTix.fenbeTix.cnv.StatusLabel.Text = action + Resources.StringTable.GetString6228() + fenbeTix.fenbeTix.cnv.FileList.Items.Count.ToString();
+            fenbeTix.fenbeTix.FileCheckWindow.StatusLabel.Text = action + Resources.StringTable.GetString6228() + fenbeTix.fenbeTix.FileCheckWindow.FileList.Items.Count.ToString();
             // The action button starts disabled when no item is checked, as happens when
             // checkItems is false.
-            fenbeTix.fenbeTix.cnv.okButton.Enabled = (fenbeTix.fenbeTix.cnv.FileList.CheckedItems.Count != 0);
-            fenbeTix.fenbeTix.cnv.FileList.EndUpdate();
-            fenbeTix.fenbeTix.cnv.ShowDialog();
+            fenbeTix.fenbeTix.FileCheckWindow.okButton.Enabled = (fenbeTix.fenbeTix.FileCheckWindow.FileList.CheckedItems.Count != 0);
+            fenbeTix.fenbeTix.FileCheckWindow.FileList.EndUpdate();
+            fenbeTix.fenbeTix.FileCheckWindow.ShowDialog();
 
             // Files are processed only when dtp is 1 after the dialog closes.
-            if (fenbeTix.fenbeTix.cnv.ResultCode == 1)
+            if (fenbeTix.fenbeTix.FileCheckWindow.ResultCode == 1)
             {
                 Cursor previousCursor = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
@@ -302,10 +302,10 @@ namespace Explorer
                 fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = 0;
                 fenbeTix.fenbeTix.UiStyle.ProgressBar.Minimum = 0;
                 fenbeTix.fenbeTix.UiStyle.ProgressBar.Step = 1;
-                fenbeTix.fenbeTix.UiStyle.ProgressBar.Maximum = fenbeTix.fenbeTix.cnv.FileList.CheckedItems.Count;
+                fenbeTix.fenbeTix.UiStyle.ProgressBar.Maximum = fenbeTix.fenbeTix.FileCheckWindow.FileList.CheckedItems.Count;
                 fenbeTix.fenbeTix.UiStyle.ProgressBar.Visible = true;
 
-                foreach (ListViewItem item in fenbeTix.fenbeTix.cnv.FileList.CheckedItems)
+                foreach (ListViewItem item in fenbeTix.fenbeTix.FileCheckWindow.FileList.CheckedItems)
                 {
                     try
                     {
@@ -318,7 +318,7 @@ namespace Explorer
                                 break;
                             }
                         }
-                        else if (!global::App.Dialogs.ShellUtils.RecycleFileOptions(item.SubItems[1].Text, false, fenbeTix.fenbeTix.cnv.optionCheck.Checked, false))
+                        else if (!global::App.Dialogs.ShellUtils.RecycleFileOptions(item.SubItems[1].Text, false, fenbeTix.fenbeTix.FileCheckWindow.optionCheck.Checked, false))
                         {
                             break;
                         }
@@ -611,7 +611,7 @@ namespace Explorer
 
                         if (!hadEditNode)
                             fenbeTix.fenbeTix.cpz = null;
-                        fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.documentHost;
+                        fenbeTix.fenbeTix.LastActiveDock = fenbeTix.fenbeTix.documentHost;
                     }
 
                 }
@@ -640,7 +640,7 @@ namespace Explorer
                 Cursor.Current = Cursors.WaitCursor;
 
                 fenbeTix.fenbeTix.FocusedNode = fenbeTix.fenbeTix.ActiveNode = ScratchNode = SourceNode = e.Node;
-                fenbeTix.fenbeTix.cnp.UpdateSelection(true, false, false, new List<TreeNode>() { e.Node });
+                fenbeTix.fenbeTix.NodeOptionsPanel.UpdateSelection(true, false, false, new List<TreeNode>() { e.Node });
 
                 fenbeTix.fenbeTix.TreeRoot[3].ShowNodes(GetSelectedNodes(e.Node), false, false, 0, ExpandFlag, GetNodeLabel(e.Node), true, true, false);
 

@@ -181,7 +181,7 @@ namespace Explorer
                             // gets a fresh stamp and bit 4294967296 before bit 1 is cleared.
                             if ((link.Total & 1L) != 0L)
                             {
-                                link.Offset = fenbeTix.fenbeTix.cqp.ForFile(link.FullPath);
+                                link.Offset = fenbeTix.fenbeTix.CreationStamps.ForFile(link.FullPath);
                                 link.Total |= Flag4294967296;
                             }
                             link.Total &= ~1L;
@@ -333,7 +333,7 @@ namespace Explorer
 
                             if (exists)
                             {
-                                item.Offset = fenbeTix.fenbeTix.cqp.ForFile(item.FullPath);
+                                item.Offset = fenbeTix.fenbeTix.CreationStamps.ForFile(item.FullPath);
                                 if ((item.Total & 1L) != 0L)
                                 {
                                     item.Total |= Flag4294967296;
@@ -461,7 +461,7 @@ namespace Explorer
                         if (exists)
                         {
                             item.FileFlags = new FileInfo(item.FullPath).Attributes;
-                            item.Offset = fenbeTix.fenbeTix.cqp.ForDirectory(item.FullPath);
+                            item.Offset = fenbeTix.fenbeTix.CreationStamps.ForDirectory(item.FullPath);
                             if (string.Compare(Directory.GetLastWriteTime(item.FullPath).ToString(fenbeTix.fenbeTix.DateFormat), DateTime.FromBinary(item.Modified).ToString(fenbeTix.fenbeTix.DateFormat)) < 0)
                                 item.Modified = Directory.GetLastWriteTime(item.FullPath).ToBinary();
                             // Bit 2 marks a folder that was not found. A folder that reappears

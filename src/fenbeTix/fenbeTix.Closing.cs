@@ -588,7 +588,7 @@ public partial class fenbeTix
                 ExtensionRegistry.PreviewDelay = BrowserForm.LoadDelayMs;
 
                 // 保存
-                cno.SaveOptions();
+                SearchWindow.SaveOptions();
                 // The side panel writes its values into AppSettings first, so they are included
                 // when Save runs.
                 ExtensionRegistry.Save();

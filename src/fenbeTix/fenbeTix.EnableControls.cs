@@ -34,7 +34,7 @@ public partial class fenbeTix
         }
 
         // サイドパネル
-        cno.toolBar.Enabled = cno.resultsPanel.Enabled = enabled;
+        SearchWindow.toolBar.Enabled = SearchWindow.resultsPanel.Enabled = enabled;
 
         // ブラウザー
         ViewerLauncher.ToolBar.Enabled = ViewerLauncher.ContentPanel.Enabled = enabled;
@@ -42,7 +42,7 @@ public partial class fenbeTix
         ViewDefaults.ToolBar.Enabled = ViewDefaults.ContentPanel.Enabled = enabled;
 
         // 分類パネル
-        cnp.HeaderPanel.Enabled = cnp.applyButton.Enabled = cnp.NodeTree.Enabled = enabled;
+        NodeOptionsPanel.HeaderPanel.Enabled = NodeOptionsPanel.applyButton.Enabled = NodeOptionsPanel.NodeTree.Enabled = enabled;
 
         // 一覧
         for (int n = 6; n >= 0; n--)
@@ -197,13 +197,13 @@ public partial class fenbeTix
         }
 
         // 分類パネル
-        if (cnp?.NodeTree.FindForm() != null)
+        if (NodeOptionsPanel?.NodeTree.FindForm() != null)
         {
             Enabled = enabled;
         }
 
         // サイドパネル
-        if (cno?.resultsPanel.FindForm() != null)
+        if (SearchWindow?.resultsPanel.FindForm() != null)
         {
             Enabled = enabled;
         }

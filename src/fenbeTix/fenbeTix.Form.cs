@@ -27,13 +27,13 @@ namespace fenbeTix
             ExtensionRegistry = new MainForm();
             InitializeComponent();
             IconLookup = new IconCache(this.components, NativeMethods.FileInfoFlags.SmallIcon);
-            cnt = new IconCache(this.components, NativeMethods.FileInfoFlags.LargeIcon);
+            LargeIconLookup = new IconCache(this.components, NativeMethods.FileInfoFlags.LargeIcon);
             PreviewTip = new PreviewPopup();
             TextTip = new PreviewPopup();
-            cnv = new FileCheckDialog(this.Font);
+            FileCheckWindow = new FileCheckDialog(this.Font);
             // The class dialog, shown modally with its apply and close buttons.
-            cny = new NodeOptionsDialog() { WindowType = DisplayMode.Standalone };
-            cnw = new SUSIE_CONTOL.SusieMain(Application.StartupPath);
+            NodeOptionsWindow = new NodeOptionsDialog() { WindowType = DisplayMode.Standalone };
+            SusiePlugins = new SUSIE_CONTOL.SusieMain(Application.StartupPath);
             headerControl = mainToolStrip;
             footerControl = statusStrip;
             RedrawLock = new RedrawSwitch();
@@ -53,8 +53,8 @@ namespace fenbeTix
                 TreeRoot[index] = new NodeListForm(StringTable.CachedString774(), index);
                 TreeRoot[index].StateKeyAlt = StringTable.aTs() + index;
             }
-            cno = new SearchForm();
-            cnp = new NodeOptionsDialog();
+            SearchWindow = new SearchForm();
+            NodeOptionsPanel = new NodeOptionsDialog();
             // The saved layout finds each docked window by its pair of state keys: every window
             // but the catalogs (which share one pair) gets its own.
             documentHost.StateKeyAlt = StringTable.aTs() + 1;
@@ -62,8 +62,8 @@ namespace fenbeTix
             ViewDefaults.StateKeyAlt = StringTable.aTs() + 3;
             ListViewWriter.StateKeyAlt = StringTable.aTs() + 4;
             ViewerLauncher.StateKeyAlt = StringTable.aTs() + 5;
-            cnp.StateKeyAlt = StringTable.aTs() + 6;
-            cno.StateKeyAlt = StringTable.aTs() + 7;
+            NodeOptionsPanel.StateKeyAlt = StringTable.aTs() + 6;
+            SearchWindow.StateKeyAlt = StringTable.aTs() + 7;
         }
 
         /// <summary>

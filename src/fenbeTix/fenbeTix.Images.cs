@@ -180,7 +180,7 @@ namespace fenbeTix
                     {
                         try
                         {
-                            Image tmp2d = cnw.gjg(tmp.Loader,
+                            Image tmp2d = SusiePlugins.gjg(tmp.Loader,
                                                   path);
 
                             if(tmp2d == null)
@@ -382,17 +382,17 @@ namespace fenbeTix
 
                             if(stream == null)
                             {
-                                tmp2d = cnw.gjg(item.Loader, path);
+                                tmp2d = SusiePlugins.gjg(item.Loader, path);
                             }
                             else if(isFileStream)
                             {
                                 // isFileStream chooses the cast. A stream of the other kind throws
                                 // InvalidCastException, which the catch below turns into status 5.
-                                tmp2d = cnw.gjg(item.Loader, (FileStream)stream);
+                                tmp2d = SusiePlugins.gjg(item.Loader, (FileStream)stream);
                             }
                             else
                             {
-                                tmp2d = cnw.gjg(item.Loader, (MemoryStream)stream);
+                                tmp2d = SusiePlugins.gjg(item.Loader, (MemoryStream)stream);
                             }
 
                             if(tmp2d == null)
@@ -659,8 +659,8 @@ namespace fenbeTix
             tmp = tmpform.ShowDialog();
             tmpform.Dispose();
 
-            // cmq is reset to Keys.None after the dialog closes.
-            cmq = Keys.None;
+            // JobKeyPressed is reset to Keys.None after the dialog closes.
+            JobKeyPressed = Keys.None;
 
             return tmp == DialogResult.Yes ? true : false;
         }
@@ -788,7 +788,7 @@ namespace fenbeTix
             foreach(ulong id in (((TreeItem)node.Tag).Created & 4L) != 0
                                ? fenbeTix.CollectNodeIds(node) : ((TreeItem)node.Tag).Context.ItemIds)
             {
-                foreach(ClassDataControl.NodeEntry i in cnp.PrimaryEntries)
+                foreach(ClassDataControl.NodeEntry i in NodeOptionsPanel.PrimaryEntries)
                 {
                     if(i.Tag.hex == id)
                     {
@@ -796,7 +796,7 @@ namespace fenbeTix
                     }
                 }
 
-                foreach(ClassDataControl.NodeEntry i in cnp.SecondaryEntries)
+                foreach(ClassDataControl.NodeEntry i in NodeOptionsPanel.SecondaryEntries)
                 {
                     if(i.Tag.hex == id)
                     {
@@ -804,7 +804,7 @@ namespace fenbeTix
                     }
                 }
 
-                foreach(ClassDataControl.NodeEntry i in cnp.TertiaryEntries)
+                foreach(ClassDataControl.NodeEntry i in NodeOptionsPanel.TertiaryEntries)
                 {
                     if(i.Tag.hex == id)
                     {
@@ -1670,7 +1670,7 @@ namespace fenbeTix
         
         /// <summary>
         /// Fills a preview for the selected node or list item and always calls browser.A with the
-        /// stream or the cmb message that fits the case. A shortcut is followed to its target. A
+        /// stream or the LoadErrorMessages message that fits the case. A shortcut is followed to its target. A
         /// file inside an archive is read into memory. A plain file is passed as an open
         /// FileStream.
         /// </summary>
@@ -1773,7 +1773,7 @@ namespace fenbeTix
                                      item,
                                      caption,
                                      thumb,
-                                     cmb[4],
+                                     LoadErrorMessages[4],
                                      nodes,
                                      index,
                                      0,
@@ -1790,7 +1790,7 @@ namespace fenbeTix
                                  item,
                                  caption,
                                  thumb,
-                                 cmb[1],
+                                 LoadErrorMessages[1],
                                  nodes,
                                  index,
                                  0,
@@ -1807,7 +1807,7 @@ namespace fenbeTix
                         {
                             using(MemoryStream ms = new MemoryStream())
                             {
-                                // When o() is true, the cmb[7] message is shown and the entry's
+                                // When o() is true, the LoadErrorMessages[7] message is shown and the entry's
                                 // data is never extracted.
                                 if(byTemp.o())
                                 {
@@ -1816,7 +1816,7 @@ namespace fenbeTix
                                          item,
                                          caption,
                                          thumb,
-                                         cmb[7],
+                                         LoadErrorMessages[7],
                                          nodes,
                                          index,
                                          0,
@@ -1861,7 +1861,7 @@ namespace fenbeTix
                                  item,
                                  caption,
                                  thumb,
-                                 cmb[6],
+                                 LoadErrorMessages[6],
                                  nodes,
                                  index,
                                  0,
@@ -1879,7 +1879,7 @@ namespace fenbeTix
                          item,
                          caption,
                          thumb,
-                         cmb[3],
+                         LoadErrorMessages[3],
                          nodes,
                          index,
                          0,
@@ -1933,7 +1933,7 @@ namespace fenbeTix
                      item,
                      caption,
                      false,
-                     cmb[3],
+                     LoadErrorMessages[3],
                      nodes,
                      index,
                      0,

@@ -368,7 +368,7 @@ namespace fenbeTix {
           string key = DescribeFile(ExtensionRegistry.SourceItems[index].Path);
 
           IconLookup.Store(key, IconLookup.Load(ExtensionRegistry.SourceItems[index].Path), 3);
-          cnt.Store(key, cnt.Load(ExtensionRegistry.SourceItems[index].Path), 3);
+          LargeIconLookup.Store(key, LargeIconLookup.Load(ExtensionRegistry.SourceItems[index].Path), 3);
           this.RenameNode(node, key, false);
 
           // The guards keep Sources and RecentSources free of duplicate keys, so repeated
@@ -637,7 +637,7 @@ namespace fenbeTix {
         string path = DescribeFile(FileDialog.FileName);
 
         IconLookup.Store(path, IconLookup.Load(FileDialog.FileName), 3);
-        cnt.Store(path, cnt.Load(FileDialog.FileName), 3);
+        LargeIconLookup.Store(path, LargeIconLookup.Load(FileDialog.FileName), 3);
 
         Explorer.NodeHelper helper = global::Explorer.NodeHelper.GetOwnerFileTree(RootNode);
         helper.ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.CachedString856(), helper.ChangeCount, ExtensionRegistry.UndoLevels != 0, (object) CurrentNode);

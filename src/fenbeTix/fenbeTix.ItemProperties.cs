@@ -168,7 +168,7 @@ namespace fenbeTix
             bGridSelected = !bFlagState;
             bLinkState = (((TreeItem)nNode.Tag).Created & 0x100000000L) != 0;
 
-            cny.ShowNodeDetails(Title +
+            NodeOptionsWindow.ShowNodeDetails(Title +
                 StringTable.CachedString870() + ((bFlagState) ? StringTable.CachedString871() : NodeHelper.BuildNodeTags(nNode)) +
                 StringTable.CachedString872(),
                 nNode,
@@ -193,7 +193,7 @@ namespace fenbeTix
             IndexForm.ActiveEntry.AddObject(StringTable.CachedString782(), IndexForm.ChangeCount, true, (object)IndexForm.SecondaryItems);
             IndexForm.ActiveEntry.AddObject(StringTable.CachedString782(), IndexForm.ChangeCount, true, (object)IndexForm.Entries);
 
-            if (cny.ShowDialog() == DialogResult.OK)
+            if (NodeOptionsWindow.ShowDialog() == DialogResult.OK)
             {
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
@@ -332,7 +332,7 @@ namespace fenbeTix
 
                 // Link records collected by the dialog are applied after all per-item copies.
                 // RefreshState then recomputes the state from the root.
-                IndexForm.ApplyRenames(cny.NodeTree.linkRecords);
+                IndexForm.ApplyRenames(NodeOptionsWindow.NodeTree.linkRecords);
                 IndexForm.RefreshVisibleNodes(IndexForm.TreeView.Nodes[0], true);
                 IndexForm.EndTreeUpdate();
                 Cursor.Current = current;

@@ -596,7 +596,7 @@ namespace fenbeTix
         {
             // The current node is refreshed unless arrays are requested or the current node
             // already is the root.
-            cnp.UpdateSelection(true, false, false, new List<TreeNode>() { RefreshArrays == false && UiStyle.CurrentNode != UiStyle.RootNode ? UiStyle.CurrentNode : UiStyle.RootNode });
+            NodeOptionsPanel.UpdateSelection(true, false, false, new List<TreeNode>() { RefreshArrays == false && UiStyle.CurrentNode != UiStyle.RootNode ? UiStyle.CurrentNode : UiStyle.RootNode });
         }
 
         public List<TreeNode> CollectSupportedNodes(ListView LV, int RequestType)

@@ -498,14 +498,14 @@ namespace fenbeTix
             this.ddr.Checked = ((DockForm)ListViewWriter).IsOpen;
             this.dds.Checked = ((DockForm)ViewerLauncher).IsOpen;
             this.dcv.Checked = TreeRoot[0].IsOpen;
-            this.dcw.Checked = ((DockForm)cno).IsOpen;
+            this.dcw.Checked = ((DockForm)SearchWindow).IsOpen;
             this.dcx.Checked = TreeRoot[2].IsOpen;
             this.dcy.Checked = TreeRoot[1].IsOpen;
             this.dcz.Checked = TreeRoot[3].IsOpen;
             this.dda.Checked = TreeRoot[4].IsOpen;
             this.ddd.Checked = TreeRoot[5].IsOpen;
             this.dgx.Checked = TreeRoot[6].IsOpen;
-            this.dgo.Checked = ((DockForm)cnp).IsOpen;
+            this.dgo.Checked = ((DockForm)NodeOptionsPanel).IsOpen;
             this.IsBusy = true;
         }
 
@@ -560,7 +560,7 @@ namespace fenbeTix
         private void ShowNotes(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            cno.SetActiveState(true);
+            SearchWindow.SetActiveState(true);
             this.IsBusy = true;
         }
         
@@ -621,10 +621,10 @@ namespace fenbeTix
         private void SelectRootNode(object da, System.EventArgs db)
         {
             this.IsBusy = false;
-            cnp.HandleActivation(true);
+            NodeOptionsPanel.HandleActivation(true);
             // If gpk is null, the tree's first root node is used instead. That requires gri to
             // have at least one node.
-            cnp.UpdateSelection(true, true, true, new List<TreeNode>(new TreeNode[] { ItemCatalog.ScratchNode ?? ItemCatalog.TreeView.Nodes[0] }));
+            NodeOptionsPanel.UpdateSelection(true, true, true, new List<TreeNode>(new TreeNode[] { ItemCatalog.ScratchNode ?? ItemCatalog.TreeView.Nodes[0] }));
             this.IsBusy = true;
         }
         
@@ -861,7 +861,7 @@ namespace fenbeTix
                     this.modeIndex = ExtensionRegistry.AlternateMode ? 1 : 0;
                     this.modeButton1.Text = this.modeLabels[this.modeIndex];
                     this.modeButton1.Tag = ExtensionRegistry.AlternateMode ? 0 : 1;
-                    cno.UpdateControlStates();
+                    SearchWindow.UpdateControlStates();
                     // All 16 button and menu slots are blanked before being filled again, so slots
                     // left over from earlier settings are emptied.
                     for (int j = 0; j < 0x10; j++)
@@ -884,8 +884,8 @@ namespace fenbeTix
                     OpenItem(ListViewWriter.OwnerView, ListViewWriter, ListViewWriter.CurrentNode, ListViewWriter.CurrentItem);
                     ViewerLauncher.ResetPreview();
                     OpenItem(ViewerLauncher.OwnerView, ViewerLauncher, ViewerLauncher.CurrentNode, ViewerLauncher.CurrentItem);
-                    cno.ApplyFont();
-                    cnp.ApplyFont();
+                    SearchWindow.ApplyFont();
+                    NodeOptionsPanel.ApplyFont();
                     // A panel failure here is logged and skipped, so column sizing and the
                     // remaining steps still run. Errors outside this inner block go to the outer
                     // handler, which logs and shows an error.

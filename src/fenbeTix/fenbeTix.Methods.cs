@@ -237,17 +237,17 @@ namespace fenbeTix
         public bool IsKeyDown(Keys key, bool clear)
         {
             Application.DoEvents();
-            bool pressed = cmq == key;
+            bool pressed = JobKeyPressed == key;
             if (pressed && clear)
             {
-                cmq = Keys.None;
+                JobKeyPressed = Keys.None;
             }
             return pressed;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            cmq = e.KeyCode;
+            JobKeyPressed = e.KeyCode;
             base.OnKeyDown(e);
         }
 

@@ -40,11 +40,11 @@ namespace fenbeTix
         public static Dictionary<NodeListForm, TreeNode> nodeLists = new Dictionary<NodeListForm, TreeNode>();
         // The window that holds the catalog trees, the search panel and the class panel.
         public static HostForm documentHost;
-        public static SearchForm cno;
-        public static NodeOptionsDialog cnp;
+        public static SearchForm SearchWindow;
+        public static NodeOptionsDialog NodeOptionsPanel;
         // The dock form that was active last.
-        public static object coo;
-        public static NodeHelper cne;
+        public static object LastActiveDock;
+        public static NodeHelper LastSavedCatalog;
         // The dialog font, when the preferred font is installed.
         public static Font cou;
         public static float[] FontSizes = new float[] { 9f, 10f, 11f, 12f, 14f };
@@ -52,29 +52,29 @@ namespace fenbeTix
         public static int[] cox = new int[] { 0, 0, 0, 0, 0, 0, 0, 0 };
         // Small and large icon caches.
         public static IconCache IconLookup;
-        public static IconCache cnt;
-        public static List<string> cnu = new List<string>();
+        public static IconCache LargeIconLookup;
+        public static List<string> OwnerIconKeys = new List<string>();
         // Thumbnails shared by the lists and viewers.
         public static OrderedDictionary thumbnailCache = new OrderedDictionary();
         // Popups: the preview of an item and the text tip.
         public static PreviewPopup PreviewTip;
         public static PreviewPopup TextTip;
         // Dialogs shown from other windows.
-        public static FileCheckDialog cnv;
-        public static NodeOptionsDialog cny;
+        public static FileCheckDialog FileCheckWindow;
+        public static NodeOptionsDialog NodeOptionsWindow;
         // Clipboard and drag state shared by the trees and lists.
         public static NodeDragDrop ClipboardSelection = new NodeDragDrop();
         public static NodeDragDrop DragSelection = new NodeDragDrop();
-        public static PathRegistry cqp = new PathRegistry();
+        public static PathRegistry CreationStamps = new PathRegistry();
         // The same registry of creation stamps, as the catalogs (MetadataStore) and the import
         // (HashCache) reach it.
         public static PathRegistry MetadataStore
         {
-            get { return cqp; }
+            get { return CreationStamps; }
         }
         public static PathRegistry HashCache
         {
-            get { return cqp; }
+            get { return CreationStamps; }
         }
         // The paths of the built-in entries (labels, sources and settings records), by index.
         public static string[] RecordKeys = new string[0];
@@ -88,13 +88,13 @@ namespace fenbeTix
         // The batch number given to the nodes that one import or paste adds.
         public static int BatchNumber = 1;
         // The key pressed while a long job runs (Escape cancels).
-        public static Keys cmq = Keys.None;
+        public static Keys JobKeyPressed = Keys.None;
         // Load error messages of the image loaders, by error code.
-        public static string[] cmb = { StringTable.LoadErrorMessage0(), StringTable.LoadErrorMessage1(), StringTable.LoadErrorMessage2(), StringTable.LoadErrorMessage3(), StringTable.LoadErrorMessage4(), StringTable.LoadErrorMessage5(), StringTable.LoadErrorMessage6(), StringTable.LoadErrorMessage7(), StringTable.LoadErrorMessage8(), StringTable.LoadErrorMessage9(), StringTable.LoadErrorMessage10() };
+        public static string[] LoadErrorMessages = { StringTable.LoadErrorMessage0(), StringTable.LoadErrorMessage1(), StringTable.LoadErrorMessage2(), StringTable.LoadErrorMessage3(), StringTable.LoadErrorMessage4(), StringTable.LoadErrorMessage5(), StringTable.LoadErrorMessage6(), StringTable.LoadErrorMessage7(), StringTable.LoadErrorMessage8(), StringTable.LoadErrorMessage9(), StringTable.LoadErrorMessage10() };
         public static string DateFormat = "yyyy/MM/dd HH:mm:ss";
         public static List<string> TempFiles = new List<string>();
         // Image loader plug-ins (Susie).
-        public static SUSIE_CONTOL.SusieMain cnw;
+        public static SUSIE_CONTOL.SusieMain SusiePlugins;
         // The store that the history option of the settings dialog needs; nothing in this
         // version provides one, so the option stays disabled.
         public static object HistoryStore;

@@ -189,7 +189,7 @@ namespace fenbeTix
 					}
 
 					// サムネイル取得
-					if (ExtensionRegistry.GetFileItem(Path.GetExtension(Map).ToLower()) != null || (ExtensionRegistry.ImageExtensions + StringTable.String583()).IndexOf(Path.GetExtension(Map) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1 || (cnw != null && ((ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(Map) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1)) ||
+					if (ExtensionRegistry.GetFileItem(Path.GetExtension(Map).ToLower()) != null || (ExtensionRegistry.ImageExtensions + StringTable.String583()).IndexOf(Path.GetExtension(Map) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1 || (SusiePlugins != null && ((ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(Map) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1)) ||
 						isRemote)
 					{
 						try
@@ -434,7 +434,7 @@ namespace fenbeTix
 				// archive extension. The || stops evaluating before the assignment when a file
 				// item exists.
 				if (ExtensionRegistry.GetFileItem(Path.GetExtension(FileName).ToLower()) != null ||
-					(cache = cnw != null && (ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(FileName) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
+					(cache = SusiePlugins != null && (ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(FileName) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
 				{
 					try
 					{
@@ -461,7 +461,7 @@ namespace fenbeTix
 						}
 						// This is reached only when no exception occurs, so msg is assigned
 						// exactly once on each path through the try block.
-						msg = cmb[sng];
+						msg = LoadErrorMessages[sng];
 					}
 					catch (Exception e)
 					{
@@ -498,7 +498,7 @@ namespace fenbeTix
 			if (FileName != StringTable.GetString0())
 			{
 				if (ExtensionRegistry.GetFileItem(Path.GetExtension(FileName).ToLower()) != null ||
-					(cnw != null && (ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(FileName) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
+					(SusiePlugins != null && (ExtensionRegistry.ArchiveExtensions + StringTable.String583()).IndexOf(Path.GetExtension(FileName) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
 				{
 					try
 					{
@@ -525,7 +525,7 @@ namespace fenbeTix
 								}
 							}
 						}
-						msg = cmb[sng];
+						msg = LoadErrorMessages[sng];
 					}
 					catch (Exception e)
 					{

@@ -79,8 +79,8 @@ namespace fenbeTix
                     DwmSetWindowAttribute(this.FindForm().Handle, 20, new int[] { 1 }, 4);
                 }
                 dockHost.ApplyDarkTheme();
-                cno.ApplyColorScheme();
-                cnp.SetCustomDrawn(true);
+                SearchWindow.ApplyColorScheme();
+                NodeOptionsPanel.SetCustomDrawn(true);
                 ExtensionRegistry.DarkAccentColor = Color.FromArgb(0, 0, 0, 0);
                 contextMenu1.DarkMode = true;
                 foreach (ContextMenuStrip menu in new List<ContextMenuStrip>
@@ -157,7 +157,7 @@ namespace fenbeTix
             customImageIndex = IconLookup.GetImageList().Images.Add(IconResources.CustomIcon(), Color.Silver);
             // The large icons get the same first image: both caches hand out image 0 for a key
             // that the shell gives no icon for, and a save writes it for each custom picture.
-            cnt.GetImageList().Images.Add(IconResources.CustomIcon(), Color.Silver);
+            LargeIconLookup.GetImageList().Images.Add(IconResources.CustomIcon(), Color.Silver);
             ItemCatalog.TreeView.FullRowSelect = ExtensionRegistry.TreeFullRowSelect;
             ItemCatalog.TreeView.ShowLines = !ExtensionRegistry.TreeFullRowSelect;
             // Owner-drawn trees use their own image list. The normal tree uses the shared icon
@@ -210,7 +210,7 @@ namespace fenbeTix
             RefreshHistoryButtons();
             RefreshFavoriteButtons();
             UpdateViewChecks(ExtensionRegistry.ViewMode);
-            cnp.RefreshLayout();
+            NodeOptionsPanel.RefreshLayout();
             autoRefreshButton.Checked = autoRefresh = ExtensionRegistry.AutoRefresh;
             // The first catalog that loads fills initialSource, which is the original
             // SourceSelector. Only later catalogs go into extraSources, keyed by the path exactly
@@ -225,7 +225,7 @@ namespace fenbeTix
                 Owner = null
             };
             bool anyLoaded = false;
-            cqp.ClearAll();
+            CreationStamps.ClearAll();
             if (args.Length > 1)
             {
                 statusDialog.SetTitle(StringTable.String495());
@@ -365,7 +365,7 @@ namespace fenbeTix
                 ItemCatalog = initialSource;
                 statusDialog = null;
             }
-            cqp.ClearAll();
+            CreationStamps.ClearAll();
             // BeginLoad and EndLoad bracket all of the layout and settings work below. The tree
             // draws normally in between and gets its owner-draw mode back only just before
             // EndLoad.
@@ -530,19 +530,19 @@ namespace fenbeTix
             ItemCatalog.InitializeComponent();
             TreeController.ApplySettings();
             documentHost.ApplySettings();
-            cno.RefreshView();
+            SearchWindow.RefreshView();
             ViewDefaults.ApplySettings();
             ListViewWriter.ApplySettings();
             ViewerLauncher.ApplySettings();
             TreeRoot[0].ApplySettings();
             TreeRoot[1].ApplySettings();
             TreeRoot[2].ApplySettings();
-            cnp.RefreshLayout();
+            NodeOptionsPanel.RefreshLayout();
             TreeRoot[3].ApplySettings();
             TreeRoot[4].ApplySettings();
             TreeRoot[5].ApplySettings();
             TreeRoot[6].ApplySettings();
-            cnp.RefreshLayout();
+            NodeOptionsPanel.RefreshLayout();
             TreeController.SetDetailsVisible(ExtensionRegistry.ShowDetails);
             TreeController.RestoreView(ExtensionRegistry.ViewColumn0, ExtensionRegistry.ViewOrder0, ExtensionRegistry.ViewFlag0);
             // Saved view slots 1 to 7 map to roots 0, 2, 1, 3, 4, 5, 6. Slots 2 and 3 cross over,
@@ -694,7 +694,7 @@ namespace fenbeTix
             // After that loop SourceSelector is the last extra catalog when any exist, and
             // otherwise the first one.
             CaptureTreeNodes(ItemCatalog);
-            cnp.RebuildKeyMap(true);
+            NodeOptionsPanel.RebuildKeyMap(true);
             OpenDialog.InitialDirectory = SaveDialog.InitialDirectory = Application.StartupPath;
             // modeIndex selects the label, and modeButton1's Tag holds the index of the other
             // mode. For example, AlternateMode on gives label 1 and Tag 0.
@@ -706,8 +706,8 @@ namespace fenbeTix
             modeButton4.Tag = 4;
             // Every dockable tool window gets the form-deactivate hook, in the same root order
             // used above.
-            dockHost.HookFormDeactivate(cnp);
-            dockHost.HookFormDeactivate(cno);
+            dockHost.HookFormDeactivate(NodeOptionsPanel);
+            dockHost.HookFormDeactivate(SearchWindow);
             dockHost.HookFormDeactivate(ViewDefaults);
             dockHost.HookFormDeactivate(ListViewWriter);
             dockHost.HookFormDeactivate(ViewerLauncher);
@@ -744,9 +744,9 @@ namespace fenbeTix
                 restoreCounter++;
                 return ItemCatalog;
             }
-            else if (key == cnp.StateKey && altKey == cnp.StateKeyAlt)
+            else if (key == NodeOptionsPanel.StateKey && altKey == NodeOptionsPanel.StateKeyAlt)
             {
-                return cnp;
+                return NodeOptionsPanel;
             }
             else if (key == documentHost.StateKey && altKey == documentHost.StateKeyAlt)
             {
@@ -768,13 +768,13 @@ namespace fenbeTix
             {
                 return ViewerLauncher;
             }
-            else if (key == cnp.StateKey && altKey == cnp.StateKeyAlt)
+            else if (key == NodeOptionsPanel.StateKey && altKey == NodeOptionsPanel.StateKeyAlt)
             {
-                return cnp;
+                return NodeOptionsPanel;
             }
-            else if (key == cno.StateKey && altKey == cno.StateKeyAlt)
+            else if (key == SearchWindow.StateKey && altKey == SearchWindow.StateKeyAlt)
             {
-                return cno;
+                return SearchWindow;
             }
             else if (key == TreeRoot[0].StateKey && altKey == TreeRoot[0].StateKeyAlt)
             {

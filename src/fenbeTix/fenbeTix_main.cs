@@ -816,7 +816,7 @@ namespace fenbeTix
 
             List<ulong> selectedIds = new List<ulong>();
 
-            cny.ShowNodeDetails(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.CachedString781(),
+            NodeOptionsWindow.ShowNodeDetails(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.CachedString781(),
                 null, true, false, false, false, false, false, true, false, true, false,
                 ItemCatalog.PrimaryEntries, ItemCatalog.SecondaryItems, ItemCatalog.Entries, selectedIds, ItemCatalog.NodesByKey);
 
@@ -832,7 +832,7 @@ namespace fenbeTix
             ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, true, ItemCatalog.SecondaryItems);
             ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, true, ItemCatalog.Entries);
 
-            if (cny.ShowDialog() == DialogResult.OK)
+            if (NodeOptionsWindow.ShowDialog() == DialogResult.OK)
             {
                 Cursor previous = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
@@ -860,7 +860,7 @@ namespace fenbeTix
                 ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, false, ItemCatalog.SecondaryItems);
                 ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, false, ItemCatalog.Entries);
 
-                ItemCatalog.ApplyRenames(cny.NodeTree.linkRecords);
+                ItemCatalog.ApplyRenames(NodeOptionsWindow.NodeTree.linkRecords);
                 // Counts are updated before and after the view reloads, with different arguments
                 // each time. Keep this order when changing the reload.
                 ItemCatalog.RefreshVisibleNodes(ItemCatalog.TreeView.Nodes[0], true);

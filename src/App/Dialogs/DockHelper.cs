@@ -87,7 +87,7 @@ public DockForm CreateDockForm(string key1, string key2)
 
 /// <summary>
 /// Routes pane activation by the type of the pane's current form and updates the app-wide active
-/// view (coo). A disabled main form skips everything.
+/// view (LastActiveDock). A disabled main form skips everything.
 /// </summary>
 public void ActivateHoveredContent(DockHost pane)
 {
@@ -97,9 +97,9 @@ public void ActivateHoveredContent(DockHost pane)
 	fenbeTix.fenbeTix.cpz = null;
 	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
-		if (listForm != fenbeTix.fenbeTix.coo) {
+		if (listForm != fenbeTix.fenbeTix.LastActiveDock) {
 			listForm.Pending = true;
-			fenbeTix.fenbeTix.coo = listForm;
+			fenbeTix.fenbeTix.LastActiveDock = listForm;
 		}
 	}
 	global::Explorer.ExplorerView view = pane?.ActiveTab?.Window as global::Explorer.ExplorerView;
@@ -108,15 +108,15 @@ public void ActivateHoveredContent(DockHost pane)
 		// Selection refresh is delayed by 500 ms so quick focus changes do not trigger it
 		// repeatedly.
 		view.ScheduleSelection(500, false);
-		fenbeTix.fenbeTix.coo = view;
+		fenbeTix.fenbeTix.LastActiveDock = view;
 	}
 	global::Explorer.NodeHelper helper = pane?.ActiveTab?.Window as global::Explorer.NodeHelper;
 	if (helper != null) {
-		if (helper != fenbeTix.fenbeTix.coo) {
+		if (helper != fenbeTix.fenbeTix.LastActiveDock) {
 			if (fenbeTix.fenbeTix.ExtensionRegistry.ers & helper != fenbeTix.fenbeTix.ItemCatalog) {
 				helper.ShowSelection();
 			}
-			fenbeTix.fenbeTix.coo = helper;
+			fenbeTix.fenbeTix.LastActiveDock = helper;
 		}
 	}
 	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
@@ -125,7 +125,7 @@ public void ActivateHoveredContent(DockHost pane)
 	}
 	global::AppWindows.NodeOptionsDialog dialog = pane?.ActiveTab?.Window as global::AppWindows.NodeOptionsDialog;
 	if (dialog != null) {
-		fenbeTix.fenbeTix.coo = dialog;
+		fenbeTix.fenbeTix.LastActiveDock = dialog;
 		dialog.RebuildKeyMap(false);
 	}
 	global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
@@ -133,10 +133,10 @@ public void ActivateHoveredContent(DockHost pane)
 		host.IsDirty = true;
 		// ItemCatalog is made active and focused only long enough to schedule the first view's
 		// refresh; then the host becomes the active view.
-		fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.ItemCatalog;
+		fenbeTix.fenbeTix.LastActiveDock = fenbeTix.fenbeTix.ItemCatalog;
 		fenbeTix.fenbeTix.ItemCatalog.TreeView.Focus();
 		fenbeTix.fenbeTix.dockWindows[0].ScheduleSelection(500, false);
-		fenbeTix.fenbeTix.coo = host;
+		fenbeTix.fenbeTix.LastActiveDock = host;
 	}
 }
 
@@ -216,7 +216,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 			browser.RefreshStatus();
 		}
 		browser.PreviewFocused = true;
-		if (browser != fenbeTix.fenbeTix.coo) {
+		if (browser != fenbeTix.fenbeTix.LastActiveDock) {
 			ActiveDockForm = browser;
 			ClickHoveredToolStripItem(browser.ToolBar);
 			return;
@@ -229,7 +229,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 				browser2.RefreshStatus();
 			}
 			browser2.PreviewFocused = true;
-			if (browser2 != fenbeTix.fenbeTix.coo) {
+			if (browser2 != fenbeTix.fenbeTix.LastActiveDock) {
 				ActiveDockForm = browser2;
 				ClickHoveredToolStripItem(browser2.ToolBar);
 				return;
@@ -239,7 +239,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 			if (view != null) {
 				fenbeTix.fenbeTix.TreeController = view;
 				view.IsSelectionPending = true;
-				fenbeTix.fenbeTix.coo = view;
+				fenbeTix.fenbeTix.LastActiveDock = view;
 				view.SaveSelection();
 				if (fenbeTix.fenbeTix.ExtensionRegistry.eqv) {
 					fenbeTix.fenbeTix.SelectRootNode(false);
@@ -265,17 +265,17 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 			global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 			if (listForm != null) {
 				listForm.Pending = true;
-				fenbeTix.fenbeTix.coo = listForm;
+				fenbeTix.fenbeTix.LastActiveDock = listForm;
 				ClickHoveredToolStripItem(listForm.MainToolStrip);
 				return;
 			}
 			global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
 			if (host != null && fenbeTix.fenbeTix.crd) {
 				host.IsDirty = true;
-				fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.ItemCatalog;
+				fenbeTix.fenbeTix.LastActiveDock = fenbeTix.fenbeTix.ItemCatalog;
 				fenbeTix.fenbeTix.ItemCatalog.TreeView.Focus();
 				fenbeTix.fenbeTix.dockWindows[0].ScheduleSelection(500, false);
-				fenbeTix.fenbeTix.coo = host;
+				fenbeTix.fenbeTix.LastActiveDock = host;
 				return;
 			}
 			// Reached only when the earlier checks for an ExplorerView and NodeListForm did not

@@ -138,7 +138,7 @@ namespace App.Ui
 					fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKa(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, treeNode);
 				}
 				// Pumps messages every tenth processed node so the window repaints and a Cancel
-				// click can set cmq; num stays unchanged on unmarked nodes, so while it is a
+				// click can set JobKeyPressed; num stays unchanged on unmarked nodes, so while it is a
 				// multiple of 10 every step pumps.
 				if (num % 10 == 0)
 				{
@@ -180,7 +180,7 @@ namespace App.Ui
 		{
 			if (Cancelled)
 			{
-				fenbeTix.fenbeTix.cmq = Keys.Escape;
+				fenbeTix.fenbeTix.JobKeyPressed = Keys.Escape;
 			}
 			else
 			{
@@ -221,7 +221,7 @@ namespace App.Ui
 					// disabled and Cancelled set before the tree walk so re-entrant clicks during
 					// DoEvents cannot start a second move.
 					fenbeTix.fenbeTix.ItemCatalog.BeginTreeUpdate();
-					fenbeTix.fenbeTix.cmq = Keys.None;
+					fenbeTix.fenbeTix.JobKeyPressed = Keys.None;
 					okButton.Enabled = false;
 					Cancelled = true;
 					statusLabel.Text = Resources.StringTable.aKb();

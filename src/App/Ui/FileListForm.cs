@@ -143,9 +143,9 @@ namespace App.Ui
 
 				// Each saved path is also added once to the recent list, which feeds the Recent
 				// submenu.
-				if (!fenbeTix.fenbeTix.cnu.Contains(((ListItemTag)item.Tag).Path))
+				if (!fenbeTix.fenbeTix.OwnerIconKeys.Contains(((ListItemTag)item.Tag).Path))
 				{
-					fenbeTix.fenbeTix.cnu.Add(((ListItemTag)item.Tag).Path);
+					fenbeTix.fenbeTix.OwnerIconKeys.Add(((ListItemTag)item.Tag).Path);
 				}
 			}
 			
@@ -192,7 +192,7 @@ namespace App.Ui
 				// Icon and second data entry are registered under the described key from the file
 				// path, with 3 as mode, before AddItem looks the icon up by that key.
 				fenbeTix.fenbeTix.IconLookup.A(key, fenbeTix.fenbeTix.IconLookup.a(path), 3);
-				fenbeTix.fenbeTix.cnt.A(key, fenbeTix.fenbeTix.cnt.a(path), 3);
+				fenbeTix.fenbeTix.LargeIconLookup.A(key, fenbeTix.fenbeTix.LargeIconLookup.a(path), 3);
 
 				item = AddItem(listView, text, key);
 			}
@@ -469,9 +469,9 @@ namespace App.Ui
 			
 			recentDropDown.Items.Clear();
 			
-			if (fenbeTix.fenbeTix.cnu.Count > 0)
+			if (fenbeTix.fenbeTix.OwnerIconKeys.Count > 0)
 			{
-				foreach (string path in fenbeTix.fenbeTix.cnu)
+				foreach (string path in fenbeTix.fenbeTix.OwnerIconKeys)
 				{
 					if (!CurrentList.Items.ContainsKey(path))
 					{

@@ -783,7 +783,7 @@ public class FileSelectionDialog : Form {
       if (!NodeItems[node].Entries.ContainsKey(folderBrowserDialog.SelectedPath)) {
         NodeItems[node].Entries.Add(folderBrowserDialog.SelectedPath,
           new TimedFlag(false
-              , fenbeTix.fenbeTix.cqp.C(folderBrowserDialog.SelectedPath)
+              , fenbeTix.fenbeTix.CreationStamps.C(folderBrowserDialog.SelectedPath)
           )
         );
       }
@@ -823,7 +823,7 @@ public class FileSelectionDialog : Form {
         // Files that are already listed are skipped. New entries start disabled.
         if (!NodeItems[node].Entries.ContainsKey(path)) {
           NodeItems[node].Entries.Add(path,
-            new TimedFlag(false, fenbeTix.fenbeTix.cqp.b(path))
+            new TimedFlag(false, fenbeTix.fenbeTix.CreationStamps.b(path))
           );
         }
       }
@@ -859,11 +859,11 @@ public class FileSelectionDialog : Form {
             if (!NodeItems[node].Entries.ContainsKey(path)) {
               if (FolderMode && Directory.Exists(path)) {
                 NodeItems[node].Entries.Add(path,
-                  new TimedFlag(false, fenbeTix.fenbeTix.cqp.C(path))
+                  new TimedFlag(false, fenbeTix.fenbeTix.CreationStamps.C(path))
                 );
               } else if (!FolderMode && File.Exists(path)) {
                 NodeItems[node].Entries.Add(path,
-                  new TimedFlag(false, fenbeTix.fenbeTix.cqp.b(path))
+                  new TimedFlag(false, fenbeTix.fenbeTix.CreationStamps.b(path))
                 );
               }
             }

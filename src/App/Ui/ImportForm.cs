@@ -71,7 +71,7 @@ namespace App.Ui
             }
             // PendingKey is reset before any work starts, so an Escape recorded during an earlier
             // run cannot cancel this one.
-            int depthMode; int level = (depthMode = 0); bool useLinked = false; bool subOption = false; bool option4; bool ok = true; fenbeTix.fenbeTix.ItemCatalog.TopNodes = this.SelectedNodes; long folderFlags = 0L, itemFlags = 0L, typeFlags = 0L; int folderCount, fileCount; fenbeTix.fenbeTix.cmq = Keys.None;
+            int depthMode; int level = (depthMode = 0); bool useLinked = false; bool subOption = false; bool option4; bool ok = true; fenbeTix.fenbeTix.ItemCatalog.TopNodes = this.SelectedNodes; long folderFlags = 0L, itemFlags = 0L, typeFlags = 0L; int folderCount, fileCount; fenbeTix.fenbeTix.JobKeyPressed = Keys.None;
             // Entries from all three catalog lists are merged into one dictionary keyed by id. It
             // feeds the extension map and is passed to the update and rescan passes.
             fenbeTix.fenbeTix.ExtensionRegistry.Reload(); Dictionary<ulong, List<ClassDataControl.NodeEntry>> entries = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>(); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, false); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, false); fenbeTix.fenbeTix.AddEntriesById(entries, fenbeTix.fenbeTix.ItemCatalog.Entries, false);
@@ -438,7 +438,7 @@ namespace App.Ui
             // While a run is active, Cancel does not close the form. It only records Escape in
             // PendingKey.
             if (this.IsProcessing) {
-                fenbeTix.fenbeTix.cmq = Keys.Escape; return;
+                fenbeTix.fenbeTix.JobKeyPressed = Keys.Escape; return;
             }
             this.Close();
         }
@@ -461,8 +461,8 @@ namespace App.Ui
             // The ids are collected from the root of the main tree, not from the selected nodes.
             int folderCount; int fileCount; fenbeTix.fenbeTix.ItemCatalog.NodesByKey = fenbeTix.fenbeTix.ItemCatalog.IndexNodesById(fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0], false, true, -1, out folderCount, out fileCount);
             fenbeTix.fenbeTix.ItemCatalog.NodeCounter = folderCount + fileCount;
-            fenbeTix.fenbeTix.cny.ShowNodeDetails(Resources.StringTable.FilterDialogTitle(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, fenbeTix.fenbeTix.ItemCatalog.Entries, this.LinkedIds, fenbeTix.fenbeTix.ItemCatalog.NodesByKey);
-            fenbeTix.fenbeTix.cny.ShowDialog();
+            fenbeTix.fenbeTix.NodeOptionsWindow.ShowNodeDetails(Resources.StringTable.FilterDialogTitle(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, fenbeTix.fenbeTix.ItemCatalog.Entries, this.LinkedIds, fenbeTix.fenbeTix.ItemCatalog.NodesByKey);
+            fenbeTix.fenbeTix.NodeOptionsWindow.ShowDialog();
             this.UpdateStartText();
         }
         private void HandleShown(object sender, EventArgs e) {
@@ -471,7 +471,7 @@ namespace App.Ui
         private void HandleFormClosing(object sender, FormClosingEventArgs e) {
             // Closing is refused while a run is active. Escape is recorded in PendingKey instead.
             if (this.IsProcessing) {
-                fenbeTix.fenbeTix.cmq = Keys.Escape;e.Cancel = true;
+                fenbeTix.fenbeTix.JobKeyPressed = Keys.Escape;e.Cancel = true;
             }
             else {
                 fenbeTix.fenbeTix.UiStyle.Enabled = true;fenbeTix.fenbeTix.UiStyle.Apply(fenbeTix.fenbeTix.ItemCatalog, true);

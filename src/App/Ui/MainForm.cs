@@ -422,7 +422,7 @@ namespace App.Ui {
 					// The icon found for the path is stored under the record's key in both the
 					// small and the large lookup.
 					d.IconLookup.SetIndex(d.RecordKeys[record.Id], d.IconLookup.GetIndex(record.Path), 2);
-					d.cnt.SetIndex(d.RecordKeys[record.Id], d.cnt.GetIndex(record.Path), 2);
+					d.LargeIconLookup.SetIndex(d.RecordKeys[record.Id], d.LargeIconLookup.GetIndex(record.Path), 2);
 				}
 				TargetItems.Clear();
 				foreach (ListViewItem targetItem in TargetListView.Items) {
@@ -433,7 +433,7 @@ namespace App.Ui {
 					ItemsByName.Add(target.IsHidden ? d.RecordKeys[target.Id] : target.Path, target);
 					// Target paths are switched off in both icon lookups.
 					d.IconLookup.SetEnabled(target.Path, false);
-					d.cnt.SetEnabled(target.Path, false);
+					d.LargeIconLookup.SetEnabled(target.Path, false);
 				}
 				// Any state other than the first two radios is saved as 2.
 				ViewModeIndex = (RadioViewListC.Checked) ? 0 : RadioViewListA.Checked ? 1 : 2;
@@ -1399,7 +1399,7 @@ namespace App.Ui {
 				var registrar = new EntryRegistrar() { Owner = this };
 				// The main window's plug-in set scans the folder again, so that the plug-ins stay
 				// loaded for as long as their entries are used.
-				SUSIE_CONTOL.SusieMain loaders = fenbeTix.fenbeTix.cnw;
+				SUSIE_CONTOL.SusieMain loaders = fenbeTix.fenbeTix.SusiePlugins;
 				loaders.gjg(pathTextBox.Text);
 				foreach (SUSIE_CONTOL.SusiePlugin plugin in loaders.gje)
 					registrar.Register(plugin);

@@ -568,9 +568,9 @@ namespace App.Ui
             // return the path and display the error text
             if (path != Resources.StringTable.GetString0() && (!requireImage || previewPictureBox.Image != null))
             {
-                // cmb is indexed by the error code, so every code set in this method (0, 6, 7, 8)
+                // LoadErrorMessages is indexed by the error code, so every code set in this method (0, 6, 7, 8)
                 // and every code returned by LoadImage must be a valid index into it.
-                previewErrorLabel.Text = fenbeTix.fenbeTix.cmb[error];
+                previewErrorLabel.Text = fenbeTix.fenbeTix.LoadErrorMessages[error];
                 return path;
             }
             return Resources.StringTable.GetString0();
@@ -1009,10 +1009,10 @@ namespace App.Ui
             fenbeTix.fenbeTix.ItemCatalog.NodeCounter = folderCount + fileCount;
 
             // display the history dialog
-            fenbeTix.fenbeTix.cny.ShowNodeDetails(Resources.StringTable.GetString48() + CurrentNode.Text + Resources.StringTable.aKP(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, fenbeTix.fenbeTix.ItemCatalog.Entries, HistoryStamps, fenbeTix.fenbeTix.ItemCatalog.NodesByKey);
+            fenbeTix.fenbeTix.NodeOptionsWindow.ShowNodeDetails(Resources.StringTable.GetString48() + CurrentNode.Text + Resources.StringTable.aKP(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, fenbeTix.fenbeTix.ItemCatalog.Entries, HistoryStamps, fenbeTix.fenbeTix.ItemCatalog.NodesByKey);
             // The confirm button is enabled only when the history dialog returns OK; its text is
             // refreshed either way.
-            if (fenbeTix.fenbeTix.cny.ShowDialog() == DialogResult.OK) okButton.Enabled = CanConfirm;
+            if (fenbeTix.fenbeTix.NodeOptionsWindow.ShowDialog() == DialogResult.OK) okButton.Enabled = CanConfirm;
 
             // update the button text
             UpdateHistoryButton();

@@ -220,9 +220,9 @@ namespace App.Ui {
                                 }
                                 fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Xa(), fenbeTix.ItemCatalog.ChangeCount, false, node);
                             }
-                            // Cancel sets cmq to Escape. Breaking here leaves the inner walk of
+                            // Cancel sets JobKeyPressed to Escape. Breaking here leaves the inner walk of
                             // the current root. The check after the walk then skips later roots.
-                            if (fenbeTix.cmq == Keys.Escape && fenbeTix.ConfirmDialog(StringTable.XB(), StringTable.Ea(), StringTable.Xb())) {
+                            if (fenbeTix.JobKeyPressed == Keys.Escape && fenbeTix.ConfirmDialog(StringTable.XB(), StringTable.Ea(), StringTable.Xb())) {
                                 result = DialogResult.Cancel;
                                 break;
                             }
@@ -271,7 +271,7 @@ namespace App.Ui {
                         return;
                     }
                 }
-                fenbeTix.cmq = Keys.None;
+                fenbeTix.JobKeyPressed = Keys.None;
                 int total = 0;
                 bool includeChildren = this.subfoldersCheck.Checked;
                 // Count the nodes with the same walk ProcessNodes uses, so the progress bar
@@ -334,7 +334,7 @@ namespace App.Ui {
             // While processing runs, Cancel only raises the Escape flag. The loop asks for
             // confirmation before it stops.
             if (this.IsBusy) {
-                fenbeTix.cmq = Keys.Escape;
+                fenbeTix.JobKeyPressed = Keys.Escape;
                 return;
             }
             this.Close();
@@ -366,7 +366,7 @@ namespace App.Ui {
             // Closing is refused while busy and turned into a cancel request. Otherwise the form
             // could be torn down during the DoEvents calls.
             if (this.IsBusy) {
-                fenbeTix.cmq = Keys.Escape;
+                fenbeTix.JobKeyPressed = Keys.Escape;
                 e.Cancel = true;
                 return;
             }

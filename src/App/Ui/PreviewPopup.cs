@@ -1172,7 +1172,7 @@ namespace App.Ui
                                                     tile.e.Visible = status != 0;
                                                     if (status != 0)
                                                     {
-                                                        tile.e.Text = fenbeTix.fenbeTix.cmb[status];
+                                                        tile.e.Text = fenbeTix.fenbeTix.LoadErrorMessages[status];
                                                         tile.gun.SetToolTip(tile.e, Path.GetFileName(fenbeTix.fenbeTix.ExtensionRegistry.eoj ? StringTable.GetString0() : StringTable.xj() + (isLinked ? StringTable.GetString0() : StringTable.xK()) + StringTable.gb()) + Path.GetFileName(path));
                                                     }
                                                     tile.gun.SetToolTip(tile.gum, Path.GetFileName(fenbeTix.fenbeTix.ExtensionRegistry.eoj ? StringTable.GetString0() : StringTable.xj() + (isLinked ? StringTable.GetString0() : StringTable.xK()) + StringTable.gb()) + Path.GetFileName(path));
@@ -1259,7 +1259,7 @@ namespace App.Ui
                                         {
                                             // The thumbnail is loaded at the picture's height, and
                                             // status receives a code that is used as an index into
-                                            // cmb.
+                                            // LoadErrorMessages.
                                             Image thumbnail = fenbeTix.fenbeTix.LoadImage(fileType, path, tile.gul.Height, false, false, false, out status, (Stream)stream);
                                             tile.gul.Image = thumbnail;
                                             if (thumbnail != null)
@@ -1278,7 +1278,7 @@ namespace App.Ui
                             if (found || status >= 4)
                             {
                                 tile.C.Visible = status != 0;
-                                tile.C.Text = fenbeTix.fenbeTix.cmb[status];
+                                tile.C.Text = fenbeTix.fenbeTix.LoadErrorMessages[status];
                             }
                             offsetX += 136 + grow;
                             // Row counter. It wraps after wrapCount tiles and moves to the next

@@ -56,7 +56,7 @@ namespace App.Ui {
     /// carries on, so one Escape can prompt again at the next check.
     /// </summary>
     public bool ShouldContinue(string caption) {
-      if (fenbeTix.fenbeTix.cmq == Keys.Escape && fenbeTix.fenbeTix.ConfirmDialog(caption, StringTable.Ea(), caption + StringTable.EB())) {
+      if (fenbeTix.fenbeTix.JobKeyPressed == Keys.Escape && fenbeTix.fenbeTix.ConfirmDialog(caption, StringTable.Ea(), caption + StringTable.EB())) {
         return false;
       }
       return true;
@@ -180,7 +180,7 @@ namespace App.Ui {
                 if ((folderFlags & 268435456L) == 0 && skipFiles == false) {
                   FilesVisited++;
                   CurrentPathLabel.Text = file.FullName;
-                  TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(parent, -1, index, fenbeTix.fenbeTix.cqp.b(file.FullName), stateFlag, file.FullName, 1, fileFlags, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), tags, order);
+                  TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(parent, -1, index, fenbeTix.fenbeTix.CreationStamps.b(file.FullName), stateFlag, file.FullName, 1, fileFlags, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), tags, order);
                   // The file's key list is merged with the keys for its extension, and Union drops
                   // any duplicates.
                   if (extensionKeys.ContainsKey(file.Extension.ToLower())) {
@@ -580,7 +580,7 @@ namespace App.Ui {
                     if (found == false) {
                       if (filterByExtension == false || extensionKeys.ContainsKey(file.Extension.ToLower())) {
                         if ((((TreeItem)node.Tag).Created & 268435456L) == 0) {
-                          TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(node, -1, index, fenbeTix.fenbeTix.cqp.b(file.FullName), stateFlag, file.FullName, 1, ((TreeItem)node.Tag).Created & 218103808L | 1L, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                          TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(node, -1, index, fenbeTix.fenbeTix.CreationStamps.b(file.FullName), stateFlag, file.FullName, 1, ((TreeItem)node.Tag).Created & 218103808L | 1L, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
                           FilesVisited++;
                           ItemsMatched++;
                           FileCountLabel.Text = FilesVisited.ToString();
@@ -649,7 +649,7 @@ namespace App.Ui {
 
     /// <summary>
     /// Walks path on disk and records, for each target node, the disk entries with the same name
-    /// (ignoring case). With compareOffset set, entries whose cqp value equals the node's Offset
+    /// (ignoring case). With compareOffset set, entries whose CreationStamps value equals the node's Offset
     /// are recorded as well. Folder targets only match folders, and other targets only match files.
     /// </summary>
     public bool MarkMatchingNodes(string caption, string path, bool compareOffset, Dictionary<TreeNode, TimestampCache> targets) {
@@ -667,11 +667,11 @@ namespace App.Ui {
               Application.DoEvents();
               foreach (TreeNode target in targets.Keys) {
                 if (((TreeItem)target.Tag).Kind == 1) {
-                  if (Path.GetFileName(((TreeItem)target.Tag).FullPath).ToLower() == subDirectory.Name.ToLower() || (compareOffset && ((TreeItem)target.Tag).Offset == fenbeTix.fenbeTix.cqp.C(subDirectory.FullName))) {
+                  if (Path.GetFileName(((TreeItem)target.Tag).FullPath).ToLower() == subDirectory.Name.ToLower() || (compareOffset && ((TreeItem)target.Tag).Offset == fenbeTix.fenbeTix.CreationStamps.C(subDirectory.FullName))) {
                     // Folder targets with any of Created bits 2097153 set are not recorded; file
                     // targets use mask 2097155 below.
                     if ((((TreeItem)target.Tag).Created & 2097153L) == 0) {
-                      targets[target].Put(subDirectory.FullName, false, fenbeTix.fenbeTix.cqp.C(subDirectory.FullName));
+                      targets[target].Put(subDirectory.FullName, false, fenbeTix.fenbeTix.CreationStamps.C(subDirectory.FullName));
                     }
                   }
                 }
@@ -703,9 +703,9 @@ namespace App.Ui {
             foreach (TreeNode target in targets.Keys) {
               if (((TreeItem)target.Tag).Kind != 1) {
                 if (Path.GetFileName(((TreeItem)target.Tag).FullPath).ToLower() == file.Name.ToLower() ||
-                  (compareOffset && ((TreeItem)target.Tag).Offset == fenbeTix.fenbeTix.cqp.b(file.FullName))) {
+                  (compareOffset && ((TreeItem)target.Tag).Offset == fenbeTix.fenbeTix.CreationStamps.b(file.FullName))) {
                   if ((((TreeItem)target.Tag).Created & 2097155L) == 0) {
-                    targets[target].Put(file.FullName, false, fenbeTix.fenbeTix.cqp.b(file.FullName));
+                    targets[target].Put(file.FullName, false, fenbeTix.fenbeTix.CreationStamps.b(file.FullName));
                   }
                 }
               }
