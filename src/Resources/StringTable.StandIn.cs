@@ -18571,7 +18571,7 @@ namespace Resources
         return Cache[8840] ?? DecodeAndCache(8840, -1, -1);
     }
 
-    // The image loaders' load error messages, by error code (fenbeTix.cmb): texts that the
+    // The image loaders' load error messages, by error code (fenbeTix.LoadErrorMessages): texts that the
     // program's files read but name by no accessor.
     public static string LoadErrorMessage0()
     {
