@@ -33,12 +33,12 @@ MainPanel.ApplySelection(_managerID,_checkboxIsVisible );}
  private void OnPanelLoad(object _manager_id,System.EventArgs _checkbox_visible)
 {if(fenbeTix.
 fenbeTix.
-cou!=null)
+DialogFont!=null)
 {Font=fenbeTix
 .
 fenbeTix
 .
-cou;}
+DialogFont;}
 AcceptButton=(System.
    Windows.
    Forms.

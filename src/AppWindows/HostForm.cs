@@ -35,11 +35,11 @@ namespace AppWindows
         }
         public void ApplyFont()
         {
-            if ( fenbeTix.fenbeTix.cou != null )
+            if ( fenbeTix.fenbeTix.DialogFont != null )
             {
                 // The form and the canvas take the same font object. Nothing changes while the app
                 // font is null.
-                this.Font = this.Canvas.Font = fenbeTix.fenbeTix.cou;
+                this.Font = this.Canvas.Font = fenbeTix.fenbeTix.DialogFont;
             }
         }
         public void SetActivated(bool i)

@@ -201,9 +201,9 @@ namespace AppWindows
         /// </summary>
         public void ApplyFont()
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                Font = NodeTree.Font = HeaderPanel.Font = strictConvertCheckBox.Font = fenbeTix.fenbeTix.cou;
+                Font = NodeTree.Font = HeaderPanel.Font = strictConvertCheckBox.Font = fenbeTix.fenbeTix.DialogFont;
             }
         }
 
@@ -646,10 +646,10 @@ namespace AppWindows
 
                                 // ファイルのタイプを調べる
                                 string header = reader.ReadString();
-                                // Accepts either the crk header or the readable-format marker.
-                                // Export writes crk first, so files from ExportEntries pass this
+                                // Accepts either the CatalogHeader header or the readable-format marker.
+                                // Export writes CatalogHeader first, so files from ExportEntries pass this
                                 // check.
-                                if (header != fenbeTix.fenbeTix.crk && header != "易読形式のアドレスの情報ファイル")
+                                if (header != fenbeTix.fenbeTix.CatalogHeader && header != "易読形式のアドレスの情報ファイル")
                                 {
                                     MessageDialog error = new MessageDialog(StringTable.awn() + label + StringTable.aFl(), "", StringTable.awm() + label + StringTable.FQ(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                                     error.ShowDialog();
@@ -786,7 +786,7 @@ namespace AppWindows
                         {
                             // Layout: header string, format marker, the count 10000, then the
                             // entries. ImportEntries reads the parts in this order.
-                            writer.Write(fenbeTix.fenbeTix.crk);
+                            writer.Write(fenbeTix.fenbeTix.CatalogHeader);
                             writer.Write(Bootstrap.ReservedFlag ? "易読形式のアドレスの情報ファイル" : "通常形式のアドレスの情報ファイル");
                             writer.Write(10000);
                             NodeHelper.WriteEntries(writer, entries, name);

@@ -333,9 +333,9 @@ namespace AppWindows
 
         public void ApplyFont()
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                contextMenu.Font = resultsPanel.Font = toolBar.Font = Font = fenbeTix.fenbeTix.cou;
+                contextMenu.Font = resultsPanel.Font = toolBar.Font = Font = fenbeTix.fenbeTix.DialogFont;
             }
         }
 

@@ -1160,9 +1160,9 @@ namespace Explorer
         public void SetFontSize(int index)
         {
             ActiveViewIndex = index;
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                ItemList.Font = new Font(fenbeTix.fenbeTix.cou.FontFamily, fenbeTix.fenbeTix.FontSizes[index], FontStyle.Regular);
+                ItemList.Font = new Font(fenbeTix.fenbeTix.DialogFont.FontFamily, fenbeTix.fenbeTix.FontSizes[index], FontStyle.Regular);
             }
         }
 

@@ -42,33 +42,33 @@ namespace Explorer
                 Cursor.Current = Cursors.WaitCursor;
 
             // Keep reading sibling records while the current path's parent equals parentPath. The
-            // very first pass is let in by isFirst. The loop stops on a failed record, or when cpx
+            // very first pass is let in by isFirst. The loop stops on a failed record, or when ReadNodePath
             // reaches the GetString20 value that marks the end of all records.
-            while ((fenbeTix.fenbeTix.GetParentPath(fenbeTix.fenbeTix.cpx) == parentPath | isFirst) & succeeded && fenbeTix.fenbeTix.cpx != StringTable.GetString20())
+            while ((fenbeTix.fenbeTix.GetParentPath(fenbeTix.fenbeTix.ReadNodePath) == parentPath | isFirst) & succeeded && fenbeTix.fenbeTix.ReadNodePath != StringTable.GetString20())
             {
                 TreeNode node;
                 if (isFirst)
                     node = parentNode;
                 else
                 {
-                    // Keeps cA from passing ca even if the file holds more records than it
+                    // Keeps NodesRead from passing NodesInFile even if the file holds more records than it
                     // declared.
-                    if (fenbeTix.fenbeTix.cA < fenbeTix.fenbeTix.ca) fenbeTix.fenbeTix.cA++;
-                    node = new TreeNode(fenbeTix.fenbeTix.GetLastSegment(fenbeTix.fenbeTix.cpx));
+                    if (fenbeTix.fenbeTix.NodesRead < fenbeTix.fenbeTix.NodesInFile) fenbeTix.fenbeTix.NodesRead++;
+                    node = new TreeNode(fenbeTix.fenbeTix.GetLastSegment(fenbeTix.fenbeTix.ReadNodePath));
 
-                    // Progress refreshes every (ca / 1000 + 10) nodes, and the +10 keeps the
-                    // divisor above zero. For example, ca = 50000 refreshes every 60th node, and
-                    // ca = 0 every 10th.
-                    if (fenbeTix.fenbeTix.cA % (fenbeTix.fenbeTix.ca / 1000 + 10) == 0)
+                    // Progress refreshes every (NodesInFile / 1000 + 10) nodes, and the +10 keeps the
+                    // divisor above zero. For example, NodesInFile = 50000 refreshes every 60th node, and
+                    // NodesInFile = 0 every 10th.
+                    if (fenbeTix.fenbeTix.NodesRead % (fenbeTix.fenbeTix.NodesInFile / 1000 + 10) == 0)
                     {
                         if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null)
                         {
-                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.DetailLabel.Text = fenbeTix.fenbeTix.cA.ToString() + StringTable.GetString19() + fenbeTix.fenbeTix.ca.ToString() + StringTable.WS() + node.Text;
-                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.cA;
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.DetailLabel.Text = fenbeTix.fenbeTix.NodesRead.ToString() + StringTable.GetString19() + fenbeTix.fenbeTix.NodesInFile.ToString() + StringTable.WS() + node.Text;
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.NodesRead;
                             fenbeTix.fenbeTix.UiStyle.ProgressWindow.DetailLabel.Update();
                         }
                         else
-                            fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.cA;
+                            fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.NodesRead;
 
                         // DoEvents lets the UI repaint and process input mid-load. The eki check
                         // right after it is where the load can stop.
@@ -81,9 +81,9 @@ namespace Explorer
                         return false;
                 }
 
-                // NodesById is keyed by cA and is cleared in LoadIndex's finally, so these ids are
+                // NodesById is keyed by NodesRead and is cleared in LoadIndex's finally, so these ids are
                 // valid only during a single load.
-                NodesById.Add(fenbeTix.fenbeTix.cA, node);
+                NodesById.Add(fenbeTix.fenbeTix.NodesRead, node);
 
                 // The node gets a fresh TreeItem before any read, so a failing read still leaves a
                 // tagged node. For the first node this also replaces the Tag that LoadIndex set.
@@ -475,13 +475,13 @@ namespace Explorer
                     }
 
                     // ファイル一覧表示
-                    if (fenbeTix.fenbeTix.ca != fenbeTix.fenbeTix.cA)
+                    if (fenbeTix.fenbeTix.NodesInFile != fenbeTix.fenbeTix.NodesRead)
                     {
-                        string previousPath = fenbeTix.fenbeTix.cpx;
-                        // Read the next record's path, prefixed with cpy. previousPath is this
+                        string previousPath = fenbeTix.fenbeTix.ReadNodePath;
+                        // Read the next record's path, prefixed with ReadFolderPath. previousPath is this
                         // node's own path, so it becomes the parentPath that decides which
                         // following records are children of this node.
-                        fenbeTix.fenbeTix.cpx = fenbeTix.fenbeTix.cpy + ReadString2(reader, wideFormat);
+                        fenbeTix.fenbeTix.ReadNodePath = fenbeTix.fenbeTix.ReadFolderPath + ReadString2(reader, wideFormat);
 
                         // The recursive call consumes records until a path no longer belongs under
                         // this node, then returns. This loop then tests that same path against its
@@ -491,7 +491,7 @@ namespace Explorer
                             return false;
                     }
                     else
-                        fenbeTix.fenbeTix.cpx = StringTable.GetString20();
+                        fenbeTix.fenbeTix.ReadNodePath = StringTable.GetString20();
 
                     // Expanding happens after the children are added.
                     if (expanded)
@@ -551,7 +551,7 @@ namespace Explorer
                 // The previous cursor is restored only on the success path below.
                 Cursor.Current = Cursors.WaitCursor;
 
-                fenbeTix.fenbeTix.cA = 0;
+                fenbeTix.fenbeTix.NodesRead = 0;
 
                 int version, depth;
 
@@ -566,7 +566,7 @@ namespace Explorer
                         else
                             rootNode.Remove();
 
-                    fenbeTix.fenbeTix.cpy = StringTable.GetString0();
+                    fenbeTix.fenbeTix.ReadFolderPath = StringTable.GetString0();
                     targetNode = TreeView.Nodes[0];
                 }
                 else
@@ -574,7 +574,7 @@ namespace Explorer
                     isReindex = true;
                     entriesById = new Dictionary<ulong, List<ClassDataControl.NodeEntry>>();
 
-                    fenbeTix.fenbeTix.cpy = targetNode.FullPath + StringTable.GetString20();
+                    fenbeTix.fenbeTix.ReadFolderPath = targetNode.FullPath + StringTable.GetString20();
 
                     TreeNode folderNode;
                     targetNode.Nodes.Add((folderNode = new TreeNode(StringTable.GetString0())));
@@ -588,12 +588,12 @@ namespace Explorer
                     // Try the binary layout first. If the header does not match, close that reader
                     // and reopen the file as text in code page 932 (Shift_JIS). Only a second
                     // mismatch counts as an invalid file.
-                    if (ReadString2(reader, isBinary) != fenbeTix.fenbeTix.crk)
+                    if (ReadString2(reader, isBinary) != fenbeTix.fenbeTix.CatalogHeader)
                     {
                         CloseReader(reader, isBinary);
                         isBinary = false;
                         reader = new StreamReader(filePath, Encoding.GetEncoding(932));
-                        headerValid = (ReadString2(reader, isBinary) == fenbeTix.fenbeTix.crk);
+                        headerValid = (ReadString2(reader, isBinary) == fenbeTix.fenbeTix.CatalogHeader);
                     }
 
                     List<string> missingPaths;
@@ -712,11 +712,11 @@ namespace Explorer
                         }
 
                         // ファイル数
-                        fenbeTix.fenbeTix.ca = ReadInt322(reader, isBinary);
+                        fenbeTix.fenbeTix.NodesInFile = ReadInt322(reader, isBinary);
                     }
                     else
                     {
-                        MessageDialog headerDialog = new MessageDialog(filePath + StringTable.GetString6104() + fenbeTix.fenbeTix.crl + StringTable.GetString6105(), StringTable.GetString6101(), StringTable.gE(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
+                        MessageDialog headerDialog = new MessageDialog(filePath + StringTable.GetString6104() + fenbeTix.fenbeTix.CatalogVersionText + StringTable.GetString6105(), StringTable.GetString6101(), StringTable.gE(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
 
                         headerDialog.ShowInTaskbar = fenbeTix.fenbeTix.DialogsInTaskbar;
                         headerDialog.ShowDialog();
@@ -733,15 +733,15 @@ namespace Explorer
 
                     targetNode.Tag = new TreeItem(targetNode, displayFlags, 0L, 0, 0, 0L, null, StringTable.GetString0(), 0L, 0L, StringTable.GetString0(), FileAttributes.Normal, null, null, 0, StringTable.GetString0(), 0L);
 
-                    // Setting cpx to cpy lets the first AddNodes pass begin at the root prefix.
-                    fenbeTix.fenbeTix.cpx = fenbeTix.fenbeTix.cpy;
+                    // Setting ReadNodePath to ReadFolderPath lets the first AddNodes pass begin at the root prefix.
+                    fenbeTix.fenbeTix.ReadNodePath = fenbeTix.fenbeTix.ReadFolderPath;
 
                     if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null)
                     {
                         fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = 0;
                         fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Minimum = 0;
                         fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Step = 1;
-                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum = fenbeTix.fenbeTix.ca;
+                        fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum = fenbeTix.fenbeTix.NodesInFile;
                     }
                     else
                     {
@@ -749,7 +749,7 @@ namespace Explorer
                         fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = 0;
                         fenbeTix.fenbeTix.UiStyle.ProgressBar.Minimum = 0;
                         fenbeTix.fenbeTix.UiStyle.ProgressBar.Step = 1;
-                        fenbeTix.fenbeTix.UiStyle.ProgressBar.Maximum = fenbeTix.fenbeTix.ca;
+                        fenbeTix.fenbeTix.UiStyle.ProgressBar.Maximum = fenbeTix.fenbeTix.NodesInFile;
                     }
 
                     missingPaths = new List<string>();
@@ -881,18 +881,18 @@ namespace Explorer
                         // the end marker is reached or eoo turns false.
                         if (!isReindex && PeekValue(reader, isBinary) != -1)
                         {
-                            while (fenbeTix.fenbeTix.cpx != StringTable.GetString20() && fenbeTix.fenbeTix.ExtensionRegistry.eoo)
+                            while (fenbeTix.fenbeTix.ReadNodePath != StringTable.GetString20() && fenbeTix.fenbeTix.ExtensionRegistry.eoo)
                             {
                                 TreeNode rootNode;
-                                TreeView.Nodes.Add(rootNode = new TreeNode(fenbeTix.fenbeTix.cpx));
+                                TreeView.Nodes.Add(rootNode = new TreeNode(fenbeTix.fenbeTix.ReadNodePath));
                                 result = AddNodes(reader, rootNode, version, true, lightMode, baseFolder, entriesById, missingPaths, rootNode.FullPath, displayFlags, headerFlags);
                             }
                         }
 
                         if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null)
-                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.ca;
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.NodesInFile;
                         else
-                            fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.ca;
+                            fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.NodesInFile;
 
                         // 親ノードを展開状態に置換する
                         if (!isReindex)

@@ -114,9 +114,9 @@ namespace Explorer
                 Cursor.Current = Cursors.WaitCursor;
             }
             // The loop keeps taking entries while each read path is a child of bc, or while the
-            // first entry belongs to av. It stops on an error or when cpx equals GetString20. The
+            // first entry belongs to av. It stops on an error or when ReadNodePath equals GetString20. The
             // non-short-circuit | means GetParentPath is always called.
-            while ((fenbeTix.fenbeTix.GetParentPath(fenbeTix.fenbeTix.cpx) == bc | ax) && bg && fenbeTix.fenbeTix.cpx != Resources.StringTable.GetString20())
+            while ((fenbeTix.fenbeTix.GetParentPath(fenbeTix.fenbeTix.ReadNodePath) == bc | ax) && bg && fenbeTix.fenbeTix.ReadNodePath != Resources.StringTable.GetString20())
             {
                 TreeNode bi;
                 if (ax)
@@ -125,27 +125,27 @@ namespace Explorer
                 }
                 else
                 {
-                    // cA never goes past ca, even if the stream holds more entries than were
+                    // NodesRead never goes past NodesInFile, even if the stream holds more entries than were
                     // counted.
-                    if (fenbeTix.fenbeTix.cA < fenbeTix.fenbeTix.ca)
+                    if (fenbeTix.fenbeTix.NodesRead < fenbeTix.fenbeTix.NodesInFile)
                     {
-                        ++fenbeTix.fenbeTix.cA;
+                        ++fenbeTix.fenbeTix.NodesRead;
                     }
-                    bi = new TreeNode(fenbeTix.fenbeTix.GetLastSegment(fenbeTix.fenbeTix.cpx));
-                    // Progress is refreshed every ca / 1000 + 10 nodes. For example, ca = 50000
-                    // refreshes every 60 nodes. When ca = 0 the divisor is still 10, so it is
+                    bi = new TreeNode(fenbeTix.fenbeTix.GetLastSegment(fenbeTix.fenbeTix.ReadNodePath));
+                    // Progress is refreshed every NodesInFile / 1000 + 10 nodes. For example, NodesInFile = 50000
+                    // refreshes every 60 nodes. When NodesInFile = 0 the divisor is still 10, so it is
                     // never zero.
-                    if (fenbeTix.fenbeTix.cA % (fenbeTix.fenbeTix.ca / 1000 + 10) == 0)
+                    if (fenbeTix.fenbeTix.NodesRead % (fenbeTix.fenbeTix.NodesInFile / 1000 + 10) == 0)
                     {
                         if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null)
                         {
-                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.DetailLabel.Text = (fenbeTix.fenbeTix.cA.ToString() + Resources.StringTable.GetString19() + fenbeTix.fenbeTix.ca.ToString()) + Resources.StringTable.WS() + bi.Text;
-                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.cA;
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.DetailLabel.Text = (fenbeTix.fenbeTix.NodesRead.ToString() + Resources.StringTable.GetString19() + fenbeTix.fenbeTix.NodesInFile.ToString()) + Resources.StringTable.WS() + bi.Text;
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.NodesRead;
                             fenbeTix.fenbeTix.UiStyle.ProgressWindow.DetailLabel.Update();
                         }
                         else
                         {
-                            fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.cA;
+                            fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = fenbeTix.fenbeTix.NodesRead;
                         }
                         // DoEvents lets the form process pending input. The eki check that follows
                         // can then end the load early.
@@ -158,9 +158,9 @@ namespace Explorer
                         return false;
                     }
                 }
-                // When ax is true, cA has not been advanced, so av is registered under the current
+                // When ax is true, NodesRead has not been advanced, so av is registered under the current
                 // count.
-                NodesById.Add(fenbeTix.fenbeTix.cA, bi);
+                NodesById.Add(fenbeTix.fenbeTix.NodesRead, bi);
                 // The Tag is created before any read, so the casts below never see a missing
                 // TreeItem.
                 bi.Tag = new TreeItem(bi, bd, 0L, 0, 0, 0L, null, Resources.StringTable.GetString0(), 0L, 0L, Resources.StringTable.GetString0(), FileAttributes.Normal, null, null, 0, Resources.StringTable.GetString0(), 0L);
@@ -516,13 +516,13 @@ namespace Explorer
                         bi.Expand();
                         ChangeCount = ChangeCount | 1;
                     }
-                    // While fewer than ca entries have been counted, the next path is read. Its
+                    // While fewer than NodesInFile entries have been counted, the next path is read. Its
                     // children are loaded recursively with the previous path as their parent.
-                    // Setting cpx to GetString20 ends the loop at 109.
-                    if (fenbeTix.fenbeTix.ca != fenbeTix.fenbeTix.cA)
+                    // Setting ReadNodePath to GetString20 ends the loop at 109.
+                    if (fenbeTix.fenbeTix.NodesInFile != fenbeTix.fenbeTix.NodesRead)
                     {
-                        String ce = fenbeTix.fenbeTix.cpx;
-                        fenbeTix.fenbeTix.cpx = fenbeTix.fenbeTix.cpy + ReadString2(au, bh);
+                        String ce = fenbeTix.fenbeTix.ReadNodePath;
+                        fenbeTix.fenbeTix.ReadNodePath = fenbeTix.fenbeTix.ReadFolderPath + ReadString2(au, bh);
                         // bg is only reassigned when the recursive call actually runs.
                         if ((ax || fenbeTix.fenbeTix.cpv || ((TreeItem)bi.Tag).Kind == 1) && !(bg = AddNodes(au, bi, aw, false, ay, az, ba, bb, ce, bd, be)))
                         {
@@ -531,7 +531,7 @@ namespace Explorer
                     }
                     else
                     {
-                        fenbeTix.fenbeTix.cpx = Resources.StringTable.GetString20();
+                        fenbeTix.fenbeTix.ReadNodePath = Resources.StringTable.GetString20();
                     }
                     if (bf)
                     {

@@ -46,7 +46,7 @@ namespace Explorer
 				}
 				// The field order from here to the end is the file format. A reader must consume
 				// exactly this sequence, so any insertion here shifts every later field.
-				binaryWriter.Write(fenbeTix.fenbeTix.crk);
+				binaryWriter.Write(fenbeTix.fenbeTix.CatalogHeader);
 				binaryWriter.Write(fenbeTix.fenbeTix.bys.ToString());
 				binaryWriter.Write(fenbeTix.fenbeTix.byq.ToString());
 				binaryWriter.Write(flags);

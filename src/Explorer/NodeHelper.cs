@@ -274,9 +274,9 @@ namespace Explorer {
         /// takes ShellFont unchanged.
         /// </summary>
         public void ApplyFontSize(float value) {
-            if (fenbeTix.fenbeTix.cou != null) {
-                this.Font = fenbeTix.fenbeTix.cou;
-                this.TreeView.Font = new Font(fenbeTix.fenbeTix.cou.FontFamily, value, FontStyle.Regular);
+            if (fenbeTix.fenbeTix.DialogFont != null) {
+                this.Font = fenbeTix.fenbeTix.DialogFont;
+                this.TreeView.Font = new Font(fenbeTix.fenbeTix.DialogFont.FontFamily, value, FontStyle.Regular);
             }
         }
         public void SetTooltipDelay() {

@@ -185,43 +185,43 @@ public partial class fenbeTix
         if (fontCandidate1 != null)
         {
             // Candidates are tried in order 1, 2, 3; if none is set, nothing is applied.
-            cou = fontCandidate1;
+            DialogFont = fontCandidate1;
         }
         else
         {
             if (fontCandidate2 != null)
             {
-                cou = fontCandidate2;
+                DialogFont = fontCandidate2;
             }
             else
             {
                 if (fontCandidate3 != null)
                 {
-                    cou = fontCandidate3;
+                    DialogFont = fontCandidate3;
                 }
                 else
                 {
-                    cou = null;
+                    DialogFont = null;
                 }
             }
         }
 
         // フォントを適用
-        if (cou != null)
+        if (DialogFont != null)
         {
             // The bold variant is rebuilt from the name and size, so its unit is the Font
             // constructor's default.
-            boldUiFont = new System.Drawing.Font(cou.Name, (cou.Size), FontStyle.Bold);
+            boldUiFont = new System.Drawing.Font(DialogFont.Name, (DialogFont.Size), FontStyle.Bold);
 
             // メニューストリップとツールストリップとコンテキストメニューはカスタムフォントに置き換える
-            headerControl.Font = footerControl.Font = cou;
-            contextMenuStrip13.Font = contextMenuStrip12.Font = contextMenuStrip11.Font = cou;
-            contextMenuStrip10.Font = contextMenuStrip9.Font = contextMenuStrip8.Font = cou;
-            contextMenuStrip7.Font = customMenu2.Font = contextMenuStrip6.Font = cou;
-            customMenu1.Font = contextMenuStrip5.Font = contextMenuStrip4.Font = cou;
-            contextMenuStrip3.Font = contextMenuStrip2.Font = contextMenuStrip1.Font = cou;
-            statusStrip.Font = mainToolStrip.Font = mainMenu.Font = cou;
-            this.Font = cou;
+            headerControl.Font = footerControl.Font = DialogFont;
+            contextMenuStrip13.Font = contextMenuStrip12.Font = contextMenuStrip11.Font = DialogFont;
+            contextMenuStrip10.Font = contextMenuStrip9.Font = contextMenuStrip8.Font = DialogFont;
+            contextMenuStrip7.Font = customMenu2.Font = contextMenuStrip6.Font = DialogFont;
+            customMenu1.Font = contextMenuStrip5.Font = contextMenuStrip4.Font = DialogFont;
+            contextMenuStrip3.Font = contextMenuStrip2.Font = contextMenuStrip1.Font = DialogFont;
+            statusStrip.Font = mainToolStrip.Font = mainMenu.Font = DialogFont;
+            this.Font = DialogFont;
         }
     }
     }

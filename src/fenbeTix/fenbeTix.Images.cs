@@ -545,7 +545,7 @@ namespace fenbeTix
         
         
         /// <summary>
-        /// Opens a help topic by numeric id from the help file at crm, or shows an error dialog
+        /// Opens a help topic by numeric id from the help file at helpFilePath, or shows an error dialog
         /// when that file is missing or opening it throws.
         /// </summary>
         public static void
@@ -553,17 +553,17 @@ namespace fenbeTix
         {
             try
             {
-                if(File.Exists(crm))
+                if(File.Exists(helpFilePath))
                 {
                     // A new, ownerless Control is passed as the parent for the help window.
                     Help.ShowHelp(new Control(),
-                                  crm,
+                                  helpFilePath,
                                   HelpNavigator.TopicId,
                                   topic.ToString());
                 }
                 else
                 {
-                    MessageDialog tmp = new MessageDialog(Resources.StringTable.fp() + crk + Resources.StringTable.fQ() + crm +
+                    MessageDialog tmp = new MessageDialog(Resources.StringTable.fp() + CatalogHeader + Resources.StringTable.fQ() + helpFilePath +
                                       Resources.StringTable.fq(),
                                       Resources.StringTable.GetString0(),
                                       Resources.StringTable.FQ(),
@@ -585,7 +585,7 @@ namespace fenbeTix
                 fenbeTix.LogMessage(0, true, Resources.StringTable.fR() + e.Message);
                 fenbeTix.LogMessage(0, false, e.StackTrace);
 
-                MessageDialog tmp = new MessageDialog(Resources.StringTable.fp() + crk + Resources.StringTable.fr() + crm,
+                MessageDialog tmp = new MessageDialog(Resources.StringTable.fp() + CatalogHeader + Resources.StringTable.fr() + helpFilePath,
                                   Resources.StringTable.GetString0(),
                                   Resources.StringTable.FQ(),
                                   UiStyle.Font,
@@ -1183,7 +1183,7 @@ namespace fenbeTix
         
         
         /// <summary>
-        /// Runs the tool at crp and reads the width and height from its output using regular
+        /// Runs the tool at imageToolPath and reads the width and height from its output using regular
         /// expressions. Any failure, including a missing match and the int.Parse error that
         /// follows, is logged and gives 0 by 0.
         /// </summary>
@@ -1201,7 +1201,7 @@ namespace fenbeTix
                     ffmpProc.StartInfo = new ProcessStartInfo
                                          {
                                              FileName =
-                                                 crp,Arguments =
+                                                 imageToolPath,Arguments =
                                                  arguments,CreateNoWindow =
                                                  true,UseShellExecute =
                                                  false,RedirectStandardOutput =
@@ -1243,7 +1243,7 @@ namespace fenbeTix
         
         
         /// <summary>
-        /// Runs the tool at crp and returns the first regex capture from its output. Without
+        /// Runs the tool at imageToolPath and returns the first regex capture from its output. Without
         /// keepFraction, the text is cut at the first separator from GetString191(). Returns null
         /// if the process doesn't start or anything throws. A capture without that separator makes
         /// Substring throw, which also gives null.
@@ -1262,7 +1262,7 @@ namespace fenbeTix
                     ffmpProc.StartInfo = new ProcessStartInfo
                                          {
                                              FileName =
-                                                 crp,Arguments =
+                                                 imageToolPath,Arguments =
                                                  arguments,CreateNoWindow =
                                                  true,UseShellExecute =
                                                  false,RedirectStandardOutput =
@@ -1303,7 +1303,7 @@ namespace fenbeTix
         
         
         /// <summary>
-        /// Pipes one frame out of the tool at cro and decodes it as an image. When crp is set, a
+        /// Pipes one frame out of the tool at cro and decodes it as an image. When imageToolPath is set, a
         /// position beyond the reported duration, or an unknown duration, is replaced by 0 so a
         /// frame still exists. Returns null on any failure or when cro is unset.
         /// </summary>
@@ -1313,7 +1313,7 @@ namespace fenbeTix
         {
             if(cro == null) return null;
             
-            if(crp != null)
+            if(imageToolPath != null)
             {
                 string tmp = fenbeTix.ReadMediaInfoValue(path, false);
 

@@ -180,7 +180,7 @@ namespace fenbeTix
             // ShowDialog returns.
             bool treeFocused = NodeHelper.GetOwnerFileTree(this.RootNode).TreeView.Focused;
             bool listFocused = TreeController.ItemList.Focused;
-            // Nothing runs unless a folder is picked. csx is rebuilt for each import so that
+            // Nothing runs unless a folder is picked. importTimestamps is rebuilt for each import so that
             // timestamps from an earlier run are not reused.
             if (this.FolderDialog.ShowDialog() == DialogResult.OK)
             {
@@ -189,7 +189,7 @@ namespace fenbeTix
                 list2.Add(this.FolderDialog.SelectedPath);
                 List<string> extraTargetPaths = list2;
                 DialogResult result = DialogResult.Cancel;
-                this.csx = new Dictionary<TreeNode, TimestampCache>();
+                this.importTimestamps = new Dictionary<TreeNode, TimestampCache>();
                 NodeHelper f = NodeHelper.GetOwnerFileTree(this.RootNode);
                 // A tree node of Kind 2, or a list with no selection, leaves the result as Cancel,
                 // so the import stops silently.
@@ -198,7 +198,7 @@ namespace fenbeTix
                     if (((TreeItem) this.CurrentNode.Tag).Kind != 2)
                     {
                         selectedItems.Add(this.CurrentNode);
-                        result = ItemCatalog.ConfirmOverwrite(selectedItems, extraTargetPaths, this.csx);
+                        result = ItemCatalog.ConfirmOverwrite(selectedItems, extraTargetPaths, this.importTimestamps);
                     }
                 }
                 else if (listFocused && (TreeController.ItemList.SelectedItems.Count != 0))
@@ -207,11 +207,11 @@ namespace fenbeTix
                     {
                         selectedItems.Add((TreeNode) item.Tag);
                     }
-                    result = TreeController.ShowConflictDialog(selectedItems, extraTargetPaths, this.csx);
+                    result = TreeController.ShowConflictDialog(selectedItems, extraTargetPaths, this.importTimestamps);
                 }
                 // The FileSelectionDialog opens only after the conflict step returns OK. Because
                 // of the && short-circuit, its result is checked only in that case.
-                if ((result == DialogResult.OK) && (new FileSelectionDialog(this.FolderDialog.SelectedPath, this.csx).ShowDialog() == DialogResult.OK))
+                if ((result == DialogResult.OK) && (new FileSelectionDialog(this.FolderDialog.SelectedPath, this.importTimestamps).ShowDialog() == DialogResult.OK))
                 {
                     f.ExpandedNodes = selectedItems;
                     TreeRoot[2].ResetItemSource(selectedItems, Resources.StringTable.GetString0());
@@ -630,7 +630,7 @@ namespace fenbeTix
         
         private void PaintStatus(object da, PaintEventArgs db)
         {
-            this.StatusLabel.Text = this.TruncateToWidth(db.Graphics, this.csf);
+            this.StatusLabel.Text = this.TruncateToWidth(db.Graphics, this.statusLabelText);
         }
         private void ContextMenuOpening(object da, System.ComponentModel.CancelEventArgs db)
         {
@@ -737,14 +737,14 @@ namespace fenbeTix
         {
             this.IsBusy = false;
             AboutForm l = new AboutForm();
-            if (cou != null)
+            if (DialogFont != null)
             {
-                l.Font = cou;
+                l.Font = DialogFont;
             }
-            l.NameLabel.Text = this.byu;
-            l.VersionLabel.Text = this.byw;
-            l.ProductLabel.Text = this.byx;
-            l.CompanyLabel.Text = this.byv;
+            l.NameLabel.Text = this.aboutName;
+            l.VersionLabel.Text = this.aboutVersion;
+            l.ProductLabel.Text = this.aboutProduct;
+            l.CompanyLabel.Text = this.aboutCompany;
             l.ShowDialog();
             l.Dispose();
             this.IsBusy = true;

@@ -68,10 +68,10 @@ namespace fenbeTix
         }
         private int currentVersion = 21800;
         private string appTitle = Application.ProductName;
-        private string byu = Application.ProductName;
-        private string byv = Application.CompanyName;
-        private string byw = Application.ProductVersion;
-        private string byx = Application.ProductName;
+        private string aboutName = Application.ProductName;
+        private string aboutCompany = Application.CompanyName;
+        private string aboutVersion = Application.ProductVersion;
+        private string aboutProduct = Application.ProductName;
 
         // Re-entry guard: every handler clears it on entry and sets it again on exit. It is the
         // guard that the viewers, lists and trees clear (HandlersEnabled): true while no
@@ -254,7 +254,7 @@ namespace fenbeTix
         private static long totalCacheBytes;
         private static int[] cmy = new int[10];
         private ImageList ownerDrawImageList = new ImageList();
-        private Dictionary<TreeNode, TimestampCache> csx = new Dictionary<TreeNode, TimestampCache>();
+        private Dictionary<TreeNode, TimestampCache> importTimestamps = new Dictionary<TreeNode, TimestampCache>();
         private List<string> RecentSources = new List<string>();
         // The class lists that BuildTree gives a new catalog: the registered classes of the settings,
         // and a secondary list holding only its root (named by its kind label, as CollectNodes
@@ -277,9 +277,9 @@ namespace fenbeTix
         private int dialogContext;
 
         // The help file, the external image tools and the status text.
-        private static string crm = Application.StartupPath + "\\" + Application.ProductName + ".chm";
-        private static string crp;
-        private string csf = "";
+        private static string helpFilePath = Application.StartupPath + "\\" + Application.ProductName + ".chm";
+        private static string imageToolPath;
+        private string statusLabelText = "";
 
         // The bars that the font settings reach, the view mode and the redraw switch of the
         // catalog tree.

@@ -89,7 +89,7 @@ namespace fenbeTix
         // are the same), and the bold font of changed nodes.
         public static System.Drawing.Font CurrentFontName
         {
-            get { return cou; }
+            get { return DialogFont; }
         }
         public static System.Drawing.Font DefaultFontName
         {

@@ -46,7 +46,7 @@ namespace fenbeTix
         public static object LastActiveDock;
         public static NodeHelper LastSavedCatalog;
         // The dialog font, when the preferred font is installed.
-        public static Font cou;
+        public static Font DialogFont;
         public static float[] FontSizes = new float[] { 9f, 10f, 11f, 12f, 14f };
         public static int[] IconSizes = new int[] { 16, 16, 20, 24, 32 };
         public static int[] cox = new int[] { 0, 0, 0, 0, 0, 0, 0, 0 };
@@ -166,14 +166,14 @@ namespace fenbeTix
         public static bool DimDisabledItems = true;
         public static bool KeepAuthorText;
         // Progress of a catalog read: nodes read so far and nodes in the file.
-        public static int cA;
-        public static int ca;
+        public static int NodesRead;
+        public static int NodesInFile;
         // The path of the node being read, and its folder part.
-        public static string cpx = "";
-        public static string cpy = "";
+        public static string ReadNodePath = "";
+        public static string ReadFolderPath = "";
         // Catalog file format: header, version, date code.
-        public static string crk = "";
-        public static string crl = "";
+        public static string CatalogHeader = "";
+        public static string CatalogVersionText = "";
         public static string HeaderText = "";
         // The version of the program, which is also the version of the catalogs it writes (a
         // date code): the catalog reader reads the newest fields only from 31900 on, refuses a

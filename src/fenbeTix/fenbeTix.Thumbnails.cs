@@ -202,7 +202,7 @@ namespace fenbeTix
 								// positions.
 								if (vt.IsLocked())
 								{
-									g.DrawString(StringTable.String650(), new Font(cou.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, (ImageCount % columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 80, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
+									g.DrawString(StringTable.String650(), new Font(DialogFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, (ImageCount % columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 80, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
 									ImageCount++;
 									continue;
 								}
@@ -267,13 +267,13 @@ namespace fenbeTix
 
 							// A failure on one item is logged and labelled in its cell, and the
 							// sheet carries on with the next item.
-							g.DrawString(StringTable.String652(), new Font(cou.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
+							g.DrawString(StringTable.String652(), new Font(DialogFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
 						}
 					}
 					else
 					{
 						//画像ファイルじゃとサムネイルは表示できらんよ
-						g.DrawString(StringTable.String653(), new Font(cou.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
+						g.DrawString(StringTable.String653(), new Font(DialogFont.Name, 20F, FontStyle.Regular), SystemBrushes.ControlDarkDark, ((ImageCount % columns) * ThumbZoomPer) + (ThumbZoomPer / 2) - 64, (ImageCount / columns) * ThumbZoomPer + (ThumbZoomPer / 2) - 16);
 					}
 
 					// Icons stack downward in the cell's left margin. The first slot is at y+10

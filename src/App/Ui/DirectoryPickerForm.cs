@@ -63,9 +63,9 @@ namespace App.Ui
 
 		private void OnFormLoad(object sender, EventArgs e)
 		{
-			if (fenbeTix.fenbeTix.cou != null)
+			if (fenbeTix.fenbeTix.DialogFont != null)
 			{
-				Font = fenbeTix.fenbeTix.cou;
+				Font = fenbeTix.fenbeTix.DialogFont;
 			}
 			int countA = 0;
 			int countB = 0;

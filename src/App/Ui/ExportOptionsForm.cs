@@ -51,10 +51,10 @@ namespace App.Ui
 
 		private void ExportOptionsForm_Load(object sender, EventArgs e)
 		{
-			bool flag = fenbeTix.fenbeTix.cou != null;
+			bool flag = fenbeTix.fenbeTix.DialogFont != null;
 			if (flag)
 			{
-				this.Font = fenbeTix.fenbeTix.cou;
+				this.Font = fenbeTix.fenbeTix.DialogFont;
 			}
 			// StartNumber is stored zero-based, with -1 meaning numbering off; the box shows it
 			// one-based, so a stored 0 appears as 1.

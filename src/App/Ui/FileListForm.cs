@@ -67,9 +67,9 @@ namespace App.Ui
 		
 		private void FileListForm_Load(object sender, EventArgs e)
 		{
-			if (fenbeTix.fenbeTix.cou != null)
+			if (fenbeTix.fenbeTix.DialogFont != null)
 			{
-				Font = fenbeTix.fenbeTix.cou;
+				Font = fenbeTix.fenbeTix.DialogFont;
 			}
 			
 			addDropDown.Hide();

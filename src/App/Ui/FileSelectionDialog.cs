@@ -121,9 +121,9 @@ public class FileSelectionDialog : Form {
   #region Events
 
   private void FileSelectionDialog_Load(object sender, EventArgs e) {
-    if (fenbeTix.fenbeTix.cou != null) Font
+    if (fenbeTix.fenbeTix.DialogFont != null) Font
                                = contextMenu.Font
-                               = fenbeTix.fenbeTix.cou;
+                               = fenbeTix.fenbeTix.DialogFont;
 
     AcceptButton               = cancelButton;
     CancelButton               = cancelButton;

@@ -43,9 +43,9 @@ namespace App.Ui
 
         private void FolderPickerForm_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                this.Font = fenbeTix.fenbeTix.cou;
+                this.Font = fenbeTix.fenbeTix.DialogFont;
             }
             this.pathTextBox.ContextMenuStrip = new ShellUtils.TextBoxContextMenu(this.pathTextBox, false);
             this.AcceptButton = this.okButton;

@@ -24,9 +24,9 @@ namespace App.Ui
 
         private void FolderSettingsForm_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                this.Font = fenbeTix.fenbeTix.cou;
+                this.Font = fenbeTix.fenbeTix.DialogFont;
             }
             // Settings are handed to FolderTree here; validation reads what is typed there.
             this.FolderTree.LoadSettings(this.Settings);

@@ -22,8 +22,8 @@ namespace App.Ui
             this.NodeMap = nodeMap;
         }
         private void HandleLoad(object sender, EventArgs e) {
-            if (fenbeTix.fenbeTix.cou != null) {
-                this.Font = fenbeTix.fenbeTix.cou;
+            if (fenbeTix.fenbeTix.DialogFont != null) {
+                this.Font = fenbeTix.fenbeTix.DialogFont;
             }
             // The form is centred on its owner, so Owner must be set before Load. Example: an
             // owner at X 100 that is 800 wide puts the form at 100 + (800 − 576) / 2 = 212.

@@ -21,8 +21,8 @@ namespace App.Ui {
 		void HandleLoad(object sender, EventArgs e) {
 			if (DesignMode)
 				return;
-			if (d.cou != null) {
-				Font = d.cou;
+			if (d.DialogFont != null) {
+				Font = d.DialogFont;
 				MainTreePanel.Width = 589;
 			}
 			// Showing each menu once at the offscreen position and closing it makes the menu build

@@ -57,7 +57,7 @@ namespace App.Ui
         void HandleLoad(object sender, EventArgs e)
 		{
             // set the user defined font if it is available
-            if (fenbeTix.fenbeTix.cou != null) this.Font = fenbeTix.fenbeTix.cou;
+            if (fenbeTix.fenbeTix.DialogFont != null) this.Font = fenbeTix.fenbeTix.DialogFont;
 
             // initial variables
             int firstCount = 0;

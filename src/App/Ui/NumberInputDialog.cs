@@ -37,9 +37,9 @@ namespace App.Ui
 
         private void NumberInputDialog_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                this.Font = fenbeTix.fenbeTix.cou;
+                this.Font = fenbeTix.fenbeTix.DialogFont;
             }
             this.valueUpDown.ContextMenuStrip = new ShellUtils.NumericUpDownContextMenu(this.valueUpDown, false);
             this.AcceptButton = this.okButton;

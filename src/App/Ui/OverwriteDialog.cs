@@ -53,9 +53,9 @@ namespace App.Ui
 
         private void OverwriteDialog_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                this.Font = fenbeTix.fenbeTix.cou;
+                this.Font = fenbeTix.fenbeTix.DialogFont;
             }
             this.nameTextBox.ContextMenuStrip = new ShellUtils.TextBoxContextMenu(this.nameTextBox, false);
             this.AcceptButton = this.okButton;

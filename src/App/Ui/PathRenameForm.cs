@@ -49,8 +49,8 @@ namespace App.Ui {
         }
 
         private void PathRenameForm_Load(object sender, EventArgs e) {
-            if (fenbeTix.cou != null) {
-                this.Font = fenbeTix.cou;
+            if (fenbeTix.DialogFont != null) {
+                this.Font = fenbeTix.DialogFont;
             }
             this.toolTip.Active = fenbeTix.ExtensionRegistry.eof;
             string[] drives = Directory.GetLogicalDrives();

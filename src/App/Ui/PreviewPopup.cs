@@ -184,9 +184,9 @@ namespace App.Ui
         {
             // A shared font, when one is set, overrides the designer font. Tiles created later
             // copy Font, so this must run before any layout.
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                Font = fenbeTix.fenbeTix.cou;
+                Font = fenbeTix.fenbeTix.DialogFont;
             }
             // Flag on the horizontal strip, set once on load before the strip is ever shown.
             horizontalScrollStrip.NoFocus = true;

@@ -37,9 +37,9 @@ namespace App.Ui
 
         private void PropertiesDialog_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                this.Font = fenbeTix.fenbeTix.cou;
+                this.Font = fenbeTix.fenbeTix.DialogFont;
             }
             this.textBox.ContextMenuStrip = new ShellUtils.TextBoxContextMenu(this.textBox, false);
             this.CancelButton = this.cancelButton;

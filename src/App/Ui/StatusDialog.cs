@@ -25,9 +25,9 @@ namespace App.Ui
 
         private void StatusDialog_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                this.Font = fenbeTix.fenbeTix.cou;
+                this.Font = fenbeTix.fenbeTix.DialogFont;
             }
             if (this.Owner != null)
             {

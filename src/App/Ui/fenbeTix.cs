@@ -720,9 +720,9 @@ namespace App.Ui
         /// </summary>
         private void OptionsForm_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                this.Font = fenbeTix.fenbeTix.cou;
+                this.Font = fenbeTix.fenbeTix.DialogFont;
             }
             // Enter is bound to Cancel, not OK, so pressing Enter never saves. Saving needs an
             // explicit OK click.
