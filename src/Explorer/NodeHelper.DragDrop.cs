@@ -229,7 +229,7 @@ namespace Explorer
 		/// <summary>
 		/// On every drag-over event this recomputes the effect and the cursor state DropMenuMode (0 refused,
 		/// 1 default cursors, 2 custom cursor). It also recomputes the flags OnDragDrop reads: AllowCopy
-		/// and AllowMove for menu items 0 and 1, AllowLink for items 3 and 4, CheckDropOptions, and the insert mode cml.
+		/// and AllowMove for menu items 0 and 1, AllowLink for items 3 and 4, CheckDropOptions, and the insert mode DropInsertMode.
 		/// </summary>
 		private void OnDragOver(object sender, DragEventArgs e)
 		{
@@ -266,9 +266,9 @@ namespace Explorer
 				}
 			}
 			// Moving to another node drops any insert mode chosen over the previous one.
-			if (fenbeTix.fenbeTix.cpd != null && fenbeTix.fenbeTix.cpd != treeNode)
+			if (fenbeTix.fenbeTix.DragOverNode != null && fenbeTix.fenbeTix.DragOverNode != treeNode)
 			{
-				fenbeTix.fenbeTix.cml = 0;
+				fenbeTix.fenbeTix.DropInsertMode = 0;
 			}
 			if (treeNode == null)
 			{
@@ -405,16 +405,16 @@ namespace Explorer
 					e.Effect = DragDropEffects.None;
 					fenbeTix.fenbeTix.DropMenuMode = 0;
 				}
-				// On the first event over a new node, cml stays 0 because it was reset above. The
+				// On the first event over a new node, DropInsertMode stays 0 because it was reset above. The
 				// insert zone is chosen from the next event on.
-				if (fenbeTix.fenbeTix.cpd == treeNode || e.Effect == DragDropEffects.None)
+				if (fenbeTix.fenbeTix.DragOverNode == treeNode || e.Effect == DragDropEffects.None)
 				{
 					// With bounds.Bottom 100: Y 86 to 94 drops into the node, Y 95 and up inserts
-					// after it (cml 1), and Y 85 and below inserts before it (cml 2). Without
+					// after it (DropInsertMode 1), and Y 85 and below inserts before it (DropInsertMode 2). Without
 					// insert mode, the node is always a drop-into target.
 					if (!insertBetween || point.Y < bounds.Bottom - 5 && point.Y > bounds.Bottom - 15)
 					{
-						fenbeTix.fenbeTix.cml = 0;
+						fenbeTix.fenbeTix.DropInsertMode = 0;
 						// Kind 2 nodes never accept a drop into themselves, and OnDragDrop skips
 						// them as well.
 						if (e.Effect == DragDropEffects.None || ((TreeItem)treeNode.Tag).Kind == 2)
@@ -427,40 +427,40 @@ namespace Explorer
 					{
 						if (point.Y >= bounds.Bottom - 5)
 						{
-							fenbeTix.fenbeTix.cml = 1;
+							fenbeTix.fenbeTix.DropInsertMode = 1;
 						}
 						else
 						{
-							fenbeTix.fenbeTix.cml = 2;
+							fenbeTix.fenbeTix.DropInsertMode = 2;
 						}
 						_ = fenbeTix.fenbeTix.ExtensionRegistry.TreeBackColor;
 					}
 					else
 					{
-						fenbeTix.fenbeTix.cml = 0;
+						fenbeTix.fenbeTix.DropInsertMode = 0;
 					}
 				}
-				if (fenbeTix.fenbeTix.cpd != treeNode)
+				if (fenbeTix.fenbeTix.DragOverNode != treeNode)
 				{
-					fenbeTix.fenbeTix.cpd = treeNode;
+					fenbeTix.fenbeTix.DragOverNode = treeNode;
 				}
 			}
 			// A refused drop leaves no target, so OnDragDrop then does nothing.
 			if (fenbeTix.fenbeTix.DropMenuMode == 0)
 			{
-				fenbeTix.fenbeTix.cpd = null;
+				fenbeTix.fenbeTix.DragOverNode = null;
 			}
 			TreeView.Refresh();
 		}
 
 		/// <summary>
-		/// This acts only when drag-over left a target in cpd. HandlersEnabled is false while the drop is
+		/// This acts only when drag-over left a target in DragOverNode. HandlersEnabled is false while the drop is
 		/// handled and true again afterwards.
 		/// </summary>
 		private void OnDragDrop(object sender, DragEventArgs e)
 		{
 			fenbeTix.fenbeTix.HandlersEnabled = false;
-			if (fenbeTix.fenbeTix.cpd != null)
+			if (fenbeTix.fenbeTix.DragOverNode != null)
 			{
 				TreeNode treeNode;
 				// The first dragged entry is the source when it is a TreeNode. Otherwise the
@@ -473,20 +473,20 @@ namespace Explorer
 					}
 					else
 					{
-						treeNode = fenbeTix.fenbeTix.cpd;
+						treeNode = fenbeTix.fenbeTix.DragOverNode;
 					}
 				}
 				else
 				{
-					treeNode = fenbeTix.fenbeTix.cpd;
+					treeNode = fenbeTix.fenbeTix.DragOverNode;
 				}
-				TreeNode treeNode2 = fenbeTix.fenbeTix.cpd;
+				TreeNode treeNode2 = fenbeTix.fenbeTix.DragOverNode;
 				int insertIndex;
-				// cml 1 inserts after the hovered node and cml 2 before it, and the container
+				// DropInsertMode 1 inserts after the hovered node and DropInsertMode 2 before it, and the container
 				// becomes its visible parent. For a hovered node at index 3, the index is 4 or 3.
-				if (fenbeTix.fenbeTix.cml != 0)
+				if (fenbeTix.fenbeTix.DropInsertMode != 0)
 				{
-					if (fenbeTix.fenbeTix.cml == 1)
+					if (fenbeTix.fenbeTix.DropInsertMode == 1)
 					{
 						insertIndex = treeNode2.Index + 1;
 					}
@@ -628,21 +628,21 @@ namespace Explorer
 					}
 				}
 				// Cleared so that a later drop without a drag-over does nothing.
-				fenbeTix.fenbeTix.cpd = null;
+				fenbeTix.fenbeTix.DragOverNode = null;
 			}
-			fenbeTix.fenbeTix.cml = 0;
+			fenbeTix.fenbeTix.DropInsertMode = 0;
 			fenbeTix.fenbeTix.HandlersEnabled = true;
 		}
 
 		/// <summary>
-		/// Saves the selection in cpc so OnDragLeave can restore it, and clears the target and
+		/// Saves the selection in DragStartSelection so OnDragLeave can restore it, and clears the target and
 		/// insert mode left from any earlier drag.
 		/// </summary>
 		private void OnDragEnter(object sender, DragEventArgs e)
 		{
-			fenbeTix.fenbeTix.cpd = null;
-			fenbeTix.fenbeTix.cml = 0;
-			fenbeTix.fenbeTix.cpc = TreeView.SelectedNode;
+			fenbeTix.fenbeTix.DragOverNode = null;
+			fenbeTix.fenbeTix.DropInsertMode = 0;
+			fenbeTix.fenbeTix.DragStartSelection = TreeView.SelectedNode;
 			fenbeTix.fenbeTix.IsInternalDrag = true;
 			if (e.Data.GetDataPresent(DataFormats.FileDrop))
 			{
@@ -663,11 +663,11 @@ namespace Explorer
 
 		private void OnDragLeave(object sender, EventArgs e)
 		{
-			fenbeTix.fenbeTix.cml = 0;
+			fenbeTix.fenbeTix.DropInsertMode = 0;
 			// DropMenuMode 1 returns OnGiveFeedback to the default cursors once the pointer has left.
 			fenbeTix.fenbeTix.DropMenuMode = 1;
-			fenbeTix.fenbeTix.cpd = null;
-			TreeView.SelectedNode = fenbeTix.fenbeTix.cpc;
+			fenbeTix.fenbeTix.DragOverNode = null;
+			TreeView.SelectedNode = fenbeTix.fenbeTix.DragStartSelection;
 			fenbeTix.fenbeTix.IsInternalDrag = false;
 			TreeView.Refresh();
 		}
@@ -680,15 +680,15 @@ namespace Explorer
 			default:
 				return;
 			case 0:
-				Cursor.Current = fenbeTix.fenbeTix.cmw;
+				Cursor.Current = fenbeTix.fenbeTix.NoDropCursor;
 				e.UseDefaultCursors = false;
 				break;
 			case 1:
-				Cursor.Current = fenbeTix.fenbeTix.cmv;
+				Cursor.Current = fenbeTix.fenbeTix.DropCursor;
 				e.UseDefaultCursors = true;
 				break;
 			case 2:
-				Cursor.Current = fenbeTix.fenbeTix.cmu;
+				Cursor.Current = fenbeTix.fenbeTix.FileDropCursor;
 				e.UseDefaultCursors = false;
 				break;
 			}

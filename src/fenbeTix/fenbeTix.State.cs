@@ -107,7 +107,7 @@ namespace fenbeTix
         public static TreeNode EditingNode;
         public static TreeNode FocusedNode;
         public static TreeNode ActiveNode;
-        public static TreeNode cpc;
+        public static TreeNode DragStartSelection;
         public static TreeNode cpe;
         public static TreeNode cpf;
         public static TreeNode cop;
@@ -116,16 +116,16 @@ namespace fenbeTix
         public static ListViewItem LastItem;
         public static ListViewItem HighlightedItem;
         // Drag and drop over the trees: the node under the pointer and where a drop would insert.
-        public static TreeNode cpd;
-        public static int cml;
+        public static TreeNode DragOverNode;
+        public static int DropInsertMode;
         public static int cmi;
         public static int cmj;
         public static MouseButtons cmk;
         public static bool NodeDragActive;
         public static bool LeftDragRefused;
-        public static Cursor cmu;
-        public static Cursor cmv;
-        public static Cursor cmw;
+        public static Cursor FileDropCursor;
+        public static Cursor DropCursor;
+        public static Cursor NoDropCursor;
         public static ListViewItem DropTargetItem;
         public static TreeNode DropTargetNode;
         public static TreeNode DropParentNode;
