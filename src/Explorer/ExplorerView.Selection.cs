@@ -655,11 +655,11 @@ namespace Explorer
 					}
 					NodeHelper tColumnSettings = NodeHelper.GetOwnerFileTree(fenbeTix.fenbeTix.ActiveNode);
 					tColumnSettings.ActiveEntry = new ActionContext(StringTable.aZP(), tColumnSettings.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, (TreeNode)this.ItemList.Items[ac.Index].Tag);
-					// editingNode, con and hha are set only after the text box is built, so a
+					// editingNode, IsRenaming and hha are set only after the text box is built, so a
 					// failure while building leaves the list not in edit mode; the catch below
 					// also clears editingNode.
 					this.editingNode = (TreeNode)this.ItemList.Items[ac.Index].Tag;
-					fenbeTix.fenbeTix.con = true;
+					fenbeTix.fenbeTix.IsRenaming = true;
 					this.ItemList.IsEditing = true;
 					this.BoundItems.AddImeHandler(new ShellUtils.ImeAwareTextBox.ImeTextHandler(this.HandleItemLayout));
 					this.BoundItems.Show();
@@ -680,7 +680,7 @@ namespace Explorer
 			try
 			{
 				this.ItemList.ImeMode = af;
-				fenbeTix.fenbeTix.con = false;
+				fenbeTix.fenbeTix.IsRenaming = false;
 				this.editingNode = null;
 				// Empty or null text, or an empty list, ends the edit with no change. Text that
 				// contains the GetString20 string is refused and an error dialog is shown instead
@@ -721,7 +721,7 @@ namespace Explorer
 				fenbeTix.fenbeTix.LogMessage(0, false, StringTable.aZQ() + ex.Message);
 				fenbeTix.fenbeTix.LogMessage(0, false, ex.StackTrace);
 				this.ItemList.ImeMode = af;
-				fenbeTix.fenbeTix.con = false;
+				fenbeTix.fenbeTix.IsRenaming = false;
 				this.editingNode = null;
 			}
 			// Every path that does not rename, including an exception, ends by calling grf.A on

@@ -986,7 +986,7 @@ namespace Explorer
                 // TreeNode.FullPath joins the texts of the node and its ancestors with the tree
                 // view's PathSeparator. For Kind 2, the parent's Tag must hold a TreeNode, and
                 // this node's text is appended to that node's path.
-                if (fenbeTix.fenbeTix.cpv || ((TreeItem)node.Tag).Kind == 1)
+                if (fenbeTix.fenbeTix.NestAllDirectly || ((TreeItem)node.Tag).Kind == 1)
                 {
                     return node.FullPath;
                 }

@@ -646,9 +646,9 @@ namespace Explorer {
 
         // ADD NEW NODE TO PARENT NODE
         public void AddChildNode(TreeNode parent, TreeNode child) {
-            // Kind 1 children, or any child when cpv is set, go under parent itself; others go
+            // Kind 1 children, or any child when NestAllDirectly is set, go under parent itself; others go
             // under the parent item's Node.
-            if (fenbeTix.fenbeTix.cpv || ((TreeItem)child.Tag).Kind == 1)
+            if (fenbeTix.fenbeTix.NestAllDirectly || ((TreeItem)child.Tag).Kind == 1)
                 parent.Nodes.Add(child);                                // add node directly
             else
                 ((TreeItem)parent.Tag).Node.Nodes.Add(child);
@@ -658,9 +658,9 @@ namespace Explorer {
         public void InsertChildNode(TreeNode parent, int index, TreeNode child) {
             // As with .NET's TreeNodeCollection.Insert, an index outside the collection inserts at
             // its nearest end (Mono's throws).
-            index = Math.Max(0, Math.Min(index, (fenbeTix.fenbeTix.cpv || ((TreeItem)child.Tag).Kind == 1 ? parent.Nodes : ((TreeItem)parent.Tag).Node.Nodes).Count));
+            index = Math.Max(0, Math.Min(index, (fenbeTix.fenbeTix.NestAllDirectly || ((TreeItem)child.Tag).Kind == 1 ? parent.Nodes : ((TreeItem)parent.Tag).Node.Nodes).Count));
             // index applies to whichever collection is chosen.
-            if (fenbeTix.fenbeTix.cpv || ((TreeItem)child.Tag).Kind == 1)
+            if (fenbeTix.fenbeTix.NestAllDirectly || ((TreeItem)child.Tag).Kind == 1)
                 parent.Nodes.Insert(index, child);                      // add node directly
             else
                 ((TreeItem)parent.Tag).Node.Nodes.Insert(index, child);

@@ -782,7 +782,7 @@ namespace Explorer
 		{
 			TreeNode node = e.Tag as TreeNode;
 			TreeView.ImeMode = e.Mode;
-			fenbeTix.fenbeTix.con = false;
+			fenbeTix.fenbeTix.IsRenaming = false;
 			try
 			{
 				if (node != null && e.Text != null && e.Text != StringTable.GetString0() && e.Text.IndexOf(StringTable.GetString20()) == -1 && node.Text != e.Text)
@@ -885,7 +885,7 @@ namespace Explorer
 			}
 			if (e.KeyCode == Keys.F2)
 			{
-				fenbeTix.fenbeTix.cpz = node;
+				fenbeTix.fenbeTix.RenameCandidate = node;
 				BeginRename(node);
 				e.Handled = true;
 			}
@@ -901,8 +901,8 @@ namespace Explorer
 		/// </summary>
 		private void HandleLoadEmpty(object sender, EventArgs e)
 		{
-			fenbeTix.fenbeTix.cpe = null;
-			fenbeTix.fenbeTix.cpf = null;
+			fenbeTix.fenbeTix.TipNode = null;
+			fenbeTix.fenbeTix.LabelHoverNode = null;
 		}
 
 		private void HandleUnused(object sender, EventArgs e)

@@ -446,7 +446,7 @@ namespace Explorer
                             ((TreeItem)node.Tag).Context.HighlightColor = color;
 
                         // ノード階層
-                        if (fenbeTix.fenbeTix.cpv || ((TreeItem)node.Tag).Kind == 1)
+                        if (fenbeTix.fenbeTix.NestAllDirectly || ((TreeItem)node.Tag).Kind == 1)
                             parentNode.Nodes.Add(node);
                         else ((TreeItem)parentNode.Tag).Node.Nodes.Add(node);
                     }
@@ -487,7 +487,7 @@ namespace Explorer
                         // this node, then returns. This loop then tests that same path against its
                         // own parentPath. When the condition is false, no recursion happens and
                         // the next record is treated as a sibling.
-                        if ((isFirst || fenbeTix.fenbeTix.cpv || ((TreeItem)node.Tag).Kind == 1) && !(succeeded = AddNodes(reader, node, version, false, lightMode, baseFolder, entriesById, missingPaths, previousPath, displayFlags, headerFlags)))
+                        if ((isFirst || fenbeTix.fenbeTix.NestAllDirectly || ((TreeItem)node.Tag).Kind == 1) && !(succeeded = AddNodes(reader, node, version, false, lightMode, baseFolder, entriesById, missingPaths, previousPath, displayFlags, headerFlags)))
                             return false;
                     }
                     else

@@ -481,9 +481,9 @@ namespace Explorer
                         {
                             ((TreeItem)bi.Tag).Context.HighlightColor = bj;
                         }
-                        // When cpv is set or the node has Kind 1, it goes directly under av.
+                        // When NestAllDirectly is set or the node has Kind 1, it goes directly under av.
                         // Otherwise it is added under the node stored in av's TreeItem.
-                        if (fenbeTix.fenbeTix.cpv || ((TreeItem)bi.Tag).Kind == 1)
+                        if (fenbeTix.fenbeTix.NestAllDirectly || ((TreeItem)bi.Tag).Kind == 1)
                         {
                             av.Nodes.Add(bi);
                         }
@@ -524,7 +524,7 @@ namespace Explorer
                         String ce = fenbeTix.fenbeTix.ReadNodePath;
                         fenbeTix.fenbeTix.ReadNodePath = fenbeTix.fenbeTix.ReadFolderPath + ReadString2(au, bh);
                         // bg is only reassigned when the recursive call actually runs.
-                        if ((ax || fenbeTix.fenbeTix.cpv || ((TreeItem)bi.Tag).Kind == 1) && !(bg = AddNodes(au, bi, aw, false, ay, az, ba, bb, ce, bd, be)))
+                        if ((ax || fenbeTix.fenbeTix.NestAllDirectly || ((TreeItem)bi.Tag).Kind == 1) && !(bg = AddNodes(au, bi, aw, false, ay, az, ba, bb, ce, bd, be)))
                         {
                             return false;
                         }

@@ -71,7 +71,7 @@ namespace Explorer
 				{
 					if (!fenbeTix.fenbeTix.ExtensionRegistry.eoo)
 					{
-						if (fenbeTix.fenbeTix.cpv)
+						if (fenbeTix.fenbeTix.NestAllDirectly)
 						{
 							binaryWriter.Write(TreeView.Nodes[0].GetNodeCount(true));
 						}
@@ -328,7 +328,7 @@ namespace Explorer
 			// the parent branch below handles focus and opening instead.
 			if ((child = (TreeNode)listViewItem?.Tag) != null)
 			{
-				fenbeTix.fenbeTix.cop = child;
+				fenbeTix.fenbeTix.LastAppliedNode = child;
 				if (focus)
 				{
 					fenbeTix.fenbeTix.TreeController.ItemList.Focus();
@@ -356,7 +356,7 @@ namespace Explorer
 				fenbeTix.fenbeTix.NodeOptionsPanel.UpdateSelection(true, false, false, new List<TreeNode> { target });
 				return;
 			}
-			fenbeTix.fenbeTix.cop = parent;
+			fenbeTix.fenbeTix.LastAppliedNode = parent;
 			if (focus)
 			{
 				TreeView.Focus();

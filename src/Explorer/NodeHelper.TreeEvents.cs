@@ -14,7 +14,7 @@ namespace Explorer
 
         public void IndexSelectedNodes(List<TreeNode> nodes, bool searchTertiary, bool searchQuaternary, bool onlyDuplicates, bool followNext)
         {
-            // Nothing is scanned unless scanning is enabled and the base directory exists. coj is
+            // Nothing is scanned unless scanning is enabled and the base directory exists. FileJobRunning is
             // still reset at the end.
             if (ActiveHeader.ScanEnabled && Directory.Exists(ActiveHeader.BaseDirectory))
             {
@@ -90,7 +90,7 @@ namespace Explorer
                     fenbeTix.fenbeTix.UiStyle.SetFormEnabled(fenbeTix.fenbeTix.ItemCatalog, false);
 
 
-                    fenbeTix.fenbeTix.coj = true;
+                    fenbeTix.fenbeTix.FileJobRunning = true;
                     fenbeTix.fenbeTix.UiStyle.BusyLabel.Text = Resources.StringTable.GetString6216();
 
                     fenbeTix.fenbeTix.UiStyle.BusyLabel.Visible = true;
@@ -115,13 +115,13 @@ namespace Explorer
                             {
                                 fenbeTix.fenbeTix.UiStyle.StatusLabel.Text = (Resources.StringTable.GetString6217() + index.ToString() + Resources.StringTable.GetString19() + total.ToString() + Resources.StringTable.WS() + current.Text);
                                 fenbeTix.fenbeTix.UiStyle.ProgressBar.Value = index;
-                                // DoEvents lets pending UI input run, and coj is checked right
-                                // after. Anything that clears coj during these events stops the
+                                // DoEvents lets pending UI input run, and FileJobRunning is checked right
+                                // after. Anything that clears FileJobRunning during these events stops the
                                 // scan at the current node and skips the result list.
                                 Application.DoEvents();
                             }
 
-                            if (!fenbeTix.fenbeTix.coj)
+                            if (!fenbeTix.fenbeTix.FileJobRunning)
                             {
                                 break;
                             }
@@ -196,14 +196,14 @@ namespace Explorer
                         }
 
                         // A cancel inside the inner walk also stops the remaining start nodes.
-                        if (!fenbeTix.fenbeTix.coj)
+                        if (!fenbeTix.fenbeTix.FileJobRunning)
                         {
                             break;
                         }
                     }
 
                     fenbeTix.fenbeTix.UiStyle.BusyLabel.Text = Resources.StringTable.GetString0();
-                    if (fenbeTix.fenbeTix.coj)
+                    if (fenbeTix.fenbeTix.FileJobRunning)
                     {
                         // Pumps messages for about 500 ms (10 × 50 ms) before the results dialog
                         // opens.
@@ -238,8 +238,8 @@ namespace Explorer
                     fenbeTix.fenbeTix.UiStyle.SetFormEnabled(fenbeTix.fenbeTix.ItemCatalog, true);
                 }
             }
-            // coj is cleared on every exit, including when the dialog was declined.
-            fenbeTix.fenbeTix.coj = false;
+            // FileJobRunning is cleared on every exit, including when the dialog was declined.
+            fenbeTix.fenbeTix.FileJobRunning = false;
         }
 
 
@@ -295,7 +295,7 @@ namespace Explorer
             {
                 Cursor previousCursor = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
-                fenbeTix.fenbeTix.coj = true;
+                fenbeTix.fenbeTix.FileJobRunning = true;
 
                 fenbeTix.fenbeTix.UiStyle.BusyLabel.Text = Resources.StringTable.GetString6216();
                 fenbeTix.fenbeTix.UiStyle.BusyLabel.Visible = true;
@@ -323,7 +323,7 @@ namespace Explorer
                             break;
                         }
 
-                        if (!fenbeTix.fenbeTix.coj)
+                        if (!fenbeTix.fenbeTix.FileJobRunning)
                         {
                             break;
                         }
@@ -427,16 +427,16 @@ namespace Explorer
                 // The hit rectangle is widened by the measured suffix width, so a pointer over the
                 // drawn extra label still counts as on the node.
                 Rectangle bounds = new Rectangle(node.Bounds.X, node.Bounds.Y, node.Bounds.Width + extraSize.Width, node.Bounds.Height);
-                // cpf remembers the node under the label for HandleMouseUp. It is null when the
+                // LabelHoverNode remembers the node under the label for HandleMouseUp. It is null when the
                 // pointer is beside the label.
-                fenbeTix.fenbeTix.cpf = bounds.Contains(e.X, e.Y) ? node : null;
+                fenbeTix.fenbeTix.LabelHoverNode = bounds.Contains(e.X, e.Y) ? node : null;
 
                 node.ToolTipText = Resources.StringTable.GetString0();
-                // Tooltips are rebuilt only when the hovered node changes. cpe is cleared when the
+                // Tooltips are rebuilt only when the hovered node changes. TipNode is cleared when the
                 // pointer leaves all nodes, so coming back rebuilds them.
-                if (((object)node != (object)fenbeTix.fenbeTix.cpe))
+                if (((object)node != (object)fenbeTix.fenbeTix.TipNode))
                 {
-                    fenbeTix.fenbeTix.cpe = node;
+                    fenbeTix.fenbeTix.TipNode = node;
 
                     bool hasPreview = false;
                     int previewIndex = 0;
@@ -466,10 +466,10 @@ namespace Explorer
                     int tipWidth = 0;
                     int tipHeight = 0;
 
-                    // No preview while con is set, which happens for the duration of a rename, or
+                    // No preview while IsRenaming is set, which happens for the duration of a rename, or
                     // when there are no preview nodes or PreviewDelay is 0. Every branch that does not show
                     // it calls PreviewTip.A(50).
-                    if (!fenbeTix.fenbeTix.con && (previewNodes.Count != 0) && (fenbeTix.fenbeTix.UiStyle.PreviewDelay != 0))
+                    if (!fenbeTix.fenbeTix.IsRenaming && (previewNodes.Count != 0) && (fenbeTix.fenbeTix.UiStyle.PreviewDelay != 0))
                     {
                         if (((bounds.Contains(e.X, e.Y) || ((fenbeTix.fenbeTix.ExtensionRegistry.TreeFullRowSelect) && !fenbeTix.fenbeTix.ExtensionRegistry.eoc))))
                         {
@@ -516,7 +516,7 @@ namespace Explorer
                             tipText = (fenbeTix.fenbeTix.ExtensionRegistry.eoh ? Resources.StringTable.GetString0() : Resources.StringTable.GetString6230()) + node.Text + suffix + Resources.StringTable.GetString178();
                         }
                     }
-                    if (!fenbeTix.fenbeTix.con)
+                    if (!fenbeTix.fenbeTix.IsRenaming)
                     {
                         if (((tipText != Resources.StringTable.GetString0()) || (detailText != Resources.StringTable.GetString0()) || (noteText != Resources.StringTable.GetString0())))
                         {
@@ -547,8 +547,8 @@ namespace Explorer
             else
             {
                 fenbeTix.fenbeTix.TextTip.Dismiss(50);
-                fenbeTix.fenbeTix.cpf = null;
-                fenbeTix.fenbeTix.cpe = null;
+                fenbeTix.fenbeTix.LabelHoverNode = null;
+                fenbeTix.fenbeTix.TipNode = null;
                 fenbeTix.fenbeTix.PreviewTip.Dismiss(50);
             }
             fenbeTix.fenbeTix.HandlersEnabled = true;
@@ -563,13 +563,13 @@ namespace Explorer
             fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // The remembered node becomes the selection on mouse up only when eon and eqi are on,
-            // IsInternalDrag is off, and it differs from the current selection. cpf is cleared on every mouse
+            // IsInternalDrag is off, and it differs from the current selection. LabelHoverNode is cleared on every mouse
             // up.
-            if (((fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw && fenbeTix.fenbeTix.ExtensionRegistry.eqi && !fenbeTix.fenbeTix.IsInternalDrag && (fenbeTix.fenbeTix.cpf != null)) && ((object)fenbeTix.fenbeTix.cpf != (object)TreeView.SelectedNode)))
+            if (((fenbeTix.fenbeTix.ExtensionRegistry.TreeOwnerDraw && fenbeTix.fenbeTix.ExtensionRegistry.eqi && !fenbeTix.fenbeTix.IsInternalDrag && (fenbeTix.fenbeTix.LabelHoverNode != null)) && ((object)fenbeTix.fenbeTix.LabelHoverNode != (object)TreeView.SelectedNode)))
             {
-                TreeView.SelectedNode = fenbeTix.fenbeTix.cpf;
+                TreeView.SelectedNode = fenbeTix.fenbeTix.LabelHoverNode;
             }
-            fenbeTix.fenbeTix.cpf = null;
+            fenbeTix.fenbeTix.LabelHoverNode = null;
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
@@ -579,21 +579,21 @@ namespace Explorer
 
             if (!fenbeTix.fenbeTix.IsInternalDrag)
             {
-                fenbeTix.fenbeTix.cmi = e.X;
-                fenbeTix.fenbeTix.cmj = e.Y;
-                fenbeTix.fenbeTix.cmk = e.Button;
+                fenbeTix.fenbeTix.LastClickX = e.X;
+                fenbeTix.fenbeTix.LastClickY = e.Y;
+                fenbeTix.fenbeTix.LastClickButton = e.Button;
 
-                if ((fenbeTix.fenbeTix.cpb != null) && (fenbeTix.fenbeTix.cpb is ExplorerView))
-                    fenbeTix.fenbeTix.SelectItem(fenbeTix.fenbeTix.cpb);
+                if ((fenbeTix.fenbeTix.ContextMenuSource != null) && (fenbeTix.fenbeTix.ContextMenuSource is ExplorerView))
+                    fenbeTix.fenbeTix.SelectItem(fenbeTix.fenbeTix.ContextMenuSource);
 
-                fenbeTix.fenbeTix.cpb = null;
+                fenbeTix.fenbeTix.ContextMenuSource = null;
 
                 if (e.Button == MouseButtons.Right)
                 {
-                    // cpb is set before the selection moves, so OnNodeSelect skips the load if it
+                    // ContextMenuSource is set before the selection moves, so OnNodeSelect skips the load if it
                     // runs for this change.
                     if (!fenbeTix.fenbeTix.ExtensionRegistry.epc && (TreeView.SelectedNode != null))
-                        fenbeTix.fenbeTix.cpb = TreeView.SelectedNode;
+                        fenbeTix.fenbeTix.ContextMenuSource = TreeView.SelectedNode;
 
                     TreeView.SelectedNode = e.Node;
                 }
@@ -601,16 +601,16 @@ namespace Explorer
                 {
                     if ((object)TreeView.SelectedNode == (object)e.Node)
                     {
-                        bool hadEditNode = fenbeTix.fenbeTix.cpz != null;
+                        bool hadEditNode = fenbeTix.fenbeTix.RenameCandidate != null;
 
                         // Clicking the node that is already selected raises no selection change,
-                        // so the listing is reloaded explicitly. OnNodeSelect always sets cpz to
-                        // the node, so if no node was armed before, cpz is cleared again. A first
+                        // so the listing is reloaded explicitly. OnNodeSelect always sets RenameCandidate to
+                        // the node, so if no node was armed before, RenameCandidate is cleared again. A first
                         // click on the selected node then does not arm a rename.
                         OnNodeSelect(sender, new TreeViewEventArgs(e.Node));
 
                         if (!hadEditNode)
-                            fenbeTix.fenbeTix.cpz = null;
+                            fenbeTix.fenbeTix.RenameCandidate = null;
                         fenbeTix.fenbeTix.LastActiveDock = fenbeTix.fenbeTix.documentHost;
                     }
 
@@ -628,9 +628,9 @@ namespace Explorer
             bool wasEnabled = fenbeTix.fenbeTix.HandlersEnabled;
             fenbeTix.fenbeTix.HandlersEnabled = false;
 
-            // Does nothing while cpb holds a node saved by a right-click, so moving the selection
+            // Does nothing while ContextMenuSource holds a node saved by a right-click, so moving the selection
             // with the right button does not reload the listing.
-            if (!fenbeTix.fenbeTix.IsInternalDrag && (fenbeTix.fenbeTix.cpb == null))
+            if (!fenbeTix.fenbeTix.IsInternalDrag && (fenbeTix.fenbeTix.ContextMenuSource == null))
             {
                 // The delay timer of the outgoing controller is stopped before TreeController is
                 // replaced with dockWindows[0].
@@ -694,8 +694,8 @@ namespace Explorer
 
                 fenbeTix.fenbeTix.UiStyle.A(true, false);
 
-                // cpz is set last, arming this node for a rename on the next click.
-                fenbeTix.fenbeTix.cpz = e.Node;
+                // RenameCandidate is set last, arming this node for a rename on the next click.
+                fenbeTix.fenbeTix.RenameCandidate = e.Node;
 
                 Cursor.Current = previousCursor;
             }
@@ -793,21 +793,21 @@ namespace Explorer
             fenbeTix.fenbeTix.HandlersEnabled = false;
             try
             {
-                // A rename goes ahead only on the node armed in cpz. Otherwise the edit is
+                // A rename goes ahead only on the node armed in RenameCandidate. Otherwise the edit is
                 // cancelled and this node is armed, so a second attempt on it proceeds. A node
                 // with Created bit 2 set is also refused unless HasFlag accepts it.
-                if ((fenbeTix.fenbeTix.cpz != e.Node) || ((!HasFlag(e.Node, 0x7, true)) && (((App.FileTree.TreeItem)e.Node.Tag).Created & 2) != 0))
+                if ((fenbeTix.fenbeTix.RenameCandidate != e.Node) || ((!HasFlag(e.Node, 0x7, true)) && (((App.FileTree.TreeItem)e.Node.Tag).Created & 2) != 0))
                 {
                     e.CancelEdit = true;
-                    fenbeTix.fenbeTix.cpz = e.Node;
+                    fenbeTix.fenbeTix.RenameCandidate = e.Node;
                 }
                 else
                 {
                     ActiveEntry = new App.Ui.ActionContext(Resources.StringTable.aZP(), ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, e.Node);
 
-                    // con stays set while the rename box is open and suppresses the hover tooltips
+                    // IsRenaming stays set while the rename box is open and suppresses the hover tooltips
                     // and preview.
-                    fenbeTix.fenbeTix.con = true;
+                    fenbeTix.fenbeTix.IsRenaming = true;
 
                     // The bitmap only provides a Graphics for measuring, with width capped at
                     // 2000.
@@ -847,7 +847,7 @@ namespace Explorer
             catch (Exception ex)
             {
                 // After a failure this node stays armed, so the next attempt can retry.
-                fenbeTix.fenbeTix.cpz = e.Node;
+                fenbeTix.fenbeTix.RenameCandidate = e.Node;
                 fenbeTix.fenbeTix.LogMessage(0, false, Resources.StringTable.GetString6233() + ex.Message);
                 fenbeTix.fenbeTix.LogMessage(0, false, ex.StackTrace);
             }

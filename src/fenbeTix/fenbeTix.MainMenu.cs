@@ -92,7 +92,7 @@ namespace fenbeTix
             {
                 // In tree mode, CurrentNode, RootNode and cng.CurrentNode all move to node2 before
                 // loading, so LoadNode and the queued refresh see the new root. In the other mode,
-                // cpb is cleared and f.a does the navigation.
+                // ContextMenuSource is cleared and f.a does the navigation.
                 if (TreeController.InTreeMode)
                 {
                     this.CurrentNode = node2;
@@ -103,7 +103,7 @@ namespace fenbeTix
                 }
                 else
                 {
-                    cpb = null;
+                    ContextMenuSource = null;
                     f.ApplySelection(true, node2, node, true, true);
                 }
             }
@@ -650,12 +650,12 @@ namespace fenbeTix
                         return;
                     }
                     this.CurrentNode = sourceControl.SelectedNode;
-                    // cpb is set only if empty, so an earlier value is kept. For a ListView
-                    // source, cpb instead becomes the matching ExplorerView in dockWindows and is left
+                    // ContextMenuSource is set only if empty, so an earlier value is kept. For a ListView
+                    // source, ContextMenuSource instead becomes the matching ExplorerView in dockWindows and is left
                     // unchanged if none matches.
-                    if (cpb == null && this.CurrentNode != null)
+                    if (ContextMenuSource == null && this.CurrentNode != null)
                     {
-                        cpb = this.CurrentNode;
+                        ContextMenuSource = this.CurrentNode;
                     }
                     this.A(true, false);
                 }
@@ -668,7 +668,7 @@ namespace fenbeTix
                         {
                             if (view == c.ItemList)
                             {
-                                cpb = c;
+                                ContextMenuSource = c;
                                 break;
                             }
                         }

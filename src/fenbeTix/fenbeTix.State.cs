@@ -108,19 +108,19 @@ namespace fenbeTix
         public static TreeNode FocusedNode;
         public static TreeNode ActiveNode;
         public static TreeNode DragStartSelection;
-        public static TreeNode cpe;
-        public static TreeNode cpf;
-        public static TreeNode cop;
-        public static TreeNode cpz;
-        public static object cpb;
+        public static TreeNode TipNode;
+        public static TreeNode LabelHoverNode;
+        public static TreeNode LastAppliedNode;
+        public static TreeNode RenameCandidate;
+        public static object ContextMenuSource;
         public static ListViewItem LastItem;
         public static ListViewItem HighlightedItem;
         // Drag and drop over the trees: the node under the pointer and where a drop would insert.
         public static TreeNode DragOverNode;
         public static int DropInsertMode;
-        public static int cmi;
-        public static int cmj;
-        public static MouseButtons cmk;
+        public static int LastClickX;
+        public static int LastClickY;
+        public static MouseButtons LastClickButton;
         public static bool NodeDragActive;
         public static bool LeftDragRefused;
         public static Cursor FileDropCursor;
@@ -149,9 +149,9 @@ namespace fenbeTix
         public static List<string> ClipboardPaths = new List<string>();
         // Flags of the trees and lists.
         public static bool IsEditing;
-        public static bool coj;
-        public static bool con;
-        public static bool cpv;
+        public static bool FileJobRunning;
+        public static bool IsRenaming;
+        public static bool NestAllDirectly;
         public static bool coh;
         public static bool coe;
         public static bool cof;

@@ -94,7 +94,7 @@ public void ActivateHoveredContent(DockHost pane)
 	if (fenbeTix.fenbeTix.UiStyle.Enabled == false) {
 		return;
 	}
-	fenbeTix.fenbeTix.cpz = null;
+	fenbeTix.fenbeTix.RenameCandidate = null;
 	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
 		if (listForm != fenbeTix.fenbeTix.LastActiveDock) {
@@ -209,7 +209,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 	if (fenbeTix.fenbeTix.ExtensionRegistry.ers == false | fenbeTix.fenbeTix.cof | fenbeTix.fenbeTix.coe) {
 		return;
 	}
-	fenbeTix.fenbeTix.cpz = null;
+	fenbeTix.fenbeTix.RenameCandidate = null;
 	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null) {
 		if (fenbeTix.fenbeTix.coh == false) {

@@ -197,7 +197,7 @@ namespace App.Ui
                         // determine the node location
                         if ((((TreeItem)CurrentNode.Tag).Created & 2) == 0)
                         {
-                            directoryTextBox.Text = fenbeTix.fenbeTix.cpv ? Resources.StringTable.GetString20() + System.IO.Path.GetDirectoryName(CurrentNode.FullPath) : Resources.StringTable.GetString20() + ((TreeNode)CurrentNode.Parent.Tag).FullPath;
+                            directoryTextBox.Text = fenbeTix.fenbeTix.NestAllDirectly ? Resources.StringTable.GetString20() + System.IO.Path.GetDirectoryName(CurrentNode.FullPath) : Resources.StringTable.GetString20() + ((TreeNode)CurrentNode.Parent.Tag).FullPath;
                         }
                         else
                         {
