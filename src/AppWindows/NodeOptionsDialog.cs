@@ -101,7 +101,7 @@ namespace AppWindows
                 }
 
                 ApplyFont();
-                NodeTree.SetPathMappings(fenbeTix.fenbeTix.cqe, fenbeTix.fenbeTix.cqf);
+                NodeTree.SetPathMappings(fenbeTix.fenbeTix.FilterKeys, fenbeTix.fenbeTix.FilterKeyNames);
 
                 // The calls with 1 and -1 bracket the theme block and must stay paired.
                 Content?.AdjustLock(1);
@@ -710,7 +710,7 @@ namespace AppWindows
                                         // sharedEntries and shown as list 4.
                                         fenbeTix.fenbeTix.AddEntriesById(targetEntries, kind == 3 ? PrimaryEntries : SecondaryEntries, false);
                                         fenbeTix.fenbeTix.AddEntriesById(targetEntries, entries, false);
-                                        var sharedEntries = new List<ClassDataControl.NodeEntry>(fenbeTix.fenbeTix.cst);
+                                        var sharedEntries = new List<ClassDataControl.NodeEntry>(fenbeTix.fenbeTix.LinkEntries);
                                         foreach (ulong key in fenbeTix.fenbeTix.ItemCatalog.NodesByKey.Keys)
                                         {
                                             if (!targetEntries.ContainsKey(key))

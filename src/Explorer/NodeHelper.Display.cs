@@ -367,23 +367,23 @@ namespace Explorer {
             // Adds the low 6 bits of the value's hash, shifted to bits 8-13, to Created.
             // Int64.GetHashCode xors the low and high 32-bit halves, so bits above 31 can still
             // show in the loop below. Example: Created = 1L << 32 gives a hash of 1, so bits gets
-            // 1 << 8 = 256 and crz[8] is appended.
+            // 1 << 8 = 256 and FlagMarks[8] is appended.
             long bits = ((TreeItem)item.Tag).Created | ( (((TreeItem)item.Tag).Created.GetHashCode() & 63L) << 8 );
             int mask = 1;
 
-            // Only the low 32 bit positions are examined, so crz needs at least 32 entries.
+            // Only the low 32 bit positions are examined, so FlagMarks needs at least 32 entries.
             for (int bit = 0; bit < 32; ++bit) {
                 if ((bits & mask) != 0L)
-                    text += fenbeTix.fenbeTix.crz[bit];
+                    text += fenbeTix.fenbeTix.FlagMarks[bit];
                 mask <<= 1;
             }
 
             if (((TreeItem)item.Tag).Context.CurrentName != StringTable.GetString0())
-                text += fenbeTix.fenbeTix.csa;
+                text += fenbeTix.fenbeTix.NameMark;
             if (((TreeItem)item.Tag).Hashes.Count != 0)
-                text += fenbeTix.fenbeTix.csb;
+                text += fenbeTix.fenbeTix.HashMark;
             if (((TreeItem)item.Tag).Context.ItemIds.Count != 0)
-                text += fenbeTix.fenbeTix.csc;
+                text += fenbeTix.fenbeTix.ItemIdMark;
 
             return(text);
         }
@@ -489,10 +489,10 @@ namespace Explorer {
             // gather across keys.
             bool include = true, matched = false;
 
-            // When SP() is not in cqe, cqg.Length is used as the default group id.
-            int defaultGroup = Array.IndexOf(fenbeTix.fenbeTix.cqe, StringTable.SP());
+            // When SP() is not in FilterKeys, FilterKeyGroups.Length is used as the default group id.
+            int defaultGroup = Array.IndexOf(fenbeTix.fenbeTix.FilterKeys, StringTable.SP());
             if (defaultGroup == -1)
-                defaultGroup = fenbeTix.fenbeTix.cqg.Length;
+                defaultGroup = fenbeTix.fenbeTix.FilterKeyGroups.Length;
 
             var groups = new Dictionary<int, bool>();
 
@@ -538,13 +538,13 @@ namespace Explorer {
                 var ids = filters[key];
                 int index;
 
-                if ((index = Array.IndexOf(fenbeTix.fenbeTix.cqe, prefix.Substring(1))) != -1) {
-                    flags |= fenbeTix.fenbeTix.cqh[index];
-                    // cqh values up to 512 count as node types. They also set Flag2199023255552
+                if ((index = Array.IndexOf(fenbeTix.fenbeTix.FilterKeys, prefix.Substring(1))) != -1) {
+                    flags |= fenbeTix.fenbeTix.FilterKeyFlags[index];
+                    // FilterKeyFlags values up to 512 count as node types. They also set Flag2199023255552
                     // (1L << 41) and are collected into typeFlags for the SearchWindow.A test.
-                    if (fenbeTix.fenbeTix.cqh[index] <= 512L) {            // node type
+                    if (fenbeTix.fenbeTix.FilterKeyFlags[index] <= 512L) {            // node type
                         flags |= Flag2199023255552;
-                        typeFlags |= fenbeTix.fenbeTix.cqh[index];
+                        typeFlags |= fenbeTix.fenbeTix.FilterKeyFlags[index];
                     }
                 }
                 foreach (var id in ids) {
@@ -552,18 +552,18 @@ namespace Explorer {
                         // Success sets the group true. Failure adds false only if the group is
                         // missing, so an earlier success is kept. A required key without a group
                         // fails at once.
-                        if (required && index != -1 && fenbeTix.fenbeTix.cqg[index] != -1) {
-                            if (groups.ContainsKey(fenbeTix.fenbeTix.cqg[index]))
-                                groups[fenbeTix.fenbeTix.cqg[index]] = true;
+                        if (required && index != -1 && fenbeTix.fenbeTix.FilterKeyGroups[index] != -1) {
+                            if (groups.ContainsKey(fenbeTix.fenbeTix.FilterKeyGroups[index]))
+                                groups[fenbeTix.fenbeTix.FilterKeyGroups[index]] = true;
                             else
-                                groups.Add(fenbeTix.fenbeTix.cqg[index], true);
+                                groups.Add(fenbeTix.fenbeTix.FilterKeyGroups[index], true);
                         }
                         matched = true;
                     }
                     else if (required) {
-                        if (index != -1 && fenbeTix.fenbeTix.cqg[index] != -1) {
-                            if (!groups.ContainsKey(fenbeTix.fenbeTix.cqg[index]))
-                                groups.Add(fenbeTix.fenbeTix.cqg[index], false);
+                        if (index != -1 && fenbeTix.fenbeTix.FilterKeyGroups[index] != -1) {
+                            if (!groups.ContainsKey(fenbeTix.fenbeTix.FilterKeyGroups[index]))
+                                groups.Add(fenbeTix.fenbeTix.FilterKeyGroups[index], false);
                         }
                         else
                             return(false);

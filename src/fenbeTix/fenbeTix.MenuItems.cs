@@ -1127,7 +1127,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
                 ItemCatalog.SecondaryItems.Add(entry);
             }
             ItemCatalog.Entries = new List<ClassDataControl.NodeEntry>();
-            foreach (ClassDataControl.NodeEntry entry in cst) {
+            foreach (ClassDataControl.NodeEntry entry in LinkEntries) {
                 ItemCatalog.Entries.Add(entry);
             }
             // ツリーを更新する

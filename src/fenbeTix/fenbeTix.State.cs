@@ -182,19 +182,22 @@ namespace fenbeTix
         public static int bys = byq;
         public static int FileVersion = byq;
         public static int AppVersion = byq;
-        // Names and values of the node classes and flags.
-        public static string[] crz = new string[64];
-        public static string csa = "";
-        public static string csb = "";
-        public static string csc = "";
-        public static string[] cqe = new string[0];
-        public static string[] cqf = new string[0];
-        public static int[] cqg = new int[0];
-        public static long[] cqh = new long[0];
+        // The marks that NodeHelper.DescribeFlags appends: one for each set flag bit, and one each
+        // for a node with a current name, with hashes and with item ids.
+        public static string[] FlagMarks = new string[64];
+        public static string NameMark = "";
+        public static string HashMark = "";
+        public static string ItemIdMark = "";
+        // The keys of the node filters, with the names that the path box of the node options
+        // dialog lists for them, their group ids and their flag values.
+        public static string[] FilterKeys = new string[0];
+        public static string[] FilterKeyNames = new string[0];
+        public static int[] FilterKeyGroups = new int[0];
+        public static long[] FilterKeyFlags = new long[0];
         // The link class list (list 4) that a new catalog starts with, and that the class
         // dialog's import fills again: its root, named by its kind label, and the entry with an
         // empty path that ends a list, as secondaryEntries holds them for list 3.
-        public static List<ClassDataControl.NodeEntry> cst = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(4, ClassDataControl.KindLabels[4], true, 0, 0, false, StringTable.GetString0()), new ClassDataControl.NodeEntry(0, StringTable.GetString0(), false, 0, 0, false, StringTable.GetString0()) };
+        public static List<ClassDataControl.NodeEntry> LinkEntries = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(4, ClassDataControl.KindLabels[4], true, 0, 0, false, StringTable.GetString0()), new ClassDataControl.NodeEntry(0, StringTable.GetString0(), false, 0, 0, false, StringTable.GetString0()) };
         // Icon indices in the icon caches.
         public static int CD;
         public static int[] FolderOpenIcons = new int[4];
