@@ -457,7 +457,7 @@ namespace fenbeTix
                     status = 1;
                 }
             }
-            else if(cro != null && File.Exists(path) &&
+            else if(FrameToolPath != null && File.Exists(path) &&
                     (ExtensionRegistry.exb + Resources.StringTable.ff()).IndexOf(Path.GetExtension(path) +
                                                      Resources.StringTable.ff(),
                                                      StringComparison.OrdinalIgnoreCase)
@@ -1147,7 +1147,7 @@ namespace fenbeTix
         
         
         /// <summary>
-        /// Runs the tool at cro with the position in seconds, the input and the output, and waits
+        /// Runs the tool at FrameToolPath with the position in seconds, the input and the output, and waits
         /// for it to finish. The return value is true whenever the process started, regardless of
         /// its exit code. It is false only when no tool path is set.
         /// </summary>
@@ -1156,7 +1156,7 @@ namespace fenbeTix
         string    output,
         TimeSpan  position)
         {
-            if(cro == null) return false;
+            if(FrameToolPath == null) return false;
             
             string arguments = string.Format(CultureInfo.InvariantCulture,
                                              Resources.StringTable.Gc(),
@@ -1169,7 +1169,7 @@ namespace fenbeTix
                 ffmpProc.StartInfo = new ProcessStartInfo
                                      {
                                          FileName =
-                                             cro,Arguments =
+                                             FrameToolPath,Arguments =
                                              arguments,CreateNoWindow =
                                              true,UseShellExecute =
                                              false};
@@ -1303,15 +1303,15 @@ namespace fenbeTix
         
         
         /// <summary>
-        /// Pipes one frame out of the tool at cro and decodes it as an image. When imageToolPath is set, a
+        /// Pipes one frame out of the tool at FrameToolPath and decodes it as an image. When imageToolPath is set, a
         /// position beyond the reported duration, or an unknown duration, is replaced by 0 so a
-        /// frame still exists. Returns null on any failure or when cro is unset.
+        /// frame still exists. Returns null on any failure or when FrameToolPath is unset.
         /// </summary>
         public static Image
       ExtractVideoFrame(string      path,
         TimeSpan    position)
         {
-            if(cro == null) return null;
+            if(FrameToolPath == null) return null;
             
             if(imageToolPath != null)
             {
@@ -1347,7 +1347,7 @@ namespace fenbeTix
                     ffmpProc.StartInfo = new ProcessStartInfo
                                          {
                                              FileName =
-                                                 cro,Arguments =
+                                                 FrameToolPath,Arguments =
                                                  arguments,CreateNoWindow =
                                                  true,UseShellExecute =
                                                  false,RedirectStandardOutput
@@ -1377,7 +1377,7 @@ namespace fenbeTix
         
         
         /// <summary>
-        /// Runs the tool at cro with a rate of one frame per interval and waits for it. Returns
+        /// Runs the tool at FrameToolPath with a rate of one frame per interval and waits for it. Returns
         /// true whenever it started.
         /// </summary>
         public static bool
@@ -1385,7 +1385,7 @@ namespace fenbeTix
         string      output, 
         TimeSpan    interval)
         {
-            if(cro == null) return false;
+            if(FrameToolPath == null) return false;
             
             // An interval of 2 seconds gives 0.5 per second. A zero interval gives positive
             // infinity, which is formatted into the arguments.
@@ -1402,7 +1402,7 @@ namespace fenbeTix
                 ffmpProc.StartInfo = new ProcessStartInfo
                                      {
                                          FileName =
-                                             cro,Arguments =
+                                             FrameToolPath,Arguments =
                                              arguments,CreateNoWindow =
                                              true,UseShellExecute =
                                              false};
@@ -1713,7 +1713,7 @@ namespace fenbeTix
                 // Files that only match the exa list still get a preview, but with thumb false.
                 if((thumb = ExtensionRegistry.GetFileItem(Path.GetExtension(sbrt).ToLower())
                             != null ||
-                            (cro != null &&
+                            (FrameToolPath != null &&
                              (ExtensionRegistry.exb + Resources.StringTable.ff()).IndexOf(Path.GetExtension(
                                                                   sbrt)
                                                               +

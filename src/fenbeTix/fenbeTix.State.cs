@@ -260,7 +260,8 @@ namespace fenbeTix
         public static int UiThreadId;
         public static string RootPath = "";
         public static string InstanceTag = "";
-        public static string cro;
+        // The external tool that pulls frames out of a video (imageToolPath reads its size).
+        public static string FrameToolPath;
         public static int ActiveFontProfile;
         public static int LargeFontProfile = 1;
         public static BrowserForm ActiveBrowser;

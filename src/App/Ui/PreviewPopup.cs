@@ -1136,10 +1136,10 @@ namespace App.Ui
                                 if (path != StringTable.GetString0() && fenbeTix.fenbeTix.ExtensionRegistry.ewx != 0)
                                 {
                                     // An extension qualifies when it has a registered file type,
-                                    // or when cro is set and the extension appears in the exb
+                                    // or when FrameToolPath is set and the extension appears in the exb
                                     // list. Each list item is matched with its trailing separator
                                     // so one extension cannot match inside a longer one.
-                                    if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.cro != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
+                                    if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.FrameToolPath != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
                                     {
                                         // Both locks are always taken in this order: PageIndex
                                         // first, then cru. Any other code that takes both must use
@@ -1205,7 +1205,7 @@ namespace App.Ui
                             }
                             if (path != StringTable.GetString0())
                             {
-                                if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.cro != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
+                                if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.FrameToolPath != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
                                 {
                                     // For a path inside an archive, the entry is copied into a
                                     // memory stream, and the thumbnail is loaded from that stream.
