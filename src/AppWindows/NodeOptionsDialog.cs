@@ -1034,7 +1034,7 @@ namespace AppWindows
         private void HandleHelpClick(object sender, EventArgs e)
         {
             fenbeTix.fenbeTix.HandlersEnabled = false;
-            fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.cv);
+            fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.NodeOptionsHelpTopic);
             fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 

@@ -239,13 +239,13 @@ namespace fenbeTix
         public static int MissingFolderGroupIcon;
         // Help topic ids.
         public static int co;
-        public static int cv;
-        public static int cx;
-        public static int cy;
-        public static int cJ;
-        public static int cV;
-        public static int cW;
-        public static int Dc;
+        public static int NodeOptionsHelpTopic;
+        public static int DirectoryPickerHelpTopic;
+        public static int FileListHelpTopic;
+        public static int CollectionPropertiesHelpTopic;
+        public static int FileSelectionHelpTopic;
+        public static int NodePropertiesHelpTopic;
+        public static int PathRenameHelpTopic;
         public static int HelpTopic;
         public static int OptionsHelpTopic;
         public static int ImportHelpTopic;

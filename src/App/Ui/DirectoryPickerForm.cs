@@ -257,7 +257,7 @@ namespace App.Ui
 
 		private void OnHelpClick(object sender, EventArgs e)
 		{
-			fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.cx);
+			fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.DirectoryPickerHelpTopic);
 		}
 
 		private void OnTargetDragDrop(object sender, DragEventArgs e)

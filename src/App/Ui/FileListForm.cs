@@ -159,7 +159,7 @@ namespace App.Ui
 		
 		private void HelpButton_Click(object sender, EventArgs e)
 		{
-			fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.cy);
+			fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.FileListHelpTopic);
 		}
 		
 		private ListViewItem AddItem(ListView listView, string text, string key)

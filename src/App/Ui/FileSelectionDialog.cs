@@ -607,7 +607,7 @@ public class FileSelectionDialog : Form {
   /// Hilfe anzeigen.
   /// </summary>
   private void HelpButton_Click(object sender, EventArgs e) {
-    fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.cV);
+    fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.FileSelectionHelpTopic);
   }
 
   private void CheckMenuItem_Click(object sender, EventArgs e) {

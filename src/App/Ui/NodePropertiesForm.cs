@@ -972,7 +972,7 @@ namespace App.Ui
         /// The multiple assign option is visible only in the collection view, so its visibility
         /// picks the help topic.
         /// </summary>
-        void OnHelpClick(object sender, EventArgs e) { fenbeTix.fenbeTix.ShowHelpTopic(multipleAssignCheckBox.Visible ? fenbeTix.fenbeTix.cJ : fenbeTix.fenbeTix.cW); }
+        void OnHelpClick(object sender, EventArgs e) { fenbeTix.fenbeTix.ShowHelpTopic(multipleAssignCheckBox.Visible ? fenbeTix.fenbeTix.CollectionPropertiesHelpTopic : fenbeTix.fenbeTix.NodePropertiesHelpTopic); }
 
         void OnMenuToggleClick(object sender, EventArgs e)
 		{

@@ -359,7 +359,7 @@ namespace App.Ui {
         }
 
         private void HelpButton_Click(object sender, EventArgs e) {
-            fenbeTix.ShowHelpTopic(fenbeTix.Dc);
+            fenbeTix.ShowHelpTopic(fenbeTix.PathRenameHelpTopic);
         }
 
         private void PathRenameForm_FormClosing(object sender, FormClosingEventArgs e) {
