@@ -446,7 +446,7 @@ namespace fenbeTix
         /// not in tree mode.
         /// </summary>
         private void BuildContextMenu(object sender, CancelEventArgs e)
-        { IsBusy = false; string label = StringTable.GetString0(); NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); CommandMenuItem labels = (ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0 ? helper.Progress : ExtensionRegistry.DefaultScale; ddn.Items.Clear();
+        { IsBusy = false; string label = StringTable.GetString0(); NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); CommandMenuItem labels = (ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0 ? helper.Progress : ExtensionRegistry.DefaultScale; ratingMenu.Items.Clear();
 
             int viewKind = TreeController.ColumnSettings.Scale; TreeNode target;
 
@@ -466,7 +466,7 @@ namespace fenbeTix
             // 100, in Tag.
             MenuItem noneItem = new MenuItem(StringTable.CachedString761()) { Checked = targetItem.Context.Sequence == 0, Tag = 0, ShowCheckMark = ExtensionRegistry.erl }; noneItem.Click += SetPriority;
 
-            ddn.Items.Add(noneItem);
+            ratingMenu.Items.Add(noneItem);
 
             int number, step, span;
 
@@ -494,7 +494,7 @@ namespace fenbeTix
 
                         { Checked = targetItem.Context.Sequence != 0 && ((targetItem.Context.Sequence - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
-                        entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
+                        entry.Click += SetPriority; ratingMenu.Items.Insert(0, entry); number++;
 
                     } break;
 
@@ -523,7 +523,7 @@ namespace fenbeTix
 
                         { Checked = targetItem.Context.Sequence != 0 && ((targetItem.Context.Sequence - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
-                        entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
+                        entry.Click += SetPriority; ratingMenu.Items.Insert(0, entry); number++;
 
                     } break;
 
@@ -548,7 +548,7 @@ namespace fenbeTix
 
                       { Checked = targetItem.Context.Sequence != 0 && ((targetItem.Context.Sequence - 1) / span + 1) * span == 100 - (value - step) * 10, Tag = 100 - (value - step) * 10, ShowCheckMark = ExtensionRegistry.erl };
 
-                      entry.Click += SetPriority; ddn.Items.Add(entry); number++;
+                      entry.Click += SetPriority; ratingMenu.Items.Add(entry); number++;
 
                     } break;
 
@@ -569,13 +569,13 @@ namespace fenbeTix
 
                         { Checked = targetItem.Context.Sequence != 0 && ((targetItem.Context.Sequence - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
-                        entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
+                        entry.Click += SetPriority; ratingMenu.Items.Insert(0, entry); number++;
 
                     } break;
 
-            // The decimal style puts the dgw submenu on every entry except 100. BuildSubmenu fills
+            // The decimal style puts the fineRatingMenu submenu on every entry except 100. BuildSubmenu fills
             // that submenu with the nine values above the entry's tens value.
-            case 1: dgw.Items.Add(StringTable.fj());
+            case 1: fineRatingMenu.Items.Add(StringTable.fj());
 
                     for (int value = 10; value <= 100; value += 10)
                     {
@@ -588,18 +588,18 @@ namespace fenbeTix
 
                         { Checked = targetItem.Context.Sequence != 0 && targetItem.Context.Sequence == value, Tag = value, ShowCheckMark = ExtensionRegistry.erl };
 
-                        entry.Click += SetPriority; if (value != 100) { entry.DropDown = dgw; } ddn.Items.Insert(0, entry);
+                        entry.Click += SetPriority; if (value != 100) { entry.DropDown = fineRatingMenu; } ratingMenu.Items.Insert(0, entry);
                         // The shared submenu belongs to the entry that opens it, as in .NET; Mono keeps
                         // the owner that was set last.
-                        entry.DropDownOpening += delegate { dgw.OwnerItem = entry; };
+                        entry.DropDownOpening += delegate { fineRatingMenu.OwnerItem = entry; };
 
                         // A rating between two tens is shown on its tens entry. Example: 37 gives
                         // 37 / 10 × 10 = 30, so the entry tagged 30 gets the extra mark. A rating
                         // from 1 to 9 marks the "none" item instead.
                         if (targetItem.Context.Sequence != 0) { if (targetItem.Context.Sequence != value) { if (targetItem.Context.Sequence / 10 * 10 == value)
 
-                            { entry.Text += StringTable.CachedString841(); } } } } noneItem.DropDown = dgw;
-                        noneItem.DropDownOpening += delegate { dgw.OwnerItem = noneItem; };
+                            { entry.Text += StringTable.CachedString841(); } } } } noneItem.DropDown = fineRatingMenu;
+                        noneItem.DropDownOpening += delegate { fineRatingMenu.OwnerItem = noneItem; };
 
                         noneItem.Text += StringTable.CachedString840(); if (targetItem.Context.Sequence != 0) { if (targetItem.Context.Sequence < 10) { noneItem.Text += StringTable.CachedString842(); } }
 
@@ -609,7 +609,7 @@ namespace fenbeTix
 
                                { Tag = targetItem.Context.Sequence, PromptForValue = true, ShowCheckMark = ExtensionRegistry.erl };
 
-                               ddn.Items.Add(currentItem); currentItem.Click += SetPriority; break;
+                               ratingMenu.Items.Add(currentItem); currentItem.Click += SetPriority; break;
 
             case 0: number = 1; step = labels.Level0SingleStep ? 1 : 2; span = step * 10;
 
@@ -622,13 +622,13 @@ namespace fenbeTix
 
                         { Checked = targetItem.Context.Sequence != 0 && ((targetItem.Context.Sequence - 1) / span + 1) * span == value * 10, Tag = value * 10, ShowCheckMark = ExtensionRegistry.erl };
 
-                        entry.Click += SetPriority; ddn.Items.Insert(0, entry); number++;
+                        entry.Click += SetPriority; ratingMenu.Items.Insert(0, entry); number++;
 
                     } break;
 
-            } ddn.Items.Add(new ToolStripSeparator()); MenuItem otherItem = new MenuItem(StringTable.CachedString770()) { ShowCheckMark = ExtensionRegistry.erl }; otherItem.Click += ChangeCategory; otherItem.Enabled = ExtensionRegistry.esp;
+            } ratingMenu.Items.Add(new ToolStripSeparator()); MenuItem otherItem = new MenuItem(StringTable.CachedString770()) { ShowCheckMark = ExtensionRegistry.erl }; otherItem.Click += ChangeCategory; otherItem.Enabled = ExtensionRegistry.esp;
 
-            ddn.Items.Add(otherItem); IsBusy = true; }
+            ratingMenu.Items.Add(otherItem); IsBusy = true; }
 
         private void OnSetValueClick(object sender, EventArgs e)
         { IsBusy = false; NumberInputDialog dialog = new NumberInputDialog() { Text = StringTable.CachedString844(), MinValue = 0, MaxValue = 100, CurrentValue = ((TreeItem)CurrentNode.Tag).Context.Sequence, ShowInTaskbar = ShowInTaskbar };
@@ -640,7 +640,7 @@ namespace fenbeTix
         private void BuildSubmenu(object sender, CancelEventArgs e)
         { IsBusy = false; NodeHelper helper = NodeHelper.GetOwnerFileTree(RootNode); CommandMenuItem labels = (ItemCatalog.SavedFlags & NodeHelper.AltSourceFlag) != 0 ? helper.Progress : ExtensionRegistry.DefaultScale; int baseValue = (int)((ContextMenuStrip)sender).OwnerItem.Tag;
 
-            dgw.Items.Clear(); TreeNode target = null; if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count == 1)
+            fineRatingMenu.Items.Clear(); TreeNode target = null; if (TreeController.ItemList.Focused && TreeController.ItemList.SelectedItems.Count == 1)
             { target = (TreeNode)TreeController.ItemList.SelectedItems[0].Tag; } else { target = CurrentNode; }
 
             for (int digit = 1; digit < 10; digit++)
@@ -650,7 +650,7 @@ namespace fenbeTix
 
                        { Checked = ((TreeItem)target?.Tag).Context.Sequence == baseValue + digit, Tag = baseValue + digit, ShowCheckMark = ExtensionRegistry.erl };
 
-                       entry.Click += SetPriority; dgw.Items.Insert(0, entry); } IsBusy = true; }
+                       entry.Click += SetPriority; fineRatingMenu.Items.Insert(0, entry); } IsBusy = true; }
       #endregion
     }
 }

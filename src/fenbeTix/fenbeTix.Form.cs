@@ -116,8 +116,8 @@ namespace fenbeTix
             this.contextMenu28 = new App.FileTree.ContextMenu();
             this.contextMenu29 = new App.FileTree.ContextMenu();
             this.contextMenu30 = new App.FileTree.ContextMenu();
-            this.ddn = new App.FileTree.ContextMenu();
-            this.dgw = new App.FileTree.ContextMenu();
+            this.ratingMenu = new App.FileTree.ContextMenu();
+            this.fineRatingMenu = new App.FileTree.ContextMenu();
             this.LabelMenu = new App.FileTree.ContextMenu();
             this.SourceMenu = new App.FileTree.ContextMenu();
             this.RecentMenu = new App.FileTree.ContextMenu();
@@ -501,8 +501,8 @@ namespace fenbeTix
             this.contextMenu28.SuspendLayout();
             this.contextMenu29.SuspendLayout();
             this.contextMenu30.SuspendLayout();
-            this.ddn.SuspendLayout();
-            this.dgw.SuspendLayout();
+            this.ratingMenu.SuspendLayout();
+            this.fineRatingMenu.SuspendLayout();
             this.LabelMenu.SuspendLayout();
             this.SourceMenu.SuspendLayout();
             this.RecentMenu.SuspendLayout();
@@ -875,17 +875,17 @@ namespace fenbeTix
             // 
             this.contextMenu30.Name = "contextMenu30";
             // 
-            // ddn
+            // ratingMenu
             // 
-            this.ddn.Name = "ddn";
+            this.ratingMenu.Name = "ddn";
             // One placeholder lets the menu open; BuildContextMenu replaces it at each opening.
-            this.ddn.Items.Add(new ToolStripSeparator());
-            this.ddn.Opening += new CancelEventHandler(this.BuildContextMenu);
+            this.ratingMenu.Items.Add(new ToolStripSeparator());
+            this.ratingMenu.Opening += new CancelEventHandler(this.BuildContextMenu);
             // 
-            // dgw
+            // fineRatingMenu
             // 
-            this.dgw.Name = "dgw";
-            this.dgw.Opening += new CancelEventHandler(this.BuildSubmenu);
+            this.fineRatingMenu.Name = "dgw";
+            this.fineRatingMenu.Opening += new CancelEventHandler(this.BuildSubmenu);
             // 
             // LabelMenu
             // 
@@ -1406,7 +1406,7 @@ namespace fenbeTix
             // 
             this.ratingMenuItem.Name = "ratingMenuItem";
             this.ratingMenuItem.Text = "&Rating";
-            this.ratingMenuItem.DropDown = this.ddn;
+            this.ratingMenuItem.DropDown = this.ratingMenu;
             // 
             // viewMenu
             // 
@@ -2056,7 +2056,7 @@ namespace fenbeTix
             // 
             this.ratingMenuItem2.Name = "ratingMenuItem2";
             this.ratingMenuItem2.Text = "&Rating";
-            this.ratingMenuItem2.DropDown = this.ddn;
+            this.ratingMenuItem2.DropDown = this.ratingMenu;
             // 
             // marksMenuItem
             // 
@@ -3080,8 +3080,8 @@ namespace fenbeTix
             this.contextMenu28.ResumeLayout(false);
             this.contextMenu29.ResumeLayout(false);
             this.contextMenu30.ResumeLayout(false);
-            this.ddn.ResumeLayout(false);
-            this.dgw.ResumeLayout(false);
+            this.ratingMenu.ResumeLayout(false);
+            this.fineRatingMenu.ResumeLayout(false);
             this.LabelMenu.ResumeLayout(false);
             this.SourceMenu.ResumeLayout(false);
             this.RecentMenu.ResumeLayout(false);
@@ -3153,8 +3153,8 @@ namespace fenbeTix
         private App.FileTree.ContextMenu contextMenu28;
         private App.FileTree.ContextMenu contextMenu29;
         private App.FileTree.ContextMenu contextMenu30;
-        private App.FileTree.ContextMenu ddn;
-        private App.FileTree.ContextMenu dgw;
+        private App.FileTree.ContextMenu ratingMenu;
+        private App.FileTree.ContextMenu fineRatingMenu;
         private App.FileTree.ContextMenu LabelMenu;
         private App.FileTree.ContextMenu SourceMenu;
         private App.FileTree.ContextMenu RecentMenu;
