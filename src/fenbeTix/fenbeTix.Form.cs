@@ -244,20 +244,20 @@ namespace fenbeTix
             this.openLocationMenuItem = new App.FileTree.MenuItem();
             this.activateMenuItem = new App.FileTree.MenuItem();
             this.windowMenu = new App.FileTree.MenuItem();
-            this.dgv = new App.FileTree.MenuItem();
-            this.dct = new App.FileTree.MenuItem();
-            this.dcu = new App.FileTree.MenuItem();
-            this.ddr = new App.FileTree.MenuItem();
-            this.dds = new App.FileTree.MenuItem();
-            this.dcv = new App.FileTree.MenuItem();
-            this.dcy = new App.FileTree.MenuItem();
-            this.dcx = new App.FileTree.MenuItem();
-            this.dcz = new App.FileTree.MenuItem();
-            this.dda = new App.FileTree.MenuItem();
-            this.ddd = new App.FileTree.MenuItem();
-            this.dgx = new App.FileTree.MenuItem();
-            this.dcw = new App.FileTree.MenuItem();
-            this.dgo = new App.FileTree.MenuItem();
+            this.documentHostMenuItem = new App.FileTree.MenuItem();
+            this.fileListMenuItem = new App.FileTree.MenuItem();
+            this.viewer1MenuItem = new App.FileTree.MenuItem();
+            this.viewer2MenuItem = new App.FileTree.MenuItem();
+            this.viewer3MenuItem = new App.FileTree.MenuItem();
+            this.nodeList0MenuItem = new App.FileTree.MenuItem();
+            this.nodeList1MenuItem = new App.FileTree.MenuItem();
+            this.nodeList2MenuItem = new App.FileTree.MenuItem();
+            this.nodeList3MenuItem = new App.FileTree.MenuItem();
+            this.nodeList4MenuItem = new App.FileTree.MenuItem();
+            this.nodeList5MenuItem = new App.FileTree.MenuItem();
+            this.nodeList6MenuItem = new App.FileTree.MenuItem();
+            this.searchWindowMenuItem = new App.FileTree.MenuItem();
+            this.nodeOptionsPanelMenuItem = new App.FileTree.MenuItem();
             this.toolsMenu = new App.FileTree.MenuItem();
             this.optionsMenuItem = new App.FileTree.MenuItem();
             this.catalogViewMenuItem = new App.FileTree.MenuItem();
@@ -714,20 +714,20 @@ namespace fenbeTix
             // contextMenu9
             // 
             this.contextMenu9.Items.AddRange(new ToolStripItem[] {
-            this.dgv,
-            this.dct,
-            this.dcu,
-            this.ddr,
-            this.dds,
-            this.dcv,
-            this.dcy,
-            this.dcx,
-            this.dcz,
-            this.dda,
-            this.ddd,
-            this.dgx,
-            this.dcw,
-            this.dgo});
+            this.documentHostMenuItem,
+            this.fileListMenuItem,
+            this.viewer1MenuItem,
+            this.viewer2MenuItem,
+            this.viewer3MenuItem,
+            this.nodeList0MenuItem,
+            this.nodeList1MenuItem,
+            this.nodeList2MenuItem,
+            this.nodeList3MenuItem,
+            this.nodeList4MenuItem,
+            this.nodeList5MenuItem,
+            this.nodeList6MenuItem,
+            this.searchWindowMenuItem,
+            this.nodeOptionsPanelMenuItem});
             this.contextMenu9.Name = "contextMenu9";
             // 
             // contextMenu10
@@ -1661,89 +1661,89 @@ namespace fenbeTix
             this.windowMenu.DropDown = this.contextMenu9;
             this.contextMenu9.Opening += new CancelEventHandler(this.UpdateMenuChecks);
             // 
-            // dgv
+            // documentHostMenuItem
             // 
-            this.dgv.Name = "dgv";
-            this.dgv.Text = "Catalogs";
-            this.dgv.Click += new EventHandler(this.ShowFavorites);
+            this.documentHostMenuItem.Name = "dgv";
+            this.documentHostMenuItem.Text = "Catalogs";
+            this.documentHostMenuItem.Click += new EventHandler(this.ShowFavorites);
             // 
-            // dct
+            // fileListMenuItem
             // 
-            this.dct.Name = "dct";
-            this.dct.Text = "File list";
-            this.dct.Click += new EventHandler(this.FocusListView);
+            this.fileListMenuItem.Name = "dct";
+            this.fileListMenuItem.Text = "File list";
+            this.fileListMenuItem.Click += new EventHandler(this.FocusListView);
             // 
-            // dcu
+            // viewer1MenuItem
             // 
-            this.dcu.Name = "dcu";
-            this.dcu.Text = "Viewer 1";
-            this.dcu.Click += new EventHandler(this.ShowSearchPanel);
+            this.viewer1MenuItem.Name = "dcu";
+            this.viewer1MenuItem.Text = "Viewer 1";
+            this.viewer1MenuItem.Click += new EventHandler(this.ShowSearchPanel);
             // 
-            // ddr
+            // viewer2MenuItem
             // 
-            this.ddr.Name = "ddr";
-            this.ddr.Text = "Viewer 2";
-            this.ddr.Click += new EventHandler(this.ShowHistoryPanel);
+            this.viewer2MenuItem.Name = "ddr";
+            this.viewer2MenuItem.Text = "Viewer 2";
+            this.viewer2MenuItem.Click += new EventHandler(this.ShowHistoryPanel);
             // 
-            // dds
+            // viewer3MenuItem
             // 
-            this.dds.Name = "dds";
-            this.dds.Text = "Viewer 3";
-            this.dds.Click += new EventHandler(this.ShowBookmarksPanel);
+            this.viewer3MenuItem.Name = "dds";
+            this.viewer3MenuItem.Text = "Viewer 3";
+            this.viewer3MenuItem.Click += new EventHandler(this.ShowBookmarksPanel);
             // 
-            // dcv
+            // nodeList0MenuItem
             // 
-            this.dcv.Name = "dcv";
-            this.dcv.Text = "List 1";
-            this.dcv.Click += new EventHandler(this.ActivateTab0);
+            this.nodeList0MenuItem.Name = "dcv";
+            this.nodeList0MenuItem.Text = "List 1";
+            this.nodeList0MenuItem.Click += new EventHandler(this.ActivateTab0);
             // 
-            // dcy
+            // nodeList1MenuItem
             // 
-            this.dcy.Name = "dcy";
-            this.dcy.Text = "List 2";
-            this.dcy.Click += new EventHandler(this.ActivateTab1);
+            this.nodeList1MenuItem.Name = "dcy";
+            this.nodeList1MenuItem.Text = "List 2";
+            this.nodeList1MenuItem.Click += new EventHandler(this.ActivateTab1);
             // 
-            // dcx
+            // nodeList2MenuItem
             // 
-            this.dcx.Name = "dcx";
-            this.dcx.Text = "List 3";
-            this.dcx.Click += new EventHandler(this.ActivateTab2);
+            this.nodeList2MenuItem.Name = "dcx";
+            this.nodeList2MenuItem.Text = "List 3";
+            this.nodeList2MenuItem.Click += new EventHandler(this.ActivateTab2);
             // 
-            // dcz
+            // nodeList3MenuItem
             // 
-            this.dcz.Name = "dcz";
-            this.dcz.Text = "List 4";
-            this.dcz.Click += new EventHandler(this.ActivateTab3);
+            this.nodeList3MenuItem.Name = "dcz";
+            this.nodeList3MenuItem.Text = "List 4";
+            this.nodeList3MenuItem.Click += new EventHandler(this.ActivateTab3);
             // 
-            // dda
+            // nodeList4MenuItem
             // 
-            this.dda.Name = "dda";
-            this.dda.Text = "List 5";
-            this.dda.Click += new EventHandler(this.ActivateTab4);
+            this.nodeList4MenuItem.Name = "dda";
+            this.nodeList4MenuItem.Text = "List 5";
+            this.nodeList4MenuItem.Click += new EventHandler(this.ActivateTab4);
             // 
-            // ddd
+            // nodeList5MenuItem
             // 
-            this.ddd.Name = "ddd";
-            this.ddd.Text = "List 6";
-            this.ddd.Click += new EventHandler(this.ActivateTab5);
+            this.nodeList5MenuItem.Name = "ddd";
+            this.nodeList5MenuItem.Text = "List 6";
+            this.nodeList5MenuItem.Click += new EventHandler(this.ActivateTab5);
             // 
-            // dgx
+            // nodeList6MenuItem
             // 
-            this.dgx.Name = "dgx";
-            this.dgx.Text = "List 7";
-            this.dgx.Click += new EventHandler(this.ActivateTab6);
+            this.nodeList6MenuItem.Name = "dgx";
+            this.nodeList6MenuItem.Text = "List 7";
+            this.nodeList6MenuItem.Click += new EventHandler(this.ActivateTab6);
             // 
-            // dcw
+            // searchWindowMenuItem
             // 
-            this.dcw.Name = "dcw";
-            this.dcw.Text = "Search";
-            this.dcw.Click += new EventHandler(this.ShowNotes);
+            this.searchWindowMenuItem.Name = "dcw";
+            this.searchWindowMenuItem.Text = "Search";
+            this.searchWindowMenuItem.Click += new EventHandler(this.ShowNotes);
             // 
-            // dgo
+            // nodeOptionsPanelMenuItem
             // 
-            this.dgo.Name = "dgo";
-            this.dgo.Text = "Classes";
-            this.dgo.Click += new EventHandler(this.SelectRootNode);
+            this.nodeOptionsPanelMenuItem.Name = "dgo";
+            this.nodeOptionsPanelMenuItem.Text = "Classes";
+            this.nodeOptionsPanelMenuItem.Click += new EventHandler(this.SelectRootNode);
             // 
             // toolsMenu
             // 
@@ -3281,20 +3281,20 @@ namespace fenbeTix
         private App.FileTree.MenuItem openLocationMenuItem;
         private App.FileTree.MenuItem activateMenuItem;
         private App.FileTree.MenuItem windowMenu;
-        private App.FileTree.MenuItem dgv;
-        private App.FileTree.MenuItem dct;
-        private App.FileTree.MenuItem dcu;
-        private App.FileTree.MenuItem ddr;
-        private App.FileTree.MenuItem dds;
-        private App.FileTree.MenuItem dcv;
-        private App.FileTree.MenuItem dcy;
-        private App.FileTree.MenuItem dcx;
-        private App.FileTree.MenuItem dcz;
-        private App.FileTree.MenuItem dda;
-        private App.FileTree.MenuItem ddd;
-        private App.FileTree.MenuItem dgx;
-        private App.FileTree.MenuItem dcw;
-        private App.FileTree.MenuItem dgo;
+        private App.FileTree.MenuItem documentHostMenuItem;
+        private App.FileTree.MenuItem fileListMenuItem;
+        private App.FileTree.MenuItem viewer1MenuItem;
+        private App.FileTree.MenuItem viewer2MenuItem;
+        private App.FileTree.MenuItem viewer3MenuItem;
+        private App.FileTree.MenuItem nodeList0MenuItem;
+        private App.FileTree.MenuItem nodeList1MenuItem;
+        private App.FileTree.MenuItem nodeList2MenuItem;
+        private App.FileTree.MenuItem nodeList3MenuItem;
+        private App.FileTree.MenuItem nodeList4MenuItem;
+        private App.FileTree.MenuItem nodeList5MenuItem;
+        private App.FileTree.MenuItem nodeList6MenuItem;
+        private App.FileTree.MenuItem searchWindowMenuItem;
+        private App.FileTree.MenuItem nodeOptionsPanelMenuItem;
         private App.FileTree.MenuItem toolsMenu;
         private App.FileTree.MenuItem optionsMenuItem;
         private App.FileTree.MenuItem catalogViewMenuItem;

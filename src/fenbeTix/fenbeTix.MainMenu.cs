@@ -492,20 +492,20 @@ namespace fenbeTix
         private void UpdateMenuChecks(object da, System.ComponentModel.CancelEventArgs db)
         {
             this.IsBusy = false;
-            this.dgv.Checked = documentHost.IsOpen;
-            this.dct.Checked = ((DockForm)TreeController).IsOpen;
-            this.dcu.Checked = ((DockForm)ViewDefaults).IsOpen;
-            this.ddr.Checked = ((DockForm)ListViewWriter).IsOpen;
-            this.dds.Checked = ((DockForm)ViewerLauncher).IsOpen;
-            this.dcv.Checked = TreeRoot[0].IsOpen;
-            this.dcw.Checked = ((DockForm)SearchWindow).IsOpen;
-            this.dcx.Checked = TreeRoot[2].IsOpen;
-            this.dcy.Checked = TreeRoot[1].IsOpen;
-            this.dcz.Checked = TreeRoot[3].IsOpen;
-            this.dda.Checked = TreeRoot[4].IsOpen;
-            this.ddd.Checked = TreeRoot[5].IsOpen;
-            this.dgx.Checked = TreeRoot[6].IsOpen;
-            this.dgo.Checked = ((DockForm)NodeOptionsPanel).IsOpen;
+            this.documentHostMenuItem.Checked = documentHost.IsOpen;
+            this.fileListMenuItem.Checked = ((DockForm)TreeController).IsOpen;
+            this.viewer1MenuItem.Checked = ((DockForm)ViewDefaults).IsOpen;
+            this.viewer2MenuItem.Checked = ((DockForm)ListViewWriter).IsOpen;
+            this.viewer3MenuItem.Checked = ((DockForm)ViewerLauncher).IsOpen;
+            this.nodeList0MenuItem.Checked = TreeRoot[0].IsOpen;
+            this.searchWindowMenuItem.Checked = ((DockForm)SearchWindow).IsOpen;
+            this.nodeList2MenuItem.Checked = TreeRoot[2].IsOpen;
+            this.nodeList1MenuItem.Checked = TreeRoot[1].IsOpen;
+            this.nodeList3MenuItem.Checked = TreeRoot[3].IsOpen;
+            this.nodeList4MenuItem.Checked = TreeRoot[4].IsOpen;
+            this.nodeList5MenuItem.Checked = TreeRoot[5].IsOpen;
+            this.nodeList6MenuItem.Checked = TreeRoot[6].IsOpen;
+            this.nodeOptionsPanelMenuItem.Checked = ((DockForm)NodeOptionsPanel).IsOpen;
             this.IsBusy = true;
         }
 
