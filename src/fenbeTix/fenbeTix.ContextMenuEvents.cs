@@ -42,7 +42,7 @@ namespace fenbeTix
             { action = ExtensionRegistry.eqt; }
 
             // Each flag records whether the action string appears in one table. optionB is also
-            // set when the sender is djq, whatever its Tag holds.
+            // set when the sender is djp, whatever its Tag holds.
             bool optionB = StringTable.CachedString823().IndexOf(action) != -1 || sender == djp, optionA = StringTable.CachedString824().IndexOf(action) != -1, optionC = StringTable.CachedString825().IndexOf(action) != -1, optionD = StringTable.CachedString826().IndexOf(action) != -1, iconAction = StringTable.CachedString829().IndexOf(action) != -1, plainAction = StringTable.fH().IndexOf(action) != -1, unlinkAction = StringTable.CachedString830().IndexOf(action) != -1;
 
             // A value of -1 means "leave unchanged" for both flagValue and toggledFlag, and it is
@@ -88,12 +88,12 @@ namespace fenbeTix
                 // A missing entry later turns off the full refresh through refreshAll.
                 if (index == -1) { notFound = true; } }
 
-            // djq uses the computed toggle. dkc clears the mark, and dkd or dlc set bit 34
+            // toggleMarkMenuItem uses the computed toggle. clearMarkMenuItem clears the mark, and dkd or dlc set bit 34
             // outright.
-            if (sender == djq)
+            if (sender == toggleMarkMenuItem)
             { flagValue = toggledFlag; }
 
-            else if (sender == dkc || sender == djq)
+            else if (sender == clearMarkMenuItem || sender == toggleMarkMenuItem)
             { flagValue = 0; }
 
             else if (sender == dkd || sender == dlc)
@@ -104,24 +104,24 @@ namespace fenbeTix
             bool refreshAll = !(notFound || optionB || optionA || optionD || iconAction || plainAction || linkAction || unlinkAction);
 
             // Group values are multiples of 2^36, so they sit in bits 36 and above, clear of the
-            // flag bits tested above. For example, 206158430208 is 3 × 2^36. djw sets 0 and every
+            // flag bits tested above. For example, 206158430208 is 3 × 2^36. noGroupMenuItem sets 0 and every
             // other sender keeps -1, which means no group change.
-            long groupBits = -1; if (sender == djs)
+            long groupBits = -1; if (sender == group1MenuItem)
             { groupBits = 68719476736L; }
 
-            else if (sender == djt)
+            else if (sender == group2MenuItem)
             { groupBits = 137438953472L; }
 
-            else if (sender == dju)
+            else if (sender == group3MenuItem)
             { groupBits = 206158430208L; }
 
-            else if (sender == djx)
+            else if (sender == group4MenuItem)
             { groupBits = 274877906944L; }
 
-            else if (sender == djv)
+            else if (sender == group8MenuItem)
             { groupBits = 549755813888L; }
 
-            else if (sender == djw)
+            else if (sender == noGroupMenuItem)
             { groupBits = 0L; }
 
             // Changes are recorded under an ActionContext on the owner's helper. When a context
@@ -299,9 +299,9 @@ namespace fenbeTix
         private void OnSetFlagClick(object sender, EventArgs e)
         { IsBusy = false; bool changed; bool secondOption = false, firstOption = false;
 
-            if (sender == cwk) { firstOption = true; }
+            if (sender == toggleFlagMenuItem) { firstOption = true; }
 
-            else if (sender == cwv) { secondOption = true; }
+            else if (sender == setFlagMenuItem) { secondOption = true; }
 
             TreeNode node; List<ListViewItem> selected = new List<ListViewItem>();
 

@@ -312,21 +312,21 @@ namespace fenbeTix
             this.presetsMenuItem = new App.FileTree.MenuItem();
             this.ratingMenuItem2 = new App.FileTree.MenuItem();
             this.marksMenuItem = new App.FileTree.MenuItem();
-            this.djq = new App.FileTree.MenuItem();
+            this.toggleMarkMenuItem = new App.FileTree.MenuItem();
             this.dkd = new App.FileTree.MenuItem();
             this.dlc = new App.FileTree.MenuItem();
-            this.dkc = new App.FileTree.MenuItem();
+            this.clearMarkMenuItem = new App.FileTree.MenuItem();
             this.djp = new App.FileTree.MenuItem();
             this.groupsMenuItem = new App.FileTree.MenuItem();
-            this.djs = new App.FileTree.MenuItem();
-            this.djt = new App.FileTree.MenuItem();
-            this.dju = new App.FileTree.MenuItem();
-            this.djx = new App.FileTree.MenuItem();
-            this.djv = new App.FileTree.MenuItem();
-            this.djw = new App.FileTree.MenuItem();
+            this.group1MenuItem = new App.FileTree.MenuItem();
+            this.group2MenuItem = new App.FileTree.MenuItem();
+            this.group3MenuItem = new App.FileTree.MenuItem();
+            this.group4MenuItem = new App.FileTree.MenuItem();
+            this.group8MenuItem = new App.FileTree.MenuItem();
+            this.noGroupMenuItem = new App.FileTree.MenuItem();
             this.flagMenuItem = new App.FileTree.MenuItem();
-            this.cwk = new App.FileTree.MenuItem();
-            this.cwv = new App.FileTree.MenuItem();
+            this.toggleFlagMenuItem = new App.FileTree.MenuItem();
+            this.setFlagMenuItem = new App.FileTree.MenuItem();
             this.excludeMenuItem = new App.FileTree.MenuItem();
             this.includeMenuItem = new App.FileTree.MenuItem();
             this.resetEntriesMenuItem = new App.FileTree.MenuItem();
@@ -786,29 +786,29 @@ namespace fenbeTix
             // contextMenu12
             // 
             this.contextMenu12.Items.AddRange(new ToolStripItem[] {
-            this.djq,
+            this.toggleMarkMenuItem,
             this.dkd,
             this.dlc,
-            this.dkc,
+            this.clearMarkMenuItem,
             this.djp});
             this.contextMenu12.Name = "contextMenu12";
             // 
             // contextMenu13
             // 
             this.contextMenu13.Items.AddRange(new ToolStripItem[] {
-            this.djs,
-            this.djt,
-            this.dju,
-            this.djx,
-            this.djv,
-            this.djw});
+            this.group1MenuItem,
+            this.group2MenuItem,
+            this.group3MenuItem,
+            this.group4MenuItem,
+            this.group8MenuItem,
+            this.noGroupMenuItem});
             this.contextMenu13.Name = "contextMenu13";
             // 
             // contextMenu14
             // 
             this.contextMenu14.Items.AddRange(new ToolStripItem[] {
-            this.cwk,
-            this.cwv});
+            this.toggleFlagMenuItem,
+            this.setFlagMenuItem});
             this.contextMenu14.Name = "contextMenu14";
             // 
             // contextMenu15
@@ -2064,12 +2064,12 @@ namespace fenbeTix
             this.marksMenuItem.Text = "&Mark";
             this.marksMenuItem.DropDown = this.contextMenu12;
             // 
-            // djq
+            // toggleMarkMenuItem
             // 
-            this.djq.Name = "djq";
-            this.djq.Text = "Toggle mark";
-            this.djq.Tag = this.djq.Name;
-            this.djq.Click += new EventHandler(this.OnContextItemAction);
+            this.toggleMarkMenuItem.Name = "djq";
+            this.toggleMarkMenuItem.Text = "Toggle mark";
+            this.toggleMarkMenuItem.Tag = this.toggleMarkMenuItem.Name;
+            this.toggleMarkMenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
             // dkd
             // 
@@ -2085,12 +2085,12 @@ namespace fenbeTix
             this.dlc.Tag = this.dlc.Name;
             this.dlc.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // dkc
+            // clearMarkMenuItem
             // 
-            this.dkc.Name = "dkc";
-            this.dkc.Text = "Clear mark";
-            this.dkc.Tag = this.dkc.Name;
-            this.dkc.Click += new EventHandler(this.OnContextItemAction);
+            this.clearMarkMenuItem.Name = "dkc";
+            this.clearMarkMenuItem.Text = "Clear mark";
+            this.clearMarkMenuItem.Tag = this.clearMarkMenuItem.Name;
+            this.clearMarkMenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
             // djp
             // 
@@ -2105,47 +2105,47 @@ namespace fenbeTix
             this.groupsMenuItem.Text = "&Group";
             this.groupsMenuItem.DropDown = this.contextMenu13;
             // 
-            // djs
+            // group1MenuItem
             // 
-            this.djs.Name = "djs";
-            this.djs.Text = "Group 1";
-            this.djs.Tag = this.djs.Name;
-            this.djs.Click += new EventHandler(this.OnContextItemAction);
+            this.group1MenuItem.Name = "djs";
+            this.group1MenuItem.Text = "Group 1";
+            this.group1MenuItem.Tag = this.group1MenuItem.Name;
+            this.group1MenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // djt
+            // group2MenuItem
             // 
-            this.djt.Name = "djt";
-            this.djt.Text = "Group 2";
-            this.djt.Tag = this.djt.Name;
-            this.djt.Click += new EventHandler(this.OnContextItemAction);
+            this.group2MenuItem.Name = "djt";
+            this.group2MenuItem.Text = "Group 2";
+            this.group2MenuItem.Tag = this.group2MenuItem.Name;
+            this.group2MenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // dju
+            // group3MenuItem
             // 
-            this.dju.Name = "dju";
-            this.dju.Text = "Group 3";
-            this.dju.Tag = this.dju.Name;
-            this.dju.Click += new EventHandler(this.OnContextItemAction);
+            this.group3MenuItem.Name = "dju";
+            this.group3MenuItem.Text = "Group 3";
+            this.group3MenuItem.Tag = this.group3MenuItem.Name;
+            this.group3MenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // djx
+            // group4MenuItem
             // 
-            this.djx.Name = "djx";
-            this.djx.Text = "Group 4";
-            this.djx.Tag = this.djx.Name;
-            this.djx.Click += new EventHandler(this.OnContextItemAction);
+            this.group4MenuItem.Name = "djx";
+            this.group4MenuItem.Text = "Group 4";
+            this.group4MenuItem.Tag = this.group4MenuItem.Name;
+            this.group4MenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // djv
+            // group8MenuItem
             // 
-            this.djv.Name = "djv";
-            this.djv.Text = "Group 8";
-            this.djv.Tag = this.djv.Name;
-            this.djv.Click += new EventHandler(this.OnContextItemAction);
+            this.group8MenuItem.Name = "djv";
+            this.group8MenuItem.Text = "Group 8";
+            this.group8MenuItem.Tag = this.group8MenuItem.Name;
+            this.group8MenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // djw
+            // noGroupMenuItem
             // 
-            this.djw.Name = "djw";
-            this.djw.Text = "No group";
-            this.djw.Tag = this.djw.Name;
-            this.djw.Click += new EventHandler(this.OnContextItemAction);
+            this.noGroupMenuItem.Name = "djw";
+            this.noGroupMenuItem.Text = "No group";
+            this.noGroupMenuItem.Tag = this.noGroupMenuItem.Name;
+            this.noGroupMenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
             // flagMenuItem
             // 
@@ -2153,17 +2153,17 @@ namespace fenbeTix
             this.flagMenuItem.Text = "&Flag";
             this.flagMenuItem.DropDown = this.contextMenu14;
             // 
-            // cwk
+            // toggleFlagMenuItem
             // 
-            this.cwk.Name = "cwk";
-            this.cwk.Text = "Toggle flag";
-            this.cwk.Click += new EventHandler(this.OnSetFlagClick);
+            this.toggleFlagMenuItem.Name = "cwk";
+            this.toggleFlagMenuItem.Text = "Toggle flag";
+            this.toggleFlagMenuItem.Click += new EventHandler(this.OnSetFlagClick);
             // 
-            // cwv
+            // setFlagMenuItem
             // 
-            this.cwv.Name = "cwv";
-            this.cwv.Text = "Set flag";
-            this.cwv.Click += new EventHandler(this.OnSetFlagClick);
+            this.setFlagMenuItem.Name = "cwv";
+            this.setFlagMenuItem.Text = "Set flag";
+            this.setFlagMenuItem.Click += new EventHandler(this.OnSetFlagClick);
             // 
             // excludeMenuItem
             // 
@@ -3349,21 +3349,21 @@ namespace fenbeTix
         private App.FileTree.MenuItem presetsMenuItem;
         private App.FileTree.MenuItem ratingMenuItem2;
         private App.FileTree.MenuItem marksMenuItem;
-        private App.FileTree.MenuItem djq;
+        private App.FileTree.MenuItem toggleMarkMenuItem;
         private App.FileTree.MenuItem dkd;
         private App.FileTree.MenuItem dlc;
-        private App.FileTree.MenuItem dkc;
+        private App.FileTree.MenuItem clearMarkMenuItem;
         private App.FileTree.MenuItem djp;
         private App.FileTree.MenuItem groupsMenuItem;
-        private App.FileTree.MenuItem djs;
-        private App.FileTree.MenuItem djt;
-        private App.FileTree.MenuItem dju;
-        private App.FileTree.MenuItem djx;
-        private App.FileTree.MenuItem djv;
-        private App.FileTree.MenuItem djw;
+        private App.FileTree.MenuItem group1MenuItem;
+        private App.FileTree.MenuItem group2MenuItem;
+        private App.FileTree.MenuItem group3MenuItem;
+        private App.FileTree.MenuItem group4MenuItem;
+        private App.FileTree.MenuItem group8MenuItem;
+        private App.FileTree.MenuItem noGroupMenuItem;
         private App.FileTree.MenuItem flagMenuItem;
-        private App.FileTree.MenuItem cwk;
-        private App.FileTree.MenuItem cwv;
+        private App.FileTree.MenuItem toggleFlagMenuItem;
+        private App.FileTree.MenuItem setFlagMenuItem;
         private App.FileTree.MenuItem excludeMenuItem;
         private App.FileTree.MenuItem includeMenuItem;
         private App.FileTree.MenuItem resetEntriesMenuItem;
