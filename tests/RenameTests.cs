@@ -26,6 +26,7 @@ public class RenameTests
             box.Text = "renamed";
             ShownMainWindow.Press(box, Keys.Return);
             Assert.Equal("renamed", node.Text);
+            ShownMainWindow.WaitFor(() => false, 10);
             ShownMainWindow.Press(catalog.TreeView, Keys.F2);
             catalog.CurrentState.Text = "";
             ShownMainWindow.Press(catalog.CurrentState, Keys.Return);
