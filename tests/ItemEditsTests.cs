@@ -45,7 +45,7 @@ public class ItemEditsTests
                 // The custom picture as BrowseAndAddFile gives it.
                 pictureKey = fenbeTix.fenbeTix.DescribeFile(picture);
                 fenbeTix.fenbeTix.IconLookup.Store(pictureKey, fenbeTix.fenbeTix.IconLookup.Load(picture), 3);
-                fenbeTix.fenbeTix.cnt.Store(pictureKey, fenbeTix.fenbeTix.cnt.Load(picture), 3);
+                fenbeTix.fenbeTix.LargeIconLookup.Store(pictureKey, fenbeTix.fenbeTix.LargeIconLookup.Load(picture), 3);
                 window.RenameNode(nodes[0], pictureKey, true);
                 catalog.DisplayNames.Add(pictureKey, Path.GetFileName(pictureKey));
                 window.CurrentNode = nodes[3];
@@ -81,5 +81,40 @@ public class ItemEditsTests
         {
             Directory.Delete(folder, true);
         }
+    }
+
+    /// <summary>
+    /// A rating typed in the rating menu's input box and cancelled there changes nothing, and
+    /// leaves the window's handlers enabled (IsBusy back as it was), so that the trees and lists
+    /// keep answering.
+    /// </summary>
+    [Fact]
+    public void ACancelledTypedRatingLeavesTheHandlersEnabled()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            TreeNode node = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+            window.RootNode = window.CurrentNode = node;
+            int before = ((TreeItem)node.Tag).Context.Value;
+            Assert.True(window.IsBusy);
+            using (Timer cancel = new Timer { Interval = 300 })
+            {
+                cancel.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form is App.Ui.NumberInputDialog && form.Visible)
+                        {
+                            form.DialogResult = DialogResult.Cancel;
+                        }
+                    }
+                };
+                cancel.Start();
+                ShownMainWindow.Call(window, "SetPriority", new App.FileTree.MenuItem { Tag = 70, PromptForValue = true }, EventArgs.Empty);
+            }
+            Assert.Equal(before, ((TreeItem)node.Tag).Context.Value);
+            Assert.True(window.IsBusy);
+        });
     }
 }

@@ -101,7 +101,7 @@ namespace AppWindows
                 }
 
                 ApplyFont();
-                NodeTree.SetPathMappings(fenbeTix.fenbeTix.cqe, fenbeTix.fenbeTix.cqf);
+                NodeTree.SetPathMappings(fenbeTix.fenbeTix.FilterKeys, fenbeTix.fenbeTix.FilterKeyNames);
 
                 // The calls with 1 and -1 bracket the theme block and must stay paired.
                 Content?.AdjustLock(1);
@@ -201,9 +201,9 @@ namespace AppWindows
         /// </summary>
         public void ApplyFont()
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                Font = NodeTree.Font = HeaderPanel.Font = strictConvertCheckBox.Font = fenbeTix.fenbeTix.cou;
+                Font = NodeTree.Font = HeaderPanel.Font = strictConvertCheckBox.Font = fenbeTix.fenbeTix.DialogFont;
             }
         }
 
@@ -243,7 +243,7 @@ namespace AppWindows
                         // so the code below always has a node to read.
                         if ((nodes[0] == null))
                         {
-                            nodes[0] = fenbeTix.fenbeTix.coz;
+                            nodes[0] = fenbeTix.fenbeTix.FocusedNode;
                         }
 
                         NodeHelper helper = NodeHelper.GetOwnerFileTree(nodes[0]);
@@ -279,7 +279,7 @@ namespace AppWindows
                                 // defaultOptionA, both taken from bit 25 (33554432) of the node
                                 // that NodeHelper.A returns for bit 4. defaultOptionB comes from
                                 // bit 16 (65536) of that same node.
-                                ShowNodeDetails(title, nodes[0], reset, showOptions, optionsEnabled, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 65536L) != 0L, nodes.Count == 1, true, false, allowRadio, helper.PrimaryEntries, helper.SecondaryItems, helper.Entries, (nodes[0].Tag as TreeItem).Context.gwb, helper.NodesByKey);
+                                ShowNodeDetails(title, nodes[0], reset, showOptions, optionsEnabled, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 33554432L) != 0L, ((NodeHelper.FindAncestorWithFlag(nodes[0], 4L, true).Tag as TreeItem).Created & 65536L) != 0L, nodes.Count == 1, true, false, allowRadio, helper.PrimaryEntries, helper.SecondaryItems, helper.Entries, (nodes[0].Tag as TreeItem).Context.ItemIds, helper.NodesByKey);
 
                                 // SelectedNodes is stored last. The guard at the top compares the
                                 // next call against this list.
@@ -482,7 +482,7 @@ namespace AppWindows
                     {
                         continue;
                     }
-                    (node.Tag as TreeItem).Context.gwb = new List<ulong>((CurrentNode.Tag as TreeItem).Context.gwb);
+                    (node.Tag as TreeItem).Context.ItemIds = new List<ulong>((CurrentNode.Tag as TreeItem).Context.ItemIds);
                     // Flags are copied bit by bit. Mask -X equals ~X, which clears bit X before
                     // OR-ing in the current node's value. For example, -65537 clears bit 16 only.
                     // The set of bits copied depends on the node kind, matching WriteNodeFlags.
@@ -494,6 +494,7 @@ namespace AppWindows
                             (node.Tag as TreeItem).Created = (node.Tag as TreeItem).Created & -65537L | (CurrentNode.Tag as TreeItem).Created & 65536L;
                         }
                         (node.Tag as TreeItem).Created = (node.Tag as TreeItem).Created & -536870913L | (CurrentNode.Tag as TreeItem).Created & 536870912L;
+                        (node.Tag as TreeItem).Created = (node.Tag as TreeItem).Created & -2147483649L | (CurrentNode.Tag as TreeItem).Created & 2147483648L;
                     }
                     else if (showOptions)
                     {
@@ -503,7 +504,7 @@ namespace AppWindows
                     }
 
                     (node.Tag as TreeItem).Created |= 4611686018427387904L;
-                    (node.Tag as TreeItem).Context.gvu |= 524288L;
+                    (node.Tag as TreeItem).Context.Offset |= 524288L;
                     Helper.ApplyNodeColor(node, false, false);
                     Helper.RefreshNodeState(node, true, false, true, 0);
                     Helper.SaveNodeState(false, false, text, 0L, node);
@@ -511,7 +512,7 @@ namespace AppWindows
 
                 // Keys are re-registered across the whole tree from the root, not only for the
                 // current node, so every node sharing a key rejoins its group.
-                AttachNodeKeys(Helper.TreeView.Nodes[0], (CurrentNode.Tag as TreeItem).Context.gwb);
+                AttachNodeKeys(Helper.TreeView.Nodes[0], (CurrentNode.Tag as TreeItem).Context.ItemIds);
                 Helper.SaveNodeState(false, true, text, 524288L, CurrentNode);
 
                 Helper.TreeView.Refresh();
@@ -519,12 +520,12 @@ namespace AppWindows
                 fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(CurrentNode, false, false);
                 fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(CurrentNode, true, false, true, 0);
 
-                fenbeTix.fenbeTix.UiStyle.A(null, null, null, true, true, true, false, notify, false, false, false);
+                fenbeTix.fenbeTix.UiStyle.ReloadView(null, null, null, true, true, true, false, notify, false, false, false);
                 fenbeTix.fenbeTix.CloseAllWindows();
 
-                // The listing is reopened only when the node held in cpg is a project node (bit
+                // The listing is reopened only when the node held in ActiveNode is a project node (bit
                 // 4).
-                if (fenbeTix.fenbeTix.cpg != null && ((fenbeTix.fenbeTix.cpg.Tag as TreeItem).Created & 4L) != 0)
+                if (fenbeTix.fenbeTix.ActiveNode != null && ((fenbeTix.fenbeTix.ActiveNode.Tag as TreeItem).Created & 4L) != 0)
                 {
                     // The target is the current node if NodeHelper.P accepts it. Otherwise it is
                     // its parent from NodeHelper.H, or the node itself when there is no parent.
@@ -569,7 +570,7 @@ namespace AppWindows
             fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(CurrentNode, false, false);
             fenbeTix.fenbeTix.ItemCatalog.RefreshNodeState(CurrentNode, true, false, true, 0);
 
-            fenbeTix.fenbeTix.UiStyle.A(fenbeTix.fenbeTix.ItemCatalog, null, null, true, true, false, false, notify, false, false, false);
+            fenbeTix.fenbeTix.UiStyle.ReloadView(fenbeTix.fenbeTix.ItemCatalog, null, null, true, true, false, false, notify, false, false, false);
             fenbeTix.fenbeTix.CloseAllWindows();
             fenbeTix.fenbeTix.UiStyle.A(true, false);
         }
@@ -588,7 +589,7 @@ namespace AppWindows
         /// </summary>
         public void ReloadNodeKey(ulong key)
         {
-            fenbeTix.fenbeTix.cno.AddResultNode(null, 281474976710656L, key, 0L, true, false);
+            fenbeTix.fenbeTix.SearchWindow.AddResultNode(null, 281474976710656L, key, 0L, true, false);
         }
 
         /// <summary>
@@ -645,10 +646,10 @@ namespace AppWindows
 
                                 // ファイルのタイプを調べる
                                 string header = reader.ReadString();
-                                // Accepts either the crk header or the readable-format marker.
-                                // Export writes crk first, so files from ExportEntries pass this
+                                // Accepts either the CatalogHeader header or the readable-format marker.
+                                // Export writes CatalogHeader first, so files from ExportEntries pass this
                                 // check.
-                                if (header != fenbeTix.fenbeTix.crk && header != "易読形式のアドレスの情報ファイル")
+                                if (header != fenbeTix.fenbeTix.CatalogHeader && header != "易読形式のアドレスの情報ファイル")
                                 {
                                     MessageDialog error = new MessageDialog(StringTable.awn() + label + StringTable.aFl(), "", StringTable.awm() + label + StringTable.FQ(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
                                     error.ShowDialog();
@@ -709,7 +710,7 @@ namespace AppWindows
                                         // sharedEntries and shown as list 4.
                                         fenbeTix.fenbeTix.AddEntriesById(targetEntries, kind == 3 ? PrimaryEntries : SecondaryEntries, false);
                                         fenbeTix.fenbeTix.AddEntriesById(targetEntries, entries, false);
-                                        var sharedEntries = new List<ClassDataControl.NodeEntry>(fenbeTix.fenbeTix.cst);
+                                        var sharedEntries = new List<ClassDataControl.NodeEntry>(fenbeTix.fenbeTix.LinkEntries);
                                         foreach (ulong key in fenbeTix.fenbeTix.ItemCatalog.NodesByKey.Keys)
                                         {
                                             if (!targetEntries.ContainsKey(key))
@@ -785,7 +786,7 @@ namespace AppWindows
                         {
                             // Layout: header string, format marker, the count 10000, then the
                             // entries. ImportEntries reads the parts in this order.
-                            writer.Write(fenbeTix.fenbeTix.crk);
+                            writer.Write(fenbeTix.fenbeTix.CatalogHeader);
                             writer.Write(Bootstrap.ReservedFlag ? "易読形式のアドレスの情報ファイル" : "通常形式のアドレスの情報ファイル");
                             writer.Write(10000);
                             NodeHelper.WriteEntries(writer, entries, name);
@@ -870,15 +871,15 @@ namespace AppWindows
         {
             // The keys are copied before clearing. With the node's own list empty, RemoveAll drops
             // it from every group whose key it held, and groups left empty are deleted.
-            var keys = new List<ulong>((node.Tag as TreeItem).Context.gwb);
-            (node.Tag as TreeItem).Context.gwb.Clear();
+            var keys = new List<ulong>((node.Tag as TreeItem).Context.ItemIds);
+            (node.Tag as TreeItem).Context.ItemIds.Clear();
 
             foreach (ulong key in keys)
             {
                 List<TreeNode> linkedNodes;
                 if (NodeTree.mergeGroups.TryGetValue(key, out linkedNodes))
                 {
-                    linkedNodes.RemoveAll(linked => !(linked.Tag as TreeItem).Context.gwb.Contains(key));
+                    linkedNodes.RemoveAll(linked => !(linked.Tag as TreeItem).Context.ItemIds.Contains(key));
 
                     if (linkedNodes.Count == 0)
                     {
@@ -888,7 +889,7 @@ namespace AppWindows
             }
             // The copied keys are put back on the node. The node keeps its keys but is no longer
             // in the merge map until AttachNodeKeys runs.
-            return (node.Tag as TreeItem).Context.gwb = keys;
+            return (node.Tag as TreeItem).Context.ItemIds = keys;
         }
 
         /// <summary>
@@ -909,7 +910,7 @@ namespace AppWindows
             {
                 // Only keys in the given list are registered. A node is added to a group at most
                 // once.
-                foreach (ulong key in (current.Tag as TreeItem).Context.gwb.FindAll(keys.Contains))
+                foreach (ulong key in (current.Tag as TreeItem).Context.ItemIds.FindAll(keys.Contains))
                 {
                     List<TreeNode> linkedNodes;
                     if (NodeTree.mergeGroups.TryGetValue(key, out linkedNodes))
@@ -959,9 +960,9 @@ namespace AppWindows
         /// </summary>
         private void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
-            // cog is cleared while closing and set again at the end. The same pairing brackets the
+            // HandlersEnabled is cleared while closing and set again at the end. The same pairing brackets the
             // menu, file and help handlers.
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             if (ApplyChanges)
             {
@@ -984,7 +985,7 @@ namespace AppWindows
                 DialogResult = DialogResult.Cancel;
             }
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
         #endregion
 
@@ -995,9 +996,9 @@ namespace AppWindows
         /// </summary>
         private void HandleToggleClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             fileMenu.Show(ToggleButton, new Point(0, ToggleButton.Height));
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1005,13 +1006,13 @@ namespace AppWindows
         /// </summary>
         private void HandleImportClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // A menu import sets append to false, so it loads into a new list instead of matching
             // by path.
             ImportEntries(false, (sender == import3MenuItem ? 3 : 1), "");
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1019,12 +1020,12 @@ namespace AppWindows
         /// </summary>
         private void HandleExportClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // The sender is cast directly. Any sender other than export3MenuItem exports kind 1.
             ExportEntries(false, (App.FileTree.MenuItem)sender == export3MenuItem ? 3 : 1, "");
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1032,9 +1033,9 @@ namespace AppWindows
         /// </summary>
         private void HandleHelpClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
-            fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.cv);
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
+            fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.NodeOptionsHelpTopic);
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1106,7 +1107,7 @@ namespace AppWindows
         /// </summary>
         private void HandleOptionChanged(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             if (!IsUpdating)
             {
@@ -1124,7 +1125,7 @@ namespace AppWindows
                 ApplyNodeFlags(false, "", false);
             }
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
         #endregion
 
@@ -1289,7 +1290,7 @@ namespace AppWindows
             applyButton.Name = "Button1";
             applyButton.Size = new Size(75, 23);
             applyButton.TabIndex = 1;
-            applyButton.Text = "キャンセル";
+            applyButton.Text = "確定";
             applyButton.UseVisualStyleBackColor = true;
             applyButton.Click += new EventHandler(HandleApplyClick);
             applyButton.Paint += new PaintEventHandler(PaintButton);

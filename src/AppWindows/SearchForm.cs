@@ -333,9 +333,9 @@ namespace AppWindows
 
         public void ApplyFont()
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                contextMenu.Font = resultsPanel.Font = toolBar.Font = Font = fenbeTix.fenbeTix.cou;
+                contextMenu.Font = resultsPanel.Font = toolBar.Font = Font = fenbeTix.fenbeTix.DialogFont;
             }
         }
 
@@ -447,7 +447,7 @@ namespace AppWindows
         /// </summary>
         public void AddResultNode(TreeNode topNode, Int64 typeOptions, UInt64 advKeywordOption, Int64 advNegativeOption, bool defTypeOpts, bool defAdvOpts)
         {
-            fenbeTix.fenbeTix.TreeRoot[1].a(Results, StringTable.aXK() + String.Format(StringTable.aXk(), advKeywordOption) + StringTable.GetString51() + (topNode != null ? StringTable.Fx() + NodeHelper.BuildNodeTags(topNode) + StringTable.gb() + topNode.Text + StringTable.CachedString870() : StringTable.aXL()));
+            fenbeTix.fenbeTix.TreeRoot[1].BeginFill(Results, StringTable.aXK() + String.Format(StringTable.aXk(), advKeywordOption) + StringTable.GetString51() + (topNode != null ? StringTable.Fx() + NodeHelper.BuildNodeTags(topNode) + StringTable.gb() + topNode.Text + StringTable.CachedString870() : StringTable.aXL()));
 
             // The last argument is true when useSubtreeCheck is clear, so a node that meets only
             // some of the chosen filters is still listed.
@@ -455,14 +455,14 @@ namespace AppWindows
 
             string statusText = StringTable.aXl();
 
-            if (fenbeTix.fenbeTix.TreeRoot[1].gjh() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].gjh() + StringTable.aXM(); }
+            if (fenbeTix.fenbeTix.TreeRoot[1].ItemCount() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].ItemCount() + StringTable.aXM(); }
 
-            fenbeTix.fenbeTix.TreeRoot[1].A(statusText);
-            fenbeTix.fenbeTix.TreeRoot[1].A(true);
+            fenbeTix.fenbeTix.TreeRoot[1].EndFill(statusText);
+            fenbeTix.fenbeTix.TreeRoot[1].ShowFrame(true);
             // The empty BeginUpdate and EndUpdate pair makes the list redraw once with the new
             // hits.
-            fenbeTix.fenbeTix.TreeRoot[1].gfa.BeginUpdate();
-            fenbeTix.fenbeTix.TreeRoot[1].gfa.EndUpdate();
+            fenbeTix.fenbeTix.TreeRoot[1].RecordListView.BeginUpdate();
+            fenbeTix.fenbeTix.TreeRoot[1].RecordListView.EndUpdate();
         }
 
         /// <summary>
@@ -547,7 +547,7 @@ namespace AppWindows
                             {
                                 Boolean flag = false;
 
-                                fenbeTix.fenbeTix.TreeRoot[1].A(duplicateNode, fenbeTix.fenbeTix.ItemCatalog.BuildAttributeText(duplicateNode, ref flag));
+                                fenbeTix.fenbeTix.TreeRoot[1].AddNodeItem(duplicateNode, fenbeTix.fenbeTix.ItemCatalog.BuildAttributeText(duplicateNode, ref flag));
                             }
                         }
                     }
@@ -673,9 +673,9 @@ namespace AppWindows
                     if (stopAtFirst)
                     {
                         fenbeTix.fenbeTix.ItemCatalog.RecordNavigation(fenbeTix.fenbeTix.ItemCatalog, null, currentNode);
-                        // coz records the hit and is the start point for the next find-next click.
+                        // FocusedNode records the hit and is the start point for the next find-next click.
                         fenbeTix.fenbeTix.ItemCatalog.TrySelectNode(true,
-                            null, fenbeTix.fenbeTix.coz = currentNode, false, true);
+                            null, fenbeTix.fenbeTix.FocusedNode = currentNode, false, true);
                         ActivateContent();
 
                         break;
@@ -683,7 +683,7 @@ namespace AppWindows
                     else
                     {
                         Boolean flag = false;
-                        fenbeTix.fenbeTix.TreeRoot[1].A(currentNode,
+                        fenbeTix.fenbeTix.TreeRoot[1].AddNodeItem(currentNode,
                             fenbeTix.fenbeTix.ItemCatalog.BuildAttributeText(currentNode, ref flag));
                     }
                 }
@@ -725,7 +725,7 @@ namespace AppWindows
                 {
                     matched = NodeHelper.GetConflictKind(ShellUtils.GetParentDirectory(((TreeItem)fenbeTix.fenbeTix.ItemCatalog.TreeView.Tag).FullPath, false), true, node, false) != 0;
                 }
-                else if (((flags & FilterFlagThirtyFourBig) != 0) && ((TreeItem)node.Tag).Context.gwb.Contains(keywordOption))
+                else if (((flags & FilterFlagThirtyFourBig) != 0) && ((TreeItem)node.Tag).Context.ItemIds.Contains(keywordOption))
                 {
                     flags &= ~FilterFlagThirtyFourBig;
                     matched = true;
@@ -745,19 +745,19 @@ namespace AppWindows
                     }
 
                     // Empty-string results from Context.A() and gvv count as no value.
-                    if (((flags & FilterFlagThree) != 0) && ((TreeItem)node.Tag).Context.A() != StringTable.GetString0())
+                    if (((flags & FilterFlagThree) != 0) && ((TreeItem)node.Tag).Context.CurrentName != StringTable.GetString0())
                     {
                         flags &= ~FilterFlagThree;
                         matched = true;
                     }
 
-                    if (((flags & FilterFlagFour) != 0) && ((TreeItem)node.Tag).Context.gwa != NodeHelper.DefaultColor)
+                    if (((flags & FilterFlagFour) != 0) && ((TreeItem)node.Tag).Context.HighlightColor != NodeHelper.DefaultColor)
                     {
                         flags &= ~FilterFlagFour;
                         matched = true;
                     }
 
-                    if (((flags & FilterFlagFive) != 0) && ((TreeItem)node.Tag).Context.gwb.Count != 0)
+                    if (((flags & FilterFlagFive) != 0) && ((TreeItem)node.Tag).Context.ItemIds.Count != 0)
                     {
                         flags &= ~FilterFlagFive;
                         matched = true;
@@ -765,13 +765,13 @@ namespace AppWindows
 
                     if (((flags & FilterFlagSix) != 0) && (((TreeItem)node.Tag).Order & 2) != 0)
                     {
-                        flags &= ~FilterFlagSix;
+                        flags &= ~(FilterFlagSix | FilterFlagTwentySeven);
                         matched = true;
                     }
 
-                    if (((flags & FilterFlagTwentySeven) != 0) && ((TreeItem)node.Tag).Context.gvv != StringTable.GetString0())
+                    if (((flags & FilterFlagTwentySeven) != 0) && ((TreeItem)node.Tag).Context.Title != StringTable.GetString0())
                     {
-                        flags &= ~FilterFlagTwentySeven;
+                        flags &= ~(FilterFlagSix | FilterFlagTwentySeven);
                         matched = true;
                     }
 
@@ -830,7 +830,7 @@ namespace AppWindows
                     }
 
                     // Either bit group in Total or in Context.gvu satisfies this filter.
-                    if (((flags & FilterFlagSixteen) != 0) && ((((TreeItem)node.Tag).Total & 1099511627777L) != 0 || (((TreeItem)node.Tag).Context.gvu & 2199023255552L) != 0))
+                    if (((flags & FilterFlagSixteen) != 0) && ((((TreeItem)node.Tag).Total & 1099511627777L) != 0 || (((TreeItem)node.Tag).Context.Offset & 2199023255552L) != 0))
                     {
                         flags &= ~FilterFlagSixteen;
                         matched = true;
@@ -854,7 +854,7 @@ namespace AppWindows
                         matched = true;
                     }
 
-                    if (((flags & FilterFlagThirtyThreeBig) != 0) && ((((TreeItem)node.Tag).Total & 52806664097852L) != 0 || (((TreeItem)node.Tag).Context.gvu & 35218757730304L) != 0))
+                    if (((flags & FilterFlagThirtyThreeBig) != 0) && ((((TreeItem)node.Tag).Total & 52806664097852L) != 0 || (((TreeItem)node.Tag).Context.Offset & 35218757730304L) != 0))
                     {
                         flags &= ~FilterFlagThirtyThreeBig;
                         matched = true;
@@ -879,7 +879,7 @@ namespace AppWindows
                         }
 
                         // Precise bucketing is used when the scale lookup returns 10.
-                        if (MatchesSizeFilter(fenbeTix.fenbeTix.ItemCatalog.Progress.A(scale) == 10, negativeOption, ((TreeItem)node.Tag).Context.gvt))
+                        if (MatchesSizeFilter(fenbeTix.fenbeTix.ItemCatalog.Progress.A(scale) == 10, negativeOption, ((TreeItem)node.Tag).Context.Sequence))
                         {
                             flags &= ~FilterFlagTwentySix;
                             matched = true;
@@ -1199,116 +1199,116 @@ namespace AppWindows
 
         private void OnHelpMenuClick(object sender, EventArgs e)
         {
-            // cog is cleared for the length of each handler and set again afterwards.
-            fenbeTix.fenbeTix.cog = false;
+            // HandlersEnabled is cleared for the length of each handler and set again afterwards.
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.co);
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnComboSelectedValueChanged(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             ((ComboBoxEx)sender).ContextMenuStrip.Tag = ((ComboBoxEx)sender).Text;
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnModeChanged(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             UpdateControlStates();
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnFindAllClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // Searches always run against the first tree controller, which becomes the current one
             // first.
-            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0x0];
+            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.dockWindows[0x0];
             fenbeTix.fenbeTix.TreeController.d();
 
             Results.Clear();
 
-            // Only the in-node commands limit the search to the selected node cpg; the others
+            // Only the in-node commands limit the search to the selected node ActiveNode; the others
             // search the whole catalogue.
-            TreeNode startNode = sender == findAllInNodeButton || sender == findAllInNodeMenuItem ? fenbeTix.fenbeTix.cpg : null;
+            TreeNode startNode = sender == findAllInNodeButton || sender == findAllInNodeMenuItem ? fenbeTix.fenbeTix.ActiveNode : null;
 
-            Results.Add(startNode != null ? fenbeTix.fenbeTix.cpg : fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0]);
+            Results.Add(startNode != null ? fenbeTix.fenbeTix.ActiveNode : fenbeTix.fenbeTix.ItemCatalog.TreeView.Nodes[0]);
 
             AddToHistory();
 
-            fenbeTix.fenbeTix.TreeRoot[1].a(Results,
+            fenbeTix.fenbeTix.TreeRoot[1].BeginFill(Results,
                 startNode != null ? StringTable.Fx() + NodeHelper.BuildNodeTags(startNode) + StringTable.gb() + startNode.Text + StringTable.CachedString870() : StringTable.aXL());
 
             RunSearch(startNode, true, false);
 
             string statusText = StringTable.aXl();
 
-            if (fenbeTix.fenbeTix.TreeRoot[0x1].gjh() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].gjh() + StringTable.aXM(); }
+            if (fenbeTix.fenbeTix.TreeRoot[0x1].ItemCount() != 0) { statusText = fenbeTix.fenbeTix.TreeRoot[1].ItemCount() + StringTable.aXM(); }
 
-            fenbeTix.fenbeTix.TreeRoot[0x1].A(statusText);
-            fenbeTix.fenbeTix.TreeRoot[0x1].A(true);
+            fenbeTix.fenbeTix.TreeRoot[0x1].EndFill(statusText);
+            fenbeTix.fenbeTix.TreeRoot[0x1].ShowFrame(true);
 
-            fenbeTix.fenbeTix.TreeRoot[0x1].gfa.BeginUpdate();
-            fenbeTix.fenbeTix.TreeRoot[0x1].gfa.EndUpdate();
+            fenbeTix.fenbeTix.TreeRoot[0x1].RecordListView.BeginUpdate();
+            fenbeTix.fenbeTix.TreeRoot[0x1].RecordListView.EndUpdate();
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnFindNextClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
-            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0x0];
+            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.dockWindows[0x0];
             fenbeTix.fenbeTix.TreeController.d();
 
             AddToHistory();
 
-            // Continues from the last hit stored in coz.
-            RunSearch(fenbeTix.fenbeTix.coz, false, true);
+            // Continues from the last hit stored in FocusedNode.
+            RunSearch(fenbeTix.fenbeTix.FocusedNode, false, true);
 
-            fenbeTix.fenbeTix.cnf[0].E();
+            fenbeTix.fenbeTix.dockWindows[0].E();
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnFindNextDeepClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
-            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.cnf[0x0];
+            fenbeTix.fenbeTix.TreeController = fenbeTix.fenbeTix.dockWindows[0x0];
             fenbeTix.fenbeTix.TreeController.d();
 
             AddToHistory();
 
-            RunSearch(fenbeTix.fenbeTix.coz, true, true);
+            RunSearch(fenbeTix.fenbeTix.FocusedNode, true, true);
 
-            fenbeTix.fenbeTix.cnf[0].E();
+            fenbeTix.fenbeTix.dockWindows[0].E();
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnHelpButtonClick(object sender, EventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.co);
 
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         private void OnFocusPanel(object sender, EventArgs e)
         {
             // The previous value is restored rather than forced to true, because this also runs
             // from Activated and menu Opened events that may fire in the middle of other handlers.
-            bool previousState = fenbeTix.fenbeTix.cog;
+            bool previousState = fenbeTix.fenbeTix.HandlersEnabled;
 
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             if (!resultsPanel.Focused) { resultsPanel.Focus(); }
 
-            fenbeTix.fenbeTix.cog = previousState;
+            fenbeTix.fenbeTix.HandlersEnabled = previousState;
         }
 
         private void OnCheckBoxPaint(object sender, PaintEventArgs e)

@@ -248,9 +248,9 @@ public partial class ClassControl : UserControl {
 		// so the list must end with an entry whose path is empty, like the one CollectTree
 		// appends, or nodes[index] runs past the end.
 		while (GetParentPath(this.currentPath) == parentPath && this.currentPath != string.Empty) {
-			// With an empty parentPath the loop body does nothing and currentPath never changes,
-			// so a caller must never pass an empty parent path while entries remain.
-			if (parentPath != string.Empty) {
+			// An empty parentPath, as for a root with an empty label, is handled like any other
+			// level.
+			{
 				string text = this.currentPath;
 				TreeNode treeNode = this.AddNode(parent, GetLeafName(this.currentPath), type, nodes[index].classData.code, nodes[index].classData.link, nodes[index].classData.exts);
 				// num keeps this node's index for the expand and check steps below. By the time
@@ -371,9 +371,9 @@ public partial class ClassControl : UserControl {
 		this.listSelectEx.Items.Clear();
 		if (((ClassControl.ClassData)node.Tag).exts != string.Empty) {
 			// exts is stored as a leading separator followed by the values. Substring(1) drops the
-			// first character and the rest is split on '.'. SaveExtensions joins with ',', so a
-			// saved value is read back as a single item unless it contains '.'.
-			string[] array = ((ClassControl.ClassData)node.Tag).exts.Substring(1).Split(new char[] { '.' });
+			// first character and the rest is split on ',', the separator SaveExtensions joins
+			// with.
+			string[] array = ((ClassControl.ClassData)node.Tag).exts.Substring(1).Split(new char[] { ',' });
 			for (int i = 0; i < array.Length; i++) {
 				string text = array[i];
 				ListViewItem listViewItem = new ListViewItem(text);
@@ -982,7 +982,7 @@ public partial class ClassControl : UserControl {
 			TreeNode treeNode2 = this.selectedNode;
 			int num;
 			// index records the target's position before the moving node is detached. If Remove
-			// shifts the target down, the insert position is reduced by one to match.
+			// shifts the target down in a before/after drop, the insert position is reduced by one.
 			int index = treeNode.Index;
 			if (this.dropPosition != 0) {
 				if (this.dropPosition == 1) {
@@ -1003,7 +1003,7 @@ public partial class ClassControl : UserControl {
 			if (this.CanMove(treeNode2, treeNode)) {
 				cursorChangeMethod?.Invoke(true, clView2.SHCOM_DragMove);
 				treeNode2.Remove();
-				if (index != this.dropTarget.Index) { num--; }
+				if (this.dropPosition != 0 && index != this.dropTarget.Index) { num--; }
 				treeNode.Nodes.Insert(num, treeNode2);
 				((ClassControl.ClassData)treeNode2.Tag).link = false;
 				treeNode2.ForeColor = ClassControl.MovedColor;
@@ -1534,7 +1534,7 @@ public partial class ClassControl : UserControl {
 			// 8 is WM_KILLFOCUS. The IME mode is captured as focus leaves the edit box, before the
 			// box is destroyed.
 			if (m.Msg == 8) {
-				this.savedImeMode = this.GetImeMode();
+				this.savedImeMode = ImeContext.GetImeMode(this.Handle);
 				this.imeSaved = true;
 			}
 			base.WndProc(ref m);

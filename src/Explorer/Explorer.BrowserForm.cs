@@ -86,21 +86,21 @@ namespace Explorer
 									TreeNode treeNode3 = ((flag && NodeHelper.IsVisibleRoot(treeNode)) ? treeNode : treeNode2);
 									if (treeNode3 != null)
 									{
-										List<TreeNode> gvy = ((TreeItem)treeNode3.Tag).Context.gvy;
+										List<TreeNode> gvy = ((TreeItem)treeNode3.Tag).Context.Nodes;
 										if (gvy != null)
 										{
 											// Returns -1 when no match is found in gvy; the
 											// overlay source then falls back to the node's own
 											// context.
-											int num = ItemFinder.SearchIndex(gvy, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)(flag ? treeNode3 : treeNode).Tag).Context.A() : ((((TreeItem)treeNode.Tag).Context.gvy.Count != 0) ? ((TreeItem)treeNode.Tag).Context.A() : ((TreeItem)treeNode.Tag).FullPath), true, false, false, -1, 1, true);
+											int num = ItemFinder.SearchIndex(gvy, NodeHelper.IsVisibleRoot(treeNode) ? ((TreeItem)(flag ? treeNode3 : treeNode).Tag).Context.CurrentName : ((((TreeItem)treeNode.Tag).Context.Nodes.Count != 0) ? ((TreeItem)treeNode.Tag).Context.CurrentName : ((TreeItem)treeNode.Tag).FullPath), true, false, false, -1, 1, true);
 											Image image2;
 											Image image3;
 											Image image4;
-											if (fenbeTix.fenbeTix.LoadNodeIcons(num != -1 && NodeHelper.IsVisibleRoot(treeNode2), false, (num != -1) ? gvy[num] : ((TreeItem)treeNode.Tag).Context.a(), out image2, out image3, out image4))
+											if (fenbeTix.fenbeTix.LoadNodeIcons(num != -1 && NodeHelper.IsVisibleRoot(treeNode2), false, (num != -1) ? gvy[num] : ((TreeItem)treeNode.Tag).Context.CurrentNode, out image2, out image3, out image4))
 											{
 												// Overlays are drawn straight onto the node bitmap,
 												// so the returned image already carries them; the
-												// Graphics object is never disposed here.
+												// Graphics object is disposed once drawing ends.
 												Graphics graphics = Graphics.FromImage(image);
 												if (image2 != null)
 												{
@@ -110,7 +110,7 @@ namespace Explorer
 														// first at (0,0), second at (16,0), third at (0,16).
 														graphics.DrawImage(image2, 0, 0);
 													}
-													if (((TreeItem)treeNode2.Tag).Context.gvw == num)
+													if (((TreeItem)treeNode2.Tag).Context.CurrentIndex == num)
 													{
 														if (graphics != null)
 														{
@@ -132,6 +132,7 @@ namespace Explorer
 														graphics.DrawImage(image4, 0, 16);
 													}
 												}
+												graphics.Dispose();
 											}
 										}
 									}
@@ -204,10 +205,20 @@ namespace Explorer
 			private void RunWork(object state)
 			{
 				BrowserForm.BackgroundWorkQueue.QueuedWork work = (BrowserForm.BackgroundWorkQueue.QueuedWork)state;
-				work.Method.Invoke(null, work.Arguments);
-				// If the invoked method throws, Done is never set and CancelAndWait blocks on that
-				// job indefinitely.
-				work.Done.Set();
+				try
+				{
+					work.Method.Invoke(null, work.Arguments);
+				}
+				catch (Exception ex)
+				{
+					fenbeTix.fenbeTix.LogMessage(0, false, ex.ToString());
+				}
+				finally
+				{
+					// Done is set even if the invoked method throws, so CancelAndWait does not
+					// block on that job.
+					work.Done.Set();
+				}
 			}
 
 			/// <summary>

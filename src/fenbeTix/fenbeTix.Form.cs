@@ -27,24 +27,24 @@ namespace fenbeTix
             ExtensionRegistry = new MainForm();
             InitializeComponent();
             IconLookup = new IconCache(this.components, NativeMethods.FileInfoFlags.SmallIcon);
-            cnt = new IconCache(this.components, NativeMethods.FileInfoFlags.LargeIcon);
-            cnq = new PreviewPopup();
-            cnr = new PreviewPopup();
-            cnv = new FileCheckDialog(this.Font);
+            LargeIconLookup = new IconCache(this.components, NativeMethods.FileInfoFlags.LargeIcon);
+            PreviewTip = new PreviewPopup();
+            TextTip = new PreviewPopup();
+            FileCheckWindow = new FileCheckDialog(this.Font);
             // The class dialog, shown modally with its apply and close buttons.
-            cny = new NodeOptionsDialog() { WindowType = DisplayMode.Standalone };
-            cnw = new SUSIE_CONTOL.SusieMain(Application.StartupPath);
+            NodeOptionsWindow = new NodeOptionsDialog() { WindowType = DisplayMode.Standalone };
+            SusiePlugins = new SUSIE_CONTOL.SusieMain(Application.StartupPath);
             headerControl = mainToolStrip;
             footerControl = statusStrip;
             RedrawLock = new RedrawSwitch();
             documentHost = new HostForm();
             ItemCatalog = new NodeHelper();
-            cnc.Add(ItemCatalog);
+            treePages.Add(ItemCatalog);
             TreeController = new ExplorerView();
             // The views of a window closed before this one (one process, one window after
             // another) are gone with it.
-            cnf.Clear();
-            cnf.Add(TreeController);
+            dockWindows.Clear();
+            dockWindows.Add(TreeController);
             ViewDefaults = new BrowserForm(StringTable.CachedString771());
             ListViewWriter = new BrowserForm(StringTable.CachedString771());
             ViewerLauncher = new BrowserForm(StringTable.CachedString771());
@@ -53,8 +53,8 @@ namespace fenbeTix
                 TreeRoot[index] = new NodeListForm(StringTable.CachedString774(), index);
                 TreeRoot[index].StateKeyAlt = StringTable.aTs() + index;
             }
-            cno = new SearchForm();
-            cnp = new NodeOptionsDialog();
+            SearchWindow = new SearchForm();
+            NodeOptionsPanel = new NodeOptionsDialog();
             // The saved layout finds each docked window by its pair of state keys: every window
             // but the catalogs (which share one pair) gets its own.
             documentHost.StateKeyAlt = StringTable.aTs() + 1;
@@ -62,8 +62,8 @@ namespace fenbeTix
             ViewDefaults.StateKeyAlt = StringTable.aTs() + 3;
             ListViewWriter.StateKeyAlt = StringTable.aTs() + 4;
             ViewerLauncher.StateKeyAlt = StringTable.aTs() + 5;
-            cnp.StateKeyAlt = StringTable.aTs() + 6;
-            cno.StateKeyAlt = StringTable.aTs() + 7;
+            NodeOptionsPanel.StateKeyAlt = StringTable.aTs() + 6;
+            SearchWindow.StateKeyAlt = StringTable.aTs() + 7;
         }
 
         /// <summary>
@@ -116,8 +116,8 @@ namespace fenbeTix
             this.contextMenu28 = new App.FileTree.ContextMenu();
             this.contextMenu29 = new App.FileTree.ContextMenu();
             this.contextMenu30 = new App.FileTree.ContextMenu();
-            this.ddn = new App.FileTree.ContextMenu();
-            this.dgw = new App.FileTree.ContextMenu();
+            this.ratingMenu = new App.FileTree.ContextMenu();
+            this.fineRatingMenu = new App.FileTree.ContextMenu();
             this.LabelMenu = new App.FileTree.ContextMenu();
             this.SourceMenu = new App.FileTree.ContextMenu();
             this.RecentMenu = new App.FileTree.ContextMenu();
@@ -244,20 +244,20 @@ namespace fenbeTix
             this.openLocationMenuItem = new App.FileTree.MenuItem();
             this.activateMenuItem = new App.FileTree.MenuItem();
             this.windowMenu = new App.FileTree.MenuItem();
-            this.dgv = new App.FileTree.MenuItem();
-            this.dct = new App.FileTree.MenuItem();
-            this.dcu = new App.FileTree.MenuItem();
-            this.ddr = new App.FileTree.MenuItem();
-            this.dds = new App.FileTree.MenuItem();
-            this.dcv = new App.FileTree.MenuItem();
-            this.dcy = new App.FileTree.MenuItem();
-            this.dcx = new App.FileTree.MenuItem();
-            this.dcz = new App.FileTree.MenuItem();
-            this.dda = new App.FileTree.MenuItem();
-            this.ddd = new App.FileTree.MenuItem();
-            this.dgx = new App.FileTree.MenuItem();
-            this.dcw = new App.FileTree.MenuItem();
-            this.dgo = new App.FileTree.MenuItem();
+            this.documentHostMenuItem = new App.FileTree.MenuItem();
+            this.fileListMenuItem = new App.FileTree.MenuItem();
+            this.viewer1MenuItem = new App.FileTree.MenuItem();
+            this.viewer2MenuItem = new App.FileTree.MenuItem();
+            this.viewer3MenuItem = new App.FileTree.MenuItem();
+            this.nodeList0MenuItem = new App.FileTree.MenuItem();
+            this.nodeList1MenuItem = new App.FileTree.MenuItem();
+            this.nodeList2MenuItem = new App.FileTree.MenuItem();
+            this.nodeList3MenuItem = new App.FileTree.MenuItem();
+            this.nodeList4MenuItem = new App.FileTree.MenuItem();
+            this.nodeList5MenuItem = new App.FileTree.MenuItem();
+            this.nodeList6MenuItem = new App.FileTree.MenuItem();
+            this.searchWindowMenuItem = new App.FileTree.MenuItem();
+            this.nodeOptionsPanelMenuItem = new App.FileTree.MenuItem();
             this.toolsMenu = new App.FileTree.MenuItem();
             this.optionsMenuItem = new App.FileTree.MenuItem();
             this.catalogViewMenuItem = new App.FileTree.MenuItem();
@@ -312,21 +312,21 @@ namespace fenbeTix
             this.presetsMenuItem = new App.FileTree.MenuItem();
             this.ratingMenuItem2 = new App.FileTree.MenuItem();
             this.marksMenuItem = new App.FileTree.MenuItem();
-            this.djq = new App.FileTree.MenuItem();
+            this.toggleMarkMenuItem = new App.FileTree.MenuItem();
             this.dkd = new App.FileTree.MenuItem();
             this.dlc = new App.FileTree.MenuItem();
-            this.dkc = new App.FileTree.MenuItem();
+            this.clearMarkMenuItem = new App.FileTree.MenuItem();
             this.djp = new App.FileTree.MenuItem();
             this.groupsMenuItem = new App.FileTree.MenuItem();
-            this.djs = new App.FileTree.MenuItem();
-            this.djt = new App.FileTree.MenuItem();
-            this.dju = new App.FileTree.MenuItem();
-            this.djx = new App.FileTree.MenuItem();
-            this.djv = new App.FileTree.MenuItem();
-            this.djw = new App.FileTree.MenuItem();
+            this.group1MenuItem = new App.FileTree.MenuItem();
+            this.group2MenuItem = new App.FileTree.MenuItem();
+            this.group3MenuItem = new App.FileTree.MenuItem();
+            this.group4MenuItem = new App.FileTree.MenuItem();
+            this.group8MenuItem = new App.FileTree.MenuItem();
+            this.noGroupMenuItem = new App.FileTree.MenuItem();
             this.flagMenuItem = new App.FileTree.MenuItem();
-            this.cwk = new App.FileTree.MenuItem();
-            this.cwv = new App.FileTree.MenuItem();
+            this.toggleFlagMenuItem = new App.FileTree.MenuItem();
+            this.setFlagMenuItem = new App.FileTree.MenuItem();
             this.excludeMenuItem = new App.FileTree.MenuItem();
             this.includeMenuItem = new App.FileTree.MenuItem();
             this.resetEntriesMenuItem = new App.FileTree.MenuItem();
@@ -501,8 +501,8 @@ namespace fenbeTix
             this.contextMenu28.SuspendLayout();
             this.contextMenu29.SuspendLayout();
             this.contextMenu30.SuspendLayout();
-            this.ddn.SuspendLayout();
-            this.dgw.SuspendLayout();
+            this.ratingMenu.SuspendLayout();
+            this.fineRatingMenu.SuspendLayout();
             this.LabelMenu.SuspendLayout();
             this.SourceMenu.SuspendLayout();
             this.RecentMenu.SuspendLayout();
@@ -714,20 +714,20 @@ namespace fenbeTix
             // contextMenu9
             // 
             this.contextMenu9.Items.AddRange(new ToolStripItem[] {
-            this.dgv,
-            this.dct,
-            this.dcu,
-            this.ddr,
-            this.dds,
-            this.dcv,
-            this.dcy,
-            this.dcx,
-            this.dcz,
-            this.dda,
-            this.ddd,
-            this.dgx,
-            this.dcw,
-            this.dgo});
+            this.documentHostMenuItem,
+            this.fileListMenuItem,
+            this.viewer1MenuItem,
+            this.viewer2MenuItem,
+            this.viewer3MenuItem,
+            this.nodeList0MenuItem,
+            this.nodeList1MenuItem,
+            this.nodeList2MenuItem,
+            this.nodeList3MenuItem,
+            this.nodeList4MenuItem,
+            this.nodeList5MenuItem,
+            this.nodeList6MenuItem,
+            this.searchWindowMenuItem,
+            this.nodeOptionsPanelMenuItem});
             this.contextMenu9.Name = "contextMenu9";
             // 
             // contextMenu10
@@ -786,29 +786,29 @@ namespace fenbeTix
             // contextMenu12
             // 
             this.contextMenu12.Items.AddRange(new ToolStripItem[] {
-            this.djq,
+            this.toggleMarkMenuItem,
             this.dkd,
             this.dlc,
-            this.dkc,
+            this.clearMarkMenuItem,
             this.djp});
             this.contextMenu12.Name = "contextMenu12";
             // 
             // contextMenu13
             // 
             this.contextMenu13.Items.AddRange(new ToolStripItem[] {
-            this.djs,
-            this.djt,
-            this.dju,
-            this.djx,
-            this.djv,
-            this.djw});
+            this.group1MenuItem,
+            this.group2MenuItem,
+            this.group3MenuItem,
+            this.group4MenuItem,
+            this.group8MenuItem,
+            this.noGroupMenuItem});
             this.contextMenu13.Name = "contextMenu13";
             // 
             // contextMenu14
             // 
             this.contextMenu14.Items.AddRange(new ToolStripItem[] {
-            this.cwk,
-            this.cwv});
+            this.toggleFlagMenuItem,
+            this.setFlagMenuItem});
             this.contextMenu14.Name = "contextMenu14";
             // 
             // contextMenu15
@@ -875,17 +875,17 @@ namespace fenbeTix
             // 
             this.contextMenu30.Name = "contextMenu30";
             // 
-            // ddn
+            // ratingMenu
             // 
-            this.ddn.Name = "ddn";
+            this.ratingMenu.Name = "ddn";
             // One placeholder lets the menu open; BuildContextMenu replaces it at each opening.
-            this.ddn.Items.Add(new ToolStripSeparator());
-            this.ddn.Opening += new CancelEventHandler(this.BuildContextMenu);
+            this.ratingMenu.Items.Add(new ToolStripSeparator());
+            this.ratingMenu.Opening += new CancelEventHandler(this.BuildContextMenu);
             // 
-            // dgw
+            // fineRatingMenu
             // 
-            this.dgw.Name = "dgw";
-            this.dgw.Opening += new CancelEventHandler(this.BuildSubmenu);
+            this.fineRatingMenu.Name = "dgw";
+            this.fineRatingMenu.Opening += new CancelEventHandler(this.BuildSubmenu);
             // 
             // LabelMenu
             // 
@@ -1406,7 +1406,7 @@ namespace fenbeTix
             // 
             this.ratingMenuItem.Name = "ratingMenuItem";
             this.ratingMenuItem.Text = "&Rating";
-            this.ratingMenuItem.DropDown = this.ddn;
+            this.ratingMenuItem.DropDown = this.ratingMenu;
             // 
             // viewMenu
             // 
@@ -1661,89 +1661,89 @@ namespace fenbeTix
             this.windowMenu.DropDown = this.contextMenu9;
             this.contextMenu9.Opening += new CancelEventHandler(this.UpdateMenuChecks);
             // 
-            // dgv
+            // documentHostMenuItem
             // 
-            this.dgv.Name = "dgv";
-            this.dgv.Text = "Catalogs";
-            this.dgv.Click += new EventHandler(this.ShowFavorites);
+            this.documentHostMenuItem.Name = "dgv";
+            this.documentHostMenuItem.Text = "Catalogs";
+            this.documentHostMenuItem.Click += new EventHandler(this.ShowFavorites);
             // 
-            // dct
+            // fileListMenuItem
             // 
-            this.dct.Name = "dct";
-            this.dct.Text = "File list";
-            this.dct.Click += new EventHandler(this.FocusListView);
+            this.fileListMenuItem.Name = "dct";
+            this.fileListMenuItem.Text = "File list";
+            this.fileListMenuItem.Click += new EventHandler(this.FocusListView);
             // 
-            // dcu
+            // viewer1MenuItem
             // 
-            this.dcu.Name = "dcu";
-            this.dcu.Text = "Viewer 1";
-            this.dcu.Click += new EventHandler(this.ShowSearchPanel);
+            this.viewer1MenuItem.Name = "dcu";
+            this.viewer1MenuItem.Text = "Viewer 1";
+            this.viewer1MenuItem.Click += new EventHandler(this.ShowSearchPanel);
             // 
-            // ddr
+            // viewer2MenuItem
             // 
-            this.ddr.Name = "ddr";
-            this.ddr.Text = "Viewer 2";
-            this.ddr.Click += new EventHandler(this.ShowHistoryPanel);
+            this.viewer2MenuItem.Name = "ddr";
+            this.viewer2MenuItem.Text = "Viewer 2";
+            this.viewer2MenuItem.Click += new EventHandler(this.ShowHistoryPanel);
             // 
-            // dds
+            // viewer3MenuItem
             // 
-            this.dds.Name = "dds";
-            this.dds.Text = "Viewer 3";
-            this.dds.Click += new EventHandler(this.ShowBookmarksPanel);
+            this.viewer3MenuItem.Name = "dds";
+            this.viewer3MenuItem.Text = "Viewer 3";
+            this.viewer3MenuItem.Click += new EventHandler(this.ShowBookmarksPanel);
             // 
-            // dcv
+            // nodeList0MenuItem
             // 
-            this.dcv.Name = "dcv";
-            this.dcv.Text = "List 1";
-            this.dcv.Click += new EventHandler(this.ActivateTab0);
+            this.nodeList0MenuItem.Name = "dcv";
+            this.nodeList0MenuItem.Text = "List 1";
+            this.nodeList0MenuItem.Click += new EventHandler(this.ActivateTab0);
             // 
-            // dcy
+            // nodeList1MenuItem
             // 
-            this.dcy.Name = "dcy";
-            this.dcy.Text = "List 2";
-            this.dcy.Click += new EventHandler(this.ActivateTab1);
+            this.nodeList1MenuItem.Name = "dcy";
+            this.nodeList1MenuItem.Text = "List 2";
+            this.nodeList1MenuItem.Click += new EventHandler(this.ActivateTab1);
             // 
-            // dcx
+            // nodeList2MenuItem
             // 
-            this.dcx.Name = "dcx";
-            this.dcx.Text = "List 3";
-            this.dcx.Click += new EventHandler(this.ActivateTab2);
+            this.nodeList2MenuItem.Name = "dcx";
+            this.nodeList2MenuItem.Text = "List 3";
+            this.nodeList2MenuItem.Click += new EventHandler(this.ActivateTab2);
             // 
-            // dcz
+            // nodeList3MenuItem
             // 
-            this.dcz.Name = "dcz";
-            this.dcz.Text = "List 4";
-            this.dcz.Click += new EventHandler(this.ActivateTab3);
+            this.nodeList3MenuItem.Name = "dcz";
+            this.nodeList3MenuItem.Text = "List 4";
+            this.nodeList3MenuItem.Click += new EventHandler(this.ActivateTab3);
             // 
-            // dda
+            // nodeList4MenuItem
             // 
-            this.dda.Name = "dda";
-            this.dda.Text = "List 5";
-            this.dda.Click += new EventHandler(this.ActivateTab4);
+            this.nodeList4MenuItem.Name = "dda";
+            this.nodeList4MenuItem.Text = "List 5";
+            this.nodeList4MenuItem.Click += new EventHandler(this.ActivateTab4);
             // 
-            // ddd
+            // nodeList5MenuItem
             // 
-            this.ddd.Name = "ddd";
-            this.ddd.Text = "List 6";
-            this.ddd.Click += new EventHandler(this.ActivateTab5);
+            this.nodeList5MenuItem.Name = "ddd";
+            this.nodeList5MenuItem.Text = "List 6";
+            this.nodeList5MenuItem.Click += new EventHandler(this.ActivateTab5);
             // 
-            // dgx
+            // nodeList6MenuItem
             // 
-            this.dgx.Name = "dgx";
-            this.dgx.Text = "List 7";
-            this.dgx.Click += new EventHandler(this.ActivateTab6);
+            this.nodeList6MenuItem.Name = "dgx";
+            this.nodeList6MenuItem.Text = "List 7";
+            this.nodeList6MenuItem.Click += new EventHandler(this.ActivateTab6);
             // 
-            // dcw
+            // searchWindowMenuItem
             // 
-            this.dcw.Name = "dcw";
-            this.dcw.Text = "Search";
-            this.dcw.Click += new EventHandler(this.ShowNotes);
+            this.searchWindowMenuItem.Name = "dcw";
+            this.searchWindowMenuItem.Text = "Search";
+            this.searchWindowMenuItem.Click += new EventHandler(this.ShowNotes);
             // 
-            // dgo
+            // nodeOptionsPanelMenuItem
             // 
-            this.dgo.Name = "dgo";
-            this.dgo.Text = "Classes";
-            this.dgo.Click += new EventHandler(this.SelectRootNode);
+            this.nodeOptionsPanelMenuItem.Name = "dgo";
+            this.nodeOptionsPanelMenuItem.Text = "Classes";
+            this.nodeOptionsPanelMenuItem.Click += new EventHandler(this.SelectRootNode);
             // 
             // toolsMenu
             // 
@@ -2056,7 +2056,7 @@ namespace fenbeTix
             // 
             this.ratingMenuItem2.Name = "ratingMenuItem2";
             this.ratingMenuItem2.Text = "&Rating";
-            this.ratingMenuItem2.DropDown = this.ddn;
+            this.ratingMenuItem2.DropDown = this.ratingMenu;
             // 
             // marksMenuItem
             // 
@@ -2064,12 +2064,12 @@ namespace fenbeTix
             this.marksMenuItem.Text = "&Mark";
             this.marksMenuItem.DropDown = this.contextMenu12;
             // 
-            // djq
+            // toggleMarkMenuItem
             // 
-            this.djq.Name = "djq";
-            this.djq.Text = "Toggle mark";
-            this.djq.Tag = this.djq.Name;
-            this.djq.Click += new EventHandler(this.OnContextItemAction);
+            this.toggleMarkMenuItem.Name = "djq";
+            this.toggleMarkMenuItem.Text = "Toggle mark";
+            this.toggleMarkMenuItem.Tag = this.toggleMarkMenuItem.Name;
+            this.toggleMarkMenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
             // dkd
             // 
@@ -2085,12 +2085,12 @@ namespace fenbeTix
             this.dlc.Tag = this.dlc.Name;
             this.dlc.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // dkc
+            // clearMarkMenuItem
             // 
-            this.dkc.Name = "dkc";
-            this.dkc.Text = "Clear mark";
-            this.dkc.Tag = this.dkc.Name;
-            this.dkc.Click += new EventHandler(this.OnContextItemAction);
+            this.clearMarkMenuItem.Name = "dkc";
+            this.clearMarkMenuItem.Text = "Clear mark";
+            this.clearMarkMenuItem.Tag = this.clearMarkMenuItem.Name;
+            this.clearMarkMenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
             // djp
             // 
@@ -2105,47 +2105,47 @@ namespace fenbeTix
             this.groupsMenuItem.Text = "&Group";
             this.groupsMenuItem.DropDown = this.contextMenu13;
             // 
-            // djs
+            // group1MenuItem
             // 
-            this.djs.Name = "djs";
-            this.djs.Text = "Group 1";
-            this.djs.Tag = this.djs.Name;
-            this.djs.Click += new EventHandler(this.OnContextItemAction);
+            this.group1MenuItem.Name = "djs";
+            this.group1MenuItem.Text = "Group 1";
+            this.group1MenuItem.Tag = this.group1MenuItem.Name;
+            this.group1MenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // djt
+            // group2MenuItem
             // 
-            this.djt.Name = "djt";
-            this.djt.Text = "Group 2";
-            this.djt.Tag = this.djt.Name;
-            this.djt.Click += new EventHandler(this.OnContextItemAction);
+            this.group2MenuItem.Name = "djt";
+            this.group2MenuItem.Text = "Group 2";
+            this.group2MenuItem.Tag = this.group2MenuItem.Name;
+            this.group2MenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // dju
+            // group3MenuItem
             // 
-            this.dju.Name = "dju";
-            this.dju.Text = "Group 3";
-            this.dju.Tag = this.dju.Name;
-            this.dju.Click += new EventHandler(this.OnContextItemAction);
+            this.group3MenuItem.Name = "dju";
+            this.group3MenuItem.Text = "Group 3";
+            this.group3MenuItem.Tag = this.group3MenuItem.Name;
+            this.group3MenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // djx
+            // group4MenuItem
             // 
-            this.djx.Name = "djx";
-            this.djx.Text = "Group 4";
-            this.djx.Tag = this.djx.Name;
-            this.djx.Click += new EventHandler(this.OnContextItemAction);
+            this.group4MenuItem.Name = "djx";
+            this.group4MenuItem.Text = "Group 4";
+            this.group4MenuItem.Tag = this.group4MenuItem.Name;
+            this.group4MenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // djv
+            // group8MenuItem
             // 
-            this.djv.Name = "djv";
-            this.djv.Text = "Group 8";
-            this.djv.Tag = this.djv.Name;
-            this.djv.Click += new EventHandler(this.OnContextItemAction);
+            this.group8MenuItem.Name = "djv";
+            this.group8MenuItem.Text = "Group 8";
+            this.group8MenuItem.Tag = this.group8MenuItem.Name;
+            this.group8MenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
-            // djw
+            // noGroupMenuItem
             // 
-            this.djw.Name = "djw";
-            this.djw.Text = "No group";
-            this.djw.Tag = this.djw.Name;
-            this.djw.Click += new EventHandler(this.OnContextItemAction);
+            this.noGroupMenuItem.Name = "djw";
+            this.noGroupMenuItem.Text = "No group";
+            this.noGroupMenuItem.Tag = this.noGroupMenuItem.Name;
+            this.noGroupMenuItem.Click += new EventHandler(this.OnContextItemAction);
             // 
             // flagMenuItem
             // 
@@ -2153,17 +2153,17 @@ namespace fenbeTix
             this.flagMenuItem.Text = "&Flag";
             this.flagMenuItem.DropDown = this.contextMenu14;
             // 
-            // cwk
+            // toggleFlagMenuItem
             // 
-            this.cwk.Name = "cwk";
-            this.cwk.Text = "Toggle flag";
-            this.cwk.Click += new EventHandler(this.OnSetFlagClick);
+            this.toggleFlagMenuItem.Name = "cwk";
+            this.toggleFlagMenuItem.Text = "Toggle flag";
+            this.toggleFlagMenuItem.Click += new EventHandler(this.OnSetFlagClick);
             // 
-            // cwv
+            // setFlagMenuItem
             // 
-            this.cwv.Name = "cwv";
-            this.cwv.Text = "Set flag";
-            this.cwv.Click += new EventHandler(this.OnSetFlagClick);
+            this.setFlagMenuItem.Name = "cwv";
+            this.setFlagMenuItem.Text = "Set flag";
+            this.setFlagMenuItem.Click += new EventHandler(this.OnSetFlagClick);
             // 
             // excludeMenuItem
             // 
@@ -3080,8 +3080,8 @@ namespace fenbeTix
             this.contextMenu28.ResumeLayout(false);
             this.contextMenu29.ResumeLayout(false);
             this.contextMenu30.ResumeLayout(false);
-            this.ddn.ResumeLayout(false);
-            this.dgw.ResumeLayout(false);
+            this.ratingMenu.ResumeLayout(false);
+            this.fineRatingMenu.ResumeLayout(false);
             this.LabelMenu.ResumeLayout(false);
             this.SourceMenu.ResumeLayout(false);
             this.RecentMenu.ResumeLayout(false);
@@ -3153,8 +3153,8 @@ namespace fenbeTix
         private App.FileTree.ContextMenu contextMenu28;
         private App.FileTree.ContextMenu contextMenu29;
         private App.FileTree.ContextMenu contextMenu30;
-        private App.FileTree.ContextMenu ddn;
-        private App.FileTree.ContextMenu dgw;
+        private App.FileTree.ContextMenu ratingMenu;
+        private App.FileTree.ContextMenu fineRatingMenu;
         private App.FileTree.ContextMenu LabelMenu;
         private App.FileTree.ContextMenu SourceMenu;
         private App.FileTree.ContextMenu RecentMenu;
@@ -3281,20 +3281,20 @@ namespace fenbeTix
         private App.FileTree.MenuItem openLocationMenuItem;
         private App.FileTree.MenuItem activateMenuItem;
         private App.FileTree.MenuItem windowMenu;
-        private App.FileTree.MenuItem dgv;
-        private App.FileTree.MenuItem dct;
-        private App.FileTree.MenuItem dcu;
-        private App.FileTree.MenuItem ddr;
-        private App.FileTree.MenuItem dds;
-        private App.FileTree.MenuItem dcv;
-        private App.FileTree.MenuItem dcy;
-        private App.FileTree.MenuItem dcx;
-        private App.FileTree.MenuItem dcz;
-        private App.FileTree.MenuItem dda;
-        private App.FileTree.MenuItem ddd;
-        private App.FileTree.MenuItem dgx;
-        private App.FileTree.MenuItem dcw;
-        private App.FileTree.MenuItem dgo;
+        private App.FileTree.MenuItem documentHostMenuItem;
+        private App.FileTree.MenuItem fileListMenuItem;
+        private App.FileTree.MenuItem viewer1MenuItem;
+        private App.FileTree.MenuItem viewer2MenuItem;
+        private App.FileTree.MenuItem viewer3MenuItem;
+        private App.FileTree.MenuItem nodeList0MenuItem;
+        private App.FileTree.MenuItem nodeList1MenuItem;
+        private App.FileTree.MenuItem nodeList2MenuItem;
+        private App.FileTree.MenuItem nodeList3MenuItem;
+        private App.FileTree.MenuItem nodeList4MenuItem;
+        private App.FileTree.MenuItem nodeList5MenuItem;
+        private App.FileTree.MenuItem nodeList6MenuItem;
+        private App.FileTree.MenuItem searchWindowMenuItem;
+        private App.FileTree.MenuItem nodeOptionsPanelMenuItem;
         private App.FileTree.MenuItem toolsMenu;
         private App.FileTree.MenuItem optionsMenuItem;
         private App.FileTree.MenuItem catalogViewMenuItem;
@@ -3349,21 +3349,21 @@ namespace fenbeTix
         private App.FileTree.MenuItem presetsMenuItem;
         private App.FileTree.MenuItem ratingMenuItem2;
         private App.FileTree.MenuItem marksMenuItem;
-        private App.FileTree.MenuItem djq;
+        private App.FileTree.MenuItem toggleMarkMenuItem;
         private App.FileTree.MenuItem dkd;
         private App.FileTree.MenuItem dlc;
-        private App.FileTree.MenuItem dkc;
+        private App.FileTree.MenuItem clearMarkMenuItem;
         private App.FileTree.MenuItem djp;
         private App.FileTree.MenuItem groupsMenuItem;
-        private App.FileTree.MenuItem djs;
-        private App.FileTree.MenuItem djt;
-        private App.FileTree.MenuItem dju;
-        private App.FileTree.MenuItem djx;
-        private App.FileTree.MenuItem djv;
-        private App.FileTree.MenuItem djw;
+        private App.FileTree.MenuItem group1MenuItem;
+        private App.FileTree.MenuItem group2MenuItem;
+        private App.FileTree.MenuItem group3MenuItem;
+        private App.FileTree.MenuItem group4MenuItem;
+        private App.FileTree.MenuItem group8MenuItem;
+        private App.FileTree.MenuItem noGroupMenuItem;
         private App.FileTree.MenuItem flagMenuItem;
-        private App.FileTree.MenuItem cwk;
-        private App.FileTree.MenuItem cwv;
+        private App.FileTree.MenuItem toggleFlagMenuItem;
+        private App.FileTree.MenuItem setFlagMenuItem;
         private App.FileTree.MenuItem excludeMenuItem;
         private App.FileTree.MenuItem includeMenuItem;
         private App.FileTree.MenuItem resetEntriesMenuItem;

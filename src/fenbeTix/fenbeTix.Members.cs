@@ -68,10 +68,10 @@ namespace fenbeTix
         }
         private int currentVersion = 21800;
         private string appTitle = Application.ProductName;
-        private string byu = Application.ProductName;
-        private string byv = Application.CompanyName;
-        private string byw = Application.ProductVersion;
-        private string byx = Application.ProductName;
+        private string aboutName = Application.ProductName;
+        private string aboutCompany = Application.CompanyName;
+        private string aboutVersion = Application.ProductVersion;
+        private string aboutProduct = Application.ProductName;
 
         // Re-entry guard: every handler clears it on entry and sets it again on exit. It is the
         // guard that the viewers, lists and trees clear (HandlersEnabled): true while no
@@ -81,19 +81,19 @@ namespace fenbeTix
             get { return HandlersEnabled; }
             set { HandlersEnabled = value; }
         }
-        // Navigation in the current catalog. The node the commands act on is the one the trees and lists record as coz: the selection
+        // Navigation in the current catalog. The node the commands act on is the one the trees and lists record as FocusedNode: the selection
         // of the tree, or the first item selected in a list.
         public TreeNode CurrentNode
         {
-            get { return coz; }
-            set { coz = value; }
+            get { return FocusedNode; }
+            set { FocusedNode = value; }
         }
         // The node whose items the commands act on (the tree's selection, which the main list
-        // shows) is the one the trees and lists record as cpg.
+        // shows) is the one the trees and lists record as ActiveNode.
         public TreeNode RootNode
         {
-            get { return cpg; }
-            set { cpg = value; }
+            get { return ActiveNode; }
+            set { ActiveNode = value; }
         }
         private TreeNode HomeNode;
         // The first of several items selected in a list, which the lists record as SelectedNode.
@@ -153,9 +153,8 @@ namespace fenbeTix
         }
         private TreeNode renameTargetNode;
         private ListViewItem lastClickedItem;
-        // The four options of the paste that the drop records in the same order (the lists as
-        // DropRefreshList, DropIsCut, DropIsLink, DropIsPending; the trees as cpn, cpq, cpr, cpp);
-        // the new-folder items of the drop menu change the last three.
+        // The four options of the paste that the drop records (DropRefreshList, DropIsCut,
+        // DropIsLink, DropIsPending); the new-folder items of the drop menu change the last three.
         private bool pasteOption
         {
             get { return DropRefreshList; }
@@ -194,8 +193,6 @@ namespace fenbeTix
         private int selectedLevel;
         private NodeHelper lastNodeForm;
         private static NodeListForm lastNodeWindow;
-        // The list views, the first of which is the main one (TreeController), as cnf holds them.
-        private List<ExplorerView> dockWindows { get { return cnf; } }
         private int sessionValue;
         private List<string> sessionItems = new List<string>();
 
@@ -206,8 +203,6 @@ namespace fenbeTix
         private int treeCounter;
         private int treePageCounter;
         private int openCount;
-        // The open catalogs, which the rest of the window keeps in cnc.
-        private List<NodeHelper> treePages { get { return cnc; } }
         private static List<ExplorerView> openDocuments = new List<ExplorerView>();
 
         // Refreshing and watching folders.
@@ -259,7 +254,7 @@ namespace fenbeTix
         private static long totalCacheBytes;
         private static int[] cmy = new int[10];
         private ImageList ownerDrawImageList = new ImageList();
-        private Dictionary<TreeNode, TimestampCache> csx = new Dictionary<TreeNode, TimestampCache>();
+        private Dictionary<TreeNode, TimestampCache> importTimestamps = new Dictionary<TreeNode, TimestampCache>();
         private List<string> RecentSources = new List<string>();
         // The class lists that BuildTree gives a new catalog: the registered classes of the settings,
         // and a secondary list holding only its root (named by its kind label, as CollectNodes
@@ -282,9 +277,9 @@ namespace fenbeTix
         private int dialogContext;
 
         // The help file, the external image tools and the status text.
-        private static string crm = Application.StartupPath + "\\" + Application.ProductName + ".chm";
-        private static string crp;
-        private string csf = "";
+        private static string helpFilePath = Application.StartupPath + "\\" + Application.ProductName + ".chm";
+        private static string imageToolPath;
+        private string statusLabelText = "";
 
         // The bars that the font settings reach, the view mode and the redraw switch of the
         // catalog tree.

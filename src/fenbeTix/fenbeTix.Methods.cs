@@ -50,7 +50,7 @@ namespace fenbeTix
             }
             if (refreshLists)
             {
-                foreach (ExplorerView view in new List<ExplorerView>(cnf))
+                foreach (ExplorerView view in new List<ExplorerView>(dockWindows))
                 {
                     if (view != null && !view.IsDisposed && view.CurrentNode != null && (refreshAll || node == null || view.CurrentNode == node))
                     {
@@ -88,7 +88,7 @@ namespace fenbeTix
         /// </summary>
         public void M()
         {
-            foreach (NodeHelper catalog in new List<NodeHelper>(cnc))
+            foreach (NodeHelper catalog in new List<NodeHelper>(treePages))
             {
                 ReloadView(catalog, null, null, true, false, false, false, false, false, false, false);
             }
@@ -121,11 +121,11 @@ namespace fenbeTix
         public bool C(TreeNode owner, TreeNode target)
         {
             ItemFinder context = ((TreeItem)owner.Tag).Context;
-            if (context.gvy.Contains(target))
+            if (context.Nodes.Contains(target))
             {
                 return false;
             }
-            context.A(target);
+            context.AddNodeIfAbsent(target);
             return true;
         }
 
@@ -134,7 +134,7 @@ namespace fenbeTix
         /// </summary>
         public void c(TreeNode owner, TreeNode target)
         {
-            ((TreeItem)owner.Tag).Context.gvy.Remove(target);
+            ((TreeItem)owner.Tag).Context.Nodes.Remove(target);
         }
 
         /// <summary>
@@ -198,10 +198,10 @@ namespace fenbeTix
         /// </summary>
         public void RefreshDocumentList()
         {
-            cnc.RemoveAll(catalog => catalog == null || catalog.IsDisposed);
+            treePages.RemoveAll(catalog => catalog == null || catalog.IsDisposed);
             if (ItemCatalog == null || ItemCatalog.IsDisposed)
             {
-                ItemCatalog = cnc.Count != 0 ? cnc[0] : ItemCatalog;
+                ItemCatalog = treePages.Count != 0 ? treePages[0] : ItemCatalog;
             }
         }
 
@@ -237,17 +237,17 @@ namespace fenbeTix
         public bool IsKeyDown(Keys key, bool clear)
         {
             Application.DoEvents();
-            bool pressed = cmq == key;
+            bool pressed = JobKeyPressed == key;
             if (pressed && clear)
             {
-                cmq = Keys.None;
+                JobKeyPressed = Keys.None;
             }
             return pressed;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            cmq = e.KeyCode;
+            JobKeyPressed = e.KeyCode;
             base.OnKeyDown(e);
         }
 
@@ -302,7 +302,7 @@ namespace fenbeTix
         private static TreeNode ResolveIndexNode(TreeNode node, string comment, int lineFeedLength, int maxLine, bool notice, out string map)
         {
             TreeNode index = node;
-            foreach (TreeNode linked in ((TreeItem)node.Tag).Context.gvy)
+            foreach (TreeNode linked in ((TreeItem)node.Tag).Context.Nodes)
             {
                 if (File.Exists(((TreeItem)linked.Tag).FullPath))
                 {

@@ -16,12 +16,8 @@ namespace fenbeTix
     /// </summary>
     public partial class fenbeTix
     {
-        // The menu of a drop, the item menu of the trees, the lists and the viewer labels, and
-        // the timer that carries out a drop without the menu.
-        public App.FileTree.ContextMenu dbd
-        {
-            get { return DropMenu; }
-        }
+        // The item menu of the trees, the lists and the viewer labels, and the timer that
+        // carries out a drop without the menu.
         public App.FileTree.ContextMenu TreeMenu
         {
             get { return contextMenu1; }
@@ -30,31 +26,15 @@ namespace fenbeTix
         {
             get { return contextMenu1; }
         }
-        public App.FileTree.ContextMenu dhn
-        {
-            get { return contextMenu1; }
-        }
-        public Timer dle
+        public Timer DelayedTimer
         {
             get { return delayedTimer; }
         }
 
-        // The status strip: the text, the label of a long job and its progress bar.
-        public ToolStripStatusLabel cwq
-        {
-            get { return StatusLabel; }
-        }
-        public ToolStripStatusLabel dfu
-        {
-            get { return BusyLabel; }
-        }
+        // The status strip: the label of a long job and its progress bar.
         public ToolStripStatusLabel ProgressLabel
         {
             get { return BusyLabel; }
-        }
-        public ToolStripProgressBar din
-        {
-            get { return ProgressBar; }
         }
         public ToolStripProgressBar StatusProgress
         {
@@ -66,10 +46,6 @@ namespace fenbeTix
         }
 
         // The progress window of a catalog read (null when the status strip shows the progress).
-        public StatusDialog cqu
-        {
-            get { return statusDialog; }
-        }
         public StatusDialog ProgressWindow
         {
             get { return statusDialog; }
@@ -78,19 +54,15 @@ namespace fenbeTix
         // The preview tip of the lists and the viewers.
         public PreviewPopup PreviewPanel
         {
-            get { return cnq; }
+            get { return PreviewTip; }
         }
         public PreviewPopup OverlayPanel
         {
-            get { return cnq; }
+            get { return PreviewTip; }
         }
 
         // Whether no handler of the window runs: the floating windows and the viewers wait for
         // it before they act.
-        public bool crg
-        {
-            get { return IsBusy; }
-        }
         public bool DelayedUpdates
         {
             get { return IsBusy; }
@@ -105,27 +77,19 @@ namespace fenbeTix
         {
             get { return ExtensionRegistry.PreviewDelay; }
         }
-        public int cB
-        {
-            get { return ExtensionRegistry.PreviewDelay; }
-        }
         public int TipMode
         {
             get { return ExtensionRegistry.TipDelay; }
         }
 
         // The forms of the program in the order they were last active.
-        public static List<Form> cna = new List<Form>();
-        private List<Form> childForms
-        {
-            get { return cna; }
-        }
+        public static List<Form> childForms = new List<Form>();
 
         // The fonts: the dialog font and the first font found (the lists draw 9 points when they
         // are the same), and the bold font of changed nodes.
         public static System.Drawing.Font CurrentFontName
         {
-            get { return cou; }
+            get { return DialogFont; }
         }
         public static System.Drawing.Font DefaultFontName
         {
@@ -136,13 +100,8 @@ namespace fenbeTix
             get { return UiStyle != null ? UiStyle.boldFont : null; }
         }
 
-        // The help button of the file check dialog.
-        public static int Db;
-
-        public static void c(int topic)
-        {
-            ShowHelpTopic(topic);
-        }
+        // The help topic of the help button of the file check dialog.
+        public static int FileCheckHelpTopic;
 
         // The icons of the trees, the sizes of the thumbnails.
         public static IconCache NodeImages
@@ -176,23 +135,6 @@ namespace fenbeTix
             ReloadView(catalog, node, selectNode, refreshTree, refreshLists, refreshNodeLists, refreshAll, updateCommands, changed, refreshWindows, refreshViewers);
         }
 
-        public void A(NodeHelper catalog, TreeNode node, TreeNode selectNode, bool refreshTree, bool refreshLists, bool refreshNodeLists, bool refreshAll, bool updateCommands, bool changed, bool refreshWindows, bool refreshViewers)
-        {
-            ReloadView(catalog, node, selectNode, refreshTree, refreshLists, refreshNodeLists, refreshAll, updateCommands, changed, refreshWindows, refreshViewers);
-        }
-
-        /// <summary>Opens a standalone window on a node (the preview's "open" commands).</summary>
-        public void A(TreeNode source, object listing, TreeNode node, ListViewItem item, bool activate)
-        {
-            OpenNodeWindow(source, listing, node, item, activate);
-        }
-
-        /// <summary>Brings the views up to date after the preview edited the links of node.</summary>
-        public void c(TreeNode node)
-        {
-            UpdateNode(node);
-        }
-
         /// <summary>Brings the views of the catalog that holds node up to date.</summary>
         public void UpdateNode(TreeNode node)
         {
@@ -203,11 +145,6 @@ namespace fenbeTix
         public void ToggleTree()
         {
             M();
-        }
-
-        public void ba(object sender, DragEventArgs e)
-        {
-            ExecuteDefaultDrop(sender, e);
         }
 
         public void Apply(NodeHelper catalog, bool enabled)
@@ -225,14 +162,8 @@ namespace fenbeTix
             ShowHelpTopic(topic);
         }
 
-        /// <summary>Opens a list of the folder that holds node and selects node in it.</summary>
-        public ExplorerView a(TreeNode folder, TreeNode node)
-        {
-            return CreateFolderView(folder, node);
-        }
-
         /// <summary>Writes a listing to a text file that the user picks.</summary>
-        public void I(string text)
+        public void SaveListingText(string text)
         {
             SaveDialog.FileName = string.Empty;
             if (SaveDialog.ShowDialog(this) == DialogResult.OK)
@@ -364,12 +295,12 @@ namespace fenbeTix
             return node;
         }
 
-        // The links of a node, as the preview of linked items edits them: attach (B) and detach
-        // (b) a linked node, make it the main one (D), hide (E) and show (d) it.
+        // The links of a node, as the preview of linked items edits them: attach and detach a
+        // linked node, make it the main one, hide and show it.
         private static TreeNode FindLink(TreeNode owner, TreeNode target)
         {
             string path = ((TreeItem)target.Tag).FullPath;
-            foreach (TreeNode linked in ((TreeItem)owner.Tag).Context.gvy)
+            foreach (TreeNode linked in ((TreeItem)owner.Tag).Context.Nodes)
             {
                 if (((TreeItem)linked.Tag).FullPath.Equals(path, StringComparison.OrdinalIgnoreCase))
                 {
@@ -387,7 +318,7 @@ namespace fenbeTix
             helper.ApplyNodeColor(owner, false, false);
         }
 
-        public void B(TreeNode owner, TreeNode target)
+        public void AttachLink(TreeNode owner, TreeNode target)
         {
             if (FindLink(owner, target) == null && C(owner, target))
             {
@@ -395,7 +326,7 @@ namespace fenbeTix
             }
         }
 
-        public void b(TreeNode owner, TreeNode target)
+        public void DetachLink(TreeNode owner, TreeNode target)
         {
             TreeNode linked = FindLink(owner, target);
             if (linked != null)
@@ -405,13 +336,13 @@ namespace fenbeTix
             }
         }
 
-        public void D(TreeNode owner, TreeNode target)
+        public void MakeMainLink(TreeNode owner, TreeNode target)
         {
-            ((TreeItem)owner.Tag).Context.A(((TreeItem)target.Tag).FullPath);
+            ((TreeItem)owner.Tag).Context.ClearIfEmpty(((TreeItem)target.Tag).FullPath);
             MarkChanged(owner);
         }
 
-        public void E(TreeNode owner, TreeNode target)
+        public void HideLink(TreeNode owner, TreeNode target)
         {
             TreeNode linked = FindLink(owner, target);
             if (linked != null)
@@ -421,7 +352,7 @@ namespace fenbeTix
             }
         }
 
-        public void d(TreeNode owner, TreeNode target)
+        public void ShowLink(TreeNode owner, TreeNode target)
         {
             TreeNode linked = FindLink(owner, target);
             if (linked != null)
@@ -433,179 +364,31 @@ namespace fenbeTix
     }
 
     /// <summary>
-    /// The names under which the node lists (NodeListForm) reach the main window, the shared
-    /// state, the popups and the clipboard.
+    /// The names under which the node lists (NodeListForm) reach the main window and the
+    /// clipboard.
     /// </summary>
     public partial class fenbeTix
     {
-        public static fenbeTix ezd
-        {
-            get { return UiStyle; }
-        }
-        public static ExplorerView ewv
-        {
-            get { return TreeController; }
-        }
-        public static List<ExplorerView> ewu
-        {
-            get { return cnf; }
-        }
-        public static BrowserForm eww
-        {
-            get { return ListViewWriter; }
-        }
-        public static BrowserForm ewx
-        {
-            get { return ViewerLauncher; }
-        }
-        public static PreviewPopup exe
-        {
-            get { return cnq; }
-        }
-        public static PreviewPopup exf
-        {
-            get { return cnr; }
-        }
-        public static IconCache exg
-        {
-            get { return IconLookup; }
-        }
-        public static NodeDragDrop fau
-        {
-            get { return cqn; }
-        }
-        public static NodeDragDrop fav
-        {
-            get { return cqo; }
-        }
-        public static float[] ezo
-        {
-            get { return FontSizes; }
-        }
-        public static System.Drawing.Font ezn
-        {
-            get { return cou; }
-        }
-        public static int[] ewo
-        {
-            get { return ThumbnailSizes; }
-        }
-        public static List<string> fbf
-        {
-            get { return ClipboardPaths; }
-        }
-        public static TreeNode ezs
-        {
-            get { return ActiveNode; }
-            set { ActiveNode = value; }
-        }
-        public static TreeNode ezy
-        {
-            get { return HoverNode; }
-            set { HoverNode = value; }
-        }
-        public static TreeNode faa
-        {
-            get { return CurrentFolder; }
-        }
-        public static bool fbg
-        {
-            get { return IsInternalDrag; }
-            set { IsInternalDrag = value; }
-        }
-        public static bool fbh
-        {
-            get { return cqz; }
-            set { cqz = value; }
-        }
-        public static int ewn
-        {
-            get { return DropMenuMode; }
-            set { DropMenuMode = value; }
-        }
         // The help topics of the seven kinds of node list.
-        public static int[] fff = new int[7];
-
-        public ToolStripStatusLabel fii
-        {
-            get { return StatusLabel; }
-        }
-        public App.FileTree.ContextMenu fng
-        {
-            get { return DropMenu; }
-        }
-        public int faz
-        {
-            get { return TipMode; }
-        }
-
-        public void fua(bool updateMenus, bool updateToolbar)
-        {
-            A(updateMenus, updateToolbar);
-        }
-
-        public void hdq(TreeNode node)
-        {
-            UpdateNode(node);
-        }
-
-        public static void fua(ListView view, int column, bool fill)
-        {
-            ResizeColumn(view, column, fill);
-        }
-
-        public static void fua(BrowserForm viewer, TreeNode node, string caption, string message, List<TreeNode> nodes, int index)
-        {
-            PopulateListItem(null, viewer, node, null, caption, message, nodes, index);
-        }
-
-        public static int hdk(int size, int height)
-        {
-            return ClampSize(size, height);
-        }
-
-        public static void hdf(int topic)
-        {
-            ShowHelpTopic(topic);
-        }
-
-        public static void hdo(TreeNode node)
-        {
-            OpenItem(null, null, node, null);
-        }
+        public static int[] NodeListHelpTopics = new int[7];
 
         public partial class NodeDragDrop
         {
-            public List<object> gav
-            {
-                get { return SelectedNodes; }
-            }
-
-            public void gaw()
-            {
-                Reset();
-            }
-
             /// <summary>Copies the list items, taken from source.</summary>
-            public void gaw(TreeNode source, ListView.SelectedListViewItemCollection items)
+            public void CopyItems(TreeNode source, ListView.SelectedListViewItemCollection items)
             {
                 A(source, items);
             }
 
             /// <summary>Cuts the list items, taken from source.</summary>
-            public void gax(TreeNode source, ListView.SelectedListViewItemCollection items)
+            public void CutItems(TreeNode source, ListView.SelectedListViewItemCollection items)
             {
                 A(source, items);
                 IsCut = true;
             }
 
-            public bool gaw(List<TreeNode> otherNodes, IDataObject dataObject, bool allowDummies, bool requireNew)
-            {
-                return CanPasteNodes(otherNodes, dataObject, allowDummies, requireNew, false, false);
-            }
-
             /// <summary>Pastes the selection or the dropped files into a list of nodes.</summary>
-            public bool gaw(NodeHelper helper, TreeNode targetNode, IDataObject dataObject, string targetPath, List<TreeNode> siblings, bool option1, bool option2, bool option3, bool option4, bool multiple)
+            public bool PasteItems(NodeHelper helper, TreeNode targetNode, IDataObject dataObject, string targetPath, List<TreeNode> siblings, bool option1, bool option2, bool option3, bool option4, bool multiple)
             {
                 bool applyToAll = false;
                 return ConfirmPaste(helper, targetNode, dataObject, targetPath, siblings, -1, option1, option2, option3, option4, multiple, ref applyToAll, true, true, false, new List<object>()) == DialogResult.Yes;

@@ -24,11 +24,11 @@ namespace fenbeTix
         // The current catalog.
         public static NodeHelper ItemCatalog;
         // The catalogs that are open.
-        public static List<NodeHelper> cnc = new List<NodeHelper>();
+        public static List<NodeHelper> treePages = new List<NodeHelper>();
         // The file list that has the focus, and the file lists that are open (index 0 is the
         // docked main list).
         public static ExplorerView TreeController;
-        public static List<ExplorerView> cnf = new List<ExplorerView>();
+        public static List<ExplorerView> dockWindows = new List<ExplorerView>();
         // The three viewer panes.
         public static BrowserForm ViewDefaults;
         public static BrowserForm ListViewWriter;
@@ -40,41 +40,41 @@ namespace fenbeTix
         public static Dictionary<NodeListForm, TreeNode> nodeLists = new Dictionary<NodeListForm, TreeNode>();
         // The window that holds the catalog trees, the search panel and the class panel.
         public static HostForm documentHost;
-        public static SearchForm cno;
-        public static NodeOptionsDialog cnp;
+        public static SearchForm SearchWindow;
+        public static NodeOptionsDialog NodeOptionsPanel;
         // The dock form that was active last.
-        public static object coo;
-        public static NodeHelper cne;
+        public static object LastActiveDock;
+        public static NodeHelper LastSavedCatalog;
         // The dialog font, when the preferred font is installed.
-        public static Font cou;
+        public static Font DialogFont;
         public static float[] FontSizes = new float[] { 9f, 10f, 11f, 12f, 14f };
         public static int[] IconSizes = new int[] { 16, 16, 20, 24, 32 };
         public static int[] cox = new int[] { 0, 0, 0, 0, 0, 0, 0, 0 };
         // Small and large icon caches.
         public static IconCache IconLookup;
-        public static IconCache cnt;
-        public static List<string> cnu = new List<string>();
+        public static IconCache LargeIconLookup;
+        public static List<string> OwnerIconKeys = new List<string>();
         // Thumbnails shared by the lists and viewers.
         public static OrderedDictionary thumbnailCache = new OrderedDictionary();
         // Popups: the preview of an item and the text tip.
-        public static PreviewPopup cnq;
-        public static PreviewPopup cnr;
+        public static PreviewPopup PreviewTip;
+        public static PreviewPopup TextTip;
         // Dialogs shown from other windows.
-        public static FileCheckDialog cnv;
-        public static NodeOptionsDialog cny;
+        public static FileCheckDialog FileCheckWindow;
+        public static NodeOptionsDialog NodeOptionsWindow;
         // Clipboard and drag state shared by the trees and lists.
-        public static NodeDragDrop cqn = new NodeDragDrop();
-        public static NodeDragDrop cqo = new NodeDragDrop();
-        public static PathRegistry cqp = new PathRegistry();
+        public static NodeDragDrop ClipboardSelection = new NodeDragDrop();
+        public static NodeDragDrop DragSelection = new NodeDragDrop();
+        public static PathRegistry CreationStamps = new PathRegistry();
         // The same registry of creation stamps, as the catalogs (MetadataStore) and the import
         // (HashCache) reach it.
         public static PathRegistry MetadataStore
         {
-            get { return cqp; }
+            get { return CreationStamps; }
         }
         public static PathRegistry HashCache
         {
-            get { return cqp; }
+            get { return CreationStamps; }
         }
         // The paths of the built-in entries (labels, sources and settings records), by index.
         public static string[] RecordKeys = new string[0];
@@ -88,62 +88,44 @@ namespace fenbeTix
         // The batch number given to the nodes that one import or paste adds.
         public static int BatchNumber = 1;
         // The key pressed while a long job runs (Escape cancels).
-        public static Keys cmq = Keys.None;
+        public static Keys JobKeyPressed = Keys.None;
         // Load error messages of the image loaders, by error code.
-        public static string[] cmb = { StringTable.LoadErrorMessage0(), StringTable.LoadErrorMessage1(), StringTable.LoadErrorMessage2(), StringTable.LoadErrorMessage3(), StringTable.LoadErrorMessage4(), StringTable.LoadErrorMessage5(), StringTable.LoadErrorMessage6(), StringTable.LoadErrorMessage7(), StringTable.LoadErrorMessage8(), StringTable.LoadErrorMessage9(), StringTable.LoadErrorMessage10() };
+        public static string[] LoadErrorMessages = { StringTable.LoadErrorMessage0(), StringTable.LoadErrorMessage1(), StringTable.LoadErrorMessage2(), StringTable.LoadErrorMessage3(), StringTable.LoadErrorMessage4(), StringTable.LoadErrorMessage5(), StringTable.LoadErrorMessage6(), StringTable.LoadErrorMessage7(), StringTable.LoadErrorMessage8(), StringTable.LoadErrorMessage9(), StringTable.LoadErrorMessage10() };
         public static string DateFormat = "yyyy/MM/dd HH:mm:ss";
         public static List<string> TempFiles = new List<string>();
         // Image loader plug-ins (Susie).
-        public static SUSIE_CONTOL.SusieMain cnw;
+        public static SUSIE_CONTOL.SusieMain SusiePlugins;
         // The store that the history option of the settings dialog needs; nothing in this
         // version provides one, so the option stays disabled.
         public static object HistoryStore;
         // Nodes that the trees, lists and dialogs hand on to each other.
-        // The lists record the node they show under both names.
-        public static TreeNode ActiveNode
-        {
-            get { return cpg; }
-            set { cpg = value; }
-        }
         public static TreeNode SelectedNode;
-        // The lists record their focused item under both names.
-        public static TreeNode FocusedNode
-        {
-            get { return coz; }
-            set { coz = value; }
-        }
         public static TreeNode LastOpenedNode;
         public static TreeNode HoverNode;
         public static TreeNode CurrentFolder;
         public static TreeNode PendingNode;
         public static TreeNode EditingNode;
-        public static TreeNode coz;
-        public static TreeNode cpg;
-        // The lists record their first selected item under both names.
-        public static TreeNode cpa
-        {
-            get { return SelectedNode; }
-            set { SelectedNode = value; }
-        }
-        public static TreeNode cpc;
-        public static TreeNode cpe;
-        public static TreeNode cpf;
-        public static TreeNode cop;
-        public static TreeNode cpz;
-        public static object cpb;
+        public static TreeNode FocusedNode;
+        public static TreeNode ActiveNode;
+        public static TreeNode DragStartSelection;
+        public static TreeNode TipNode;
+        public static TreeNode LabelHoverNode;
+        public static TreeNode LastAppliedNode;
+        public static TreeNode RenameCandidate;
+        public static object ContextMenuSource;
         public static ListViewItem LastItem;
         public static ListViewItem HighlightedItem;
         // Drag and drop over the trees: the node under the pointer and where a drop would insert.
-        public static TreeNode cpd;
-        public static int cml;
-        public static int cmi;
-        public static int cmj;
-        public static MouseButtons cmk;
-        public static bool cqz;
-        public static bool cra;
-        public static Cursor cmu;
-        public static Cursor cmv;
-        public static Cursor cmw;
+        public static TreeNode DragOverNode;
+        public static int DropInsertMode;
+        public static int LastClickX;
+        public static int LastClickY;
+        public static MouseButtons LastClickButton;
+        public static bool NodeDragActive;
+        public static bool LeftDragRefused;
+        public static Cursor FileDropCursor;
+        public static Cursor DropCursor;
+        public static Cursor NoDropCursor;
         public static ListViewItem DropTargetItem;
         public static TreeNode DropTargetNode;
         public static TreeNode DropParentNode;
@@ -167,9 +149,9 @@ namespace fenbeTix
         public static List<string> ClipboardPaths = new List<string>();
         // Flags of the trees and lists.
         public static bool IsEditing;
-        public static bool coj;
-        public static bool con;
-        public static bool cpv;
+        public static bool FileJobRunning;
+        public static bool IsRenaming;
+        public static bool NestAllDirectly;
         public static bool coh;
         public static bool coe;
         public static bool cof;
@@ -184,14 +166,14 @@ namespace fenbeTix
         public static bool DimDisabledItems = true;
         public static bool KeepAuthorText;
         // Progress of a catalog read: nodes read so far and nodes in the file.
-        public static int cA;
-        public static int ca;
+        public static int NodesRead;
+        public static int NodesInFile;
         // The path of the node being read, and its folder part.
-        public static string cpx = "";
-        public static string cpy = "";
+        public static string ReadNodePath = "";
+        public static string ReadFolderPath = "";
         // Catalog file format: header, version, date code.
-        public static string crk = "";
-        public static string crl = "";
+        public static string CatalogHeader = "";
+        public static string CatalogVersionText = "";
         public static string HeaderText = "";
         // The version of the program, which is also the version of the catalogs it writes (a
         // date code): the catalog reader reads the newest fields only from 31900 on, refuses a
@@ -200,19 +182,22 @@ namespace fenbeTix
         public static int bys = byq;
         public static int FileVersion = byq;
         public static int AppVersion = byq;
-        // Names and values of the node classes and flags.
-        public static string[] crz = new string[64];
-        public static string csa = "";
-        public static string csb = "";
-        public static string csc = "";
-        public static string[] cqe = new string[0];
-        public static string[] cqf = new string[0];
-        public static int[] cqg = new int[0];
-        public static long[] cqh = new long[0];
+        // The marks that NodeHelper.DescribeFlags appends: one for each set flag bit, and one each
+        // for a node with a current name, with hashes and with item ids.
+        public static string[] FlagMarks = new string[64];
+        public static string NameMark = "";
+        public static string HashMark = "";
+        public static string ItemIdMark = "";
+        // The keys of the node filters, with the names that the path box of the node options
+        // dialog lists for them, their group ids and their flag values.
+        public static string[] FilterKeys = new string[0];
+        public static string[] FilterKeyNames = new string[0];
+        public static int[] FilterKeyGroups = new int[0];
+        public static long[] FilterKeyFlags = new long[0];
         // The link class list (list 4) that a new catalog starts with, and that the class
         // dialog's import fills again: its root, named by its kind label, and the entry with an
         // empty path that ends a list, as secondaryEntries holds them for list 3.
-        public static List<ClassDataControl.NodeEntry> cst = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(4, ClassDataControl.KindLabels[4], true, 0, 0, false, StringTable.GetString0()), new ClassDataControl.NodeEntry(0, StringTable.GetString0(), false, 0, 0, false, StringTable.GetString0()) };
+        public static List<ClassDataControl.NodeEntry> LinkEntries = new List<ClassDataControl.NodeEntry>() { new ClassDataControl.NodeEntry(4, ClassDataControl.KindLabels[4], true, 0, 0, false, StringTable.GetString0()), new ClassDataControl.NodeEntry(0, StringTable.GetString0(), false, 0, 0, false, StringTable.GetString0()) };
         // Icon indices in the icon caches.
         public static int CD;
         public static int[] FolderOpenIcons = new int[4];
@@ -254,13 +239,13 @@ namespace fenbeTix
         public static int MissingFolderGroupIcon;
         // Help topic ids.
         public static int co;
-        public static int cv;
-        public static int cx;
-        public static int cy;
-        public static int cJ;
-        public static int cV;
-        public static int cW;
-        public static int Dc;
+        public static int NodeOptionsHelpTopic;
+        public static int DirectoryPickerHelpTopic;
+        public static int FileListHelpTopic;
+        public static int CollectionPropertiesHelpTopic;
+        public static int FileSelectionHelpTopic;
+        public static int NodePropertiesHelpTopic;
+        public static int PathRenameHelpTopic;
         public static int HelpTopic;
         public static int OptionsHelpTopic;
         public static int ImportHelpTopic;
@@ -275,7 +260,8 @@ namespace fenbeTix
         public static int UiThreadId;
         public static string RootPath = "";
         public static string InstanceTag = "";
-        public static string cro;
+        // The external tool that pulls frames out of a video (imageToolPath reads its size).
+        public static string FrameToolPath;
         public static int ActiveFontProfile;
         public static int LargeFontProfile = 1;
         public static BrowserForm ActiveBrowser;
@@ -286,89 +272,6 @@ namespace fenbeTix
         {
             get { return HandlersEnabled; }
             set { HandlersEnabled = value; }
-        }
-        public static bool cog
-        {
-            get { return HandlersEnabled; }
-            set { HandlersEnabled = value; }
-        }
-
-        // The drop that the trees record (NodeHelper) is the same record that the lists fill
-        // (ExplorerView) and that the handlers of the drop menu carry out.
-        public static TreeNode cph
-        {
-            get { return DropParentNode; }
-            set { DropParentNode = value; }
-        }
-        public static TreeNode cpi
-        {
-            get { return DropTargetNode; }
-            set { DropTargetNode = value; }
-        }
-        public static TreeNode cpj
-        {
-            get { return DropInsertNode; }
-            set { DropInsertNode = value; }
-        }
-        public static IDataObject cpu
-        {
-            get { return DropData; }
-            set { DropData = value; }
-        }
-        public static int CZ
-        {
-            get { return DropIndex; }
-            set { DropIndex = value; }
-        }
-        public static int bP
-        {
-            get { return DropMenuMode; }
-            set { DropMenuMode = value; }
-        }
-        public static bool cpn
-        {
-            get { return DropRefreshList; }
-            set { DropRefreshList = value; }
-        }
-        public static bool cpq
-        {
-            get { return DropIsCut; }
-            set { DropIsCut = value; }
-        }
-        public static bool cpr
-        {
-            get { return DropIsLink; }
-            set { DropIsLink = value; }
-        }
-        public static bool cpp
-        {
-            get { return DropIsPending; }
-            set { DropIsPending = value; }
-        }
-        public static bool cmm
-        {
-            get { return AllowCopy; }
-            set { AllowCopy = value; }
-        }
-        public static bool cmn
-        {
-            get { return AllowMove; }
-            set { AllowMove = value; }
-        }
-        public static bool cmo
-        {
-            get { return AllowLink; }
-            set { AllowLink = value; }
-        }
-        public static bool cmp
-        {
-            get { return CheckDropOptions; }
-            set { CheckDropOptions = value; }
-        }
-        public static bool cqy
-        {
-            get { return IsInternalDrag; }
-            set { IsInternalDrag = value; }
         }
     }
 }

@@ -464,8 +464,8 @@ namespace fenbeTix
             // With per-node settings, source.Tag must be a TreeItem whose Payload is a
             // ViewSettings.
             view.ColumnSettings = ExtensionRegistry.PerNodeSettings ? (ViewSettings)((TreeItem)source.Tag).Payload : ExtensionRegistry.DefaultViewSettings;
-            view.ActiveViewIndex = cnf[0].ActiveViewIndex;
-            view.IsCompact = cnf[0].IsCompact;
+            view.ActiveViewIndex = dockWindows[0].ActiveViewIndex;
+            view.IsCompact = dockWindows[0].IsCompact;
             view.ShowInTaskbar = true;
             view.TabText = StringTable.String749() + ItemCatalog.TabText + StringTable.GetString51();
             view.Owner = ItemCatalog;
@@ -477,7 +477,7 @@ namespace fenbeTix
 
             // The view joins explorerViews before it loads, so index 0 still refers to the first
             // view.
-            cnf.Add(view);
+            dockWindows.Add(view);
 
             view.SetActive(true);
             view.ResetLayout();
@@ -487,8 +487,8 @@ namespace fenbeTix
 
             // The image lists are shared with the first view rather than copied, so icon indexes
             // match across windows.
-            view.ItemList.SmallImageList = cnf[0].ItemList.SmallImageList;
-            view.ItemList.LargeImageList = cnf[0].ItemList.LargeImageList;
+            view.ItemList.SmallImageList = dockWindows[0].ItemList.SmallImageList;
+            view.ItemList.LargeImageList = dockWindows[0].ItemList.LargeImageList;
 
             view.AddressBox.Enabled = false;
             view.ParentHost.Tag = view;
@@ -555,6 +555,7 @@ namespace fenbeTix
                     {
                         existing.ActivateView(true);
                         existing.ParentHost.Tag = existing;
+                        return existing;
                     }
                     else
                     {
@@ -658,8 +659,8 @@ namespace fenbeTix
                 }
 
                 window.ItemList.BackColor = ExtensionRegistry.NodeListBackColor;
-                window.ItemList.SmallImageList = cnf[0].ItemList.SmallImageList;
-                window.ItemList.LargeImageList = cnf[0].ItemList.LargeImageList;
+                window.ItemList.SmallImageList = dockWindows[0].ItemList.SmallImageList;
+                window.ItemList.LargeImageList = dockWindows[0].ItemList.LargeImageList;
                 window.ItemList.MultiSelect = true;
                 window.ItemList.AllowDrop = true;
 
@@ -738,7 +739,7 @@ namespace fenbeTix
                 }
                 else
                 {
-                    cnc.Remove(ItemCatalog);
+                    treePages.Remove(ItemCatalog);
                     ItemCatalog.Close();
                 }
             }
@@ -815,7 +816,7 @@ namespace fenbeTix
 
             List<ulong> selectedIds = new List<ulong>();
 
-            cny.ShowNodeDetails(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.CachedString781(),
+            NodeOptionsWindow.ShowNodeDetails(StringTable.CachedString778() + Path.GetFileName(((TreeItem)ItemCatalog.TreeView.Tag).FullPath) + StringTable.CachedString781(),
                 null, true, false, false, false, false, false, true, false, true, false,
                 ItemCatalog.PrimaryEntries, ItemCatalog.SecondaryItems, ItemCatalog.Entries, selectedIds, ItemCatalog.NodesByKey);
 
@@ -831,7 +832,7 @@ namespace fenbeTix
             ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, true, ItemCatalog.SecondaryItems);
             ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, true, ItemCatalog.Entries);
 
-            if (cny.ShowDialog() == DialogResult.OK)
+            if (NodeOptionsWindow.ShowDialog() == DialogResult.OK)
             {
                 Cursor previous = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
@@ -859,7 +860,7 @@ namespace fenbeTix
                 ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, false, ItemCatalog.SecondaryItems);
                 ItemCatalog.ActiveEntry.AddObject(StringTable.CachedString782(), ItemCatalog.ChangeCount, false, ItemCatalog.Entries);
 
-                ItemCatalog.ApplyRenames(cny.NodeTree.linkRecords);
+                ItemCatalog.ApplyRenames(NodeOptionsWindow.NodeTree.linkRecords);
                 // Counts are updated before and after the view reloads, with different arguments
                 // each time. Keep this order when changing the reload.
                 ItemCatalog.RefreshVisibleNodes(ItemCatalog.TreeView.Nodes[0], true);

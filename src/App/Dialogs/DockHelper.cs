@@ -67,7 +67,7 @@ public static Form GetMainForm()
 
 public static bool IsMainFormReady()
 {
-	return fenbeTix.fenbeTix.UiStyle.crg;
+	return fenbeTix.fenbeTix.UiStyle.IsBusy;
 }
 
 public static void RefreshMainForm()
@@ -87,19 +87,19 @@ public DockForm CreateDockForm(string key1, string key2)
 
 /// <summary>
 /// Routes pane activation by the type of the pane's current form and updates the app-wide active
-/// view (coo). A disabled main form skips everything.
+/// view (LastActiveDock). A disabled main form skips everything.
 /// </summary>
 public void ActivateHoveredContent(DockHost pane)
 {
 	if (fenbeTix.fenbeTix.UiStyle.Enabled == false) {
 		return;
 	}
-	fenbeTix.fenbeTix.cpz = null;
+	fenbeTix.fenbeTix.RenameCandidate = null;
 	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
-		if (listForm != fenbeTix.fenbeTix.coo) {
-			listForm.gdc = true;
-			fenbeTix.fenbeTix.coo = listForm;
+		if (listForm != fenbeTix.fenbeTix.LastActiveDock) {
+			listForm.Pending = true;
+			fenbeTix.fenbeTix.LastActiveDock = listForm;
 		}
 	}
 	global::Explorer.ExplorerView view = pane?.ActiveTab?.Window as global::Explorer.ExplorerView;
@@ -108,15 +108,15 @@ public void ActivateHoveredContent(DockHost pane)
 		// Selection refresh is delayed by 500 ms so quick focus changes do not trigger it
 		// repeatedly.
 		view.ScheduleSelection(500, false);
-		fenbeTix.fenbeTix.coo = view;
+		fenbeTix.fenbeTix.LastActiveDock = view;
 	}
 	global::Explorer.NodeHelper helper = pane?.ActiveTab?.Window as global::Explorer.NodeHelper;
 	if (helper != null) {
-		if (helper != fenbeTix.fenbeTix.coo) {
+		if (helper != fenbeTix.fenbeTix.LastActiveDock) {
 			if (fenbeTix.fenbeTix.ExtensionRegistry.ers & helper != fenbeTix.fenbeTix.ItemCatalog) {
 				helper.ShowSelection();
 			}
-			fenbeTix.fenbeTix.coo = helper;
+			fenbeTix.fenbeTix.LastActiveDock = helper;
 		}
 	}
 	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
@@ -125,7 +125,7 @@ public void ActivateHoveredContent(DockHost pane)
 	}
 	global::AppWindows.NodeOptionsDialog dialog = pane?.ActiveTab?.Window as global::AppWindows.NodeOptionsDialog;
 	if (dialog != null) {
-		fenbeTix.fenbeTix.coo = dialog;
+		fenbeTix.fenbeTix.LastActiveDock = dialog;
 		dialog.RebuildKeyMap(false);
 	}
 	global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
@@ -133,10 +133,10 @@ public void ActivateHoveredContent(DockHost pane)
 		host.IsDirty = true;
 		// ItemCatalog is made active and focused only long enough to schedule the first view's
 		// refresh; then the host becomes the active view.
-		fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.ItemCatalog;
+		fenbeTix.fenbeTix.LastActiveDock = fenbeTix.fenbeTix.ItemCatalog;
 		fenbeTix.fenbeTix.ItemCatalog.TreeView.Focus();
-		fenbeTix.fenbeTix.cnf[0].ScheduleSelection(500, false);
-		fenbeTix.fenbeTix.coo = host;
+		fenbeTix.fenbeTix.dockWindows[0].ScheduleSelection(500, false);
+		fenbeTix.fenbeTix.LastActiveDock = host;
 	}
 }
 
@@ -149,7 +149,7 @@ public void ClearHoverState(DockHost pane)
 	}
 	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
-		listForm.gdc = false;
+		listForm.Pending = false;
 	}
 	global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
 	if (host != null) {
@@ -198,25 +198,25 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 	}
 	Form form2 = form;
 	if (form2 != null) {
-		// Moves the form to the end of cna, so the list stays free of duplicates and keeps the
+		// Moves the form to the end of childForms, so the list stays free of duplicates and keeps the
 		// most recent form last.
-		if (fenbeTix.fenbeTix.cna.Contains(form2)) {
-			fenbeTix.fenbeTix.cna.Remove(form2);
+		if (fenbeTix.fenbeTix.childForms.Contains(form2)) {
+			fenbeTix.fenbeTix.childForms.Remove(form2);
 		}
-		fenbeTix.fenbeTix.cna.Add(form2);
+		fenbeTix.fenbeTix.childForms.Add(form2);
 	}
 	// The order list is updated even when routing is skipped by these flags.
 	if (fenbeTix.fenbeTix.ExtensionRegistry.ers == false | fenbeTix.fenbeTix.cof | fenbeTix.fenbeTix.coe) {
 		return;
 	}
-	fenbeTix.fenbeTix.cpz = null;
+	fenbeTix.fenbeTix.RenameCandidate = null;
 	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null) {
 		if (fenbeTix.fenbeTix.coh == false) {
 			browser.RefreshStatus();
 		}
 		browser.PreviewFocused = true;
-		if (browser != fenbeTix.fenbeTix.coo) {
+		if (browser != fenbeTix.fenbeTix.LastActiveDock) {
 			ActiveDockForm = browser;
 			ClickHoveredToolStripItem(browser.ToolBar);
 			return;
@@ -229,7 +229,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 				browser2.RefreshStatus();
 			}
 			browser2.PreviewFocused = true;
-			if (browser2 != fenbeTix.fenbeTix.coo) {
+			if (browser2 != fenbeTix.fenbeTix.LastActiveDock) {
 				ActiveDockForm = browser2;
 				ClickHoveredToolStripItem(browser2.ToolBar);
 				return;
@@ -239,7 +239,7 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 			if (view != null) {
 				fenbeTix.fenbeTix.TreeController = view;
 				view.IsSelectionPending = true;
-				fenbeTix.fenbeTix.coo = view;
+				fenbeTix.fenbeTix.LastActiveDock = view;
 				view.SaveSelection();
 				if (fenbeTix.fenbeTix.ExtensionRegistry.eqv) {
 					fenbeTix.fenbeTix.SelectRootNode(false);
@@ -264,18 +264,18 @@ public void ActivateAndTrackForm(DockHost pane, bool p1)
 			}
 			global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 			if (listForm != null) {
-				listForm.gdc = true;
-				fenbeTix.fenbeTix.coo = listForm;
+				listForm.Pending = true;
+				fenbeTix.fenbeTix.LastActiveDock = listForm;
 				ClickHoveredToolStripItem(listForm.MainToolStrip);
 				return;
 			}
 			global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
 			if (host != null && fenbeTix.fenbeTix.crd) {
 				host.IsDirty = true;
-				fenbeTix.fenbeTix.coo = fenbeTix.fenbeTix.ItemCatalog;
+				fenbeTix.fenbeTix.LastActiveDock = fenbeTix.fenbeTix.ItemCatalog;
 				fenbeTix.fenbeTix.ItemCatalog.TreeView.Focus();
-				fenbeTix.fenbeTix.cnf[0].ScheduleSelection(500, false);
-				fenbeTix.fenbeTix.coo = host;
+				fenbeTix.fenbeTix.dockWindows[0].ScheduleSelection(500, false);
+				fenbeTix.fenbeTix.LastActiveDock = host;
 				return;
 			}
 			// Reached only when the earlier checks for an ExplorerView and NodeListForm did not
@@ -302,10 +302,10 @@ public void AddFormToOrder(DockHost pane)
 {
 	Form form = pane?.ActiveTab?.Window;
 	if (form != null) {
-		if (fenbeTix.fenbeTix.cna.Contains(form)) {
-			fenbeTix.fenbeTix.cna.Remove(form);
+		if (fenbeTix.fenbeTix.childForms.Contains(form)) {
+			fenbeTix.fenbeTix.childForms.Remove(form);
 		}
-		fenbeTix.fenbeTix.cna.Add(form);
+		fenbeTix.fenbeTix.childForms.Add(form);
 	}
 }
 
@@ -355,7 +355,7 @@ public void DeactivateContent(DockHost pane)
 	}
 	global::Explorer.NodeListForm listForm = pane?.ActiveTab?.Window as global::Explorer.NodeListForm;
 	if (listForm != null) {
-		listForm.gdc = false;
+		listForm.Pending = false;
 	}
 	global::AppWindows.HostForm host = pane?.ActiveTab?.Window as global::AppWindows.HostForm;
 	if (host != null) {
@@ -363,15 +363,15 @@ public void DeactivateContent(DockHost pane)
 	}
 	global::Explorer.BrowserForm browser = pane?.ActiveTab?.Window as global::Explorer.BrowserForm;
 	if (browser != null) {
-		if (fenbeTix.fenbeTix.UiStyle.dhn.Visible) {
-			fenbeTix.fenbeTix.UiStyle.dhn.Close();
+		if (fenbeTix.fenbeTix.UiStyle.TreeMenu.Visible) {
+			fenbeTix.fenbeTix.UiStyle.TreeMenu.Close();
 		}
 		browser.PreviewFocused = false;
 	} else {
 		global::Explorer.BrowserForm browser2 = pane?.GetTopPanel()?.ActiveTab?.Window as global::Explorer.BrowserForm;
 		if (browser2 != null) {
-			if (fenbeTix.fenbeTix.UiStyle.dhn.Visible) {
-				fenbeTix.fenbeTix.UiStyle.dhn.Close();
+			if (fenbeTix.fenbeTix.UiStyle.TreeMenu.Visible) {
+				fenbeTix.fenbeTix.UiStyle.TreeMenu.Close();
 			}
 			browser2.PreviewFocused = false;
 		}
@@ -383,8 +383,8 @@ public void RemoveFromLists(DockHost pane)
 {
 	// At most one list entry is removed, checked in the order view, list form, browser.
 	if (pane?.Tag is global::Explorer.ExplorerView) {
-		if (fenbeTix.fenbeTix.cnf.Contains(pane?.Tag as global::Explorer.ExplorerView)) {
-			fenbeTix.fenbeTix.cnf.Remove((global::Explorer.ExplorerView)pane?.Tag);
+		if (fenbeTix.fenbeTix.dockWindows.Contains(pane?.Tag as global::Explorer.ExplorerView)) {
+			fenbeTix.fenbeTix.dockWindows.Remove((global::Explorer.ExplorerView)pane?.Tag);
 			return;
 		}
 	}
@@ -409,11 +409,10 @@ public bool HasPopupTag(DockHost pane)
 
 public void RemoveFormFromList(DockHost pane)
 {
-	// Removing from cnf while enumerating it throws if cnf is a standard collection and a match is
-	// found.
-	foreach (global::Explorer.ExplorerView view in fenbeTix.fenbeTix.cnf) {
+	// A copy of dockWindows is enumerated, so every match can be removed from dockWindows during the loop.
+	foreach (global::Explorer.ExplorerView view in new List<global::Explorer.ExplorerView>(fenbeTix.fenbeTix.dockWindows)) {
 		if (view.ParentHost == pane) {
-			fenbeTix.fenbeTix.cnf.Remove(view);
+			fenbeTix.fenbeTix.dockWindows.Remove(view);
 		}
 	}
 }

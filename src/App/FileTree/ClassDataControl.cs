@@ -301,9 +301,9 @@ namespace App.FileTree
             secondaryTree.Enabled = tertiaryTree.Enabled = allowsNodeCreation;
             checkedListButton.Enabled = !IsLocked;
             checkedListButton.Visible = isTreeVisible;
-            // Label editing on primaryTree follows IsLocked, while the other trees follow
+            // Label editing on primaryTree is off while IsLocked, while the other trees follow
             // isEditable.
-            primaryTree.LabelEdit = IsLocked;
+            primaryTree.LabelEdit = !IsLocked;
             secondaryTree.LabelEdit = tertiaryTree.LabelEdit = addNodeButton.Visible = deleteNodeButton.Visible = flagCheckBox.Enabled = flagCheckBox.AutoCheck = addNodeMenuItem.Visible = deleteNodeMenuItem.Visible = cutMenuItem.Visible = pasteMenuItem.Visible = primaryTree.AllowDrop = secondaryTree.AllowDrop = addAttributeButton.Visible = removeAttributeButton.Visible = isEditable;
             itemListView.Visible = allowsNodeCreation;
             nodeTextBox.BackColor = Color.White;
@@ -415,7 +415,7 @@ namespace App.FileTree
                 // later GetImeMode returns the mode from before that point.
                 if (m.Msg.Equals(0x0008))
                 {
-                    savedMode = GetImeMode();
+                    savedMode = ImeContext.GetImeMode(Handle);
                     hasSavedMode = true;
                 }
                 base.WndProc(ref m);
@@ -719,9 +719,8 @@ namespace App.FileTree
             // empty-path terminator that CollectNodes appends.
             while (ParentPath(currentPathPrefix) == parentPath && currentPathPrefix != Resources.StringTable.GetString0())
             {
-                // With an empty parentPath no node is added and index never moves, so a root entry
-                // whose path is empty would make this loop spin forever.
-                if (parentPath != Resources.StringTable.GetString0())
+                // An empty parentPath, as for a root entry whose path is empty, is handled like any
+                // other level.
                 {
                     string tTag = currentPathPrefix;
                     TreeNode tNode = AddNodeWithId(parent, LeafName(currentPathPrefix), kind, entries[index].Tag.Id, entries[index].Tag.IsChecked, entries[index].Tag.Path);
@@ -2521,7 +2520,7 @@ namespace App.FileTree
 
                 int tPos1, tPos2;
                 // tPos2 stores the drop node's index before the dragged node is removed. If
-                // removal shifts it, the insert position is moved back by one.
+                // removal shifts it in a sibling drop, the insert position is moved back by one.
                 tPos2 = tDropNode.Index;
                 if (dropIndicatorMode != 0)
                 {
@@ -2551,7 +2550,7 @@ namespace App.FileTree
                     BeginBulkUpdate();
                     ChangeNotified?.Invoke(true, Resources.StringTable.aqO(), false);
                     tDragNode.Remove();
-                    if (tPos2 != dropHighlightNode.Index)
+                    if (dropIndicatorMode != 0 && tPos2 != dropHighlightNode.Index)
                     {
                         tPos1--;
                     }

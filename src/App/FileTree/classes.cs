@@ -122,6 +122,7 @@ namespace App.FileTree
                 }
                 if (CachedStream != null) 
                 {            
+                    CachedStream.Position = 0;
                     // Image.FromStream reads from the stream's current position, and the stream
                     // must stay open for as long as the returned image is in use.
                     image = Image.FromStream(CachedStream);
@@ -238,14 +239,14 @@ namespace App.FileTree
         public TreeItem(TreeNode node, int index, long offset, int kind, int order, long created, object payload, string fullPath, long modified, long length, string name, FileAttributes fileFlags, object extra, object meta, int rank, string note, long contextId)
         {
             ItemFinder state = new ItemFinder();
-            state.gvs = 0;
-            state.gvt = 0;
-            state.gvu = contextId;
-            state.gvv = StringTable.GetString0();
-            state.A(StringTable.GetString0());
-            state.gvz = null;
-            state.gwa = NodeHelper.DefaultColor;
-            state.gwb = new List<ulong>();
+            state.Mode = 0;
+            state.Sequence = 0;
+            state.Offset = contextId;
+            state.Title = StringTable.GetString0();
+            state.ClearIfEmpty(StringTable.GetString0());
+            state.UserData = null;
+            state.HighlightColor = NodeHelper.DefaultColor;
+            state.ItemIds = new List<ulong>();
 
             Context = state;
 
@@ -457,15 +458,15 @@ namespace App.FileTree
         public TreeItem(TreeItem source, ItemFinder context)
         {
             Context = context;
-            Context.gvs = source.Context.gvs;
-            Context.gvt = source.Context.gvt;
-            Context.gvu = source.Context.gvu;
-            Context.gvv = source.Context.gvv;
-            Context.gvz = source.Context.gvz;
-            Context.gwa = source.Context.gwa;
-            Context.gvw = source.Context.gvw;
-            Context.gwb = source.Context.gwb;
-            Context.gvy = source.Context.gvy;
+            Context.Mode = source.Context.Mode;
+            Context.Sequence = source.Context.Sequence;
+            Context.Offset = source.Context.Offset;
+            Context.Title = source.Context.Title;
+            Context.UserData = source.Context.UserData;
+            Context.HighlightColor = source.Context.HighlightColor;
+            Context.CurrentIndex = source.Context.CurrentIndex;
+            Context.ItemIds = source.Context.ItemIds;
+            Context.Nodes = source.Context.Nodes;
             Hashes = new List<ulong>(source.Hashes);
             Index = source.Index;
 
@@ -505,15 +506,15 @@ namespace App.FileTree
         /// </summary>
         public void CopyFrom(TreeItem source)
         {
-            Context.gvs = source.Context.gvs;
-            Context.gvt = source.Context.gvt;
-            Context.gvu = source.Context.gvu;
-            Context.gvv = source.Context.gvv;
-            Context.gvz = source.Context.gvz;
-            Context.gwa = source.Context.gwa;
-            Context.gvw = source.Context.gvw;
-            Context.gwb = source.Context.gwb;
-            Context.gvy = source.Context.gvy;
+            Context.Mode = source.Context.Mode;
+            Context.Sequence = source.Context.Sequence;
+            Context.Offset = source.Context.Offset;
+            Context.Title = source.Context.Title;
+            Context.UserData = source.Context.UserData;
+            Context.HighlightColor = source.Context.HighlightColor;
+            Context.CurrentIndex = source.Context.CurrentIndex;
+            Context.ItemIds = source.Context.ItemIds;
+            Context.Nodes = source.Context.Nodes;
             Hashes = new List<ulong>(source.Hashes);
             Index = source.Index;
 
@@ -525,6 +526,10 @@ namespace App.FileTree
             if (settings != null)
             {
                 Payload = settings.Copy();
+            }
+            else
+            {
+                Payload = null;
             }
             Offset = source.Offset;
             FullPath = String.Copy(source.FullPath);
@@ -553,15 +558,15 @@ namespace App.FileTree
         public void CloneStateFrom(TreeItem source)
         {
             Context = new ItemFinder();
-            Context.gvs = source.Context.gvs;
-            Context.gvt = source.Context.gvt;
-            Context.gvu = source.Context.gvu;
-            Context.gvv = source.Context.gvv;
-            Context.gvz = source.Context.gvz;
-            Context.gwa = source.Context.gwa;
-            Context.gvw = source.Context.gvw;
-            Context.gwb = new List<ulong>(source.Context.gwb);
-            Context.gvy = source.Context.gvy != null ? new List<TreeNode>(source.Context.gvy) : new List<TreeNode>();
+            Context.Mode = source.Context.Mode;
+            Context.Sequence = source.Context.Sequence;
+            Context.Offset = source.Context.Offset;
+            Context.Title = source.Context.Title;
+            Context.UserData = source.Context.UserData;
+            Context.HighlightColor = source.Context.HighlightColor;
+            Context.CurrentIndex = source.Context.CurrentIndex;
+            Context.ItemIds = new List<ulong>(source.Context.ItemIds);
+            Context.Nodes = source.Context.Nodes != null ? new List<TreeNode>(source.Context.Nodes) : new List<TreeNode>();
         }
     }
 }

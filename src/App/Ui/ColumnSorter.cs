@@ -105,14 +105,14 @@ namespace App.Ui
         /// <summary>
         /// Returns the start of text shared with prefix, found at the first character where they
         /// differ. For example, prefix abcx and text abqq give ab. If the first character already
-        /// differs, or no difference turns up before the last character of prefix, the GetString0
-        /// value is returned.
+        /// differs, the GetString0 value is returned; a prefix matched to its end is returned
+        /// whole.
         /// </summary>
         public string FindCommonPrefix(string prefix, string text, System.StringComparison comparison)
         {
-            for (int length = 1; length < prefix.Length; length++)
+            for (int length = 1; length <= prefix.Length + 1; length++)
             {
-                if (text.IndexOf(prefix.Substring(0, length), 0, length, comparison) != 0)
+                if (length > prefix.Length || length > text.Length || text.IndexOf(prefix.Substring(0, length), 0, length, comparison) != 0)
                 {
                     if (length <= 1)
                     {
@@ -336,15 +336,15 @@ namespace App.Ui
                 case ColumnAlignment.Count:
                     if (PadNumbers)
                         compareResult =
-                            ef.Compare((((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Kind & 1) != 0 ? q + listviewX.SubItems[1].Text.PadLeft(15, '0') : q2 + ((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Context.gvt.ToString().PadLeft(15, '0'),
-                               (((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Kind & 1) != 0 ? q + listviewY.SubItems[1].Text.PadLeft(15, '0') : q2 + ((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Context.gvt.ToString().PadLeft(15, '0')
+                            ef.Compare((((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Kind & 1) != 0 ? q + listviewX.SubItems[1].Text.PadLeft(15, '0') : q2 + ((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Context.Sequence.ToString().PadLeft(15, '0'),
+                               (((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Kind & 1) != 0 ? q + listviewY.SubItems[1].Text.PadLeft(15, '0') : q2 + ((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Context.Sequence.ToString().PadLeft(15, '0')
                        );
                     else
                         compareResult =
                              string.Compare(
-                           ((((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Kind & 1) != 0 ? q : q2) + ((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Context.gvt.ToString().PadLeft(3, '0'),
+                           ((((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Kind & 1) != 0 ? q : q2) + ((TreeItem)((System.Windows.Forms.TreeNode)listviewX.Tag).Tag).Context.Sequence.ToString().PadLeft(3, '0'),
 
-                           ((((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Kind & 1) != 0 ? q : q2) + ((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Context.gvt.ToString().PadLeft(3, '0')
+                           ((((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Kind & 1) != 0 ? q : q2) + ((TreeItem)((System.Windows.Forms.TreeNode)listviewY.Tag).Tag).Context.Sequence.ToString().PadLeft(3, '0')
 
                        );
                     break;

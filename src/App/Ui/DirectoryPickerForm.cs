@@ -63,9 +63,9 @@ namespace App.Ui
 
 		private void OnFormLoad(object sender, EventArgs e)
 		{
-			if (fenbeTix.fenbeTix.cou != null)
+			if (fenbeTix.fenbeTix.DialogFont != null)
 			{
-				Font = fenbeTix.fenbeTix.cou;
+				Font = fenbeTix.fenbeTix.DialogFont;
 			}
 			int countA = 0;
 			int countB = 0;
@@ -92,7 +92,7 @@ namespace App.Ui
 			int num = 0;
 			TreeNode treeNode = rootNode;
 			string text = ((TreeItem)rootNode.Tag).FullPath;
-			string text2 = ((TreeItem)rootNode.Tag).Context.A();
+			string text2 = ((TreeItem)rootNode.Tag).Context.CurrentName;
 			string text3 = targetPathTextBox.Text;
 			string text4 = Resources.StringTable.GetString19() + progressBar.Maximum;
 			// Replace removes every occurrence, not just the trailing one, so the target text must
@@ -104,17 +104,17 @@ namespace App.Ui
 			while (true)
 			{
 				progressBar.PerformStep();
-				if (includeItemsCheckBox.Checked && ((TreeItem)treeNode.Tag).Context.A() != Resources.StringTable.GetString0())
+				if (includeItemsCheckBox.Checked && ((TreeItem)treeNode.Tag).Context.CurrentName != Resources.StringTable.GetString0())
 				{
-					for (int i = 0; i < ((TreeItem)treeNode.Tag).Context.gvy.Count; i++)
+					for (int i = 0; i < ((TreeItem)treeNode.Tag).Context.Nodes.Count; i++)
 					{
 						// Count 1 limits the replacement to the first match, so a later repeat of
 						// the source path inside a child path is left intact.
-						string text5 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.gvy[i].Tag).FullPath, text, text3, 1, true);
-						string text6 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.gvy[i].Tag).Context.A(), text2, text3, 1, true);
+						string text5 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.Nodes[i].Tag).FullPath, text, text3, 1, true);
+						string text6 = fenbeTix.fenbeTix.ReplaceLimited(((TreeItem)((TreeItem)treeNode.Tag).Context.Nodes[i].Tag).Context.CurrentName, text2, text3, 1, true);
 						// Only children whose path actually changed are written back to the
 						// catalog.
-						if (!string.Equals(text5, ((TreeItem)((TreeItem)treeNode.Tag).Context.gvy[i].Tag).FullPath, StringComparison.OrdinalIgnoreCase))
+						if (!string.Equals(text5, ((TreeItem)((TreeItem)treeNode.Tag).Context.Nodes[i].Tag).FullPath, StringComparison.OrdinalIgnoreCase))
 						{
 							fenbeTix.fenbeTix.ItemCatalog.ApplyRename(treeNode, text5, text6, i, false);
 						}
@@ -138,7 +138,7 @@ namespace App.Ui
 					fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKa(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, false, treeNode);
 				}
 				// Pumps messages every tenth processed node so the window repaints and a Cancel
-				// click can set cmq; num stays unchanged on unmarked nodes, so while it is a
+				// click can set JobKeyPressed; num stays unchanged on unmarked nodes, so while it is a
 				// multiple of 10 every step pumps.
 				if (num % 10 == 0)
 				{
@@ -180,7 +180,7 @@ namespace App.Ui
 		{
 			if (Cancelled)
 			{
-				fenbeTix.fenbeTix.cmq = Keys.Escape;
+				fenbeTix.fenbeTix.JobKeyPressed = Keys.Escape;
 			}
 			else
 			{
@@ -221,7 +221,7 @@ namespace App.Ui
 					// disabled and Cancelled set before the tree walk so re-entrant clicks during
 					// DoEvents cannot start a second move.
 					fenbeTix.fenbeTix.ItemCatalog.BeginTreeUpdate();
-					fenbeTix.fenbeTix.cmq = Keys.None;
+					fenbeTix.fenbeTix.JobKeyPressed = Keys.None;
 					okButton.Enabled = false;
 					Cancelled = true;
 					statusLabel.Text = Resources.StringTable.aKb();
@@ -257,7 +257,7 @@ namespace App.Ui
 
 		private void OnHelpClick(object sender, EventArgs e)
 		{
-			fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.cx);
+			fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.DirectoryPickerHelpTopic);
 		}
 
 		private void OnTargetDragDrop(object sender, DragEventArgs e)

@@ -121,9 +121,9 @@ public class FileSelectionDialog : Form {
   #region Events
 
   private void FileSelectionDialog_Load(object sender, EventArgs e) {
-    if (fenbeTix.fenbeTix.cou != null) Font
+    if (fenbeTix.fenbeTix.DialogFont != null) Font
                                = contextMenu.Font
-                               = fenbeTix.fenbeTix.cou;
+                               = fenbeTix.fenbeTix.DialogFont;
 
     AcceptButton               = cancelButton;
     CancelButton               = cancelButton;
@@ -607,7 +607,7 @@ public class FileSelectionDialog : Form {
   /// Hilfe anzeigen.
   /// </summary>
   private void HelpButton_Click(object sender, EventArgs e) {
-    fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.cV);
+    fenbeTix.fenbeTix.ShowHelpTopic(fenbeTix.fenbeTix.FileSelectionHelpTopic);
   }
 
   private void CheckMenuItem_Click(object sender, EventArgs e) {
@@ -783,7 +783,7 @@ public class FileSelectionDialog : Form {
       if (!NodeItems[node].Entries.ContainsKey(folderBrowserDialog.SelectedPath)) {
         NodeItems[node].Entries.Add(folderBrowserDialog.SelectedPath,
           new TimedFlag(false
-              , fenbeTix.fenbeTix.cqp.C(folderBrowserDialog.SelectedPath)
+              , fenbeTix.fenbeTix.CreationStamps.C(folderBrowserDialog.SelectedPath)
           )
         );
       }
@@ -823,7 +823,7 @@ public class FileSelectionDialog : Form {
         // Files that are already listed are skipped. New entries start disabled.
         if (!NodeItems[node].Entries.ContainsKey(path)) {
           NodeItems[node].Entries.Add(path,
-            new TimedFlag(false, fenbeTix.fenbeTix.cqp.b(path))
+            new TimedFlag(false, fenbeTix.fenbeTix.CreationStamps.b(path))
           );
         }
       }
@@ -859,11 +859,11 @@ public class FileSelectionDialog : Form {
             if (!NodeItems[node].Entries.ContainsKey(path)) {
               if (FolderMode && Directory.Exists(path)) {
                 NodeItems[node].Entries.Add(path,
-                  new TimedFlag(false, fenbeTix.fenbeTix.cqp.C(path))
+                  new TimedFlag(false, fenbeTix.fenbeTix.CreationStamps.C(path))
                 );
               } else if (!FolderMode && File.Exists(path)) {
                 NodeItems[node].Entries.Add(path,
-                  new TimedFlag(false, fenbeTix.fenbeTix.cqp.b(path))
+                  new TimedFlag(false, fenbeTix.fenbeTix.CreationStamps.b(path))
                 );
               }
             }

@@ -18,8 +18,8 @@ namespace App.Ui
         public ListView.SelectedListViewItemCollection SelectedItems;
 		public List<TreeNode> NodeList = new List<TreeNode>();
 		/// <summary>
-		/// Replaced in HandleLoad by the node's own Hashes list, so edits from the history dialog
-		/// act on that list; ApplyNodeChanges stores a copy of it back.
+		/// Replaced in HandleLoad by a copy of the node's Hashes list, so edits from the history
+		/// dialog act on that copy; ApplyNodeChanges stores a copy of it back.
 		/// </summary>
 		public List<ulong> HistoryStamps = new List<ulong>();
 		/// <summary>
@@ -47,7 +47,7 @@ namespace App.Ui
             CurrentNode = node;
             // Zero when several items are selected, since then there is no single node to read gvw
             // from.
-            OriginalIndex = node != null ? ((TreeItem)node.Tag).Context.gvw : 0;
+            OriginalIndex = node != null ? ((TreeItem)node.Tag).Context.CurrentIndex : 0;
             SelectedItems = selectedItems;
 		}
 
@@ -57,7 +57,7 @@ namespace App.Ui
         void HandleLoad(object sender, EventArgs e)
 		{
             // set the user defined font if it is available
-            if (fenbeTix.fenbeTix.cou != null) this.Font = fenbeTix.fenbeTix.cou;
+            if (fenbeTix.fenbeTix.DialogFont != null) this.Font = fenbeTix.fenbeTix.DialogFont;
 
             // initial variables
             int firstCount = 0;
@@ -86,10 +86,10 @@ namespace App.Ui
                 packCheckBox.Checked = (((TreeItem)CurrentNode.Tag).Created & 0x10000000L) != 0;
 
                 // save the history stamps
-                HistoryStamps = ((TreeItem)CurrentNode.Tag).Hashes;
+                HistoryStamps = new List<ulong>(((TreeItem)CurrentNode.Tag).Hashes);
 
                 // display the comment
-                if ((commentTextBox.Text = ((TreeItem)CurrentNode.Tag).Context.A()) != Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Context.gvu & 0x20000000000L) != 0) commentTextBox.ForeColor = Color.Gray;
+                if ((commentTextBox.Text = ((TreeItem)CurrentNode.Tag).Context.CurrentName) != Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Context.Offset & 0x20000000000L) != 0) commentTextBox.ForeColor = Color.Gray;
 
                 // check if an image exists or it is a virtual folder
                 if (global::Explorer.NodeHelper.GetVisibleParent(CurrentNode) != null || (((TreeItem)CurrentNode.Tag).Created & 0x00000002) != 0)
@@ -181,10 +181,10 @@ namespace App.Ui
                         contentsGroupBox.Enabled = !ignoreDuplicatesCheckBox.Visible;
 
                         // save the index and the entries
-                        CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.gvw;
+                        CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                         // A copy of gvy, so adding, removing or reordering entries in the dialog
                         // leaves the node untouched until ApplyNodeChanges writes NodeList back.
-                        NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
+                        NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.Nodes);
                     }
                     else
                     {
@@ -197,7 +197,7 @@ namespace App.Ui
                         // determine the node location
                         if ((((TreeItem)CurrentNode.Tag).Created & 2) == 0)
                         {
-                            directoryTextBox.Text = fenbeTix.fenbeTix.cpv ? Resources.StringTable.GetString20() + System.IO.Path.GetDirectoryName(CurrentNode.FullPath) : Resources.StringTable.GetString20() + ((TreeNode)CurrentNode.Parent.Tag).FullPath;
+                            directoryTextBox.Text = fenbeTix.fenbeTix.NestAllDirectly ? Resources.StringTable.GetString20() + System.IO.Path.GetDirectoryName(CurrentNode.FullPath) : Resources.StringTable.GetString20() + ((TreeNode)CurrentNode.Parent.Tag).FullPath;
                         }
                         else
                         {
@@ -215,10 +215,10 @@ namespace App.Ui
                         typeCaptionLabel.Visible = sizeCaptionLabel.Visible = ignoreDuplicatesCheckBox.Visible = fileGroupBox.Visible = false;
 
                         // save the index and the entries
-                        CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.gvw;
+                        CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                         // Copied for the same reason as in the leaf branch: the dialog works on
                         // its own list.
-                        NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
+                        NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.Nodes);
                     }
 
                     // display the compare, monitor and execute settings
@@ -256,9 +256,9 @@ namespace App.Ui
                     secondCountLabel.Text = secondCount.ToString();
 
                     // save the index and the entries
-                    CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.gvw;
+                    CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                     // Copied so the dialog's edits stay local until confirmed.
-                    NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
+                    NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.Nodes);
                 }
                 else
                 {
@@ -301,14 +301,14 @@ namespace App.Ui
 				    destinationOnlyCheckBox.Enabled = !(destinationOnlyCheckBox.Checked = (fenbeTix.fenbeTix.ItemCatalog.SavedFlags & global::Explorer.NodeHelper.ArchiveScanMask) != 0);
 
                     // save the index and the entries
-                    CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.gvw;
+                    CurrentIndex = ((TreeItem)CurrentNode.Tag).Context.CurrentIndex;
                     // Every branch of the single node case ends with CurrentIndex and NodeList
                     // set; the preview code below relies on both.
-                    NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.gvy);
+                    NodeList = new List<TreeNode>(((TreeItem)CurrentNode.Tag).Context.Nodes);
                 }
 
                 // keep a copy of the state of every entry
-                foreach (TreeNode entry in NodeList) ((TreeItem)entry.Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)entry.Tag).Context.gvy), ((TreeItem)entry.Tag).Created);
+                foreach (TreeNode entry in NodeList) ((TreeItem)entry.Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)entry.Tag).Context.Nodes), ((TreeItem)entry.Tag).Created);
             }
             else
             {
@@ -568,9 +568,9 @@ namespace App.Ui
             // return the path and display the error text
             if (path != Resources.StringTable.GetString0() && (!requireImage || previewPictureBox.Image != null))
             {
-                // cmb is indexed by the error code, so every code set in this method (0, 6, 7, 8)
+                // LoadErrorMessages is indexed by the error code, so every code set in this method (0, 6, 7, 8)
                 // and every code returned by LoadImage must be a valid index into it.
-                previewErrorLabel.Text = fenbeTix.fenbeTix.cmb[error];
+                previewErrorLabel.Text = fenbeTix.fenbeTix.LoadErrorMessages[error];
                 return path;
             }
             return Resources.StringTable.GetString0();
@@ -627,7 +627,7 @@ namespace App.Ui
             Dictionary<TreeNode, List<TreeNode>> snapshot = new Dictionary<TreeNode, List<TreeNode>>();
 
             // save the entries of all nodes
-            foreach (TreeNode node in nodes) snapshot.Add(node, new List<TreeNode>(((TreeItem)node.Tag).Context.gvy));
+            foreach (TreeNode node in nodes) snapshot.Add(node, new List<TreeNode>(((TreeItem)node.Tag).Context.Nodes));
             return snapshot;
         }
 
@@ -654,7 +654,7 @@ namespace App.Ui
                 // notify the start of the node change
                 fenbeTix.fenbeTix.ItemCatalog.ActiveEntry.AddNode(Resources.StringTable.aKM(), fenbeTix.fenbeTix.ItemCatalog.ChangeCount, true, node);
 
-                ((TreeItem)node.Tag).Context.gvu |= 131072;
+                ((TreeItem)node.Tag).Context.Offset |= 131072;
 
                 // Nodes with bit 4 set in Created keep their compare, monitor and execute bits.
                 if (contentsGroupBox.Enabled && (((TreeItem)node.Tag).Created & 4) == 0)
@@ -678,24 +678,24 @@ namespace App.Ui
                 if (resultsGroupBox.Visible && resultsCheckBox.Checked)
                 {
                     // clear all existing results
-                    ((TreeItem)node.Tag).Context.gvy.Clear();
+                    ((TreeItem)node.Tag).Context.Nodes.Clear();
                     // CurrentNode is null for a multiple selection; then each node gets its own
                     // copies of the entries instead of the shared nodes of NodeList.
                     if (CurrentNode != null)
                     {
                         // save the new results
-                        ((TreeItem)node.Tag).Context.gvy.AddRange(NodeList);
+                        ((TreeItem)node.Tag).Context.Nodes.AddRange(NodeList);
 
                         // also save the new index
-                        ((TreeItem)node.Tag).Context.gvw = OriginalIndex;
+                        ((TreeItem)node.Tag).Context.CurrentIndex = OriginalIndex;
 
                         // restore the saved state of every entry
-                        foreach (TreeNode entry in ((TreeItem)node.Tag).Context.gvy)
+                        foreach (TreeNode entry in ((TreeItem)node.Tag).Context.Nodes)
                         {
-                            ((TreeItem)entry.Tag).Context.gvy.Clear();
-                            ((TreeItem)entry.Tag).Context.gvw = 0;
+                            ((TreeItem)entry.Tag).Context.Nodes.Clear();
+                            ((TreeItem)entry.Tag).Context.CurrentIndex = 0;
                             ((TreeItem)entry.Tag).Created = ((NodeState)((TreeItem)entry.Tag).Cookie).gag;
-                            ((TreeItem)entry.Tag).Context.gvy.AddRange(((NodeState)((TreeItem)entry.Tag).Cookie).A);
+                            ((TreeItem)entry.Tag).Context.Nodes.AddRange(((NodeState)((TreeItem)entry.Tag).Cookie).A);
                         }
                     }
                     else
@@ -707,12 +707,12 @@ namespace App.Ui
                             // one below, so that the selected nodes do not share entry objects.
                             TreeNode copy = (TreeNode)entry.Clone();
                             copy.Tag = new TreeItem((TreeItem)entry.Tag);
-                            ((TreeItem)node.Tag).Context.gvy.Add(copy);
+                            ((TreeItem)node.Tag).Context.Nodes.Add(copy);
                         }
                     }
 
                     // update the result bit flags
-                    ((TreeItem)node.Tag).Context.gvu &= ~0x20000000000L; ((TreeItem)node.Tag).Context.gvu |= 0x1000000;
+                    ((TreeItem)node.Tag).Context.Offset &= ~0x20000000000L; ((TreeItem)node.Tag).Context.Offset |= 0x1000000;
 
 		            // mark the node as changed
                     ((TreeItem)node.Tag).Created |= 0x4000000000000000;
@@ -744,10 +744,10 @@ namespace App.Ui
                     ((TreeItem)node.Tag).Created &= ~0x2;
 					
 					// check if duplicates are kept and there are stamps
-					if (keepDuplicatesRadioButton.Checked && ((TreeItem)node.Tag).Context.gwb.Count != 0)
+					if (keepDuplicatesRadioButton.Checked && ((TreeItem)node.Tag).Context.ItemIds.Count != 0)
                     {
                         // initial variables
-                        ulong id = ((TreeItem)node.Tag).Context.gwb[0]; NodeEntry found;
+                        ulong id = ((TreeItem)node.Tag).Context.ItemIds[0]; NodeEntry found;
 
                         // look the entry up in both lists
                         if ((found = global::App.FileTree.ClassDataControl.FindEntryById(id, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries)) != null || (found = global::App.FileTree.ClassDataControl.FindEntryById(id, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems)) != null)
@@ -838,7 +838,7 @@ namespace App.Ui
         void OnOkClick(object sender, EventArgs e)
 		{
             // stop monitoring while saving
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
 
             // check if only one item was selected
             if (CurrentNode != null)
@@ -905,7 +905,7 @@ namespace App.Ui
 				            titleTextBox.Text = CurrentNode.Text;
 
                             // allow monitoring again
-                            fenbeTix.fenbeTix.cog = true;
+                            fenbeTix.fenbeTix.HandlersEnabled = true;
 
                             // monitoring is switched back on above, before this early return,
                             // because the flag is otherwise restored only at the end of the
@@ -959,7 +959,7 @@ namespace App.Ui
             DialogResult = DialogResult.OK;
 
             // allow monitoring again
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         void OnCancelClick(object sender, EventArgs e)
@@ -972,7 +972,7 @@ namespace App.Ui
         /// The multiple assign option is visible only in the collection view, so its visibility
         /// picks the help topic.
         /// </summary>
-        void OnHelpClick(object sender, EventArgs e) { fenbeTix.fenbeTix.ShowHelpTopic(multipleAssignCheckBox.Visible ? fenbeTix.fenbeTix.cJ : fenbeTix.fenbeTix.cW); }
+        void OnHelpClick(object sender, EventArgs e) { fenbeTix.fenbeTix.ShowHelpTopic(multipleAssignCheckBox.Visible ? fenbeTix.fenbeTix.CollectionPropertiesHelpTopic : fenbeTix.fenbeTix.NodePropertiesHelpTopic); }
 
         void OnMenuToggleClick(object sender, EventArgs e)
 		{
@@ -1009,10 +1009,10 @@ namespace App.Ui
             fenbeTix.fenbeTix.ItemCatalog.NodeCounter = folderCount + fileCount;
 
             // display the history dialog
-            fenbeTix.fenbeTix.cny.ShowNodeDetails(Resources.StringTable.GetString48() + CurrentNode.Text + Resources.StringTable.aKP(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, fenbeTix.fenbeTix.ItemCatalog.Entries, HistoryStamps, fenbeTix.fenbeTix.ItemCatalog.NodesByKey);
+            fenbeTix.fenbeTix.NodeOptionsWindow.ShowNodeDetails(Resources.StringTable.GetString48() + CurrentNode.Text + Resources.StringTable.aKP(), null, true, false, false, false, false, false, true, true, false, false, fenbeTix.fenbeTix.ItemCatalog.PrimaryEntries, fenbeTix.fenbeTix.ItemCatalog.SecondaryItems, fenbeTix.fenbeTix.ItemCatalog.Entries, HistoryStamps, fenbeTix.fenbeTix.ItemCatalog.NodesByKey);
             // The confirm button is enabled only when the history dialog returns OK; its text is
             // refreshed either way.
-            if (fenbeTix.fenbeTix.cny.ShowDialog() == DialogResult.OK) okButton.Enabled = CanConfirm;
+            if (fenbeTix.fenbeTix.NodeOptionsWindow.ShowDialog() == DialogResult.OK) okButton.Enabled = CanConfirm;
 
             // update the button text
             UpdateHistoryButton();
@@ -1146,7 +1146,7 @@ namespace App.Ui
 			{
 				// The dialog opens on the file from Context.A(); when that is empty and bit 1 or 2
 				// is set in Created, it opens in the node's own folder instead.
-				if ((openFileDialog.FileName = ((TreeItem)CurrentNode.Tag).Context.A()) == Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Created & 0x00000003) != 0) openFileDialog.InitialDirectory = ((TreeItem)CurrentNode.Tag).FullPath;
+				if ((openFileDialog.FileName = ((TreeItem)CurrentNode.Tag).Context.CurrentName) == Resources.StringTable.GetString0() && (((TreeItem)CurrentNode.Tag).Created & 0x00000003) != 0) openFileDialog.InitialDirectory = ((TreeItem)CurrentNode.Tag).FullPath;
 			}
 			else openFileDialog.FileName = Resources.StringTable.GetString0();
 
@@ -1205,7 +1205,7 @@ namespace App.Ui
 									List<TreeNode> links = ((NodeState)((TreeItem)current.Tag).Cookie).A;
 									// Picking the file that is already the first link shows an
 									// error and stops.
-									if (links.Count != 0 && fileName.Equals(((TreeItem)links[0].Tag).Context.A(), StringComparison.OrdinalIgnoreCase))
+									if (links.Count != 0 && fileName.Equals(((TreeItem)links[0].Tag).Context.CurrentName, StringComparison.OrdinalIgnoreCase))
 									{
 										// show the error
 										global::App.Dialogs.MessageDialog dialog = new global::App.Dialogs.MessageDialog(Resources.StringTable.aKT(), Resources.StringTable.GetString0(), Resources.StringTable.aKt(), Font, SystemIcons.Error, 3, DialogResult.None, DialogResult.None, DialogResult.OK);
@@ -1227,14 +1227,14 @@ namespace App.Ui
 					else
 					{
 						// add the new files
-						if (fenbeTix.fenbeTix.cqn.AddFileNode(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, Resources.StringTable.uX(), fileName, NodeList, -1, true, true, true, !(openFileDialog.FileNames.Length == 1), false, ref proceed, ref askAgain, new List<object>()) == DialogResult.No) break;
+						if (fenbeTix.fenbeTix.ClipboardSelection.AddFileNode(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, Resources.StringTable.uX(), fileName, NodeList, -1, true, true, true, !(openFileDialog.FileNames.Length == 1), false, ref proceed, ref askAgain, new List<object>()) == DialogResult.No) break;
 
 						// select the last entry and save its state
 						if (NodeList.Count != 0)
 						{
 							// The newest entry becomes the shown one and gets its saved state
 							// right away, since ShowNodePreview reads the Cookie.
-							CurrentIndex = NodeList.Count - 1; ((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.gvy), ((TreeItem)NodeList[CurrentIndex].Tag).Created);
+							CurrentIndex = NodeList.Count - 1; ((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.Nodes), ((TreeItem)NodeList[CurrentIndex].Tag).Created);
 						}
 					}
                 }
@@ -1274,25 +1274,25 @@ namespace App.Ui
 			{
 				// get the current entry
 				TreeNode current = NodeList[CurrentIndex];
-				if (current != null && fenbeTix.fenbeTix.cqn.CanPasteNodes(null, null, true, false, false, true))
+				if (current != null && fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(null, null, true, false, false, true))
                 {
 					// initial variables
 					List<TreeNode> links = new List<TreeNode>();
 
                     // paste the files from the clipboard as link
-                    if (changed = fenbeTix.fenbeTix.cqn.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, current, null, Resources.StringTable.uX(), links, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>()) == DialogResult.Yes) ((TreeItem)current.Tag).Cookie = new NodeState(links, ((TreeItem)current.Tag).Created);
+                    if (changed = fenbeTix.fenbeTix.ClipboardSelection.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, current, null, Resources.StringTable.uX(), links, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>()) == DialogResult.Yes) ((TreeItem)current.Tag).Cookie = new NodeState(links, ((TreeItem)current.Tag).Created);
                 }
 			}
 			else
 			{
 				// paste the files from the clipboard
-				fenbeTix.fenbeTix.cqn.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, null, Resources.StringTable.uX(), NodeList, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>());
+				fenbeTix.fenbeTix.ClipboardSelection.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, null, Resources.StringTable.uX(), NodeList, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>());
 				// Entries from oldCount on are the new ones; e.g. 3 entries before and 5 after
 				// gives states for indexes 3 and 4, and index 4 is shown.
 				if (changed = !(oldCount == NodeList.Count))
 				{
 					// save the state of the new entries
-					CurrentIndex = oldCount; while (CurrentIndex < NodeList.Count) { ((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.gvy), ((TreeItem)NodeList[CurrentIndex].Tag).Created); CurrentIndex++; }
+					CurrentIndex = oldCount; while (CurrentIndex < NodeList.Count) { ((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.Nodes), ((TreeItem)NodeList[CurrentIndex].Tag).Created); CurrentIndex++; }
 					// The while loop above leaves CurrentIndex equal to Count, one past the end,
 					// so it is set back to the last entry.
 					CurrentIndex = NodeList.Count - 1;
@@ -1332,7 +1332,7 @@ namespace App.Ui
 			if (CurrentNode != null)
 			{
 				// Checks the dialog's own copy of the entries rather than the node's list.
-				canPaste = fenbeTix.fenbeTix.cqn.CanPasteNodes(NodeList, null, false, false, true, false);
+				canPaste = fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(NodeList, null, false, false, true, false);
                 hasLinks = global::Explorer.NodeHelper.IsVisibleRoot(CurrentNode);
 			}
 			else
@@ -1343,7 +1343,7 @@ namespace App.Ui
 					TreeNode node = (TreeNode)((ListViewItem)listItem).Tag;
 					// Stops at the first selected node that cannot take the paste, so canPaste
 					// holds false from then on.
-					if (!(canPaste = fenbeTix.fenbeTix.cqn.CanPasteNodes(((TreeItem)node.Tag).Context.gvy, null, false, false, true, false))) break;
+					if (!(canPaste = fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(((TreeItem)node.Tag).Context.Nodes, null, false, false, true, false))) break;
                 }
 			}
 			
@@ -1351,7 +1351,7 @@ namespace App.Ui
 			setCurrentMenuItem.Enabled = CurrentNode != null && NodeList.Count != 0 && !(OriginalIndex == CurrentIndex);
 			
 			// allow pasting from the clipboard
-			pasteMenuItem.Enabled = canPaste && fenbeTix.fenbeTix.cqn.CanPasteNodes(NodeList, null, false, true, false, false);
+			pasteMenuItem.Enabled = canPaste && fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(NodeList, null, false, true, false, false);
 
             // get the current entry
             TreeNode current = NodeList.Count != 0 ? NodeList[CurrentIndex] : null;
@@ -1376,7 +1376,7 @@ namespace App.Ui
             TreeNode link = current != null && ((NodeState)((TreeItem)current.Tag).Cookie).A.Count != 0 ? ((NodeState)((TreeItem)current.Tag).Cookie).A[0] : null;
             copyLinkPathMenuItem.Enabled = (copyLinkPathMenuItem.Visible = hasLinks) && link != null && System.IO.File.Exists(((TreeItem)link.Tag).FullPath);
             // The check list holds the current links plus the entry itself.
-            pasteLinkMenuItem.Enabled = (pasteLinkMenuItem.Visible = hasLinks) && current != null && fenbeTix.fenbeTix.cqn.CanPasteNodes(new List<TreeNode>(((NodeState)((TreeItem)current.Tag).Cookie).A) { current }, null, false, true, true, true);
+            pasteLinkMenuItem.Enabled = (pasteLinkMenuItem.Visible = hasLinks) && current != null && fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(new List<TreeNode>(((NodeState)((TreeItem)current.Tag).Cookie).A) { current }, null, false, true, true, true);
             cutLinkMenuItem.Enabled = (cutLinkMenuItem.Visible = hasLinks) && link != null;
         }
 
@@ -1403,7 +1403,7 @@ namespace App.Ui
 			bool askAgain = true;
 
             // add the dropped files
-            fenbeTix.fenbeTix.cqn.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, e.Data, Resources.StringTable.uX(), NodeList, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>());
+            fenbeTix.fenbeTix.ClipboardSelection.ConfirmPaste(fenbeTix.fenbeTix.ItemCatalog, CurrentNode, e.Data, Resources.StringTable.uX(), NodeList, -1, true, true, true, true, true, ref askAgain, true, true, false, new List<object>());
 
             // check if something was added
             if (oldCount != NodeList.Count)
@@ -1413,7 +1413,7 @@ namespace App.Ui
 				// Gives every dropped entry a saved state before any of them is shown.
 				while (CurrentIndex < NodeList.Count) 
 				{ 
-					((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.gvy), ((TreeItem)NodeList[CurrentIndex].Tag).Created); CurrentIndex++; 
+					((TreeItem)NodeList[CurrentIndex].Tag).Cookie = new NodeState(new List<TreeNode>(((TreeItem)NodeList[CurrentIndex].Tag).Context.Nodes), ((TreeItem)NodeList[CurrentIndex].Tag).Created); CurrentIndex++; 
 				}
 				// The loop above leaves CurrentIndex one past the end, so it is set back to the
 				// last entry.
@@ -1442,7 +1442,7 @@ namespace App.Ui
         void OnPreviewDragEnter(object sender, DragEventArgs e)
 		{
 			// check the dragged data
-			e.Effect = fenbeTix.fenbeTix.cqn.CanPasteNodes(CurrentNode != null ? ((TreeItem)CurrentNode.Tag).Context.gvy : null, e.Data, false, false, false, false) ? DragDropEffects.Copy : DragDropEffects.None;
+			e.Effect = fenbeTix.fenbeTix.ClipboardSelection.CanPasteNodes(CurrentNode != null ? ((TreeItem)CurrentNode.Tag).Context.Nodes : null, e.Data, false, false, false, false) ? DragDropEffects.Copy : DragDropEffects.None;
 		}
 
 		/// <summary>

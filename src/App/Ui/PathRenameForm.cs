@@ -49,8 +49,8 @@ namespace App.Ui {
         }
 
         private void PathRenameForm_Load(object sender, EventArgs e) {
-            if (fenbeTix.cou != null) {
-                this.Font = fenbeTix.cou;
+            if (fenbeTix.DialogFont != null) {
+                this.Font = fenbeTix.DialogFont;
             }
             this.toolTip.Active = fenbeTix.ExtensionRegistry.eof;
             string[] drives = Directory.GetLogicalDrives();
@@ -188,7 +188,7 @@ namespace App.Ui {
                                 int counter = 0;
                                 fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Xa(), fenbeTix.ItemCatalog.ChangeCount, true, node);
 
-                                foreach (TreeNode child in ((TreeItem)node.Tag).Context.gvy) {
+                                foreach (TreeNode child in ((TreeItem)node.Tag).Context.Nodes) {
                                     // Pump the message loop every 10 children so the UI stays
                                     // responsive and the cancel button can set the Escape flag.
                                     if (counter++ % 10 == 0) {
@@ -220,10 +220,9 @@ namespace App.Ui {
                                 }
                                 fenbeTix.ItemCatalog.ActiveEntry.AddNode(StringTable.Xa(), fenbeTix.ItemCatalog.ChangeCount, false, node);
                             }
-                            // Cancel sets cmq to Escape. Breaking here leaves the inner walk of
-                            // the current root only. Later roots are still walked, but with result
-                            // already set to Cancel.
-                            if (fenbeTix.cmq == Keys.Escape && fenbeTix.ConfirmDialog(StringTable.XB(), StringTable.Ea(), StringTable.Xb())) {
+                            // Cancel sets JobKeyPressed to Escape. Breaking here leaves the inner walk of
+                            // the current root. The check after the walk then skips later roots.
+                            if (fenbeTix.JobKeyPressed == Keys.Escape && fenbeTix.ConfirmDialog(StringTable.XB(), StringTable.Ea(), StringTable.Xb())) {
                                 result = DialogResult.Cancel;
                                 break;
                             }
@@ -233,6 +232,9 @@ namespace App.Ui {
                         // when the walk returns null.
                         node = NodeHelper.FindAdjacentNode(root, true, includeChildren, true, false, true, node);
                     } while (node != null);
+                    if (result == DialogResult.Cancel) {
+                        break;
+                    }
                 }
             }
             // Clear the busy flag before the final pump. A queued close request can then close the
@@ -269,7 +271,7 @@ namespace App.Ui {
                         return;
                     }
                 }
-                fenbeTix.cmq = Keys.None;
+                fenbeTix.JobKeyPressed = Keys.None;
                 int total = 0;
                 bool includeChildren = this.subfoldersCheck.Checked;
                 // Count the nodes with the same walk ProcessNodes uses, so the progress bar
@@ -332,7 +334,7 @@ namespace App.Ui {
             // While processing runs, Cancel only raises the Escape flag. The loop asks for
             // confirmation before it stops.
             if (this.IsBusy) {
-                fenbeTix.cmq = Keys.Escape;
+                fenbeTix.JobKeyPressed = Keys.Escape;
                 return;
             }
             this.Close();
@@ -357,14 +359,14 @@ namespace App.Ui {
         }
 
         private void HelpButton_Click(object sender, EventArgs e) {
-            fenbeTix.ShowHelpTopic(fenbeTix.Dc);
+            fenbeTix.ShowHelpTopic(fenbeTix.PathRenameHelpTopic);
         }
 
         private void PathRenameForm_FormClosing(object sender, FormClosingEventArgs e) {
             // Closing is refused while busy and turned into a cancel request. Otherwise the form
             // could be torn down during the DoEvents calls.
             if (this.IsBusy) {
-                fenbeTix.cmq = Keys.Escape;
+                fenbeTix.JobKeyPressed = Keys.Escape;
                 e.Cancel = true;
                 return;
             }

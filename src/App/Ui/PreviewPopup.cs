@@ -184,9 +184,9 @@ namespace App.Ui
         {
             // A shared font, when one is set, overrides the designer font. Tiles created later
             // copy Font, so this must run before any layout.
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                Font = fenbeTix.fenbeTix.cou;
+                Font = fenbeTix.fenbeTix.DialogFont;
             }
             // Flag on the horizontal strip, set once on load before the strip is ever shown.
             horizontalScrollStrip.NoFocus = true;
@@ -535,7 +535,7 @@ namespace App.Ui
             CurrentNode = node;
             // The shared node is saved here, and the finally block writes it back when it is not
             // null.
-            PreviousNode = fenbeTix.fenbeTix.coz;
+            PreviousNode = fenbeTix.fenbeTix.FocusedNode;
             IsRecursive = horizontal;
             // Counts the nodes that will be shown, so hidden entries do not inflate the grid. This
             // count, not nodes.Count, drives most of the sizing.
@@ -838,12 +838,12 @@ namespace App.Ui
                                 icon = fenbeTix.fenbeTix.IconLookup.A(((TreeNode)listItem.Tag).ImageIndex);
                                 // isCurrent means the listed node's main file is this entry. Paths
                                 // are compared without regard to case.
-                                isCurrent = ((TreeItem)((TreeNode)listItem.Tag).Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                                isCurrent = ((TreeItem)((TreeNode)listItem.Tag).Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                             }
                             else
                             {
                                 icon = defaultIcon;
-                                isCurrent = ((TreeItem)sourceNode.Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                                isCurrent = ((TreeItem)sourceNode.Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                             }
                             // gug and gui are set only here. Without a list match, clicks fall
                             // back to the source item.
@@ -855,7 +855,7 @@ namespace App.Ui
                             tile.gug = false;
                             tile.gui = null;
                             icon = defaultIcon;
-                            isCurrent = folder != null && ((TreeItem)folder.Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                            isCurrent = folder != null && ((TreeItem)folder.Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                         }
                         tile.c.Text = caption;
                         tile.guk.Image = icon;
@@ -906,15 +906,15 @@ namespace App.Ui
                         // beside it.
                         string path = NodeHelper.GetFilePath(entry);
                         string linkedPath = StringTable.GetString0();
-                        if (((TreeItem)entry.Tag).Context.A() != StringTable.GetString0())
+                        if (((TreeItem)entry.Tag).Context.CurrentName != StringTable.GetString0())
                         {
                             if ((((TreeItem)entry.Tag).Created & 8589934592L) != 0L)
                             {
-                                linkedPath = ((TreeItem)entry.Tag).Context.A();
+                                linkedPath = ((TreeItem)entry.Tag).Context.CurrentName;
                             }
                             else
                             {
-                                path = ((TreeItem)entry.Tag).Context.A();
+                                path = ((TreeItem)entry.Tag).Context.CurrentName;
                             }
                         }
                         bool isLinked = linkedPath != StringTable.GetString0() && (((TreeItem)entry.Tag).Created & 8589934592L) != 0L;
@@ -924,13 +924,13 @@ namespace App.Ui
                         folder = inFolder ? NodeHelper.GetVisibleParent(SourceItem is ListViewItem ? (TreeNode)((ListViewItem)SourceItem).Tag : SourceItem is TreeNode ? (TreeNode)SourceItem : baseFolder) : baseFolder;
                         // An entry already attached to this folder shows its own full path, and
                         // its context path becomes the linked path.
-                        if (folder != null && ((TreeItem)folder.Tag).Context.a(path) != null)
+                        if (folder != null && ((TreeItem)folder.Tag).Context.FindByName(path) != null)
                         {
                             path = ((TreeItem)entry.Tag).FullPath;
                             isAttached = true;
-                            if (((TreeItem)entry.Tag).Context.A() != StringTable.GetString0())
+                            if (((TreeItem)entry.Tag).Context.CurrentName != StringTable.GetString0())
                             {
-                                linkedPath = ((TreeItem)entry.Tag).Context.A();
+                                linkedPath = ((TreeItem)entry.Tag).Context.CurrentName;
                             }
                             isLinked = linkedPath != StringTable.GetString0() && (((TreeItem)entry.Tag).Created & 8589934592L) != 0L;
                         }
@@ -953,7 +953,7 @@ namespace App.Ui
                             bool linked = false;
                             if (!NodeHelper.IsVisibleRoot((TreeNode)ownerItem.Tag))
                             {
-                                if (((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.a(((TreeItem)entry.Tag).FullPath) == null)
+                                if (((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.FindByName(((TreeItem)entry.Tag).FullPath) == null)
                                 {
                                     TreeNode listFolder = ownerItem.ListView?.Tag as TreeNode;
                                     if (listFolder != null)
@@ -962,9 +962,9 @@ namespace App.Ui
                                         // the list folder first tries the item's own path.
                                         // Otherwise, or when that finds nothing, it looks up the
                                         // entry's path.
-                                        if (ownerItem.Tag != (object)entry || (linkedNode = ((TreeItem)listFolder.Tag).Context.a(((TreeItem)((TreeNode)ownerItem.Tag).Tag).FullPath)) == null)
+                                        if (ownerItem.Tag != (object)entry || (linkedNode = ((TreeItem)listFolder.Tag).Context.FindByName(((TreeItem)((TreeNode)ownerItem.Tag).Tag).FullPath)) == null)
                                         {
-                                            linked = (linkedNode = ((TreeItem)listFolder.Tag).Context.a(((TreeItem)entry.Tag).FullPath)) != null;
+                                            linked = (linkedNode = ((TreeItem)listFolder.Tag).Context.FindByName(((TreeItem)entry.Tag).FullPath)) != null;
                                         }
                                         else
                                         {
@@ -975,7 +975,7 @@ namespace App.Ui
                             }
                             else
                             {
-                                linked = (linkedNode = ((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.a(((TreeItem)entry.Tag).FullPath)) != null;
+                                linked = (linkedNode = ((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.FindByName(((TreeItem)entry.Tag).FullPath)) != null;
                             }
                             hasLink = linked;
                             if (linked)
@@ -987,12 +987,12 @@ namespace App.Ui
                                 isAttached = true;
                                 // Current here means the folder's main child is the very node
                                 // found, a reference comparison rather than a path comparison.
-                                isCurrent = linkedNode != null && folder != null && (object)((TreeItem)folder.Tag).Context.a() == (object)linkedNode;
+                                isCurrent = linkedNode != null && folder != null && (object)((TreeItem)folder.Tag).Context.CurrentNode == (object)linkedNode;
                             }
                             else
                             {
                                 hasLink = (((TreeItem)entry.Tag).Created & 8589934592L) != 0L;
-                                isCurrent = !isAttached && ((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                                isCurrent = !isAttached && ((TreeItem)((TreeNode)ownerItem.Tag).Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                             }
                         }
                         else
@@ -1001,17 +1001,17 @@ namespace App.Ui
                             if (ownerNode != null)
                             {
                                 owner = ownerNode;
-                                TreeNode linkedChild = NodeHelper.IsVisibleRoot(ownerNode) ? ((TreeItem)ownerNode.Tag).Context.a(((TreeItem)entry.Tag).FullPath) : null;
+                                TreeNode linkedChild = NodeHelper.IsVisibleRoot(ownerNode) ? ((TreeItem)ownerNode.Tag).Context.FindByName(((TreeItem)entry.Tag).FullPath) : null;
                                 if (linkedChild != null)
                                 {
                                     hasLink = true;
                                     isAttached = true;
-                                    isCurrent = ((TreeItem)ownerNode.Tag).Context.A().Equals(((TreeItem)linkedChild.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                                    isCurrent = ((TreeItem)ownerNode.Tag).Context.CurrentName.Equals(((TreeItem)linkedChild.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                                 }
                                 else
                                 {
                                     hasLink = (((TreeItem)entry.Tag).Created & 8589934592L) != 0L;
-                                    isCurrent = folder != null && ((TreeItem)folder.Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                                    isCurrent = folder != null && ((TreeItem)folder.Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
                                 }
                             }
                         }
@@ -1032,7 +1032,7 @@ namespace App.Ui
                             // list gets the alternative overlay.
                             if (hasLink | isCurrent || linkedPath != StringTable.GetString0())
                             {
-                                using (Image overlay = ((TreeItem)entry.Tag).Context.gvy.Count != 0 ? IconResources.Cd() : IconResources.bz())
+                                using (Image overlay = ((TreeItem)entry.Tag).Context.Nodes.Count != 0 ? IconResources.Cd() : IconResources.bz())
                                 {
                                     iconGraphics.DrawImage(overlay, 0, 0, overlay.Width, overlay.Height);
                                 }
@@ -1051,7 +1051,7 @@ namespace App.Ui
                                 // owner fails NodeHelper.P, get a second icon beside the first.
                                 // This happens only when markCurrent is set.
                                 TreeNode ownerParent = NodeHelper.GetVisibleParent(owner);
-                                if ((ownerParent != null && (linkedTarget = ((TreeItem)ownerParent.Tag).Context.a(((TreeItem)entry.Tag).FullPath)) != null) || !NodeHelper.IsVisibleRoot(owner))
+                                if ((ownerParent != null && (linkedTarget = ((TreeItem)ownerParent.Tag).Context.FindByName(((TreeItem)entry.Tag).FullPath)) != null) || !NodeHelper.IsVisibleRoot(owner))
                                 {
                                     tile.E.Enabled = tile.E.Visible = markCurrent;
                                     if (markCurrent)
@@ -1060,11 +1060,11 @@ namespace App.Ui
                                         // Draws straight into the image that IconResources.bY
                                         // returned, without cloning it first.
                                         Graphics folderGraphics = Graphics.FromImage(tile.guk.Image);
-                                        using (Image overlay = linkedTarget != null && ((TreeItem)linkedTarget.Tag).Context.gvy.Count != 0 ? IconResources.Cd() : IconResources.bz())
+                                        using (Image overlay = linkedTarget != null && ((TreeItem)linkedTarget.Tag).Context.Nodes.Count != 0 ? IconResources.Cd() : IconResources.bz())
                                         {
                                             folderGraphics.DrawImage(overlay, 0, 0, overlay.Width, overlay.Height);
                                         }
-                                        if (folder != null && ((TreeItem)folder.Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
+                                        if (folder != null && ((TreeItem)folder.Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
                                         {
                                             using (Image mark = IconResources.cp())
                                             {
@@ -1077,11 +1077,11 @@ namespace App.Ui
                                         tile.E.Location = new Point(tile.guk.Location.X + 18, tile.guk.Location.Y);
                                         tile.c.Location = new Point(tile.guk.Location.X + 36, tile.guk.Location.Y);
                                         Graphics linkGraphics = Graphics.FromImage(tile.E.Image);
-                                        using (Image overlay = ((TreeItem)entry.Tag).Context.gvy.Count != 0 ? IconResources.Cd() : IconResources.bz())
+                                        using (Image overlay = ((TreeItem)entry.Tag).Context.Nodes.Count != 0 ? IconResources.Cd() : IconResources.bz())
                                         {
                                             linkGraphics.DrawImage(overlay, 0, 0, overlay.Width, overlay.Height);
                                         }
-                                        if (((TreeItem)owner.Tag).Context.A().Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
+                                        if (((TreeItem)owner.Tag).Context.CurrentName.Equals(((TreeItem)entry.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
                                         {
                                             using (Image mark = IconResources.cp())
                                             {
@@ -1136,10 +1136,10 @@ namespace App.Ui
                                 if (path != StringTable.GetString0() && fenbeTix.fenbeTix.ExtensionRegistry.ewx != 0)
                                 {
                                     // An extension qualifies when it has a registered file type,
-                                    // or when cro is set and the extension appears in the exb
+                                    // or when FrameToolPath is set and the extension appears in the exb
                                     // list. Each list item is matched with its trailing separator
                                     // so one extension cannot match inside a longer one.
-                                    if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.cro != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
+                                    if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.FrameToolPath != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
                                     {
                                         // Both locks are always taken in this order: PageIndex
                                         // first, then cru. Any other code that takes both must use
@@ -1172,7 +1172,7 @@ namespace App.Ui
                                                     tile.e.Visible = status != 0;
                                                     if (status != 0)
                                                     {
-                                                        tile.e.Text = fenbeTix.fenbeTix.cmb[status];
+                                                        tile.e.Text = fenbeTix.fenbeTix.LoadErrorMessages[status];
                                                         tile.gun.SetToolTip(tile.e, Path.GetFileName(fenbeTix.fenbeTix.ExtensionRegistry.eoj ? StringTable.GetString0() : StringTable.xj() + (isLinked ? StringTable.GetString0() : StringTable.xK()) + StringTable.gb()) + Path.GetFileName(path));
                                                     }
                                                     tile.gun.SetToolTip(tile.gum, Path.GetFileName(fenbeTix.fenbeTix.ExtensionRegistry.eoj ? StringTable.GetString0() : StringTable.xj() + (isLinked ? StringTable.GetString0() : StringTable.xK()) + StringTable.gb()) + Path.GetFileName(path));
@@ -1205,7 +1205,7 @@ namespace App.Ui
                             }
                             if (path != StringTable.GetString0())
                             {
-                                if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.cro != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
+                                if ((fileType = fenbeTix.fenbeTix.ExtensionRegistry.GetFileItem(Path.GetExtension(path).ToLower())) != null || (fenbeTix.fenbeTix.FrameToolPath != null && (fenbeTix.fenbeTix.ExtensionRegistry.exb + StringTable.ff()).IndexOf(Path.GetExtension(path) + StringTable.ff(), StringComparison.OrdinalIgnoreCase) != -1))
                                 {
                                     // For a path inside an archive, the entry is copied into a
                                     // memory stream, and the thumbnail is loaded from that stream.
@@ -1259,7 +1259,7 @@ namespace App.Ui
                                         {
                                             // The thumbnail is loaded at the picture's height, and
                                             // status receives a code that is used as an index into
-                                            // cmb.
+                                            // LoadErrorMessages.
                                             Image thumbnail = fenbeTix.fenbeTix.LoadImage(fileType, path, tile.gul.Height, false, false, false, out status, (Stream)stream);
                                             tile.gul.Image = thumbnail;
                                             if (thumbnail != null)
@@ -1278,7 +1278,7 @@ namespace App.Ui
                             if (found || status >= 4)
                             {
                                 tile.C.Visible = status != 0;
-                                tile.C.Text = fenbeTix.fenbeTix.cmb[status];
+                                tile.C.Text = fenbeTix.fenbeTix.LoadErrorMessages[status];
                             }
                             offsetX += 136 + grow;
                             // Row counter. It wraps after wrapCount tiles and moves to the next
@@ -1411,7 +1411,7 @@ namespace App.Ui
                 IsLayoutPending = false;
                 if (PreviousNode != null)
                 {
-                    fenbeTix.fenbeTix.coz = PreviousNode;
+                    fenbeTix.fenbeTix.FocusedNode = PreviousNode;
                 }
                 PreviousNode = null;
             }
@@ -1465,18 +1465,18 @@ namespace App.Ui
 
         private void OnShowTimerTick(object sender, EventArgs e)
         {
-            // The shared cog flag is cleared while the popup hides and then restored to its
+            // The shared HandlersEnabled flag is cleared while the popup hides and then restored to its
             // earlier value.
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             Dismiss(50);
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         private void OnHideTimerTick(object sender, EventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // One-shot: stops itself, starts the dismiss countdown, and shows the window.
             HideTimer.Stop();
             ShowTimer.Start();
@@ -1485,7 +1485,7 @@ namespace App.Ui
                 AnimateWindow(Handle, 50, (uint)(PopupFlags.FlagBit524288 | PopupFlags.FlagBit2));
             }
             Reveal();
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         private void OnPanelEnter(object sender, EventArgs e)
@@ -1518,8 +1518,8 @@ namespace App.Ui
 
         private void OnPictureMouseMove(object sender, MouseEventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // Only one thumbnail has a frame at a time. The previous one loses its frame before
             // the new one gets it.
             if ((object)FocusedPicture != sender)
@@ -1532,17 +1532,17 @@ namespace App.Ui
                 FocusedPicture = (PictureBox)sender;
                 FocusedPicture.BorderStyle = BorderStyle.FixedSingle;
             }
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         /// <summary>
         /// A click hides the popup at once (forced) and opens the tile's item. It uses the listed
         /// item when the tile has one, and otherwise the source list's window or the node itself.
-        /// cog is set to true at the end, not restored to its earlier value.
+        /// HandlersEnabled is set to true at the end, not restored to its earlier value.
         /// </summary>
         private void OnPictureMouseClick(object sender, MouseEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             ItemInfoPanel tile = ((PictureBox)sender).Tag as ItemInfoPanel;
             if (tile != null)
             {
@@ -1614,7 +1614,7 @@ namespace App.Ui
                     }
                 }
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1623,7 +1623,7 @@ namespace App.Ui
         /// </summary>
         private void OnPictureNodeClick(object sender, MouseEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             TreeNode node = ((PictureBox)sender).Tag as TreeNode;
             if (node != null)
             {
@@ -1673,7 +1673,7 @@ namespace App.Ui
                                     ListViewItem first = relatedList != null && relatedList.Items.Count != 0 ? relatedList.Items[0] : null;
                                     if (first != null)
                                     {
-                                        if (((TreeItem)((TreeNode)related.Tag).Tag).Context.A().Equals(((TreeItem)node.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
+                                        if (((TreeItem)((TreeNode)related.Tag).Tag).Context.CurrentName.Equals(((TreeItem)node.Tag).FullPath, StringComparison.OrdinalIgnoreCase))
                                         {
                                             node = (TreeNode)related.Tag;
                                             target = first;
@@ -1714,7 +1714,7 @@ namespace App.Ui
                     }
                 }
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1723,7 +1723,7 @@ namespace App.Ui
         /// </summary>
         private void OnItemMenuOpening(object sender, CancelEventArgs e)
         {
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             TreeNode folder = null;
             TreeNode item = null;
             // The link-editing items are shown only when a current node exists. Hide and unhide
@@ -1804,24 +1804,24 @@ namespace App.Ui
                     TreeNode linked;
                     // Attach is offered only when the item's parent does not yet link this tile's
                     // path. Detach below is the opposite test.
-                    attachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) == null;
-                    setMainMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && !((TreeItem)parent.Tag).Context.A().Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
-                    pasteMenuItem.Enabled = item != null && tile.guh != null && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
-                    clearMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && (linked = ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.gvy.Count != 0;
-                    detachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) != null;
-                    parentSetMainMenuItem.Enabled = item != null && tile.guh != null && (((TreeItem)tile.guh.Tag).Created & 8589934592L) != 0L && !((TreeItem)item.Tag).Context.A().Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
-                    parentPasteMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && fenbeTix.fenbeTix.cqn.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
-                    parentClearMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && (linked = ((TreeItem)item.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.gvy.Count != 0;
+                    attachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath) == null;
+                    setMainMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && !((TreeItem)parent.Tag).Context.CurrentName.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                    pasteMenuItem.Enabled = item != null && tile.guh != null && fenbeTix.fenbeTix.ClipboardSelection.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
+                    clearMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && (linked = ((TreeItem)parent.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.Nodes.Count != 0;
+                    detachMenuItem.Enabled = item != null && tile.guh != null && (parent = NodeHelper.GetVisibleParent(item)) != null && ((TreeItem)parent.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath) != null;
+                    parentSetMainMenuItem.Enabled = item != null && tile.guh != null && (((TreeItem)tile.guh.Tag).Created & 8589934592L) != 0L && !((TreeItem)item.Tag).Context.CurrentName.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase);
+                    parentPasteMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && fenbeTix.fenbeTix.ClipboardSelection.A((List<TreeNode>)null, (IDataObject)null, true, false, false, true);
+                    parentClearMenuItem.Enabled = folder != null && item != null && tile.guh != null && NodeHelper.IsVisibleRoot(item) && (linked = ((TreeItem)item.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath)) != null && ((TreeItem)linked.Tag).Context.Nodes.Count != 0;
                     // When the item is the tile's own node, the folder is searched. Otherwise the
                     // item is searched. Created bit 34 on the found link picks unhide; a clear bit
                     // picks hide.
-                    bool canUnhide = folder != null && item != null && tile.guh != null && (linked = ((TreeItem)(((TreeItem)item.Tag).FullPath.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase) ? folder : item).Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && (((TreeItem)linked.Tag).Created & 17179869184L) != 0L;
+                    bool canUnhide = folder != null && item != null && tile.guh != null && (linked = ((TreeItem)(((TreeItem)item.Tag).FullPath.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase) ? folder : item).Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath)) != null && (((TreeItem)linked.Tag).Created & 17179869184L) != 0L;
                     unhideMenuItem.Enabled = canUnhide;
                     unhideMenuItem.Visible = canUnhide;
-                    bool canHide = folder != null && item != null && tile.guh != null && (linked = ((TreeItem)(((TreeItem)item.Tag).FullPath.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase) ? folder : item).Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath)) != null && (((TreeItem)linked.Tag).Created & 17179869184L) == 0L;
+                    bool canHide = folder != null && item != null && tile.guh != null && (linked = ((TreeItem)(((TreeItem)item.Tag).FullPath.Equals(((TreeItem)tile.guh.Tag).FullPath, StringComparison.OrdinalIgnoreCase) ? folder : item).Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath)) != null && (((TreeItem)linked.Tag).Created & 17179869184L) == 0L;
                     hideMenuItem.Enabled = canHide;
                     hideMenuItem.Visible = canHide;
-                    parentDetachMenuItem.Enabled = item != null && tile.guh != null && ((TreeItem)item.Tag).Context.a(((TreeItem)tile.guh.Tag).FullPath) != null;
+                    parentDetachMenuItem.Enabled = item != null && tile.guh != null && ((TreeItem)item.Tag).Context.FindByName(((TreeItem)tile.guh.Tag).FullPath) != null;
                 }
             }
             else
@@ -1830,7 +1830,7 @@ namespace App.Ui
                 // and show-in-folder items keep their previous state.
                 openWindowMenuItem.Enabled = attachMenuItem.Enabled = setMainMenuItem.Enabled = detachMenuItem.Enabled = parentDetachMenuItem.Enabled = pasteMenuItem.Enabled = clearMenuItem.Enabled = parentSetMainMenuItem.Enabled = parentPasteMenuItem.Enabled = parentClearMenuItem.Enabled = unhideMenuItem.Enabled = hideMenuItem.Enabled = false;
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
         }
 
         /// <summary>
@@ -1841,7 +1841,7 @@ namespace App.Ui
         private void OnMenuItemClick(object sender, EventArgs e)
         {
             ItemInfoPanel tile = null;
-            fenbeTix.fenbeTix.cog = false;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             global::App.FileTree.MenuItem clicked = sender as global::App.FileTree.MenuItem;
             if (clicked != null)
             {
@@ -1879,14 +1879,14 @@ namespace App.Ui
                                                         sourceItem = match;
                                                     }
                                                 }
-                                                fenbeTix.fenbeTix.UiStyle.A((TreeNode)sourceItem.Tag, (TreeNode)sourceItem.Tag, (TreeNode)sourceItem.Tag, new ListViewItem() { Tag = tile.guh }, false);
+                                                fenbeTix.fenbeTix.UiStyle.OpenNodeWindow((TreeNode)sourceItem.Tag, (TreeNode)sourceItem.Tag, (TreeNode)sourceItem.Tag, new ListViewItem() { Tag = tile.guh }, false);
                                             }
                                             else
                                             {
                                                 TreeNode parent = NodeHelper.GetVisibleParent((TreeNode)sourceItem.Tag);
                                                 if (parent != null)
                                                 {
-                                                    fenbeTix.fenbeTix.UiStyle.A(parent, parent, parent, sourceItem, false);
+                                                    fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(parent, parent, parent, sourceItem, false);
                                                 }
                                             }
                                         }
@@ -1900,12 +1900,12 @@ namespace App.Ui
                                                 {
                                                     // Both branches of this condition give listItem.
                                                     object context = (((TreeItem)listFolder.Tag).Created & 4L) != 0L ? listItem : listItem;
-                                                    fenbeTix.fenbeTix.UiStyle.A(listFolder, context, (TreeNode)listItem?.Tag, tile.gui, false);
+                                                    fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(listFolder, context, (TreeNode)listItem?.Tag, tile.gui, false);
                                                 }
                                                 else
                                                 {
                                                     TreeNode listNode = (TreeNode)listItem.Tag;
-                                                    fenbeTix.fenbeTix.UiStyle.A(listNode, null, (TreeNode)listItem.Tag, listItem, false);
+                                                    fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(listNode, null, (TreeNode)listItem.Tag, listItem, false);
                                                 }
                                             }
                                             else
@@ -1915,11 +1915,11 @@ namespace App.Ui
                                                 {
                                                     if (NodeHelper.IsVisibleRoot((TreeNode)tile.gui?.Tag))
                                                     {
-                                                        fenbeTix.fenbeTix.UiStyle.A(sourceNode, (TreeNode)tile.gui?.Tag, (TreeNode)tile.gui?.Tag, null, false);
+                                                        fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(sourceNode, (TreeNode)tile.gui?.Tag, (TreeNode)tile.gui?.Tag, null, false);
                                                     }
                                                     else
                                                     {
-                                                        fenbeTix.fenbeTix.UiStyle.A(sourceNode, sourceNode, sourceNode, tile.gui, false);
+                                                        fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(sourceNode, sourceNode, sourceNode, tile.gui, false);
                                                     }
                                                 }
                                             }
@@ -1927,7 +1927,7 @@ namespace App.Ui
                                     }
                                     else if (sender == showInFolderMenuItem)
                                     {
-                                        ExplorerView view = fenbeTix.fenbeTix.UiStyle.a(NodeHelper.GetVisibleParent((TreeNode)tile.gui.Tag), (TreeNode)tile.gui.Tag);
+                                        ExplorerView view = fenbeTix.fenbeTix.UiStyle.CreateFolderView(NodeHelper.GetVisibleParent((TreeNode)tile.gui.Tag), (TreeNode)tile.gui.Tag);
                                         if (view != null)
                                         {
                                             ListViewItem match = ExplorerView.FindListViewItem((ListView)view.ItemList, (TreeNode)tile.gui.Tag, false);
@@ -2017,7 +2017,7 @@ namespace App.Ui
                                                     context = selected;
                                                 }
                                             }
-                                            fenbeTix.fenbeTix.UiStyle.A(root, context, selected, listItem, false);
+                                            fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(root, context, selected, listItem, false);
                                         }
                                         else if (sender == showInFolderMenuItem)
                                         {
@@ -2033,7 +2033,7 @@ namespace App.Ui
                                                     selected = target;
                                                     target = tile.guh;
                                                 }
-                                                ExplorerView view = fenbeTix.fenbeTix.UiStyle.a(selected, target);
+                                                ExplorerView view = fenbeTix.fenbeTix.UiStyle.CreateFolderView(selected, target);
                                                 if (view != null)
                                                 {
                                                     ListViewItem match = ExplorerView.FindListViewItem((ListView)view.ItemList, target, false);
@@ -2090,11 +2090,11 @@ namespace App.Ui
                                                         node = (TreeNode)match.Tag;
                                                     }
                                                 }
-                                                fenbeTix.fenbeTix.UiStyle.A(node, node, node, new ListViewItem() { Tag = tile.guh }, false);
+                                                fenbeTix.fenbeTix.UiStyle.OpenNodeWindow(node, node, node, new ListViewItem() { Tag = tile.guh }, false);
                                             }
                                             else if (sender == showInFolderMenuItem)
                                             {
-                                                ExplorerView view = fenbeTix.fenbeTix.UiStyle.a(node, tile.guh);
+                                                ExplorerView view = fenbeTix.fenbeTix.UiStyle.CreateFolderView(node, tile.guh);
                                                 if (view != null)
                                                 {
                                                     ListViewItem match = ExplorerView.FindListViewItem((ListView)view.ItemList, tile.guh, false);
@@ -2144,7 +2144,7 @@ namespace App.Ui
                     }
                 }
             }
-            fenbeTix.fenbeTix.cog = true;
+            fenbeTix.fenbeTix.HandlersEnabled = true;
 
             // Applies one link-editing command to tile.guh. currentNode receives attach, set-main,
             // paste, clear and detach. parentNode receives the parent variants and hide or unhide.
@@ -2171,11 +2171,11 @@ namespace App.Ui
                             // an unattached tile therefore attach it first.
                             if (attachMenuItem.Enabled)
                             {
-                                fenbeTix.fenbeTix.UiStyle.B(currentNode, tile.guh);
+                                fenbeTix.fenbeTix.UiStyle.AttachLink(currentNode, tile.guh);
                             }
                             if (sender == setMainMenuItem)
                             {
-                                fenbeTix.fenbeTix.UiStyle.D(currentNode, tile.guh);
+                                fenbeTix.fenbeTix.UiStyle.MakeMainLink(currentNode, tile.guh);
                             }
                             else if (sender == pasteMenuItem)
                             {
@@ -2190,7 +2190,7 @@ namespace App.Ui
                         else if (sender == detachMenuItem)
                         {
                             helper.ActiveEntry = new ActionContext(StringTable.Ya(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, currentNode);
-                            fenbeTix.fenbeTix.UiStyle.b(currentNode, tile.guh);
+                            fenbeTix.fenbeTix.UiStyle.DetachLink(currentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                     }
@@ -2199,13 +2199,13 @@ namespace App.Ui
                         if (sender == parentSetMainMenuItem)
                         {
                             helper.ActiveEntry = new ActionContext(StringTable.YB(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
-                            fenbeTix.fenbeTix.UiStyle.D(parentNode, tile.guh);
+                            fenbeTix.fenbeTix.UiStyle.MakeMainLink(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == parentDetachMenuItem)
                         {
                             helper.ActiveEntry = new ActionContext(StringTable.Yb(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
-                            fenbeTix.fenbeTix.UiStyle.b(parentNode, tile.guh);
+                            fenbeTix.fenbeTix.UiStyle.DetachLink(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == parentPasteMenuItem)
@@ -2223,19 +2223,19 @@ namespace App.Ui
                         else if (sender == unhideMenuItem)
                         {
                             helper.ActiveEntry = new ActionContext(StringTable.Yc(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
-                            fenbeTix.fenbeTix.UiStyle.d(parentNode, tile.guh);
+                            fenbeTix.fenbeTix.UiStyle.ShowLink(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                         else if (sender == hideMenuItem)
                         {
                             helper.ActiveEntry = new ActionContext(StringTable.YD(), helper.ChangeCount, fenbeTix.fenbeTix.ExtensionRegistry.UndoLevels != 0, targetNode);
-                            fenbeTix.fenbeTix.UiStyle.E(parentNode, tile.guh);
+                            fenbeTix.fenbeTix.UiStyle.HideLink(parentNode, tile.guh);
                             helper.PushHistory(helper.ActiveEntry.BeginRange(helper.ChangeCount, false));
                         }
                     }
                     // Runs for every command, even one that matched no branch, and closes every
                     // window afterwards. A null currentNode is passed through.
-                    fenbeTix.fenbeTix.UiStyle.c(currentNode);
+                    fenbeTix.fenbeTix.UiStyle.UpdateNode(currentNode);
                     fenbeTix.fenbeTix.CloseAllWindows();
                 }
             }
@@ -2247,8 +2247,8 @@ namespace App.Ui
 
         public void OnMenuTimerTick(object sender, EventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             MenuCloseTimer.Stop();
             bool closed = false;
             ContextMenuStrip menu = ((Timer)sender).Tag as ContextMenuStrip;
@@ -2267,7 +2267,7 @@ namespace App.Ui
             {
                 MenuCloseTimer.Start();
             }
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         private void OnItemMenuClosed(object sender, ToolStripDropDownClosedEventArgs e)
@@ -2281,8 +2281,8 @@ namespace App.Ui
 
         private void OnVerticalValueChanged(object sender, EventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // Window updates are locked and the panel hidden while the scroll position changes, so
             // the jump repaints once instead of in steps.
             LockWindowUpdate(ItemPanel.Handle);
@@ -2297,13 +2297,13 @@ namespace App.Ui
             ItemPanel.Visible = true;
             // Unlocks drawing; passing a zero handle to LockWindowUpdate releases the lock.
             LockWindowUpdate(IntPtr.Zero);
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         private void OnHorizontalValueChanged(object sender, EventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             LockWindowUpdate(ItemPanel.Handle);
             ItemPanel.Visible = false;
             ItemPanel.HorizontalScroll.Value = horizontalScrollStrip.Value;
@@ -2313,13 +2313,13 @@ namespace App.Ui
             }
             ItemPanel.Visible = true;
             LockWindowUpdate(IntPtr.Zero);
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         private void OnPanelMouseWheel(object sender, MouseEventArgs e)
         {
-            bool previous = fenbeTix.fenbeTix.cog;
-            fenbeTix.fenbeTix.cog = false;
+            bool previous = fenbeTix.fenbeTix.HandlersEnabled;
+            fenbeTix.fenbeTix.HandlersEnabled = false;
             // Each wheel notch moves a whole page (LargeChange), not one tile, clamped to the
             // range. Any negative delta scrolls forward.
             if (e.Delta < 0)
@@ -2372,7 +2372,7 @@ namespace App.Ui
                     }
                 }
             }
-            fenbeTix.fenbeTix.cog = previous;
+            fenbeTix.fenbeTix.HandlersEnabled = previous;
         }
 
         protected override void Dispose(bool disposing)

@@ -56,7 +56,7 @@ namespace App.Ui {
     /// carries on, so one Escape can prompt again at the next check.
     /// </summary>
     public bool ShouldContinue(string caption) {
-      if (fenbeTix.fenbeTix.cmq == Keys.Escape && fenbeTix.fenbeTix.ConfirmDialog(caption, StringTable.Ea(), caption + StringTable.EB())) {
+      if (fenbeTix.fenbeTix.JobKeyPressed == Keys.Escape && fenbeTix.fenbeTix.ConfirmDialog(caption, StringTable.Ea(), caption + StringTable.EB())) {
         return false;
       }
       return true;
@@ -180,11 +180,11 @@ namespace App.Ui {
                 if ((folderFlags & 268435456L) == 0 && skipFiles == false) {
                   FilesVisited++;
                   CurrentPathLabel.Text = file.FullName;
-                  TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(parent, -1, index, fenbeTix.fenbeTix.cqp.b(file.FullName), stateFlag, file.FullName, 1, fileFlags, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), tags, order);
+                  TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(parent, -1, index, fenbeTix.fenbeTix.CreationStamps.b(file.FullName), stateFlag, file.FullName, 1, fileFlags, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), tags, order);
                   // The file's key list is merged with the keys for its extension, and Union drops
                   // any duplicates.
                   if (extensionKeys.ContainsKey(file.Extension.ToLower())) {
-                    ((TreeItem)fileNode.Tag).Context.gwb = ((TreeItem)fileNode.Tag).Context.gwb.Union(extensionKeys[file.Extension.ToLower()]).ToList();
+                    ((TreeItem)fileNode.Tag).Context.ItemIds = ((TreeItem)fileNode.Tag).Context.ItemIds.Union(extensionKeys[file.Extension.ToLower()]).ToList();
                   }
                 }
                 if (includeArchives && file.Extension.ToLower().Replace(StringTable.GetString312(), StringTable.EC()) == StringTable.EC()) {
@@ -269,9 +269,10 @@ namespace App.Ui {
               created.Add(entryPath, folderNode);
               FoldersVisited++;
               FolderCountLabel.Text = FoldersVisited.ToString() + (FoldersFound != 0 ? StringTable.GetString19() + FoldersFound.ToString() : StringTable.GetString0());
-              // The result of this recursion is ignored, so an abort in a subfolder is not passed
-              // up from here.
-              AddArchiveEntries(caption, level + 1, archive, folderNode, expand, skipFiles, stateFlag, depth - 1, archivePath, folderPath, folderFlags, fileFlags, filterByExtension, keys, extensionKeys, scanArchives, 0, order);
+              // An abort in a subfolder is passed up from here.
+              if (AddArchiveEntries(caption, level + 1, archive, folderNode, expand, skipFiles, stateFlag, depth - 1, archivePath, folderPath, folderFlags, fileFlags, filterByExtension, keys, extensionKeys, scanArchives, 0, order) == -1) {
+                return -1;
+              }
             }
           }
         }
@@ -297,7 +298,9 @@ namespace App.Ui {
               created.Add(entryPath, node);
               FoldersVisited++;
               FolderCountLabel.Text = FoldersVisited.ToString() + (FoldersFound != 0 ? StringTable.GetString19() + FoldersFound.ToString() : StringTable.GetString0());
-              AddArchiveEntries(caption, level + 1, archive, node, expand, skipFiles, stateFlag, depth - 1, archivePath, entryPath, folderFlags, fileFlags, filterByExtension, keys, extensionKeys, scanArchives, 0, order);
+              if (AddArchiveEntries(caption, level + 1, archive, node, expand, skipFiles, stateFlag, depth - 1, archivePath, entryPath, folderFlags, fileFlags, filterByExtension, keys, extensionKeys, scanArchives, 0, order) == -1) {
+                return -1;
+              }
             }
           } else {
             if ((folderFlags & 268435456L) == 0 && skipFiles == false) {
@@ -381,7 +384,7 @@ namespace App.Ui {
               ItemsMatched++;
               ((TreeItem)node.Tag).Index = index + 1;
               if ((((TreeItem)node.Tag).Total & 35184372088832L) != 0) {
-                ((TreeItem)node.Tag).Context.gvs = index + 1;
+                ((TreeItem)node.Tag).Context.Mode = index + 1;
               }
               ((TreeItem)node.Tag).Total |= stateFlag;
               ((TreeItem)node.Tag).Created |= 4611686018427387904L;
@@ -400,12 +403,12 @@ namespace App.Ui {
             ItemsMatched++;
             ((TreeItem)node.Tag).Index = index + 1;
             if ((((TreeItem)node.Tag).Total & 35184372088832L) != 0) {
-              ((TreeItem)node.Tag).Context.gvs = index + 1;
+              ((TreeItem)node.Tag).Context.Mode = index + 1;
             }
             ((TreeItem)node.Tag).Total |= stateFlag;
             ((TreeItem)node.Tag).Created |= 4611686018427387904L;
             // Handed to the catalogue again only when gwa equals NodeHelper.gml.
-            if (((TreeItem)node.Tag).Context.gwa == NodeHelper.DefaultColor) {
+            if (((TreeItem)node.Tag).Context.HighlightColor == NodeHelper.DefaultColor) {
               fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(node, false, false);
             }
             fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
@@ -475,11 +478,11 @@ namespace App.Ui {
                   ItemsMatched++;
                   ((TreeItem)item.Tag).Index = index + 1;
                   if ((((TreeItem)item.Tag).Total & 35184372088832L) != 0) {
-                    ((TreeItem)item.Tag).Context.gvs = index + 1;
+                    ((TreeItem)item.Tag).Context.Mode = index + 1;
                   }
                   ((TreeItem)item.Tag).Total |= stateFlag;
                   ((TreeItem)item.Tag).Created |= 4611686018427387904L;
-                  if (((TreeItem)item.Tag).Context.gwa == NodeHelper.DefaultColor) {
+                  if (((TreeItem)item.Tag).Context.HighlightColor == NodeHelper.DefaultColor) {
                     fenbeTix.fenbeTix.ItemCatalog.ApplyNodeColor(item, false, false);
                   }
                   fenbeTix.fenbeTix.ItemCatalog.ChangeCount |= 1;
@@ -577,14 +580,14 @@ namespace App.Ui {
                     if (found == false) {
                       if (filterByExtension == false || extensionKeys.ContainsKey(file.Extension.ToLower())) {
                         if ((((TreeItem)node.Tag).Created & 268435456L) == 0) {
-                          TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(node, -1, index, fenbeTix.fenbeTix.cqp.b(file.FullName), stateFlag, file.FullName, 1, ((TreeItem)node.Tag).Created & 218103808L | 1L, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
+                          TreeNode fileNode = fenbeTix.fenbeTix.ItemCatalog.AddFolderNode(node, -1, index, fenbeTix.fenbeTix.CreationStamps.b(file.FullName), stateFlag, file.FullName, 1, ((TreeItem)node.Tag).Created & 218103808L | 1L, File.GetLastWriteTime(file.FullName), new FileInfo(file.FullName).Length, new FileInfo(file.FullName).Attributes, 0, StringTable.GetString0(), StringTable.GetString0(), new Dictionary<string, List<ulong>>(), new List<ulong>(), 0);
                           FilesVisited++;
                           ItemsMatched++;
                           FileCountLabel.Text = FilesVisited.ToString();
                           MatchedCountLabel.Text = ItemsMatched.ToString();
                           CurrentPathLabel.Text = fileNode.Text;
                           if (extensionKeys.ContainsKey(file.Extension.ToLower())) {
-                            ((TreeItem)fileNode.Tag).Context.gwb = new List<ulong>(extensionKeys[file.Extension.ToLower()]);
+                            ((TreeItem)fileNode.Tag).Context.ItemIds = new List<ulong>(extensionKeys[file.Extension.ToLower()]);
                           }
                           node.Expand();
                         }
@@ -646,7 +649,7 @@ namespace App.Ui {
 
     /// <summary>
     /// Walks path on disk and records, for each target node, the disk entries with the same name
-    /// (ignoring case). With compareOffset set, entries whose cqp value equals the node's Offset
+    /// (ignoring case). With compareOffset set, entries whose CreationStamps value equals the node's Offset
     /// are recorded as well. Folder targets only match folders, and other targets only match files.
     /// </summary>
     public bool MarkMatchingNodes(string caption, string path, bool compareOffset, Dictionary<TreeNode, TimestampCache> targets) {
@@ -664,11 +667,11 @@ namespace App.Ui {
               Application.DoEvents();
               foreach (TreeNode target in targets.Keys) {
                 if (((TreeItem)target.Tag).Kind == 1) {
-                  if (Path.GetFileName(((TreeItem)target.Tag).FullPath).ToLower() == subDirectory.Name.ToLower() || (compareOffset && ((TreeItem)target.Tag).Offset == fenbeTix.fenbeTix.cqp.C(subDirectory.FullName))) {
+                  if (Path.GetFileName(((TreeItem)target.Tag).FullPath).ToLower() == subDirectory.Name.ToLower() || (compareOffset && ((TreeItem)target.Tag).Offset == fenbeTix.fenbeTix.CreationStamps.C(subDirectory.FullName))) {
                     // Folder targets with any of Created bits 2097153 set are not recorded; file
                     // targets use mask 2097155 below.
                     if ((((TreeItem)target.Tag).Created & 2097153L) == 0) {
-                      targets[target].Put(subDirectory.FullName, false, fenbeTix.fenbeTix.cqp.C(subDirectory.FullName));
+                      targets[target].Put(subDirectory.FullName, false, fenbeTix.fenbeTix.CreationStamps.C(subDirectory.FullName));
                     }
                   }
                 }
@@ -700,9 +703,9 @@ namespace App.Ui {
             foreach (TreeNode target in targets.Keys) {
               if (((TreeItem)target.Tag).Kind != 1) {
                 if (Path.GetFileName(((TreeItem)target.Tag).FullPath).ToLower() == file.Name.ToLower() ||
-                  (compareOffset && ((TreeItem)target.Tag).Offset == fenbeTix.fenbeTix.cqp.b(file.FullName))) {
+                  (compareOffset && ((TreeItem)target.Tag).Offset == fenbeTix.fenbeTix.CreationStamps.b(file.FullName))) {
                   if ((((TreeItem)target.Tag).Created & 2097155L) == 0) {
-                    targets[target].Put(file.FullName, false, fenbeTix.fenbeTix.cqp.b(file.FullName));
+                    targets[target].Put(file.FullName, false, fenbeTix.fenbeTix.CreationStamps.b(file.FullName));
                   }
                 }
               }

@@ -720,19 +720,19 @@ namespace App.Ui
         /// </summary>
         private void OptionsForm_Load(object sender, EventArgs e)
         {
-            if (fenbeTix.fenbeTix.cou != null)
+            if (fenbeTix.fenbeTix.DialogFont != null)
             {
-                this.Font = fenbeTix.fenbeTix.cou;
+                this.Font = fenbeTix.fenbeTix.DialogFont;
             }
             // Enter is bound to Cancel, not OK, so pressing Enter never saves. Saving needs an
             // explicit OK click.
             base.AcceptButton = this.cancelButton;
             base.CancelButton = this.cancelButton;
             base.ActiveControl = this.cancelButton;
-            // This fires CheckedChanged only when the value changes. The check box starts
-            // unchecked and the group box starts disabled, so a false value leaves both off
-            // without the handler running.
+            // This fires CheckedChanged only when the value changes, so the handler is also
+            // called directly to sync the buttons and the group box for a false value.
             this.enableCheckBox.Checked = this.AdvancedEnabled;
+            this.EnableCheckBox_CheckedChanged(this.enableCheckBox, EventArgs.Empty);
         }
 
         /// <summary>
