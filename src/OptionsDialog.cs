@@ -43,7 +43,7 @@ AcceptButton=(System.
    Windows.
    Forms.
    IButtonControl
-  )cancelButton;
+  )okButton;
 CancelButton=(System.Windows.Forms.IButtonControl)cancelButton;
 
 // Focus starts on cancel, so an early Enter does not store scores.

@@ -446,8 +446,8 @@ namespace Explorer
                 else if (FindersByKey.ContainsValue(finder))
                 {
                     // Without the flag, a registered finder yields a new ItemFinder built from the
-                    // one stored under this name.
-                    return new ItemFinder(FindersByKey[key]);
+                    // one stored under this name, or from itself when none is stored there.
+                    return new ItemFinder(FindersByKey.ContainsKey(key) ? FindersByKey[key] : finder);
                 }
             }
             return finder;

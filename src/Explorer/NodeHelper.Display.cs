@@ -43,7 +43,7 @@ namespace Explorer {
 
                 // With ExpandableFlag clear, the candidate targets are the context's gvy list;
                 // with it set, the item itself is the only target. The next block assigns targets
-                // and hasTargets again from gvy whatever this one found.
+                // and hasTargets again from gvy, unless this one found the expandable item.
                 if ((hasTargets = (ItemFinder.CountVisible(targets = (((TreeItem)item.Tag).Created & ExpandableFlag) == 0L ? ((TreeItem)item.Tag).Context.Nodes : new List<TreeNode>() {item}, false, true) != 0))) {
                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                         targetImage = IconResources.CN();
@@ -60,7 +60,8 @@ namespace Explorer {
                 else if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                     targetImage = IconResources.bI();
 
-                if ((hasTargets = (ItemFinder.CountVisible(targets = ((TreeItem)item.Tag).Context.Nodes, false, true) != 0))) {
+                bool expandableFound = hasTargets && (((TreeItem)item.Tag).Created & ExpandableFlag) != 0L;
+                if (!expandableFound && (hasTargets = (ItemFinder.CountVisible(targets = ((TreeItem)item.Tag).Context.Nodes, false, true) != 0))) {
                     if (!fenbeTix.fenbeTix.ExtensionRegistry.eol)
                         targetImage = IconResources.CN();
 
@@ -72,10 +73,10 @@ namespace Explorer {
                     )
                     + (targets.Count == 1 ? Path.GetFileName(((TreeItem)targets[0].Tag).FullPath) : StringTable.GetString0());
                 }
-                else if (targets.Count == 0 || (ActiveHeader.Priority & 131072) != 0) {
+                else if (!expandableFound && (targets.Count == 0 || (ActiveHeader.Priority & 131072) != 0)) {
                     // && binds tighter than ||, so this reads (no targets and Context.A()
-                    // non-empty) or ExpandableFlag set. An expandable item always gets a single
-                    // node built from Context.A().
+                    // non-empty) or ExpandableFlag set. An expandable item that the first block
+                    // did not find gets a single node built from Context.A().
                     if (targets.Count == 0 && ((TreeItem)item.Tag).Context.CurrentName != StringTable.GetString0() || (((TreeItem)item.Tag).Created & ExpandableFlag) != 0L) {
                         targets = new List<TreeNode>() {CreateNodeForPath(((TreeItem)item.Tag).Context.CurrentName, ((TreeItem)item.Tag).Created | ExpandableFlag)};
                         targetImage = IconResources.CN();

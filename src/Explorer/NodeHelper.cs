@@ -606,13 +606,13 @@ namespace Explorer {
                 // never leaves its range.
                 if (int.MaxValue < this.TotalBytes) {
                     if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null) {
-                        if (fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum > this.CopyPhase + (int)fa.GetBytes() / 65536)
-                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = this.CopyPhase + (int)fa.GetBytes() / 65536;
+                        if (fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum > this.CopyPhase + (int)(fa.GetBytes() / 65536))
+                            fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = this.CopyPhase + (int)(fa.GetBytes() / 65536);
                         else
                             fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Value = fenbeTix.fenbeTix.UiStyle.ProgressWindow.InfoPanel.Maximum;
                     } else if (fenbeTix.fenbeTix.UiStyle.StatusProgress.Visible) {
-                        if (fenbeTix.fenbeTix.UiStyle.StatusProgress.Maximum > this.CopyPhase + (int)fa.GetBytes() / 65536)
-                            fenbeTix.fenbeTix.UiStyle.StatusProgress.Value = this.CopyPhase + (int)fa.GetBytes() / 65536;
+                        if (fenbeTix.fenbeTix.UiStyle.StatusProgress.Maximum > this.CopyPhase + (int)(fa.GetBytes() / 65536))
+                            fenbeTix.fenbeTix.UiStyle.StatusProgress.Value = this.CopyPhase + (int)(fa.GetBytes() / 65536);
                         else
                             fenbeTix.fenbeTix.UiStyle.StatusProgress.Value = fenbeTix.fenbeTix.UiStyle.StatusProgress.Maximum;
                     }
@@ -765,14 +765,14 @@ namespace Explorer {
                             methodDecodec = aq.Mode;
                             flagAddhist = aq.ApplyToAll;
                         } else {
-                            // Ignore skips this file and reports success.
-                            if (aq.DialogResult == DialogResult.Ignore)
-                                return true;
                             flag = false;
                         }
                         aq.Dispose();
                         if (fenbeTix.fenbeTix.UiStyle.ProgressWindow != null)
                             fenbeTix.fenbeTix.UiStyle.ProgressWindow.Enabled = true;
+                        // Ignore skips this file and reports success.
+                        if (aq.DialogResult == DialogResult.Ignore)
+                            return true;
                     }
                     if (flag) {
                         Boolean fZ = false;

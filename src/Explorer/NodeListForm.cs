@@ -1323,8 +1323,8 @@ namespace Explorer
 		private void ListView_MouseClick(object sender, MouseEventArgs e)
 		{
 			ListViewItem zItem = ((ListView)sender).GetItemAt(e.X, e.Y);
-			// GetItemAt returns null over empty space, and zItem is not checked before use.
-			if (zItem.Selected)
+			// GetItemAt returns null over empty space.
+			if (zItem != null && zItem.Selected)
 			{
 				if (FrameKind == 6)
 				{

@@ -12,7 +12,7 @@ public partial class fenbeTix
     private void HandleActivated(object 送り主, System.EventArgs 出来事)
     {
         // ツリーに項目があればフォーカスを移す
-        if (ItemCatalog.TreeView?.Nodes.Count != 0)
+        if ((ItemCatalog.TreeView?.Nodes.Count ?? 0) != 0)
         {
             // When Nodes.Count is 0 or Tree is null, focus is left where it is.
             ItemCatalog.TreeView.Focus();

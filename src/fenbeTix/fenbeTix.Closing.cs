@@ -262,10 +262,9 @@ public partial class fenbeTix
             }
 
             // 終了をやめる場合
-            if (!canClose && ItemCatalog.ChangeCount != 0)
+            if (!canClose)
             {
-                // Closing continues only when the cancelled form still has pending state;
-                // otherwise shutdown goes ahead.
+                // A declined discard, or a tree window that refused to close, cancels the exit.
                 isClosing = false;
 
                 // フォーカスのあるウィンドウがあれば、それをカレントにする

@@ -133,79 +133,77 @@ public partial class fenbeTix
         // ツリー
         if (nodeForm != null && nodeForm.TreeView.FindForm() != null)
         {
-            // Every branch sets the same Enabled value, so the end result equals the first
-            // assignment.
-            Enabled = enabled;
+            nodeForm.TreeView.FindForm().Enabled = enabled;
         }
 
         // エクスプローラー
         if (TreeController?.MainToolStrip.FindForm() != null)
         {
-            Enabled = enabled;
+            TreeController.MainToolStrip.FindForm().Enabled = enabled;
         }
 
         // ブラウザー
         if (ViewDefaults?.ContentPanel.FindForm() != null)
         {
-            Enabled = enabled;
+            ViewDefaults.ContentPanel.FindForm().Enabled = enabled;
         }
 
         if (ListViewWriter?.ContentPanel.FindForm() != null)
         {
-            Enabled = enabled;
+            ListViewWriter.ContentPanel.FindForm().Enabled = enabled;
         }
 
         if (ViewerLauncher?.ContentPanel.FindForm() != null)
         {
-            Enabled = enabled;
+            ViewerLauncher.ContentPanel.FindForm().Enabled = enabled;
         }
 
         // 一覧
         if (TreeRoot[0]?.MainToolStrip.FindForm() != null)
         {
-            Enabled = enabled;
+            TreeRoot[0].MainToolStrip.FindForm().Enabled = enabled;
         }
 
         if (TreeRoot[1]?.MainToolStrip.FindForm() != null)
         {
-            Enabled = enabled;
+            TreeRoot[1].MainToolStrip.FindForm().Enabled = enabled;
         }
 
         if (TreeRoot[2]?.MainToolStrip.FindForm() != null)
         {
-            Enabled = enabled;
+            TreeRoot[2].MainToolStrip.FindForm().Enabled = enabled;
         }
 
         if (TreeRoot[3]?.MainToolStrip.FindForm() != null)
         {
-            Enabled = enabled;
+            TreeRoot[3].MainToolStrip.FindForm().Enabled = enabled;
         }
 
         if (TreeRoot[4]?.MainToolStrip.FindForm() != null)
         {
-            Enabled = enabled;
+            TreeRoot[4].MainToolStrip.FindForm().Enabled = enabled;
         }
 
         if (TreeRoot[5]?.MainToolStrip.FindForm() != null)
         {
-            Enabled = enabled;
+            TreeRoot[5].MainToolStrip.FindForm().Enabled = enabled;
         }
 
         if (TreeRoot[6]?.MainToolStrip.FindForm() != null)
         {
-            Enabled = enabled;
+            TreeRoot[6].MainToolStrip.FindForm().Enabled = enabled;
         }
 
         // 分類パネル
         if (NodeOptionsPanel?.NodeTree.FindForm() != null)
         {
-            Enabled = enabled;
+            NodeOptionsPanel.NodeTree.FindForm().Enabled = enabled;
         }
 
         // サイドパネル
         if (SearchWindow?.resultsPanel.FindForm() != null)
         {
-            Enabled = enabled;
+            SearchWindow.resultsPanel.FindForm().Enabled = enabled;
         }
     }
     }

@@ -514,11 +514,11 @@ namespace fenbeTix
                             // Child menus are built eagerly and recursively, with the indent
                             // growing one step per level.
                             App.FileTree.ContextMenu subMenu = this.BuildMenuItems(new App.FileTree.ContextMenu(), bRecursive, child, indent + StringTable.CachedString755());
-                            item.DropDown = subMenu;
+                            item.DropDown = subMenu ?? new App.FileTree.ContextMenu();
                             if (subMenu == null)
                             {
                                 item.Click += this.NavigateToMenuTarget;
-                                item.DropDown.Tag = child.Path;
+                                item.DropDown.Tag = child;
                                 item.DropDown.Opening += this.OnDropDownOpening;
                                 item.Image = IconResources.FolderIcon();
                                 item.ImageTransparentColor = Color.Silver;

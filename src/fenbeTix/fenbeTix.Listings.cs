@@ -694,8 +694,8 @@ namespace fenbeTix
         #region Misc
 
         /// <summary>
-        /// Choices 1 and 2 map to the same redirect column and choice 3 maps to column 0. Any other
-        /// choice leaves redirectColumn unchanged. The Ignore button is offered only when a
+        /// Choices 1 and 2 set the kind mask in redirectColumn to 1 and 2, and choice 3 sets it to
+        /// 0. Any other choice leaves redirectColumn unchanged. The Ignore button is offered only when a
         /// filename is given.
         /// </summary>
         public static DialogResult ShowPromptDialog(string msg, ref int redirectColumn, string filename, string file, ref bool cancelLoad)

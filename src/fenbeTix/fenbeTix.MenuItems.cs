@@ -1261,12 +1261,10 @@ public partial class fenbeTix : System.Windows.Forms.Form
         // rewrites them, even when raw is false.
         pattern = StringTable.String550() + pattern + StringTable.GetString51();
         try {
-            // The result is true when either test differs from invert. With invert false, it is
-            // true if the regex matches or the input equals the wrapped pattern. With invert true,
-            // it is true if the regex fails or the strings differ. The plain comparison ignores
-            // case only when options is exactly RegexOptions.IgnoreCase, not when that flag is
-            // combined with others.
-            return ((MatchWithTimeout(input, pattern, options) != invert || string.Compare(input, pattern, (options == RegexOptions.IgnoreCase)) == 0 != invert));
+            // The input matches if the regex matches or the input equals the wrapped pattern;
+            // invert turns the result over. The plain comparison ignores case only when options
+            // is exactly RegexOptions.IgnoreCase, not when that flag is combined with others.
+            return ((MatchWithTimeout(input, pattern, options) || string.Compare(input, pattern, (options == RegexOptions.IgnoreCase)) == 0) != invert);
         } catch (System.Exception ex) {
             // ログファイルにエラーを出力する
             LogMessage(0, true, (StringTable.String584() + ex.Message));

@@ -760,12 +760,12 @@ namespace fenbeTix
                                                 break;
                                             }
                                         }
-                                        // Commits the source's undo context; when history is still
-                                        // the target nothing was removed from another helper.
-                                        if (history != target)
-                                        {
-                                            history.PushHistory(history.ActiveEntry.BeginRange(history.ChangeCount, false));
-                                        }
+                                    }
+                                    // Commits the source's undo context once; when history is
+                                    // still the target nothing was removed from another helper.
+                                    if (history != target)
+                                    {
+                                        history.PushHistory(history.ActiveEntry.BeginRange(history.ChangeCount, false));
                                     }
                                 }
                             }

@@ -935,8 +935,8 @@ namespace App.Dialogs {
                     if (tab.MinimumContentSize.Height > minimum.Height) minimum.Height = tab.MinimumContentSize.Height;
                 }
                 if (!tab.MaximumContentSize.IsEmpty) {
-                    if (tab.MaximumContentSize.Width < maximum.Width) maximum.Width = tab.MaximumContentSize.Width;
-                    if (tab.MaximumContentSize.Height < maximum.Height) maximum.Height = tab.MaximumContentSize.Height;
+                    if (maximum.Width == 0 || tab.MaximumContentSize.Width < maximum.Width) maximum.Width = tab.MaximumContentSize.Width;
+                    if (maximum.Height == 0 || tab.MaximumContentSize.Height < maximum.Height) maximum.Height = tab.MaximumContentSize.Height;
                 }
             }
             try {
@@ -2377,8 +2377,8 @@ namespace App.Dialogs {
                             // right edge.
                             if (point.X - activeTab.LayoutBounds.Right < bounds.Width - activeTab.LayoutBounds.Width) { return; }
                             tabs.Remove(activeTab);
-                            // Math.Min keeps the insert index within the list after the removal.
-                            tabs.Insert(Math.Min(index + 1, tabs.Count), activeTab);
+                            // After the removal the hovered tab stands at index - 1, so index is just past it.
+                            tabs.Insert(index, activeTab);
                         }
                         else {
                             if (activeTab.LayoutBounds.Left - point.X < bounds.Width - activeTab.LayoutBounds.Width) { return; }

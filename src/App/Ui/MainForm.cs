@@ -374,8 +374,8 @@ namespace App.Ui {
 				ShowRecentFlagB = CheckBoxRecentB.Checked;
 				RecentPathValue = RecentPathBox.Text;
 				RecentSizeValue = (int)RecentSizeSpinner.Value;
-				if ((SelectedCapacity = (int)RecentCountSpinner.Value) < ListCountCurrent)
-					ListCountCurrent = SelectedCapacity;
+				if ((SelectedCapacity = (int)RecentCountSpinner.Value) < ListCapacityCurrent)
+					ListCapacityCurrent = SelectedCapacity;
 				// ListCountCurrent takes the working copy; a count of zero also empties
 				// SelectedNames.
 				if ((ListCountCurrent = ListCapacityCurrent) == 0)

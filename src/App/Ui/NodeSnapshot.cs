@@ -59,6 +59,7 @@ namespace App.Ui
                     CaptureFrom((TreeNode)(Target = source), true);
                     return;
                 case ItemFinder finder:
+                    Target = source;
                     Bag.CopyFrom(finder);
                     return;
                 case System.Collections.Generic.Dictionary<string, string> map:

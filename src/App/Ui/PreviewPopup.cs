@@ -376,9 +376,9 @@ namespace App.Ui
                 tile.c.Top = tile.B.Text == StringTable.GetString0() ? tile.B.Top : tile.B.Height + tile.B.Top + 7;
                 tile.c.Left = tile.guk.Image != null ? 30 : 7;
                 tile.guk.Top = tile.B.Text == StringTable.GetString0() ? tile.a.Top : tile.B.Height + tile.a.Top + 7;
-                // Detail goes under the text, or takes the text's place when the text is empty, or
-                // the title's place when the detail is empty.
-                tile.b.Top = tile.b.Text == StringTable.GetString0() ? tile.B.Top : tile.c.Text == StringTable.GetString0() ? tile.c.Top : tile.c.Height + tile.c.Top + 7;
+                // Detail goes under the text, or takes the text's place when the text is empty. An
+                // empty detail ends with the text, or takes the title's place when both are empty.
+                tile.b.Top = tile.b.Text == StringTable.GetString0() ? (tile.c.Text == StringTable.GetString0() ? tile.B.Top : tile.c.Bottom - tile.b.Height) : tile.c.Text == StringTable.GetString0() ? tile.c.Top : tile.c.Height + tile.c.Top + 7;
                 tile.b.Left = tile.guk.Image != null ? 30 : 7;
 
                 // Window width is the rightmost label edge plus a 7 px margin. For example, title
@@ -1979,9 +1979,7 @@ namespace App.Ui
                                             if (otherItem != null && otherItem.ListView?.Tag is NodeListForm)
                                             {
                                                 TreeNode parent = NodeHelper.GetVisibleParent((TreeNode)otherItem.Tag);
-                                                // This path passes PreviousNode, which ShowNodes'
-                                                // finally block sets to null after every layout.
-                                                ApplyMenuAction((TreeNode)otherItem.Tag, parent, PreviousNode);
+                                                ApplyMenuAction((TreeNode)otherItem.Tag, parent, CurrentNode);
                                             }
                                         }
                                     }
