@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using App.Dialogs;
@@ -22,6 +23,27 @@ public class AutoHideTests
             Field<Button>(pane, "pinButton").PerformClick();
             Assert.True((bool)Call(pane, "IsDetached"));
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), form => form.GetType().Name == "FloatWindow");
+        });
+    }
+
+    /// <summary>
+    /// A pane with a maximum size, shown before it is docked anywhere, floats in a window of its
+    /// own: that window takes the pane's maximum, so it cannot be made larger than the pane allows.
+    /// </summary>
+    [Fact]
+    public void AFloatingPaneKeepsItsMaximumSize()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            using (DockForm pane = new DockForm { WindowType = DisplayMode.Docked, Size = new Size(300, 200), MaximumSize = new Size(400, 300) })
+            {
+                pane.Show();
+                FloatWindow floating = (FloatWindow)pane.Content.TopLevelControl;
+                Size maximum = floating.MaximumSize;
+                floating.Close();
+                Assert.InRange(maximum.Width, 1, pane.MaximumSize.Width);
+                Assert.InRange(maximum.Height, 1, pane.MaximumSize.Height);
+            }
         });
     }
 }

@@ -154,4 +154,37 @@ public class CatalogTests
             Directory.Delete(folder, true);
         }
     }
+
+    /// <summary>
+    /// A file whose finder the catalog keeps under the file's path (as for a file marked to
+    /// share it) is relinked to the path it was moved to and its finder interned again there
+    /// without the mark, as the catalog's update does: the file gets a copy of its finder.
+    /// </summary>
+    [Fact]
+    public void ARegisteredFinderInternedUnderAMovedPathIsCopied()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        string photo = Path.Combine(folder, "photo.jpg");
+        File.WriteAllText(photo, "jpeg");
+        try
+        {
+            ShownMainWindow.BeforeLoad(window =>
+            {
+                NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+                TreeNode group = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+                TreeItem file = (TreeItem)catalog.AddFileNode(group, photo, fenbeTix.fenbeTix.BatchNumber).Tag;
+                file.Context.Value = 80;
+                Assert.Same(file.Context, catalog.InternNode(file.Order, file.Created | NodeHelper.ChildrenChangedFlag, file.FullPath, file.Context));
+                file.FullPath = Path.Combine(folder, "moved", "photo.jpg");
+                ItemFinder relinked = catalog.InternNode(file.Order, file.Created, file.FullPath, file.Context);
+                Assert.NotSame(file.Context, relinked);
+                Assert.Equal(80, relinked.Value);
+            });
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
 }

@@ -117,4 +117,34 @@ public class ItemEditsTests
             Assert.True(window.IsBusy);
         });
     }
+
+    /// <summary>
+    /// The item menu's Presets on a catalog whose first class list holds a class under its root
+    /// with no classes of its own: the Presets menu opens, and so does the drop-down of that
+    /// class, without an error.
+    /// </summary>
+    [Fact]
+    public void AClassWithoutSubclassesOpensItsDropDownInThePresets()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            string root = catalog.PrimaryEntries[0].Path;
+            catalog.PrimaryEntries.Insert(1, new ClassDataControl.NodeEntry(1, root + Resources.StringTable.GetString20() + "Alpha", false, 0, 7, false, ""));
+            ToolStripMenuItem presets = ShownMainWindow.Field<ToolStripMenuItem>(window, "presetsMenuItem");
+            presets.ShowDropDown();
+            ToolStripMenuItem primary = ShownMainWindow.Field<ToolStripMenuItem>(window, "PrimaryPresetsItem");
+            primary.ShowDropDown();
+            ToolStripMenuItem alpha = primary.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text.EndsWith("Alpha"));
+            try
+            {
+                alpha.DropDown.Show(alpha.Owner.PointToScreen(new Point(alpha.Bounds.Right, alpha.Bounds.Top)));
+            }
+            finally
+            {
+                alpha.DropDown.Close();
+                presets.DropDown.Close();
+            }
+        });
+    }
 }

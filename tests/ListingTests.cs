@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Explorer;
 using Xunit;
+using static ShownMainWindow;
 
 [Collection("MainWindow")]
 public class ListingTests
@@ -38,5 +39,20 @@ public class ListingTests
         {
             Directory.Delete(folder, true);
         }
+    }
+
+    /// <summary>
+    /// A click on the empty space of a node-list window's list, below its items, hits no item:
+    /// the click is ignored, without an error.
+    /// </summary>
+    [Fact]
+    public void AClickOnTheEmptySpaceOfAListIsIgnored()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            ListView list = fenbeTix.fenbeTix.TreeRoot[0].RecordListView;
+            Assert.Null(list.GetItemAt(4, list.ClientSize.Height - 4));
+            Call(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 4, list.ClientSize.Height - 4, 0));
+        });
     }
 }

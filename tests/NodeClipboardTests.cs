@@ -42,6 +42,61 @@ public class NodeClipboardTests
         }
     }
 
+    /// <summary>
+    /// Two files cut together with the file list's Cut button in one catalog and pasted with
+    /// Edit > Paste into a second catalog, made with File > New catalog, are one step of the
+    /// first catalog's undo history that holds both: back in the first catalog, Undo gives both
+    /// files back to their folder and Redo takes both out again.
+    /// </summary>
+    [Fact]
+    public void NodesCutIntoAnotherCatalogAreOneUndoStepOfTheirCatalog()
+    {
+        string first = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+        string second = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+        File.WriteAllText(first, "1");
+        File.WriteAllText(second, "2");
+        try
+        {
+            ShownMainWindow.Run(window =>
+            {
+                NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+                TreeNode source = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+                catalog.AddFileNode(source, first, fenbeTix.fenbeTix.BatchNumber);
+                catalog.AddFileNode(source, second, fenbeTix.fenbeTix.BatchNumber);
+                ExplorerView list = fenbeTix.fenbeTix.TreeController;
+                catalog.TreeView.Focus();
+                catalog.TreeView.SelectedNode = source;
+                foreach (ListViewItem item in list.ItemList.Items)
+                {
+                    item.Selected = true;
+                }
+                ShownMainWindow.Field<ToolStripItem>(list, "FilterCheckItem").PerformClick();
+                int steps = catalog.CurrentIndex;
+                ShownMainWindow.Field<ToolStripItem>(window, "newMenuItem").PerformClick();
+                NodeHelper other = fenbeTix.fenbeTix.ItemCatalog;
+                TreeNode target = other.AddNewNode(other.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+                other.TreeView.Focus();
+                other.TreeView.SelectedNode = target;
+                ShownMainWindow.Field<ToolStripItem>(window, "cutMenuItem").PerformClick();
+                Assert.Equal(new[] { first, second }.OrderBy(path => path), Files(target));
+                Assert.Empty(Files(source));
+                Assert.Equal(steps + 1, catalog.CurrentIndex);
+                catalog.ActivateContent();
+                ShownMainWindow.WaitFor(() => fenbeTix.fenbeTix.ItemCatalog == catalog);
+                Assert.Same(catalog, fenbeTix.fenbeTix.ItemCatalog);
+                ShownMainWindow.Field<ToolStripSplitButton>(window, "undoButton").PerformButtonClick();
+                Assert.Equal(new[] { first, second }.OrderBy(path => path), Files(source));
+                ShownMainWindow.Field<ToolStripSplitButton>(window, "redoButton").PerformButtonClick();
+                Assert.Empty(Files(source));
+            });
+        }
+        finally
+        {
+            File.Delete(first);
+            File.Delete(second);
+        }
+    }
+
     static void CopyAndPaste(fenbeTix.fenbeTix window, NodeHelper catalog, TreeNode source, TreeNode target, string file, string button)
     {
         ExplorerView list = fenbeTix.fenbeTix.TreeController;

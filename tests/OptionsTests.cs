@@ -49,6 +49,36 @@ public class OptionsTests
     }
 
     /// <summary>
+    /// Tools > Options with the number of recent catalogs lowered below the catalogs listed,
+    /// confirmed with OK: the stored count of recent catalogs falls to the new number.
+    /// </summary>
+    [Fact]
+    public void LoweringTheRecentCountBelowTheListedCatalogsCutsTheirCount()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            using (Timer answer = new Timer { Interval = 300 })
+            {
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (MainForm options in Application.OpenForms.OfType<MainForm>().Where(form => form.Visible).ToList())
+                    {
+                        Field<NumericUpDown>(options, "RecentCountSpinner").Value = 4;
+                        Field<Button>(options, "OkButton").PerformClick();
+                    }
+                };
+                answer.Start();
+                Field<ToolStripItem>(window, "optionsMenuItem").PerformClick();
+            }
+            Assert.Equal(4, fenbeTix.fenbeTix.ExtensionRegistry.ListCountCurrent);
+        }, settings =>
+        {
+            settings.SelectedNames.AddRange(new[] { "1.cat", "2.cat", "3.cat", "4.cat", "5.cat", "6.cat" });
+            settings.ListCountCurrent = 6;
+        });
+    }
+
+    /// <summary>
     /// The text tip's font picked in the options and saved is the tip's font at the next start.
     /// </summary>
     [Fact]

@@ -63,12 +63,38 @@ public class OrderFileTests
     }
 
     /// <summary>
+    /// While Order files > Check for duplicates runs, up to its file-check dialog, the tree
+    /// window that is a form of its own (as a floating one is) is locked out with the main
+    /// window; once the dialog is closed, it takes input again.
+    /// </summary>
+    [Fact]
+    public void TheDuplicateCheckLocksOutTheTreeWindowUntilItEnds()
+    {
+        bool? during = null, after = null;
+        string folder = RunItemMenu("duplicateCheckMenuItem", new[] { "one/a.txt", "two/a.txt" }, check =>
+        {
+            during = fenbeTix.fenbeTix.ItemCatalog.TreeView.FindForm().Enabled;
+            check.Close();
+        }, () => after = fenbeTix.fenbeTix.ItemCatalog.TreeView.FindForm().Enabled);
+        try
+        {
+            Assert.False(during);
+            Assert.True(after);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
     /// Makes a folder with a.txt and b.txt and, under its orders folder, the given order files;
     /// lists the folder with a.txt selected, turns folder scanning on (base folder: orders, every
     /// item matched, order extension .txt), and clicks the order-file command: its question is
-    /// answered Yes and the file-check dialog handed to press. Returns the folder.
+    /// answered Yes and the file-check dialog handed to press; after, if given, runs once the
+    /// command has returned. Returns the folder.
     /// </summary>
-    private static string RunItemMenu(string command, string[] orders, Action<FileCheckDialog> press)
+    private static string RunItemMenu(string command, string[] orders, Action<FileCheckDialog> press, Action after = null)
     {
         string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(Path.Combine(folder, "items"));
@@ -112,6 +138,7 @@ public class OrderFileTests
             presser.Start();
             ((ToolStripMenuItem)window.ActiveMenu.Items["orderMenuItem"]).DropDownItems[command].PerformClick();
             presser.Dispose();
+            after?.Invoke();
         }), TimeSpan.FromMinutes(1));
         return folder;
     }

@@ -69,6 +69,38 @@ public class RegradeTests
     }
 
     /// <summary>
+    /// In the shown dialog, Enter pressed while a score combo has the focus accepts the dialog,
+    /// as OK does: the dialog closes with OK and the scores are filled.
+    /// </summary>
+    [Fact]
+    public void EnterInAComboAcceptsTheDialog()
+    {
+        DialogResult result = DialogResult.None;
+        List<int> scores = new List<int>();
+        ShownMainWindow.OnOwnThread(() =>
+        {
+            using (OptionsDialog dialog = OpenDialog(true))
+            {
+                dialog.Scores = scores;
+                ComboBox combo = dialog.MainPanel.ComboThree;
+                dialog.Shown += (sender, e) => dialog.BeginInvoke(new Action(() =>
+                {
+                    combo.Focus();
+                    ShownMainWindow.WaitFor(() => combo.ContainsFocus);
+                    // The key goes through the focused control's and the form's key processing, as a key press does.
+                    Message enter = Message.Create(combo.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                    combo.PreProcessMessage(ref enter);
+                    if (dialog.Visible && dialog.DialogResult == DialogResult.None)
+                        dialog.Close();
+                }));
+                result = dialog.ShowDialog();
+            }
+        }, TimeSpan.FromMinutes(1));
+        Assert.Equal(DialogResult.OK, result);
+        Assert.Equal(new[] { 100, 90, 80, 70, 60, 50, 40, 30, 20, 10 }, scores);
+    }
+
+    /// <summary>
     /// Each row's list ends with the input prompt, as the picker builds it; with the prompt
     /// picked on a row, the step-down button moves that row to the last graded value (the other
     /// rows step down one).

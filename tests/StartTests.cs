@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
+using Explorer;
 using Xunit;
 
 /// <summary>
@@ -52,5 +54,25 @@ public class StartTests
     {
         TheMainWindowOpensAndCloses();
         TheMainWindowOpensAndCloses();
+    }
+
+    /// <summary>
+    /// The user closes the main window while a catalog's tree window refuses to close: the exit
+    /// is cancelled and the main window stays open; once the tree window gives way, it closes.
+    /// </summary>
+    [Fact]
+    public void ATreeWindowThatRefusesToCloseCancelsTheExit()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            FormClosingEventHandler refuse = (sender, e) => e.Cancel = true;
+            catalog.FormClosing += refuse;
+            window.Close();
+            catalog.FormClosing -= refuse;
+            Assert.False(catalog.IsDisposed);
+            Assert.False(window.IsDisposed);
+            Assert.True(window.Visible);
+        });
     }
 }

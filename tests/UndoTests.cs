@@ -33,6 +33,33 @@ public class UndoTests
     }
 
     /// <summary>
+    /// A step that recorded an item's finder (its rating and marks) before and after a change:
+    /// undoing it puts the earlier rating back into the finder and redoing it the later one,
+    /// neither counting as a change of the settings.
+    /// </summary>
+    [Fact]
+    public void AStepOnAFinderUndoesAndRedoesItsState()
+    {
+        ShownMainWindow.BeforeLoad(window =>
+        {
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            TreeNode node = catalog.AddNewNode(catalog.TreeView.Nodes[0], fenbeTix.fenbeTix.BatchNumber, 0);
+            ItemFinder finder = ((TreeItem)node.Tag).Context;
+            finder.Value = 30;
+            App.Ui.ActionContext step = new App.Ui.ActionContext("rating", catalog.ChangeCount, true, node);
+            step.AddObject("rating", catalog.ChangeCount, true, finder);
+            finder.Value = 70;
+            step.AddObject("rating", catalog.ChangeCount, false, finder);
+            bool settingsChanged = false;
+            step.ApplyToSelected(ref settingsChanged);
+            Assert.Equal(30, finder.Value);
+            step.ApplyToUnselected(ref settingsChanged);
+            Assert.Equal(70, finder.Value);
+            Assert.False(settingsChanged);
+        });
+    }
+
+    /// <summary>
     /// Undo selects the node it gave back, which opens its collapsed folder; that opening is no
     /// step of its own, so the Redo entry stays and Redo gives the change again.
     /// </summary>

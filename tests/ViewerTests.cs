@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using App.Ui;
 using Explorer;
@@ -133,6 +134,26 @@ public class ViewerTests
                 Assert.NotSame(preview, Form.ActiveForm);
                 preview.Hide();
             }
+        });
+    }
+
+    /// <summary>
+    /// A text tip with a title and a text under it but no detail, as a hovered item with a note
+    /// title and no note text shows it: the tip is tall enough to hold the text, not cut off
+    /// under the title.
+    /// </summary>
+    [Fact]
+    public void ATextTipWithoutDetailHoldsItsText()
+    {
+        ShownMainWindow.BeforeLoad(window =>
+        {
+            PreviewPopup tip = fenbeTix.fenbeTix.TextTip;
+            int lastTop = 0, anchorLeft = 0, anchorWidth = 0, lastHeight = 0;
+            Assert.True(tip.ShowSingle(0, 0, false, 300, "the title", null, "the text under it", "", null, ref lastTop, ref anchorLeft, ref anchorWidth, ref lastHeight));
+            // Its reveal is not waited for: the layout has set its size.
+            tip.HideIfNotHovered(0, false, false);
+            Label text = All(tip).OfType<ItemInfoPanel>().Single().SubtitleLabel;
+            Assert.InRange(text.Bottom, 1, tip.ClientSize.Height);
         });
     }
 }
