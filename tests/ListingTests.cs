@@ -55,4 +55,36 @@ public class ListingTests
             Call(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 4, list.ClientSize.Height - 4, 0));
         });
     }
+
+    /// <summary>
+    /// A double-click on a kind 6 list with nothing selected (GotoSource_Click) goes nowhere,
+    /// without an error.
+    /// </summary>
+    [Fact]
+    public void ADoubleClickOnAListWithNothingSelectedIsIgnored()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            ListView list = fenbeTix.fenbeTix.TreeRoot[6].RecordListView;
+            Assert.Empty(list.SelectedItems);
+            Call(list, "OnDoubleClick", System.EventArgs.Empty);
+        });
+    }
+
+    /// <summary>
+    /// The check boxes of the kind 3 list toggled while the list is empty (ToggleCheckBoxes_Click):
+    /// the list is shown again for the new setting, without an error.
+    /// </summary>
+    [Fact]
+    public void CheckBoxesToggleOnAnEmptyList()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            NodeListForm marked = fenbeTix.fenbeTix.TreeRoot[3];
+            var empty = new System.Collections.Generic.List<TreeNode>();
+            marked.ShowNodes(empty, true, false, 0, 32, string.Empty, true, true, false);
+            marked.CheckBoxesToolStripButton.PerformClick();
+            Assert.NotSame(empty, marked.Nodes);
+        });
+    }
 }

@@ -365,11 +365,9 @@ namespace Explorer {
 
         public static string DescribeFlags(TreeNode item) {
             string text = StringTable.GetString0();
-            // Adds the low 6 bits of the value's hash, shifted to bits 8-13, to Created.
-            // Int64.GetHashCode xors the low and high 32-bit halves, so bits above 31 can still
-            // show in the loop below. Example: Created = 1L << 32 gives a hash of 1, so bits gets
-            // 1 << 8 = 256 and FlagMarks[8] is appended.
-            long bits = ((TreeItem)item.Tag).Created | ( (((TreeItem)item.Tag).Created.GetHashCode() & 63L) << 8 );
+            // Adds the low 6 bits of the file attributes (read-only to archive), shifted to bits
+            // 8-13, to Created.
+            long bits = ((TreeItem)item.Tag).Created | ( (((TreeItem)item.Tag).FileFlags.GetHashCode() & 63L) << 8 );
             int mask = 1;
 
             // Only the low 32 bit positions are examined, so FlagMarks needs at least 32 entries.
@@ -549,7 +547,7 @@ namespace Explorer {
                     }
                 }
                 foreach (var id in ids) {
-                    if (flags != 0L && fenbeTix.fenbeTix.SearchWindow.MatchNodeCriteria(node, ref flags, include, false, include, 0UL, typeFlags, false, pattern)) {
+                    if (flags != 0L && fenbeTix.fenbeTix.SearchWindow.MatchNodeCriteria(node, ref flags, include, false, include, id, typeFlags, false, pattern)) {
                         // Success sets the group true. Failure adds false only if the group is
                         // missing, so an earlier success is kept. A required key without a group
                         // fails at once.

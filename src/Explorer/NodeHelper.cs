@@ -669,7 +669,7 @@ namespace Explorer {
                 str = str.ToLower();
                 Archive2 c;
                 if ((c = this.OpenArchive(str, flagShowMessage, showWaitDia)) != null)
-                    return c.GetEntry(NodeHelper.GetLastArchiveRoot(str));
+                    return c.GetEntry(NodeHelper.GetInnerPath(str));
             }
             return (ArchiveEntry)null;
         }

@@ -762,10 +762,14 @@ namespace Explorer
 		}
 		private void GotoSource_Click(object sender, EventArgs e)
 		{
+			// This handler is also wired to double-click, which an empty selection can reach.
+			if (RecordListView.SelectedItems.Count == 0)
+			{
+				return;
+			}
 			if (FrameKind == 6)
 			{
-				// In kind 6, double-click and go-to-source use only the first selected item. This
-				// handler is also wired to double-click, so an empty selection reaches this index.
+				// In kind 6, double-click and go-to-source use only the first selected item.
 				fenbeTix.dockWindows[0].OpenItems(new List<ListViewItem> { RecordListView.SelectedItems[0] }, false, String.Empty);
 			}
 			else if (GotoSourceToolStripButton.Visible && RecordListView.SelectedItems[0] != null)
@@ -882,8 +886,8 @@ namespace Explorer
         private void ToggleCheckBoxes_Click(object sender, EventArgs e)
 		{
 			CheckBoxesToolStripMenuItem.Checked = CheckBoxesToolStripButton.Checked = ShowCheckBoxes = !ShowCheckBoxes;
-			// Nodes[0] is read for the filter caption, so this throws when the list is empty.
-			ShowNodes(ShowCheckBoxes == false ? fenbeTix.ItemCatalog.TopNodes : new List<TreeNode>() { fenbeTix.CurrentFolder }, true, false, 0, 32, eh.GetNodeLabel(Nodes[0]), true, true, false);
+			// The filter caption names the first node shown so far; an empty list gives no node.
+			ShowNodes(ShowCheckBoxes == false ? fenbeTix.ItemCatalog.TopNodes : new List<TreeNode>() { fenbeTix.CurrentFolder }, true, false, 0, 32, eh.GetNodeLabel(Nodes.Count != 0 ? Nodes[0] : null), true, true, false);
         }
         private void MarkSelected_Click(object sender, EventArgs e)
 		{
