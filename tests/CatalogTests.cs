@@ -90,6 +90,24 @@ public class CatalogTests
     }
 
     /// <summary>
+    /// BuildTree on a catalog whose tree has three roots (as a failed load of a catalog with extra
+    /// roots leaves it, before the tree is made ready again) keeps the first root and removes
+    /// each of the others.
+    /// </summary>
+    [Fact]
+    public void BuildTreeRemovesEveryExtraRoot()
+    {
+        ShownMainWindow.BeforeLoad(window =>
+        {
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            catalog.TreeView.Nodes.Add("second root");
+            catalog.TreeView.Nodes.Add("third root");
+            window.BuildTree(1, 0);
+            Assert.Single(catalog.TreeView.Nodes.Cast<TreeNode>());
+        });
+    }
+
+    /// <summary>
     /// A catalog read into a node (a reindex) that fails part way, here a catalog file cut short,
     /// removes the half-built node and leaves the catalog's own class entries as they were.
     /// </summary>

@@ -97,6 +97,54 @@ public class NodeClipboardTests
         }
     }
 
+    /// <summary>
+    /// A copied node whose three links lie outside the catalog's folder, pasted into the links of
+    /// another node (ShowConfirmDialog, as the item menu does it) with the folder check on: the
+    /// first link is asked about and answered No with "to all" ticked, so none of the three is
+    /// added.
+    /// </summary>
+    [Fact]
+    public void NoToAllRefusesEveryLinkOutsideTheCatalogsFolder()
+    {
+        int asked = 0;
+        ShownMainWindow.BeforeLoad(window =>
+        {
+            NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+            ((TreeItem)catalog.TreeView.Tag).FullPath = Path.Combine(Path.GetTempPath(), "catalog");
+            catalog.SavedFlags |= NodeHelper.ExtendedScanMask;
+            fenbeTix.fenbeTix.ExtensionRegistry.ept = fenbeTix.fenbeTix.ExtensionRegistry.epu = true;
+            TreeNode root = catalog.TreeView.Nodes[0];
+            TreeNode source = catalog.AddNewNode(root, fenbeTix.fenbeTix.BatchNumber, 0);
+            TreeNode target = catalog.AddNewNode(root, fenbeTix.fenbeTix.BatchNumber, 0);
+            foreach (string name in new[] { "a.jpg", "b.jpg", "c.jpg" })
+            {
+                ((TreeItem)source.Tag).Context.Nodes.Add(catalog.CreateNodeForPath("/elsewhere/" + name, 8589934592L));
+            }
+            fenbeTix.fenbeTix.ClipboardSelection.A(root, source);
+            catalog.ActiveEntry = new App.Ui.ActionContext("paste", catalog.ChangeCount, false, target);
+            bool proceed = true;
+            using (Timer answer = new Timer { Interval = 300 })
+            {
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (App.Dialogs.MessageDialog dialog in Application.OpenForms.OfType<App.Dialogs.MessageDialog>().Where(form => form.Visible).ToList())
+                    {
+                        asked++;
+                        ShownMainWindow.Field<CheckBox>(dialog, "thirdOptionCheckBox").Checked = true;
+                        dialog.DialogResult = DialogResult.No;
+                    }
+                };
+                answer.Start();
+                // Mono gives no data object for an empty clipboard, where Windows gives an empty one.
+                Clipboard.SetText("copied");
+                catalog.ShowConfirmDialog(target, false, false, false, false, ref proceed);
+            }
+            fenbeTix.fenbeTix.ClipboardSelection.Reset();
+            Assert.Equal(1, asked);
+            Assert.Empty(((TreeItem)target.Tag).Context.Items);
+        });
+    }
+
     static void CopyAndPaste(fenbeTix.fenbeTix window, NodeHelper catalog, TreeNode source, TreeNode target, string file, string button)
     {
         ExplorerView list = fenbeTix.fenbeTix.TreeController;

@@ -79,6 +79,33 @@ public class OptionsTests
     }
 
     /// <summary>
+    /// Tools > Options with both labels of the settings taken out of the label list, confirmed
+    /// with OK: the label menu keeps none of their items, only its placeholder.
+    /// </summary>
+    [Fact]
+    public void LabelsTakenOutInTheOptionsLeaveTheLabelMenu()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            Assert.True(Field<ToolStripItem>(window, "historyItem1").Available);
+            using (Timer answer = new Timer { Interval = 300 })
+            {
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (MainForm options in Application.OpenForms.OfType<MainForm>().Where(form => form.Visible).ToList())
+                    {
+                        Field<ListView>(options, "TargetListView").Items.Clear();
+                        Field<Button>(options, "OkButton").PerformClick();
+                    }
+                };
+                answer.Start();
+                Field<ToolStripItem>(window, "optionsMenuItem").PerformClick();
+            }
+            Assert.False(Field<ToolStripItem>(window, "historyItem1").Available);
+        }, settings => settings.TargetItems.AddRange(new[] { new App.FileTree.Record(0, "one", false, "/tmp/one.ico"), new App.FileTree.Record(0, "two", false, "/tmp/two.ico") }));
+    }
+
+    /// <summary>
     /// The text tip's font picked in the options and saved is the tip's font at the next start.
     /// </summary>
     [Fact]

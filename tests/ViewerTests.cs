@@ -57,6 +57,36 @@ public class ViewerTests
     }
 
     /// <summary>
+    /// The catalog's root, which names no file, linked to a picture, shown in the list viewer with
+    /// linked previews and the video tool on: the viewer shows the linked picture, not an empty
+    /// preview of the root's missing file.
+    /// </summary>
+    [Fact]
+    public void ANodeWithoutAFileShowsItsLinkInTheListViewer()
+    {
+        string picture = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
+        using (Bitmap image = new Bitmap(40, 30)) image.Save(picture, ImageFormat.Png);
+        try
+        {
+            ShownMainWindow.BeforeLoad(window =>
+            {
+                NodeHelper catalog = fenbeTix.fenbeTix.ItemCatalog;
+                TreeNode root = catalog.TreeView.Nodes[0];
+                ((App.FileTree.TreeItem)root.Tag).Context.Links.Add(catalog.CreateNodeForPath(picture, 8589934592L));
+                fenbeTix.fenbeTix.ExtensionRegistry.PreviewLinkedImages = true;
+                fenbeTix.fenbeTix.FrameToolPath = "frame-tool";
+                fenbeTix.fenbeTix.OpenItem(null, fenbeTix.fenbeTix.ListViewWriter, root, null);
+                Assert.True(Field<bool>(fenbeTix.fenbeTix.ListViewWriter, "imageShown"));
+            });
+        }
+        finally
+        {
+            fenbeTix.fenbeTix.FrameToolPath = null;
+            File.Delete(picture);
+        }
+    }
+
+    /// <summary>
     /// A picture shown fitted, then shown again with no zoom given (as the file list shows the
     /// item that a step to the next one selects): zoom in goes one step up from the fitted size,
     /// not up from nothing.

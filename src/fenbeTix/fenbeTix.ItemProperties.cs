@@ -625,13 +625,12 @@ namespace fenbeTix
                             ? StringTable.String647() + child.Tag.Comment + StringTable.GetString51()
                             : StringTable.GetString0()));
                     menu.Items.Add(item);
-                    item.Tag = child.Tag.Id;
+                    item.Tag = child;
                     item.Click += this.NavigateToMenuTarget;
                     item.ShowCheckMark = ExtensionRegistry.MenuTheme;
-                    // Returns from inside the loop, so the call always returns after handling the
-                    // first child.
-                    return this.BuildDropDown(item, child.Path, indent + StringTable.CachedString755());
+                    this.BuildDropDown(item, child.Path, indent + StringTable.CachedString755());
                 }
+                return menu;
             }
             return null;
         }

@@ -492,7 +492,7 @@ namespace fenbeTix
                         {
                             PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.String567() + tmp_LinkLabel + StringTable.String618(), StringTable.GetString0(), tmp_Links, tmp_LinkIndex);
                         }
-                        else if (ExtensionRegistry.PreviewLinkedImages && (ExtensionRegistry.GetFileItem(Path.GetExtension(tmp_File).ToLower()) != null || FrameToolPath != null && (ExtensionRegistry.PreviewExtensions + StringTable.String583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
+                        else if (ExtensionRegistry.PreviewLinkedImages && tmp_File != StringTable.GetString0() && (ExtensionRegistry.GetFileItem(Path.GetExtension(tmp_File).ToLower()) != null || FrameToolPath != null && (ExtensionRegistry.PreviewExtensions + StringTable.String583()).IndexOf(Path.GetExtension(tmp_File) + StringTable.String583(), StringComparison.OrdinalIgnoreCase) != -1))
                         {
                             PopulateListItem(view, ListViewWriter, treeNode, item, relPath + StringTable.String567() + tmp_FileLabel + StringTable.String618(), StringTable.GetString0(), (tmp_File != StringTable.GetString0() ? new List<TreeNode>() { ItemCatalog.AddFileNode(tmp_File, 8589934592) } : new List<TreeNode>()), 0);
                         }

@@ -823,6 +823,9 @@ public partial class fenbeTix : System.Windows.Forms.Form
         // 未登録の場合
         } else {
             this.SetHistoryButton(0, StringTable.String546(), null, true, false);
+            for (int i = 1; (i < 20); i++) {
+                this.SetHistoryButton(i, StringTable.GetString0(), null, false, false);
+            }
         }
     }
 
@@ -1067,7 +1070,7 @@ public partial class fenbeTix : System.Windows.Forms.Form
             ItemCatalog.SkippedNodes.Clear();
             ItemCatalog.ItemHeight = 0;
             // 先頭以外のルートノードを削除し、先頭ノードの子ノードを削除する
-            foreach (System.Windows.Forms.TreeNode node in ItemCatalog.TreeView.Nodes) {
+            foreach (System.Windows.Forms.TreeNode node in new System.Collections.ArrayList(ItemCatalog.TreeView.Nodes)) {
                 // Root node 0 is kept and reused. Only its children are cleared, and every other
                 // root is removed.
                 if ((node.Index == 0)) {

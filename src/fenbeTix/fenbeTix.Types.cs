@@ -90,8 +90,10 @@ namespace fenbeTix
 						}
 					}
 					System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.Yes;
-					// The prompt appears only while confirm is still true; after the user chooses
-					// "to all", confirmAll is copied into confirm and later calls stop asking.
+					// The prompt appears only while confirm is still true; after the user answers
+					// Yes "to all", confirmAll is copied into confirm and later calls stop asking.
+					// After No "to all" confirm stays true, so later conflicts are still refused,
+					// without a prompt.
 					if (confirm && (tree != NodeHelper.GetOwnerFileTree(SelectedNode) || ExtensionRegistry.epu) && (tree.SavedFlags & NodeHelper.ExtendedScanMask) != 0L && ExtensionRegistry.ept)
 					{
 						result = tree.ConfirmOverwrite(ref confirmAll, targetPath, path, false, false, promptOption, true, sourceNode);
@@ -99,9 +101,6 @@ namespace fenbeTix
 						{
 							return result;
 						}
-						// This is copied before the No check, so a "no to all" answer also turns
-						// later prompts off.
-						confirm = confirmAll;
 						if (result == System.Windows.Forms.DialogResult.No)
 						{
 							return result;
@@ -110,6 +109,7 @@ namespace fenbeTix
 						{
 							return result;
 						}
+						confirm = confirmAll;
 					}
 					// Paths compare case-insensitively. With replaceDuplicates the old entry is
 					// removed and the new one added; otherwise the duplicate is skipped with No.
