@@ -883,7 +883,8 @@ namespace Explorer
 
         /// <summary>
         /// Writes this host as one element tagged with its parent's type name; LoadLayout matches
-        /// hosts by that name, so two hosts under parents of the same type cannot be told apart.
+        /// hosts by that name, so two hosts under parents of the same type are told apart only by
+        /// their order.
         /// </summary>
         internal override void WriteXml(XmlTextWriter writer)
         {
@@ -1363,6 +1364,7 @@ namespace Explorer
             #region ˅
             string elementName;
             XmlTextReader xmltextReader = null;
+            var readHosts = new System.Collections.ArrayList();
 
             try
             {
@@ -1407,10 +1409,15 @@ namespace Explorer
                             {
                                 foreach (DockingHost host in hosts)
                                 {
-                                    // Several hosts can share a parent type; each is handed a
-                                    // fresh subtree reader over the same element.
-                                    if (host.Parent.GetType().FullName == attribute)
+                                    // Several hosts can share a parent type; the element goes to
+                                    // the first of them that has not read one, in the order that
+                                    // SaveLayout wrote them.
+                                    if (host.Parent.GetType().FullName == attribute && !readHosts.Contains(host))
+                                    {
+                                        readHosts.Add(host);
                                         host.ReadXml(xmltextReader.ReadSubtree());
+                                        break;
+                                    }
                                 }
                             }
                         }
@@ -1431,6 +1438,7 @@ namespace Explorer
         {
             #region ˅
             XmlTextReader xmltextReader = null;
+            var readHosts = new System.Collections.ArrayList();
 
             try
             {
@@ -1472,8 +1480,12 @@ namespace Explorer
                             string attribute;
                             if ((attribute = xmltextReader.GetAttribute(Resources.StringTable.GetString6247())) != null)
                                 foreach (DockingHost host in hosts)
-                                    if (host.Parent.GetType().FullName == attribute)
+                                    if (host.Parent.GetType().FullName == attribute && !readHosts.Contains(host))
+                                    {
+                                        readHosts.Add(host);
                                         host.ReadXml(xmltextReader.ReadSubtree());
+                                        break;
+                                    }
                         }
                     }
 

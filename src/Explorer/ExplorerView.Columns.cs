@@ -12,6 +12,8 @@ namespace Explorer
 {
 	public partial class ExplorerView : DockForm
 	{
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
 
 
 
@@ -321,7 +323,12 @@ namespace Explorer
 					// The focused node, the active node and this view's node are set together, so
 					// all three point at the parent before it loads.
 					fenbeTix.fenbeTix.FocusedNode = fenbeTix.fenbeTix.ActiveNode = this.CurrentNode = parent;
-					this.Icon = System.Drawing.Icon.FromHandle(new Bitmap(fenbeTix.fenbeTix.IconLookup.GetImageAt(parent.ImageIndex)).GetHicon());
+					using (Bitmap bitmap = new Bitmap(fenbeTix.fenbeTix.IconLookup.GetImageAt(parent.ImageIndex)))
+					using (System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(bitmap.GetHicon()))
+					{
+						this.Icon = (System.Drawing.Icon)icon.Clone();
+						DestroyIcon(icon.Handle);
+					}
 					this.LoadNode(parent, previous, false, false, true, true);
 					List<ListViewItem> matches = this.GetMatchingItems(this.ItemList);
 					if (matches != null)

@@ -39,8 +39,8 @@ namespace fenbeTix
             // The result is the smallest multiple of the row height (cmy[column] + 58) that holds
             // count items at extent / tmp items per row. With tmp 100, extent 450 and count 9,
             // rows hold 4, so 9 / 4 = 2 plus 1 for the remainder gives 3 rows, returning 300. If
-            // extent is smaller than tmp, extent / tmp is zero and the division throws.
-            return ((count / (extent / tmp)) + (count % (extent / tmp) != 0 ? 1 : 0))
+            // extent is smaller than tmp, a row still holds one item.
+            return ((count / Math.Max(1, extent / tmp)) + (count % Math.Max(1, extent / tmp) != 0 ? 1 : 0))
                   * tmp;
         }
         

@@ -791,6 +791,11 @@ namespace fenbeTix
 				LogMessage(0, true, StringTable.String662() + e.Message);
 				LogMessage(0, false, e.StackTrace);
 			}
+			finally
+			{
+				mapimage1?.Dispose();
+				mapimage2?.Dispose();
+			}
 			return null;
 		}
 
