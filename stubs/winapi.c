@@ -54,6 +54,7 @@ HANDLE SetWindowsHookEx(int32_t type, void *procedure, HANDLE module, uintptr_t 
 intptr_t CallNextHookEx(HANDLE hook, int32_t code, intptr_t wParam, intptr_t lParam) { return 0; }
 BOOL UnhookWindowsHookEx(HANDLE hook) { return 0; }
 uint32_t keybd_event(uint8_t key, uint8_t scan, uint32_t flags, int32_t extraInfo) { return 0; }
+BOOL DestroyIcon(HANDLE icon) { return 0; }
 
 /* uxtheme, dwmapi: no themes here; the window keeps its look. */
 int32_t SetWindowTheme(HANDLE window, const uint16_t *subAppName, const uint16_t *subIdList) { return 0; }
