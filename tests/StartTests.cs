@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Explorer;
 using Xunit;
@@ -73,6 +75,30 @@ public class StartTests
             Assert.False(catalog.IsDisposed);
             Assert.False(window.IsDisposed);
             Assert.True(window.Visible);
+        });
+    }
+
+    /// <summary>
+    /// A layout saved while a second document window floats loads back to its end: the two dock
+    /// hosts sit under windows of one type, and each reads one element, not both the first.
+    /// </summary>
+    [Fact]
+    public void ALayoutLoadsWithTwoHostsUnderWindowsOfOneType()
+    {
+        ShownMainWindow.Run(window =>
+        {
+            using (AppWindows.HostForm second = new AppWindows.HostForm())
+            {
+                second.Show();
+                DockingHost host = ShownMainWindow.Field<DockingHost>(window, "dockHost");
+                MemoryStream saved = new MemoryStream();
+                host.SaveLayout(saved, Encoding.Unicode);
+                host.LoadLayout(new MemoryStream(saved.ToArray()));
+                foreach (App.Dialogs.FloatWindow floating in Application.OpenForms.OfType<App.Dialogs.FloatWindow>().ToList())
+                {
+                    floating.Close();
+                }
+            }
         });
     }
 }
