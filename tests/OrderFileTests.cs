@@ -88,6 +88,36 @@ public class OrderFileTests
     }
 
     /// <summary>
+    /// Order files > Check for duplicates, with the file checked in its file-check dialog one that
+    /// cannot be deleted (made immutable, as a locked file is): the dialog's button does not count
+    /// it as recycled.
+    /// </summary>
+    [Fact]
+    public void AFileThatCannotBeRecycledIsNotCountedAsRecycled()
+    {
+        string locked = null;
+        int recycled = -1;
+        string folder = RunItemMenu("duplicateCheckMenuItem", new[] { "one/a.txt", "two/a.txt" }, check =>
+        {
+            ListViewItem item = check.FileList.Items[0];
+            locked = item.SubItems[1].Text;
+            System.Diagnostics.Process.Start("chattr", "+i \"" + locked + "\"").WaitForExit();
+            item.Checked = true;
+            check.okButton.PerformClick();
+        }, () => recycled = fenbeTix.fenbeTix.UiStyle.ProgressBar.Value);
+        try
+        {
+            Assert.True(File.Exists(locked));
+            Assert.Equal(0, recycled);
+        }
+        finally
+        {
+            System.Diagnostics.Process.Start("chattr", "-i \"" + locked + "\"").WaitForExit();
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>
     /// Makes a folder with a.txt and b.txt and, under its orders folder, the given order files;
     /// lists the folder with a.txt selected, turns folder scanning on (base folder: orders, every
     /// item matched, order extension .txt), and clicks the order-file command: its question is

@@ -2625,8 +2625,8 @@ namespace App.Dialogs {
 		}
 
 		/// <summary>
-		/// A missing file counts as success. Only a cancellation returns false; any other exception
-		/// is reported and true is still returned.
+		/// A missing file counts as success. A cancellation or any other exception returns false;
+		/// the exception is reported first.
 		/// </summary>
 		public static bool DeleteFileWithOptions(string s, Microsoft.VisualBasic.FileIO.UIOption ui, Microsoft.VisualBasic.FileIO.RecycleOption rc,
 				Microsoft.VisualBasic.FileIO.UICancelOption uc) {
@@ -2644,6 +2644,7 @@ namespace App.Dialogs {
 				catch(Exception e) {
 					DockHelper.ShowMainFormWithText(true,StringTable.atG() + e.Message);
 					DockHelper.ShowMainFormWithText(false,e.StackTrace);
+					return false;
 				}
 			}
 			return true;

@@ -113,7 +113,7 @@ namespace App.Ui
                 // The TreeItem is copied so that later edits to the live Tag do not change the
                 // snapshot.
                 TagSnapshot = new TreeItem(item);
-                TagChildNodes.AddRange(item.Node?.Nodes.Cast<TreeNode>());
+                TagChildNodes.AddRange(item.Node?.Nodes.Cast<TreeNode>() ?? Enumerable.Empty<TreeNode>());
                 TagExtra = item.Context.CloneNodes();
             }
             else

@@ -301,7 +301,15 @@ namespace App.Ui
             IsLayoutPending = true;
             ShowTimer.Stop();
             // Drops whatever the previous preview put on the form, including the scroll bars added
-            // in InitializeComponent. ShowNodes re-parents them when it needs them.
+            // in InitializeComponent. ShowNodes re-parents them when it needs them. The previous
+            // tip's panel, with its tile, is disposed; the scroll bars are kept.
+            for (int i = Controls.Count - 1; i >= 0; i--)
+            {
+                if (Controls[i] is Panel)
+                {
+                    Controls[i].Dispose();
+                }
+            }
             Controls.Clear();
             Panel panel = new Panel();
             panel.Width = Width;
@@ -551,10 +559,11 @@ namespace App.Ui
             SourceNodes = nodes;
             HasDetails = hasDetails;
             ShowTimer.Stop();
+            ItemPanel?.Dispose();
             Controls.Clear();
             verticalScrollBar.Visible = false;
-            // A new panel is created on every call. The previous one leaves with Controls.Clear,
-            // and its handlers are not detached.
+            // A new panel is created on every call. The previous one is disposed above, with its
+            // tiles and pictures, before Controls.Clear.
             FlowLayoutPanel flowPanel = new FlowLayoutPanel();
             flowPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             flowPanel.BackColor = BackgroundColor;
