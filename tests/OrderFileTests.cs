@@ -96,19 +96,27 @@ public class OrderFileTests
     public void AFileThatCannotBeRecycledIsNotCountedAsRecycled()
     {
         string locked = null;
+        bool immutable = false;
         int recycled = -1;
         string folder = RunItemMenu("duplicateCheckMenuItem", new[] { "one/a.txt", "two/a.txt" }, check =>
         {
             ListViewItem item = check.FileList.Items[0];
             locked = item.SubItems[1].Text;
-            System.Diagnostics.Process.Start("chattr", "+i \"" + locked + "\"").WaitForExit();
+            var chattr = System.Diagnostics.Process.Start("chattr", "+i \"" + locked + "\"");
+            chattr.WaitForExit();
+            immutable = chattr.ExitCode == 0;
             item.Checked = true;
             check.okButton.PerformClick();
         }, () => recycled = fenbeTix.fenbeTix.UiStyle.ProgressBar.Value);
         try
         {
-            Assert.True(File.Exists(locked));
-            Assert.Equal(0, recycled);
+            // Where the file system cannot make a file immutable, no delete fails and there is
+            // nothing to show.
+            if (immutable)
+            {
+                Assert.True(File.Exists(locked));
+                Assert.Equal(0, recycled);
+            }
         }
         finally
         {
