@@ -12,8 +12,6 @@ namespace Explorer
 {
 	public partial class ExplorerView : DockForm
 	{
-		[DllImport("user32.dll")]
-		private static extern bool DestroyIcon(IntPtr hIcon);
 
 
 
@@ -324,11 +322,7 @@ namespace Explorer
 					// all three point at the parent before it loads.
 					fenbeTix.fenbeTix.FocusedNode = fenbeTix.fenbeTix.ActiveNode = this.CurrentNode = parent;
 					using (Bitmap bitmap = new Bitmap(fenbeTix.fenbeTix.IconLookup.GetImageAt(parent.ImageIndex)))
-					using (System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(bitmap.GetHicon()))
-					{
-						this.Icon = (System.Drawing.Icon)icon.Clone();
-						DestroyIcon(icon.Handle);
-					}
+						this.Icon = ShellThumbnails.TakeIcon(bitmap.GetHicon());
 					this.LoadNode(parent, previous, false, false, true, true);
 					List<ListViewItem> matches = this.GetMatchingItems(this.ItemList);
 					if (matches != null)

@@ -26,7 +26,7 @@ namespace App.Dialogs
         [DllImport("user32.dll")]
         private static extern bool DestroyIcon(IntPtr hIcon);
 
-        private static Icon TakeIcon(IntPtr handle)
+        internal static Icon TakeIcon(IntPtr handle)
         {
             using (Icon icon = System.Drawing.Icon.FromHandle(handle))
             {
